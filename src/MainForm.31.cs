@@ -1,0 +1,482 @@
+/*
+ * Validates the route form, records a visitor's weekday assignment in Tbl_MasirVizitor and reloads
+ * a grid with that visitor's schedule. The weekday text is first turned into a sort code, then the
+ * form is checked top to bottom, and the first failed check shows a message and stops. One
+ * connection, chosen by user type, is opened and closed around every single command. Two
+ * independent branches follow: by unit (radCheckBox18), which asks whether to link the whole
+ * region, and by customer (radCheckBox17), which also marks the customer in Tbl_USER. Afterwards
+ * the schedule grid is reloaded and the form fields are cleared.
+ */
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+
+namespace WELSATRA
+{
+	public partial class MainForm : RadForm
+	{
+		/// <summary>
+		/// Runs the whole save in one try block, so any exception is shown by the catch and the
+		/// method still reaches the field reset at the end. This includes a FormatException from
+		/// int.Parse on a non-numeric code box. The early returns from validation or duplicate
+		/// checks leave before that reset, so the user's entries stay on screen for correction.
+		/// </summary>
+		private void radButton57_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				// num becomes CodeRozeHafte, which the final grid query sorts by, so the six
+				// weekday names map to 1 through 6 in week order. Text matching none of them
+				// leaves num at 0, which sorts ahead of every named day.
+				int num = 0;
+				if (this.Txt_RoozHafte.Text == "شنبه")
+				{
+					num = 1;
+				}
+				if (this.Txt_RoozHafte.Text == "یکشنبه")
+				{
+					num = 2;
+				}
+				if (this.Txt_RoozHafte.Text == "دوشنبه")
+				{
+					num = 3;
+				}
+				if (this.Txt_RoozHafte.Text == "سه شنبه")
+				{
+					num = 4;
+				}
+				if (this.Txt_RoozHafte.Text == "چهارشنبه")
+				{
+					num = 5;
+				}
+				if (this.Txt_RoozHafte.Text == "پنجشنبه")
+				{
+					num = 6;
+				}
+				// The checks run in this order and only the first failure is reported; the
+				// customer-name check applies only when the per-customer mode is ticked. Both
+				// modes may be ticked at once, and then both branches below run in turn on the
+				// same connection.
+				if (!this.radCheckBox18.Checked && !this.radCheckBox17.Checked)
+				{
+					MessageBox.Show("لطفا یکی حالات ثبت را تیک بزنید را انتخاب نمایید");
+					return;
+				}
+				else if (this.Txt_NameVizitor.Text == "")
+				{
+					MessageBox.Show("لطفا ویزیتور مورد نظر را انتخاب نمایید");
+					return;
+				}
+				else if (this.Txt_Vahed.Text == "-")
+				{
+					MessageBox.Show("لطفا واحد نظر را انتخاب نمایید");
+					return;
+				}
+				else if (this.Txt_Masir1.Text == "-")
+				{
+					MessageBox.Show("لطفا یک مسیر را برای ویزیتور مورد نظر را انتخاب نمایید");
+					return;
+				}
+				else if (this.radCheckBox17.Checked && this.Txt_Moshtari_Masir.Text == "-")
+				{
+					MessageBox.Show("لطفا نام مشتری مورد نظر را انتخاب نمایید");
+					return;
+				}
+				else if (this.Txt_RoozHafte.Text == "-")
+				{
+					MessageBox.Show("لطفا روز هفته را انتخاب نمایید");
+					return;
+				}
+				else
+				{
+					SqlConnection sqlConnection = new SqlConnection();
+					// NoeKarbar "1" selects the MANAGE* server, catalog and credentials, and any
+					// other value uses the regular ones. The two tests are complementary, so
+					// exactly one string is built and the empty connection from the line above is
+					// always replaced.
+					if (this.NoeKarbar != "1")
+					{
+						sqlConnection = new SqlConnection(string.Concat(new string[]
+						{
+							"Data Source=",
+							this.SERVER,
+							";Initial Catalog=",
+							this.BANK,
+							";User ID=",
+							this.USER,
+							";Password=",
+							this.PASSWORD,
+							";"
+						}));
+					}
+					if (this.NoeKarbar == "1")
+					{
+						sqlConnection = new SqlConnection(string.Concat(new string[]
+						{
+							"Data Source=",
+							this.MANAGESERVER,
+							";Initial Catalog=",
+							this.MANAGEBANK,
+							";User ID=",
+							this.MANAGEUSER,
+							";Password=",
+							this.MANAGEPASSWORD,
+							";"
+						}));
+					}
+					// Per-unit mode. The warning dialog's YESNO text decides the path. The
+					// negative answer opens the UserVizitor dialog and saves a single row. The
+					// affirmative answer checks the route for an existing visitor, saves the row
+					// and then stamps the visitor on every Tbl_USER row of that region. Any other
+					// value saves nothing, but the grid is still refreshed.
+					if (this.radCheckBox18.Checked)
+					{
+						string text = "";
+						MessageBoxWarning messageBoxWarning = new MessageBoxWarning();
+						messageBoxWarning.MATN = "کاربر گرامی آیا تمایل دارید تمام مشتریان واحد انتخاب شده را به ویزیتور مورد نظر مرتبط نمایید ؟";
+						messageBoxWarning.ShowDialog();
+						text = messageBoxWarning.YESNO;
+						if (text == "خیر")
+						{
+							// The dialog gets the same connection settings chosen above. It gets
+							// the route, visitor code and name, weekday and date only when the
+							// unit box holds the region value. int.Parse here throws on a
+							// non-numeric visitor code before the dialog opens.
+							UserVizitor userVizitor = new UserVizitor();
+							if (this.NoeKarbar != "1")
+							{
+								userVizitor.SERVER = this.SERVER;
+								userVizitor.USER = this.USER;
+								userVizitor.PASSWORD = this.PASSWORD;
+								userVizitor.BANK = this.BANK;
+								if (this.Txt_Vahed.Text == "منطقه")
+								{
+									userVizitor.Mantaghe1 = this.Txt_Masir1.Text;
+									userVizitor.CodeViziror = int.Parse(this.Txt_CodeVizito_Masir.Text);
+									userVizitor.NameVizitor = this.Txt_NameVizitor.Text;
+									userVizitor.RozeHafte = this.Txt_RoozHafte.Text;
+									userVizitor.DATA = this.radLabel14.Text;
+								}
+							}
+							if (this.NoeKarbar == "1")
+							{
+								userVizitor.SERVER = this.MANAGESERVER;
+								userVizitor.USER = this.MANAGEUSER;
+								userVizitor.PASSWORD = this.MANAGEPASSWORD;
+								userVizitor.BANK = this.MANAGEBANK;
+								if (this.Txt_Vahed.Text == "منطقه")
+								{
+									userVizitor.Mantaghe1 = this.Txt_Masir1.Text;
+									userVizitor.CodeViziror = int.Parse(this.Txt_CodeVizito_Masir.Text);
+									userVizitor.NameVizitor = this.Txt_NameVizitor.Text;
+									userVizitor.RozeHafte = this.Txt_RoozHafte.Text;
+									userVizitor.DATA = this.radLabel14.Text;
+								}
+							}
+							userVizitor.ShowDialog();
+							// Only a check value of 1 set by the dialog commits the insert. The
+							// unused route slots Masir2 to Masir4 and the customer code are stored
+							// as '0', the customer name as '-', and NoeSabt as the per-unit label.
+							if (userVizitor.check == 1)
+							{
+								sqlConnection.Open();
+								SqlCommand selectCommand = new SqlCommand("Insert Into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Masir1,Masir2,Masir3,Masir4,Moshtari,CodeMoshtari,DATA,Mantaghe,CodeRozeHafte,NoeSabt) Values(@CodeVizitor,@NameVizitor,@RozeHafte,@Masir1,N'0',N'0',N'0',N'-',N'0',@DATA,@Mantaghe,@CodeRozeHafte,N'بر اساس واحد')", sqlConnection);
+								// Parsing and re-formatting normalises the visitor code, e.g.
+								// "007" becomes 7 and is sent as "7". It also rejects non-numeric
+								// text with a FormatException before anything is written.
+								selectCommand.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+								selectCommand.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+								selectCommand.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+								selectCommand.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+								selectCommand.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+								selectCommand.Parameters.AddWithValue("@Mantaghe", this.Txt_Vahed.Text);
+								// Stores the weekday number worked out at the top of the method,
+								// e.g. the fourth listed day is saved as "4", which the grid query
+								// orders by.
+								selectCommand.Parameters.AddWithValue("@CodeRozeHafte", num.ToString());
+								selectCommand.ExecuteNonQuery();
+								sqlConnection.Close();
+								MessageBox.Show("مسیر ویزیتور با موفقیت ثبت گردید");
+							}
+						}
+						if (text == "بله")
+						{
+							int num2 = 0;
+							int num3 = 0;
+							int num4 = 0;
+							int num5 = 0;
+							// Each count is a single-row scalar read on its own open/close cycle,
+							// and the while loop just keeps the last value. All four queries
+							// filter on Masir1 equal to the chosen route and differ only in which
+							// column COUNT skips when null.
+							sqlConnection.Open();
+							SqlCommand countCommand1 = new SqlCommand("select count(Masir1) from Tbl_MasirVizitor where Masir1=@Masir1 ", sqlConnection);
+							countCommand1.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+							SqlDataReader sqlDataReader = countCommand1.ExecuteReader();
+							while (sqlDataReader.Read())
+							{
+								num2 = int.Parse(sqlDataReader[0].ToString());
+							}
+							sqlConnection.Close();
+							sqlConnection.Open();
+							SqlCommand countCommand2 = new SqlCommand("select count(Masir2) from Tbl_MasirVizitor where Masir1=@Masir1 ", sqlConnection);
+							countCommand2.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+							sqlDataReader = countCommand2.ExecuteReader();
+							while (sqlDataReader.Read())
+							{
+								num3 = int.Parse(sqlDataReader[0].ToString());
+							}
+							sqlConnection.Close();
+							sqlConnection.Open();
+							SqlCommand countCommand3 = new SqlCommand("select count(Masir3) from Tbl_MasirVizitor where Masir1=@Masir1  ", sqlConnection);
+							countCommand3.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+							sqlDataReader = countCommand3.ExecuteReader();
+							while (sqlDataReader.Read())
+							{
+								num4 = int.Parse(sqlDataReader[0].ToString());
+							}
+							sqlConnection.Close();
+							sqlConnection.Open();
+							SqlCommand countCommand4 = new SqlCommand("select count(Masir4) from Tbl_MasirVizitor where Masir1=@Masir1  ", sqlConnection);
+							countCommand4.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+							sqlDataReader = countCommand4.ExecuteReader();
+							while (sqlDataReader.Read())
+							{
+								num5 = int.Parse(sqlDataReader[0].ToString());
+							}
+							sqlConnection.Close();
+							// A count of exactly 1 in any column means the route already has a
+							// visitor, and the method stops without writing. The row insert and
+							// region update happen only when all four counts are 0.
+							if (num2 == 1)
+							{
+								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
+								return;
+							}
+							else if (num3 == 1)
+							{
+								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
+								return;
+							}
+							else if (num4 == 1)
+							{
+								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
+								return;
+							}
+							else if (num5 == 1)
+							{
+								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
+								return;
+							}
+							else if (num2 == 0 && num3 == 0 && num4 == 0 && num5 == 0)
+							{
+								sqlConnection.Open();
+								SqlCommand selectCommand2 = new SqlCommand("Insert Into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Masir1,Masir2,Masir3,Masir4,Moshtari,CodeMoshtari,DATA,Mantaghe,CodeRozeHafte,NoeSabt) Values(@CodeVizitor,@NameVizitor,@RozeHafte,@Masir1,N'0',N'0',N'0',N'-',N'0',@DATA,@Mantaghe,@CodeRozeHafte,N'بر اساس واحد')", sqlConnection);
+								selectCommand2.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+								selectCommand2.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+								selectCommand2.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+								selectCommand2.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+								selectCommand2.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+								selectCommand2.Parameters.AddWithValue("@Mantaghe", this.Txt_Vahed.Text);
+								selectCommand2.Parameters.AddWithValue("@CodeRozeHafte", num.ToString());
+								selectCommand2.ExecuteNonQuery();
+								sqlConnection.Close();
+								// The Tbl_USER update matches MANTAGHE against the route text, so
+								// every customer whose region equals the chosen route gets this
+								// visitor, weekday and date. The success message appears only when
+								// the unit box holds the region value.
+								if (this.Txt_Vahed.Text == "منطقه")
+								{
+									if (this.Txt_Masir1.Text != "")
+									{
+										sqlConnection.Open();
+										SqlCommand selectCommand3 = new SqlCommand("update Tbl_USER set CodeVizitor=@CodeVizitor,NameVizitor=@NameVizitor,RozeHafte=@RozeHafte,DATA=@DATA where MANTAGHE=@Mantaghe ", sqlConnection);
+										selectCommand3.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+										selectCommand3.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+										selectCommand3.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+										selectCommand3.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+										selectCommand3.Parameters.AddWithValue("@Mantaghe", this.Txt_Masir1.Text);
+										selectCommand3.ExecuteNonQuery();
+										sqlConnection.Close();
+									}
+									MessageBox.Show("مسیر ویزیتور با موفقیت ثبت گردید");
+								}
+							}
+						}
+					}
+					// Per-customer mode. num6 tests the customer itself: a Tbl_USER row with this
+					// ID and a non-zero CodeVizitor counts as already assigned. num7 to num10
+					// repeat the per-unit route checks, so a route already recorded also blocks a
+					// single-customer assignment.
+					if (this.radCheckBox17.Checked)
+					{
+						int num6 = 0;
+						int num7 = 0;
+						int num8 = 0;
+						int num9 = 0;
+						int num10 = 0;
+						sqlConnection.Open();
+						SqlCommand countUserCommand = new SqlCommand("select count(ID) from Tbl_USER where ID=@ID and CodeVizitor!=0 ", sqlConnection);
+						// Txt_CodeShakhs_Masir must hold a number. It is the Tbl_USER ID looked up
+						// here, is later stored as CodeMoshtari, and is the key of the update
+						// further down.
+						countUserCommand.Parameters.AddWithValue("@ID", int.Parse(this.Txt_CodeShakhs_Masir.Text).ToString());
+						SqlDataReader sqlDataReader = countUserCommand.ExecuteReader();
+						while (sqlDataReader.Read())
+						{
+							num6 = int.Parse(sqlDataReader[0].ToString());
+						}
+						sqlConnection.Close();
+						sqlConnection.Open();
+						SqlCommand countCommand5 = new SqlCommand("select count(Masir1) from Tbl_MasirVizitor where Masir1=@Masir1 ", sqlConnection);
+						countCommand5.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+						sqlDataReader = countCommand5.ExecuteReader();
+						while (sqlDataReader.Read())
+						{
+							num7 = int.Parse(sqlDataReader[0].ToString());
+						}
+						sqlConnection.Close();
+						sqlConnection.Open();
+						SqlCommand countCommand6 = new SqlCommand("select count(Masir2) from Tbl_MasirVizitor where Masir1=@Masir1 ", sqlConnection);
+						countCommand6.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+						sqlDataReader = countCommand6.ExecuteReader();
+						while (sqlDataReader.Read())
+						{
+							num8 = int.Parse(sqlDataReader[0].ToString());
+						}
+						sqlConnection.Close();
+						sqlConnection.Open();
+						SqlCommand countCommand7 = new SqlCommand("select count(Masir3) from Tbl_MasirVizitor where Masir1=@Masir1  ", sqlConnection);
+						countCommand7.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+						sqlDataReader = countCommand7.ExecuteReader();
+						while (sqlDataReader.Read())
+						{
+							num9 = int.Parse(sqlDataReader[0].ToString());
+						}
+						sqlConnection.Close();
+						sqlConnection.Open();
+						SqlCommand countCommand8 = new SqlCommand("select count(Masir4) from Tbl_MasirVizitor where Masir1=@Masir1  ", sqlConnection);
+						countCommand8.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+						sqlDataReader = countCommand8.ExecuteReader();
+						while (sqlDataReader.Read())
+						{
+							num10 = int.Parse(sqlDataReader[0].ToString());
+						}
+						sqlConnection.Close();
+						// The customer check is reported before the route checks, each with its
+						// own message, and nothing is written unless all five counts are 0.
+						if (num6 == 1)
+						{
+							MessageBox.Show("قبلا برای این شخص ویزیتور مشخص شده است");
+							return;
+						}
+						else if (num7 == 1)
+						{
+							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
+							return;
+						}
+						else if (num8 == 1)
+						{
+							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
+							return;
+						}
+						else if (num9 == 1)
+						{
+							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
+							return;
+						}
+						else if (num10 == 1)
+						{
+							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
+							return;
+						}
+						else if (num6 == 0 && num7 == 0 && num8 == 0 && num9 == 0 && num10 == 0)
+						{
+							sqlConnection.Open();
+							// Route columns and Mantaghe are stored as '-' because this row is
+							// tied to one customer rather than a route. NoeSabt carries the
+							// per-customer label that the grid shows in its last column.
+							SqlCommand selectCommand4 = new SqlCommand("Insert Into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Masir1,Masir2,Masir3,Masir4,Moshtari,CodeMoshtari,DATA,Mantaghe,CodeRozeHafte,NoeSabt) Values(@CodeVizitor,@NameVizitor,@RozeHafte,N'-',N'-',N'-',N'-',@Moshtari,@CodeMoshtari,@DATA,N'-',@CodeRozeHafte,N'بر اساس مشتریان')", sqlConnection);
+							selectCommand4.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+							selectCommand4.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+							selectCommand4.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+							selectCommand4.Parameters.AddWithValue("@Moshtari", this.Txt_Moshtari_Masir.Text);
+							selectCommand4.Parameters.AddWithValue("@CodeMoshtari", int.Parse(this.Txt_CodeShakhs_Masir.Text).ToString());
+							selectCommand4.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+							selectCommand4.Parameters.AddWithValue("@CodeRozeHafte", num.ToString());
+							selectCommand4.ExecuteNonQuery();
+							sqlConnection.Close();
+							sqlConnection.Open();
+							// Marks the customer in Tbl_USER with the same visitor, weekday and
+							// date. This is what makes the num6 check reject a second assignment
+							// for this customer later.
+							SqlCommand selectCommand5 = new SqlCommand("update Tbl_USER set CodeVizitor=@CodeVizitor,NameVizitor=@NameVizitor,RozeHafte=@RozeHafte,DATA=@DATA Where ID=@ID ", sqlConnection);
+							selectCommand5.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+							selectCommand5.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+							selectCommand5.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+							selectCommand5.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+							selectCommand5.Parameters.AddWithValue("@ID", int.Parse(this.Txt_CodeShakhs_Masir.Text).ToString());
+							selectCommand5.ExecuteNonQuery();
+							sqlConnection.Close();
+							MessageBox.Show("مسیر ویزیتور با موفقیت ثبت گردید");
+						}
+					}
+					// Runs after whichever branches ran, including when nothing was saved, so the
+					// grid always shows the current schedule for the visitor name in the box.
+					sqlConnection.Open();
+					// Rows are matched by visitor name rather than code, numbered by ID and
+					// ordered by CodeRozeHafte, so the days appear in week order. The Persian
+					// aliases become the grid headers.
+					SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS 'ردیف',RozeHafte as 'روز هفته',CodeVizitor as 'کد ویزیتور',NameVizitor as 'نام ویزیتور',Masir1 as 'مسیر 1',Masir2 as 'مسیر 2',Masir3 as 'مسیر 3',Masir4 as 'مسیر 4',Moshtari as 'نام مشتری',DATA as 'تاریخ ثبت',NoeSabt as 'ثبت بر اساس' from Tbl_MasirVizitor where NameVizitor=@NameVizitor ORDER BY CodeRozeHafte ", sqlConnection);
+					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+					DataTable dataTable = new DataTable();
+					sqlDataAdapter.Fill(dataTable);
+					this.GV_Shanbe.DataSource = dataTable;
+					// The indexes follow the eleven columns of the select in order, so adding or
+					// reordering a selected column shifts every width and alignment below.
+					this.GV_Shanbe.Columns[0].Width = 80;
+					this.GV_Shanbe.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[1].Width = 100;
+					this.GV_Shanbe.Columns[1].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[2].Width = 150;
+					this.GV_Shanbe.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[3].Width = 150;
+					this.GV_Shanbe.Columns[3].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[4].Width = 150;
+					this.GV_Shanbe.Columns[4].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[5].Width = 150;
+					this.GV_Shanbe.Columns[5].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[6].Width = 200;
+					this.GV_Shanbe.Columns[6].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[7].Width = 200;
+					this.GV_Shanbe.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[8].Width = 200;
+					this.GV_Shanbe.Columns[8].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[9].Width = 200;
+					this.GV_Shanbe.Columns[9].TextAlignment = ContentAlignment.MiddleCenter;
+					this.GV_Shanbe.Columns[10].Width = 200;
+					this.GV_Shanbe.Columns[10].TextAlignment = ContentAlignment.MiddleCenter;
+					sqlConnection.Close();
+				}
+			}
+			catch (Exception ex)
+			{
+				// Shows the full exception text, stack trace included, and then falls through to
+				// the field reset below.
+				MessageBox.Show(ex.ToString());
+			}
+			// Reached after success or a caught exception, but not after an early return. Clearing
+			// the visitor name and code means the next save needs a fresh selection.
+			this.Txt_CodeShakhs_Masir.Text = "";
+			this.Txt_Moshtari_Masir.Text = "";
+			this.Txt_Vahed.Text = "";
+			this.Txt_Masir1.Text = "";
+			this.Txt_RoozHafte.Text = "";
+			this.Txt_CodeVizito_Masir.Text = "";
+			this.Txt_NameVizitor.Text = "";
+		}
+	}
+}

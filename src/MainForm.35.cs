@@ -1,0 +1,209 @@
+/*
+ * Two text-changed handlers on the same form look up payment receipts in Tbl_Daryaft and show them
+ * in GV_GozareshListPakhsh, one by receipt number and one by a card-terminal tracking number that
+ * is first resolved to a receipt number through Tbl_Kartkhan. Both pick the connection from
+ * NoeKarbar, fill a DataTable, bind it, size the thirteen columns, then rebuild the cash, card,
+ * cheque and return totals and the two return counts in their text boxes. The totals are kept as
+ * text in those boxes, so each handler resets them to "0" before summing. Any exception is
+ * swallowed, leaving the grid and totals in whatever state they had reached.
+ */
+using System;
+using System.Drawing;
+using System.Data.SqlClient;
+using System.Data;
+using Telerik.WinControls;
+using Telerik.WinControls.Themes;
+using Telerik.WinControls.UI;
+using Telerik.WinControls.Layouts;
+using System.Linq;
+namespace WELSATRA
+{
+    public partial class MainForm : Telerik.WinControls.UI.RadForm
+    {
+        /// <summary>
+        /// Runs on every edit of the receipt-number box, so each keystroke queries the database
+        /// with the text typed so far.
+        /// </summary>
+        private void radTextBox67_TextChanged_1(object sender, EventArgs e)
+        {
+
+            try
+            {
+                // This placeholder is always replaced, because exactly one of the two NoeKarbar
+                // tests below is true.
+                SqlConnection Connection = new SqlConnection();
+
+                // A NoeKarbar of "1" selects the MANAGE* server, database and credentials; any
+                // other value, including null, selects the other set.
+                if (NoeKarbar != "1")
+                {
+                    Connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                }
+                if (NoeKarbar == "1")
+                {
+                    Connection = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                }
+                Connection.Open();
+                // Grid column indices follow this SELECT order: 7 is cash, 8 is card, 9 is cheque
+                // and 12 is the sales-return amount, which the summing loop depends on. ROW_NUMBER
+                // numbers the rows 1, 2, 3… in ID order.
+                SqlDataAdapter ADAgozareshpakhsh = new SqlDataAdapter("select  ROW_NUMBER() over(order by ID) AS 'ردیف',Tarikh as 'تاریخ',ShomareResid as 'شماره سند',NameShakhs as 'نام مشتری',NameHesabVariz as 'دریافت کننده',Karbar as 'کاربر',MablaghFactor as 'مبلغ فاکتور',MablaghNaghdi as 'مبلغ نقدی',MablaghKartKhan as 'مبلغ کارتخوان',MablaghCheck as 'مبلغ چک',MablaghTakhfif as 'مبلغ تخفیف',DarsadTakhfif as 'درصد تخفیف',MablaghBargasht as 'مبلغ برگشت از فروش' from Tbl_Daryaft where ShomareResid=@ShomareResid ", Connection);
+                // The raw box text is passed as a parameter, so a partly typed number simply
+                // matches no rows and leaves an empty grid.
+                ADAgozareshpakhsh.SelectCommand.Parameters.AddWithValue("@ShomareResid", Txt_BeginShomareResid.Text);
+                DataTable dt8 = new DataTable();
+                ADAgozareshpakhsh.Fill(dt8);
+                GV_GozareshListPakhsh.DataSource = dt8;
+                Connection.Close();
+                // Column settings are applied after binding, since the grid creates its columns
+                // from the DataTable; with fewer than thirteen columns the indexer throws and the
+                // catch ends the handler.
+                GV_GozareshListPakhsh.Columns[0].Width = 80; GV_GozareshListPakhsh.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[1].Width = 150; GV_GozareshListPakhsh.Columns[1].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[2].Width = 145; GV_GozareshListPakhsh.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[3].Width = 150; GV_GozareshListPakhsh.Columns[3].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[4].Width = 150; GV_GozareshListPakhsh.Columns[4].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[5].Width = 150; GV_GozareshListPakhsh.Columns[5].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[6].Width = 145; GV_GozareshListPakhsh.Columns[6].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[7].Width = 150; GV_GozareshListPakhsh.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[8].Width = 150; GV_GozareshListPakhsh.Columns[8].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[9].Width = 150; GV_GozareshListPakhsh.Columns[9].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[10].Width = 145; GV_GozareshListPakhsh.Columns[10].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[11].Width = 150; GV_GozareshListPakhsh.Columns[11].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[12].Width = 200; GV_GozareshListPakhsh.Columns[12].TextAlignment = ContentAlignment.MiddleCenter;
+                // Resetting to "0" is required because the loop parses each box's current text as
+                // its starting value; without it, totals would pile up across lookups.
+                Txt_MabalghBargasht.Text = "0";
+                Txt_MablaghNaghdi.Text = "0";
+                Txt_MablaghKartKhan.Text = "0";
+                Txt_MabalghCheck.Text = "0";
+                Txt_BargashtJoz.Text = "0";
+                Txt_BarghashtKamel.Text = "0";
+                // Each pass parses the box, adds the cell and writes the sum back. For example,
+                // cash cells of 1000 and 2500 take Txt_MablaghNaghdi from "0" to "1000" to "3500".
+                for (int j = 0; j < GV_GozareshListPakhsh.Rows.Count; j++)
+                {
+                    // A DBNull cell turns into an empty string and a value outside int range fails
+                    // to parse; either exception leaves the earlier rows' totals in place.
+                    Txt_MabalghBargasht.Text = (int.Parse(Txt_MabalghBargasht.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[12].Value.ToString())).ToString();
+                    Txt_MablaghNaghdi.Text = (int.Parse(Txt_MablaghNaghdi.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[7].Value.ToString())).ToString();
+                    Txt_MablaghKartKhan.Text = (int.Parse(Txt_MablaghKartKhan.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[8].Value.ToString())).ToString();
+                    Txt_MabalghCheck.Text = (int.Parse(Txt_MabalghCheck.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[9].Value.ToString())).ToString();
+                    // Both tests read the same cell against different labels, so a row can raise
+                    // at most one of the two counts.
+                    if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "برگشت جزئی")
+                    {
+                        Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();
+                    }
+                    if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "کل اقلام")
+                    {
+                        Txt_BarghashtKamel.Text = (int.Parse(Txt_BarghashtKamel.Text) + 1).ToString();
+                    }
+                }
+
+
+
+
+
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Resolves a card-terminal tracking number to a receipt number, then runs the same grid
+        /// fill and totals as the receipt-number handler.
+        /// </summary>
+        private void Txt_ShomarePeygiri_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                SqlConnection Connection = new SqlConnection();
+
+                // Connection choice follows the same NoeKarbar rule as the receipt-number lookup.
+                if (NoeKarbar != "1")
+                {
+                    Connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                }
+                if (NoeKarbar == "1")
+                {
+                    Connection = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                }
+                Connection.Open();
+                // The box text must parse as an int before any query runs, so empty or non-numeric
+                // input throws here and the catch leaves the grid unchanged.
+                SqlCommand search = new SqlCommand("SELECT ShomareResid FROM Tbl_Kartkhan where ShomarePeygiri=N'" + int.Parse(Txt_ShomarePeygiri.Text) + "' ", Connection);
+                SqlDataReader DR = search.ExecuteReader();
+                // If several Tbl_Kartkhan rows match, aaa keeps the receipt number from the last
+                // row read; if none match, it stays 0 and the next query looks for receipt 0.
+                int aaa = 0;
+                while (DR.Read())
+                {
+                    aaa = int.Parse(DR[0].ToString());
+                }
+                // The reader is closed together with the connection, which lets the same
+                // connection object be reopened for the second query.
+                Connection.Close();
+
+
+                Connection.Open();
+                // The query is identical to the receipt-number handler apart from the filter, so
+                // column indices 7, 8, 9 and 12 have the same meaning in the loop below.
+                SqlDataAdapter ADAgozareshpakhsh = new SqlDataAdapter("select  ROW_NUMBER() over(order by ID) AS 'ردیف',Tarikh as 'تاریخ',ShomareResid as 'شماره سند',NameShakhs as 'نام مشتری',NameHesabVariz as 'دریافت کننده',Karbar as 'کاربر',MablaghFactor as 'مبلغ فاکتور',MablaghNaghdi as 'مبلغ نقدی',MablaghKartKhan as 'مبلغ کارتخوان',MablaghCheck as 'مبلغ چک',MablaghTakhfif as 'مبلغ تخفیف',DarsadTakhfif as 'درصد تخفیف',MablaghBargasht as 'مبلغ برگشت از فروش' from Tbl_Daryaft where ShomareResid=N'" + aaa + "' ", Connection);
+                DataTable dt8 = new DataTable();
+                ADAgozareshpakhsh.Fill(dt8);
+                GV_GozareshListPakhsh.DataSource = dt8;
+                Connection.Close();
+                // Column widths and alignment mirror the receipt-number handler and must stay in
+                // step with it for the two lookups to look the same.
+                GV_GozareshListPakhsh.Columns[0].Width = 80; GV_GozareshListPakhsh.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[1].Width = 150; GV_GozareshListPakhsh.Columns[1].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[2].Width = 145; GV_GozareshListPakhsh.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[3].Width = 150; GV_GozareshListPakhsh.Columns[3].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[4].Width = 150; GV_GozareshListPakhsh.Columns[4].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[5].Width = 150; GV_GozareshListPakhsh.Columns[5].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[6].Width = 145; GV_GozareshListPakhsh.Columns[6].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[7].Width = 150; GV_GozareshListPakhsh.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[8].Width = 150; GV_GozareshListPakhsh.Columns[8].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[9].Width = 150; GV_GozareshListPakhsh.Columns[9].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[10].Width = 145; GV_GozareshListPakhsh.Columns[10].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[11].Width = 150; GV_GozareshListPakhsh.Columns[11].TextAlignment = ContentAlignment.MiddleCenter;
+                GV_GozareshListPakhsh.Columns[12].Width = 200; GV_GozareshListPakhsh.Columns[12].TextAlignment = ContentAlignment.MiddleCenter;
+                // The same reset-before-sum rule applies: the loop reads each box's text as its
+                // running total.
+                Txt_MabalghBargasht.Text = "0";
+                Txt_MablaghNaghdi.Text = "0";
+                Txt_MablaghKartKhan.Text = "0";
+                Txt_MabalghCheck.Text = "0";
+                Txt_BargashtJoz.Text = "0";
+                Txt_BarghashtKamel.Text = "0";
+                // The summation and counting repeat the receipt-number handler exactly, so any
+                // change to the column order must be made in both places.
+                for (int j = 0; j < GV_GozareshListPakhsh.Rows.Count; j++)
+                {
+                    Txt_MabalghBargasht.Text = (int.Parse(Txt_MabalghBargasht.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[12].Value.ToString())).ToString();
+                    Txt_MablaghNaghdi.Text = (int.Parse(Txt_MablaghNaghdi.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[7].Value.ToString())).ToString();
+                    Txt_MablaghKartKhan.Text = (int.Parse(Txt_MablaghKartKhan.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[8].Value.ToString())).ToString();
+                    Txt_MabalghCheck.Text = (int.Parse(Txt_MabalghCheck.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[9].Value.ToString())).ToString();
+                    if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "برگشت جزئی")
+                    {
+                        Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();
+                    }
+                    if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "کل اقلام")
+                    {
+                        Txt_BarghashtKamel.Text = (int.Parse(Txt_BarghashtKamel.Text) + 1).ToString();
+                    }
+                }
+
+
+
+
+
+            }
+            catch
+            {
+            }
+        }
+    }
+}

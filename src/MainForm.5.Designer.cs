@@ -1,0 +1,6 @@
+namespace WELSATRA
+{
+    partial class MainForm
+    {
+    }
+}
