@@ -2,17 +2,11 @@
  * Holds the connection settings and user-type flag that the form's search handlers read each time
  * they open a database connection.
  */
-using BehComponents;
 using Telerik.WinControls;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Themes;
 using System.Data.SqlClient;
 using BPersianCalender;
-using MRG.Controls.UI;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo.Agent;
 using Microsoft.VisualBasic;
 
 

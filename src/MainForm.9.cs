@@ -6,20 +6,14 @@
  * the terminal query therefore leaves the other grids unaffected. A failure anywhere in the second
  * block silently skips every step after it in that block, including all cheque grids.
  */
-using Microsoft.SqlServer.Management.Smo;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
-using Stimulsoft.Report;
-using Stimulsoft.Report.Components;
-using Stimulsoft.Report.Styles;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 
 namespace WELSATRA
@@ -38,37 +32,37 @@ namespace WELSATRA
 			// Any value of NoeKarbar other than "1" selects the SERVER/BANK/USER/PASSWORD
 			// settings. The string is assembled by plain concatenation, so a value containing ';'
 			// would change the connection string's keys.
-			bool flag = MainForm.NoeKarbar != "1";
+			bool flag = this.NoeKarbar != "1";
 			if (flag)
 			{
 				sqlConnection = new SqlConnection(string.Concat(new string[]
 				{
 					"Data Source=",
-					MainForm.SERVER,
+					this.SERVER,
 					";Initial Catalog=",
-					MainForm.BANK,
+					this.BANK,
 					";User ID=",
-					MainForm.USER,
+					this.USER,
 					";Password=",
-					MainForm.PASSWORD,
+					this.PASSWORD,
 					";"
 				}));
 			}
 			// When NoeKarbar is exactly "1", the MANAGE-prefixed server, catalog and credentials
 			// are used instead.
-			bool flag2 = MainForm.NoeKarbar == "1";
+			bool flag2 = this.NoeKarbar == "1";
 			if (flag2)
 			{
 				sqlConnection = new SqlConnection(string.Concat(new string[]
 				{
 					"Data Source=",
-					MainForm.MANAGESERVER,
+					this.MANAGESERVER,
 					";Initial Catalog=",
-					MainForm.MANAGEBANK,
+					this.MANAGEBANK,
 					";User ID=",
-					MainForm.MANAGEUSER,
+					this.MANAGEUSER,
 					";Password=",
-					MainForm.MANAGEPASSWORD,
+					this.MANAGEPASSWORD,
 					";"
 				}));
 			}

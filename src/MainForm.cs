@@ -39,7 +39,7 @@ namespace WELSATRA
         private string masir5 = "";
         private string masir1 = "";
         private string masir2 = "";
-        private string CodeKarbar = "";
+        public string CodeKarbar = "";
         private string MasireSarfasl = "";
 
     }

@@ -1,0 +1,45 @@
+-- WELSATRA's database on MariaDB, SQL Server's stand-in. Tables hold the columns the program's
+-- SQL reads and writes. Loaded by db/start; safe to load twice (existing tables and rows stay).
+
+-- Logins: Login checks UserName and Password; NoeKarbar '1' is a manager.
+CREATE TABLE IF NOT EXISTS Table_User_Login (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  NameShakhs NVARCHAR(200),
+  UserName NVARCHAR(100) NOT NULL UNIQUE,
+  Password NVARCHAR(100) NOT NULL,
+  NoeKarbar NVARCHAR(10) NOT NULL DEFAULT '0'
+);
+
+-- Card readers (POS devices).
+CREATE TABLE IF NOT EXISTS Tbl_Dastgah_Poz (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeDastgah NVARCHAR(50), NameDastgah NVARCHAR(200), Serial NVARCHAR(100), Poshtiban NVARCHAR(200),
+  Terminal NVARCHAR(100), Pazirande NVARCHAR(200), NameBank NVARCHAR(200), CodeBank NVARCHAR(50),
+  NameHesab NVARCHAR(200), CodeMasool NVARCHAR(50), NameMasool NVARCHAR(200)
+);
+
+-- Accounting vouchers, one row a posting.
+CREATE TABLE IF NOT EXISTS Table_Asnad (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Code NVARCHAR(50), Name NVARCHAR(200),
+  Bedehi DOUBLE DEFAULT 0, Bestankari DOUBLE DEFAULT 0, MandeBedehi DOUBLE DEFAULT 0, MandeBestankari DOUBLE DEFAULT 0,
+  NoeSanad NVARCHAR(100), Data NVARCHAR(20), DasteSanad NVARCHAR(100), Vaziat NVARCHAR(100),
+  ShomareSanad NVARCHAR(50), CodeShakhs NVARCHAR(50), NameShakhs NVARCHAR(200), Karbar NVARCHAR(200),
+  Taeed NVARCHAR(50), Sharh NVARCHAR(500), Mablagh DOUBLE DEFAULT 0, Fish NVARCHAR(100), Movazene NVARCHAR(100),
+  CodeHesabShenavar NVARCHAR(50), `Lock` NVARCHAR(50), MasirSarfasl NVARCHAR(500), Masir NVARCHAR(500),
+  Gardesh NVARCHAR(100), ShomareFactor NVARCHAR(50)
+);
+
+-- Received and paid documents (cheques).
+CREATE TABLE IF NOT EXISTS Tbl_AsnadeDaryafti (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  DataCheck NVARCHAR(20), MablaghChek DOUBLE DEFAULT 0, ShomareHesab NVARCHAR(100), NameHesab NVARCHAR(200),
+  NameBank NVARCHAR(200), CodeBank NVARCHAR(50), Shahrestan NVARCHAR(100), SeriChek NVARCHAR(50),
+  CodeChek NVARCHAR(50), SerialChek NVARCHAR(50), TarikhSabt NVARCHAR(20), Karbar NVARCHAR(200),
+  CodeSanad NVARCHAR(50), Vaziat NVARCHAR(100), CodeShakhs NVARCHAR(50)
+);
+CREATE TABLE IF NOT EXISTS Tbl_AsnadePardakhti LIKE Tbl_AsnadeDaryafti;
+
+-- The first login: a manager, so that a new user can log in.
+INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
+VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

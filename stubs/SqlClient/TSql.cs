@@ -1,0 +1,39 @@
+// Part of the SqlClient stand-in: rewrites the T-SQL forms of the program's SQL that MariaDB
+// reads otherwise, before a command runs. The program's own SQL strings stay as they are.
+using System.Text.RegularExpressions;
+
+namespace System.Data.SqlClient
+{
+    internal static class TSql
+    {
+        private const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+
+        private static readonly Tuple<Regex, string>[] Forms =
+        {
+            // CONVERT(VARCHAR, CAST(x AS MONEY), 1): the amount with thousands separators.
+            Form(@"CONVERT\s*\(\s*VARCHAR\s*,\s*CAST\s*\((.+?)\s+AS\s+MONEY\s*\)\s*,\s*1\s*\)", "FORMAT($1,2)"),
+            // convert(float, x): adding to zero turns text into a number.
+            Form(@"\bconvert\s*\(\s*float\s*,", "(0+"),
+            Form(@"\bLEN\s*\(", "CHAR_LENGTH("),
+            Form(@"\bdbo\.", ""),
+            // delete Tbl_X where ...: T-SQL's FROM is optional.
+            Form(@"\bdelete\s+(?!from\b)(\[?\w+\]?)", "delete from $1"),
+            // select top N ...: a LIMIT at the end.
+            Form(@"^\s*select\s+top\s+(\d+)\s+(.*?)\s*$", "select $2 limit $1"),
+        };
+
+        private static Tuple<Regex, string> Form(string pattern, string replacement)
+        {
+            return Tuple.Create(new Regex(pattern, Options), replacement);
+        }
+
+        public static string Rewrite(string sql)
+        {
+            if (sql == null)
+                return null;
+            foreach (var form in Forms)
+                sql = form.Item1.Replace(sql, form.Item2);
+            return sql;
+        }
+    }
+}

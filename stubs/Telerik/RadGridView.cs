@@ -1,0 +1,159 @@
+// Stand-in for Telerik's RadGridView, built on the Windows Forms DataGridView: it shows its
+// DataSource in generated columns after the columns the designer added, and honours the columns'
+// HeaderText, Width, FormatString and TextAlignment and the CellFormatting event.
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Telerik.WinControls.Localization;
+using Telerik.WinControls.UI.Localization;
+
+namespace Telerik.WinControls.UI
+{
+    public class RadGridView : DataGridView
+    {
+        private readonly GridViewColumnCollection columns;
+
+        public RadGridView()
+        {
+            AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            columns = new GridViewColumnCollection(base.Columns);
+        }
+
+        public new GridViewColumnCollection Columns
+        {
+            get { return columns; }
+        }
+
+        /// <summary>
+        /// Binding a table drops the columns generated for the table before and generates one for
+        /// each of the new table's columns that no designer column shows.
+        /// </summary>
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                for (int i = base.Columns.Count - 1; i >= 0; i--)
+                    if (base.Columns[i] is GridViewDataColumn && ((GridViewDataColumn)base.Columns[i]).Generated)
+                        base.Columns.RemoveAt(i);
+                DataTable table = value is DataView ? ((DataView)value).Table : value as DataTable;
+                if (table != null)
+                    foreach (DataColumn column in table.Columns)
+                        if (!Bound(column.ColumnName))
+                            base.Columns.Add(new GridViewTextBoxColumn(column.ColumnName) { Generated = true });
+                base.DataSource = value;
+            }
+        }
+
+        private bool Bound(string fieldName)
+        {
+            foreach (DataGridViewColumn column in base.Columns)
+                if (string.Equals(column.DataPropertyName, fieldName, StringComparison.OrdinalIgnoreCase))
+                    return true;
+            return false;
+        }
+
+        /// <summary>Raised for each cell of a row when its rows are bound or added.</summary>
+        public new event CellFormattingEventHandler CellFormatting;
+
+        protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+        {
+            base.OnRowsAdded(e);
+            if (CellFormatting != null)
+                for (int row = e.RowIndex; row < e.RowIndex + e.RowCount; row++)
+                    for (int column = 0; column < base.Columns.Count; column++)
+                        CellFormatting(this, new CellFormattingEventArgs(row, column));
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            GridViewDataColumn column = base.Columns[e.ColumnIndex] as GridViewDataColumn;
+            if (column != null && !string.IsNullOrEmpty(column.FormatString) && e.Value != null && e.Value != DBNull.Value)
+            {
+                e.Value = string.Format(column.FormatString, e.Value);
+                e.FormattingApplied = true;
+            }
+            base.OnCellFormatting(e);
+        }
+
+        /// <summary>An empty grid shows the localization provider's NoDataText.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            RadGridLocalizationProvider provider = LocalizationProvider<RadGridLocalizationProvider>.CurrentProvider;
+            if (Rows.Count == 0 && provider != null)
+                TextRenderer.DrawText(e.Graphics, provider.GetLocalizedString(RadGridStringId.NoDataText), Font,
+                    ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+    }
+
+    public class GridViewDataColumn : DataGridViewTextBoxColumn
+    {
+        public GridViewDataColumn(string fieldName)
+        {
+            Name = fieldName;
+            FieldName = fieldName;
+            HeaderText = fieldName;
+        }
+
+        internal bool Generated { get; set; }
+
+        public string FieldName
+        {
+            get { return DataPropertyName; }
+            set { DataPropertyName = value; }
+        }
+
+        /// <summary>A composite format such as "{0:#,###} " applied to each value.</summary>
+        public string FormatString { get; set; }
+
+        public ContentAlignment TextAlignment
+        {
+            get { return (ContentAlignment)DefaultCellStyle.Alignment; }
+            set { DefaultCellStyle.Alignment = (DataGridViewContentAlignment)value; }
+        }
+    }
+
+    public class GridViewTextBoxColumn : GridViewDataColumn
+    {
+        public GridViewTextBoxColumn(string fieldName) : base(fieldName) { }
+    }
+
+    public class GridViewColumnCollection
+    {
+        private readonly DataGridViewColumnCollection inner;
+
+        internal GridViewColumnCollection(DataGridViewColumnCollection inner)
+        {
+            this.inner = inner;
+        }
+
+        public GridViewDataColumn this[int index]
+        {
+            get { return (GridViewDataColumn)inner[index]; }
+        }
+
+        public int Count
+        {
+            get { return inner.Count; }
+        }
+    }
+
+    public delegate void CellFormattingEventHandler(object sender, CellFormattingEventArgs e);
+
+    public class CellFormattingEventArgs : EventArgs
+    {
+        public CellFormattingEventArgs(int rowIndex, int columnIndex)
+        {
+            RowIndex = rowIndex;
+            ColumnIndex = columnIndex;
+        }
+
+        public int RowIndex { get; private set; }
+
+        public int ColumnIndex { get; private set; }
+    }
+}
