@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MySqlConnector;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WELSATRA.Tests
+{
+    /// <summary>Drives the program's forms as a person would, and reads the database.</summary>
+    public static class Ui
+    {
+        public static string Setting(string key)
+        {
+            return System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(Login).Assembly.Location).AppSettings.Settings[key].Value;
+        }
+
+        public static void Sql(string sql, params object[] values)
+        {
+            using (var con = new MySqlConnection("Server=" + Setting("SERVER") + ";Database=" + Setting("BANK") + ";User ID=" + Setting("USER") + ";Password=" + Setting("PASSWORD")))
+            {
+                con.Open();
+                var cmd = new MySqlCommand(sql, con);
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Runs act; each message box or dialog it opens is closed, and its caption kept.</summary>
+        public static List<string> Answering(Action act, DialogResult answer = DialogResult.OK)
+        {
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    seen.Add(f.Text);
+                    f.DialogResult = answer;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        /// <summary>Logs in through the login window; returns it and the MainForm it opened, if any.</summary>
+        public static Tuple<Login, MainForm, List<string>> LogIn(string user, string password)
+        {
+            var login = new Login();
+            login.Show();
+            Find<TextBox>(login, "Txt_UserName").Text = user;
+            Find<TextBox>(login, "Txt_Password").Text = password;
+            var messages = Answering(() => Find<Button>(login, "Btn_Login").PerformClick());
+            Application.DoEvents();
+            var main = Application.OpenForms.OfType<MainForm>().SingleOrDefault();
+            return Tuple.Create(login, main, messages);
+        }
+
+        /// <summary>Raises the form's Activated event, as the window system does when it gets focus.</summary>
+        public static void Activate(Form form)
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+        }
+
+        public static void CloseAll()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Close();
+            Application.DoEvents();
+        }
+    }
+}
