@@ -1,5 +1,7 @@
 // Stand-in for Telerik's simple controls, each on its Windows Forms counterpart.
+using System;
 using System.Windows.Forms;
+using Telerik.WinControls.UI.Data;
 
 namespace Telerik.WinControls.UI
 {
@@ -15,9 +17,62 @@ namespace Telerik.WinControls.UI
 
     public class RadButton : Button { }
 
-    public class RadDropDownList : ComboBox { }
+    public class RadGroupBox : GroupBox { }
 
-    public class RadPageView : TabControl { }
+    public class RadMenu : MenuStrip { }
+
+    public class RadMenuItem : ToolStripMenuItem { }
+
+    public class RadDropDownList : ComboBox
+    {
+        /// <summary>Telerik raises it with the new position.</summary>
+        public new event PositionChangedEventHandler SelectedIndexChanged;
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (SelectedIndexChanged != null)
+                SelectedIndexChanged(this, new PositionChangedEventArgs(SelectedIndex));
+        }
+    }
+
+    public class RadPageView : TabControl
+    {
+        public TabPageCollection Pages
+        {
+            get { return TabPages; }
+        }
+
+        public RadPageViewPage SelectedPage
+        {
+            get { return (RadPageViewPage)SelectedTab; }
+            set { SelectedTab = value; }
+        }
+
+        public event EventHandler SelectedPageChanged;
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (SelectedPageChanged != null)
+                SelectedPageChanged(this, e);
+        }
+    }
 
     public class RadPageViewPage : TabPage { }
+}
+
+namespace Telerik.WinControls.UI.Data
+{
+    public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
+
+    public class PositionChangedEventArgs : EventArgs
+    {
+        public PositionChangedEventArgs(int position)
+        {
+            Position = position;
+        }
+
+        public int Position { get; private set; }
+    }
 }

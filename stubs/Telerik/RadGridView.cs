@@ -5,6 +5,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Telerik.WinControls.Data;
 using Telerik.WinControls.Localization;
 using Telerik.WinControls.UI.Localization;
 
@@ -20,6 +21,16 @@ namespace Telerik.WinControls.UI
             AllowUserToAddRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             columns = new GridViewColumnCollection(base.Columns);
+            RowTemplate = new GridViewRowInfo();
+            MasterTemplate = new GridViewTemplate();
+        }
+
+        /// <summary>The grid's own rows: its filters.</summary>
+        public GridViewTemplate MasterTemplate { get; private set; }
+
+        public FilterDescriptorCollection FilterDescriptors
+        {
+            get { return MasterTemplate.FilterDescriptors; }
         }
 
         public new GridViewColumnCollection Columns
@@ -89,6 +100,19 @@ namespace Telerik.WinControls.UI
                     ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
+
+    public class GridViewTemplate
+    {
+        private readonly FilterDescriptorCollection filterDescriptors = new FilterDescriptorCollection();
+
+        public FilterDescriptorCollection FilterDescriptors
+        {
+            get { return filterDescriptors; }
+        }
+    }
+
+    /// <summary>Every row of a RadGridView is one.</summary>
+    public class GridViewRowInfo : DataGridViewRow { }
 
     public class GridViewDataColumn : DataGridViewTextBoxColumn
     {
