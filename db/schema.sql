@@ -30,6 +30,29 @@ CREATE TABLE IF NOT EXISTS Table_Asnad (
   Gardesh NVARCHAR(100), ShomareFactor NVARCHAR(50)
 );
 
+-- Chart of accounts: headings (PerimeryKey '1'), sub-headings by level (sath), and the postings
+-- and closings written against them.
+CREATE TABLE IF NOT EXISTS Table_Sarfasl_Hesab (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Code NVARCHAR(50), Name NVARCHAR(200), sath NVARCHAR(10), PerimeryKey NVARCHAR(10), ValueCode NVARCHAR(500),
+  ZIERO NVARCHAR(50), Bedehi DOUBLE DEFAULT 0, Bedtankar DOUBLE DEFAULT 0, MandeBedehi DOUBLE DEFAULT 0,
+  MandeBestankari DOUBLE DEFAULT 0, BedehiSarfasl DOUBLE DEFAULT 0, BestankariSarfasl DOUBLE DEFAULT 0,
+  Mahiat NVARCHAR(100), CodeSanad NVARCHAR(50), `Lock` NVARCHAR(50), Sharh NVARCHAR(500), DataSanasd NVARCHAR(20),
+  Karbar NVARCHAR(200), NoeSanad NVARCHAR(100), DasteSanad NVARCHAR(100), Taeed NVARCHAR(50), CodeShakhs NVARCHAR(50),
+  Ashkhad NVARCHAR(200), Connect NVARCHAR(50), CodeChek NVARCHAR(50), SeriChek NVARCHAR(50), SerialChek NVARCHAR(50),
+  TarikhCheck NVARCHAR(20)
+);
+
+-- Voucher headers: one row a voucher, with its totals.
+CREATE TABLE IF NOT EXISTS Table_Asnsd (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Code NVARCHAR(50), Name NVARCHAR(200), Bedehi DOUBLE DEFAULT 0, Bestankari DOUBLE DEFAULT 0,
+  JameBedehi DOUBLE DEFAULT 0, JameBestankari DOUBLE DEFAULT 0, MandeBedehi DOUBLE DEFAULT 0, MandeBestankari DOUBLE DEFAULT 0,
+  NoeSanad NVARCHAR(100), Data NVARCHAR(20), DasteSanad NVARCHAR(100), NameShakhs NVARCHAR(200), Shakhs NVARCHAR(200),
+  Vaziat NVARCHAR(100), Movazene NVARCHAR(100), ShomareSanad NVARCHAR(50), Mablagh DOUBLE DEFAULT 0,
+  Fish NVARCHAR(100), Sharh NVARCHAR(500)
+);
+
 -- Received and paid documents (cheques).
 CREATE TABLE IF NOT EXISTS Tbl_AsnadeDaryafti (
   ID INT AUTO_INCREMENT PRIMARY KEY,

@@ -19,6 +19,30 @@ namespace WELSATRA
         public string OK;
         public Telerik.WinControls.UI.RadLabel Namekarbar;
         private Telerik.WinControls.UI.RadPageView PV_Main;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Ashkhas;
+        private System.Windows.Forms.Panel Pnl_SerchUser;
+        private Telerik.WinControls.UI.RadGridView GV_USER;
+        private Telerik.WinControls.UI.RadPageViewPage Page_GhoflSanad;
+        private Telerik.WinControls.UI.RadLabel LBL_Sanad_Ghofl;
+        private Telerik.WinControls.UI.RadTextBox Txt_Sanad_Ghofl;
+        private Telerik.WinControls.UI.RadButton radButton11;
+        private Telerik.WinControls.UI.RadButton radButton13;
+        private Telerik.WinControls.UI.RadLabel LBL_name;
+        private Telerik.WinControls.UI.RadTextBox Txt_name;
+        private Telerik.WinControls.UI.RadLabel LBL_family;
+        private Telerik.WinControls.UI.RadTextBox Txt_family;
+        private Telerik.WinControls.UI.RadLabel LBL_codemelli;
+        private Telerik.WinControls.UI.RadTextBox Txt_codemelli;
+        private Telerik.WinControls.UI.RadLabel LBL_keshvar;
+        private Telerik.WinControls.UI.RadTextBox Txt_keshvar;
+        private Telerik.WinControls.UI.RadLabel LBL_shahr;
+        private Telerik.WinControls.UI.RadTextBox Txt_shahr;
+        private Telerik.WinControls.UI.RadLabel LBL_makan;
+        private Telerik.WinControls.UI.RadTextBox Txt_makan;
+        private Telerik.WinControls.UI.RadLabel LBL_froshgah;
+        private Telerik.WinControls.UI.RadTextBox Txt_froshgah;
+        private Telerik.WinControls.UI.RadLabel LBL_noefaaliat;
+        private Telerik.WinControls.UI.RadTextBox Txt_noefaaliat;
         private Telerik.WinControls.UI.RadPageViewPage Page_Check;
         private Telerik.WinControls.UI.RadPageView PV_Check;
         private Telerik.WinControls.UI.RadGridView GV_SanadGheireMovazene;
@@ -60,6 +84,30 @@ namespace WELSATRA
             this.GV_AsnadPardakhti = new Telerik.WinControls.UI.RadGridView();
             this.Page_DastgahPoz = new Telerik.WinControls.UI.RadPageViewPage();
             this.Gv_DastgahPoz = new Telerik.WinControls.UI.RadGridView();
+            this.Page_Ashkhas = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Pnl_SerchUser = new System.Windows.Forms.Panel();
+            this.GV_USER = new Telerik.WinControls.UI.RadGridView();
+            this.Page_GhoflSanad = new Telerik.WinControls.UI.RadPageViewPage();
+            this.LBL_Sanad_Ghofl = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Sanad_Ghofl = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton11 = new Telerik.WinControls.UI.RadButton();
+            this.radButton13 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_name = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_name = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_family = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_family = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_codemelli = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_codemelli = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_keshvar = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_keshvar = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_shahr = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_shahr = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_makan = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_makan = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_froshgah = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_froshgah = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_noefaaliat = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_noefaaliat = new Telerik.WinControls.UI.RadTextBox();
             this.SuspendLayout();
             // 
             // Namekarbar
@@ -72,7 +120,9 @@ namespace WELSATRA
             // 
             // PV_Main
             // 
+            this.PV_Main.Controls.Add(this.Page_Ashkhas);
             this.PV_Main.Controls.Add(this.Page_SanadGheireMovazene);
+            this.PV_Main.Controls.Add(this.Page_GhoflSanad);
             this.PV_Main.Controls.Add(this.Page_Check);
             this.PV_Main.Controls.Add(this.Page_DastgahPoz);
             this.PV_Main.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -158,6 +208,181 @@ namespace WELSATRA
             // 
             this.Gv_DastgahPoz.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Gv_DastgahPoz.Name = "Gv_DastgahPoz";
+            // 
+            // Page_Ashkhas
+            // 
+            this.Page_Ashkhas.Controls.Add(this.GV_USER);
+            this.Page_Ashkhas.Controls.Add(this.Pnl_SerchUser);
+            this.Page_Ashkhas.Name = "Page_Ashkhas";
+            this.Page_Ashkhas.Text = "اشخاص";
+            // 
+            // Pnl_SerchUser
+            // 
+            this.Pnl_SerchUser.Controls.Add(this.LBL_name);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_name);
+            this.Pnl_SerchUser.Controls.Add(this.LBL_family);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_family);
+            this.Pnl_SerchUser.Controls.Add(this.LBL_codemelli);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_codemelli);
+            this.Pnl_SerchUser.Controls.Add(this.LBL_keshvar);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_keshvar);
+            this.Pnl_SerchUser.Controls.Add(this.LBL_shahr);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_shahr);
+            this.Pnl_SerchUser.Controls.Add(this.LBL_makan);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_makan);
+            this.Pnl_SerchUser.Controls.Add(this.LBL_froshgah);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_froshgah);
+            this.Pnl_SerchUser.Controls.Add(this.LBL_noefaaliat);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_noefaaliat);
+            this.Pnl_SerchUser.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_SerchUser.Name = "Pnl_SerchUser";
+            this.Pnl_SerchUser.Size = new System.Drawing.Size(1190, 76);
+            // 
+            // LBL_name
+            // 
+            this.LBL_name.Location = new System.Drawing.Point(1090, 13);
+            this.LBL_name.Name = "LBL_name";
+            this.LBL_name.Text = "نام";
+            // 
+            // Txt_name
+            // 
+            this.Txt_name.Location = new System.Drawing.Point(920, 10);
+            this.Txt_name.Name = "Txt_name";
+            this.Txt_name.Size = new System.Drawing.Size(160, 24);
+            this.Txt_name.TextChanged += new System.EventHandler(this.Txt_name_TextChanged_1);
+            // 
+            // LBL_family
+            // 
+            this.LBL_family.Location = new System.Drawing.Point(800, 13);
+            this.LBL_family.Name = "LBL_family";
+            this.LBL_family.Text = "نام خانوادگی";
+            // 
+            // Txt_family
+            // 
+            this.Txt_family.Location = new System.Drawing.Point(630, 10);
+            this.Txt_family.Name = "Txt_family";
+            this.Txt_family.Size = new System.Drawing.Size(160, 24);
+            this.Txt_family.TextChanged += new System.EventHandler(this.Txt_family_TextChanged);
+            // 
+            // LBL_codemelli
+            // 
+            this.LBL_codemelli.Location = new System.Drawing.Point(510, 13);
+            this.LBL_codemelli.Name = "LBL_codemelli";
+            this.LBL_codemelli.Text = "کد ملی";
+            // 
+            // Txt_codemelli
+            // 
+            this.Txt_codemelli.Location = new System.Drawing.Point(340, 10);
+            this.Txt_codemelli.Name = "Txt_codemelli";
+            this.Txt_codemelli.Size = new System.Drawing.Size(160, 24);
+            this.Txt_codemelli.TextChanged += new System.EventHandler(this.Txt_codemelli_TextChanged);
+            // 
+            // LBL_keshvar
+            // 
+            this.LBL_keshvar.Location = new System.Drawing.Point(220, 13);
+            this.LBL_keshvar.Name = "LBL_keshvar";
+            this.LBL_keshvar.Text = "کشور";
+            // 
+            // Txt_keshvar
+            // 
+            this.Txt_keshvar.Location = new System.Drawing.Point(50, 10);
+            this.Txt_keshvar.Name = "Txt_keshvar";
+            this.Txt_keshvar.Size = new System.Drawing.Size(160, 24);
+            this.Txt_keshvar.TextChanged += new System.EventHandler(this.Txt_keshvar_TextChanged);
+            // 
+            // LBL_shahr
+            // 
+            this.LBL_shahr.Location = new System.Drawing.Point(1090, 47);
+            this.LBL_shahr.Name = "LBL_shahr";
+            this.LBL_shahr.Text = "شهر";
+            // 
+            // Txt_shahr
+            // 
+            this.Txt_shahr.Location = new System.Drawing.Point(920, 44);
+            this.Txt_shahr.Name = "Txt_shahr";
+            this.Txt_shahr.Size = new System.Drawing.Size(160, 24);
+            this.Txt_shahr.TextChanged += new System.EventHandler(this.Txt_shahr_TextChanged);
+            // 
+            // LBL_makan
+            // 
+            this.LBL_makan.Location = new System.Drawing.Point(800, 47);
+            this.LBL_makan.Name = "LBL_makan";
+            this.LBL_makan.Text = "مکان";
+            // 
+            // Txt_makan
+            // 
+            this.Txt_makan.Location = new System.Drawing.Point(630, 44);
+            this.Txt_makan.Name = "Txt_makan";
+            this.Txt_makan.Size = new System.Drawing.Size(160, 24);
+            this.Txt_makan.TextChanged += new System.EventHandler(this.Txt_makan_TextChanged);
+            // 
+            // LBL_froshgah
+            // 
+            this.LBL_froshgah.Location = new System.Drawing.Point(510, 47);
+            this.LBL_froshgah.Name = "LBL_froshgah";
+            this.LBL_froshgah.Text = "فروشگاه";
+            // 
+            // Txt_froshgah
+            // 
+            this.Txt_froshgah.Location = new System.Drawing.Point(340, 44);
+            this.Txt_froshgah.Name = "Txt_froshgah";
+            this.Txt_froshgah.Size = new System.Drawing.Size(160, 24);
+            this.Txt_froshgah.TextChanged += new System.EventHandler(this.Txt_froshgah_TextChanged);
+            // 
+            // LBL_noefaaliat
+            // 
+            this.LBL_noefaaliat.Location = new System.Drawing.Point(220, 47);
+            this.LBL_noefaaliat.Name = "LBL_noefaaliat";
+            this.LBL_noefaaliat.Text = "نوع فعالیت";
+            // 
+            // Txt_noefaaliat
+            // 
+            this.Txt_noefaaliat.Location = new System.Drawing.Point(50, 44);
+            this.Txt_noefaaliat.Name = "Txt_noefaaliat";
+            this.Txt_noefaaliat.Size = new System.Drawing.Size(160, 24);
+            this.Txt_noefaaliat.TextChanged += new System.EventHandler(this.Txt_noefaaliat_TextChanged);
+            // 
+            // GV_USER
+            // 
+            this.GV_USER.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_USER.Name = "GV_USER";
+            // 
+            // Page_GhoflSanad
+            // 
+            this.Page_GhoflSanad.Controls.Add(this.LBL_Sanad_Ghofl);
+            this.Page_GhoflSanad.Controls.Add(this.Txt_Sanad_Ghofl);
+            this.Page_GhoflSanad.Controls.Add(this.radButton11);
+            this.Page_GhoflSanad.Controls.Add(this.radButton13);
+            this.Page_GhoflSanad.Name = "Page_GhoflSanad";
+            this.Page_GhoflSanad.Text = "قفل سند";
+            // 
+            // LBL_Sanad_Ghofl
+            // 
+            this.LBL_Sanad_Ghofl.Location = new System.Drawing.Point(1090, 23);
+            this.LBL_Sanad_Ghofl.Name = "LBL_Sanad_Ghofl";
+            this.LBL_Sanad_Ghofl.Text = "شماره سند";
+            // 
+            // Txt_Sanad_Ghofl
+            // 
+            this.Txt_Sanad_Ghofl.Location = new System.Drawing.Point(920, 20);
+            this.Txt_Sanad_Ghofl.Name = "Txt_Sanad_Ghofl";
+            this.Txt_Sanad_Ghofl.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radButton11
+            // 
+            this.radButton11.Location = new System.Drawing.Point(780, 18);
+            this.radButton11.Name = "radButton11";
+            this.radButton11.Size = new System.Drawing.Size(130, 28);
+            this.radButton11.Text = "قفل سند";
+            this.radButton11.Click += new System.EventHandler(this.radButton11_Click_1);
+            // 
+            // radButton13
+            // 
+            this.radButton13.Location = new System.Drawing.Point(640, 18);
+            this.radButton13.Name = "radButton13";
+            this.radButton13.Size = new System.Drawing.Size(130, 28);
+            this.radButton13.Text = "باز کردن قفل سند";
+            this.radButton13.Click += new System.EventHandler(this.radButton13_Click_1);
             // 
             // MainForm
             // 

@@ -16,6 +16,8 @@ namespace System.Data.SqlClient
             Form(@"\bconvert\s*\(\s*float\s*,", "(0+"),
             Form(@"\bLEN\s*\(", "CHAR_LENGTH("),
             Form(@"\bdbo\.", ""),
+            // Lock is a column here, and a reserved word in MariaDB.
+            Form(@"(?<![\w.\[])Lock(?=\s*[,=)])", "[Lock]"),
             // delete Tbl_X where ...: T-SQL's FROM is optional.
             Form(@"\bdelete\s+(?!from\b)(\[?\w+\]?)", "delete from $1"),
             // select top N ...: a LIMIT at the end.

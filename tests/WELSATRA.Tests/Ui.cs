@@ -20,19 +20,35 @@ namespace WELSATRA.Tests
 
         public static void Sql(string sql, params object[] values)
         {
+            Scalar(sql, values);
+        }
+
+        /// <summary>Runs sql with values as @p0, @p1, ...; returns the first cell of its result.</summary>
+        public static object Scalar(string sql, params object[] values)
+        {
             using (var con = new MySqlConnection("Server=" + Setting("SERVER") + ";Database=" + Setting("BANK") + ";User ID=" + Setting("USER") + ";Password=" + Setting("PASSWORD")))
             {
                 con.Open();
                 var cmd = new MySqlCommand(sql, con);
                 for (int i = 0; i < values.Length; i++)
                     cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                cmd.ExecuteNonQuery();
+                return cmd.ExecuteScalar();
             }
         }
 
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Clicks a button as a person would: first opening each page that holds it.</summary>
+        public static void Click(Control form, string name)
+        {
+            var button = Find<Button>(form, name);
+            for (Control c = button; c != null; c = c.Parent)
+                if (c is TabPage && c.Parent is TabControl)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            button.PerformClick();
         }
 
         /// <summary>Runs act; each message box or dialog it opens is closed, and its caption kept.</summary>
