@@ -1,6 +1,5 @@
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Stimulsoft.Report;
 using System;
 
 namespace WELSATRA
