@@ -83,6 +83,14 @@ CREATE TABLE IF NOT EXISTS Tbl_USER (
   DATA NVARCHAR(200)
 );
 
+-- A person's account: one row a posting; CodeShakhs is the person's Tbl_USER ID.
+CREATE TABLE IF NOT EXISTS Tbl_HesabMoshtari (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeShakhs NVARCHAR(50), NameShakhs NVARCHAR(200), Bedehi DOUBLE DEFAULT 0, Bestankari DOUBLE DEFAULT 0,
+  Ellat NVARCHAR(500), ShomareFaktor NVARCHAR(50), NoeFactor NVARCHAR(100), ShomareSanad NVARCHAR(50),
+  NoeSanad NVARCHAR(100), DataAdd NVARCHAR(20), Mahiat NVARCHAR(200)
+);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');
