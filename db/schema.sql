@@ -83,6 +83,22 @@ CREATE TABLE IF NOT EXISTS Tbl_USER (
   DATA NVARCHAR(200)
 );
 
+-- Guarantees (تضامین): a guarantor (CodeZamen) of a person (CodeShakhs), SabtEtelaat 1 once a
+-- guarantee entry is registered for it; the entries (cheque, note, ...) with their amounts, Odat 1
+-- once returned.
+CREATE TABLE IF NOT EXISTS Tbl_Tazamin (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeShakhs NVARCHAR(50), NameShakhs NVARCHAR(200), CodeZamen INT, NameZamen NVARCHAR(200),
+  Family NVARCHAR(200), NamePedar NVARCHAR(200), CodeMeli NVARCHAR(50), ShomareShenasname NVARCHAR(50),
+  Sadere NVARCHAR(100), TarikhTavalod NVARCHAR(20), Nesbat NVARCHAR(100), Mobile NVARCHAR(50),
+  Telephon NVARCHAR(50), AderssHome NVARCHAR(500), AdressJob NVARCHAR(500), SabtEtelaat INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS Tbl_EtelaatTazmin (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeZamen INT, MalekTazmin NVARCHAR(200), NoeTazmin NVARCHAR(100), MablaghTazmin DOUBLE DEFAULT 0,
+  Resid NVARCHAR(20), Shomare NVARCHAR(100), Tozihat NVARCHAR(500), ShomareSanad NVARCHAR(50), Odat INT DEFAULT 0
+);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');
