@@ -106,6 +106,17 @@ CREATE TABLE IF NOT EXISTS Tbl_USER (
   DATA NVARCHAR(200)
 );
 
+-- Voucher lines (one row a posting) that the heading balances are rebuilt from: each line's
+-- amounts go to every Table_Sarfasl_Hesab ID in its MasirSarfasl.
+CREATE TABLE IF NOT EXISTS Tbl_AddSanad (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Code NVARCHAR(50), Name NVARCHAR(200), Bedehi DOUBLE DEFAULT 0, Bestankari DOUBLE DEFAULT 0,
+  NoeSanad NVARCHAR(100), Data NVARCHAR(20), DasteSanad NVARCHAR(100), Vaziat NVARCHAR(100),
+  ShomareSanad NVARCHAR(50), CodeShakhs NVARCHAR(50), NameShakhs NVARCHAR(200), Karbar NVARCHAR(200),
+  Taeed NVARCHAR(50), Sharh NVARCHAR(500), Mablagh DOUBLE DEFAULT 0, Fish NVARCHAR(100), Movazene NVARCHAR(100),
+  CodeHesabShenavar NVARCHAR(50), `Lock` NVARCHAR(50), MasirSarfasl NVARCHAR(500), SabtShode NVARCHAR(50)
+);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');
