@@ -144,8 +144,8 @@ CREATE TABLE IF NOT EXISTS Tbl_EtelaatTazmin (
   Resid NVARCHAR(20), Shomare NVARCHAR(100), Tozihat NVARCHAR(500), ShomareSanad NVARCHAR(50), Odat INT DEFAULT 0
 );
 
--- Voucher lines: one row a debit or credit of one account (Code); MasirSarfasl is the path of
--- Table_Sarfasl_Hesab IDs (the account's ValueCode) whose balances the line adds to.
+-- Voucher lines (one row a posting) that the heading balances are rebuilt from: each line's
+-- amounts go to every Table_Sarfasl_Hesab ID in its MasirSarfasl.
 CREATE TABLE IF NOT EXISTS Tbl_AddSanad (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   Code NVARCHAR(50), Name NVARCHAR(200), Bedehi DOUBLE DEFAULT 0, Bestankari DOUBLE DEFAULT 0,
