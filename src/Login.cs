@@ -56,6 +56,7 @@ namespace WELSATRA
                 frm.NoeKarbar = dr["NoeKarbar"].ToString();
                 frm.CodeKarbar = dr["ID"].ToString();
                 frm.Namekarbar.Text = dr["NameShakhs"].ToString();
+                frm.LBL_Karbar.Text = dr["NameShakhs"].ToString();
                 frm.OK = "TRUE";
                 con.Close();
                 frm.FormClosed += new FormClosedEventHandler(this.MainForm_FormClosed);

@@ -14,20 +14,12 @@ using System.Drawing;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Net.Mail;
-using IWshRuntimeLibrary;
-using Stimulsoft.Report;
 using Telerik.WinControls;
 using Telerik.WinControls.Localization;
 using System.IO.Ports;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.PowerPacks;
-using Microsoft.SqlServer.Management.Smo;
-using System.Net.Http.Headers;
-using WELSATRA.Hamkaran;
-using Microsoft.SqlServer.Management.XEvent;
-using BehComponents;
 
 
 

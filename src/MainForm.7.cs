@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Stimulsoft.Report;
 using Microsoft.VisualBasic;
 
 namespace WELSATRA

@@ -19,6 +19,65 @@ namespace WELSATRA
         public string OK;
         public Telerik.WinControls.UI.RadLabel Namekarbar;
         private Telerik.WinControls.UI.RadPageView PV_Main;
+        private Telerik.WinControls.UI.RadLabel radLabel10;
+        private System.Windows.Forms.Timer timer1;
+        private Telerik.WinControls.UI.RadLabel LBL_mantaghe;
+        private Telerik.WinControls.UI.RadTextBox Txt_mantaghe;
+        private Telerik.WinControls.UI.RadButton Btn_SabtUser;
+        private Telerik.WinControls.UI.RadButton Btn_OutPut_User;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشاطلاعاتکاربرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفکاربرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفسندثبتشدهToolStripMenuItem;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Sarfasl;
+        private Telerik.WinControls.UI.RadPageView radPageView5;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Sarfaslha;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Taraz;
+        private Telerik.WinControls.UI.RadGridView GV_Sarfasl;
+        private System.Windows.Forms.Panel Pnl_Sarfasl;
+        private Telerik.WinControls.UI.RadButton radButton1;
+        private Telerik.WinControls.UI.RadButton radButton2;
+        private Telerik.WinControls.UI.RadGridView GV_Taraz;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Asnad;
+        private Telerik.WinControls.UI.RadGridView GV_AllSanad;
+        private System.Windows.Forms.Panel Pnl_Asnad;
+        private Telerik.WinControls.UI.RadButton radButton4;
+        public Telerik.WinControls.UI.RadLabel LBL_Karbar;
+        private Telerik.WinControls.UI.RadLabel LBL_AzTarikh;
+        private Telerik.WinControls.UI.RadTextBox radTextBox13;
+        private Telerik.WinControls.UI.RadLabel LBL_TaTarikh;
+        private Telerik.WinControls.UI.RadTextBox radTextBox14;
+        private Telerik.WinControls.UI.RadLabel LBL_Shift;
+        private Telerik.WinControls.UI.RadTextBox Txt_Shift1;
+        private Telerik.WinControls.UI.RadLabel LBL_Shift2;
+        private Telerik.WinControls.UI.RadTextBox Txt_Shift2;
+        private Telerik.WinControls.UI.RadLabel LBL_Shift3;
+        private Telerik.WinControls.UI.RadTextBox Txt_Shift;
+        private Telerik.WinControls.UI.RadButton radButton5;
+        private System.Windows.Forms.Panel Pnl_Check;
+        private Telerik.WinControls.UI.RadButton radButton6;
+        private Telerik.WinControls.UI.RadButton radButton23;
+        private Telerik.WinControls.UI.RadButton radButton17;
+        private Telerik.WinControls.UI.RadButton radButton20;
+        private Telerik.WinControls.UI.RadButton Btn_PassCheck;
+        private Telerik.WinControls.UI.RadButton Btn_AsnadPardakhti;
+        private Telerik.WinControls.UI.RadLabel LBL_ShomareSanadCheck;
+        private Telerik.WinControls.UI.RadTextBox radTextBox6;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
+        private System.Windows.Forms.ToolStripMenuItem حذفسندموردنظرToolStripMenuItem1;
+        private System.Windows.Forms.Panel Pnl_AsnadPardakhti;
+        private Telerik.WinControls.UI.RadLabel LBL_AzTarikhP;
+        private Telerik.WinControls.UI.RadLabel LBL_TaTarikhP;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Excel;
+        private Telerik.WinControls.UI.RadGridView radGridView1;
+        private System.Windows.Forms.Panel Pnl_Excel;
+        private Telerik.WinControls.UI.RadButton Btn_ExcelToApp;
+        private Telerik.WinControls.UI.RadLabel LBL_BankExcel;
+        private Telerik.WinControls.UI.RadDropDownList Txt_BankExcel;
+        private Telerik.WinControls.UI.RadLabel LBL_Table_Excel;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Table_Excel;
+        private Telerik.WinControls.UI.RadButton Btn_ExcelToBank;
         private Telerik.WinControls.UI.RadPageViewPage Page_Ashkhas;
         private System.Windows.Forms.Panel Pnl_SerchUser;
         private Telerik.WinControls.UI.RadGridView GV_USER;
@@ -66,8 +125,14 @@ namespace WELSATRA
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// The ExcelML export of a grid, kept between exports.
+        /// </summary>
+        private Telerik.WinControls.UI.Export.ExportToExcelML exporter;
+
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.Namekarbar = new Telerik.WinControls.UI.RadLabel();
             this.PV_Main = new Telerik.WinControls.UI.RadPageView();
             this.Page_Check = new Telerik.WinControls.UI.RadPageViewPage();
@@ -108,6 +173,67 @@ namespace WELSATRA
             this.Txt_froshgah = new Telerik.WinControls.UI.RadTextBox();
             this.LBL_noefaaliat = new Telerik.WinControls.UI.RadLabel();
             this.Txt_noefaaliat = new Telerik.WinControls.UI.RadTextBox();
+            this.radLabel10 = new Telerik.WinControls.UI.RadLabel();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.LBL_mantaghe = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_mantaghe = new Telerik.WinControls.UI.RadTextBox();
+            this.Btn_SabtUser = new Telerik.WinControls.UI.RadButton();
+            this.Btn_OutPut_User = new Telerik.WinControls.UI.RadButton();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشاطلاعاتکاربرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفکاربرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفسندثبتشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_Sarfasl = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radPageView5 = new Telerik.WinControls.UI.RadPageView();
+            this.Page_Sarfaslha = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Page_Taraz = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Sarfasl = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Sarfasl = new System.Windows.Forms.Panel();
+            this.radButton1 = new Telerik.WinControls.UI.RadButton();
+            this.radButton2 = new Telerik.WinControls.UI.RadButton();
+            this.GV_Taraz = new Telerik.WinControls.UI.RadGridView();
+            this.Page_Asnad = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_AllSanad = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Asnad = new System.Windows.Forms.Panel();
+            this.radButton4 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Karbar = new Telerik.WinControls.UI.RadLabel();
+            this.LBL_AzTarikh = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox13 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_TaTarikh = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox14 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Shift = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Shift1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Shift2 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Shift2 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Shift3 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Shift = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton5 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Check = new System.Windows.Forms.Panel();
+            this.radButton6 = new Telerik.WinControls.UI.RadButton();
+            this.radButton23 = new Telerik.WinControls.UI.RadButton();
+            this.radButton17 = new Telerik.WinControls.UI.RadButton();
+            this.radButton20 = new Telerik.WinControls.UI.RadButton();
+            this.Btn_PassCheck = new Telerik.WinControls.UI.RadButton();
+            this.Btn_AsnadPardakhti = new Telerik.WinControls.UI.RadButton();
+            this.LBL_ShomareSanadCheck = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox6 = new Telerik.WinControls.UI.RadTextBox();
+            this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفسندموردنظرToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.Pnl_AsnadPardakhti = new System.Windows.Forms.Panel();
+            this.LBL_AzTarikhP = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox2 = new BPersianCalender.BPersianCalenderTextBox();
+            this.LBL_TaTarikhP = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox1 = new BPersianCalender.BPersianCalenderTextBox();
+            this.Page_Excel = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radGridView1 = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Excel = new System.Windows.Forms.Panel();
+            this.Btn_ExcelToApp = new Telerik.WinControls.UI.RadButton();
+            this.LBL_BankExcel = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BankExcel = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Table_Excel = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Table_Excel = new Telerik.WinControls.UI.RadDropDownList();
+            this.Btn_ExcelToBank = new Telerik.WinControls.UI.RadButton();
             this.SuspendLayout();
             // 
             // Namekarbar
@@ -125,6 +251,9 @@ namespace WELSATRA
             this.PV_Main.Controls.Add(this.Page_GhoflSanad);
             this.PV_Main.Controls.Add(this.Page_Check);
             this.PV_Main.Controls.Add(this.Page_DastgahPoz);
+            this.PV_Main.Controls.Add(this.Page_Sarfasl);
+            this.PV_Main.Controls.Add(this.Page_Asnad);
+            this.PV_Main.Controls.Add(this.Page_Excel);
             this.PV_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PV_Main.Name = "PV_Main";
             // 
@@ -152,6 +281,7 @@ namespace WELSATRA
             // GV_SanadGheireMovazene
             // 
             this.GV_SanadGheireMovazene.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_SanadGheireMovazene.DoubleClick += new System.EventHandler(this.GV_SanadGheireMovazene_DoubleClick);
             this.GV_SanadGheireMovazene.Name = "GV_SanadGheireMovazene";
             // 
             // Page_AsnadDaryafti
@@ -163,6 +293,7 @@ namespace WELSATRA
             // GV_AsnadDaryafti
             // 
             this.GV_AsnadDaryafti.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_AsnadDaryafti.ContextMenuStrip = this.contextMenuStrip2;
             this.GV_AsnadDaryafti.Name = "GV_AsnadDaryafti";
             // 
             // Page_CheckVosoolNashode
@@ -345,6 +476,7 @@ namespace WELSATRA
             // GV_USER
             // 
             this.GV_USER.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_USER.ContextMenuStrip = this.contextMenuStrip1;
             this.GV_USER.Name = "GV_USER";
             // 
             // Page_GhoflSanad
@@ -383,6 +515,459 @@ namespace WELSATRA
             this.radButton13.Size = new System.Drawing.Size(130, 28);
             this.radButton13.Text = "باز کردن قفل سند";
             this.radButton13.Click += new System.EventHandler(this.radButton13_Click_1);
+            // 
+            // radLabel10
+            // 
+            this.radLabel10.Name = "radLabel10";
+            this.radLabel10.Location = new System.Drawing.Point(10, 4);
+            this.radLabel10.Text = "-";
+            // 
+            // timer1
+            // 
+            this.timer1.Enabled = true;
+            this.timer1.Interval = 1000;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // LBL_mantaghe
+            // 
+            this.LBL_mantaghe.Name = "LBL_mantaghe";
+            this.LBL_mantaghe.Location = new System.Drawing.Point(1090, 47);
+            this.LBL_mantaghe.Text = "منطقه";
+            // 
+            // Txt_mantaghe
+            // 
+            this.Txt_mantaghe.Name = "Txt_mantaghe";
+            this.Txt_mantaghe.Location = new System.Drawing.Point(920, 44);
+            this.Txt_mantaghe.Size = new System.Drawing.Size(160, 24);
+            this.Txt_mantaghe.TextChanged += new System.EventHandler(this.Txt_mantaghe_TextChanged);
+            // 
+            // Btn_SabtUser
+            // 
+            this.Btn_SabtUser.Name = "Btn_SabtUser";
+            this.Btn_SabtUser.Location = new System.Drawing.Point(160, 8);
+            this.Btn_SabtUser.Size = new System.Drawing.Size(150, 28);
+            this.Btn_SabtUser.Text = "ثبت شخص جدید";
+            this.Btn_SabtUser.Click += new System.EventHandler(this.Btn_SabtUser_Click);
+            // 
+            // Btn_OutPut_User
+            // 
+            this.Btn_OutPut_User.Name = "Btn_OutPut_User";
+            this.Btn_OutPut_User.Location = new System.Drawing.Point(160, 42);
+            this.Btn_OutPut_User.Size = new System.Drawing.Size(150, 28);
+            this.Btn_OutPut_User.Text = "خروجی اکسل اشخاص";
+            this.Btn_OutPut_User.Click += new System.EventHandler(this.Btn_OutPut_User_Click);
+            // 
+            // contextMenuStrip1
+            // 
+            this.contextMenuStrip1.Items.Add(this.ویرایشاطلاعاتکاربرToolStripMenuItem);
+            this.contextMenuStrip1.Items.Add(this.حذفکاربرToolStripMenuItem);
+            this.contextMenuStrip1.Items.Add(this.نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem);
+            this.contextMenuStrip1.Items.Add(this.حذفسندثبتشدهToolStripMenuItem);
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            // 
+            // ویرایشاطلاعاتکاربرToolStripMenuItem
+            // 
+            this.ویرایشاطلاعاتکاربرToolStripMenuItem.Name = "ویرایشاطلاعاتکاربرToolStripMenuItem";
+            this.ویرایشاطلاعاتکاربرToolStripMenuItem.Text = "ویرایش اطلاعات شخص";
+            this.ویرایشاطلاعاتکاربرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشاطلاعاتکاربرToolStripMenuItem_Click);
+            // 
+            // حذفکاربرToolStripMenuItem
+            // 
+            this.حذفکاربرToolStripMenuItem.Name = "حذفکاربرToolStripMenuItem";
+            this.حذفکاربرToolStripMenuItem.Text = "حذف شخص";
+            this.حذفکاربرToolStripMenuItem.Click += new System.EventHandler(this.حذفکاربرToolStripMenuItem_Click);
+            // 
+            // نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem
+            // 
+            this.نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem.Name = "نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem";
+            this.نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem.Text = "نمایش کلیه اطلاعات این شخص";
+            this.نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem.Click += new System.EventHandler(this.نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem_Click);
+            // 
+            // حذفسندثبتشدهToolStripMenuItem
+            // 
+            this.حذفسندثبتشدهToolStripMenuItem.Name = "حذفسندثبتشدهToolStripMenuItem";
+            this.حذفسندثبتشدهToolStripMenuItem.Text = "حذف سند ثبت شده";
+            this.حذفسندثبتشدهToolStripMenuItem.Click += new System.EventHandler(this.حذفسندثبتشدهToolStripMenuItem_Click);
+            // 
+            // Page_Sarfasl
+            // 
+            this.Page_Sarfasl.Controls.Add(this.radPageView5);
+            this.Page_Sarfasl.Name = "Page_Sarfasl";
+            this.Page_Sarfasl.Text = "سرفصل حساب‌ها";
+            // 
+            // radPageView5
+            // 
+            this.radPageView5.Controls.Add(this.Page_Sarfaslha);
+            this.radPageView5.Controls.Add(this.Page_Taraz);
+            this.radPageView5.Name = "radPageView5";
+            this.radPageView5.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // Page_Sarfaslha
+            // 
+            this.Page_Sarfaslha.Controls.Add(this.GV_Sarfasl);
+            this.Page_Sarfaslha.Controls.Add(this.Pnl_Sarfasl);
+            this.Page_Sarfaslha.Name = "Page_Sarfaslha";
+            this.Page_Sarfaslha.Text = "سرفصل‌ها";
+            // 
+            // Page_Taraz
+            // 
+            this.Page_Taraz.Controls.Add(this.GV_Taraz);
+            this.Page_Taraz.Name = "Page_Taraz";
+            this.Page_Taraz.Text = "تراز";
+            // 
+            // GV_Sarfasl
+            // 
+            this.GV_Sarfasl.Name = "GV_Sarfasl";
+            this.GV_Sarfasl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Sarfasl.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("") { HeaderText = "ردیف", Name = "ROW" });
+            this.GV_Sarfasl.DoubleClick += new System.EventHandler(this.GV_Sarfasl_DoubleClick);
+            // 
+            // Pnl_Sarfasl
+            // 
+            this.Pnl_Sarfasl.Controls.Add(this.radButton1);
+            this.Pnl_Sarfasl.Controls.Add(this.radButton2);
+            this.Pnl_Sarfasl.Name = "Pnl_Sarfasl";
+            this.Pnl_Sarfasl.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Sarfasl.Size = new System.Drawing.Size(1190, 44);
+            // 
+            // radButton1
+            // 
+            this.radButton1.Name = "radButton1";
+            this.radButton1.Location = new System.Drawing.Point(1040, 8);
+            this.radButton1.Size = new System.Drawing.Size(140, 28);
+            this.radButton1.Text = "ایجاد سرفصل";
+            this.radButton1.Click += new System.EventHandler(this.radButton1_Click_2);
+            // 
+            // radButton2
+            // 
+            this.radButton2.Name = "radButton2";
+            this.radButton2.Location = new System.Drawing.Point(890, 8);
+            this.radButton2.Size = new System.Drawing.Size(140, 28);
+            this.radButton2.Text = "ویرایش سرفصل";
+            this.radButton2.Click += new System.EventHandler(this.radButton2_Click);
+            // 
+            // GV_Taraz
+            // 
+            this.GV_Taraz.Name = "GV_Taraz";
+            this.GV_Taraz.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // Page_Asnad
+            // 
+            this.Page_Asnad.Controls.Add(this.GV_AllSanad);
+            this.Page_Asnad.Controls.Add(this.Pnl_Asnad);
+            this.Page_Asnad.Name = "Page_Asnad";
+            this.Page_Asnad.Text = "اسناد حسابداری";
+            // 
+            // GV_AllSanad
+            // 
+            this.GV_AllSanad.Name = "GV_AllSanad";
+            this.GV_AllSanad.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // Pnl_Asnad
+            // 
+            this.Pnl_Asnad.Controls.Add(this.radButton4);
+            this.Pnl_Asnad.Controls.Add(this.LBL_Karbar);
+            this.Pnl_Asnad.Controls.Add(this.LBL_AzTarikh);
+            this.Pnl_Asnad.Controls.Add(this.radTextBox13);
+            this.Pnl_Asnad.Controls.Add(this.LBL_TaTarikh);
+            this.Pnl_Asnad.Controls.Add(this.radTextBox14);
+            this.Pnl_Asnad.Controls.Add(this.LBL_Shift);
+            this.Pnl_Asnad.Controls.Add(this.Txt_Shift1);
+            this.Pnl_Asnad.Controls.Add(this.LBL_Shift2);
+            this.Pnl_Asnad.Controls.Add(this.Txt_Shift2);
+            this.Pnl_Asnad.Controls.Add(this.LBL_Shift3);
+            this.Pnl_Asnad.Controls.Add(this.Txt_Shift);
+            this.Pnl_Asnad.Controls.Add(this.radButton5);
+            this.Pnl_Asnad.Name = "Pnl_Asnad";
+            this.Pnl_Asnad.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Asnad.Size = new System.Drawing.Size(1190, 80);
+            // 
+            // radButton4
+            // 
+            this.radButton4.Name = "radButton4";
+            this.radButton4.Location = new System.Drawing.Point(1040, 8);
+            this.radButton4.Size = new System.Drawing.Size(140, 28);
+            this.radButton4.Text = "ثبت سند جدید";
+            this.radButton4.Click += new System.EventHandler(this.radButton4_Click);
+            // 
+            // LBL_Karbar
+            // 
+            this.LBL_Karbar.Name = "LBL_Karbar";
+            this.LBL_Karbar.Location = new System.Drawing.Point(1040, 50);
+            this.LBL_Karbar.Text = "-";
+            // 
+            // LBL_AzTarikh
+            // 
+            this.LBL_AzTarikh.Name = "LBL_AzTarikh";
+            this.LBL_AzTarikh.Location = new System.Drawing.Point(960, 12);
+            this.LBL_AzTarikh.Text = "از تاریخ";
+            // 
+            // radTextBox13
+            // 
+            this.radTextBox13.Name = "radTextBox13";
+            this.radTextBox13.Location = new System.Drawing.Point(850, 8);
+            this.radTextBox13.Size = new System.Drawing.Size(100, 24);
+            // 
+            // LBL_TaTarikh
+            // 
+            this.LBL_TaTarikh.Name = "LBL_TaTarikh";
+            this.LBL_TaTarikh.Location = new System.Drawing.Point(800, 12);
+            this.LBL_TaTarikh.Text = "تا تاریخ";
+            // 
+            // radTextBox14
+            // 
+            this.radTextBox14.Name = "radTextBox14";
+            this.radTextBox14.Location = new System.Drawing.Point(690, 8);
+            this.radTextBox14.Size = new System.Drawing.Size(100, 24);
+            // 
+            // LBL_Shift
+            // 
+            this.LBL_Shift.Name = "LBL_Shift";
+            this.LBL_Shift.Location = new System.Drawing.Point(560, 12);
+            this.LBL_Shift.Text = "جابجایی اسناد از";
+            // 
+            // Txt_Shift1
+            // 
+            this.Txt_Shift1.Name = "Txt_Shift1";
+            this.Txt_Shift1.Location = new System.Drawing.Point(480, 8);
+            this.Txt_Shift1.Size = new System.Drawing.Size(70, 24);
+            // 
+            // LBL_Shift2
+            // 
+            this.LBL_Shift2.Name = "LBL_Shift2";
+            this.LBL_Shift2.Location = new System.Drawing.Point(450, 12);
+            this.LBL_Shift2.Text = "تا";
+            // 
+            // Txt_Shift2
+            // 
+            this.Txt_Shift2.Name = "Txt_Shift2";
+            this.Txt_Shift2.Location = new System.Drawing.Point(370, 8);
+            this.Txt_Shift2.Size = new System.Drawing.Size(70, 24);
+            // 
+            // LBL_Shift3
+            // 
+            this.LBL_Shift3.Name = "LBL_Shift3";
+            this.LBL_Shift3.Location = new System.Drawing.Point(320, 12);
+            this.LBL_Shift3.Text = "به اندازه";
+            // 
+            // Txt_Shift
+            // 
+            this.Txt_Shift.Name = "Txt_Shift";
+            this.Txt_Shift.Location = new System.Drawing.Point(240, 8);
+            this.Txt_Shift.Size = new System.Drawing.Size(70, 24);
+            // 
+            // radButton5
+            // 
+            this.radButton5.Name = "radButton5";
+            this.radButton5.Location = new System.Drawing.Point(100, 6);
+            this.radButton5.Size = new System.Drawing.Size(130, 28);
+            this.radButton5.Text = "جابجایی شماره اسناد";
+            this.radButton5.Click += new System.EventHandler(this.radButton5_Click_1);
+            // 
+            // Pnl_Check
+            // 
+            this.Pnl_Check.Controls.Add(this.radButton6);
+            this.Pnl_Check.Controls.Add(this.radButton23);
+            this.Pnl_Check.Controls.Add(this.radButton17);
+            this.Pnl_Check.Controls.Add(this.radButton20);
+            this.Pnl_Check.Controls.Add(this.Btn_PassCheck);
+            this.Pnl_Check.Controls.Add(this.Btn_AsnadPardakhti);
+            this.Pnl_Check.Controls.Add(this.LBL_ShomareSanadCheck);
+            this.Pnl_Check.Controls.Add(this.radTextBox6);
+            this.Pnl_Check.Name = "Pnl_Check";
+            this.Pnl_Check.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Check.Size = new System.Drawing.Size(1190, 44);
+            // 
+            // radButton6
+            // 
+            this.radButton6.Name = "radButton6";
+            this.radButton6.Location = new System.Drawing.Point(1060, 8);
+            this.radButton6.Size = new System.Drawing.Size(120, 28);
+            this.radButton6.Text = "ثبت سند دریافتی";
+            this.radButton6.Click += new System.EventHandler(this.radButton6_Click);
+            // 
+            // radButton23
+            // 
+            this.radButton23.Name = "radButton23";
+            this.radButton23.Location = new System.Drawing.Point(930, 8);
+            this.radButton23.Size = new System.Drawing.Size(120, 28);
+            this.radButton23.Text = "ثبت سند پرداختی";
+            this.radButton23.Click += new System.EventHandler(this.radButton23_Click);
+            // 
+            // radButton17
+            // 
+            this.radButton17.Name = "radButton17";
+            this.radButton17.Location = new System.Drawing.Point(800, 8);
+            this.radButton17.Size = new System.Drawing.Size(120, 28);
+            this.radButton17.Text = "جستجوی اسناد دریافتی";
+            this.radButton17.Click += new System.EventHandler(this.radButton17_Click);
+            // 
+            // radButton20
+            // 
+            this.radButton20.Name = "radButton20";
+            this.radButton20.Location = new System.Drawing.Point(670, 8);
+            this.radButton20.Size = new System.Drawing.Size(120, 28);
+            this.radButton20.Text = "جستجوی اسناد پرداختی";
+            this.radButton20.Click += new System.EventHandler(this.radButton20_Click);
+            // 
+            // Btn_PassCheck
+            // 
+            this.Btn_PassCheck.Name = "Btn_PassCheck";
+            this.Btn_PassCheck.Location = new System.Drawing.Point(540, 8);
+            this.Btn_PassCheck.Size = new System.Drawing.Size(120, 28);
+            this.Btn_PassCheck.Text = "پاس کردن چک‌ها";
+            this.Btn_PassCheck.Click += new System.EventHandler(this.radButton5_Click);
+            // 
+            // Btn_AsnadPardakhti
+            // 
+            this.Btn_AsnadPardakhti.Name = "Btn_AsnadPardakhti";
+            this.Btn_AsnadPardakhti.Location = new System.Drawing.Point(410, 8);
+            this.Btn_AsnadPardakhti.Size = new System.Drawing.Size(120, 28);
+            this.Btn_AsnadPardakhti.Text = "اسناد پرداختی";
+            this.Btn_AsnadPardakhti.Click += new System.EventHandler(this.Btn_AsnadPardakhti_Click);
+            // 
+            // LBL_ShomareSanadCheck
+            // 
+            this.LBL_ShomareSanadCheck.Name = "LBL_ShomareSanadCheck";
+            this.LBL_ShomareSanadCheck.Location = new System.Drawing.Point(330, 12);
+            this.LBL_ShomareSanadCheck.Text = "شماره سند";
+            // 
+            // radTextBox6
+            // 
+            this.radTextBox6.Name = "radTextBox6";
+            this.radTextBox6.Location = new System.Drawing.Point(220, 8);
+            this.radTextBox6.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox6.TextChanged += new System.EventHandler(this.radTextBox6_TextChanged);
+            // 
+            // contextMenuStrip2
+            // 
+            this.contextMenuStrip2.Items.Add(this.حذفسندموردنظرToolStripMenuItem1);
+            this.contextMenuStrip2.Name = "contextMenuStrip2";
+            // 
+            // حذفسندموردنظرToolStripMenuItem1
+            // 
+            this.حذفسندموردنظرToolStripMenuItem1.Name = "حذفسندموردنظرToolStripMenuItem1";
+            this.حذفسندموردنظرToolStripMenuItem1.Text = "حذف سند مورد نظر";
+            this.حذفسندموردنظرToolStripMenuItem1.Click += new System.EventHandler(this.حذفسندموردنظرToolStripMenuItem1_Click);
+            // 
+            // Pnl_AsnadPardakhti
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.LBL_AzTarikhP);
+            this.Pnl_AsnadPardakhti.Controls.Add(this.bPersianCalenderTextBox2);
+            this.Pnl_AsnadPardakhti.Controls.Add(this.LBL_TaTarikhP);
+            this.Pnl_AsnadPardakhti.Controls.Add(this.bPersianCalenderTextBox1);
+            this.Pnl_AsnadPardakhti.Name = "Pnl_AsnadPardakhti";
+            this.Pnl_AsnadPardakhti.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_AsnadPardakhti.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // LBL_AzTarikhP
+            // 
+            this.LBL_AzTarikhP.Name = "LBL_AzTarikhP";
+            this.LBL_AzTarikhP.Location = new System.Drawing.Point(1120, 12);
+            this.LBL_AzTarikhP.Text = "از تاریخ";
+            // 
+            // bPersianCalenderTextBox2
+            // 
+            this.bPersianCalenderTextBox2.Name = "bPersianCalenderTextBox2";
+            this.bPersianCalenderTextBox2.Location = new System.Drawing.Point(1010, 8);
+            this.bPersianCalenderTextBox2.Size = new System.Drawing.Size(100, 24);
+            // 
+            // LBL_TaTarikhP
+            // 
+            this.LBL_TaTarikhP.Name = "LBL_TaTarikhP";
+            this.LBL_TaTarikhP.Location = new System.Drawing.Point(960, 12);
+            this.LBL_TaTarikhP.Text = "تا تاریخ";
+            // 
+            // bPersianCalenderTextBox1
+            // 
+            this.bPersianCalenderTextBox1.Name = "bPersianCalenderTextBox1";
+            this.bPersianCalenderTextBox1.Location = new System.Drawing.Point(850, 8);
+            this.bPersianCalenderTextBox1.Size = new System.Drawing.Size(100, 24);
+            this.bPersianCalenderTextBox1.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox1_TextChanged);
+            // 
+            // Page_Excel
+            // 
+            this.Page_Excel.Controls.Add(this.radGridView1);
+            this.Page_Excel.Controls.Add(this.Pnl_Excel);
+            this.Page_Excel.Name = "Page_Excel";
+            this.Page_Excel.Text = "ورود اطلاعات از اکسل";
+            // 
+            // radGridView1
+            // 
+            this.radGridView1.Name = "radGridView1";
+            this.radGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // Pnl_Excel
+            // 
+            this.Pnl_Excel.Controls.Add(this.Btn_ExcelToApp);
+            this.Pnl_Excel.Controls.Add(this.LBL_BankExcel);
+            this.Pnl_Excel.Controls.Add(this.Txt_BankExcel);
+            this.Pnl_Excel.Controls.Add(this.LBL_Table_Excel);
+            this.Pnl_Excel.Controls.Add(this.Txt_Table_Excel);
+            this.Pnl_Excel.Controls.Add(this.Btn_ExcelToBank);
+            this.Pnl_Excel.Name = "Pnl_Excel";
+            this.Pnl_Excel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Excel.Size = new System.Drawing.Size(1190, 44);
+            // 
+            // Btn_ExcelToApp
+            // 
+            this.Btn_ExcelToApp.Name = "Btn_ExcelToApp";
+            this.Btn_ExcelToApp.Location = new System.Drawing.Point(1040, 8);
+            this.Btn_ExcelToApp.Size = new System.Drawing.Size(140, 28);
+            this.Btn_ExcelToApp.Text = "خواندن فایل اکسل";
+            this.Btn_ExcelToApp.Click += new System.EventHandler(this.Btn_ExcelToApp_Click_1);
+            // 
+            // LBL_BankExcel
+            // 
+            this.LBL_BankExcel.Name = "LBL_BankExcel";
+            this.LBL_BankExcel.Location = new System.Drawing.Point(980, 12);
+            this.LBL_BankExcel.Text = "بانک";
+            // 
+            // Txt_BankExcel
+            // 
+            this.Txt_BankExcel.Name = "Txt_BankExcel";
+            this.Txt_BankExcel.Location = new System.Drawing.Point(830, 8);
+            this.Txt_BankExcel.Size = new System.Drawing.Size(140, 24);
+            this.Txt_BankExcel.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_BankExcel_SelectedIndexChanged_1);
+            // 
+            // LBL_Table_Excel
+            // 
+            this.LBL_Table_Excel.Name = "LBL_Table_Excel";
+            this.LBL_Table_Excel.Location = new System.Drawing.Point(780, 12);
+            this.LBL_Table_Excel.Text = "جدول";
+            // 
+            // Txt_Table_Excel
+            // 
+            this.Txt_Table_Excel.Name = "Txt_Table_Excel";
+            this.Txt_Table_Excel.Location = new System.Drawing.Point(630, 8);
+            this.Txt_Table_Excel.Size = new System.Drawing.Size(140, 24);
+            // 
+            // Btn_ExcelToBank
+            // 
+            this.Btn_ExcelToBank.Name = "Btn_ExcelToBank";
+            this.Btn_ExcelToBank.Location = new System.Drawing.Point(480, 8);
+            this.Btn_ExcelToBank.Size = new System.Drawing.Size(140, 28);
+            this.Btn_ExcelToBank.Text = "ثبت در بانک اطلاعات";
+            this.Btn_ExcelToBank.Click += new System.EventHandler(this.Btn_ExcelToBank_Click_1);
+            // 
+            // Namekarbar
+            // 
+            this.Namekarbar.Controls.Add(this.radLabel10);
+            // 
+            // Pnl_SerchUser
+            // 
+            this.Pnl_SerchUser.Controls.Add(this.LBL_mantaghe);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_mantaghe);
+            this.Pnl_SerchUser.Controls.Add(this.Btn_SabtUser);
+            this.Pnl_SerchUser.Controls.Add(this.Btn_OutPut_User);
+            // 
+            // Page_Check
+            // 
+            this.Page_Check.Controls.Add(this.Pnl_Check);
+            // 
+            // Page_AsnadPardakhti
+            // 
+            this.Page_AsnadPardakhti.Controls.Add(this.Pnl_AsnadPardakhti);
             // 
             // MainForm
             // 

@@ -15,6 +15,8 @@ namespace System.Data.SqlClient
             // convert(float, x): adding to zero turns text into a number.
             Form(@"\bconvert\s*\(\s*float\s*,", "(0+"),
             Form(@"\bLEN\s*\(", "CHAR_LENGTH("),
+            // [Bank].INFORMATION_SCHEMA.TABLES: the tables of another database.
+            Form(@"\[([^\]]+)\]\.INFORMATION_SCHEMA\.TABLES", "(SELECT * FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA='$1') AS T"),
             Form(@"\bdbo\.", ""),
             // Lock is a column here, and a reserved word in MariaDB.
             Form(@"(?<![\w.\[])Lock(?=\s*[,=)])", "[Lock]"),

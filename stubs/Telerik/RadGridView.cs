@@ -164,6 +164,12 @@ namespace Telerik.WinControls.UI
         {
             get { return inner.Count; }
         }
+
+        /// <summary>A column the designer adds: it stays when the grid is bound again.</summary>
+        public void Add(GridViewDataColumn column)
+        {
+            inner.Add(column);
+        }
     }
 
     public delegate void CellFormattingEventHandler(object sender, CellFormattingEventArgs e);

@@ -51,18 +51,30 @@ namespace WELSATRA.Tests
             button.PerformClick();
         }
 
-        /// <summary>Runs act; each message box or dialog it opens is closed, and its caption kept.</summary>
-        public static List<string> Answering(Action act, DialogResult answer = DialogResult.OK)
+        /// <summary>
+        /// Runs act; each message box or dialog it opens is closed with answer and its caption kept,
+        /// except a dialog that inDialog takes (fills and saves, say), which it returns true for.
+        /// </summary>
+        public static List<string> Answering(Action act, DialogResult answer = DialogResult.OK, Func<Form, bool> inDialog = null)
         {
             var seen = new List<string>();
+            var taken = new HashSet<Form>();
             var timer = new Timer { Interval = 200 };
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !taken.Contains(f)).ToList())
                 {
                     seen.Add(f.Text);
-                    f.DialogResult = answer;
-                    f.Close();
+                    taken.Add(f);
+                    // Posted, so that the timer ticks again for the boxes the dialog opens itself.
+                    Form dialog = f;
+                    dialog.BeginInvoke(new Action(delegate
+                    {
+                        if (inDialog != null && inDialog(dialog))
+                            return;
+                        dialog.DialogResult = answer;
+                        dialog.Close();
+                    }));
                 }
             };
             timer.Start();
