@@ -144,6 +144,30 @@ CREATE TABLE IF NOT EXISTS Tbl_EtelaatTazmin (
   Resid NVARCHAR(20), Shomare NVARCHAR(100), Tozihat NVARCHAR(500), ShomareSanad NVARCHAR(50), Odat INT DEFAULT 0
 );
 
+-- Warehouses, goods groups and the stock lots held in them; fn_Anbar and fn_GroupKala turn a
+-- lot's warehouse and group codes into their names.
+CREATE TABLE IF NOT EXISTS Tbl_Anbar (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeAnbar NVARCHAR(50), NameAnbar NVARCHAR(200)
+);
+CREATE TABLE IF NOT EXISTS Tbl_KalaGroup (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeGroup NVARCHAR(50), NameGroup NVARCHAR(200), NameAnbar NVARCHAR(200)
+);
+CREATE TABLE IF NOT EXISTS Tbl_Mojoodi_Kalaha (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeKala NVARCHAR(50), NameKala NVARCHAR(200), CodeAnbar NVARCHAR(50), CodeGrohKala NVARCHAR(50),
+  NoeGheimatGozari NVARCHAR(100), MandePalet DOUBLE DEFAULT 0, PALET DOUBLE DEFAULT 0, KARTON DOUBLE DEFAULT 0,
+  BASTE DOUBLE DEFAULT 0, Tedad DOUBLE DEFAULT 0, TedadKhales DOUBLE DEFAULT 0, Fpalet DOUBLE DEFAULT 0,
+  Fkarton DOUBLE DEFAULT 0, Fbaste DOUBLE DEFAULT 0, FroshRafte DOUBLE DEFAULT 0, FTedadKol DOUBLE DEFAULT 0,
+  MandeKarton DOUBLE DEFAULT 0, MandeBaste DOUBLE DEFAULT 0, MandeTedad DOUBLE DEFAULT 0, MandeKol DOUBLE DEFAULT 0,
+  MablaghMande DOUBLE DEFAULT 0
+);
+CREATE FUNCTION IF NOT EXISTS fn_Anbar(Code NVARCHAR(50)) RETURNS NVARCHAR(200)
+  RETURN (SELECT NameAnbar FROM Tbl_Anbar WHERE CodeAnbar = Code LIMIT 1);
+CREATE FUNCTION IF NOT EXISTS fn_GroupKala(Code NVARCHAR(50)) RETURNS NVARCHAR(200)
+  RETURN (SELECT NameGroup FROM Tbl_KalaGroup WHERE CodeGroup = Code LIMIT 1);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

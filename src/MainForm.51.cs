@@ -6,7 +6,6 @@
  * that the two menu handlers read from the selected row and hand to the user and Hamkaran dialogs.
  * Most failures are swallowed by empty catch blocks, so a failed query shows no message.
  */
-using Stimulsoft.Report;
 using System;
 using System.CodeDom.Compiler;
 using System.Data;
@@ -15,11 +14,8 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using Telerik.WinControls.UI;
 using System.Drawing.Printing;
-using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo;
 
 namespace WELSATRA {
 	public partial class MainForm : RadForm {

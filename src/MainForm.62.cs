@@ -9,15 +9,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MRG.Controls.UI;
 using System.Data.SqlClient;
 using System.Data;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.VisualBasic.PowerPacks;
 using System.Net.Sockets;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 

@@ -14,17 +14,11 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using WELSATRA.Properties;
-using Stimulsoft.Report;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using WELSATRA;
-using WELSATRA.userControl;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls;
-using Stimulsoft.Base.Json;
 
 namespace WELSATRA
 {

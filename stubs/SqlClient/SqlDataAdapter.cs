@@ -7,6 +7,8 @@ namespace System.Data.SqlClient
 {
     public sealed class SqlDataAdapter : IDisposable
     {
+        public SqlDataAdapter() { }
+
         public SqlDataAdapter(string selectCommandText, SqlConnection selectConnection)
         {
             SelectCommand = new SqlCommand(selectCommandText, selectConnection);

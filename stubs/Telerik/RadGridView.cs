@@ -116,6 +116,9 @@ namespace Telerik.WinControls.UI
 
     public class GridViewDataColumn : DataGridViewTextBoxColumn
     {
+        /// <summary>A column of the designer's own, bound to no field.</summary>
+        public GridViewDataColumn() { }
+
         public GridViewDataColumn(string fieldName)
         {
             Name = fieldName;
@@ -143,6 +146,8 @@ namespace Telerik.WinControls.UI
 
     public class GridViewTextBoxColumn : GridViewDataColumn
     {
+        public GridViewTextBoxColumn() { }
+
         public GridViewTextBoxColumn(string fieldName) : base(fieldName) { }
     }
 
@@ -163,6 +168,11 @@ namespace Telerik.WinControls.UI
         public int Count
         {
             get { return inner.Count; }
+        }
+
+        public void Add(GridViewDataColumn column)
+        {
+            inner.Add(column);
         }
     }
 
