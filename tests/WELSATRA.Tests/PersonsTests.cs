@@ -76,11 +76,39 @@ namespace WELSATRA.Tests
                 Ui.Find<Control>(f, "Txt_family").Text = family;
                 Ui.Find<Control>(f, "Txt_mahiat").Text = "بدهکار تجاری";
                 Ui.Find<Control>(f, "Txt_froshgah").Text = "فروشگاه";
+                Ui.Find<Control>(f, "Txt_mantaghe").Text = "منطقه ۱";
                 Ui.Find<Control>(f, "Txt_NoeKarbari").Text = "خریدار";
+                for (int i = 1; i <= 4; i++)
+                    Ui.Find<Control>(f, "Txt_shomarekart" + i).Text = "1234";
+                Ui.Find<Control>(f, "Txt_shaba").Text = "120000000000000000000001";
             }
             Ui.Find<Control>(f, "Txt_mobile").Text = mobile;
             Ui.Find<RadButton>(f, family != null ? "radButton1" : "radButton2").PerformClick();
             return true;
+        }
+
+        [Fact]
+        public void A_person_added_edited_and_deleted_from_the_persons_page_shows_in_GV_USER_and_Tbl_USER()
+        {
+            Ui.Sql("delete from Tbl_USER");
+            MainForm main = LogInWithAccess();
+            var grid = Ui.Find<RadGridView>(main, "GV_USER");
+
+            Ui.Answering(() => Ui.Click(main, "Btn_SabtUser"), DialogResult.Yes, f => SaveCard(f, "رضایی", "0912"));
+            Assert.Equal("0912", Ui.Scalar("select MOBILE from Tbl_USER where FAMILY=@p0", "رضایی"));
+            Assert.Equal(new[] { "رضایی" }, grid.Rows.Cast<Row>().Select(r => (string)r.Cells[3].Value).ToArray());
+
+            // The card hands back fewer columns than the edit reads: a search lists them all.
+            Ui.Find<RadTextBox>(main, "Txt_name").Text = "علی";
+            grid.Rows[0].Selected = true;
+            Ui.Answering(() => ((ContextMenuStrip)grid.ContextMenuStrip).Items["ویرایشاطلاعاتکاربرToolStripMenuItem"].PerformClick(), DialogResult.Yes, f => SaveCard(f, null, "0935"));
+            Assert.Equal("0935", Ui.Scalar("select MOBILE from Tbl_USER where FAMILY=@p0", "رضایی"));
+
+            grid.Rows[0].Selected = true;
+            Ui.Answering(() => grid.ContextMenuStrip.Items["حذفکاربرToolStripMenuItem"].PerformClick(), DialogResult.Yes);
+            Assert.Equal(0L, Ui.Scalar("select count(*) from Tbl_USER"));
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.False(main.IsDisposed);
         }
 
         [Fact]
