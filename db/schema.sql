@@ -178,6 +178,36 @@ CREATE FUNCTION IF NOT EXISTS fn_Anbar(Code NVARCHAR(50)) RETURNS NVARCHAR(200)
 CREATE FUNCTION IF NOT EXISTS fn_GroupKala(Code NVARCHAR(50)) RETURNS NVARCHAR(200)
   RETURN (SELECT NameGroup FROM Tbl_KalaGroup WHERE CodeGroup = Code LIMIT 1);
 
+-- Sales invoice lines (Vaziat N'ثبت شده جهت فروش' until sent to the warehouse), pre-invoices,
+-- purchase invoices, persons' ledger-account links and the order-approval settings; a person's
+-- credit limits (HadeMojazM amount, HadeMojazT count) for the debtors list.
+ALTER TABLE Tbl_USER ADD COLUMN IF NOT EXISTS HadeMojazM NVARCHAR(200), ADD COLUMN IF NOT EXISTS HadeMojazT NVARCHAR(200);
+CREATE TABLE IF NOT EXISTS Tbl_ForoshKalaha (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Tarikh NVARCHAR(20), ShomareSanad NVARCHAR(50), ShomareFactor NVARCHAR(50), CodeMoshtari NVARCHAR(50),
+  NameMoshtari NVARCHAR(200), NameVizitor NVARCHAR(200), MablaghNahaee DOUBLE DEFAULT 0, Keshvar NVARCHAR(200),
+  Ostan NVARCHAR(200), Shahr NVARCHAR(200), Shahrestan NVARCHAR(200), Mantaghe NVARCHAR(200), Makan NVARCHAR(200),
+  Mahale NVARCHAR(200), Vaziat NVARCHAR(100)
+);
+CREATE TABLE IF NOT EXISTS Tbl_PishFactor (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  SHfactor NVARCHAR(50), CodeShakhs NVARCHAR(50)
+);
+CREATE TABLE IF NOT EXISTS Tbl_FaktorKharid (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  ShomareFactor NVARCHAR(50), CodeShakhs NVARCHAR(50), DTHKF NVARCHAR(50), Chap INT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS Tbl_HesabAshkhas (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeShakhs NVARCHAR(50), NameShakhs NVARCHAR(200), CodeHesab NVARCHAR(50), NameHesab NVARCHAR(200),
+  Masir NVARCHAR(500), Mahiat NVARCHAR(200)
+);
+CREATE TABLE IF NOT EXISTS Tbl_AkhzMojavezSefareshat (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  NiazBeAkhz NVARCHAR(50), CodeShakhsBazargani NVARCHAR(50), NameShakhsBazargani NVARCHAR(200),
+  CodeShakhsMali NVARCHAR(50), NameShakhsMali NVARCHAR(200)
+);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

@@ -164,6 +164,53 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadPageViewPage Page_AsnadPardakhti;
         private Telerik.WinControls.UI.RadGridView Gv_DastgahPoz;
         private Telerik.WinControls.UI.RadPageViewPage Page_DastgahPoz;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Bedehkaran;
+        private Telerik.WinControls.UI.RadPageView radPageView11;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Bedehkaran_Hame;
+        private Telerik.WinControls.UI.RadGridView GV_Bedehkaran;
+        private Telerik.WinControls.UI.RadLabel radLabel234;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Bedehkaran_Moshtari;
+        private Telerik.WinControls.UI.RadPageView radPageView14;
+        private Telerik.WinControls.UI.RadPageViewPage Page_FactorMoshtari;
+        private Telerik.WinControls.UI.RadTextBox radTextBox58;
+        private Telerik.WinControls.UI.RadGridView G_7;
+        private Telerik.WinControls.UI.RadLabel radLabel237;
+        private Telerik.WinControls.UI.RadLabel radLabel235;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Sefaresh;
+        private Telerik.WinControls.UI.RadGridView GV_Sefaresh;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeKala_Sefaresh;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameKala_Sefaresh;
+        private Telerik.WinControls.UI.RadTextBox Txt_Palet_s;
+        private Telerik.WinControls.UI.RadTextBox Txt_Karton_s;
+        private Telerik.WinControls.UI.RadTextBox Txt_Baste_s;
+        private Telerik.WinControls.UI.RadTextBox Txt_Tedad_s;
+        private Telerik.WinControls.UI.RadTextBox Txt_MablaghSefaresh;
+        private Telerik.WinControls.UI.RadDropDownList Txt_NameAnbar_Sefaresh;
+        private Telerik.WinControls.UI.RadDropDownList Txt_GroupKala_Sefaresh;
+        private Telerik.WinControls.UI.RadButton radButton60;
+        private Telerik.WinControls.UI.RadPageViewPage Page_MojavezSefaresh;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox19;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox20;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeShakhs_Bazargani;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameShakhs1_Bazargani;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeShakhs_Mali;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameShakhs1_Mali;
+        private Telerik.WinControls.UI.RadButton radButton171;
+        private Telerik.WinControls.UI.RadPageViewPage Page_HesabAshkhas;
+        private Telerik.WinControls.UI.RadLabel radLabel271;
+        private Telerik.WinControls.UI.RadDropDownList Txt_mahiat;
+        private Telerik.WinControls.UI.RadButton radButton177;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesabAsli;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesabAsli2;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesabAsli2;
+        private Telerik.WinControls.UI.RadButton radButton178;
+        private Telerik.WinControls.UI.RadPageViewPage Page_FactorKharid;
+        private Telerik.WinControls.UI.RadGridView GV_FACTORKHARID;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهحسابشخصToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip CMS_FactorForosh;
+        private System.Windows.Forms.ToolStripMenuItem چاپفاکتورانتخابشدهToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip CMS_FactorKharid;
+        private System.Windows.Forms.ToolStripMenuItem چاپفاکتورانتخابشدهToolStripMenuItem1;
 
         protected override void Dispose(bool disposing)
         {
@@ -1427,6 +1474,409 @@ namespace WELSATRA
             // Page_AsnadPardakhti
             // 
             this.Page_AsnadPardakhti.Controls.Add(this.Pnl_AsnadPardakhti);
+            this.Page_Bedehkaran = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radPageView11 = new Telerik.WinControls.UI.RadPageView();
+            this.Page_Bedehkaran_Hame = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Bedehkaran = new Telerik.WinControls.UI.RadGridView();
+            this.radLabel234 = new Telerik.WinControls.UI.RadLabel();
+            this.Page_Bedehkaran_Moshtari = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radPageView14 = new Telerik.WinControls.UI.RadPageView();
+            this.Page_FactorMoshtari = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radTextBox58 = new Telerik.WinControls.UI.RadTextBox();
+            this.G_7 = new Telerik.WinControls.UI.RadGridView();
+            this.radLabel237 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel235 = new Telerik.WinControls.UI.RadLabel();
+            this.Page_Sefaresh = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Sefaresh = new Telerik.WinControls.UI.RadGridView();
+            this.Txt_CodeKala_Sefaresh = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameKala_Sefaresh = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Palet_s = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Karton_s = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Baste_s = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Tedad_s = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_MablaghSefaresh = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameAnbar_Sefaresh = new Telerik.WinControls.UI.RadDropDownList();
+            this.Txt_GroupKala_Sefaresh = new Telerik.WinControls.UI.RadDropDownList();
+            this.radButton60 = new Telerik.WinControls.UI.RadButton();
+            this.Page_MojavezSefaresh = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radCheckBox19 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radCheckBox20 = new Telerik.WinControls.UI.RadCheckBox();
+            this.Txt_CodeShakhs_Bazargani = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameShakhs1_Bazargani = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_CodeShakhs_Mali = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameShakhs1_Mali = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton171 = new Telerik.WinControls.UI.RadButton();
+            this.Page_HesabAshkhas = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radLabel271 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_mahiat = new Telerik.WinControls.UI.RadDropDownList();
+            this.radButton177 = new Telerik.WinControls.UI.RadButton();
+            this.Txt_CodeHesabAsli = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_CodeHesabAsli2 = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameHesabAsli2 = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton178 = new Telerik.WinControls.UI.RadButton();
+            this.Page_FactorKharid = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_FACTORKHARID = new Telerik.WinControls.UI.RadGridView();
+            this.مشاهدهحسابشخصToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_FactorForosh = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.چاپفاکتورانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_FactorKharid = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.چاپفاکتورانتخابشدهToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            Telerik.WinControls.UI.GridViewTextBoxColumn Col_Radif_FactorKharid = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            this.PV_Main.Controls.Add(this.Page_Bedehkaran);
+            this.PV_Main.Controls.Add(this.Page_Sefaresh);
+            this.PV_Main.Controls.Add(this.Page_MojavezSefaresh);
+            this.PV_Main.Controls.Add(this.Page_HesabAshkhas);
+            this.PV_Main.Controls.Add(this.Page_FactorKharid);
+            // 
+            // Page_Bedehkaran
+            // 
+            this.Page_Bedehkaran.Controls.Add(this.radPageView11);
+            this.Page_Bedehkaran.Name = "Page_Bedehkaran";
+            this.Page_Bedehkaran.Text = "بدهکاران";
+            // 
+            // radPageView11
+            // 
+            this.radPageView11.Controls.Add(this.Page_Bedehkaran_Hame);
+            this.radPageView11.Controls.Add(this.Page_Bedehkaran_Moshtari);
+            this.radPageView11.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radPageView11.Name = "radPageView11";
+            this.radPageView11.Leave += new System.EventHandler(this.radPageView11_Leave);
+            // 
+            // Page_Bedehkaran_Hame
+            // 
+            this.Page_Bedehkaran_Hame.Controls.Add(this.radLabel234);
+            this.Page_Bedehkaran_Hame.Controls.Add(this.GV_Bedehkaran);
+            this.Page_Bedehkaran_Hame.Name = "Page_Bedehkaran_Hame";
+            this.Page_Bedehkaran_Hame.Text = "همه بدهکاران";
+            // 
+            // GV_Bedehkaran
+            // 
+            this.GV_Bedehkaran.Location = new System.Drawing.Point(10, 10);
+            this.GV_Bedehkaran.Name = "GV_Bedehkaran";
+            this.GV_Bedehkaran.Size = new System.Drawing.Size(1160, 560);
+            this.GV_Bedehkaran.SelectionChanged += new System.EventHandler(this.GV_Bedehkaran_SelectionChanged_1);
+            // 
+            // radLabel234
+            // 
+            this.radLabel234.Location = new System.Drawing.Point(10, 580);
+            this.radLabel234.Name = "radLabel234";
+            this.radLabel234.Size = new System.Drawing.Size(200, 24);
+            this.radLabel234.Text = "0";
+            // 
+            // Page_Bedehkaran_Moshtari
+            // 
+            this.Page_Bedehkaran_Moshtari.Controls.Add(this.radPageView14);
+            this.Page_Bedehkaran_Moshtari.Name = "Page_Bedehkaran_Moshtari";
+            this.Page_Bedehkaran_Moshtari.Text = "بدهی هر مشتری";
+            // 
+            // radPageView14
+            // 
+            this.radPageView14.Controls.Add(this.Page_FactorMoshtari);
+            this.radPageView14.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radPageView14.Name = "radPageView14";
+            this.radPageView14.SelectedPageChanged += new System.EventHandler(this.radPageView14_SelectedPageChanged);
+            this.radPageView14.Leave += new System.EventHandler(this.radPageView14_Leave);
+            // 
+            // Page_FactorMoshtari
+            // 
+            this.Page_FactorMoshtari.Controls.Add(this.radTextBox58);
+            this.Page_FactorMoshtari.Controls.Add(this.G_7);
+            this.Page_FactorMoshtari.Controls.Add(this.radLabel237);
+            this.Page_FactorMoshtari.Controls.Add(this.radLabel235);
+            this.Page_FactorMoshtari.Name = "Page_FactorMoshtari";
+            this.Page_FactorMoshtari.Text = "فاکتورهای فروش مشتری";
+            // 
+            // radTextBox58
+            // 
+            this.radTextBox58.Location = new System.Drawing.Point(920, 10);
+            this.radTextBox58.Name = "radTextBox58";
+            this.radTextBox58.Size = new System.Drawing.Size(240, 24);
+            this.radTextBox58.TextChanged += new System.EventHandler(this.radTextBox58_TextChanged);
+            // 
+            // G_7
+            // 
+            this.G_7.Location = new System.Drawing.Point(10, 44);
+            this.G_7.Name = "G_7";
+            this.G_7.Size = new System.Drawing.Size(1150, 500);
+            this.G_7.SelectionChanged += new System.EventHandler(this.G_7_SelectionChanged_1);
+            this.G_7.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.G_7_CellFormatting);
+            // 
+            // radLabel237
+            // 
+            this.radLabel237.Location = new System.Drawing.Point(960, 550);
+            this.radLabel237.Name = "radLabel237";
+            this.radLabel237.Size = new System.Drawing.Size(200, 24);
+            this.radLabel237.Text = "0";
+            // 
+            // radLabel235
+            // 
+            this.radLabel235.Location = new System.Drawing.Point(10, 550);
+            this.radLabel235.Name = "radLabel235";
+            this.radLabel235.Size = new System.Drawing.Size(200, 24);
+            this.radLabel235.Text = "0";
+            // 
+            // Page_Sefaresh
+            // 
+            this.Page_Sefaresh.Controls.Add(this.GV_Sefaresh);
+            this.Page_Sefaresh.Controls.Add(this.Txt_CodeKala_Sefaresh);
+            this.Page_Sefaresh.Controls.Add(this.Txt_NameKala_Sefaresh);
+            this.Page_Sefaresh.Controls.Add(this.Txt_NameAnbar_Sefaresh);
+            this.Page_Sefaresh.Controls.Add(this.Txt_GroupKala_Sefaresh);
+            this.Page_Sefaresh.Controls.Add(this.Txt_Palet_s);
+            this.Page_Sefaresh.Controls.Add(this.Txt_Karton_s);
+            this.Page_Sefaresh.Controls.Add(this.Txt_Baste_s);
+            this.Page_Sefaresh.Controls.Add(this.Txt_Tedad_s);
+            this.Page_Sefaresh.Controls.Add(this.Txt_MablaghSefaresh);
+            this.Page_Sefaresh.Controls.Add(this.radButton60);
+            this.Page_Sefaresh.Name = "Page_Sefaresh";
+            this.Page_Sefaresh.Text = "سفارش کالا";
+            // 
+            // GV_Sefaresh
+            // 
+            this.GV_Sefaresh.Location = new System.Drawing.Point(10, 80);
+            this.GV_Sefaresh.Name = "GV_Sefaresh";
+            this.GV_Sefaresh.Size = new System.Drawing.Size(1160, 480);
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Radif_Sefaresh", HeaderText = "ردیف" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_CodeKala_Sefaresh", HeaderText = "کد کالا" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_NameKala_Sefaresh", HeaderText = "نام کالا" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Palet_Sefaresh", HeaderText = "پالت" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Karton_Sefaresh", HeaderText = "کارتن" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Baste_Sefaresh", HeaderText = "بسته" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Tedad_Sefaresh", HeaderText = "تعداد" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_TedadKol_Sefaresh", HeaderText = "تعداد کل" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Mablagh_Sefaresh", HeaderText = "مبلغ" });
+            this.GV_Sefaresh.MouseClick += new System.Windows.Forms.MouseEventHandler(this.GV_Sefaresh_MouseClick);
+            this.GV_Sefaresh.SelectionChanged += new System.EventHandler(this.GV_Sefaresh_SelectionChanged);
+            // 
+            // Txt_CodeKala_Sefaresh
+            // 
+            this.Txt_CodeKala_Sefaresh.Location = new System.Drawing.Point(1020, 10);
+            this.Txt_CodeKala_Sefaresh.Name = "Txt_CodeKala_Sefaresh";
+            this.Txt_CodeKala_Sefaresh.Size = new System.Drawing.Size(140, 24);
+            // 
+            // Txt_NameKala_Sefaresh
+            // 
+            this.Txt_NameKala_Sefaresh.Location = new System.Drawing.Point(870, 10);
+            this.Txt_NameKala_Sefaresh.Name = "Txt_NameKala_Sefaresh";
+            this.Txt_NameKala_Sefaresh.Size = new System.Drawing.Size(140, 24);
+            // 
+            // Txt_NameAnbar_Sefaresh
+            // 
+            this.Txt_NameAnbar_Sefaresh.Location = new System.Drawing.Point(720, 10);
+            this.Txt_NameAnbar_Sefaresh.Name = "Txt_NameAnbar_Sefaresh";
+            this.Txt_NameAnbar_Sefaresh.Size = new System.Drawing.Size(140, 24);
+            // 
+            // Txt_GroupKala_Sefaresh
+            // 
+            this.Txt_GroupKala_Sefaresh.Location = new System.Drawing.Point(570, 10);
+            this.Txt_GroupKala_Sefaresh.Name = "Txt_GroupKala_Sefaresh";
+            this.Txt_GroupKala_Sefaresh.Size = new System.Drawing.Size(140, 24);
+            // 
+            // Txt_Palet_s
+            // 
+            this.Txt_Palet_s.Location = new System.Drawing.Point(1020, 44);
+            this.Txt_Palet_s.Name = "Txt_Palet_s";
+            this.Txt_Palet_s.Size = new System.Drawing.Size(140, 24);
+            // 
+            // Txt_Karton_s
+            // 
+            this.Txt_Karton_s.Location = new System.Drawing.Point(870, 44);
+            this.Txt_Karton_s.Name = "Txt_Karton_s";
+            this.Txt_Karton_s.Size = new System.Drawing.Size(140, 24);
+            // 
+            // Txt_Baste_s
+            // 
+            this.Txt_Baste_s.Location = new System.Drawing.Point(720, 44);
+            this.Txt_Baste_s.Name = "Txt_Baste_s";
+            this.Txt_Baste_s.Size = new System.Drawing.Size(140, 24);
+            // 
+            // Txt_Tedad_s
+            // 
+            this.Txt_Tedad_s.Location = new System.Drawing.Point(570, 44);
+            this.Txt_Tedad_s.Name = "Txt_Tedad_s";
+            this.Txt_Tedad_s.Size = new System.Drawing.Size(140, 24);
+            // 
+            // Txt_MablaghSefaresh
+            // 
+            this.Txt_MablaghSefaresh.Location = new System.Drawing.Point(420, 44);
+            this.Txt_MablaghSefaresh.Name = "Txt_MablaghSefaresh";
+            this.Txt_MablaghSefaresh.Size = new System.Drawing.Size(140, 24);
+            // 
+            // radButton60
+            // 
+            this.radButton60.Location = new System.Drawing.Point(10, 44);
+            this.radButton60.Name = "radButton60";
+            this.radButton60.Size = new System.Drawing.Size(150, 28);
+            this.radButton60.Text = "ویرایش ردیف انتخاب شده";
+            this.radButton60.Click += new System.EventHandler(this.radButton60_Click);
+            // 
+            // Page_MojavezSefaresh
+            // 
+            this.Page_MojavezSefaresh.Controls.Add(this.radCheckBox19);
+            this.Page_MojavezSefaresh.Controls.Add(this.radCheckBox20);
+            this.Page_MojavezSefaresh.Controls.Add(this.Txt_CodeShakhs_Bazargani);
+            this.Page_MojavezSefaresh.Controls.Add(this.Txt_NameShakhs1_Bazargani);
+            this.Page_MojavezSefaresh.Controls.Add(this.Txt_CodeShakhs_Mali);
+            this.Page_MojavezSefaresh.Controls.Add(this.Txt_NameShakhs1_Mali);
+            this.Page_MojavezSefaresh.Controls.Add(this.radButton171);
+            this.Page_MojavezSefaresh.Name = "Page_MojavezSefaresh";
+            this.Page_MojavezSefaresh.Text = "اخذ مجوز سفارشات";
+            // 
+            // radCheckBox19
+            // 
+            this.radCheckBox19.Location = new System.Drawing.Point(1000, 10);
+            this.radCheckBox19.Name = "radCheckBox19";
+            this.radCheckBox19.Size = new System.Drawing.Size(160, 24);
+            this.radCheckBox19.Text = "نیاز به اخذ مجوز دارد";
+            // 
+            // radCheckBox20
+            // 
+            this.radCheckBox20.Location = new System.Drawing.Point(830, 10);
+            this.radCheckBox20.Name = "radCheckBox20";
+            this.radCheckBox20.Size = new System.Drawing.Size(160, 24);
+            this.radCheckBox20.Text = "نیاز به اخذ مجوز ندارد";
+            // 
+            // Txt_CodeShakhs_Bazargani
+            // 
+            this.Txt_CodeShakhs_Bazargani.Location = new System.Drawing.Point(1060, 44);
+            this.Txt_CodeShakhs_Bazargani.Name = "Txt_CodeShakhs_Bazargani";
+            this.Txt_CodeShakhs_Bazargani.Size = new System.Drawing.Size(100, 24);
+            // 
+            // Txt_NameShakhs1_Bazargani
+            // 
+            this.Txt_NameShakhs1_Bazargani.Location = new System.Drawing.Point(850, 44);
+            this.Txt_NameShakhs1_Bazargani.Name = "Txt_NameShakhs1_Bazargani";
+            this.Txt_NameShakhs1_Bazargani.Size = new System.Drawing.Size(200, 24);
+            // 
+            // Txt_CodeShakhs_Mali
+            // 
+            this.Txt_CodeShakhs_Mali.Location = new System.Drawing.Point(1060, 78);
+            this.Txt_CodeShakhs_Mali.Name = "Txt_CodeShakhs_Mali";
+            this.Txt_CodeShakhs_Mali.Size = new System.Drawing.Size(100, 24);
+            // 
+            // Txt_NameShakhs1_Mali
+            // 
+            this.Txt_NameShakhs1_Mali.Location = new System.Drawing.Point(850, 78);
+            this.Txt_NameShakhs1_Mali.Name = "Txt_NameShakhs1_Mali";
+            this.Txt_NameShakhs1_Mali.Size = new System.Drawing.Size(200, 24);
+            // 
+            // radButton171
+            // 
+            this.radButton171.Location = new System.Drawing.Point(10, 78);
+            this.radButton171.Name = "radButton171";
+            this.radButton171.Size = new System.Drawing.Size(150, 28);
+            this.radButton171.Text = "ثبت وضعیت";
+            this.radButton171.Click += new System.EventHandler(this.radButton171_Click_1);
+            // 
+            // Page_HesabAshkhas
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.radLabel271);
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_mahiat);
+            this.Page_HesabAshkhas.Controls.Add(this.radButton177);
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_CodeHesabAsli);
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_NameHesabAsli2);
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_CodeHesabAsli2);
+            this.Page_HesabAshkhas.Controls.Add(this.radButton178);
+            this.Page_HesabAshkhas.Name = "Page_HesabAshkhas";
+            this.Page_HesabAshkhas.Text = "حساب اشخاص";
+            // 
+            // radLabel271
+            // 
+            this.radLabel271.Location = new System.Drawing.Point(1060, 10);
+            this.radLabel271.Name = "radLabel271";
+            this.radLabel271.Size = new System.Drawing.Size(100, 24);
+            this.radLabel271.Text = "نام شخص";
+            this.radLabel271.Click += new System.EventHandler(this.radLabel271_Click);
+            // 
+            // Txt_mahiat
+            // 
+            this.Txt_mahiat.Location = new System.Drawing.Point(850, 10);
+            this.Txt_mahiat.Name = "Txt_mahiat";
+            this.Txt_mahiat.Size = new System.Drawing.Size(200, 24);
+            // 
+            // radButton177
+            // 
+            this.radButton177.Location = new System.Drawing.Point(10, 10);
+            this.radButton177.Name = "radButton177";
+            this.radButton177.Size = new System.Drawing.Size(150, 28);
+            this.radButton177.Text = "حذف حساب شخص";
+            this.radButton177.Click += new System.EventHandler(this.radButton177_Click_1);
+            // 
+            // Txt_CodeHesabAsli
+            // 
+            this.Txt_CodeHesabAsli.Location = new System.Drawing.Point(1060, 44);
+            this.Txt_CodeHesabAsli.Name = "Txt_CodeHesabAsli";
+            this.Txt_CodeHesabAsli.Size = new System.Drawing.Size(100, 24);
+            // 
+            // Txt_CodeHesabAsli2
+            // 
+            this.Txt_CodeHesabAsli2.Location = new System.Drawing.Point(1060, 78);
+            this.Txt_CodeHesabAsli2.Name = "Txt_CodeHesabAsli2";
+            this.Txt_CodeHesabAsli2.Size = new System.Drawing.Size(100, 24);
+            // 
+            // Txt_NameHesabAsli2
+            // 
+            this.Txt_NameHesabAsli2.Location = new System.Drawing.Point(850, 78);
+            this.Txt_NameHesabAsli2.Name = "Txt_NameHesabAsli2";
+            this.Txt_NameHesabAsli2.Size = new System.Drawing.Size(200, 24);
+            // 
+            // radButton178
+            // 
+            this.radButton178.Location = new System.Drawing.Point(10, 44);
+            this.radButton178.Name = "radButton178";
+            this.radButton178.Size = new System.Drawing.Size(150, 28);
+            this.radButton178.Text = "پاک کردن حساب‌ها";
+            this.radButton178.Click += new System.EventHandler(this.radButton178_Click);
+            // 
+            // مشاهدهحسابشخصToolStripMenuItem
+            // 
+            this.مشاهدهحسابشخصToolStripMenuItem.Name = "مشاهدهحسابشخصToolStripMenuItem";
+            this.مشاهدهحسابشخصToolStripMenuItem.Text = "مشاهده حساب شخص";
+            this.مشاهدهحسابشخصToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهحسابشخصToolStripMenuItem_Click_1);
+            this.CMS_USER.Items.Add(this.مشاهدهحسابشخصToolStripMenuItem);
+            // 
+            // CMS_FactorForosh
+            // 
+            this.CMS_FactorForosh.Items.Add(this.چاپفاکتورانتخابشدهToolStripMenuItem);
+            this.CMS_FactorForosh.Name = "CMS_FactorForosh";
+            this.CMS_FactorForosh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.Gv_FactorForosh.ContextMenuStrip = this.CMS_FactorForosh;
+            // 
+            // چاپفاکتورانتخابشدهToolStripMenuItem
+            // 
+            this.چاپفاکتورانتخابشدهToolStripMenuItem.Name = "چاپفاکتورانتخابشدهToolStripMenuItem";
+            this.چاپفاکتورانتخابشدهToolStripMenuItem.Text = "چاپ فاکتور انتخاب شده";
+            this.چاپفاکتورانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.چاپفاکتورانتخابشدهToolStripMenuItem_Click_1);
+            // 
+            // CMS_FactorKharid
+            // 
+            this.CMS_FactorKharid.Items.Add(this.چاپفاکتورانتخابشدهToolStripMenuItem1);
+            this.CMS_FactorKharid.Name = "CMS_FactorKharid";
+            this.CMS_FactorKharid.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.GV_FACTORKHARID.ContextMenuStrip = this.CMS_FactorKharid;
+            // 
+            // چاپفاکتورانتخابشدهToolStripMenuItem1
+            // 
+            this.چاپفاکتورانتخابشدهToolStripMenuItem1.Name = "چاپفاکتورانتخابشدهToolStripMenuItem1";
+            this.چاپفاکتورانتخابشدهToolStripMenuItem1.Text = "چاپ فاکتور انتخاب شده";
+            this.چاپفاکتورانتخابشدهToolStripMenuItem1.Click += new System.EventHandler(this.چاپفاکتورانتخابشدهToolStripMenuItem1_Click);
+            // 
+            // Page_FactorKharid
+            // 
+            this.Page_FactorKharid.Controls.Add(this.GV_FACTORKHARID);
+            this.Page_FactorKharid.Name = "Page_FactorKharid";
+            this.Page_FactorKharid.Text = "فاکتورهای خرید";
+            // 
+            // Col_Radif_FactorKharid
+            // 
+            Col_Radif_FactorKharid.HeaderText = "ردیف";
+            Col_Radif_FactorKharid.Name = "Col_Radif_FactorKharid";
+            // 
+            // GV_FACTORKHARID
+            // 
+            this.GV_FACTORKHARID.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_FACTORKHARID.Name = "GV_FACTORKHARID";
+            this.GV_FACTORKHARID.Columns.Add(Col_Radif_FactorKharid);
             // 
             // MainForm
             // 
