@@ -178,6 +178,14 @@ CREATE FUNCTION IF NOT EXISTS fn_Anbar(Code NVARCHAR(50)) RETURNS NVARCHAR(200)
 CREATE FUNCTION IF NOT EXISTS fn_GroupKala(Code NVARCHAR(50)) RETURNS NVARCHAR(200)
   RETURN (SELECT NameGroup FROM Tbl_KalaGroup WHERE CodeGroup = Code LIMIT 1);
 
+-- Warehouse page (Form.MainPage.cs): receipt and dispatch totals per warehouse and per goods group.
+ALTER TABLE Tbl_Anbar ADD COLUMN IF NOT EXISTS TedadResid BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghResid BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TedadHavale BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghHavale BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS MandeAnbar BIGINT DEFAULT 0;
+ALTER TABLE Tbl_KalaGroup ADD COLUMN IF NOT EXISTS TedadResid BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghResid BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TedadHavale BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghHavale BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Mande BIGINT DEFAULT 0;
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

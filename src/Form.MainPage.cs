@@ -15,7 +15,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Data.SqlClient;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.ExpressionEditor;
 using System.Drawing.Printing;
 namespace WELSATRA
 {

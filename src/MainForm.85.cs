@@ -7,7 +7,6 @@
  * Both handlers build connection strings from form fields, and each discards any exception in an
  * empty catch.
  */
-using WELSATRA.Classes;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -15,8 +14,6 @@ using System.Data.SqlClient;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using System.Drawing;
-using MYSHOP;
-using TDB;
 using RadTextBox = Telerik.WinControls.UI.RadTextBox;
 
 namespace WELSATRA

@@ -164,6 +164,60 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadPageViewPage Page_AsnadPardakhti;
         private Telerik.WinControls.UI.RadGridView Gv_DastgahPoz;
         private Telerik.WinControls.UI.RadPageViewPage Page_DastgahPoz;
+        private System.Windows.Forms.ContextMenuStrip CMS_Sarfasl;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهدفترحسابToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip CMS_Tazamin;
+        private System.Windows.Forms.ToolStripMenuItem حذفضامنموردنظرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Anbar;
+        private System.Windows.Forms.Panel Pnl_Anbar;
+        private Telerik.WinControls.UI.RadPageView radPageView10;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Anbarha;
+        private Telerik.WinControls.UI.RadPageViewPage Page_GroupKala;
+        private Telerik.WinControls.UI.RadGridView Gv_Anbar;
+        private Telerik.WinControls.UI.RadGridView GV_KalaGroup;
+        private System.Windows.Forms.Panel Pnl_JameAnbar;
+        private System.Windows.Forms.Panel Pnl_JameGroup;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameAnbar_Sefaresh;
+        private Telerik.WinControls.UI.RadDropDownList Txt_NameAnbar_Sefaresh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Anbar_Tahdid;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Anbar_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Anbar;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Anbar;
+        private Telerik.WinControls.UI.RadLabel LBL_T_Anbar;
+        private Telerik.WinControls.UI.RadDropDownList T_Anbar;
+        private Telerik.WinControls.UI.RadLabel LBL_radDropDownList19;
+        private Telerik.WinControls.UI.RadDropDownList radDropDownList19;
+        private Telerik.WinControls.UI.RadLabel LBL_NameFroshande;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameFroshande;
+        private Telerik.WinControls.UI.RadMenu Menu_Froshande;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem1;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem2;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeResid;
+        private Telerik.WinControls.UI.RadTextBox Txt_MajmooeResid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeMResid;
+        private Telerik.WinControls.UI.RadTextBox Txt_MajmooeMResid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeHavale;
+        private Telerik.WinControls.UI.RadTextBox Txt_MajmooeHavale;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeMHavale;
+        private Telerik.WinControls.UI.RadTextBox Txt_MajmooeMHavale;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MandeAnbarKol;
+        private Telerik.WinControls.UI.RadTextBox Txt_MandeAnbarKol;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeResidG;
+        private Telerik.WinControls.UI.RadTextBox Txt_MajmooeResidG;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeMResidG;
+        private Telerik.WinControls.UI.RadTextBox Txt_MajmooeMResidG;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeHavaleG;
+        private Telerik.WinControls.UI.RadTextBox Txt_MajmooeHavaleG;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeMHavaleG;
+        private Telerik.WinControls.UI.RadTextBox Txt_MajmooeMHavaleG;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MandeAnbarKolG;
+        private Telerik.WinControls.UI.RadTextBox Txt_MandeAnbarKolG;
+        private Telerik.WinControls.UI.RadLabel LBL_radDropDownList15;
+        private Telerik.WinControls.UI.RadDropDownList radDropDownList15;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesabAsli2;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesabAsli2;
+        private Telerik.WinControls.UI.RadLabel LBL_NameHesabAsli2;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesabAsli2;
 
         protected override void Dispose(bool disposing)
         {
@@ -334,6 +388,60 @@ namespace WELSATRA
             this.LBL_Table_Excel = new Telerik.WinControls.UI.RadLabel();
             this.Txt_Table_Excel = new Telerik.WinControls.UI.RadDropDownList();
             this.Btn_ExcelToBank = new Telerik.WinControls.UI.RadButton();
+            this.CMS_Sarfasl = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.مشاهدهدفترحسابToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_Tazamin = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفضامنموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_Anbar = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Pnl_Anbar = new System.Windows.Forms.Panel();
+            this.radPageView10 = new Telerik.WinControls.UI.RadPageView();
+            this.Page_Anbarha = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Page_GroupKala = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Gv_Anbar = new Telerik.WinControls.UI.RadGridView();
+            this.GV_KalaGroup = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_JameAnbar = new System.Windows.Forms.Panel();
+            this.Pnl_JameGroup = new System.Windows.Forms.Panel();
+            this.LBL_Txt_NameAnbar_Sefaresh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameAnbar_Sefaresh = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Txt_Anbar_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Anbar_Tahdid = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Txt_Anbar = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Anbar = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_T_Anbar = new Telerik.WinControls.UI.RadLabel();
+            this.T_Anbar = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_radDropDownList19 = new Telerik.WinControls.UI.RadLabel();
+            this.radDropDownList19 = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_NameFroshande = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameFroshande = new Telerik.WinControls.UI.RadTextBox();
+            this.Menu_Froshande = new Telerik.WinControls.UI.RadMenu();
+            this.radMenuItem1 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem2 = new Telerik.WinControls.UI.RadMenuItem();
+            this.LBL_Txt_MajmooeResid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MajmooeResid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MajmooeMResid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MajmooeMResid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MajmooeHavale = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MajmooeHavale = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MajmooeMHavale = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MajmooeMHavale = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MandeAnbarKol = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MandeAnbarKol = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MajmooeResidG = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MajmooeResidG = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MajmooeMResidG = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MajmooeMResidG = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MajmooeHavaleG = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MajmooeHavaleG = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MajmooeMHavaleG = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MajmooeMHavaleG = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MandeAnbarKolG = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MandeAnbarKolG = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radDropDownList15 = new Telerik.WinControls.UI.RadLabel();
+            this.radDropDownList15 = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_CodeHesabAsli2 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesabAsli2 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_NameHesabAsli2 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesabAsli2 = new Telerik.WinControls.UI.RadTextBox();
             this.SuspendLayout();
             // 
             // Namekarbar
@@ -360,6 +468,7 @@ namespace WELSATRA
             this.PV_Main.Controls.Add(this.Page_Sarfasl);
             this.PV_Main.Controls.Add(this.Page_Asnad);
             this.PV_Main.Controls.Add(this.Page_Excel);
+            this.PV_Main.Controls.Add(this.Page_Anbar);
             this.PV_Main.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PV_Main.Name = "PV_Main";
             // 
@@ -750,6 +859,7 @@ namespace WELSATRA
             this.GV_Tazamin.Name = "GV_Tazamin";
             this.GV_Tazamin.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.GV_Tazamin_CellFormatting);
             this.GV_Tazamin.DoubleClick += new System.EventHandler(this.GV_Tazamin_DoubleClick);
+            this.GV_Tazamin.ContextMenuStrip = this.CMS_Tazamin;
             // 
             // Page_TazaminSabtNashode
             // 
@@ -925,6 +1035,12 @@ namespace WELSATRA
             // 
             this.Page_HesabPishfarz.Controls.Add(this.LBL_NameHesabAsli);
             this.Page_HesabPishfarz.Controls.Add(this.Txt_NameHesabAsli);
+            this.Page_HesabPishfarz.Controls.Add(this.LBL_radDropDownList15);
+            this.Page_HesabPishfarz.Controls.Add(this.radDropDownList15);
+            this.Page_HesabPishfarz.Controls.Add(this.LBL_CodeHesabAsli2);
+            this.Page_HesabPishfarz.Controls.Add(this.Txt_CodeHesabAsli2);
+            this.Page_HesabPishfarz.Controls.Add(this.LBL_NameHesabAsli2);
+            this.Page_HesabPishfarz.Controls.Add(this.Txt_NameHesabAsli2);
             this.Page_HesabPishfarz.Name = "Page_HesabPishfarz";
             this.Page_HesabPishfarz.Text = "حساب‌های پیش‌فرض";
             // 
@@ -1079,6 +1195,7 @@ namespace WELSATRA
             this.GV_Sarfasl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GV_Sarfasl.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("") { HeaderText = "ردیف", Name = "ROW" });
             this.GV_Sarfasl.DoubleClick += new System.EventHandler(this.GV_Sarfasl_DoubleClick);
+            this.GV_Sarfasl.ContextMenuStrip = this.CMS_Sarfasl;
             // 
             // Pnl_Sarfasl
             // 
@@ -1428,6 +1545,396 @@ namespace WELSATRA
             // 
             this.Page_AsnadPardakhti.Controls.Add(this.Pnl_AsnadPardakhti);
             // 
+            // CMS_Sarfasl
+            // 
+            this.CMS_Sarfasl.Items.Add(this.مشاهدهدفترحسابToolStripMenuItem);
+            this.CMS_Sarfasl.Name = "CMS_Sarfasl";
+            this.CMS_Sarfasl.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // 
+            // مشاهدهدفترحسابToolStripMenuItem
+            // 
+            this.مشاهدهدفترحسابToolStripMenuItem.Name = "مشاهدهدفترحسابToolStripMenuItem";
+            this.مشاهدهدفترحسابToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.مشاهدهدفترحسابToolStripMenuItem.Text = "مشاهده دفتر حساب";
+            this.مشاهدهدفترحسابToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهدفترحسابToolStripMenuItem_Click);
+            // 
+            // CMS_Tazamin
+            // 
+            this.CMS_Tazamin.Items.Add(this.حذفضامنموردنظرToolStripMenuItem);
+            this.CMS_Tazamin.Name = "CMS_Tazamin";
+            this.CMS_Tazamin.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // 
+            // حذفضامنموردنظرToolStripMenuItem
+            // 
+            this.حذفضامنموردنظرToolStripMenuItem.Name = "حذفضامنموردنظرToolStripMenuItem";
+            this.حذفضامنموردنظرToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.حذفضامنموردنظرToolStripMenuItem.Text = "حذف ضامن مورد نظر";
+            this.حذفضامنموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفضامنموردنظرToolStripMenuItem_Click);
+            // 
+            // LBL_Txt_NameAnbar_Sefaresh
+            // 
+            this.LBL_Txt_NameAnbar_Sefaresh.Location = new System.Drawing.Point(1090, 13);
+            this.LBL_Txt_NameAnbar_Sefaresh.Name = "LBL_Txt_NameAnbar_Sefaresh";
+            this.LBL_Txt_NameAnbar_Sefaresh.Text = "انبار سفارش";
+            // 
+            // Txt_NameAnbar_Sefaresh
+            // 
+            this.Txt_NameAnbar_Sefaresh.Location = new System.Drawing.Point(920, 10);
+            this.Txt_NameAnbar_Sefaresh.Name = "Txt_NameAnbar_Sefaresh";
+            this.Txt_NameAnbar_Sefaresh.Size = new System.Drawing.Size(160, 24);
+            // 
+            // LBL_Txt_Anbar_Tahdid
+            // 
+            this.LBL_Txt_Anbar_Tahdid.Location = new System.Drawing.Point(700, 13);
+            this.LBL_Txt_Anbar_Tahdid.Name = "LBL_Txt_Anbar_Tahdid";
+            this.LBL_Txt_Anbar_Tahdid.Text = "انبار تحدید فروش";
+            // 
+            // Txt_Anbar_Tahdid
+            // 
+            this.Txt_Anbar_Tahdid.Location = new System.Drawing.Point(530, 10);
+            this.Txt_Anbar_Tahdid.Name = "Txt_Anbar_Tahdid";
+            this.Txt_Anbar_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // LBL_Txt_Anbar
+            // 
+            this.LBL_Txt_Anbar.Location = new System.Drawing.Point(310, 13);
+            this.LBL_Txt_Anbar.Name = "LBL_Txt_Anbar";
+            this.LBL_Txt_Anbar.Text = "انبار رسیدها";
+            // 
+            // Txt_Anbar
+            // 
+            this.Txt_Anbar.Location = new System.Drawing.Point(140, 10);
+            this.Txt_Anbar.Name = "Txt_Anbar";
+            this.Txt_Anbar.Size = new System.Drawing.Size(160, 24);
+            // 
+            // LBL_T_Anbar
+            // 
+            this.LBL_T_Anbar.Location = new System.Drawing.Point(1090, 47);
+            this.LBL_T_Anbar.Name = "LBL_T_Anbar";
+            this.LBL_T_Anbar.Text = "انبار";
+            // 
+            // T_Anbar
+            // 
+            this.T_Anbar.Location = new System.Drawing.Point(920, 44);
+            this.T_Anbar.Name = "T_Anbar";
+            this.T_Anbar.Size = new System.Drawing.Size(160, 24);
+            // 
+            // LBL_radDropDownList19
+            // 
+            this.LBL_radDropDownList19.Location = new System.Drawing.Point(700, 47);
+            this.LBL_radDropDownList19.Name = "LBL_radDropDownList19";
+            this.LBL_radDropDownList19.Text = "گروه کالای گزارش خرید";
+            // 
+            // radDropDownList19
+            // 
+            this.radDropDownList19.Location = new System.Drawing.Point(530, 44);
+            this.radDropDownList19.Name = "radDropDownList19";
+            this.radDropDownList19.Size = new System.Drawing.Size(160, 24);
+            // 
+            // LBL_NameFroshande
+            // 
+            this.LBL_NameFroshande.Location = new System.Drawing.Point(310, 47);
+            this.LBL_NameFroshande.Name = "LBL_NameFroshande";
+            this.LBL_NameFroshande.Text = "فروشنده";
+            // 
+            // Txt_NameFroshande
+            // 
+            this.Txt_NameFroshande.Location = new System.Drawing.Point(140, 44);
+            this.Txt_NameFroshande.Name = "Txt_NameFroshande";
+            this.Txt_NameFroshande.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Menu_Froshande
+            // 
+            this.Menu_Froshande.Dock = System.Windows.Forms.DockStyle.None;
+            this.Menu_Froshande.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.radMenuItem1,
+            this.radMenuItem2});
+            this.Menu_Froshande.Location = new System.Drawing.Point(10, 44);
+            this.Menu_Froshande.Name = "Menu_Froshande";
+            this.Menu_Froshande.Size = new System.Drawing.Size(125, 24);
+            // 
+            // radMenuItem1
+            // 
+            this.radMenuItem1.Name = "radMenuItem1";
+            this.radMenuItem1.Text = "سرمایه گذار";
+            this.radMenuItem1.Click += new System.EventHandler(this.radMenuItem1_Click);
+            // 
+            // radMenuItem2
+            // 
+            this.radMenuItem2.Name = "radMenuItem2";
+            this.radMenuItem2.Text = "سایر";
+            this.radMenuItem2.Click += new System.EventHandler(this.radMenuItem2_Click);
+            // 
+            // Page_Anbar
+            // 
+            this.Page_Anbar.Controls.Add(this.radPageView10);
+            this.Page_Anbar.Controls.Add(this.Pnl_Anbar);
+            this.Page_Anbar.Name = "Page_Anbar";
+            this.Page_Anbar.Text = "انبارها";
+            // 
+            // Pnl_Anbar
+            // 
+            this.Pnl_Anbar.Controls.Add(this.LBL_Txt_NameAnbar_Sefaresh);
+            this.Pnl_Anbar.Controls.Add(this.Txt_NameAnbar_Sefaresh);
+            this.Pnl_Anbar.Controls.Add(this.LBL_Txt_Anbar_Tahdid);
+            this.Pnl_Anbar.Controls.Add(this.Txt_Anbar_Tahdid);
+            this.Pnl_Anbar.Controls.Add(this.LBL_Txt_Anbar);
+            this.Pnl_Anbar.Controls.Add(this.Txt_Anbar);
+            this.Pnl_Anbar.Controls.Add(this.LBL_T_Anbar);
+            this.Pnl_Anbar.Controls.Add(this.T_Anbar);
+            this.Pnl_Anbar.Controls.Add(this.LBL_radDropDownList19);
+            this.Pnl_Anbar.Controls.Add(this.radDropDownList19);
+            this.Pnl_Anbar.Controls.Add(this.LBL_NameFroshande);
+            this.Pnl_Anbar.Controls.Add(this.Txt_NameFroshande);
+            this.Pnl_Anbar.Controls.Add(this.Menu_Froshande);
+            this.Pnl_Anbar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Anbar.Name = "Pnl_Anbar";
+            this.Pnl_Anbar.Size = new System.Drawing.Size(1190, 78);
+            // 
+            // radPageView10
+            // 
+            this.radPageView10.Controls.Add(this.Page_Anbarha);
+            this.radPageView10.Controls.Add(this.Page_GroupKala);
+            this.radPageView10.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radPageView10.Name = "radPageView10";
+            this.radPageView10.SelectedPageChanged += new System.EventHandler(this.radPageView10_SelectedPageChanged);
+            // 
+            // Page_Anbarha
+            // 
+            this.Page_Anbarha.Controls.Add(this.Gv_Anbar);
+            this.Page_Anbarha.Controls.Add(this.Pnl_JameAnbar);
+            this.Page_Anbarha.Name = "Page_Anbarha";
+            this.Page_Anbarha.Text = "انبارها";
+            // 
+            // Gv_Anbar
+            // 
+            this.Gv_Anbar.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Gv_Anbar.Name = "Gv_Anbar";
+            this.Gv_Anbar.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("") { HeaderText = "ردیف", Name = "ROW" });
+            // 
+            // LBL_Txt_MajmooeResid
+            // 
+            this.LBL_Txt_MajmooeResid.Location = new System.Drawing.Point(1090, 13);
+            this.LBL_Txt_MajmooeResid.Name = "LBL_Txt_MajmooeResid";
+            this.LBL_Txt_MajmooeResid.Text = "مجموع تعداد رسید";
+            // 
+            // Txt_MajmooeResid
+            // 
+            this.Txt_MajmooeResid.Location = new System.Drawing.Point(980, 10);
+            this.Txt_MajmooeResid.Name = "Txt_MajmooeResid";
+            this.Txt_MajmooeResid.ReadOnly = true;
+            this.Txt_MajmooeResid.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MajmooeResid.Text = "0";
+            // 
+            // LBL_Txt_MajmooeMResid
+            // 
+            this.LBL_Txt_MajmooeMResid.Location = new System.Drawing.Point(855, 13);
+            this.LBL_Txt_MajmooeMResid.Name = "LBL_Txt_MajmooeMResid";
+            this.LBL_Txt_MajmooeMResid.Text = "مجموع مبلغ رسید";
+            // 
+            // Txt_MajmooeMResid
+            // 
+            this.Txt_MajmooeMResid.Location = new System.Drawing.Point(745, 10);
+            this.Txt_MajmooeMResid.Name = "Txt_MajmooeMResid";
+            this.Txt_MajmooeMResid.ReadOnly = true;
+            this.Txt_MajmooeMResid.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MajmooeMResid.Text = "0";
+            // 
+            // LBL_Txt_MajmooeHavale
+            // 
+            this.LBL_Txt_MajmooeHavale.Location = new System.Drawing.Point(620, 13);
+            this.LBL_Txt_MajmooeHavale.Name = "LBL_Txt_MajmooeHavale";
+            this.LBL_Txt_MajmooeHavale.Text = "مجموع تعداد حواله";
+            // 
+            // Txt_MajmooeHavale
+            // 
+            this.Txt_MajmooeHavale.Location = new System.Drawing.Point(510, 10);
+            this.Txt_MajmooeHavale.Name = "Txt_MajmooeHavale";
+            this.Txt_MajmooeHavale.ReadOnly = true;
+            this.Txt_MajmooeHavale.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MajmooeHavale.Text = "0";
+            // 
+            // LBL_Txt_MajmooeMHavale
+            // 
+            this.LBL_Txt_MajmooeMHavale.Location = new System.Drawing.Point(385, 13);
+            this.LBL_Txt_MajmooeMHavale.Name = "LBL_Txt_MajmooeMHavale";
+            this.LBL_Txt_MajmooeMHavale.Text = "مجموع مبلغ حواله";
+            // 
+            // Txt_MajmooeMHavale
+            // 
+            this.Txt_MajmooeMHavale.Location = new System.Drawing.Point(275, 10);
+            this.Txt_MajmooeMHavale.Name = "Txt_MajmooeMHavale";
+            this.Txt_MajmooeMHavale.ReadOnly = true;
+            this.Txt_MajmooeMHavale.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MajmooeMHavale.Text = "0";
+            // 
+            // LBL_Txt_MandeAnbarKol
+            // 
+            this.LBL_Txt_MandeAnbarKol.Location = new System.Drawing.Point(150, 13);
+            this.LBL_Txt_MandeAnbarKol.Name = "LBL_Txt_MandeAnbarKol";
+            this.LBL_Txt_MandeAnbarKol.Text = "مانده کل انبار";
+            // 
+            // Txt_MandeAnbarKol
+            // 
+            this.Txt_MandeAnbarKol.Location = new System.Drawing.Point(40, 10);
+            this.Txt_MandeAnbarKol.Name = "Txt_MandeAnbarKol";
+            this.Txt_MandeAnbarKol.ReadOnly = true;
+            this.Txt_MandeAnbarKol.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MandeAnbarKol.Text = "0";
+            // 
+            // Pnl_JameAnbar
+            // 
+            this.Pnl_JameAnbar.Controls.Add(this.LBL_Txt_MajmooeResid);
+            this.Pnl_JameAnbar.Controls.Add(this.Txt_MajmooeResid);
+            this.Pnl_JameAnbar.Controls.Add(this.LBL_Txt_MajmooeMResid);
+            this.Pnl_JameAnbar.Controls.Add(this.Txt_MajmooeMResid);
+            this.Pnl_JameAnbar.Controls.Add(this.LBL_Txt_MajmooeHavale);
+            this.Pnl_JameAnbar.Controls.Add(this.Txt_MajmooeHavale);
+            this.Pnl_JameAnbar.Controls.Add(this.LBL_Txt_MajmooeMHavale);
+            this.Pnl_JameAnbar.Controls.Add(this.Txt_MajmooeMHavale);
+            this.Pnl_JameAnbar.Controls.Add(this.LBL_Txt_MandeAnbarKol);
+            this.Pnl_JameAnbar.Controls.Add(this.Txt_MandeAnbarKol);
+            this.Pnl_JameAnbar.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.Pnl_JameAnbar.Name = "Pnl_JameAnbar";
+            this.Pnl_JameAnbar.Size = new System.Drawing.Size(1190, 42);
+            // 
+            // Page_GroupKala
+            // 
+            this.Page_GroupKala.Controls.Add(this.GV_KalaGroup);
+            this.Page_GroupKala.Controls.Add(this.Pnl_JameGroup);
+            this.Page_GroupKala.Name = "Page_GroupKala";
+            this.Page_GroupKala.Text = "گروه‌های کالا";
+            // 
+            // GV_KalaGroup
+            // 
+            this.GV_KalaGroup.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_KalaGroup.Name = "GV_KalaGroup";
+            this.GV_KalaGroup.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("") { HeaderText = "ردیف", Name = "ROW" });
+            // 
+            // LBL_Txt_MajmooeResidG
+            // 
+            this.LBL_Txt_MajmooeResidG.Location = new System.Drawing.Point(1090, 13);
+            this.LBL_Txt_MajmooeResidG.Name = "LBL_Txt_MajmooeResidG";
+            this.LBL_Txt_MajmooeResidG.Text = "مجموع تعداد رسید";
+            // 
+            // Txt_MajmooeResidG
+            // 
+            this.Txt_MajmooeResidG.Location = new System.Drawing.Point(980, 10);
+            this.Txt_MajmooeResidG.Name = "Txt_MajmooeResidG";
+            this.Txt_MajmooeResidG.ReadOnly = true;
+            this.Txt_MajmooeResidG.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MajmooeResidG.Text = "0";
+            // 
+            // LBL_Txt_MajmooeMResidG
+            // 
+            this.LBL_Txt_MajmooeMResidG.Location = new System.Drawing.Point(855, 13);
+            this.LBL_Txt_MajmooeMResidG.Name = "LBL_Txt_MajmooeMResidG";
+            this.LBL_Txt_MajmooeMResidG.Text = "مجموع مبلغ رسید";
+            // 
+            // Txt_MajmooeMResidG
+            // 
+            this.Txt_MajmooeMResidG.Location = new System.Drawing.Point(745, 10);
+            this.Txt_MajmooeMResidG.Name = "Txt_MajmooeMResidG";
+            this.Txt_MajmooeMResidG.ReadOnly = true;
+            this.Txt_MajmooeMResidG.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MajmooeMResidG.Text = "0";
+            // 
+            // LBL_Txt_MajmooeHavaleG
+            // 
+            this.LBL_Txt_MajmooeHavaleG.Location = new System.Drawing.Point(620, 13);
+            this.LBL_Txt_MajmooeHavaleG.Name = "LBL_Txt_MajmooeHavaleG";
+            this.LBL_Txt_MajmooeHavaleG.Text = "مجموع تعداد حواله";
+            // 
+            // Txt_MajmooeHavaleG
+            // 
+            this.Txt_MajmooeHavaleG.Location = new System.Drawing.Point(510, 10);
+            this.Txt_MajmooeHavaleG.Name = "Txt_MajmooeHavaleG";
+            this.Txt_MajmooeHavaleG.ReadOnly = true;
+            this.Txt_MajmooeHavaleG.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MajmooeHavaleG.Text = "0";
+            // 
+            // LBL_Txt_MajmooeMHavaleG
+            // 
+            this.LBL_Txt_MajmooeMHavaleG.Location = new System.Drawing.Point(385, 13);
+            this.LBL_Txt_MajmooeMHavaleG.Name = "LBL_Txt_MajmooeMHavaleG";
+            this.LBL_Txt_MajmooeMHavaleG.Text = "مجموع مبلغ حواله";
+            // 
+            // Txt_MajmooeMHavaleG
+            // 
+            this.Txt_MajmooeMHavaleG.Location = new System.Drawing.Point(275, 10);
+            this.Txt_MajmooeMHavaleG.Name = "Txt_MajmooeMHavaleG";
+            this.Txt_MajmooeMHavaleG.ReadOnly = true;
+            this.Txt_MajmooeMHavaleG.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MajmooeMHavaleG.Text = "0";
+            // 
+            // LBL_Txt_MandeAnbarKolG
+            // 
+            this.LBL_Txt_MandeAnbarKolG.Location = new System.Drawing.Point(150, 13);
+            this.LBL_Txt_MandeAnbarKolG.Name = "LBL_Txt_MandeAnbarKolG";
+            this.LBL_Txt_MandeAnbarKolG.Text = "مانده کل انبار";
+            // 
+            // Txt_MandeAnbarKolG
+            // 
+            this.Txt_MandeAnbarKolG.Location = new System.Drawing.Point(40, 10);
+            this.Txt_MandeAnbarKolG.Name = "Txt_MandeAnbarKolG";
+            this.Txt_MandeAnbarKolG.ReadOnly = true;
+            this.Txt_MandeAnbarKolG.Size = new System.Drawing.Size(100, 24);
+            this.Txt_MandeAnbarKolG.Text = "0";
+            // 
+            // Pnl_JameGroup
+            // 
+            this.Pnl_JameGroup.Controls.Add(this.LBL_Txt_MajmooeResidG);
+            this.Pnl_JameGroup.Controls.Add(this.Txt_MajmooeResidG);
+            this.Pnl_JameGroup.Controls.Add(this.LBL_Txt_MajmooeMResidG);
+            this.Pnl_JameGroup.Controls.Add(this.Txt_MajmooeMResidG);
+            this.Pnl_JameGroup.Controls.Add(this.LBL_Txt_MajmooeHavaleG);
+            this.Pnl_JameGroup.Controls.Add(this.Txt_MajmooeHavaleG);
+            this.Pnl_JameGroup.Controls.Add(this.LBL_Txt_MajmooeMHavaleG);
+            this.Pnl_JameGroup.Controls.Add(this.Txt_MajmooeMHavaleG);
+            this.Pnl_JameGroup.Controls.Add(this.LBL_Txt_MandeAnbarKolG);
+            this.Pnl_JameGroup.Controls.Add(this.Txt_MandeAnbarKolG);
+            this.Pnl_JameGroup.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.Pnl_JameGroup.Name = "Pnl_JameGroup";
+            this.Pnl_JameGroup.Size = new System.Drawing.Size(1190, 42);
+            // 
+            // LBL_radDropDownList15
+            // 
+            this.LBL_radDropDownList15.Location = new System.Drawing.Point(1090, 63);
+            this.LBL_radDropDownList15.Name = "LBL_radDropDownList15";
+            this.LBL_radDropDownList15.Text = "سرفصل پیش‌فرض";
+            // 
+            // radDropDownList15
+            // 
+            this.radDropDownList15.Location = new System.Drawing.Point(920, 60);
+            this.radDropDownList15.Name = "radDropDownList15";
+            this.radDropDownList15.Size = new System.Drawing.Size(160, 24);
+            this.radDropDownList15.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList15_SelectedIndexChanged);
+            // 
+            // LBL_CodeHesabAsli2
+            // 
+            this.LBL_CodeHesabAsli2.Location = new System.Drawing.Point(800, 63);
+            this.LBL_CodeHesabAsli2.Name = "LBL_CodeHesabAsli2";
+            this.LBL_CodeHesabAsli2.Text = "کد حساب (Space: انتخاب)";
+            // 
+            // Txt_CodeHesabAsli2
+            // 
+            this.Txt_CodeHesabAsli2.Location = new System.Drawing.Point(630, 60);
+            this.Txt_CodeHesabAsli2.Name = "Txt_CodeHesabAsli2";
+            this.Txt_CodeHesabAsli2.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeHesabAsli2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesabAsli2_KeyDown);
+            // 
+            // LBL_NameHesabAsli2
+            // 
+            this.LBL_NameHesabAsli2.Location = new System.Drawing.Point(560, 63);
+            this.LBL_NameHesabAsli2.Name = "LBL_NameHesabAsli2";
+            this.LBL_NameHesabAsli2.Text = "نام حساب";
+            // 
+            // Txt_NameHesabAsli2
+            // 
+            this.Txt_NameHesabAsli2.Location = new System.Drawing.Point(390, 60);
+            this.Txt_NameHesabAsli2.Name = "Txt_NameHesabAsli2";
+            this.Txt_NameHesabAsli2.Size = new System.Drawing.Size(160, 24);
+            // 
             // MainForm
             // 
             this.ClientSize = new System.Drawing.Size(1200, 760);
@@ -1438,6 +1945,7 @@ namespace WELSATRA
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "سیستم حسابداری، انبار، فروش و پخش";
             this.Activated += new System.EventHandler(this.MainForm_Activated);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
             this.ResumeLayout(false);
         }
     }

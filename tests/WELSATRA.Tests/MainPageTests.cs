@@ -1,0 +1,156 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace WELSATRA.Tests
+{
+    /// <summary>MainForm's own handlers: exit confirmation, ledger, warehouse page, seller picker, guarantor delete.</summary>
+    public class MainPageTests : IDisposable
+    {
+        // Rows of these tests carry this mark, so that they are found and removed.
+        private const string Mark = "mainpage-test";
+
+        public MainPageTests()
+        {
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            // Closing MainForm asks first while OK is "TRUE"; nobody would answer here.
+            foreach (MainForm f in Application.OpenForms.OfType<MainForm>().ToList())
+                f.OK = "";
+            Ui.CloseAll();
+            Ui.Sql("delete from Tbl_USER where FATHERNAME=@p0", Mark);
+            Ui.Sql("delete from Tbl_Anbar where CodeAnbar=@p0", Mark);
+            Ui.Sql("delete from Tbl_KalaGroup where CodeGroup=@p0", Mark);
+            Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
+            Ui.Sql("delete from Tbl_EtelaatTazmin where CodeZamen=9851");
+            Ui.Sql("delete from Tbl_Tazamin where CodeZamen=9851");
+        }
+
+        /// <summary>Answers the yes/no box with the button named, and closes any other box with OK.</summary>
+        private static Func<Form, bool> Pressing(string button)
+        {
+            return f =>
+            {
+                if (!(f is MessageBoxWarning)) return false;
+                Ui.Find<RadButton>(f, button).PerformClick();
+                return true;
+            };
+        }
+
+        private static void Open(MainForm main, string page)
+        {
+            var p = Ui.Find<RadPageViewPage>(main, page);
+            ((TabControl)p.Parent).SelectedTab = p;
+        }
+
+        private static string[] Column(MainForm main, string grid, int column)
+        {
+            return Ui.Find<RadGridView>(main, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        [Fact]
+        public void Closing_MainForm_asks_and_no_keeps_it_open()
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            var seen = Ui.Answering(() => main.Close(), DialogResult.OK, Pressing("Btn_Kheir"));
+            Assert.Single(seen);
+            Assert.False(main.IsDisposed);
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
+        public void The_investor_picker_hands_the_chosen_person_to_the_seller_box()
+        {
+            Ui.Sql("insert into Tbl_USER (NAME,FAMILY,FATHERNAME,NoeKarbari,Hamkar) values ('مهدی','MP-Seller',@p0,'سرمایه گذار','0')", Mark);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Open(main, "Page_Anbar");
+            var item = (ToolStripMenuItem)Ui.Find<RadMenu>(main, "Menu_Froshande").Items["radMenuItem1"];
+            Ui.Answering(() => item.PerformClick(), DialogResult.OK, f =>
+            {
+                if (!(f is Ashkas)) return false;
+                var grid = Ui.Find<RadGridView>(f, "GV_Ashkas");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[3].Value) == "MP-Seller").Selected = true;
+                Ui.Find<RadButton>(f, "Btn_Entekhab").PerformClick();
+                return true;
+            });
+            Assert.Equal("مهدی MP-Seller", Ui.Find<RadTextBox>(main, "Txt_NameFroshande").Text);
+        }
+
+        [Fact]
+        public void The_ledger_opens_for_the_selected_heading()
+        {
+            Ui.Sql("insert into Table_Sarfasl_Hesab (Code,Name,sath,PerimeryKey,ZIERO) values ('0','MP-Sandogh','0','1',@p0)", Mark);
+            string id = Ui.Scalar("select max(ID) from Table_Sarfasl_Hesab where ZIERO=@p0", Mark).ToString();
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Open(main, "Page_Sarfasl");
+            Open(main, "Page_Sarfaslha");
+            var grid = Ui.Find<RadGridView>(main, "GV_Sarfasl");
+            var headings = new DataTable();
+            headings.Columns.Add("ID");
+            headings.Columns.Add("Name");
+            headings.Rows.Add(id, "MP-Sandogh");
+            grid.DataSource = headings;
+            grid.ClearSelection();
+            grid.Rows[0].Selected = true;
+
+            grid.ContextMenuStrip.Items["مشاهدهدفترحسابToolStripMenuItem"].PerformClick();
+            DaftarHesab ledger = Application.OpenForms.OfType<DaftarHesab>().Single();
+            Assert.Equal("دفتر حساب " + id + " MP-Sandogh", ledger.Text);
+        }
+
+        [Fact]
+        public void Changing_the_warehouse_tab_fills_the_lists_and_grids()
+        {
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar,TedadResid,MablaghResid,TedadHavale,MablaghHavale,MandeAnbar) values (@p0,'MP-Anbar',5,1234567,2,400,3)", Mark);
+            Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,TedadResid,MablaghResid,TedadHavale,MablaghHavale,Mande) values (@p0,'MP-Group',5,100,2,40,3)", Mark);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Open(main, "Page_Anbar");
+            Open(main, "Page_GroupKala");
+
+            Assert.Contains("MP-Anbar", Column(main, "Gv_Anbar", 2));
+            Assert.Contains("MP-Group", Column(main, "GV_KalaGroup", 2));
+            foreach (string list in new[] { "Txt_NameAnbar_Sefaresh", "Txt_Anbar_Tahdid", "Txt_AnarCode", "Txt_Anbar", "T_Anbar" })
+                Assert.Contains("MP-Anbar", Ui.Find<RadDropDownList>(main, list).Items.Cast<object>().Select(o => o.ToString()));
+            Assert.Contains("MP-Group", Ui.Find<RadDropDownList>(main, "radDropDownList19").Items.Cast<object>().Select(o => o.ToString()));
+
+            // A second change rebuilds the lists instead of adding the names again.
+            Open(main, "Page_Anbarha");
+            Assert.Single(Ui.Find<RadDropDownList>(main, "T_Anbar").Items.Cast<object>(), o => o.ToString() == "MP-Anbar");
+        }
+
+        [Fact]
+        public void A_guarantor_is_deleted_only_once_it_has_no_entries()
+        {
+            Ui.Sql("insert into Tbl_Tazamin (CodeShakhs,NameShakhs,CodeZamen,NameZamen,SabtEtelaat) values ('1','MP-Owner',9851,'MP-Zamen',1)");
+            Ui.Sql("insert into Tbl_EtelaatTazmin (CodeZamen,NoeTazmin,MablaghTazmin) values (9851,'سفته',1000)");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Open(main, "Page_TazaminSabtShode");
+            var grid = Ui.Find<RadGridView>(main, "GV_Tazamin");
+            ToolStripItem delete = grid.ContextMenuStrip.Items["حذفضامنموردنظرToolStripMenuItem"];
+
+            // "No" deletes nothing, and reloads the grid.
+            Ui.Answering(() => delete.PerformClick(), DialogResult.OK, Pressing("Btn_Kheir"));
+            int row = Array.IndexOf(Column(main, "GV_Tazamin", 3), "9851");
+            Assert.True(row >= 0);
+            grid.ClearSelection();
+            grid.Rows[row].Selected = true;
+
+            // With an entry left, it is refused.
+            Ui.Answering(() => delete.PerformClick(), DialogResult.OK, Pressing("Btn_Bale"));
+            Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_Tazamin where CodeZamen=9851")));
+
+            Ui.Sql("delete from Tbl_EtelaatTazmin where CodeZamen=9851");
+            grid.ClearSelection();
+            grid.Rows[row].Selected = true;
+            Ui.Answering(() => delete.PerformClick(), DialogResult.OK, Pressing("Btn_Bale"));
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_Tazamin where CodeZamen=9851")));
+        }
+    }
+}
