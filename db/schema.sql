@@ -207,6 +207,13 @@ CREATE TABLE IF NOT EXISTS Tbl_AkhzMojavezSefareshat (
   NiazBeAkhz NVARCHAR(50), CodeShakhsBazargani NVARCHAR(50), NameShakhsBazargani NVARCHAR(200),
   CodeShakhsMali NVARCHAR(50), NameShakhsMali NVARCHAR(200)
 );
+-- Warehouse page (Form.MainPage.cs): receipt and dispatch totals per warehouse and per goods group.
+ALTER TABLE Tbl_Anbar ADD COLUMN IF NOT EXISTS TedadResid BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghResid BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TedadHavale BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghHavale BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS MandeAnbar BIGINT DEFAULT 0;
+ALTER TABLE Tbl_KalaGroup ADD COLUMN IF NOT EXISTS TedadResid BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghResid BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TedadHavale BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghHavale BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Mande BIGINT DEFAULT 0;
 
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)

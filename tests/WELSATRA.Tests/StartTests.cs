@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Telerik.WinControls.UI;
+using System.Windows.Forms;
 using Xunit;
 
 namespace WELSATRA.Tests
@@ -31,7 +32,14 @@ namespace WELSATRA.Tests
             Assert.Equal(Ui.Setting("MANAGEUSER"), main.MANAGEUSER);
             Assert.Equal(Ui.Setting("MANAGEPASSWORD"), main.MANAGEPASSWORD);
 
-            main.Close();
+            // Closing asks first; "بله" closes MainForm and with it the hidden login window.
+            Ui.Answering(() => main.Close(), DialogResult.OK, f =>
+            {
+                if (!(f is MessageBoxWarning))
+                    return false;
+                Ui.Find<System.Windows.Forms.Button>(f, "Btn_Bale").PerformClick();
+                return true;
+            });
             Assert.True(r.Item1.IsDisposed);
         }
 

@@ -104,6 +104,9 @@ namespace WELSATRA.Tests
 
         public static void CloseAll()
         {
+            // A logged-in MainForm asks before it closes; a test's end doesn't.
+            foreach (MainForm m in Application.OpenForms.OfType<MainForm>().ToList())
+                m.OK = "";
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Close();
             Application.DoEvents();
