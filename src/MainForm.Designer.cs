@@ -486,6 +486,7 @@ namespace WELSATRA
             this.Namekarbar.Name = "Namekarbar";
             this.Namekarbar.Size = new System.Drawing.Size(1200, 26);
             this.Namekarbar.Text = "-";
+            this.Namekarbar.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // PV_Main
             // 
@@ -618,7 +619,7 @@ namespace WELSATRA
             this.Pnl_SerchUser.Controls.Add(this.Txt_noefaaliat);
             this.Pnl_SerchUser.Dock = System.Windows.Forms.DockStyle.Top;
             this.Pnl_SerchUser.Name = "Pnl_SerchUser";
-            this.Pnl_SerchUser.Size = new System.Drawing.Size(1190, 76);
+            this.Pnl_SerchUser.Size = new System.Drawing.Size(1190, 110);
             // 
             // LBL_name
             // 
@@ -1140,20 +1141,20 @@ namespace WELSATRA
             // LBL_mantaghe
             // 
             this.LBL_mantaghe.Name = "LBL_mantaghe";
-            this.LBL_mantaghe.Location = new System.Drawing.Point(1090, 47);
+            this.LBL_mantaghe.Location = new System.Drawing.Point(1090, 81);
             this.LBL_mantaghe.Text = "منطقه";
             // 
             // Txt_mantaghe
             // 
             this.Txt_mantaghe.Name = "Txt_mantaghe";
-            this.Txt_mantaghe.Location = new System.Drawing.Point(920, 44);
+            this.Txt_mantaghe.Location = new System.Drawing.Point(920, 78);
             this.Txt_mantaghe.Size = new System.Drawing.Size(160, 24);
             this.Txt_mantaghe.TextChanged += new System.EventHandler(this.Txt_mantaghe_TextChanged);
             // 
             // Btn_SabtUser
             // 
             this.Btn_SabtUser.Name = "Btn_SabtUser";
-            this.Btn_SabtUser.Location = new System.Drawing.Point(160, 8);
+            this.Btn_SabtUser.Location = new System.Drawing.Point(730, 76);
             this.Btn_SabtUser.Size = new System.Drawing.Size(150, 28);
             this.Btn_SabtUser.Text = "ثبت شخص جدید";
             this.Btn_SabtUser.Click += new System.EventHandler(this.Btn_SabtUser_Click);
@@ -1161,7 +1162,7 @@ namespace WELSATRA
             // Btn_OutPut_User
             // 
             this.Btn_OutPut_User.Name = "Btn_OutPut_User";
-            this.Btn_OutPut_User.Location = new System.Drawing.Point(160, 42);
+            this.Btn_OutPut_User.Location = new System.Drawing.Point(570, 76);
             this.Btn_OutPut_User.Size = new System.Drawing.Size(150, 28);
             this.Btn_OutPut_User.Text = "خروجی اکسل اشخاص";
             this.Btn_OutPut_User.Click += new System.EventHandler(this.Btn_OutPut_User_Click);
