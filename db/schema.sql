@@ -215,6 +215,15 @@ ALTER TABLE Tbl_KalaGroup ADD COLUMN IF NOT EXISTS TedadResid BIGINT DEFAULT 0, 
   ADD COLUMN IF NOT EXISTS TedadHavale BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghHavale BIGINT DEFAULT 0,
   ADD COLUMN IF NOT EXISTS Mande BIGINT DEFAULT 0;
 
+-- Packaging conversion (MainForm.59.cs, ShowKala): the goods definitions with their packaging type and
+-- the count of each level in the one above; a stock lot is keyed by CodeShenasai.
+CREATE TABLE IF NOT EXISTS Tbl_TarifKala (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeKala NVARCHAR(50), NameKala NVARCHAR(200), NoeBasteBandi NVARCHAR(50),
+  karton INT DEFAULT 0, baste INT DEFAULT 0, tedad INT DEFAULT 0
+);
+ALTER TABLE Tbl_Mojoodi_Kalaha ADD COLUMN IF NOT EXISTS CodeShenasai NVARCHAR(50);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

@@ -237,6 +237,61 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadMenu Menu_Froshande;
         private Telerik.WinControls.UI.RadMenuItem radMenuItem1;
         private Telerik.WinControls.UI.RadMenuItem radMenuItem2;
+        private System.Windows.Forms.ContextMenuStrip CMS_AllSanad;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشسندموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشاطلاعاتفردموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفاطلاعاتفردموردنظرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadLabel LBL_Noekarbari;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Noekarbari;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem3;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem4;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem5;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Bastebandi;
+        private Telerik.WinControls.UI.RadButton radButton41;
+        private Telerik.WinControls.UI.RadButton radButton40;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameKala;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameKala;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodekalaT;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodekalaT;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NoeBastebandi;
+        private Telerik.WinControls.UI.RadTextBox Txt_NoeBastebandi;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox21;
+        private Telerik.WinControls.UI.RadTextBox radTextBox21;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_PaletT;
+        private Telerik.WinControls.UI.RadTextBox Txt_PaletT;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_KartonT;
+        private Telerik.WinControls.UI.RadTextBox Txt_KartonT;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_BasteT;
+        private Telerik.WinControls.UI.RadTextBox Txt_BasteT;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_TedadT;
+        private Telerik.WinControls.UI.RadTextBox Txt_TedadT;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox15;
+        private Telerik.WinControls.UI.RadTextBox radTextBox15;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox16;
+        private Telerik.WinControls.UI.RadTextBox radTextBox16;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox19;
+        private Telerik.WinControls.UI.RadTextBox radTextBox19;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox40;
+        private Telerik.WinControls.UI.RadTextBox radTextBox40;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox41;
+        private Telerik.WinControls.UI.RadTextBox radTextBox41;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox38;
+        private Telerik.WinControls.UI.RadTextBox radTextBox38;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox48;
+        private Telerik.WinControls.UI.RadTextBox radTextBox48;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox49;
+        private Telerik.WinControls.UI.RadTextBox radTextBox49;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox47;
+        private Telerik.WinControls.UI.RadTextBox radTextBox47;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox46;
+        private Telerik.WinControls.UI.RadTextBox radTextBox46;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox45;
+        private Telerik.WinControls.UI.RadTextBox radTextBox45;
+        // The stock lot chosen in ShowKala, and the packing counts of the goods in Txt_CodekalaT.
+        private string shenasekala;
+        private int karton;
+        private int baste;
+        private int tedad;
         private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeResid;
         private Telerik.WinControls.UI.RadTextBox Txt_MajmooeResid;
         private Telerik.WinControls.UI.RadLabel LBL_Txt_MajmooeMResid;
@@ -455,6 +510,56 @@ namespace WELSATRA
             this.Menu_Froshande = new Telerik.WinControls.UI.RadMenu();
             this.radMenuItem1 = new Telerik.WinControls.UI.RadMenuItem();
             this.radMenuItem2 = new Telerik.WinControls.UI.RadMenuItem();
+            this.CMS_AllSanad = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشسندموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ویرایشاطلاعاتفردموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفاطلاعاتفردموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LBL_Noekarbari = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Noekarbari = new Telerik.WinControls.UI.RadDropDownList();
+            this.radMenuItem3 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem4 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem5 = new Telerik.WinControls.UI.RadMenuItem();
+            this.Page_Bastebandi = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radButton41 = new Telerik.WinControls.UI.RadButton();
+            this.radButton40 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_NameKala = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameKala = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_CodekalaT = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodekalaT = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NoeBastebandi = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NoeBastebandi = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox21 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox21 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_PaletT = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_PaletT = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_KartonT = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_KartonT = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_BasteT = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BasteT = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_TedadT = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TedadT = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox15 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox15 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox16 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox16 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox19 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox19 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox40 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox40 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox41 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox41 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox38 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox38 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox48 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox48 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox49 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox49 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox47 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox47 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox46 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox46 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox45 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox45 = new Telerik.WinControls.UI.RadTextBox();
             this.LBL_Txt_MajmooeResid = new Telerik.WinControls.UI.RadLabel();
             this.Txt_MajmooeResid = new Telerik.WinControls.UI.RadTextBox();
             this.LBL_Txt_MajmooeMResid = new Telerik.WinControls.UI.RadLabel();
@@ -2340,6 +2445,306 @@ namespace WELSATRA
             // MainForm
             // 
             this.ClientSize = new System.Drawing.Size(1200, 760);
+            // 
+            // Txt_Noekarbari
+            // 
+            this.Pnl_SerchUser.Size = new System.Drawing.Size(1190, 110);
+            this.Pnl_SerchUser.Controls.Add(this.LBL_Noekarbari);
+            this.Pnl_SerchUser.Controls.Add(this.Txt_Noekarbari);
+            this.LBL_Noekarbari.Location = new System.Drawing.Point(1090, 81);
+            this.LBL_Noekarbari.Name = "LBL_Noekarbari";
+            this.LBL_Noekarbari.Text = "نوع شخص";
+            this.Txt_Noekarbari.Location = new System.Drawing.Point(920, 78);
+            this.Txt_Noekarbari.Name = "Txt_Noekarbari";
+            this.Txt_Noekarbari.Size = new System.Drawing.Size(160, 24);
+            this.Txt_Noekarbari.Items.AddRange(new object[] { "", "خریدار", "فروشنده", "پرسنل", "سرمایه گذار" });
+            this.Txt_Noekarbari.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_Noekarbari_SelectedIndexChanged);
+            // 
+            // radMenuItem3
+            // 
+            this.Menu_Froshande.Items.Add(this.radMenuItem3);
+            this.radMenuItem3.Name = "radMenuItem3";
+            this.radMenuItem3.Text = "خریدار";
+            this.radMenuItem3.Click += new System.EventHandler(this.radMenuItem3_Click);
+            // 
+            // radMenuItem4
+            // 
+            this.Menu_Froshande.Items.Add(this.radMenuItem4);
+            this.radMenuItem4.Name = "radMenuItem4";
+            this.radMenuItem4.Text = "فروشنده";
+            this.radMenuItem4.Click += new System.EventHandler(this.radMenuItem4_Click);
+            // 
+            // radMenuItem5
+            // 
+            this.Menu_Froshande.Items.Add(this.radMenuItem5);
+            this.radMenuItem5.Name = "radMenuItem5";
+            this.radMenuItem5.Text = "پرسنل";
+            this.radMenuItem5.Click += new System.EventHandler(this.radMenuItem5_Click);
+            // 
+            // CMS_AllSanad
+            // 
+            this.CMS_AllSanad.Name = "CMS_AllSanad";
+            this.CMS_AllSanad.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.GV_AllSanad.ContextMenuStrip = this.CMS_AllSanad;
+            // 
+            // ویرایشسندموردنظرToolStripMenuItem
+            // 
+            this.CMS_AllSanad.Items.Add(this.ویرایشسندموردنظرToolStripMenuItem);
+            this.ویرایشسندموردنظرToolStripMenuItem.Name = "ویرایشسندموردنظرToolStripMenuItem";
+            this.ویرایشسندموردنظرToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.ویرایشسندموردنظرToolStripMenuItem.Text = "ویرایش سند مورد نظر";
+            this.ویرایشسندموردنظرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشسندموردنظرToolStripMenuItem_Click);
+            // 
+            // ویرایشاطلاعاتفردموردنظرToolStripMenuItem
+            // 
+            this.CMS_Tazamin.Items.Add(this.ویرایشاطلاعاتفردموردنظرToolStripMenuItem);
+            this.ویرایشاطلاعاتفردموردنظرToolStripMenuItem.Name = "ویرایشاطلاعاتفردموردنظرToolStripMenuItem";
+            this.ویرایشاطلاعاتفردموردنظرToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.ویرایشاطلاعاتفردموردنظرToolStripMenuItem.Text = "ویرایش اطلاعات ضامن";
+            this.ویرایشاطلاعاتفردموردنظرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشاطلاعاتفردموردنظرToolStripMenuItem_Click);
+            // 
+            // حذفاطلاعاتفردموردنظرToolStripMenuItem
+            // 
+            this.CMS_Tazamin.Items.Add(this.حذفاطلاعاتفردموردنظرToolStripMenuItem);
+            this.حذفاطلاعاتفردموردنظرToolStripMenuItem.Name = "حذفاطلاعاتفردموردنظرToolStripMenuItem";
+            this.حذفاطلاعاتفردموردنظرToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.حذفاطلاعاتفردموردنظرToolStripMenuItem.Text = "حذف اطلاعات فرد مورد نظر";
+            this.حذفاطلاعاتفردموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفاطلاعاتفردموردنظرToolStripMenuItem_Click);
+            // 
+            // Page_Bastebandi
+            // 
+            this.PV_Main.Controls.Add(this.Page_Bastebandi);
+            this.Page_Bastebandi.Name = "Page_Bastebandi";
+            this.Page_Bastebandi.Text = "تبدیل بسته بندی";
+            // 
+            // Txt_NameKala
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_Txt_NameKala);
+            this.Page_Bastebandi.Controls.Add(this.Txt_NameKala);
+            this.LBL_Txt_NameKala.Location = new System.Drawing.Point(1090, 16);
+            this.LBL_Txt_NameKala.Name = "LBL_Txt_NameKala";
+            this.LBL_Txt_NameKala.Text = "نام کالا";
+            this.Txt_NameKala.Location = new System.Drawing.Point(920, 13);
+            this.Txt_NameKala.Name = "Txt_NameKala";
+            this.Txt_NameKala.Size = new System.Drawing.Size(160, 24);
+            this.Txt_NameKala.TextChanged += new System.EventHandler(this.Txt_NameKala_TextChanged);
+            // 
+            // Txt_CodekalaT
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_Txt_CodekalaT);
+            this.Page_Bastebandi.Controls.Add(this.Txt_CodekalaT);
+            this.LBL_Txt_CodekalaT.Location = new System.Drawing.Point(800, 16);
+            this.LBL_Txt_CodekalaT.Name = "LBL_Txt_CodekalaT";
+            this.LBL_Txt_CodekalaT.Text = "کد کالا";
+            this.Txt_CodekalaT.Location = new System.Drawing.Point(630, 13);
+            this.Txt_CodekalaT.Name = "Txt_CodekalaT";
+            this.Txt_CodekalaT.Size = new System.Drawing.Size(160, 24);
+            this.Txt_CodekalaT.TextChanged += new System.EventHandler(this.Txt_CodekalaT_TextChanged);
+            // 
+            // Txt_NoeBastebandi
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_Txt_NoeBastebandi);
+            this.Page_Bastebandi.Controls.Add(this.Txt_NoeBastebandi);
+            this.LBL_Txt_NoeBastebandi.Location = new System.Drawing.Point(510, 16);
+            this.LBL_Txt_NoeBastebandi.Name = "LBL_Txt_NoeBastebandi";
+            this.LBL_Txt_NoeBastebandi.Text = "نوع بسته بندی";
+            this.Txt_NoeBastebandi.Location = new System.Drawing.Point(340, 13);
+            this.Txt_NoeBastebandi.Name = "Txt_NoeBastebandi";
+            this.Txt_NoeBastebandi.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox21
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox21);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox21);
+            this.LBL_radTextBox21.Location = new System.Drawing.Point(220, 16);
+            this.LBL_radTextBox21.Name = "LBL_radTextBox21";
+            this.LBL_radTextBox21.Text = "بسته بندی کالا";
+            this.radTextBox21.Location = new System.Drawing.Point(50, 13);
+            this.radTextBox21.Name = "radTextBox21";
+            this.radTextBox21.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_PaletT
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_Txt_PaletT);
+            this.Page_Bastebandi.Controls.Add(this.Txt_PaletT);
+            this.LBL_Txt_PaletT.Location = new System.Drawing.Point(1090, 50);
+            this.LBL_Txt_PaletT.Name = "LBL_Txt_PaletT";
+            this.LBL_Txt_PaletT.Text = "پالت موجود";
+            this.Txt_PaletT.Location = new System.Drawing.Point(920, 47);
+            this.Txt_PaletT.Name = "Txt_PaletT";
+            this.Txt_PaletT.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_KartonT
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_Txt_KartonT);
+            this.Page_Bastebandi.Controls.Add(this.Txt_KartonT);
+            this.LBL_Txt_KartonT.Location = new System.Drawing.Point(800, 50);
+            this.LBL_Txt_KartonT.Name = "LBL_Txt_KartonT";
+            this.LBL_Txt_KartonT.Text = "کارتن موجود";
+            this.Txt_KartonT.Location = new System.Drawing.Point(630, 47);
+            this.Txt_KartonT.Name = "Txt_KartonT";
+            this.Txt_KartonT.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_BasteT
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_Txt_BasteT);
+            this.Page_Bastebandi.Controls.Add(this.Txt_BasteT);
+            this.LBL_Txt_BasteT.Location = new System.Drawing.Point(510, 50);
+            this.LBL_Txt_BasteT.Name = "LBL_Txt_BasteT";
+            this.LBL_Txt_BasteT.Text = "بسته موجود";
+            this.Txt_BasteT.Location = new System.Drawing.Point(340, 47);
+            this.Txt_BasteT.Name = "Txt_BasteT";
+            this.Txt_BasteT.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_TedadT
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_Txt_TedadT);
+            this.Page_Bastebandi.Controls.Add(this.Txt_TedadT);
+            this.LBL_Txt_TedadT.Location = new System.Drawing.Point(220, 50);
+            this.LBL_Txt_TedadT.Name = "LBL_Txt_TedadT";
+            this.LBL_Txt_TedadT.Text = "تعداد موجود";
+            this.Txt_TedadT.Location = new System.Drawing.Point(50, 47);
+            this.Txt_TedadT.Name = "Txt_TedadT";
+            this.Txt_TedadT.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox15
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox15);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox15);
+            this.LBL_radTextBox15.Location = new System.Drawing.Point(1090, 84);
+            this.LBL_radTextBox15.Name = "LBL_radTextBox15";
+            this.LBL_radTextBox15.Text = "انبار";
+            this.radTextBox15.Location = new System.Drawing.Point(920, 81);
+            this.radTextBox15.Name = "radTextBox15";
+            this.radTextBox15.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox16
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox16);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox16);
+            this.LBL_radTextBox16.Location = new System.Drawing.Point(800, 84);
+            this.LBL_radTextBox16.Name = "LBL_radTextBox16";
+            this.LBL_radTextBox16.Text = "گروه کالا";
+            this.radTextBox16.Location = new System.Drawing.Point(630, 81);
+            this.radTextBox16.Name = "radTextBox16";
+            this.radTextBox16.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox19
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox19);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox19);
+            this.LBL_radTextBox19.Location = new System.Drawing.Point(510, 84);
+            this.LBL_radTextBox19.Name = "LBL_radTextBox19";
+            this.LBL_radTextBox19.Text = "مقدار تبدیل";
+            this.radTextBox19.Location = new System.Drawing.Point(340, 81);
+            this.radTextBox19.Name = "radTextBox19";
+            this.radTextBox19.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox40
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox40);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox40);
+            this.LBL_radTextBox40.Location = new System.Drawing.Point(220, 84);
+            this.LBL_radTextBox40.Name = "LBL_radTextBox40";
+            this.LBL_radTextBox40.Text = "کارتن";
+            this.radTextBox40.Location = new System.Drawing.Point(50, 81);
+            this.radTextBox40.Name = "radTextBox40";
+            this.radTextBox40.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox41
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox41);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox41);
+            this.LBL_radTextBox41.Location = new System.Drawing.Point(1090, 118);
+            this.LBL_radTextBox41.Name = "LBL_radTextBox41";
+            this.LBL_radTextBox41.Text = "بسته";
+            this.radTextBox41.Location = new System.Drawing.Point(920, 115);
+            this.radTextBox41.Name = "radTextBox41";
+            this.radTextBox41.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox38
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox38);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox38);
+            this.LBL_radTextBox38.Location = new System.Drawing.Point(800, 118);
+            this.LBL_radTextBox38.Name = "LBL_radTextBox38";
+            this.LBL_radTextBox38.Text = "تعداد";
+            this.radTextBox38.Location = new System.Drawing.Point(630, 115);
+            this.radTextBox38.Name = "radTextBox38";
+            this.radTextBox38.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox48
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox48);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox48);
+            this.LBL_radTextBox48.Location = new System.Drawing.Point(510, 118);
+            this.LBL_radTextBox48.Name = "LBL_radTextBox48";
+            this.LBL_radTextBox48.Text = "مانده پالت";
+            this.radTextBox48.Location = new System.Drawing.Point(340, 115);
+            this.radTextBox48.Name = "radTextBox48";
+            this.radTextBox48.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox49
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox49);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox49);
+            this.LBL_radTextBox49.Location = new System.Drawing.Point(220, 118);
+            this.LBL_radTextBox49.Name = "LBL_radTextBox49";
+            this.LBL_radTextBox49.Text = "مانده کارتن";
+            this.radTextBox49.Location = new System.Drawing.Point(50, 115);
+            this.radTextBox49.Name = "radTextBox49";
+            this.radTextBox49.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox47
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox47);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox47);
+            this.LBL_radTextBox47.Location = new System.Drawing.Point(1090, 152);
+            this.LBL_radTextBox47.Name = "LBL_radTextBox47";
+            this.LBL_radTextBox47.Text = "مانده بسته";
+            this.radTextBox47.Location = new System.Drawing.Point(920, 149);
+            this.radTextBox47.Name = "radTextBox47";
+            this.radTextBox47.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox46
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox46);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox46);
+            this.LBL_radTextBox46.Location = new System.Drawing.Point(800, 152);
+            this.LBL_radTextBox46.Name = "LBL_radTextBox46";
+            this.LBL_radTextBox46.Text = "مانده تعداد";
+            this.radTextBox46.Location = new System.Drawing.Point(630, 149);
+            this.radTextBox46.Name = "radTextBox46";
+            this.radTextBox46.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radTextBox45
+            // 
+            this.Page_Bastebandi.Controls.Add(this.LBL_radTextBox45);
+            this.Page_Bastebandi.Controls.Add(this.radTextBox45);
+            this.LBL_radTextBox45.Location = new System.Drawing.Point(510, 152);
+            this.LBL_radTextBox45.Name = "LBL_radTextBox45";
+            this.LBL_radTextBox45.Text = "مانده کل";
+            this.radTextBox45.Location = new System.Drawing.Point(340, 149);
+            this.radTextBox45.Name = "radTextBox45";
+            this.radTextBox45.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radButton41
+            // 
+            this.Page_Bastebandi.Controls.Add(this.radButton41);
+            this.radButton41.Location = new System.Drawing.Point(920, 190);
+            this.radButton41.Name = "radButton41";
+            this.radButton41.Size = new System.Drawing.Size(160, 30);
+            this.radButton41.Text = "انتخاب کالا از موجودی";
+            this.radButton41.Click += new System.EventHandler(this.radButton41_Click);
+            // 
+            // radButton40
+            // 
+            this.Page_Bastebandi.Controls.Add(this.radButton40);
+            this.radButton40.Location = new System.Drawing.Point(630, 190);
+            this.radButton40.Name = "radButton40";
+            this.radButton40.Size = new System.Drawing.Size(160, 30);
+            this.radButton40.Text = "ثبت تبدیل بسته بندی";
+            this.radButton40.Click += new System.EventHandler(this.radButton40_Click);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";
