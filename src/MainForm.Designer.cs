@@ -2449,13 +2449,12 @@ namespace WELSATRA
             // 
             // Txt_Noekarbari
             // 
-            this.Pnl_SerchUser.Size = new System.Drawing.Size(1190, 110);
             this.Pnl_SerchUser.Controls.Add(this.LBL_Noekarbari);
             this.Pnl_SerchUser.Controls.Add(this.Txt_Noekarbari);
-            this.LBL_Noekarbari.Location = new System.Drawing.Point(1090, 81);
+            this.LBL_Noekarbari.Location = new System.Drawing.Point(220, 81);
             this.LBL_Noekarbari.Name = "LBL_Noekarbari";
             this.LBL_Noekarbari.Text = "نوع شخص";
-            this.Txt_Noekarbari.Location = new System.Drawing.Point(920, 78);
+            this.Txt_Noekarbari.Location = new System.Drawing.Point(50, 78);
             this.Txt_Noekarbari.Name = "Txt_Noekarbari";
             this.Txt_Noekarbari.Size = new System.Drawing.Size(160, 24);
             this.Txt_Noekarbari.Items.AddRange(new object[] { "", "خریدار", "فروشنده", "پرسنل", "سرمایه گذار" });
