@@ -215,6 +215,29 @@ ALTER TABLE Tbl_KalaGroup ADD COLUMN IF NOT EXISTS TedadResid BIGINT DEFAULT 0, 
   ADD COLUMN IF NOT EXISTS TedadHavale BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghHavale BIGINT DEFAULT 0,
   ADD COLUMN IF NOT EXISTS Mande BIGINT DEFAULT 0;
 
+-- Automatic-posting accounts (MainForm.86): one fixed row an ID, picked by its heading and only
+-- ever updated; receipt, transfer (ValuCode 1, 2) and document types (ValuCode 3); internal messages.
+CREATE TABLE IF NOT EXISTS Tbl_CodeAsande_Hesabdari (
+  ID INT PRIMARY KEY,
+  Name NVARCHAR(200), Code NVARCHAR(50), CodeSanad NVARCHAR(50), Masir NVARCHAR(500), Mahiat NVARCHAR(50),
+  NoeSanad NVARCHAR(200)
+);
+INSERT IGNORE INTO Tbl_CodeAsande_Hesabdari (ID) VALUES (1),(2),(3),(4),(5),(6),(7),(8),(9),(10),(11),(12),(13),
+  (14),(15),(16),(17),(18),(19),(20),(21),(22),(23),(24),(25),(26),(27),(28),(29),(30),(31),(32),(33),(34),(35),
+  (36),(37),(38),(39);
+CREATE TABLE IF NOT EXISTS Tbl_Noe_Resid_Havale (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Residyahavale NVARCHAR(200), ValuCode NVARCHAR(10),
+  NameHesab_bedehi NVARCHAR(200), CodeHesab_bedehi NVARCHAR(50), NameHesab_bestankari NVARCHAR(200),
+  CodeHesab_bestankari NVARCHAR(50), MasireBedehi NVARCHAR(500), MasirBestankari NVARCHAR(500)
+);
+CREATE TABLE IF NOT EXISTS Table_Message (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Message NVARCHAR(4000), Name NVARCHAR(200), Code NVARCHAR(50), Begindata NVARCHAR(50), BeginTime NVARCHAR(50),
+  EndData NVARCHAR(50), EndTime NVARCHAR(50), OK NVARCHAR(50), NameFerestande NVARCHAR(200),
+  CodeFerestande NVARCHAR(50), SEMAT NVARCHAR(200), Sefaresh NVARCHAR(50)
+);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

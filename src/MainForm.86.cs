@@ -12,16 +12,10 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using Telerik.WinControls.Primitives;
-using Telerik.WinControls.Paint;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls;
-using Telerik.WinControls.Layouts;
-using Telerik.WinControls.Rendering;
-using Telerik.WinControls.Styles;
-using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Localization;
-using MRG.Controls.UI;
 
 namespace WELSATRA
 {

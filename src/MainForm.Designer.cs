@@ -203,6 +203,19 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox Txt_CodeHesabAsli;
         private Telerik.WinControls.UI.RadTextBox Txt_CodeHesabAsli2;
         private Telerik.WinControls.UI.RadTextBox Txt_NameHesabAsli2;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesabSarfasl;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Noesanad;
+        private Telerik.WinControls.UI.RadButton radButton176;
+        private Telerik.WinControls.UI.RadButton radButton179;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Payamha;
+        private Telerik.WinControls.UI.RadGridView GV_Payamha;
+        private Telerik.WinControls.UI.RadTextBox radTextBox55;
+        private Telerik.WinControls.UI.RadPageViewPage Page_DaftarHesab;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_T;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_T;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox22;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox24;
+        private Telerik.WinControls.UI.RadDropDownList radDropDownList13;
         private Telerik.WinControls.UI.RadButton radButton178;
         private Telerik.WinControls.UI.RadPageViewPage Page_FactorKharid;
         private Telerik.WinControls.UI.RadGridView GV_FACTORKHARID;
@@ -930,7 +943,7 @@ namespace WELSATRA
             // 
             this.radMenuItem13.Name = "radMenuItem13";
             this.radMenuItem13.Text = "تعریف نوع سند";
-            this.radMenuItem13.Click += new System.EventHandler(this.radMenuItem13_Click);
+            this.radMenuItem13.Click += new System.EventHandler(this.radMenuItem13_Click_1);
             // 
             // Page_Kala
             // 
@@ -1614,6 +1627,19 @@ namespace WELSATRA
             this.Txt_CodeHesabAsli = new Telerik.WinControls.UI.RadTextBox();
             this.Txt_CodeHesabAsli2 = new Telerik.WinControls.UI.RadTextBox();
             this.Txt_NameHesabAsli2 = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameHesabSarfasl = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Noesanad = new Telerik.WinControls.UI.RadDropDownList();
+            this.radButton176 = new Telerik.WinControls.UI.RadButton();
+            this.radButton179 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Payamha = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Payamha = new Telerik.WinControls.UI.RadGridView();
+            this.radTextBox55 = new Telerik.WinControls.UI.RadTextBox();
+            this.Page_DaftarHesab = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Txt_CodeHesab_T = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameHesab_T = new Telerik.WinControls.UI.RadTextBox();
+            this.radCheckBox22 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radCheckBox24 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radDropDownList13 = new Telerik.WinControls.UI.RadDropDownList();
             this.radButton178 = new Telerik.WinControls.UI.RadButton();
             this.Page_FactorKharid = new Telerik.WinControls.UI.RadPageViewPage();
             this.GV_FACTORKHARID = new Telerik.WinControls.UI.RadGridView();
@@ -1698,6 +1724,24 @@ namespace WELSATRA
             // 
             this.G_7.Location = new System.Drawing.Point(10, 44);
             this.G_7.Name = "G_7";
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("ROW") { HeaderText = "ردیف", Name = "ROW" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Tarikh") { HeaderText = "تاریخ", Name = "Tarikh" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("ShomareSanad") { HeaderText = "شماره سند", Name = "ShomareSanad" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("ShomareFactor") { HeaderText = "شماره فاکتور", Name = "ShomareFactor" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("NameMoshtari") { HeaderText = "نام مشتری", Name = "NameMoshtari" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("NameVizitor") { HeaderText = "ویزیتور", Name = "NameVizitor" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("MablaghNahaee") { HeaderText = "مبلغ نهایی", Name = "MablaghNahaee" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Keshvar") { HeaderText = "کشور", Name = "Keshvar" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Ostan") { HeaderText = "استان", Name = "Ostan" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Shahr") { HeaderText = "شهر", Name = "Shahr" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Shahrestan") { HeaderText = "شهرستان", Name = "Shahrestan" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Mantaghe") { HeaderText = "منطقه", Name = "Mantaghe" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Makan") { HeaderText = "مکان", Name = "Makan" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Mahale") { HeaderText = "محله", Name = "Mahale" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("FOROOSHGAH") { HeaderText = "فروشگاه", Name = "FOROOSHGAH" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("NOEFAALIAT") { HeaderText = "نوع فعالیت", Name = "NOEFAALIAT" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("HadeMojazM") { HeaderText = "حد مجاز مبلغ", Name = "HadeMojazM" });
+            this.G_7.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("HadeMojazT") { HeaderText = "حد مجاز تعداد", Name = "HadeMojazT" });
             this.G_7.Size = new System.Drawing.Size(1150, 500);
             this.G_7.SelectionChanged += new System.EventHandler(this.G_7_SelectionChanged_1);
             this.G_7.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.G_7_CellFormatting);
@@ -2336,6 +2380,119 @@ namespace WELSATRA
             // 
             // 
             // 
+            // 
+            // Txt_NameHesabSarfasl
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_NameHesabSarfasl);
+            this.Txt_NameHesabSarfasl.Location = new System.Drawing.Point(640, 78);
+            this.Txt_NameHesabSarfasl.Name = "Txt_NameHesabSarfasl";
+            this.Txt_NameHesabSarfasl.Size = new System.Drawing.Size(200, 24);
+            // 
+            // Txt_Noesanad
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_Noesanad);
+            this.Txt_Noesanad.Location = new System.Drawing.Point(430, 78);
+            this.Txt_Noesanad.Name = "Txt_Noesanad";
+            this.Txt_Noesanad.Size = new System.Drawing.Size(200, 24);
+            // 
+            // radButton176
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.radButton176);
+            this.radButton176.Location = new System.Drawing.Point(10, 78);
+            this.radButton176.Name = "radButton176";
+            this.radButton176.Size = new System.Drawing.Size(120, 24);
+            this.radButton176.Text = "ثبت حساب سرفصل";
+            this.radButton176.Click += new System.EventHandler(this.radButton176_Click);
+            // 
+            // radButton179
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.radButton179);
+            this.radButton179.Location = new System.Drawing.Point(10, 112);
+            this.radButton179.Name = "radButton179";
+            this.radButton179.Size = new System.Drawing.Size(120, 24);
+            this.radButton179.Text = "انصراف";
+            this.radButton179.Click += new System.EventHandler(this.radButton179_Click);
+            this.Txt_NameHesabAsli2.TextChanged += new System.EventHandler(this.Txt_NameHesabAsli2_TextChanged);
+            this.GV_Sarfasl.Click += new System.EventHandler(this.GV_Sarfasl_Click);
+            // 
+            // radDropDownList13
+            // 
+            this.Page_FactorMoshtari.Controls.Add(this.radDropDownList13);
+            this.radDropDownList13.Items.AddRange(new object[] {
+            "شنبه",
+            "یکشنبه",
+            "دوشنبه",
+            "سه شنبه",
+            "چهارشنبه",
+            "پنجشنبه",
+            "جمعه"});
+            this.radDropDownList13.Location = new System.Drawing.Point(760, 10);
+            this.radDropDownList13.Name = "radDropDownList13";
+            this.radDropDownList13.Size = new System.Drawing.Size(150, 24);
+            this.radDropDownList13.Text = "روز هفته";
+            this.radDropDownList13.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList13_SelectedIndexChanged);
+            // 
+            // radCheckBox22
+            // 
+            this.Page_Dastresi.Controls.Add(this.radCheckBox22);
+            this.radCheckBox22.Location = new System.Drawing.Point(960, 120);
+            this.radCheckBox22.Name = "radCheckBox22";
+            this.radCheckBox22.Size = new System.Drawing.Size(200, 24);
+            this.radCheckBox22.Text = "دسترسی سطح یک";
+            this.radCheckBox22.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox22_ToggleStateChanged);
+            // 
+            // radCheckBox24
+            // 
+            this.Page_Dastresi.Controls.Add(this.radCheckBox24);
+            this.radCheckBox24.Location = new System.Drawing.Point(750, 120);
+            this.radCheckBox24.Name = "radCheckBox24";
+            this.radCheckBox24.Size = new System.Drawing.Size(200, 24);
+            this.radCheckBox24.Text = "دسترسی سطح دو";
+            this.radCheckBox24.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox24_ToggleStateChanged);
+            // 
+            // Page_Payamha
+            // 
+            this.PV_Main.Controls.Add(this.Page_Payamha);
+            this.Page_Payamha.Controls.Add(this.GV_Payamha);
+            this.Page_Payamha.Controls.Add(this.radTextBox55);
+            this.Page_Payamha.Name = "Page_Payamha";
+            this.Page_Payamha.Text = "پیام‌ها";
+            // 
+            // radTextBox55
+            // 
+            this.radTextBox55.Location = new System.Drawing.Point(920, 10);
+            this.radTextBox55.Name = "radTextBox55";
+            this.radTextBox55.Size = new System.Drawing.Size(240, 24);
+            this.radTextBox55.TextChanged += new System.EventHandler(this.radTextBox55_TextChanged);
+            // 
+            // GV_Payamha
+            // 
+            this.GV_Payamha.Location = new System.Drawing.Point(10, 44);
+            this.GV_Payamha.Name = "GV_Payamha";
+            this.GV_Payamha.Size = new System.Drawing.Size(1150, 500);
+            this.GV_Payamha.DoubleClick += new System.EventHandler(this.GV_Payamha_DoubleClick);
+            // 
+            // Page_DaftarHesab
+            // 
+            this.PV_Main.Controls.Add(this.Page_DaftarHesab);
+            this.Page_DaftarHesab.Controls.Add(this.Txt_CodeHesab_T);
+            this.Page_DaftarHesab.Controls.Add(this.Txt_NameHesab_T);
+            this.Page_DaftarHesab.Name = "Page_DaftarHesab";
+            this.Page_DaftarHesab.Text = "دفتر حساب";
+            // 
+            // Txt_CodeHesab_T
+            // 
+            this.Txt_CodeHesab_T.Location = new System.Drawing.Point(1060, 10);
+            this.Txt_CodeHesab_T.Name = "Txt_CodeHesab_T";
+            this.Txt_CodeHesab_T.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeHesab_T.TextChanged += new System.EventHandler(this.Txt_CodeHesab_T_TextChanged);
+            // 
+            // Txt_NameHesab_T
+            // 
+            this.Txt_NameHesab_T.Location = new System.Drawing.Point(850, 10);
+            this.Txt_NameHesab_T.Name = "Txt_NameHesab_T";
+            this.Txt_NameHesab_T.ReadOnly = true;
+            this.Txt_NameHesab_T.Size = new System.Drawing.Size(200, 24);
             // 
             // MainForm
             // 
