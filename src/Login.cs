@@ -17,9 +17,12 @@ namespace WELSATRA
             this.InitializeComponent();
         }
 
+        /// <summary>The appSettings of WELSATRA.exe.config, read once.</summary>
+        private static readonly KeyValueConfigurationCollection Settings = ConfigurationManager.OpenExeConfiguration(typeof(Login).Assembly.Location).AppSettings.Settings;
+
         private static string Setting(string key)
         {
-            return ConfigurationManager.OpenExeConfiguration(typeof(Login).Assembly.Location).AppSettings.Settings[key].Value;
+            return Settings[key].Value;
         }
 
         private void Btn_Login_Click(object sender, EventArgs e)
