@@ -10,16 +10,11 @@
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.UI.Docking;
 using Telerik.WinControls.UI.Localization;
-using Telerik.WinControls.Layouts;
-using Telerik.WinControls.Themes;
 using Stimulsoft.Report;
 using System;
 using System.Drawing;
 using System.Data;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 

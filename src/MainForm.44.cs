@@ -8,7 +8,6 @@
  * bound rows and then rebinds the grid to a new table. Every query returns the same ten columns in
  * the same order, so parent and child rows line up in the grid.
  */
-using BehComponents;
 using System;
 using System.Data;
 using System.Data.SqlClient;

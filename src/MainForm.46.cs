@@ -14,14 +14,10 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using System.Windows.Forms;
-using BehComponents;
 
 
-using Stimulsoft.Report.Dialogs;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Data;
 using System.Drawing;
 using Telerik.WinControls.UI;

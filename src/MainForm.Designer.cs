@@ -36,6 +36,26 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadButton radButton1;
         private Telerik.WinControls.UI.RadButton radButton2;
         private Telerik.WinControls.UI.RadGridView GV_Taraz;
+        private System.Windows.Forms.Panel Pnl_Taraz;
+        private Telerik.WinControls.UI.RadButton radButton149;
+        private Telerik.WinControls.UI.RadButton radButton141;
+        private Telerik.WinControls.UI.RadButton radButton140;
+        private Telerik.WinControls.UI.RadButton radButton142;
+        private Telerik.WinControls.UI.RadButton radButton143;
+        private Telerik.WinControls.UI.RadButton radButton145;
+        private Telerik.WinControls.UI.RadButton radButton25;
+        private Telerik.WinControls.UI.RadButton radButton26;
+        private Telerik.WinControls.UI.RadButton radButton27;
+        private Telerik.WinControls.UI.RadButton radButton28;
+        private Telerik.WinControls.UI.RadButton radButton29;
+        private Telerik.WinControls.UI.RadButton radButton144;
+        private Telerik.WinControls.UI.RadButton radButton146;
+        private Telerik.WinControls.UI.RadButton radButton148;
+        private Telerik.WinControls.UI.RadPageViewPage Page_SerchAsnadNaghd;
+        private System.Windows.Forms.Panel Pnl_SerchAsnadNaghd;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MablaghDaryafti;
+        private Telerik.WinControls.UI.RadTextBox Txt_MablaghDaryafti;
+        private Telerik.WinControls.UI.RadGridView GV_Serch_AsnadNaghd;
         private Telerik.WinControls.UI.RadPageViewPage Page_Asnad;
         private System.Windows.Forms.Panel Pnl_Asnad;
         private Telerik.WinControls.UI.RadButton radButton4;
@@ -456,6 +476,26 @@ namespace WELSATRA
             this.radButton1 = new Telerik.WinControls.UI.RadButton();
             this.radButton2 = new Telerik.WinControls.UI.RadButton();
             this.GV_Taraz = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Taraz = new System.Windows.Forms.Panel();
+            this.radButton149 = new Telerik.WinControls.UI.RadButton();
+            this.radButton141 = new Telerik.WinControls.UI.RadButton();
+            this.radButton140 = new Telerik.WinControls.UI.RadButton();
+            this.radButton142 = new Telerik.WinControls.UI.RadButton();
+            this.radButton143 = new Telerik.WinControls.UI.RadButton();
+            this.radButton145 = new Telerik.WinControls.UI.RadButton();
+            this.radButton25 = new Telerik.WinControls.UI.RadButton();
+            this.radButton26 = new Telerik.WinControls.UI.RadButton();
+            this.radButton27 = new Telerik.WinControls.UI.RadButton();
+            this.radButton28 = new Telerik.WinControls.UI.RadButton();
+            this.radButton29 = new Telerik.WinControls.UI.RadButton();
+            this.radButton144 = new Telerik.WinControls.UI.RadButton();
+            this.radButton146 = new Telerik.WinControls.UI.RadButton();
+            this.radButton148 = new Telerik.WinControls.UI.RadButton();
+            this.Page_SerchAsnadNaghd = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Pnl_SerchAsnadNaghd = new System.Windows.Forms.Panel();
+            this.LBL_Txt_MablaghDaryafti = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MablaghDaryafti = new Telerik.WinControls.UI.RadTextBox();
+            this.GV_Serch_AsnadNaghd = new Telerik.WinControls.UI.RadGridView();
             this.Page_Asnad = new Telerik.WinControls.UI.RadPageViewPage();
             this.GV_AllSanad = new Telerik.WinControls.UI.RadGridView();
             this.Pnl_Asnad = new System.Windows.Forms.Panel();
@@ -1375,6 +1415,187 @@ namespace WELSATRA
             // 
             this.GV_Taraz.Name = "GV_Taraz";
             this.GV_Taraz.Dock = System.Windows.Forms.DockStyle.Fill;
+            // 
+            // Pnl_Taraz
+            // 
+            this.Page_Taraz.Controls.Add(this.Pnl_Taraz);
+            this.Pnl_Taraz.Controls.Add(this.radButton149);
+            this.Pnl_Taraz.Controls.Add(this.radButton141);
+            this.Pnl_Taraz.Controls.Add(this.radButton140);
+            this.Pnl_Taraz.Controls.Add(this.radButton142);
+            this.Pnl_Taraz.Controls.Add(this.radButton143);
+            this.Pnl_Taraz.Controls.Add(this.radButton145);
+            this.Pnl_Taraz.Controls.Add(this.radButton25);
+            this.Pnl_Taraz.Controls.Add(this.radButton26);
+            this.Pnl_Taraz.Controls.Add(this.radButton27);
+            this.Pnl_Taraz.Controls.Add(this.radButton28);
+            this.Pnl_Taraz.Controls.Add(this.radButton29);
+            this.Pnl_Taraz.Controls.Add(this.radButton144);
+            this.Pnl_Taraz.Controls.Add(this.radButton146);
+            this.Pnl_Taraz.Controls.Add(this.radButton148);
+            this.Pnl_Taraz.Name = "Pnl_Taraz";
+            this.Pnl_Taraz.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Taraz.Size = new System.Drawing.Size(1190, 80);
+            // 
+            // radButton149
+            // 
+            this.radButton149.Name = "radButton149";
+            this.radButton149.Location = new System.Drawing.Point(1040, 6);
+            this.radButton149.Size = new System.Drawing.Size(140, 30);
+            this.radButton149.Text = "تراز آزمایشی سطح ۱";
+            this.radButton149.Click += new System.EventHandler(this.radButton149_Click);
+            // 
+            // radButton141
+            // 
+            this.radButton141.Name = "radButton141";
+            this.radButton141.Location = new System.Drawing.Point(895, 6);
+            this.radButton141.Size = new System.Drawing.Size(140, 30);
+            this.radButton141.Text = "تراز آزمایشی تا سطح ۲";
+            this.radButton141.Click += new System.EventHandler(this.radButton141_Click);
+            // 
+            // radButton140
+            // 
+            this.radButton140.Name = "radButton140";
+            this.radButton140.Location = new System.Drawing.Point(750, 6);
+            this.radButton140.Size = new System.Drawing.Size(140, 30);
+            this.radButton140.Text = "تراز آزمایشی تا سطح ۳";
+            this.radButton140.Click += new System.EventHandler(this.radButton140_Click);
+            // 
+            // radButton142
+            // 
+            this.radButton142.Name = "radButton142";
+            this.radButton142.Location = new System.Drawing.Point(605, 6);
+            this.radButton142.Size = new System.Drawing.Size(140, 30);
+            this.radButton142.Text = "تراز آزمایشی تا سطح ۴";
+            this.radButton142.Click += new System.EventHandler(this.radButton142_Click);
+            // 
+            // radButton143
+            // 
+            this.radButton143.Name = "radButton143";
+            this.radButton143.Location = new System.Drawing.Point(460, 6);
+            this.radButton143.Size = new System.Drawing.Size(140, 30);
+            this.radButton143.Text = "تراز آزمایشی تا سطح ۵";
+            this.radButton143.Click += new System.EventHandler(this.radButton143_Click);
+            // 
+            // radButton145
+            // 
+            this.radButton145.Name = "radButton145";
+            this.radButton145.Location = new System.Drawing.Point(315, 6);
+            this.radButton145.Size = new System.Drawing.Size(140, 30);
+            this.radButton145.Text = "تراز آزمایشی تا سطح ۶";
+            this.radButton145.Click += new System.EventHandler(this.radButton145_Click);
+            // 
+            // radButton25
+            // 
+            this.radButton25.Name = "radButton25";
+            this.radButton25.Location = new System.Drawing.Point(1040, 44);
+            this.radButton25.Size = new System.Drawing.Size(140, 30);
+            this.radButton25.Text = "باز کردن سطح ۱";
+            this.radButton25.Click += new System.EventHandler(this.radButton25_Click);
+            // 
+            // radButton26
+            // 
+            this.radButton26.Name = "radButton26";
+            this.radButton26.Location = new System.Drawing.Point(895, 44);
+            this.radButton26.Size = new System.Drawing.Size(140, 30);
+            this.radButton26.Text = "باز کردن سطح ۲";
+            this.radButton26.Click += new System.EventHandler(this.radButton26_Click);
+            // 
+            // radButton27
+            // 
+            this.radButton27.Name = "radButton27";
+            this.radButton27.Location = new System.Drawing.Point(750, 44);
+            this.radButton27.Size = new System.Drawing.Size(140, 30);
+            this.radButton27.Text = "باز کردن سطح ۳";
+            this.radButton27.Click += new System.EventHandler(this.radButton27_Click);
+            // 
+            // radButton28
+            // 
+            this.radButton28.Name = "radButton28";
+            this.radButton28.Location = new System.Drawing.Point(605, 44);
+            this.radButton28.Size = new System.Drawing.Size(140, 30);
+            this.radButton28.Text = "باز کردن سطح ۴";
+            this.radButton28.Click += new System.EventHandler(this.radButton28_Click);
+            // 
+            // radButton29
+            // 
+            this.radButton29.Name = "radButton29";
+            this.radButton29.Location = new System.Drawing.Point(460, 44);
+            this.radButton29.Size = new System.Drawing.Size(140, 30);
+            this.radButton29.Text = "باز کردن سطح ۵";
+            this.radButton29.Click += new System.EventHandler(this.radButton29_Click);
+            // 
+            // radButton144
+            // 
+            this.radButton144.Name = "radButton144";
+            this.radButton144.Location = new System.Drawing.Point(315, 44);
+            this.radButton144.Size = new System.Drawing.Size(140, 30);
+            this.radButton144.Text = "باز کردن سطح ۶";
+            this.radButton144.Click += new System.EventHandler(this.radButton144_Click);
+            // 
+            // radButton146
+            // 
+            this.radButton146.Name = "radButton146";
+            this.radButton146.Location = new System.Drawing.Point(170, 44);
+            this.radButton146.Size = new System.Drawing.Size(140, 30);
+            this.radButton146.Text = "باز کردن سطح ۷";
+            this.radButton146.Click += new System.EventHandler(this.radButton146_Click);
+            // 
+            // radButton148
+            // 
+            this.radButton148.Name = "radButton148";
+            this.radButton148.Location = new System.Drawing.Point(25, 44);
+            this.radButton148.Size = new System.Drawing.Size(140, 30);
+            this.radButton148.Text = "باز کردن سطح ۸";
+            this.radButton148.Click += new System.EventHandler(this.radButton148_Click);
+            // 
+            // Page_SerchAsnadNaghd
+            // 
+            this.PV_Main.Controls.Add(this.Page_SerchAsnadNaghd);
+            this.Page_SerchAsnadNaghd.Controls.Add(this.GV_Serch_AsnadNaghd);
+            this.Page_SerchAsnadNaghd.Controls.Add(this.Pnl_SerchAsnadNaghd);
+            this.Page_SerchAsnadNaghd.Name = "Page_SerchAsnadNaghd";
+            this.Page_SerchAsnadNaghd.Text = "جستجوی اسناد نقدی";
+            // 
+            // Pnl_SerchAsnadNaghd
+            // 
+            this.Pnl_SerchAsnadNaghd.Controls.Add(this.LBL_Txt_MablaghDaryafti);
+            this.Pnl_SerchAsnadNaghd.Controls.Add(this.Txt_MablaghDaryafti);
+            this.Pnl_SerchAsnadNaghd.Name = "Pnl_SerchAsnadNaghd";
+            this.Pnl_SerchAsnadNaghd.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_SerchAsnadNaghd.Size = new System.Drawing.Size(1190, 44);
+            // 
+            // Txt_MablaghDaryafti
+            // 
+            this.LBL_Txt_MablaghDaryafti.Location = new System.Drawing.Point(1090, 14);
+            this.LBL_Txt_MablaghDaryafti.Name = "LBL_Txt_MablaghDaryafti";
+            this.LBL_Txt_MablaghDaryafti.Text = "مبلغ سند";
+            this.Txt_MablaghDaryafti.Location = new System.Drawing.Point(920, 11);
+            this.Txt_MablaghDaryafti.Name = "Txt_MablaghDaryafti";
+            this.Txt_MablaghDaryafti.Size = new System.Drawing.Size(160, 24);
+            this.Txt_MablaghDaryafti.TextChanged += new System.EventHandler(this.Txt_MablaghDaryafti_TextChanged_1);
+            // 
+            // GV_Serch_AsnadNaghd
+            // 
+            this.GV_Serch_AsnadNaghd.Name = "GV_Serch_AsnadNaghd";
+            this.GV_Serch_AsnadNaghd.Dock = System.Windows.Forms.DockStyle.Fill;
+            // Columns bound by field name: the search handlers address them by position, 0 to 15.
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("ROW") { HeaderText = "ردیف" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Code") { HeaderText = "کد حساب" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Name") { HeaderText = "نام حساب" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("JameBedehi") { HeaderText = "بدهکاری" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("JameBestankari") { HeaderText = "بستانکاری" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("MandeBedehi") { HeaderText = "مانده بدهکاری" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("MandeBestankari") { HeaderText = "مانده بستانکاری" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Data") { HeaderText = "تاریخ ثبت" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("NoeSanad") { HeaderText = "نوع سند" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("DasteSanad") { HeaderText = "دسته بندی" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Shakhs") { HeaderText = "ثبت کننده" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Vaziat") { HeaderText = "وضعیت سند" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Movazene") { HeaderText = "وضعیت موازنه" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("ShomareSanad") { HeaderText = "شماره سند" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Gardesh") { HeaderText = "گردش" });
+            this.GV_Serch_AsnadNaghd.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Karbar") { HeaderText = "کاربر" });
             // 
             // Page_Asnad
             // 
