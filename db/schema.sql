@@ -245,6 +245,21 @@ CREATE TABLE IF NOT EXISTS Table_Message (
   EndData NVARCHAR(50), EndTime NVARCHAR(50), OK NVARCHAR(50), NameFerestande NVARCHAR(200),
   CodeFerestande NVARCHAR(50), SEMAT NVARCHAR(200), Sefaresh NVARCHAR(50)
 );
+-- Transfer notes found by goods name or date range (MainForm_.cs), the invoices of a distribution
+-- list, and the bank accounts with the ledger account each is joined to (TarifeBank).
+ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS NameKala NVARCHAR(200), ADD COLUMN IF NOT EXISTS DataAdd NVARCHAR(50),
+  ADD COLUMN IF NOT EXISTS ShomareHavale NVARCHAR(50), ADD COLUMN IF NOT EXISTS NoeFactor NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS CodeAnbar NVARCHAR(200), ADD COLUMN IF NOT EXISTS MablaghNahaee BIGINT DEFAULT 0;
+CREATE TABLE IF NOT EXISTS Tbl_BaresiFactorForoosh (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  ShomareFactor NVARCHAR(50), Mablagh BIGINT DEFAULT 0, NameShakhs NVARCHAR(200), NameMasoolPakhsh NVARCHAR(200),
+  ListePakhsh NVARCHAR(50)
+);
+CREATE TABLE IF NOT EXISTS Tbl_Bank (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeBank INT, NameBank NVARCHAR(200), ShomareHesab NVARCHAR(50), SahebHesab NVARCHAR(200), NoeHesab NVARCHAR(100),
+  CodeEtesalHesab NVARCHAR(50)
+);
 
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)

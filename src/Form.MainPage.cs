@@ -136,6 +136,16 @@ namespace WELSATRA
                 }
                 Connection.Close();
                 Connection.Open();
+                // The goods names the transfer-note search (T_NameKala) offers.
+                SqlCommand bk = new SqlCommand("select NameKala from Tbl_TarifKala ", Connection);
+                IDataReader zk = bk.ExecuteReader();
+                T_NameKala.Items.Clear();
+                while (zk.Read())
+                {
+                    T_NameKala.Items.Add(zk[0].ToString());
+                }
+                Connection.Close();
+                Connection.Open();
                 // گرد دهی گروه کالای
                 SqlDataAdapter CC = new SqlDataAdapter("select CodeGroup as 'کد گروه کالایی',NameGroup as 'نام گروه کالایی',TedadResid as 'تعداد رسید',MablaghResid as 'مبلغ رسید'," +
                     "TedadHavale as 'تعداد حواله',MablaghHavale as 'مبلغ حواله',Mande as 'مانده انبار' from Tbl_KalaGroup", Connection);

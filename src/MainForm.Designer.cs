@@ -327,6 +327,65 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox Txt_MandeAnbarKolG;
         private Telerik.WinControls.UI.RadLabel LBL_radDropDownList15;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList15;
+        // Receipt/transfer types, transfer-note search, banks, POS banks and distribution lists (MainForm_.cs).
+        private Telerik.WinControls.UI.RadPageViewPage Page_NoeResidHavale;
+        private Telerik.WinControls.UI.RadMenu Menu_NoeResidHavale;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem15;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem6;
+        private Telerik.WinControls.UI.RadGroupBox Grp_Resid;
+        private Telerik.WinControls.UI.RadGroupBox Grp_Havale;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NoeResid1;
+        private Telerik.WinControls.UI.RadTextBox Txt_NoeResid1;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameHesab_Resid;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Resid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeHesab_Resid;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Resid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameHesab_Resid1;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Resid1;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeHesab_Resid1;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Resid1;
+        private Telerik.WinControls.UI.RadButton radButton159;
+        private Telerik.WinControls.UI.RadButton radButton160;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox20;
+        private Telerik.WinControls.UI.RadTextBox radTextBox20;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameHesab_Havale;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Havale;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeHesab_Havale;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Havale;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameHesab_Havale1;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Havale1;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeHesab_Havale1;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Havale1;
+        private Telerik.WinControls.UI.RadButton radButton162;
+        private Telerik.WinControls.UI.RadButton radButton161;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Havaleha;
+        private Telerik.WinControls.UI.RadGridView Gv_Havaleha;
+        private Telerik.WinControls.UI.RadLabel LBL_T_NameKala;
+        private Telerik.WinControls.UI.RadDropDownList T_NameKala;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_AzTarikh;
+        private BPersianCalender.BPersianCalenderTextBox Txt_AzTarikh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_TaTarikh;
+        private BPersianCalender.BPersianCalenderTextBox Txt_TaTarikh;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Bank;
+        private Telerik.WinControls.UI.RadGridView GV_TarifBank;
+        private System.Windows.Forms.ContextMenuStrip CMS_Bank;
+        private System.Windows.Forms.ToolStripMenuItem حذفبانکموردنظرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadButton radButton163;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_JameDaryafti;
+        private Telerik.WinControls.UI.RadTextBox Txt_JameDaryafti;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_jamepardakhtiha;
+        private Telerik.WinControls.UI.RadTextBox Txt_jamepardakhtiha;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MandeBank;
+        private Telerik.WinControls.UI.RadTextBox Txt_MandeBank;
+        private System.Windows.Forms.Panel Pnl_DastgahPoz;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameBank_Poz;
+        private Telerik.WinControls.UI.RadDropDownList Txt_NameBank_Poz;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeBank_Poz;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeBank_Poz;
+        private Telerik.WinControls.UI.RadPageViewPage Page_ListPakhsh;
+        private Telerik.WinControls.UI.RadGridView GV_ListFactorFroosh;
+        private Telerik.WinControls.UI.RadGridView GV_ListPakhsh;
+        private Telerik.WinControls.UI.RadGridView Gv_MasoolPakhsh;
 
         protected override void Dispose(bool disposing)
         {
@@ -2902,6 +2961,441 @@ namespace WELSATRA
             this.radButton40.Size = new System.Drawing.Size(160, 30);
             this.radButton40.Text = "ثبت تبدیل بسته بندی";
             this.radButton40.Click += new System.EventHandler(this.radButton40_Click);
+            this.Page_NoeResidHavale = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Menu_NoeResidHavale = new Telerik.WinControls.UI.RadMenu();
+            this.radMenuItem15 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem6 = new Telerik.WinControls.UI.RadMenuItem();
+            this.Grp_Resid = new Telerik.WinControls.UI.RadGroupBox();
+            this.Grp_Havale = new Telerik.WinControls.UI.RadGroupBox();
+            this.LBL_Txt_NoeResid1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NoeResid1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NameHesab_Resid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_Resid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_CodeHesab_Resid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Resid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NameHesab_Resid1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_Resid1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_CodeHesab_Resid1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Resid1 = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton159 = new Telerik.WinControls.UI.RadButton();
+            this.radButton160 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_radTextBox20 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox20 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NameHesab_Havale = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_Havale = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_CodeHesab_Havale = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Havale = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NameHesab_Havale1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_Havale1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_CodeHesab_Havale1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Havale1 = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton162 = new Telerik.WinControls.UI.RadButton();
+            this.radButton161 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Havaleha = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Gv_Havaleha = new Telerik.WinControls.UI.RadGridView();
+            this.LBL_T_NameKala = new Telerik.WinControls.UI.RadLabel();
+            this.T_NameKala = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Txt_AzTarikh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_AzTarikh = new BPersianCalender.BPersianCalenderTextBox();
+            this.LBL_Txt_TaTarikh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TaTarikh = new BPersianCalender.BPersianCalenderTextBox();
+            this.Page_Bank = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_TarifBank = new Telerik.WinControls.UI.RadGridView();
+            this.CMS_Bank = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفبانکموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.radButton163 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_JameDaryafti = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_JameDaryafti = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_jamepardakhtiha = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_jamepardakhtiha = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MandeBank = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MandeBank = new Telerik.WinControls.UI.RadTextBox();
+            this.Pnl_DastgahPoz = new System.Windows.Forms.Panel();
+            this.LBL_Txt_NameBank_Poz = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameBank_Poz = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Txt_CodeBank_Poz = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeBank_Poz = new Telerik.WinControls.UI.RadTextBox();
+            this.Page_ListPakhsh = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_ListFactorFroosh = new Telerik.WinControls.UI.RadGridView();
+            this.GV_ListPakhsh = new Telerik.WinControls.UI.RadGridView();
+            this.Gv_MasoolPakhsh = new Telerik.WinControls.UI.RadGridView();
+            // 
+            // Page_NoeResidHavale
+            // 
+            this.PV_Main.Controls.Add(this.Page_NoeResidHavale);
+            this.Page_NoeResidHavale.Controls.Add(this.Grp_Resid);
+            this.Page_NoeResidHavale.Controls.Add(this.Grp_Havale);
+            this.Page_NoeResidHavale.Controls.Add(this.Menu_NoeResidHavale);
+            this.Page_NoeResidHavale.Name = "Page_NoeResidHavale";
+            this.Page_NoeResidHavale.Text = "انواع رسید و حواله";
+            // 
+            // Menu_NoeResidHavale
+            // 
+            this.Menu_NoeResidHavale.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.radMenuItem15,
+            this.radMenuItem6});
+            this.Menu_NoeResidHavale.Name = "Menu_NoeResidHavale";
+            // 
+            // radMenuItem15
+            // 
+            this.radMenuItem15.Name = "radMenuItem15";
+            this.radMenuItem15.Text = "انتخاب نوع رسید";
+            this.radMenuItem15.Click += new System.EventHandler(this.radMenuItem15_Click);
+            // 
+            // radMenuItem6
+            // 
+            this.radMenuItem6.Name = "radMenuItem6";
+            this.radMenuItem6.Text = "انتخاب نوع حواله";
+            this.radMenuItem6.Click += new System.EventHandler(this.radMenuItem6_Click);
+            // 
+            // Grp_Resid
+            // 
+            this.Grp_Resid.Location = new System.Drawing.Point(300, 40);
+            this.Grp_Resid.Name = "Grp_Resid";
+            this.Grp_Resid.Size = new System.Drawing.Size(860, 200);
+            this.Grp_Resid.Text = "حساب‌های نوع رسید";
+            // 
+            // Txt_NoeResid1
+            // 
+            this.Grp_Resid.Controls.Add(this.LBL_Txt_NoeResid1);
+            this.Grp_Resid.Controls.Add(this.Txt_NoeResid1);
+            this.LBL_Txt_NoeResid1.Location = new System.Drawing.Point(750, 28);
+            this.LBL_Txt_NoeResid1.Name = "LBL_Txt_NoeResid1";
+            this.LBL_Txt_NoeResid1.Text = "نوع رسید";
+            this.Txt_NoeResid1.Location = new System.Drawing.Point(580, 25);
+            this.Txt_NoeResid1.Name = "Txt_NoeResid1";
+            this.Txt_NoeResid1.Size = new System.Drawing.Size(160, 24);
+            this.Txt_NoeResid1.TextChanged += new System.EventHandler(this.Txt_NoeResid1_TextChanged);
+            // 
+            // Txt_NameHesab_Resid
+            // 
+            this.Grp_Resid.Controls.Add(this.LBL_Txt_NameHesab_Resid);
+            this.Grp_Resid.Controls.Add(this.Txt_NameHesab_Resid);
+            this.LBL_Txt_NameHesab_Resid.Location = new System.Drawing.Point(750, 63);
+            this.LBL_Txt_NameHesab_Resid.Name = "LBL_Txt_NameHesab_Resid";
+            this.LBL_Txt_NameHesab_Resid.Text = "نام حساب بدهکار";
+            this.Txt_NameHesab_Resid.Location = new System.Drawing.Point(580, 60);
+            this.Txt_NameHesab_Resid.Name = "Txt_NameHesab_Resid";
+            this.Txt_NameHesab_Resid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_CodeHesab_Resid
+            // 
+            this.Grp_Resid.Controls.Add(this.LBL_Txt_CodeHesab_Resid);
+            this.Grp_Resid.Controls.Add(this.Txt_CodeHesab_Resid);
+            this.LBL_Txt_CodeHesab_Resid.Location = new System.Drawing.Point(430, 63);
+            this.LBL_Txt_CodeHesab_Resid.Name = "LBL_Txt_CodeHesab_Resid";
+            this.LBL_Txt_CodeHesab_Resid.Text = "کد حساب بدهکار";
+            this.Txt_CodeHesab_Resid.Location = new System.Drawing.Point(260, 60);
+            this.Txt_CodeHesab_Resid.Name = "Txt_CodeHesab_Resid";
+            this.Txt_CodeHesab_Resid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_NameHesab_Resid1
+            // 
+            this.Grp_Resid.Controls.Add(this.LBL_Txt_NameHesab_Resid1);
+            this.Grp_Resid.Controls.Add(this.Txt_NameHesab_Resid1);
+            this.LBL_Txt_NameHesab_Resid1.Location = new System.Drawing.Point(750, 98);
+            this.LBL_Txt_NameHesab_Resid1.Name = "LBL_Txt_NameHesab_Resid1";
+            this.LBL_Txt_NameHesab_Resid1.Text = "نام حساب بستانکار";
+            this.Txt_NameHesab_Resid1.Location = new System.Drawing.Point(580, 95);
+            this.Txt_NameHesab_Resid1.Name = "Txt_NameHesab_Resid1";
+            this.Txt_NameHesab_Resid1.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_CodeHesab_Resid1
+            // 
+            this.Grp_Resid.Controls.Add(this.LBL_Txt_CodeHesab_Resid1);
+            this.Grp_Resid.Controls.Add(this.Txt_CodeHesab_Resid1);
+            this.LBL_Txt_CodeHesab_Resid1.Location = new System.Drawing.Point(430, 98);
+            this.LBL_Txt_CodeHesab_Resid1.Name = "LBL_Txt_CodeHesab_Resid1";
+            this.LBL_Txt_CodeHesab_Resid1.Text = "کد حساب بستانکار";
+            this.Txt_CodeHesab_Resid1.Location = new System.Drawing.Point(260, 95);
+            this.Txt_CodeHesab_Resid1.Name = "Txt_CodeHesab_Resid1";
+            this.Txt_CodeHesab_Resid1.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radButton159
+            // 
+            this.Grp_Resid.Controls.Add(this.radButton159);
+            this.radButton159.Location = new System.Drawing.Point(580, 140);
+            this.radButton159.Name = "radButton159";
+            this.radButton159.Size = new System.Drawing.Size(160, 30);
+            this.radButton159.Text = "بروزرسانی حساب‌های رسید";
+            this.radButton159.Click += new System.EventHandler(this.radButton159_Click);
+            // 
+            // radButton160
+            // 
+            this.Grp_Resid.Controls.Add(this.radButton160);
+            this.radButton160.Location = new System.Drawing.Point(260, 140);
+            this.radButton160.Name = "radButton160";
+            this.radButton160.Size = new System.Drawing.Size(160, 30);
+            this.radButton160.Text = "حذف نوع رسید";
+            this.radButton160.Click += new System.EventHandler(this.radButton160_Click);
+            // 
+            // Grp_Havale
+            // 
+            this.Grp_Havale.Location = new System.Drawing.Point(300, 250);
+            this.Grp_Havale.Name = "Grp_Havale";
+            this.Grp_Havale.Size = new System.Drawing.Size(860, 200);
+            this.Grp_Havale.Text = "حساب‌های نوع حواله";
+            // 
+            // radTextBox20
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_radTextBox20);
+            this.Grp_Havale.Controls.Add(this.radTextBox20);
+            this.LBL_radTextBox20.Location = new System.Drawing.Point(750, 28);
+            this.LBL_radTextBox20.Name = "LBL_radTextBox20";
+            this.LBL_radTextBox20.Text = "نوع حواله";
+            this.radTextBox20.Location = new System.Drawing.Point(580, 25);
+            this.radTextBox20.Name = "radTextBox20";
+            this.radTextBox20.Size = new System.Drawing.Size(160, 24);
+            this.radTextBox20.TextChanged += new System.EventHandler(this.radTextBox20_TextChanged);
+            // 
+            // Txt_NameHesab_Havale
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_Txt_NameHesab_Havale);
+            this.Grp_Havale.Controls.Add(this.Txt_NameHesab_Havale);
+            this.LBL_Txt_NameHesab_Havale.Location = new System.Drawing.Point(750, 63);
+            this.LBL_Txt_NameHesab_Havale.Name = "LBL_Txt_NameHesab_Havale";
+            this.LBL_Txt_NameHesab_Havale.Text = "نام حساب بدهکار";
+            this.Txt_NameHesab_Havale.Location = new System.Drawing.Point(580, 60);
+            this.Txt_NameHesab_Havale.Name = "Txt_NameHesab_Havale";
+            this.Txt_NameHesab_Havale.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_CodeHesab_Havale
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_Txt_CodeHesab_Havale);
+            this.Grp_Havale.Controls.Add(this.Txt_CodeHesab_Havale);
+            this.LBL_Txt_CodeHesab_Havale.Location = new System.Drawing.Point(430, 63);
+            this.LBL_Txt_CodeHesab_Havale.Name = "LBL_Txt_CodeHesab_Havale";
+            this.LBL_Txt_CodeHesab_Havale.Text = "کد حساب بدهکار";
+            this.Txt_CodeHesab_Havale.Location = new System.Drawing.Point(260, 60);
+            this.Txt_CodeHesab_Havale.Name = "Txt_CodeHesab_Havale";
+            this.Txt_CodeHesab_Havale.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_NameHesab_Havale1
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_Txt_NameHesab_Havale1);
+            this.Grp_Havale.Controls.Add(this.Txt_NameHesab_Havale1);
+            this.LBL_Txt_NameHesab_Havale1.Location = new System.Drawing.Point(750, 98);
+            this.LBL_Txt_NameHesab_Havale1.Name = "LBL_Txt_NameHesab_Havale1";
+            this.LBL_Txt_NameHesab_Havale1.Text = "نام حساب بستانکار";
+            this.Txt_NameHesab_Havale1.Location = new System.Drawing.Point(580, 95);
+            this.Txt_NameHesab_Havale1.Name = "Txt_NameHesab_Havale1";
+            this.Txt_NameHesab_Havale1.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_CodeHesab_Havale1
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_Txt_CodeHesab_Havale1);
+            this.Grp_Havale.Controls.Add(this.Txt_CodeHesab_Havale1);
+            this.LBL_Txt_CodeHesab_Havale1.Location = new System.Drawing.Point(430, 98);
+            this.LBL_Txt_CodeHesab_Havale1.Name = "LBL_Txt_CodeHesab_Havale1";
+            this.LBL_Txt_CodeHesab_Havale1.Text = "کد حساب بستانکار";
+            this.Txt_CodeHesab_Havale1.Location = new System.Drawing.Point(260, 95);
+            this.Txt_CodeHesab_Havale1.Name = "Txt_CodeHesab_Havale1";
+            this.Txt_CodeHesab_Havale1.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radButton162
+            // 
+            this.Grp_Havale.Controls.Add(this.radButton162);
+            this.radButton162.Location = new System.Drawing.Point(580, 140);
+            this.radButton162.Name = "radButton162";
+            this.radButton162.Size = new System.Drawing.Size(160, 30);
+            this.radButton162.Text = "بروزرسانی حساب‌های حواله";
+            this.radButton162.Click += new System.EventHandler(this.radButton162_Click);
+            // 
+            // radButton161
+            // 
+            this.Grp_Havale.Controls.Add(this.radButton161);
+            this.radButton161.Location = new System.Drawing.Point(260, 140);
+            this.radButton161.Name = "radButton161";
+            this.radButton161.Size = new System.Drawing.Size(160, 30);
+            this.radButton161.Text = "حذف نوع حواله";
+            this.radButton161.Click += new System.EventHandler(this.radButton161_Click);
+            // 
+            // Page_Havaleha
+            // 
+            this.radPageView10.Controls.Add(this.Page_Havaleha);
+            this.Page_Havaleha.Controls.Add(this.Gv_Havaleha);
+            this.Page_Havaleha.Name = "Page_Havaleha";
+            this.Page_Havaleha.Text = "حواله‌ها";
+            // 
+            // T_NameKala
+            // 
+            this.Page_Havaleha.Controls.Add(this.LBL_T_NameKala);
+            this.Page_Havaleha.Controls.Add(this.T_NameKala);
+            this.LBL_T_NameKala.Location = new System.Drawing.Point(1050, 13);
+            this.LBL_T_NameKala.Name = "LBL_T_NameKala";
+            this.LBL_T_NameKala.Text = "نام کالا";
+            this.T_NameKala.Location = new System.Drawing.Point(880, 10);
+            this.T_NameKala.Name = "T_NameKala";
+            this.T_NameKala.Size = new System.Drawing.Size(160, 24);
+            this.T_NameKala.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList6_SelectedIndexChanged);
+            // 
+            // Txt_AzTarikh
+            // 
+            this.Page_Havaleha.Controls.Add(this.LBL_Txt_AzTarikh);
+            this.Page_Havaleha.Controls.Add(this.Txt_AzTarikh);
+            this.LBL_Txt_AzTarikh.Location = new System.Drawing.Point(690, 13);
+            this.LBL_Txt_AzTarikh.Name = "LBL_Txt_AzTarikh";
+            this.LBL_Txt_AzTarikh.Text = "از تاریخ";
+            this.Txt_AzTarikh.Location = new System.Drawing.Point(560, 10);
+            this.Txt_AzTarikh.Name = "Txt_AzTarikh";
+            this.Txt_AzTarikh.Size = new System.Drawing.Size(120, 24);
+            this.Txt_AzTarikh.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox7_TextChanged);
+            // 
+            // Txt_TaTarikh
+            // 
+            this.Page_Havaleha.Controls.Add(this.LBL_Txt_TaTarikh);
+            this.Page_Havaleha.Controls.Add(this.Txt_TaTarikh);
+            this.LBL_Txt_TaTarikh.Location = new System.Drawing.Point(470, 13);
+            this.LBL_Txt_TaTarikh.Name = "LBL_Txt_TaTarikh";
+            this.LBL_Txt_TaTarikh.Text = "تا تاریخ";
+            this.Txt_TaTarikh.Location = new System.Drawing.Point(340, 10);
+            this.Txt_TaTarikh.Name = "Txt_TaTarikh";
+            this.Txt_TaTarikh.Size = new System.Drawing.Size(120, 24);
+            this.Txt_TaTarikh.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox7_TextChanged);
+            // 
+            // Gv_Havaleha
+            // 
+            this.Gv_Havaleha.Location = new System.Drawing.Point(10, 44);
+            this.Gv_Havaleha.Name = "Gv_Havaleha";
+            this.Gv_Havaleha.ReadOnly = true;
+            this.Gv_Havaleha.Size = new System.Drawing.Size(1150, 420);
+            // 
+            // Page_Bank
+            // 
+            this.PV_Main.Controls.Add(this.Page_Bank);
+            this.Page_Bank.Controls.Add(this.GV_TarifBank);
+            this.Page_Bank.Name = "Page_Bank";
+            this.Page_Bank.Text = "بانک‌ها";
+            // 
+            // radButton163
+            // 
+            this.Page_Bank.Controls.Add(this.radButton163);
+            this.radButton163.Location = new System.Drawing.Point(1000, 10);
+            this.radButton163.Name = "radButton163";
+            this.radButton163.Size = new System.Drawing.Size(160, 30);
+            this.radButton163.Text = "تعریف بانک جدید";
+            this.radButton163.Click += new System.EventHandler(this.radButton163_Click);
+            // 
+            // Txt_JameDaryafti
+            // 
+            this.Page_Bank.Controls.Add(this.LBL_Txt_JameDaryafti);
+            this.Page_Bank.Controls.Add(this.Txt_JameDaryafti);
+            this.LBL_Txt_JameDaryafti.Location = new System.Drawing.Point(910, 17);
+            this.LBL_Txt_JameDaryafti.Name = "LBL_Txt_JameDaryafti";
+            this.LBL_Txt_JameDaryafti.Text = "جمع دریافتی‌ها";
+            this.Txt_JameDaryafti.Location = new System.Drawing.Point(760, 14);
+            this.Txt_JameDaryafti.Name = "Txt_JameDaryafti";
+            this.Txt_JameDaryafti.Size = new System.Drawing.Size(140, 24);
+            this.Txt_JameDaryafti.ReadOnly = true;
+            this.Txt_JameDaryafti.Text = "0";
+            // 
+            // Txt_jamepardakhtiha
+            // 
+            this.Page_Bank.Controls.Add(this.LBL_Txt_jamepardakhtiha);
+            this.Page_Bank.Controls.Add(this.Txt_jamepardakhtiha);
+            this.LBL_Txt_jamepardakhtiha.Location = new System.Drawing.Point(630, 17);
+            this.LBL_Txt_jamepardakhtiha.Name = "LBL_Txt_jamepardakhtiha";
+            this.LBL_Txt_jamepardakhtiha.Text = "جمع پرداختی‌ها";
+            this.Txt_jamepardakhtiha.Location = new System.Drawing.Point(480, 14);
+            this.Txt_jamepardakhtiha.Name = "Txt_jamepardakhtiha";
+            this.Txt_jamepardakhtiha.Size = new System.Drawing.Size(140, 24);
+            this.Txt_jamepardakhtiha.ReadOnly = true;
+            this.Txt_jamepardakhtiha.Text = "0";
+            // 
+            // Txt_MandeBank
+            // 
+            this.Page_Bank.Controls.Add(this.LBL_Txt_MandeBank);
+            this.Page_Bank.Controls.Add(this.Txt_MandeBank);
+            this.LBL_Txt_MandeBank.Location = new System.Drawing.Point(350, 17);
+            this.LBL_Txt_MandeBank.Name = "LBL_Txt_MandeBank";
+            this.LBL_Txt_MandeBank.Text = "مانده بانک";
+            this.Txt_MandeBank.Location = new System.Drawing.Point(200, 14);
+            this.Txt_MandeBank.Name = "Txt_MandeBank";
+            this.Txt_MandeBank.Size = new System.Drawing.Size(140, 24);
+            this.Txt_MandeBank.ReadOnly = true;
+            this.Txt_MandeBank.Text = "0";
+            // 
+            // GV_TarifBank
+            // 
+            this.GV_TarifBank.ContextMenuStrip = this.CMS_Bank;
+            this.GV_TarifBank.Location = new System.Drawing.Point(10, 50);
+            this.GV_TarifBank.Name = "GV_TarifBank";
+            this.GV_TarifBank.ReadOnly = true;
+            this.GV_TarifBank.Size = new System.Drawing.Size(1150, 480);
+            // 
+            // CMS_Bank
+            // 
+            this.CMS_Bank.Items.Add(this.حذفبانکموردنظرToolStripMenuItem);
+            this.CMS_Bank.Name = "CMS_Bank";
+            // 
+            // حذفبانکموردنظرToolStripMenuItem
+            // 
+            this.حذفبانکموردنظرToolStripMenuItem.Name = "حذفبانکموردنظرToolStripMenuItem";
+            this.حذفبانکموردنظرToolStripMenuItem.Text = "حذف بانک مورد نظر";
+            this.حذفبانکموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفبانکموردنظرToolStripMenuItem_Click);
+            // 
+            // Pnl_DastgahPoz
+            // 
+            this.Page_DastgahPoz.Controls.Add(this.Pnl_DastgahPoz);
+            this.Pnl_DastgahPoz.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_DastgahPoz.Name = "Pnl_DastgahPoz";
+            this.Pnl_DastgahPoz.Size = new System.Drawing.Size(1190, 44);
+            // 
+            // Txt_NameBank_Poz
+            // 
+            this.Pnl_DastgahPoz.Controls.Add(this.LBL_Txt_NameBank_Poz);
+            this.Pnl_DastgahPoz.Controls.Add(this.Txt_NameBank_Poz);
+            this.LBL_Txt_NameBank_Poz.Location = new System.Drawing.Point(1050, 13);
+            this.LBL_Txt_NameBank_Poz.Name = "LBL_Txt_NameBank_Poz";
+            this.LBL_Txt_NameBank_Poz.Text = "بانک دستگاه";
+            this.Txt_NameBank_Poz.Location = new System.Drawing.Point(880, 10);
+            this.Txt_NameBank_Poz.Name = "Txt_NameBank_Poz";
+            this.Txt_NameBank_Poz.Size = new System.Drawing.Size(160, 24);
+            this.Txt_NameBank_Poz.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_NameBank_Poz_SelectedIndexChanged);
+            // 
+            // Txt_CodeBank_Poz
+            // 
+            this.Pnl_DastgahPoz.Controls.Add(this.LBL_Txt_CodeBank_Poz);
+            this.Pnl_DastgahPoz.Controls.Add(this.Txt_CodeBank_Poz);
+            this.LBL_Txt_CodeBank_Poz.Location = new System.Drawing.Point(730, 13);
+            this.LBL_Txt_CodeBank_Poz.Name = "LBL_Txt_CodeBank_Poz";
+            this.LBL_Txt_CodeBank_Poz.Text = "کد بانک دستگاه";
+            this.Txt_CodeBank_Poz.Location = new System.Drawing.Point(560, 10);
+            this.Txt_CodeBank_Poz.Name = "Txt_CodeBank_Poz";
+            this.Txt_CodeBank_Poz.Size = new System.Drawing.Size(160, 24);
+            this.Txt_CodeBank_Poz.TextChanged += new System.EventHandler(this.Txt_CodeBank_Poz_TextChanged);
+            // 
+            // Page_ListPakhsh
+            // 
+            this.PV_Main.Controls.Add(this.Page_ListPakhsh);
+            this.Page_ListPakhsh.Controls.Add(this.GV_ListFactorFroosh);
+            this.Page_ListPakhsh.Controls.Add(this.GV_ListPakhsh);
+            this.Page_ListPakhsh.Controls.Add(this.Gv_MasoolPakhsh);
+            this.Page_ListPakhsh.Name = "Page_ListPakhsh";
+            this.Page_ListPakhsh.Text = "لیست‌های پخش";
+            // 
+            // GV_ListFactorFroosh
+            // 
+            this.GV_ListFactorFroosh.Location = new System.Drawing.Point(590, 10);
+            this.GV_ListFactorFroosh.Name = "GV_ListFactorFroosh";
+            this.GV_ListFactorFroosh.ReadOnly = true;
+            this.GV_ListFactorFroosh.Size = new System.Drawing.Size(570, 260);
+            this.GV_ListFactorFroosh.DoubleClick += new System.EventHandler(this.GV_ListFactorFroosh_DoubleClick);
+            // 
+            // GV_ListPakhsh
+            // 
+            this.GV_ListPakhsh.Location = new System.Drawing.Point(10, 10);
+            this.GV_ListPakhsh.Name = "GV_ListPakhsh";
+            this.GV_ListPakhsh.ReadOnly = true;
+            this.GV_ListPakhsh.Size = new System.Drawing.Size(570, 260);
+            // 
+            // Gv_MasoolPakhsh
+            // 
+            this.Gv_MasoolPakhsh.Location = new System.Drawing.Point(10, 280);
+            this.Gv_MasoolPakhsh.Name = "Gv_MasoolPakhsh";
+            this.Gv_MasoolPakhsh.ReadOnly = true;
+            this.Gv_MasoolPakhsh.Size = new System.Drawing.Size(1150, 250);
+            this.Gv_MasoolPakhsh.Click += new System.EventHandler(this.Gv_MasoolPakhsh_Click);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

@@ -167,11 +167,10 @@ namespace WELSATRA
             radTextBox20.Text = ShowHavaleAndResid1.NoeResid;
         }
         /// <summary>
-        /// Loads the account names and codes of the ValuCode 1 row into the four receipt boxes. The
-        /// query ignores the text just entered, so any change to Txt_NoeResid1 reloads the same
-        /// row. When several rows match, the last one read wins; when none match, the boxes keep
-        /// their earlier values. Any exception is caught and dropped, which leaves the boxes as
-        /// they were.
+        /// Loads the account names and codes of the ValuCode 1 row named in Txt_NoeResid1 into the
+        /// four receipt boxes. When several rows match, the last one read wins; when none match,
+        /// the boxes keep their earlier values. Any exception is caught and dropped, which leaves
+        /// the boxes as they were.
         /// </summary>
         private void Txt_NoeResid1_TextChanged(object sender, EventArgs e)
         {
@@ -189,7 +188,8 @@ namespace WELSATRA
                 conn.Open();
                 // reader[0] to reader[3] follow the order of this select list, which decides which
                 // box gets which column below.
-                SqlCommand cmd = new SqlCommand("Select NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari From Tbl_Noe_Resid_Havale where ValuCode=1", conn);
+                SqlCommand cmd = new SqlCommand("Select NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari From Tbl_Noe_Resid_Havale where ValuCode=1 and Residyahavale=@Residyahavale", conn);
+                cmd.Parameters.AddWithValue("@Residyahavale", Txt_NoeResid1.Text);
                 IDataReader reader = cmd.ExecuteReader();
                 while (reader.Read())
                 {
@@ -222,7 +222,8 @@ namespace WELSATRA
                     conn = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
                 conn.Open();
-                SqlCommand cmd = new SqlCommand("Select NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari From Tbl_Noe_Resid_Havale where ValuCode=2", conn);
+                SqlCommand cmd = new SqlCommand("Select NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari From Tbl_Noe_Resid_Havale where ValuCode=2 and Residyahavale=@Residyahavale", conn);
+                cmd.Parameters.AddWithValue("@Residyahavale", radTextBox20.Text);
                 IDataReader reader = cmd.ExecuteReader();
                 while (reader.Read())
                 {

@@ -1,6 +1,6 @@
 // Stand-in for Telerik's RadGridView, built on the Windows Forms DataGridView: it shows its
 // DataSource in generated columns after the columns the designer added, and honours the columns'
-// HeaderText, Width, FormatString and TextAlignment and the CellFormatting event.
+// HeaderText, Width, FormatString, TextAlignment and WrapText and the CellFormatting event.
 using System;
 using System.Data;
 using System.Drawing;
@@ -141,6 +141,13 @@ namespace Telerik.WinControls.UI
         {
             get { return (ContentAlignment)DefaultCellStyle.Alignment; }
             set { DefaultCellStyle.Alignment = (DataGridViewContentAlignment)value; }
+        }
+
+        /// <summary>Long values break onto more lines of their cell.</summary>
+        public bool WrapText
+        {
+            get { return DefaultCellStyle.WrapMode == DataGridViewTriState.True; }
+            set { DefaultCellStyle.WrapMode = value ? DataGridViewTriState.True : DataGridViewTriState.False; }
         }
     }
 
