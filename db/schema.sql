@@ -246,6 +246,23 @@ CREATE TABLE IF NOT EXISTS Table_Message (
   CodeFerestande NVARCHAR(50), SEMAT NVARCHAR(200), Sefaresh NVARCHAR(50)
 );
 
+-- Goods definitions (AddKala: warehouse, group, packaging counts, pricing method), the tables whose
+-- rows keep a goods item from being deleted (purchases, pre-invoices, returns), its report rows,
+-- and the tax settings (MainForm.9.Designer).
+ALTER TABLE Tbl_TarifKala ADD COLUMN IF NOT EXISTS NameAnbar NVARCHAR(200), ADD COLUMN IF NOT EXISTS NameGorohKala NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS palet INT DEFAULT 0, ADD COLUMN IF NOT EXISTS tedadkol INT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS CodeAnbar NVARCHAR(50), ADD COLUMN IF NOT EXISTS CodeGrohKala NVARCHAR(50),
+  ADD COLUMN IF NOT EXISTS RaveshGheimatGozari NVARCHAR(50);
+CREATE TABLE IF NOT EXISTS Tbl_KharidKalaha (ID INT AUTO_INCREMENT PRIMARY KEY, CodeKala NVARCHAR(50));
+CREATE TABLE IF NOT EXISTS Tbl_BargashtAzFroosh (ID INT AUTO_INCREMENT PRIMARY KEY, CodeKala NVARCHAR(50));
+CREATE TABLE IF NOT EXISTS Tbl_BargashtAzKharid (ID INT AUTO_INCREMENT PRIMARY KEY, CodeKala NVARCHAR(50));
+CREATE TABLE IF NOT EXISTS Tbl_GozareshKalaha (ID INT AUTO_INCREMENT PRIMARY KEY, CodeKala NVARCHAR(50));
+ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS CodeKala NVARCHAR(50);
+CREATE TABLE IF NOT EXISTS Tbl_Maliat (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  MaliatD NVARCHAR(50), ArzeshAfzoodeD NVARCHAR(50), AvarerzD NVARCHAR(50), HazineHamlD NVARCHAR(50)
+);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

@@ -328,6 +328,52 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadLabel LBL_radDropDownList15;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList15;
 
+        private Telerik.WinControls.UI.RadLabel LBL_ostan;
+        private Telerik.WinControls.UI.RadDropDownList Txt_ostan;
+        private Telerik.WinControls.UI.RadLabel LBL_shahrestan;
+        private Telerik.WinControls.UI.RadTextBox Txt_shahrestan;
+        private Telerik.WinControls.UI.RadButton radButton33;
+        private System.Windows.Forms.ContextMenuStrip CMS_Kala;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشکالایانتخابشدهToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفکالایانتخابشدهToolStripMenuItem;
+        private Telerik.WinControls.UI.RadPageViewPage Page_ResidHavaleMaliat;
+        private Telerik.WinControls.UI.RadGroupBox radGroupBox15;
+        private Telerik.WinControls.UI.RadLabel LBL_NoeResid1;
+        private Telerik.WinControls.UI.RadTextBox Txt_NoeResid1;
+        private Telerik.WinControls.UI.RadLabel LBL_NameHesab_Resid;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Resid;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesab_Resid;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Resid;
+        private Telerik.WinControls.UI.RadLabel LBL_NameHesab_Resid1;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Resid1;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesab_Resid1;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Resid1;
+        private Telerik.WinControls.UI.RadButton radButton37;
+        private Telerik.WinControls.UI.RadGroupBox Grp_Havale;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox20;
+        private Telerik.WinControls.UI.RadTextBox radTextBox20;
+        private Telerik.WinControls.UI.RadLabel LBL_NameHesab_Havale;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Havale;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesab_Havale;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Havale;
+        private Telerik.WinControls.UI.RadLabel LBL_NameHesab_Havale1;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Havale1;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesab_Havale1;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Havale1;
+        private Telerik.WinControls.UI.RadButton Btn_Havale;
+        private Telerik.WinControls.UI.RadGroupBox Grp_Maliat;
+        private Telerik.WinControls.UI.RadLabel LBL_Dmaliat;
+        private Telerik.WinControls.UI.RadTextBox Txt_Dmaliat;
+        private Telerik.WinControls.UI.RadLabel LBL_Davarez;
+        private Telerik.WinControls.UI.RadTextBox Txt_Davarez;
+        private Telerik.WinControls.UI.RadLabel LBL_DarzeshAfzoode;
+        private Telerik.WinControls.UI.RadTextBox Txt_DarzeshAfzoode;
+        private Telerik.WinControls.UI.RadLabel LBL_Dhaml;
+        private Telerik.WinControls.UI.RadTextBox Txt_Dhaml;
+        private Telerik.WinControls.UI.RadButton Btn_AddMaliat;
+        private Telerik.WinControls.UI.RadButton radButton88;
+        private Telerik.WinControls.UI.RadButton radButton156;
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -2902,6 +2948,419 @@ namespace WELSATRA
             this.radButton40.Size = new System.Drawing.Size(160, 30);
             this.radButton40.Text = "ثبت تبدیل بسته بندی";
             this.radButton40.Click += new System.EventHandler(this.radButton40_Click);
+            this.LBL_ostan = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_ostan = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_shahrestan = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_shahrestan = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton33 = new Telerik.WinControls.UI.RadButton();
+            this.CMS_Kala = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشکالایانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفکالایانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_ResidHavaleMaliat = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radGroupBox15 = new Telerik.WinControls.UI.RadGroupBox();
+            this.LBL_NoeResid1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NoeResid1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_NameHesab_Resid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_Resid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_CodeHesab_Resid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Resid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_NameHesab_Resid1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_Resid1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_CodeHesab_Resid1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Resid1 = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton37 = new Telerik.WinControls.UI.RadButton();
+            this.Grp_Havale = new Telerik.WinControls.UI.RadGroupBox();
+            this.LBL_radTextBox20 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox20 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_NameHesab_Havale = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_Havale = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_CodeHesab_Havale = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Havale = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_NameHesab_Havale1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_Havale1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_CodeHesab_Havale1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Havale1 = new Telerik.WinControls.UI.RadTextBox();
+            this.Btn_Havale = new Telerik.WinControls.UI.RadButton();
+            this.Grp_Maliat = new Telerik.WinControls.UI.RadGroupBox();
+            this.LBL_Dmaliat = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Dmaliat = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Davarez = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Davarez = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_DarzeshAfzoode = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_DarzeshAfzoode = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Dhaml = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Dhaml = new Telerik.WinControls.UI.RadTextBox();
+            this.Btn_AddMaliat = new Telerik.WinControls.UI.RadButton();
+            this.radButton88 = new Telerik.WinControls.UI.RadButton();
+            this.radButton156 = new Telerik.WinControls.UI.RadButton();
+            // 
+            // Pnl_SerchUser
+            // 
+            this.Pnl_SerchUser.Size = new System.Drawing.Size(1190, 144);
+            // 
+            // LBL_ostan
+            // 
+            this.Pnl_SerchUser.Controls.Add(this.LBL_ostan);
+            this.LBL_ostan.Location = new System.Drawing.Point(1090, 115);
+            this.LBL_ostan.Name = "LBL_ostan";
+            this.LBL_ostan.Text = "استان";
+            // 
+            // Txt_ostan
+            // 
+            this.Pnl_SerchUser.Controls.Add(this.Txt_ostan);
+            this.Txt_ostan.Location = new System.Drawing.Point(920, 112);
+            this.Txt_ostan.Name = "Txt_ostan";
+            this.Txt_ostan.Size = new System.Drawing.Size(160, 24);
+            this.Txt_ostan.Items.AddRange(new object[] {
+            "آذربایجان شرقی",
+            "آذربایجان غربی",
+            "اردبیل",
+            "اصفهان",
+            "البرز",
+            "ایلام",
+            "بوشهر",
+            "تهران",
+            "چهارمحال و بختیاری",
+            "خراسان جنوبی",
+            "خراسان رضوی",
+            "خراسان شمالی",
+            "خوزستان",
+            "زنجان",
+            "سمنان",
+            "سیستان و بلوچستان",
+            "فارس",
+            "قزوین",
+            "قم",
+            "کردستان",
+            "کرمان",
+            "کرمانشاه",
+            "کهگیلویه و بویراحمد",
+            "گلستان",
+            "گیلان",
+            "لرستان",
+            "مازندران",
+            "مرکزی",
+            "هرمزگان",
+            "همدان",
+            "یزد"});
+            this.Txt_ostan.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_ostan_SelectedIndexChanged);
+            // 
+            // LBL_shahrestan
+            // 
+            this.Pnl_SerchUser.Controls.Add(this.LBL_shahrestan);
+            this.LBL_shahrestan.Location = new System.Drawing.Point(800, 115);
+            this.LBL_shahrestan.Name = "LBL_shahrestan";
+            this.LBL_shahrestan.Text = "شهرستان";
+            // 
+            // Txt_shahrestan
+            // 
+            this.Pnl_SerchUser.Controls.Add(this.Txt_shahrestan);
+            this.Txt_shahrestan.Location = new System.Drawing.Point(630, 112);
+            this.Txt_shahrestan.Name = "Txt_shahrestan";
+            this.Txt_shahrestan.Size = new System.Drawing.Size(160, 24);
+            this.Txt_shahrestan.TextChanged += new System.EventHandler(this.Txt_shahrestan_TextChanged);
+            // 
+            // radButton33
+            // 
+            this.Pnl_SerchUser.Controls.Add(this.radButton33);
+            this.radButton33.Location = new System.Drawing.Point(340, 110);
+            this.radButton33.Name = "radButton33";
+            this.radButton33.Size = new System.Drawing.Size(160, 28);
+            this.radButton33.Text = "حذف فیلترهای جستجو";
+            this.radButton33.Click += new System.EventHandler(this.radButton33_Click);
+            // 
+            // CMS_Kala
+            // 
+            this.CMS_Kala.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشکالایانتخابشدهToolStripMenuItem,
+            this.حذفکالایانتخابشدهToolStripMenuItem});
+            this.CMS_Kala.Name = "CMS_Kala";
+            this.CMS_Kala.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.GV_Kala.ContextMenuStrip = this.CMS_Kala;
+            // 
+            // ویرایشکالایانتخابشدهToolStripMenuItem
+            // 
+            this.ویرایشکالایانتخابشدهToolStripMenuItem.Name = "ویرایشکالایانتخابشدهToolStripMenuItem";
+            this.ویرایشکالایانتخابشدهToolStripMenuItem.Text = "ویرایش کالای انتخاب شده";
+            this.ویرایشکالایانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.ویرایشکالایانتخابشدهToolStripMenuItem_Click);
+            // 
+            // حذفکالایانتخابشدهToolStripMenuItem
+            // 
+            this.حذفکالایانتخابشدهToolStripMenuItem.Name = "حذفکالایانتخابشدهToolStripMenuItem";
+            this.حذفکالایانتخابشدهToolStripMenuItem.Text = "حذف کالای انتخاب شده";
+            this.حذفکالایانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.حذفکالایانتخابشدهToolStripMenuItem_Click);
+            // 
+            // Page_ResidHavaleMaliat
+            // 
+            this.PV_Main.Controls.Add(this.Page_ResidHavaleMaliat);
+            this.Page_ResidHavaleMaliat.Name = "Page_ResidHavaleMaliat";
+            this.Page_ResidHavaleMaliat.Text = "تنظیمات رسید، حواله و مالیات";
+            // 
+            // radGroupBox15
+            // 
+            this.Page_ResidHavaleMaliat.Controls.Add(this.radGroupBox15);
+            this.radGroupBox15.Location = new System.Drawing.Point(600, 10);
+            this.radGroupBox15.Name = "radGroupBox15";
+            this.radGroupBox15.Size = new System.Drawing.Size(560, 240);
+            this.radGroupBox15.Text = "تعریف نوع رسید و حساب های آن";
+            this.radGroupBox15.Click += new System.EventHandler(this.radGroupBox15_Click);
+            // 
+            // LBL_NoeResid1
+            // 
+            this.radGroupBox15.Controls.Add(this.LBL_NoeResid1);
+            this.LBL_NoeResid1.Location = new System.Drawing.Point(410, 33);
+            this.LBL_NoeResid1.Name = "LBL_NoeResid1";
+            this.LBL_NoeResid1.Text = "نوع رسید";
+            // 
+            // Txt_NoeResid1
+            // 
+            this.radGroupBox15.Controls.Add(this.Txt_NoeResid1);
+            this.Txt_NoeResid1.Location = new System.Drawing.Point(150, 30);
+            this.Txt_NoeResid1.Name = "Txt_NoeResid1";
+            this.Txt_NoeResid1.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_NameHesab_Resid
+            // 
+            this.radGroupBox15.Controls.Add(this.LBL_NameHesab_Resid);
+            this.LBL_NameHesab_Resid.Location = new System.Drawing.Point(410, 67);
+            this.LBL_NameHesab_Resid.Name = "LBL_NameHesab_Resid";
+            this.LBL_NameHesab_Resid.Text = "نام حساب بدهکار";
+            // 
+            // Txt_NameHesab_Resid
+            // 
+            this.radGroupBox15.Controls.Add(this.Txt_NameHesab_Resid);
+            this.Txt_NameHesab_Resid.Location = new System.Drawing.Point(150, 64);
+            this.Txt_NameHesab_Resid.Name = "Txt_NameHesab_Resid";
+            this.Txt_NameHesab_Resid.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_CodeHesab_Resid
+            // 
+            this.radGroupBox15.Controls.Add(this.LBL_CodeHesab_Resid);
+            this.LBL_CodeHesab_Resid.Location = new System.Drawing.Point(410, 101);
+            this.LBL_CodeHesab_Resid.Name = "LBL_CodeHesab_Resid";
+            this.LBL_CodeHesab_Resid.Text = "کد حساب بدهکار";
+            // 
+            // Txt_CodeHesab_Resid
+            // 
+            this.radGroupBox15.Controls.Add(this.Txt_CodeHesab_Resid);
+            this.Txt_CodeHesab_Resid.Location = new System.Drawing.Point(150, 98);
+            this.Txt_CodeHesab_Resid.Name = "Txt_CodeHesab_Resid";
+            this.Txt_CodeHesab_Resid.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_NameHesab_Resid1
+            // 
+            this.radGroupBox15.Controls.Add(this.LBL_NameHesab_Resid1);
+            this.LBL_NameHesab_Resid1.Location = new System.Drawing.Point(410, 135);
+            this.LBL_NameHesab_Resid1.Name = "LBL_NameHesab_Resid1";
+            this.LBL_NameHesab_Resid1.Text = "نام حساب بستانکار";
+            // 
+            // Txt_NameHesab_Resid1
+            // 
+            this.radGroupBox15.Controls.Add(this.Txt_NameHesab_Resid1);
+            this.Txt_NameHesab_Resid1.Location = new System.Drawing.Point(150, 132);
+            this.Txt_NameHesab_Resid1.Name = "Txt_NameHesab_Resid1";
+            this.Txt_NameHesab_Resid1.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_CodeHesab_Resid1
+            // 
+            this.radGroupBox15.Controls.Add(this.LBL_CodeHesab_Resid1);
+            this.LBL_CodeHesab_Resid1.Location = new System.Drawing.Point(410, 169);
+            this.LBL_CodeHesab_Resid1.Name = "LBL_CodeHesab_Resid1";
+            this.LBL_CodeHesab_Resid1.Text = "کد حساب بستانکار";
+            // 
+            // Txt_CodeHesab_Resid1
+            // 
+            this.radGroupBox15.Controls.Add(this.Txt_CodeHesab_Resid1);
+            this.Txt_CodeHesab_Resid1.Location = new System.Drawing.Point(150, 166);
+            this.Txt_CodeHesab_Resid1.Name = "Txt_CodeHesab_Resid1";
+            this.Txt_CodeHesab_Resid1.Size = new System.Drawing.Size(250, 24);
+            // 
+            // radButton37
+            // 
+            this.radGroupBox15.Controls.Add(this.radButton37);
+            this.radButton37.Location = new System.Drawing.Point(150, 200);
+            this.radButton37.Name = "radButton37";
+            this.radButton37.Size = new System.Drawing.Size(160, 28);
+            this.radButton37.Text = "ثبت نوع رسید";
+            this.radButton37.Click += new System.EventHandler(this.radButton37_Click);
+            // 
+            // Grp_Havale
+            // 
+            this.Page_ResidHavaleMaliat.Controls.Add(this.Grp_Havale);
+            this.Grp_Havale.Location = new System.Drawing.Point(20, 10);
+            this.Grp_Havale.Name = "Grp_Havale";
+            this.Grp_Havale.Size = new System.Drawing.Size(560, 240);
+            this.Grp_Havale.Text = "تعریف نوع حواله و حساب های آن";
+            // 
+            // LBL_radTextBox20
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_radTextBox20);
+            this.LBL_radTextBox20.Location = new System.Drawing.Point(410, 33);
+            this.LBL_radTextBox20.Name = "LBL_radTextBox20";
+            this.LBL_radTextBox20.Text = "نوع حواله";
+            // 
+            // radTextBox20
+            // 
+            this.Grp_Havale.Controls.Add(this.radTextBox20);
+            this.radTextBox20.Location = new System.Drawing.Point(150, 30);
+            this.radTextBox20.Name = "radTextBox20";
+            this.radTextBox20.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_NameHesab_Havale
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_NameHesab_Havale);
+            this.LBL_NameHesab_Havale.Location = new System.Drawing.Point(410, 67);
+            this.LBL_NameHesab_Havale.Name = "LBL_NameHesab_Havale";
+            this.LBL_NameHesab_Havale.Text = "نام حساب بدهکار";
+            // 
+            // Txt_NameHesab_Havale
+            // 
+            this.Grp_Havale.Controls.Add(this.Txt_NameHesab_Havale);
+            this.Txt_NameHesab_Havale.Location = new System.Drawing.Point(150, 64);
+            this.Txt_NameHesab_Havale.Name = "Txt_NameHesab_Havale";
+            this.Txt_NameHesab_Havale.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_CodeHesab_Havale
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_CodeHesab_Havale);
+            this.LBL_CodeHesab_Havale.Location = new System.Drawing.Point(410, 101);
+            this.LBL_CodeHesab_Havale.Name = "LBL_CodeHesab_Havale";
+            this.LBL_CodeHesab_Havale.Text = "کد حساب بدهکار";
+            // 
+            // Txt_CodeHesab_Havale
+            // 
+            this.Grp_Havale.Controls.Add(this.Txt_CodeHesab_Havale);
+            this.Txt_CodeHesab_Havale.Location = new System.Drawing.Point(150, 98);
+            this.Txt_CodeHesab_Havale.Name = "Txt_CodeHesab_Havale";
+            this.Txt_CodeHesab_Havale.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_NameHesab_Havale1
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_NameHesab_Havale1);
+            this.LBL_NameHesab_Havale1.Location = new System.Drawing.Point(410, 135);
+            this.LBL_NameHesab_Havale1.Name = "LBL_NameHesab_Havale1";
+            this.LBL_NameHesab_Havale1.Text = "نام حساب بستانکار";
+            // 
+            // Txt_NameHesab_Havale1
+            // 
+            this.Grp_Havale.Controls.Add(this.Txt_NameHesab_Havale1);
+            this.Txt_NameHesab_Havale1.Location = new System.Drawing.Point(150, 132);
+            this.Txt_NameHesab_Havale1.Name = "Txt_NameHesab_Havale1";
+            this.Txt_NameHesab_Havale1.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_CodeHesab_Havale1
+            // 
+            this.Grp_Havale.Controls.Add(this.LBL_CodeHesab_Havale1);
+            this.LBL_CodeHesab_Havale1.Location = new System.Drawing.Point(410, 169);
+            this.LBL_CodeHesab_Havale1.Name = "LBL_CodeHesab_Havale1";
+            this.LBL_CodeHesab_Havale1.Text = "کد حساب بستانکار";
+            // 
+            // Txt_CodeHesab_Havale1
+            // 
+            this.Grp_Havale.Controls.Add(this.Txt_CodeHesab_Havale1);
+            this.Txt_CodeHesab_Havale1.Location = new System.Drawing.Point(150, 166);
+            this.Txt_CodeHesab_Havale1.Name = "Txt_CodeHesab_Havale1";
+            this.Txt_CodeHesab_Havale1.Size = new System.Drawing.Size(250, 24);
+            // 
+            // Btn_Havale
+            // 
+            this.Grp_Havale.Controls.Add(this.Btn_Havale);
+            this.Btn_Havale.Location = new System.Drawing.Point(150, 200);
+            this.Btn_Havale.Name = "Btn_Havale";
+            this.Btn_Havale.Size = new System.Drawing.Size(160, 28);
+            this.Btn_Havale.Text = "ثبت نوع حواله";
+            this.Btn_Havale.Click += new System.EventHandler(this.Btn_Havale_Click);
+            // 
+            // Grp_Maliat
+            // 
+            this.Page_ResidHavaleMaliat.Controls.Add(this.Grp_Maliat);
+            this.Grp_Maliat.Location = new System.Drawing.Point(600, 260);
+            this.Grp_Maliat.Name = "Grp_Maliat";
+            this.Grp_Maliat.Size = new System.Drawing.Size(560, 210);
+            this.Grp_Maliat.Text = "اطلاعات مالیاتی";
+            // 
+            // LBL_Dmaliat
+            // 
+            this.Grp_Maliat.Controls.Add(this.LBL_Dmaliat);
+            this.LBL_Dmaliat.Location = new System.Drawing.Point(410, 33);
+            this.LBL_Dmaliat.Name = "LBL_Dmaliat";
+            this.LBL_Dmaliat.Text = "درصد مالیات";
+            // 
+            // Txt_Dmaliat
+            // 
+            this.Grp_Maliat.Controls.Add(this.Txt_Dmaliat);
+            this.Txt_Dmaliat.Location = new System.Drawing.Point(150, 30);
+            this.Txt_Dmaliat.Name = "Txt_Dmaliat";
+            this.Txt_Dmaliat.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_Davarez
+            // 
+            this.Grp_Maliat.Controls.Add(this.LBL_Davarez);
+            this.LBL_Davarez.Location = new System.Drawing.Point(410, 67);
+            this.LBL_Davarez.Name = "LBL_Davarez";
+            this.LBL_Davarez.Text = "درصد عوارض";
+            // 
+            // Txt_Davarez
+            // 
+            this.Grp_Maliat.Controls.Add(this.Txt_Davarez);
+            this.Txt_Davarez.Location = new System.Drawing.Point(150, 64);
+            this.Txt_Davarez.Name = "Txt_Davarez";
+            this.Txt_Davarez.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_DarzeshAfzoode
+            // 
+            this.Grp_Maliat.Controls.Add(this.LBL_DarzeshAfzoode);
+            this.LBL_DarzeshAfzoode.Location = new System.Drawing.Point(410, 101);
+            this.LBL_DarzeshAfzoode.Name = "LBL_DarzeshAfzoode";
+            this.LBL_DarzeshAfzoode.Text = "درصد ارزش افزوده";
+            // 
+            // Txt_DarzeshAfzoode
+            // 
+            this.Grp_Maliat.Controls.Add(this.Txt_DarzeshAfzoode);
+            this.Txt_DarzeshAfzoode.Location = new System.Drawing.Point(150, 98);
+            this.Txt_DarzeshAfzoode.Name = "Txt_DarzeshAfzoode";
+            this.Txt_DarzeshAfzoode.Size = new System.Drawing.Size(250, 24);
+            // 
+            // LBL_Dhaml
+            // 
+            this.Grp_Maliat.Controls.Add(this.LBL_Dhaml);
+            this.LBL_Dhaml.Location = new System.Drawing.Point(410, 135);
+            this.LBL_Dhaml.Name = "LBL_Dhaml";
+            this.LBL_Dhaml.Text = "درصد هزینه حمل";
+            // 
+            // Txt_Dhaml
+            // 
+            this.Grp_Maliat.Controls.Add(this.Txt_Dhaml);
+            this.Txt_Dhaml.Location = new System.Drawing.Point(150, 132);
+            this.Txt_Dhaml.Name = "Txt_Dhaml";
+            this.Txt_Dhaml.Size = new System.Drawing.Size(250, 24);
+            // 
+            // Btn_AddMaliat
+            // 
+            this.Grp_Maliat.Controls.Add(this.Btn_AddMaliat);
+            this.Btn_AddMaliat.Location = new System.Drawing.Point(150, 170);
+            this.Btn_AddMaliat.Name = "Btn_AddMaliat";
+            this.Btn_AddMaliat.Size = new System.Drawing.Size(160, 28);
+            this.Btn_AddMaliat.Text = "ثبت تنظیمات مالیاتی";
+            this.Btn_AddMaliat.Click += new System.EventHandler(this.Btn_AddMaliat_Click);
+            // 
+            // radButton88
+            // 
+            this.Namekarbar.Controls.Add(this.radButton88);
+            this.radButton88.Location = new System.Drawing.Point(1040, 0);
+            this.radButton88.Name = "radButton88";
+            this.radButton88.Size = new System.Drawing.Size(150, 24);
+            this.radButton88.Text = "خروج و ورود مجدد";
+            this.radButton88.Click += new System.EventHandler(this.radButton88_Click);
+            // 
+            // radButton156
+            // 
+            this.Page_Payamha.Controls.Add(this.radButton156);
+            this.radButton156.Location = new System.Drawing.Point(660, 8);
+            this.radButton156.Name = "radButton156";
+            this.radButton156.Size = new System.Drawing.Size(160, 28);
+            this.radButton156.Text = "ارسال پیغام جدید";
+            this.radButton156.Click += new System.EventHandler(this.radButton156_Click);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";
