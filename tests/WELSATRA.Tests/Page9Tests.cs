@@ -124,7 +124,7 @@ namespace WELSATRA.Tests
             // MainForm.17's add button is out of the build: AddKala is opened as it opens it.
             var messages = Ui.Answering(() => new AddKala { SERVER = Ui.Setting("SERVER"), BANK = Ui.Setting("BANK"), USER = Ui.Setting("USER"), PASSWORD = Ui.Setting("PASSWORD") }.ShowDialog(),
                 DialogResult.OK, FillKala(Mark + "-1", "6", "0"));
-            Assert.Empty(messages.Where(m => m == "اخطار"));
+            Assert.DoesNotContain("اخطار", messages);
             string code = Convert.ToString(Ui.Scalar("select CodeKala from Tbl_TarifKala where NameKala=@p0", Mark + "-1"));
             Assert.Equal("6", Convert.ToString(Ui.Scalar("select tedadkol from Tbl_TarifKala where CodeKala=@p0", code)));
             Assert.Equal(Anbar, Convert.ToString(Ui.Scalar("select CodeAnbar from Tbl_TarifKala where CodeKala=@p0", code)));
