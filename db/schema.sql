@@ -246,6 +246,16 @@ CREATE TABLE IF NOT EXISTS Table_Message (
   CodeFerestande NVARCHAR(50), SEMAT NVARCHAR(200), Sefaresh NVARCHAR(50)
 );
 
+-- Sales restrictions (MainForm.6.Designer.cs, MainForm.38.cs): goods (GrohKala and Anbar hold the
+-- group and warehouse codes) limited to a person and a place; a heading's accounting period (DoreSabt).
+CREATE TABLE IF NOT EXISTS Tbl_TahdidForoosh (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeKala NVARCHAR(50), NameKala NVARCHAR(200), GrohKala NVARCHAR(50), Anbar NVARCHAR(50),
+  Keshvar NVARCHAR(200), Ostan NVARCHAR(200), Shahr NVARCHAR(200), Shahrestan NVARCHAR(200),
+  Mantaghe NVARCHAR(200), Makan NVARCHAR(200), Mahale NVARCHAR(200), CodeShakhs NVARCHAR(50), NameShakhs NVARCHAR(200)
+);
+ALTER TABLE Table_Sarfasl_Hesab ADD COLUMN IF NOT EXISTS DoreAz NVARCHAR(20), ADD COLUMN IF NOT EXISTS DoreTa NVARCHAR(20);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

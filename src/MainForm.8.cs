@@ -12,25 +12,13 @@ using System.Windows.Forms;
 using BPersianCalender;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Report.Export;
-using Stimulsoft.Report.Props;
-using Stimulsoft.Report.Units;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.UI.Localization;
-using Microsoft.SqlServer.Management.Common;
 namespace WELSATRA
 {
     public partial class MainForm : Telerik.WinControls.UI.RadForm
     {
-        #region mymodification
-        /// <summary>
-        /// The handlers read these fields each time they build a connection string. A NoeKarbar of
-        /// exactly "1" selects the MANAGE* set; any other value, null included, selects SERVER,
-        /// BANK, USER and PASSWORD. A change therefore takes effect on the next query.
-        /// </summary>
-        public string SERVER, BANK,USER, PASSWORD,MANAGESERVER, MANAGEBANK, MANAGEUSER, MANAGEPASSWORD,NoeKarbar;
-        #endregion
 
         /// <summary>
         /// Filters by month number. MONTH1 comes from Txt_BeginMont1 and MONTH2 from Txt_endMont1,
@@ -41,9 +29,9 @@ namespace WELSATRA
             // Each month code starts empty and keeps that value if the selected text matches none
             // of the twelve names below.
             string MONTH1 = "", MONTH2 = "";
-            // The filter runs only when Txt_EndMont and Txt_BeginMont1 both hold text. Otherwise
+            // The filter runs only when Txt_endMont1 and Txt_BeginMont1 both hold text. Otherwise
             // the else branch loads every row.
-            if (Txt_EndMont.Text != "" && Txt_BeginMont1.Text != "")
+            if (Txt_endMont1.Text != "" && Txt_BeginMont1.Text != "")
             {
                 #region monthvalue
                 // Maps a month name to its two-digit code in calendar order, from 01 to 12. For
@@ -107,7 +95,7 @@ namespace WELSATRA
                 }
 
                 // Builds the same name-to-code mapping for Txt_endMont1. The result goes into
-                // MONTH2, which the query uses as the lower bound.
+                // MONTH2, which the query uses as the upper bound.
                 if (Txt_endMont1.Text == "فروردین")
                 {
                     MONTH2 = "01";
@@ -196,14 +184,14 @@ namespace WELSATRA
                     SAL.Open();
                     // Characters 6 and 7 of Data are compared with the codes as unquoted numbers,
                     // so "05" becomes 5 and SQL Server converts the substring to int. If Data
-                    // reads 1402/05/17, the substring is "05". With Txt_endMont1 set to "تیر" (04)
-                    // and Txt_BeginMont1 set to "شهریور" (06), the query keeps months 4 through 6.
+                    // reads 1402/05/17, the substring is "05". With Txt_BeginMont1 set to "تیر" (04)
+                    // and Txt_endMont1 set to "شهریور" (06), the query keeps months 4 through 6.
                     // If either code is empty, the statement reads ">= and", fails to parse, and
                     // the catch leaves the grid unchanged.
                     SqlDataAdapter dafield = new SqlDataAdapter("select"+
  " ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad"+
  " from Table_Asnad"+
- " where SUBSTRING(Table_Asnad.Data,6,2) >=" + MONTH2 + " and SUBSTRING(Table_Asnad.Data,6,2)<=" + MONTH1 + "", SAL);
+ " where SUBSTRING(Table_Asnad.Data,6,2) >=" + MONTH1 + " and SUBSTRING(Table_Asnad.Data,6,2)<=" + MONTH2 + "", SAL);
 
 
 
@@ -261,13 +249,13 @@ namespace WELSATRA
         }
 
         /// <summary>
-        /// Filters by a date range. The check looks at bPersianCalenderTextBox1 and
-        /// bPersianCalenderTextBox2, while the bounds are read from boxes 4 and 3.
+        /// Filters by a date range: bPersianCalenderTextBox4 (from) and bPersianCalenderTextBox3
+        /// (to), the boxes it checks and reads the bounds from.
         /// </summary>
         private void bPersianCalenderTextBox3_TextChanged(object sender, EventArgs e)
         {
             // Both checked boxes must be non-empty. Otherwise the else branch reloads every row.
-            if (bPersianCalenderTextBox1.Text != "" && bPersianCalenderTextBox2.Text != "")
+            if (bPersianCalenderTextBox4.Text != "" && bPersianCalenderTextBox3.Text != "")
             {
                 try
                 {
@@ -346,14 +334,14 @@ namespace WELSATRA
         }
 
         /// <summary>
-        /// Filters by voucher number. It is triggered through radTextBox5, checks Txt_ShomareSanad
-        /// for text, and matches on radTextBox5's value.
+        /// Filters by voucher number. It is triggered through radTextBox5, checks it for text, and
+        /// matches on its value.
         /// </summary>
         private void radTextBox5_TextChanged(object sender, EventArgs e)
         {
-            // An empty Txt_ShomareSanad sends control to the else branch, which restores the full
+            // An empty radTextBox5 sends control to the else branch, which restores the full
             // list.
-            if (Txt_ShomareSanad.Text != "")
+            if (radTextBox5.Text != "")
             {
                 try
                 {

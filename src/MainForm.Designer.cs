@@ -327,6 +327,51 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox Txt_MandeAnbarKolG;
         private Telerik.WinControls.UI.RadLabel LBL_radDropDownList15;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList15;
+        // Cheques, paid-document filters, account periods, person lookup and sales restrictions (MainForm.6.Designer.cs, MainForm.8.cs).
+        private Telerik.WinControls.UI.RadGroupBox radGroupBox46;
+        private Telerik.WinControls.UI.RadButton radButton18;
+        private Telerik.WinControls.UI.RadButton radButton86;
+        private Telerik.WinControls.UI.RadButton radButton87;
+        private Telerik.WinControls.UI.RadButton radButton74;
+        private Telerik.WinControls.UI.RadLabel LBL_BeginMont1;
+        private Telerik.WinControls.UI.RadLabel LBL_endMont1;
+        private Telerik.WinControls.UI.RadLabel LBL_AzTarikhP2;
+        private Telerik.WinControls.UI.RadLabel LBL_TaTarikhP2;
+        private Telerik.WinControls.UI.RadLabel LBL_ShomareSanadP;
+        private System.Windows.Forms.ToolStripMenuItem تنظیمدورهحساببرایسرفصلانتخابیToolStripMenuItem;
+        private Telerik.WinControls.UI.RadLabel LBL_CodePER;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodePER;
+        private Telerik.WinControls.UI.RadDropDownList Txt_NamePER;
+        private Telerik.WinControls.UI.RadPageViewPage Page_TahdidForoosh;
+        private System.Windows.Forms.Panel Pnl_TahdidForoosh;
+        private Telerik.WinControls.UI.RadGridView GV_TahdidForoosh;
+        private System.Windows.Forms.ContextMenuStrip CMS_TahdidForoosh;
+        private System.Windows.Forms.ToolStripMenuItem حذفتحدیدToolStripMenuItem;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeKala_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeKala_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameKala_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameKala_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_GorohKala_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_GorohKala_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeShakhs_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeShakhs_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameShakhs_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameShakhs_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Keshvar_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_Keshvar_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Ostan_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_Ostan_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Shahr_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_Shahr_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Shahrestan_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_Shahrestan_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Mantaghe_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_Mantaghe_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Makan_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_Makan_Tahdid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Mahale_Tahdid;
+        private Telerik.WinControls.UI.RadTextBox Txt_Mahale_Tahdid;
+        private Telerik.WinControls.UI.RadButton radButton85;
 
         protected override void Dispose(bool disposing)
         {
@@ -2902,6 +2947,383 @@ namespace WELSATRA
             this.radButton40.Size = new System.Drawing.Size(160, 30);
             this.radButton40.Text = "ثبت تبدیل بسته بندی";
             this.radButton40.Click += new System.EventHandler(this.radButton40_Click);
+            this.radGroupBox46 = new Telerik.WinControls.UI.RadGroupBox();
+            this.radButton18 = new Telerik.WinControls.UI.RadButton();
+            this.radButton86 = new Telerik.WinControls.UI.RadButton();
+            this.radButton87 = new Telerik.WinControls.UI.RadButton();
+            this.radButton74 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_BeginMont1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BeginMont1 = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_endMont1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_endMont1 = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_AzTarikhP2 = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox4 = new BPersianCalender.BPersianCalenderTextBox();
+            this.LBL_TaTarikhP2 = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox3 = new BPersianCalender.BPersianCalenderTextBox();
+            this.LBL_ShomareSanadP = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox5 = new Telerik.WinControls.UI.RadTextBox();
+            this.تنظیمدورهحساببرایسرفصلانتخابیToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LBL_CodePER = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodePER = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NamePER = new Telerik.WinControls.UI.RadDropDownList();
+            this.Page_TahdidForoosh = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Pnl_TahdidForoosh = new System.Windows.Forms.Panel();
+            this.GV_TahdidForoosh = new Telerik.WinControls.UI.RadGridView();
+            this.CMS_TahdidForoosh = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفتحدیدToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LBL_Txt_CodeKala_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeKala_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NameKala_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameKala_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_GorohKala_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_GorohKala_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_CodeShakhs_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeShakhs_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NameShakhs_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameShakhs_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Keshvar_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Keshvar_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Ostan_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Ostan_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Shahr_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Shahr_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Shahrestan_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Shahrestan_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Mantaghe_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Mantaghe_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Makan_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Makan_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Mahale_Tahdid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Mahale_Tahdid = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton85 = new Telerik.WinControls.UI.RadButton();
+            // 
+            // radGroupBox46
+            // 
+            this.radGroupBox46.Controls.Add(this.radButton18);
+            this.radGroupBox46.Controls.Add(this.radButton86);
+            this.radGroupBox46.Controls.Add(this.radButton87);
+            this.radGroupBox46.Controls.Add(this.radButton74);
+            this.radGroupBox46.Dock = System.Windows.Forms.DockStyle.Top;
+            this.radGroupBox46.Name = "radGroupBox46";
+            this.radGroupBox46.Size = new System.Drawing.Size(1190, 60);
+            this.radGroupBox46.Text = "عملیات چک";
+            this.radGroupBox46.Click += new System.EventHandler(this.radGroupBox46_Click);
+            this.Page_Check.Controls.Add(this.radGroupBox46);
+            // 
+            // radButton18
+            // 
+            this.radButton18.Location = new System.Drawing.Point(1040, 22);
+            this.radButton18.Name = "radButton18";
+            this.radButton18.Size = new System.Drawing.Size(140, 28);
+            this.radButton18.Text = "وصول چک‌های دریافتی";
+            this.radButton18.Click += new System.EventHandler(this.radButton18_Click_1);
+            // 
+            // radButton86
+            // 
+            this.radButton86.Location = new System.Drawing.Point(890, 22);
+            this.radButton86.Name = "radButton86";
+            this.radButton86.Size = new System.Drawing.Size(140, 28);
+            this.radButton86.Text = "فروش چک‌های دریافتی";
+            this.radButton86.Click += new System.EventHandler(this.radButton86_Click);
+            // 
+            // radButton87
+            // 
+            this.radButton87.Location = new System.Drawing.Point(740, 22);
+            this.radButton87.Name = "radButton87";
+            this.radButton87.Size = new System.Drawing.Size(140, 28);
+            this.radButton87.Text = "برگشت از فروش چک";
+            this.radButton87.Click += new System.EventHandler(this.radButton87_Click);
+            // 
+            // radButton74
+            // 
+            this.radButton74.Location = new System.Drawing.Point(590, 22);
+            this.radButton74.Name = "radButton74";
+            this.radButton74.Size = new System.Drawing.Size(140, 28);
+            this.radButton74.Text = "پرداخت با چک";
+            this.radButton74.Click += new System.EventHandler(this.radButton74_Click);
+            // 
+            // LBL_BeginMont1
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.LBL_BeginMont1);
+            this.LBL_BeginMont1.Location = new System.Drawing.Point(800, 12);
+            this.LBL_BeginMont1.Name = "LBL_BeginMont1";
+            this.LBL_BeginMont1.Text = "از ماه";
+            // 
+            // Txt_BeginMont1
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.Txt_BeginMont1);
+            this.Txt_BeginMont1.Location = new System.Drawing.Point(690, 8);
+            this.Txt_BeginMont1.Name = "Txt_BeginMont1";
+            this.Txt_BeginMont1.Size = new System.Drawing.Size(100, 24);
+            this.Txt_BeginMont1.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            this.Txt_BeginMont1.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList1_SelectedIndexChanged);
+            // 
+            // LBL_endMont1
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.LBL_endMont1);
+            this.LBL_endMont1.Location = new System.Drawing.Point(640, 12);
+            this.LBL_endMont1.Name = "LBL_endMont1";
+            this.LBL_endMont1.Text = "تا ماه";
+            // 
+            // Txt_endMont1
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.Txt_endMont1);
+            this.Txt_endMont1.Location = new System.Drawing.Point(530, 8);
+            this.Txt_endMont1.Name = "Txt_endMont1";
+            this.Txt_endMont1.Size = new System.Drawing.Size(100, 24);
+            this.Txt_endMont1.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            this.Txt_endMont1.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList1_SelectedIndexChanged);
+            // 
+            // LBL_AzTarikhP2
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.LBL_AzTarikhP2);
+            this.LBL_AzTarikhP2.Location = new System.Drawing.Point(470, 12);
+            this.LBL_AzTarikhP2.Name = "LBL_AzTarikhP2";
+            this.LBL_AzTarikhP2.Text = "از تاریخ";
+            // 
+            // bPersianCalenderTextBox4
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.bPersianCalenderTextBox4);
+            this.bPersianCalenderTextBox4.Location = new System.Drawing.Point(360, 8);
+            this.bPersianCalenderTextBox4.Name = "bPersianCalenderTextBox4";
+            this.bPersianCalenderTextBox4.Size = new System.Drawing.Size(100, 24);
+            // 
+            // LBL_TaTarikhP2
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.LBL_TaTarikhP2);
+            this.LBL_TaTarikhP2.Location = new System.Drawing.Point(310, 12);
+            this.LBL_TaTarikhP2.Name = "LBL_TaTarikhP2";
+            this.LBL_TaTarikhP2.Text = "تا تاریخ";
+            // 
+            // bPersianCalenderTextBox3
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.bPersianCalenderTextBox3);
+            this.bPersianCalenderTextBox3.Location = new System.Drawing.Point(200, 8);
+            this.bPersianCalenderTextBox3.Name = "bPersianCalenderTextBox3";
+            this.bPersianCalenderTextBox3.Size = new System.Drawing.Size(100, 24);
+            this.bPersianCalenderTextBox3.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox3_TextChanged);
+            // 
+            // LBL_ShomareSanadP
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.LBL_ShomareSanadP);
+            this.LBL_ShomareSanadP.Location = new System.Drawing.Point(140, 12);
+            this.LBL_ShomareSanadP.Name = "LBL_ShomareSanadP";
+            this.LBL_ShomareSanadP.Text = "شماره سند";
+            // 
+            // radTextBox5
+            // 
+            this.Pnl_AsnadPardakhti.Controls.Add(this.radTextBox5);
+            this.radTextBox5.Location = new System.Drawing.Point(30, 8);
+            this.radTextBox5.Name = "radTextBox5";
+            this.radTextBox5.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox5.TextChanged += new System.EventHandler(this.radTextBox5_TextChanged);
+            // 
+            // radPageView5
+            // 
+            this.radPageView5.SelectedPageChanged += new System.EventHandler(this.radPageView5_SelectedPageChanged);
+            // 
+            // تنظیمدورهحساببرایسرفصلانتخابیToolStripMenuItem
+            // 
+            this.CMS_Sarfasl.Items.Add(this.تنظیمدورهحساببرایسرفصلانتخابیToolStripMenuItem);
+            this.تنظیمدورهحساببرایسرفصلانتخابیToolStripMenuItem.Name = "تنظیمدورهحساببرایسرفصلانتخابیToolStripMenuItem";
+            this.تنظیمدورهحساببرایسرفصلانتخابیToolStripMenuItem.Text = "تنظیم دوره حساب برای سرفصل انتخابی";
+            this.تنظیمدورهحساببرایسرفصلانتخابیToolStripMenuItem.Click += new System.EventHandler(this.تنظیمدورهحساببرایسرفصلانتخابیToolStripMenuItem_Click);
+            // 
+            // LBL_CodePER
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.LBL_CodePER);
+            this.LBL_CodePER.Location = new System.Drawing.Point(740, 115);
+            this.LBL_CodePER.Name = "LBL_CodePER";
+            this.LBL_CodePER.Text = "کد و نام شخص";
+            // 
+            // Txt_CodePER
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_CodePER);
+            this.Txt_CodePER.Location = new System.Drawing.Point(1060, 112);
+            this.Txt_CodePER.Name = "Txt_CodePER";
+            this.Txt_CodePER.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodePER.TextChanged += new System.EventHandler(this.Txt_CodePER_TextChanged);
+            // 
+            // Txt_NamePER
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_NamePER);
+            this.Txt_NamePER.Location = new System.Drawing.Point(850, 112);
+            this.Txt_NamePER.Name = "Txt_NamePER";
+            this.Txt_NamePER.Size = new System.Drawing.Size(200, 24);
+            this.Txt_NamePER.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_NamePER_SelectedIndexChanged);
+            // 
+            // Page_TahdidForoosh
+            // 
+            this.PV_Main.Controls.Add(this.Page_TahdidForoosh);
+            this.Page_TahdidForoosh.Controls.Add(this.GV_TahdidForoosh);
+            this.Page_TahdidForoosh.Controls.Add(this.Pnl_TahdidForoosh);
+            this.Page_TahdidForoosh.Name = "Page_TahdidForoosh";
+            this.Page_TahdidForoosh.Text = "تحدید فروش";
+            // 
+            // GV_TahdidForoosh
+            // 
+            this.GV_TahdidForoosh.ContextMenuStrip = this.CMS_TahdidForoosh;
+            this.GV_TahdidForoosh.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_TahdidForoosh.Name = "GV_TahdidForoosh";
+            // 
+            // CMS_TahdidForoosh
+            // 
+            this.CMS_TahdidForoosh.Items.Add(this.حذفتحدیدToolStripMenuItem);
+            this.CMS_TahdidForoosh.Name = "CMS_TahdidForoosh";
+            this.CMS_TahdidForoosh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // 
+            // حذفتحدیدToolStripMenuItem
+            // 
+            this.حذفتحدیدToolStripMenuItem.Name = "حذفتحدیدToolStripMenuItem";
+            this.حذفتحدیدToolStripMenuItem.Text = "حذف تحدید";
+            this.حذفتحدیدToolStripMenuItem.Click += new System.EventHandler(this.حذفتحدیدToolStripMenuItem_Click);
+            // 
+            // Pnl_TahdidForoosh
+            // 
+            this.Pnl_TahdidForoosh.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_TahdidForoosh.Name = "Pnl_TahdidForoosh";
+            this.Pnl_TahdidForoosh.Size = new System.Drawing.Size(1190, 150);
+            // 
+            // Txt_CodeKala_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_CodeKala_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_CodeKala_Tahdid);
+            this.LBL_Txt_CodeKala_Tahdid.Location = new System.Drawing.Point(1090, 13);
+            this.LBL_Txt_CodeKala_Tahdid.Name = "LBL_Txt_CodeKala_Tahdid";
+            this.LBL_Txt_CodeKala_Tahdid.Text = "کد کالا";
+            this.Txt_CodeKala_Tahdid.Location = new System.Drawing.Point(920, 10);
+            this.Txt_CodeKala_Tahdid.Name = "Txt_CodeKala_Tahdid";
+            this.Txt_CodeKala_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_NameKala_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_NameKala_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_NameKala_Tahdid);
+            this.LBL_Txt_NameKala_Tahdid.Location = new System.Drawing.Point(800, 13);
+            this.LBL_Txt_NameKala_Tahdid.Name = "LBL_Txt_NameKala_Tahdid";
+            this.LBL_Txt_NameKala_Tahdid.Text = "نام کالا";
+            this.Txt_NameKala_Tahdid.Location = new System.Drawing.Point(630, 10);
+            this.Txt_NameKala_Tahdid.Name = "Txt_NameKala_Tahdid";
+            this.Txt_NameKala_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_GorohKala_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_GorohKala_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_GorohKala_Tahdid);
+            this.LBL_Txt_GorohKala_Tahdid.Location = new System.Drawing.Point(510, 13);
+            this.LBL_Txt_GorohKala_Tahdid.Name = "LBL_Txt_GorohKala_Tahdid";
+            this.LBL_Txt_GorohKala_Tahdid.Text = "گروه کالا";
+            this.Txt_GorohKala_Tahdid.Location = new System.Drawing.Point(340, 10);
+            this.Txt_GorohKala_Tahdid.Name = "Txt_GorohKala_Tahdid";
+            this.Txt_GorohKala_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_CodeShakhs_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_CodeShakhs_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_CodeShakhs_Tahdid);
+            this.LBL_Txt_CodeShakhs_Tahdid.Location = new System.Drawing.Point(220, 13);
+            this.LBL_Txt_CodeShakhs_Tahdid.Name = "LBL_Txt_CodeShakhs_Tahdid";
+            this.LBL_Txt_CodeShakhs_Tahdid.Text = "کد شخص";
+            this.Txt_CodeShakhs_Tahdid.Location = new System.Drawing.Point(50, 10);
+            this.Txt_CodeShakhs_Tahdid.Name = "Txt_CodeShakhs_Tahdid";
+            this.Txt_CodeShakhs_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_NameShakhs_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_NameShakhs_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_NameShakhs_Tahdid);
+            this.LBL_Txt_NameShakhs_Tahdid.Location = new System.Drawing.Point(1090, 47);
+            this.LBL_Txt_NameShakhs_Tahdid.Name = "LBL_Txt_NameShakhs_Tahdid";
+            this.LBL_Txt_NameShakhs_Tahdid.Text = "نام شخص";
+            this.Txt_NameShakhs_Tahdid.Location = new System.Drawing.Point(920, 44);
+            this.Txt_NameShakhs_Tahdid.Name = "Txt_NameShakhs_Tahdid";
+            this.Txt_NameShakhs_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_Keshvar_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_Keshvar_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_Keshvar_Tahdid);
+            this.LBL_Txt_Keshvar_Tahdid.Location = new System.Drawing.Point(800, 47);
+            this.LBL_Txt_Keshvar_Tahdid.Name = "LBL_Txt_Keshvar_Tahdid";
+            this.LBL_Txt_Keshvar_Tahdid.Text = "کشور";
+            this.Txt_Keshvar_Tahdid.Location = new System.Drawing.Point(630, 44);
+            this.Txt_Keshvar_Tahdid.Name = "Txt_Keshvar_Tahdid";
+            this.Txt_Keshvar_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_Ostan_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_Ostan_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_Ostan_Tahdid);
+            this.LBL_Txt_Ostan_Tahdid.Location = new System.Drawing.Point(510, 47);
+            this.LBL_Txt_Ostan_Tahdid.Name = "LBL_Txt_Ostan_Tahdid";
+            this.LBL_Txt_Ostan_Tahdid.Text = "استان";
+            this.Txt_Ostan_Tahdid.Location = new System.Drawing.Point(340, 44);
+            this.Txt_Ostan_Tahdid.Name = "Txt_Ostan_Tahdid";
+            this.Txt_Ostan_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_Shahr_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_Shahr_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_Shahr_Tahdid);
+            this.LBL_Txt_Shahr_Tahdid.Location = new System.Drawing.Point(220, 47);
+            this.LBL_Txt_Shahr_Tahdid.Name = "LBL_Txt_Shahr_Tahdid";
+            this.LBL_Txt_Shahr_Tahdid.Text = "شهر";
+            this.Txt_Shahr_Tahdid.Location = new System.Drawing.Point(50, 44);
+            this.Txt_Shahr_Tahdid.Name = "Txt_Shahr_Tahdid";
+            this.Txt_Shahr_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_Shahrestan_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_Shahrestan_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_Shahrestan_Tahdid);
+            this.LBL_Txt_Shahrestan_Tahdid.Location = new System.Drawing.Point(1090, 81);
+            this.LBL_Txt_Shahrestan_Tahdid.Name = "LBL_Txt_Shahrestan_Tahdid";
+            this.LBL_Txt_Shahrestan_Tahdid.Text = "شهرستان";
+            this.Txt_Shahrestan_Tahdid.Location = new System.Drawing.Point(920, 78);
+            this.Txt_Shahrestan_Tahdid.Name = "Txt_Shahrestan_Tahdid";
+            this.Txt_Shahrestan_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_Mantaghe_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_Mantaghe_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_Mantaghe_Tahdid);
+            this.LBL_Txt_Mantaghe_Tahdid.Location = new System.Drawing.Point(800, 81);
+            this.LBL_Txt_Mantaghe_Tahdid.Name = "LBL_Txt_Mantaghe_Tahdid";
+            this.LBL_Txt_Mantaghe_Tahdid.Text = "منطقه";
+            this.Txt_Mantaghe_Tahdid.Location = new System.Drawing.Point(630, 78);
+            this.Txt_Mantaghe_Tahdid.Name = "Txt_Mantaghe_Tahdid";
+            this.Txt_Mantaghe_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_Makan_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_Makan_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_Makan_Tahdid);
+            this.LBL_Txt_Makan_Tahdid.Location = new System.Drawing.Point(510, 81);
+            this.LBL_Txt_Makan_Tahdid.Name = "LBL_Txt_Makan_Tahdid";
+            this.LBL_Txt_Makan_Tahdid.Text = "مکان";
+            this.Txt_Makan_Tahdid.Location = new System.Drawing.Point(340, 78);
+            this.Txt_Makan_Tahdid.Name = "Txt_Makan_Tahdid";
+            this.Txt_Makan_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // Txt_Mahale_Tahdid
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_Mahale_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_Mahale_Tahdid);
+            this.LBL_Txt_Mahale_Tahdid.Location = new System.Drawing.Point(220, 81);
+            this.LBL_Txt_Mahale_Tahdid.Name = "LBL_Txt_Mahale_Tahdid";
+            this.LBL_Txt_Mahale_Tahdid.Text = "محله";
+            this.Txt_Mahale_Tahdid.Location = new System.Drawing.Point(50, 78);
+            this.Txt_Mahale_Tahdid.Name = "Txt_Mahale_Tahdid";
+            this.Txt_Mahale_Tahdid.Size = new System.Drawing.Size(160, 24);
+            // 
+            // radButton85
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.radButton85);
+            this.radButton85.Location = new System.Drawing.Point(920, 112);
+            this.radButton85.Name = "radButton85";
+            this.radButton85.Size = new System.Drawing.Size(160, 30);
+            this.radButton85.Text = "ویرایش تحدید انتخاب شده";
+            this.radButton85.Click += new System.EventHandler(this.radButton85_Click);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";
