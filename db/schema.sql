@@ -246,6 +246,22 @@ CREATE TABLE IF NOT EXISTS Table_Message (
   CodeFerestande NVARCHAR(50), SEMAT NVARCHAR(200), Sefaresh NVARCHAR(50)
 );
 
+-- Vouchers and units (MainForm.3, 14): deleting a voucher unlinks the invoices and returns that
+-- carried its number (ShomareSanad set to '0'); the goods units (واحدها).
+CREATE TABLE IF NOT EXISTS Tbl_FactorBargashForoosh (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  ShomareSanad NVARCHAR(50)
+);
+CREATE TABLE IF NOT EXISTS Tbl_FactorBargashKharid (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  ShomareSanad NVARCHAR(50)
+);
+ALTER TABLE Tbl_FaktorKharid ADD COLUMN IF NOT EXISTS ShomareSanad NVARCHAR(50);
+CREATE TABLE IF NOT EXISTS Tbl_Vahedha (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeVahed NVARCHAR(50), NameVahed NVARCHAR(200)
+);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

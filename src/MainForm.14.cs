@@ -112,7 +112,7 @@ namespace WELSATRA
 
                            con.Open();
                            SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bedehi + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
-                           com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad_M.Text);
+                           com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                            com3.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                            com3.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
                            com3.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_P.Text);
@@ -137,7 +137,7 @@ namespace WELSATRA
                            // The third row repeats the first target row except that ValueCode is
                            // '1' instead of '0'.
                            SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bedehi + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
-                           com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad_M.Text);
+                           com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                            com5.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                            com5.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
                            com5.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_P.Text);
@@ -157,7 +157,7 @@ namespace WELSATRA
 
                            con.Open();
                            SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bestankar + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
-                           com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad_M.Text);
+                           com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                            com3.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                            com3.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
                            com3.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_P.Text);
@@ -178,7 +178,7 @@ namespace WELSATRA
 
                            con.Open();
                            SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bestankar + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
-                           com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad_M.Text);
+                           com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                            com5.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                            com5.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
                            com5.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_P.Text);
@@ -274,7 +274,7 @@ namespace WELSATRA
 
                     con.Open();
                     SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bedehi + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
-                    com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad_M.Text);
+                    com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                     com3.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                     com3.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
                     com3.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_P.Text);
@@ -295,7 +295,7 @@ namespace WELSATRA
 
                     con.Open();
                     SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bedehi + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
-                    com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad_M.Text);
+                    com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                     com5.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                     com5.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
                     com5.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_P.Text);
@@ -310,7 +310,7 @@ namespace WELSATRA
 
                     con.Open();
                     SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bestankar + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
-                    com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad_M.Text);
+                    com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                     com3.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                     com3.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
                     com3.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_P.Text);
@@ -331,7 +331,7 @@ namespace WELSATRA
 
                     con.Open();
                     SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bestankar + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
-                    com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad_M.Text);
+                    com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                     com5.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                     com5.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
                     com5.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_P.Text);

@@ -20,18 +20,12 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 
 using Telerik.WinControls;
-using Telerik.WinControls.UI.Docking;
 
-using BehComponents;
 
 using Telerik.WinControls.UI;
 
 using Telerik.WinControls.Data;
-using Stimulsoft.Base;
-using Stimulsoft.Base.Drawing;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Components;
-using Stimulsoft.Report.Components.TextFormats;
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 

@@ -328,6 +328,79 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadLabel LBL_radDropDownList15;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList15;
 
+        // Vouchers: cash-voucher search, numbers, date filters, closing an account; units.
+        private Telerik.WinControls.UI.RadPageViewPage Page_AsnadNaghd;
+        private Telerik.WinControls.UI.RadGridView GV_Serch_AsnadNaghd;
+        private System.Windows.Forms.Panel Pnl_AsnadNaghd;
+        private Telerik.WinControls.UI.RadLabel LBL_BeginMablagh;
+        private Telerik.WinControls.UI.RadTextBox Txt_BeginMablagh;
+        private Telerik.WinControls.UI.RadLabel LBL_EndMablagh;
+        private Telerik.WinControls.UI.RadTextBox Txt_EndMablagh;
+        private Telerik.WinControls.UI.RadLabel LBL_Sharh;
+        private Telerik.WinControls.UI.RadTextBox Txt_Sharh;
+        private Telerik.WinControls.UI.RadLabel LBL_Fish;
+        private Telerik.WinControls.UI.RadTextBox Txt_Fish;
+        private Telerik.WinControls.UI.RadPageViewPage Page_ShomareAsnad;
+        private Telerik.WinControls.UI.RadLabel LBL_SanadChang1;
+        private Telerik.WinControls.UI.RadTextBox Txt_SanadChang1;
+        private Telerik.WinControls.UI.RadLabel LBL_SanadChang2;
+        private Telerik.WinControls.UI.RadTextBox Txt_SanadChang2;
+        private Telerik.WinControls.UI.RadButton radButton9;
+        private Telerik.WinControls.UI.RadLabel LBL_TaghireSanad1;
+        private Telerik.WinControls.UI.RadTextBox Txt_TaghireSanad1;
+        private Telerik.WinControls.UI.RadLabel LBL_TaghireSanad2;
+        private Telerik.WinControls.UI.RadTextBox Txt_TaghireSanad2;
+        private Telerik.WinControls.UI.RadButton radButton10;
+        private Telerik.WinControls.UI.RadButton radButton7;
+        private Telerik.WinControls.UI.RadPageViewPage Page_FilterAsnad;
+        private Telerik.WinControls.UI.RadLabel LBL_TarikhSanad;
+        private Telerik.WinControls.UI.RadTextBox Txt_TarikhSanad;
+        private Telerik.WinControls.UI.RadLabel LBL_TarikhSanadend;
+        private Telerik.WinControls.UI.RadTextBox Txt_TarikhSanadend;
+        private Telerik.WinControls.UI.RadLabel LBL_BeginMont;
+        private Telerik.WinControls.UI.RadDropDownList Txt_BeginMont;
+        private Telerik.WinControls.UI.RadLabel LBL_EndMont;
+        private Telerik.WinControls.UI.RadLabel LBL_ShomareSanad;
+        private Telerik.WinControls.UI.RadLabel LBL_Gardesh;
+        private Telerik.WinControls.UI.RadTextBox Txt_Gardesh;
+        private Telerik.WinControls.UI.RadPageViewPage Page_BastanHesab;
+        private Telerik.WinControls.UI.RadGroupBox Grp_BastanHesab;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesab_P;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_P;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_P;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesab_Maghsad;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Maghsad;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Maghsad;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeShakhs_P;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeShakhs_P;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameShakhs_P;
+        private Telerik.WinControls.UI.RadLabel LBL_ShomareSanad_P;
+        private Telerik.WinControls.UI.RadTextBox Txt_ShomareSanad_P;
+        private Telerik.WinControls.UI.RadLabel LBL_Tarikh_P;
+        private Telerik.WinControls.UI.RadLabel radLabel11;
+        private Telerik.WinControls.UI.RadButton Btn_Poshtibani;
+        private Telerik.WinControls.UI.RadButton radButton34;
+        private Telerik.WinControls.UI.RadGroupBox Grp_BazgashtHesab;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesab_M;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_M;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_M;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesab_Maghsad_M;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Maghsad_M;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Maghsad_M;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeShakhs_M;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeShakhs_M;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameShakhs_M;
+        private Telerik.WinControls.UI.RadLabel LBL_ShomareSanad_M;
+        private Telerik.WinControls.UI.RadTextBox Txt_ShomareSanad_M;
+        private Telerik.WinControls.UI.RadButton radButton24;
+        private System.Windows.Forms.ContextMenuStrip CMS_Vahed;
+        private System.Windows.Forms.ToolStripMenuItem حذفواحدانتخابشدهToolStripMenuItem;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Vahedha;
+        private Telerik.WinControls.UI.RadGridView GV_Vahed;
+        private System.Windows.Forms.Panel Pnl_Vahedha;
+        private Telerik.WinControls.UI.RadButton Btn_AddVahed;
+        private System.Windows.Forms.ToolStripMenuItem حذفسندموردنظرToolStripMenuItem;
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -595,6 +668,79 @@ namespace WELSATRA
             this.Txt_MandeAnbarKolG = new Telerik.WinControls.UI.RadTextBox();
             this.LBL_radDropDownList15 = new Telerik.WinControls.UI.RadLabel();
             this.radDropDownList15 = new Telerik.WinControls.UI.RadDropDownList();
+            this.Page_AsnadNaghd = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Serch_AsnadNaghd = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_AsnadNaghd = new System.Windows.Forms.Panel();
+            this.LBL_BeginMablagh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BeginMablagh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_EndMablagh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_EndMablagh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Sharh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Sharh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Fish = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Fish = new Telerik.WinControls.UI.RadTextBox();
+            this.Page_ShomareAsnad = new Telerik.WinControls.UI.RadPageViewPage();
+            this.LBL_SanadChang1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_SanadChang1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_SanadChang2 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_SanadChang2 = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton9 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_TaghireSanad1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TaghireSanad1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_TaghireSanad2 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TaghireSanad2 = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton10 = new Telerik.WinControls.UI.RadButton();
+            this.radButton7 = new Telerik.WinControls.UI.RadButton();
+            this.Page_FilterAsnad = new Telerik.WinControls.UI.RadPageViewPage();
+            this.LBL_TarikhSanad = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TarikhSanad = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_TarikhSanadend = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TarikhSanadend = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_BeginMont = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BeginMont = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_EndMont = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_EndMont = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_ShomareSanad = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_ShomareSanad = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Gardesh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Gardesh = new Telerik.WinControls.UI.RadTextBox();
+            this.Page_BastanHesab = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Grp_BastanHesab = new Telerik.WinControls.UI.RadGroupBox();
+            this.LBL_CodeHesab_P = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_P = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameHesab_P = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_CodeHesab_Maghsad = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Maghsad = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameHesab_Maghsad = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_CodeShakhs_P = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeShakhs_P = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameShakhs_P = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_ShomareSanad_P = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_ShomareSanad_P = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Tarikh_P = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel11 = new Telerik.WinControls.UI.RadLabel();
+            this.Btn_Poshtibani = new Telerik.WinControls.UI.RadButton();
+            this.radButton34 = new Telerik.WinControls.UI.RadButton();
+            this.Grp_BazgashtHesab = new Telerik.WinControls.UI.RadGroupBox();
+            this.LBL_CodeHesab_M = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_M = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameHesab_M = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_CodeHesab_Maghsad_M = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Maghsad_M = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameHesab_Maghsad_M = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_CodeShakhs_M = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeShakhs_M = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameShakhs_M = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_ShomareSanad_M = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_ShomareSanad_M = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton24 = new Telerik.WinControls.UI.RadButton();
+            this.CMS_Vahed = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفواحدانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_Vahedha = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Vahed = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Vahedha = new System.Windows.Forms.Panel();
+            this.Btn_AddVahed = new Telerik.WinControls.UI.RadButton();
+            this.حذفسندموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SuspendLayout();
             // 
             // Namekarbar
@@ -2902,6 +3048,555 @@ namespace WELSATRA
             this.radButton40.Size = new System.Drawing.Size(160, 30);
             this.radButton40.Text = "ثبت تبدیل بسته بندی";
             this.radButton40.Click += new System.EventHandler(this.radButton40_Click);
+            // 
+            // Page_AsnadNaghd
+            // 
+            this.PV_Main.Controls.Add(this.Page_AsnadNaghd);
+            this.Page_AsnadNaghd.Name = "Page_AsnadNaghd";
+            this.Page_AsnadNaghd.Text = "جستجوی اسناد نقدی";
+            // 
+            // GV_Serch_AsnadNaghd
+            // 
+            this.GV_Serch_AsnadNaghd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Serch_AsnadNaghd.Name = "GV_Serch_AsnadNaghd";
+            this.GV_Serch_AsnadNaghd.ReadOnly = true;
+            this.Page_AsnadNaghd.Controls.Add(this.GV_Serch_AsnadNaghd);
+            // 
+            // Pnl_AsnadNaghd
+            // 
+            this.Pnl_AsnadNaghd.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_AsnadNaghd.Name = "Pnl_AsnadNaghd";
+            this.Pnl_AsnadNaghd.Size = new System.Drawing.Size(1190, 80);
+            this.Page_AsnadNaghd.Controls.Add(this.Pnl_AsnadNaghd);
+            // 
+            // LBL_BeginMablagh
+            // 
+            this.LBL_BeginMablagh.Location = new System.Drawing.Point(1090, 12);
+            this.LBL_BeginMablagh.Name = "LBL_BeginMablagh";
+            this.LBL_BeginMablagh.Text = "از مبلغ";
+            this.Pnl_AsnadNaghd.Controls.Add(this.LBL_BeginMablagh);
+            // 
+            // Txt_BeginMablagh
+            // 
+            this.Txt_BeginMablagh.Location = new System.Drawing.Point(920, 8);
+            this.Txt_BeginMablagh.Name = "Txt_BeginMablagh";
+            this.Txt_BeginMablagh.Size = new System.Drawing.Size(160, 24);
+            this.Pnl_AsnadNaghd.Controls.Add(this.Txt_BeginMablagh);
+            // 
+            // LBL_EndMablagh
+            // 
+            this.LBL_EndMablagh.Location = new System.Drawing.Point(850, 12);
+            this.LBL_EndMablagh.Name = "LBL_EndMablagh";
+            this.LBL_EndMablagh.Text = "تا مبلغ";
+            this.Pnl_AsnadNaghd.Controls.Add(this.LBL_EndMablagh);
+            // 
+            // Txt_EndMablagh
+            // 
+            this.Txt_EndMablagh.Location = new System.Drawing.Point(680, 8);
+            this.Txt_EndMablagh.Name = "Txt_EndMablagh";
+            this.Txt_EndMablagh.Size = new System.Drawing.Size(160, 24);
+            this.Txt_EndMablagh.TextChanged += new System.EventHandler(this.Txt_EndMablagh_TextChanged);
+            this.Pnl_AsnadNaghd.Controls.Add(this.Txt_EndMablagh);
+            // 
+            // LBL_Sharh
+            // 
+            this.LBL_Sharh.Location = new System.Drawing.Point(610, 12);
+            this.LBL_Sharh.Name = "LBL_Sharh";
+            this.LBL_Sharh.Text = "شرح سند";
+            this.Pnl_AsnadNaghd.Controls.Add(this.LBL_Sharh);
+            // 
+            // Txt_Sharh
+            // 
+            this.Txt_Sharh.Location = new System.Drawing.Point(380, 8);
+            this.Txt_Sharh.Name = "Txt_Sharh";
+            this.Txt_Sharh.Size = new System.Drawing.Size(220, 24);
+            this.Txt_Sharh.TextChanged += new System.EventHandler(this.Txt_Sharh_TextChanged);
+            this.Pnl_AsnadNaghd.Controls.Add(this.Txt_Sharh);
+            // 
+            // LBL_Fish
+            // 
+            this.LBL_Fish.Location = new System.Drawing.Point(1090, 48);
+            this.LBL_Fish.Name = "LBL_Fish";
+            this.LBL_Fish.Text = "شماره فیش";
+            this.Pnl_AsnadNaghd.Controls.Add(this.LBL_Fish);
+            // 
+            // Txt_Fish
+            // 
+            this.Txt_Fish.Location = new System.Drawing.Point(920, 44);
+            this.Txt_Fish.Name = "Txt_Fish";
+            this.Txt_Fish.Size = new System.Drawing.Size(160, 24);
+            this.Txt_Fish.TextChanged += new System.EventHandler(this.Txt_Fish_TextChanged);
+            this.Pnl_AsnadNaghd.Controls.Add(this.Txt_Fish);
+            // 
+            // Page_ShomareAsnad
+            // 
+            this.PV_Main.Controls.Add(this.Page_ShomareAsnad);
+            this.Page_ShomareAsnad.Name = "Page_ShomareAsnad";
+            this.Page_ShomareAsnad.Text = "شماره و تایید اسناد";
+            // 
+            // LBL_SanadChang1
+            // 
+            this.LBL_SanadChang1.Location = new System.Drawing.Point(1070, 23);
+            this.LBL_SanadChang1.Name = "LBL_SanadChang1";
+            this.LBL_SanadChang1.Text = "جابجایی سند شماره";
+            this.Page_ShomareAsnad.Controls.Add(this.LBL_SanadChang1);
+            // 
+            // Txt_SanadChang1
+            // 
+            this.Txt_SanadChang1.Location = new System.Drawing.Point(960, 20);
+            this.Txt_SanadChang1.Name = "Txt_SanadChang1";
+            this.Txt_SanadChang1.Size = new System.Drawing.Size(100, 24);
+            this.Page_ShomareAsnad.Controls.Add(this.Txt_SanadChang1);
+            // 
+            // LBL_SanadChang2
+            // 
+            this.LBL_SanadChang2.Location = new System.Drawing.Point(880, 23);
+            this.LBL_SanadChang2.Name = "LBL_SanadChang2";
+            this.LBL_SanadChang2.Text = "با سند شماره";
+            this.Page_ShomareAsnad.Controls.Add(this.LBL_SanadChang2);
+            // 
+            // Txt_SanadChang2
+            // 
+            this.Txt_SanadChang2.Location = new System.Drawing.Point(770, 20);
+            this.Txt_SanadChang2.Name = "Txt_SanadChang2";
+            this.Txt_SanadChang2.Size = new System.Drawing.Size(100, 24);
+            this.Page_ShomareAsnad.Controls.Add(this.Txt_SanadChang2);
+            // 
+            // radButton9
+            // 
+            this.radButton9.Location = new System.Drawing.Point(590, 18);
+            this.radButton9.Name = "radButton9";
+            this.radButton9.Size = new System.Drawing.Size(170, 28);
+            this.radButton9.Text = "جابجایی دو سند";
+            this.radButton9.Click += new System.EventHandler(this.radButton9_Click_2);
+            this.Page_ShomareAsnad.Controls.Add(this.radButton9);
+            // 
+            // LBL_TaghireSanad1
+            // 
+            this.LBL_TaghireSanad1.Location = new System.Drawing.Point(1070, 63);
+            this.LBL_TaghireSanad1.Name = "LBL_TaghireSanad1";
+            this.LBL_TaghireSanad1.Text = "تغییر شماره سند";
+            this.Page_ShomareAsnad.Controls.Add(this.LBL_TaghireSanad1);
+            // 
+            // Txt_TaghireSanad1
+            // 
+            this.Txt_TaghireSanad1.Location = new System.Drawing.Point(960, 60);
+            this.Txt_TaghireSanad1.Name = "Txt_TaghireSanad1";
+            this.Txt_TaghireSanad1.Size = new System.Drawing.Size(100, 24);
+            this.Page_ShomareAsnad.Controls.Add(this.Txt_TaghireSanad1);
+            // 
+            // LBL_TaghireSanad2
+            // 
+            this.LBL_TaghireSanad2.Location = new System.Drawing.Point(880, 63);
+            this.LBL_TaghireSanad2.Name = "LBL_TaghireSanad2";
+            this.LBL_TaghireSanad2.Text = "به شماره";
+            this.Page_ShomareAsnad.Controls.Add(this.LBL_TaghireSanad2);
+            // 
+            // Txt_TaghireSanad2
+            // 
+            this.Txt_TaghireSanad2.Location = new System.Drawing.Point(770, 60);
+            this.Txt_TaghireSanad2.Name = "Txt_TaghireSanad2";
+            this.Txt_TaghireSanad2.Size = new System.Drawing.Size(100, 24);
+            this.Page_ShomareAsnad.Controls.Add(this.Txt_TaghireSanad2);
+            // 
+            // radButton10
+            // 
+            this.radButton10.Location = new System.Drawing.Point(590, 58);
+            this.radButton10.Name = "radButton10";
+            this.radButton10.Size = new System.Drawing.Size(170, 28);
+            this.radButton10.Text = "تغییر شماره سند";
+            this.radButton10.Click += new System.EventHandler(this.radButton10_Click);
+            this.Page_ShomareAsnad.Controls.Add(this.radButton10);
+            // 
+            // radButton7
+            // 
+            this.radButton7.Location = new System.Drawing.Point(960, 100);
+            this.radButton7.Name = "radButton7";
+            this.radButton7.Size = new System.Drawing.Size(200, 28);
+            this.radButton7.Text = "اسناد تایید نشده";
+            this.radButton7.Click += new System.EventHandler(this.radButton7_Click_1);
+            this.Page_ShomareAsnad.Controls.Add(this.radButton7);
+            // 
+            // Page_FilterAsnad
+            // 
+            this.PV_Main.Controls.Add(this.Page_FilterAsnad);
+            this.Page_FilterAsnad.Name = "Page_FilterAsnad";
+            this.Page_FilterAsnad.Text = "فیلتر اسناد";
+            // 
+            // LBL_TarikhSanad
+            // 
+            this.LBL_TarikhSanad.Location = new System.Drawing.Point(1090, 23);
+            this.LBL_TarikhSanad.Name = "LBL_TarikhSanad";
+            this.LBL_TarikhSanad.Text = "از تاریخ";
+            this.Page_FilterAsnad.Controls.Add(this.LBL_TarikhSanad);
+            // 
+            // Txt_TarikhSanad
+            // 
+            this.Txt_TarikhSanad.Location = new System.Drawing.Point(920, 20);
+            this.Txt_TarikhSanad.Name = "Txt_TarikhSanad";
+            this.Txt_TarikhSanad.Size = new System.Drawing.Size(160, 24);
+            this.Txt_TarikhSanad.TextChanged += new System.EventHandler(this.Txt_TarikhSanad_TextChanged);
+            this.Page_FilterAsnad.Controls.Add(this.Txt_TarikhSanad);
+            // 
+            // LBL_TarikhSanadend
+            // 
+            this.LBL_TarikhSanadend.Location = new System.Drawing.Point(850, 23);
+            this.LBL_TarikhSanadend.Name = "LBL_TarikhSanadend";
+            this.LBL_TarikhSanadend.Text = "تا تاریخ";
+            this.Page_FilterAsnad.Controls.Add(this.LBL_TarikhSanadend);
+            // 
+            // Txt_TarikhSanadend
+            // 
+            this.Txt_TarikhSanadend.Location = new System.Drawing.Point(680, 20);
+            this.Txt_TarikhSanadend.Name = "Txt_TarikhSanadend";
+            this.Txt_TarikhSanadend.Size = new System.Drawing.Size(160, 24);
+            this.Txt_TarikhSanadend.TextChanged += new System.EventHandler(this.Txt_TarikhSanadend_TextChanged_1);
+            this.Page_FilterAsnad.Controls.Add(this.Txt_TarikhSanadend);
+            // 
+            // LBL_BeginMont
+            // 
+            this.LBL_BeginMont.Location = new System.Drawing.Point(1090, 63);
+            this.LBL_BeginMont.Name = "LBL_BeginMont";
+            this.LBL_BeginMont.Text = "از ماه";
+            this.Page_FilterAsnad.Controls.Add(this.LBL_BeginMont);
+            // 
+            // Txt_BeginMont
+            // 
+            this.Txt_BeginMont.Location = new System.Drawing.Point(920, 60);
+            this.Txt_BeginMont.Name = "Txt_BeginMont";
+            this.Txt_BeginMont.Size = new System.Drawing.Size(160, 24);
+            this.Txt_BeginMont.TextChanged += new System.EventHandler(this.Txt_BeginMont_TextChanged);
+            this.Page_FilterAsnad.Controls.Add(this.Txt_BeginMont);
+            // 
+            // LBL_EndMont
+            // 
+            this.LBL_EndMont.Location = new System.Drawing.Point(850, 63);
+            this.LBL_EndMont.Name = "LBL_EndMont";
+            this.LBL_EndMont.Text = "تا ماه";
+            this.Page_FilterAsnad.Controls.Add(this.LBL_EndMont);
+            // 
+            // Txt_EndMont
+            // 
+            this.Txt_EndMont.Location = new System.Drawing.Point(680, 60);
+            this.Txt_EndMont.Name = "Txt_EndMont";
+            this.Txt_EndMont.Size = new System.Drawing.Size(160, 24);
+            this.Txt_EndMont.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_EndMont_SelectedIndexChanged);
+            this.Page_FilterAsnad.Controls.Add(this.Txt_EndMont);
+            this.Txt_BeginMont.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            this.Txt_EndMont.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            // 
+            // LBL_ShomareSanad
+            // 
+            this.LBL_ShomareSanad.Location = new System.Drawing.Point(1090, 103);
+            this.LBL_ShomareSanad.Name = "LBL_ShomareSanad";
+            this.LBL_ShomareSanad.Text = "شماره سند";
+            this.Page_FilterAsnad.Controls.Add(this.LBL_ShomareSanad);
+            // 
+            // Txt_ShomareSanad
+            // 
+            this.Txt_ShomareSanad.Location = new System.Drawing.Point(920, 100);
+            this.Txt_ShomareSanad.Name = "Txt_ShomareSanad";
+            this.Txt_ShomareSanad.Size = new System.Drawing.Size(160, 24);
+            this.Page_FilterAsnad.Controls.Add(this.Txt_ShomareSanad);
+            // 
+            // LBL_Gardesh
+            // 
+            this.LBL_Gardesh.Location = new System.Drawing.Point(850, 103);
+            this.LBL_Gardesh.Name = "LBL_Gardesh";
+            this.LBL_Gardesh.Text = "گردش";
+            this.Page_FilterAsnad.Controls.Add(this.LBL_Gardesh);
+            // 
+            // Txt_Gardesh
+            // 
+            this.Txt_Gardesh.Location = new System.Drawing.Point(680, 100);
+            this.Txt_Gardesh.Name = "Txt_Gardesh";
+            this.Txt_Gardesh.Size = new System.Drawing.Size(160, 24);
+            this.Page_FilterAsnad.Controls.Add(this.Txt_Gardesh);
+            // 
+            // radTextBox13, radTextBox14
+            // 
+            this.radTextBox13.TextChanged += new System.EventHandler(this.radTextBox13_TextChanged);
+            this.radTextBox14.TextChanged += new System.EventHandler(this.radTextBox14_TextChanged);
+            // 
+            // Page_BastanHesab
+            // 
+            this.PV_Main.Controls.Add(this.Page_BastanHesab);
+            this.Page_BastanHesab.Name = "Page_BastanHesab";
+            this.Page_BastanHesab.Text = "بستن حساب";
+            // 
+            // Grp_BastanHesab
+            // 
+            this.Grp_BastanHesab.Location = new System.Drawing.Point(600, 10);
+            this.Grp_BastanHesab.Name = "Grp_BastanHesab";
+            this.Grp_BastanHesab.Size = new System.Drawing.Size(590, 270);
+            this.Grp_BastanHesab.Text = "بستن حساب";
+            this.Page_BastanHesab.Controls.Add(this.Grp_BastanHesab);
+            // 
+            // LBL_CodeHesab_P
+            // 
+            this.LBL_CodeHesab_P.Location = new System.Drawing.Point(480, 33);
+            this.LBL_CodeHesab_P.Name = "LBL_CodeHesab_P";
+            this.LBL_CodeHesab_P.Text = "حساب مبدا";
+            this.Grp_BastanHesab.Controls.Add(this.LBL_CodeHesab_P);
+            // 
+            // Txt_CodeHesab_P
+            // 
+            this.Txt_CodeHesab_P.Location = new System.Drawing.Point(370, 30);
+            this.Txt_CodeHesab_P.Name = "Txt_CodeHesab_P";
+            this.Txt_CodeHesab_P.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeHesab_P.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_P_KeyDown);
+            this.Grp_BastanHesab.Controls.Add(this.Txt_CodeHesab_P);
+            // 
+            // Txt_NameHesab_P
+            // 
+            this.Txt_NameHesab_P.Location = new System.Drawing.Point(160, 30);
+            this.Txt_NameHesab_P.Name = "Txt_NameHesab_P";
+            this.Txt_NameHesab_P.Size = new System.Drawing.Size(200, 24);
+            this.Grp_BastanHesab.Controls.Add(this.Txt_NameHesab_P);
+            // 
+            // LBL_CodeHesab_Maghsad
+            // 
+            this.LBL_CodeHesab_Maghsad.Location = new System.Drawing.Point(480, 68);
+            this.LBL_CodeHesab_Maghsad.Name = "LBL_CodeHesab_Maghsad";
+            this.LBL_CodeHesab_Maghsad.Text = "حساب مقصد";
+            this.Grp_BastanHesab.Controls.Add(this.LBL_CodeHesab_Maghsad);
+            // 
+            // Txt_CodeHesab_Maghsad
+            // 
+            this.Txt_CodeHesab_Maghsad.Location = new System.Drawing.Point(370, 65);
+            this.Txt_CodeHesab_Maghsad.Name = "Txt_CodeHesab_Maghsad";
+            this.Txt_CodeHesab_Maghsad.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeHesab_Maghsad.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_Maghsad_KeyDown);
+            this.Grp_BastanHesab.Controls.Add(this.Txt_CodeHesab_Maghsad);
+            // 
+            // Txt_NameHesab_Maghsad
+            // 
+            this.Txt_NameHesab_Maghsad.Location = new System.Drawing.Point(160, 65);
+            this.Txt_NameHesab_Maghsad.Name = "Txt_NameHesab_Maghsad";
+            this.Txt_NameHesab_Maghsad.Size = new System.Drawing.Size(200, 24);
+            this.Grp_BastanHesab.Controls.Add(this.Txt_NameHesab_Maghsad);
+            // 
+            // LBL_CodeShakhs_P
+            // 
+            this.LBL_CodeShakhs_P.Location = new System.Drawing.Point(480, 103);
+            this.LBL_CodeShakhs_P.Name = "LBL_CodeShakhs_P";
+            this.LBL_CodeShakhs_P.Text = "کد شخص";
+            this.Grp_BastanHesab.Controls.Add(this.LBL_CodeShakhs_P);
+            // 
+            // Txt_CodeShakhs_P
+            // 
+            this.Txt_CodeShakhs_P.Location = new System.Drawing.Point(370, 100);
+            this.Txt_CodeShakhs_P.Name = "Txt_CodeShakhs_P";
+            this.Txt_CodeShakhs_P.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeShakhs_P.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_P_TextChanged);
+            this.Grp_BastanHesab.Controls.Add(this.Txt_CodeShakhs_P);
+            // 
+            // Txt_NameShakhs_P
+            // 
+            this.Txt_NameShakhs_P.Location = new System.Drawing.Point(160, 100);
+            this.Txt_NameShakhs_P.Name = "Txt_NameShakhs_P";
+            this.Txt_NameShakhs_P.Size = new System.Drawing.Size(200, 24);
+            this.Txt_NameShakhs_P.TextChanged += new System.EventHandler(this.Txt_NameShakhs_P_TextChanged);
+            this.Grp_BastanHesab.Controls.Add(this.Txt_NameShakhs_P);
+            // 
+            // LBL_ShomareSanad_P
+            // 
+            this.LBL_ShomareSanad_P.Location = new System.Drawing.Point(480, 138);
+            this.LBL_ShomareSanad_P.Name = "LBL_ShomareSanad_P";
+            this.LBL_ShomareSanad_P.Text = "شماره سند بستن";
+            this.Grp_BastanHesab.Controls.Add(this.LBL_ShomareSanad_P);
+            // 
+            // Txt_ShomareSanad_P
+            // 
+            this.Txt_ShomareSanad_P.Location = new System.Drawing.Point(370, 135);
+            this.Txt_ShomareSanad_P.Name = "Txt_ShomareSanad_P";
+            this.Txt_ShomareSanad_P.Size = new System.Drawing.Size(100, 24);
+            this.Grp_BastanHesab.Controls.Add(this.Txt_ShomareSanad_P);
+            // 
+            // LBL_Tarikh_P
+            // 
+            this.LBL_Tarikh_P.Location = new System.Drawing.Point(480, 173);
+            this.LBL_Tarikh_P.Name = "LBL_Tarikh_P";
+            this.LBL_Tarikh_P.Text = "تاریخ";
+            this.Grp_BastanHesab.Controls.Add(this.LBL_Tarikh_P);
+            // 
+            // radLabel11
+            // 
+            this.radLabel11.Location = new System.Drawing.Point(370, 173);
+            this.radLabel11.Name = "radLabel11";
+            this.radLabel11.Text = "-";
+            this.Grp_BastanHesab.Controls.Add(this.radLabel11);
+            // 
+            // Btn_Poshtibani
+            // 
+            this.Btn_Poshtibani.Location = new System.Drawing.Point(380, 215);
+            this.Btn_Poshtibani.Name = "Btn_Poshtibani";
+            this.Btn_Poshtibani.Size = new System.Drawing.Size(190, 28);
+            this.Btn_Poshtibani.Text = "بستن حساب";
+            this.Btn_Poshtibani.Click += new System.EventHandler(this.Btn_Poshtibani_Click);
+            this.Grp_BastanHesab.Controls.Add(this.Btn_Poshtibani);
+            // 
+            // radButton34
+            // 
+            this.radButton34.Location = new System.Drawing.Point(180, 215);
+            this.radButton34.Name = "radButton34";
+            this.radButton34.Size = new System.Drawing.Size(190, 28);
+            this.radButton34.Text = "انتقال مانده بدون بستن";
+            this.radButton34.Click += new System.EventHandler(this.radButton34_Click);
+            this.Grp_BastanHesab.Controls.Add(this.radButton34);
+            // 
+            // Grp_BazgashtHesab
+            // 
+            this.Grp_BazgashtHesab.Location = new System.Drawing.Point(10, 10);
+            this.Grp_BazgashtHesab.Name = "Grp_BazgashtHesab";
+            this.Grp_BazgashtHesab.Size = new System.Drawing.Size(580, 270);
+            this.Grp_BazgashtHesab.Text = "بازگشت از بستن حساب";
+            this.Page_BastanHesab.Controls.Add(this.Grp_BazgashtHesab);
+            // 
+            // LBL_CodeHesab_M
+            // 
+            this.LBL_CodeHesab_M.Location = new System.Drawing.Point(470, 33);
+            this.LBL_CodeHesab_M.Name = "LBL_CodeHesab_M";
+            this.LBL_CodeHesab_M.Text = "حساب مبدا";
+            this.Grp_BazgashtHesab.Controls.Add(this.LBL_CodeHesab_M);
+            // 
+            // Txt_CodeHesab_M
+            // 
+            this.Txt_CodeHesab_M.Location = new System.Drawing.Point(360, 30);
+            this.Txt_CodeHesab_M.Name = "Txt_CodeHesab_M";
+            this.Txt_CodeHesab_M.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeHesab_M.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_M_KeyDown);
+            this.Grp_BazgashtHesab.Controls.Add(this.Txt_CodeHesab_M);
+            // 
+            // Txt_NameHesab_M
+            // 
+            this.Txt_NameHesab_M.Location = new System.Drawing.Point(150, 30);
+            this.Txt_NameHesab_M.Name = "Txt_NameHesab_M";
+            this.Txt_NameHesab_M.Size = new System.Drawing.Size(200, 24);
+            this.Grp_BazgashtHesab.Controls.Add(this.Txt_NameHesab_M);
+            // 
+            // LBL_CodeHesab_Maghsad_M
+            // 
+            this.LBL_CodeHesab_Maghsad_M.Location = new System.Drawing.Point(470, 68);
+            this.LBL_CodeHesab_Maghsad_M.Name = "LBL_CodeHesab_Maghsad_M";
+            this.LBL_CodeHesab_Maghsad_M.Text = "حساب مقصد";
+            this.Grp_BazgashtHesab.Controls.Add(this.LBL_CodeHesab_Maghsad_M);
+            // 
+            // Txt_CodeHesab_Maghsad_M
+            // 
+            this.Txt_CodeHesab_Maghsad_M.Location = new System.Drawing.Point(360, 65);
+            this.Txt_CodeHesab_Maghsad_M.Name = "Txt_CodeHesab_Maghsad_M";
+            this.Txt_CodeHesab_Maghsad_M.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeHesab_Maghsad_M.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_Maghsad_M_KeyDown);
+            this.Grp_BazgashtHesab.Controls.Add(this.Txt_CodeHesab_Maghsad_M);
+            // 
+            // Txt_NameHesab_Maghsad_M
+            // 
+            this.Txt_NameHesab_Maghsad_M.Location = new System.Drawing.Point(150, 65);
+            this.Txt_NameHesab_Maghsad_M.Name = "Txt_NameHesab_Maghsad_M";
+            this.Txt_NameHesab_Maghsad_M.Size = new System.Drawing.Size(200, 24);
+            this.Grp_BazgashtHesab.Controls.Add(this.Txt_NameHesab_Maghsad_M);
+            // 
+            // LBL_CodeShakhs_M
+            // 
+            this.LBL_CodeShakhs_M.Location = new System.Drawing.Point(470, 103);
+            this.LBL_CodeShakhs_M.Name = "LBL_CodeShakhs_M";
+            this.LBL_CodeShakhs_M.Text = "کد شخص";
+            this.Grp_BazgashtHesab.Controls.Add(this.LBL_CodeShakhs_M);
+            // 
+            // Txt_CodeShakhs_M
+            // 
+            this.Txt_CodeShakhs_M.Location = new System.Drawing.Point(360, 100);
+            this.Txt_CodeShakhs_M.Name = "Txt_CodeShakhs_M";
+            this.Txt_CodeShakhs_M.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeShakhs_M.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_M_TextChanged);
+            this.Grp_BazgashtHesab.Controls.Add(this.Txt_CodeShakhs_M);
+            // 
+            // Txt_NameShakhs_M
+            // 
+            this.Txt_NameShakhs_M.Location = new System.Drawing.Point(150, 100);
+            this.Txt_NameShakhs_M.Name = "Txt_NameShakhs_M";
+            this.Txt_NameShakhs_M.Size = new System.Drawing.Size(200, 24);
+            this.Txt_NameShakhs_M.TextChanged += new System.EventHandler(this.Txt_NameShakhs_M_TextChanged);
+            this.Grp_BazgashtHesab.Controls.Add(this.Txt_NameShakhs_M);
+            // 
+            // LBL_ShomareSanad_M
+            // 
+            this.LBL_ShomareSanad_M.Location = new System.Drawing.Point(470, 138);
+            this.LBL_ShomareSanad_M.Name = "LBL_ShomareSanad_M";
+            this.LBL_ShomareSanad_M.Text = "شماره سند بستن";
+            this.Grp_BazgashtHesab.Controls.Add(this.LBL_ShomareSanad_M);
+            // 
+            // Txt_ShomareSanad_M
+            // 
+            this.Txt_ShomareSanad_M.Location = new System.Drawing.Point(360, 135);
+            this.Txt_ShomareSanad_M.Name = "Txt_ShomareSanad_M";
+            this.Txt_ShomareSanad_M.Size = new System.Drawing.Size(100, 24);
+            this.Grp_BazgashtHesab.Controls.Add(this.Txt_ShomareSanad_M);
+            // 
+            // radButton24
+            // 
+            this.radButton24.Location = new System.Drawing.Point(360, 215);
+            this.radButton24.Name = "radButton24";
+            this.radButton24.Size = new System.Drawing.Size(190, 28);
+            this.radButton24.Text = "بازگشت حساب";
+            this.radButton24.Click += new System.EventHandler(this.radButton24_Click_1);
+            this.Grp_BazgashtHesab.Controls.Add(this.radButton24);
+            // 
+            // CMS_Vahed
+            // 
+            this.CMS_Vahed.Name = "CMS_Vahed";
+            this.CMS_Vahed.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // 
+            // حذفواحدانتخابشدهToolStripMenuItem
+            // 
+            this.CMS_Vahed.Items.Add(this.حذفواحدانتخابشدهToolStripMenuItem);
+            this.حذفواحدانتخابشدهToolStripMenuItem.Name = "حذفواحدانتخابشدهToolStripMenuItem";
+            this.حذفواحدانتخابشدهToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.حذفواحدانتخابشدهToolStripMenuItem.Text = "حذف واحد انتخاب شده";
+            this.حذفواحدانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.حذفواحدانتخابشدهToolStripMenuItem_Click);
+            // 
+            // Page_Vahedha
+            // 
+            this.radPageView10.Controls.Add(this.Page_Vahedha);
+            this.Page_Vahedha.Name = "Page_Vahedha";
+            this.Page_Vahedha.Text = "واحدهای کالایی";
+            // 
+            // GV_Vahed
+            // 
+            this.GV_Vahed.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Vahed.Name = "GV_Vahed";
+            this.GV_Vahed.ReadOnly = true;
+            this.GV_Vahed.ContextMenuStrip = this.CMS_Vahed;
+            this.Page_Vahedha.Controls.Add(this.GV_Vahed);
+            // 
+            // Pnl_Vahedha
+            // 
+            this.Pnl_Vahedha.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Vahedha.Name = "Pnl_Vahedha";
+            this.Pnl_Vahedha.Size = new System.Drawing.Size(1190, 44);
+            this.Page_Vahedha.Controls.Add(this.Pnl_Vahedha);
+            // 
+            // Btn_AddVahed
+            // 
+            this.Btn_AddVahed.Location = new System.Drawing.Point(1040, 8);
+            this.Btn_AddVahed.Name = "Btn_AddVahed";
+            this.Btn_AddVahed.Size = new System.Drawing.Size(140, 28);
+            this.Btn_AddVahed.Text = "تعریف واحد جدید";
+            this.Btn_AddVahed.Click += new System.EventHandler(this.Btn_AddVahed_Click);
+            this.Pnl_Vahedha.Controls.Add(this.Btn_AddVahed);
+            // 
+            // حذفسندموردنظرToolStripMenuItem
+            // 
+            this.CMS_AllSanad.Items.Add(this.حذفسندموردنظرToolStripMenuItem);
+            this.حذفسندموردنظرToolStripMenuItem.Name = "حذفسندموردنظرToolStripMenuItem";
+            this.حذفسندموردنظرToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.حذفسندموردنظرToolStripMenuItem.Text = "حذف سند مورد نظر";
+            this.حذفسندموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفسندموردنظرToolStripMenuItem_Click);
+            // 
+            // GV_AllSanad
+            // 
+            this.GV_AllSanad.DoubleClick += new System.EventHandler(this.GV_AllSanad_DoubleClick_1);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

@@ -24,6 +24,10 @@ namespace System.Data.SqlClient
             Form(@"\bdelete\s+(?!from\b)(\[?\w+\]?)", "delete from $1"),
             // select top N ...: a LIMIT at the end.
             Form(@"^\s*select\s+top\s+(\d+)\s+(.*?)\s*$", "select $2 limit $1"),
+            // N'%' + @x + N'%': T-SQL's + joins text; MariaDB's adds numbers.
+            Form(@"N'%'\s*\+\s*(@\w+)\s*\+\s*N'%'", "CONCAT(N'%',$1,N'%')"),
+            // update ... update X set ...: a batch with no ';' between its statements.
+            Form(@"(?<=[^\s;])\s+(?=update\s+\w+\s+set\b)", ";\n"),
         };
 
         private static Tuple<Regex, string> Form(string pattern, string replacement)
