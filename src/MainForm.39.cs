@@ -14,11 +14,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using MRG.Controls.UI;
 using Telerik.WinControls.UI;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
-using BehComponents;
 
 namespace WELSATRA
 {

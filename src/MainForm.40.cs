@@ -16,7 +16,6 @@ using System.Data;
 using Telerik.WinControls.UI;
 using System.Data.SqlClient;
 using Telerik.WinControls.Primitives;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 
 using Telerik.WinControls;
 using System.Linq;

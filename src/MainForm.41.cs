@@ -16,13 +16,9 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-using TelerikData;
 using Stimulsoft.Report;
-using Stimulsoft.Base.Report;
 using Stimulsoft.Report.Dictionary;
 using Telerik.WinControls.Primitives;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using Telerik.WinControls.UI.Export;
 namespace WELSATRA
 {

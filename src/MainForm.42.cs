@@ -7,7 +7,6 @@
  * code and writes it to row 1 of Tbl_TitrVaOnvan. It picks the connection settings from the value
  * of NoeKarbar.
  */
-using MRG.Controls.UI;
 using System;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
@@ -17,15 +16,10 @@ using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Enumerations;
-using Telerik.WinControls.UI.Docking;
 using Application = System.Windows.Forms.Application;
 using System.Net.Mail;
 using System.Data.SqlClient;
 using Stimulsoft.Report;
-using TelerikData;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 

@@ -21,8 +21,8 @@ namespace WELSATRA
     public partial class MainForm : RadForm
     {
         /// <summary>
-        /// Marks the invoice keyed by cell 3 of the first selected row as finalized, then reloads
-        /// and totals only the invoices whose SabtNahaee still holds the unfinalized text. Any
+        /// Marks the invoice keyed by cell 2 (ShomareFactor) of the first selected row as
+        /// finalized, then reloads and totals only the invoices whose SabtNahaee still holds the unfinalized text. Any
         /// failure lands in the empty catch and ends the handler with the grid and totals as far as
         /// they got, including no selected row, a non-integer cell or an empty amount.
         /// </summary>
@@ -49,7 +49,7 @@ namespace WELSATRA
                 SqlCommand cmd = new SqlCommand("UPDATE Tbl_FaktorKharid  SET SabtNahaee=N'ثبت نهایی شده' WHERE ShomareFactor =@ShomareFactor", connection);
                 // int.Parse rejects a non-numeric cell before any SQL runs, and the value is then
                 // sent in its string form; for example, " 42" becomes "42".
-                cmd.Parameters.AddWithValue("@ShomareFactor", int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[3].Value.ToString()).ToString());
+                cmd.Parameters.AddWithValue("@ShomareFactor", int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString()).ToString());
 
                 // Every row with that ShomareFactor is updated. If none matches, nothing changes
                 // and the reload still runs.
@@ -135,7 +135,7 @@ namespace WELSATRA
                 connection.Open();
 
                 SqlCommand cmd = new SqlCommand("UPDATE Tbl_FaktorKharid  SET Taeed=N'تایید شده' WHERE ShomareFactor =@ShomareFactor", connection);
-                cmd.Parameters.AddWithValue("@ShomareFactor", int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[3].Value.ToString()).ToString());
+                cmd.Parameters.AddWithValue("@ShomareFactor", int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString()).ToString());
 
                 cmd.ExecuteNonQuery();
                 connection.Close();

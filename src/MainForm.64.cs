@@ -14,17 +14,11 @@ namespace WELSATRA
     using System.Data.SqlClient;
     using System.Windows.Forms;
 
-    using BehComponents;
 
-    using Microsoft.SqlServer.Management.Common;
-    using Microsoft.SqlServer.Management.Smo;
 
-    using MRG.Controls.UI;
 
     using Telerik.WinControls;
     using Telerik.WinControls.Data;
-    using Telerik.WinControls.Enumerations;
-    using Telerik.WinControls.Layouts;
     using Telerik.WinControls.Primitives;
     using Telerik.WinControls.UI;
     using Telerik.WinControls.UI.Data;

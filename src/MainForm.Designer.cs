@@ -203,7 +203,7 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox Txt_CodeHesabAsli;
         private Telerik.WinControls.UI.RadTextBox Txt_CodeHesabAsli2;
         private Telerik.WinControls.UI.RadTextBox Txt_NameHesabAsli2;
-        private Telerik.WinControls.UI.RadTextBox Txt_NameHesabSarfasl;
+        private Telerik.WinControls.UI.RadDropDownList Txt_NameHesabSarfasl;
         private Telerik.WinControls.UI.RadDropDownList Txt_Noesanad;
         private Telerik.WinControls.UI.RadButton radButton176;
         private Telerik.WinControls.UI.RadButton radButton179;
@@ -327,6 +327,185 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox Txt_MandeAnbarKolG;
         private Telerik.WinControls.UI.RadLabel LBL_radDropDownList15;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList15;
+        private Telerik.WinControls.UI.RadButton radButton94;
+        private Telerik.WinControls.UI.RadButton radButton93;
+        private Telerik.WinControls.UI.RadButton radButton92;
+        private Telerik.WinControls.UI.RadButton radButton91;
+        private Telerik.WinControls.UI.RadButton radButton90;
+        private System.Windows.Forms.ToolStripMenuItem حذفسرفصلموردنظرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadPageViewPage Page_SoratMali;
+        private Telerik.WinControls.UI.RadGridView GV_SoratMali;
+        private System.Windows.Forms.Panel Pnl_Khoroji_SoratMali;
+        private Telerik.WinControls.UI.RadButton radButton114;
+        private Telerik.WinControls.UI.RadPageViewPage Page_TitrVaOnvan;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Titr;
+        private Telerik.WinControls.UI.RadTextBox Txt_Titr;
+        private Telerik.WinControls.UI.RadButton Btn_TanzimTitr;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Onvan1;
+        private Telerik.WinControls.UI.RadTextBox Txt_Onvan1;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Panevasht1;
+        private Telerik.WinControls.UI.RadTextBox Txt_Panevasht1;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Onvan2;
+        private Telerik.WinControls.UI.RadTextBox Txt_Onvan2;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Panevasht2;
+        private Telerik.WinControls.UI.RadTextBox Txt_Panevasht2;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Onvan3;
+        private Telerik.WinControls.UI.RadTextBox Txt_Onvan3;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Panevasht3;
+        private Telerik.WinControls.UI.RadTextBox Txt_Panevasht3;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Onvan4;
+        private Telerik.WinControls.UI.RadTextBox Txt_Onvan4;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Panevasht4;
+        private Telerik.WinControls.UI.RadTextBox Txt_Panevasht4;
+        private Telerik.WinControls.UI.RadButton Btn_TanzimPanevasht;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_TitreFactor;
+        private Telerik.WinControls.UI.RadTextBox Txt_TitreFactor;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_namesherkat;
+        private Telerik.WinControls.UI.RadTextBox Txt_namesherkat;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_PaneveshtFactor;
+        private Telerik.WinControls.UI.RadTextBox Txt_PaneveshtFactor;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_TelefonFactor;
+        private Telerik.WinControls.UI.RadTextBox Txt_TelefonFactor;
+        private Telerik.WinControls.UI.RadButton radButton14;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox16;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox11;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox14;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox15;
+        private Telerik.WinControls.UI.RadButton radButton15;
+        private Telerik.WinControls.UI.RadButton Txt_BTN_T;
+        private Telerik.WinControls.UI.RadButton radButton99;
+        private Telerik.WinControls.UI.RadLabel radLabel19;
+        private Telerik.WinControls.UI.RadDropDownButton radDropDownButton8;
+        private Telerik.WinControls.UI.RadPageViewPage Page_DastresiGozaresh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodePER;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodePER;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NamePER;
+        private Telerik.WinControls.UI.RadTextBox Txt_NamePER;
+        private Telerik.WinControls.UI.RadCheckBox CheckBox_NCHMSAFR;
+        private Telerik.WinControls.UI.RadCheckBox CheckBox_NCHMPAFR;
+        private Telerik.WinControls.UI.RadCheckBox CheckBox_NFFVTAFR;
+        private Telerik.WinControls.UI.RadCheckBox CheckBox_NFKHZPAFR;
+        private Telerik.WinControls.UI.RadCheckBox CheckBox_NFFAMTAGA;
+        private Telerik.WinControls.UI.RadButton radButton89;
+        private Telerik.WinControls.UI.RadPageViewPage Page_MahdoodiatSabt;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeHesab_Add2;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_Add2;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameHesab_Add2;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_Add2;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Tedad_Add;
+        private Telerik.WinControls.UI.RadTextBox Txt_Tedad_Add;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Baze;
+        private Telerik.WinControls.UI.RadTextBox Txt_Baze;
+        private Telerik.WinControls.UI.RadButton radButton21;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_RaseCheck;
+        private Telerik.WinControls.UI.RadTextBox Txt_RaseCheck;
+        private Telerik.WinControls.UI.RadButton radButton19;
+        private Telerik.WinControls.UI.RadPageViewPage Page_MarakezShenavar;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeHesab_msh;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_msh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameHesab_msh;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_msh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_OnvanMsh;
+        private Telerik.WinControls.UI.RadTextBox Txt_OnvanMsh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Bedehkari_msh;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Bedehkari_msh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_BestankariMsh;
+        private Telerik.WinControls.UI.RadDropDownList Txt_BestankariMsh;
+        private Telerik.WinControls.UI.RadCheckBox CheckBox_FB;
+        private Telerik.WinControls.UI.RadCheckBox CheckBox_FBE;
+        private Telerik.WinControls.UI.RadCheckBox CheckBox_Bedehkari;
+        private Telerik.WinControls.UI.RadCheckBox CheckBox_Bestankar;
+        private Telerik.WinControls.UI.RadButton radButton31;
+        private Telerik.WinControls.UI.RadLabel LBL_radDropDownList14;
+        private Telerik.WinControls.UI.RadDropDownList radDropDownList14;
+        private Telerik.WinControls.UI.RadGridView GV_MSH;
+        private System.Windows.Forms.ToolStripMenuItem ثبتنهاییفاکتورثبتشدهToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem تاییدفاکتورثبتشدهToolStripMenuItem;
+        private System.Windows.Forms.Panel Pnl_Khoroji_FactorKharid;
+        private Telerik.WinControls.UI.RadButton radButton135;
+        private Telerik.WinControls.UI.RadButton radButton134;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_JameMN;
+        private Telerik.WinControls.UI.RadTextBox Txt_JameMN;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_JameMK;
+        private Telerik.WinControls.UI.RadTextBox Txt_JameMK;
+        private System.Windows.Forms.Panel Pnl_Khoroji_AllSanad;
+        private Telerik.WinControls.UI.RadButton radButton3;
+        private System.Windows.Forms.Panel Pnl_Khoroji_AsnadDaryafti;
+        private Telerik.WinControls.UI.RadButton radButton16;
+        private Telerik.WinControls.UI.RadButton radButton98;
+        private System.Windows.Forms.Panel Pnl_Khoroji_AsnadPardakhti;
+        private Telerik.WinControls.UI.RadButton radButton22;
+        private Telerik.WinControls.UI.RadButton radButton97;
+        private System.Windows.Forms.Panel Pnl_Khoroji_VosooCheck;
+        private Telerik.WinControls.UI.RadButton radButton100;
+        private System.Windows.Forms.Panel Pnl_Khoroji_CheckVosoolNashode;
+        private Telerik.WinControls.UI.RadButton radButton103;
+        private Telerik.WinControls.UI.RadButton radButton102;
+        private System.Windows.Forms.Panel Pnl_Khoroji_FactorForosh;
+        private Telerik.WinControls.UI.RadButton radButton133;
+        private Telerik.WinControls.UI.RadButton radButton132;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Anbar;
+        private Telerik.WinControls.UI.RadButton radButton123;
+        private Telerik.WinControls.UI.RadButton radButton122;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Kala;
+        private Telerik.WinControls.UI.RadButton radButton121;
+        private Telerik.WinControls.UI.RadButton radButton120;
+        private Telerik.WinControls.UI.RadPageViewPage Page_AsnadDaryafti_F;
+        private Telerik.WinControls.UI.RadGridView GV_Asnaddaryafti_F;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Asnaddaryafti_F;
+        private Telerik.WinControls.UI.RadButton radButton105;
+        private Telerik.WinControls.UI.RadButton radButton104;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Serch_AsnadNaghd;
+        private Telerik.WinControls.UI.RadGridView GV_Serch_AsnadNaghd;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Serch_AsnadNaghd;
+        private Telerik.WinControls.UI.RadButton radButton111;
+        private Telerik.WinControls.UI.RadButton radButton110;
+        private Telerik.WinControls.UI.RadPageViewPage Page_PishFactor;
+        private Telerik.WinControls.UI.RadGridView Gv_PishFactor;
+        private System.Windows.Forms.Panel Pnl_Khoroji_PishFactor;
+        private Telerik.WinControls.UI.RadButton radButton129;
+        private Telerik.WinControls.UI.RadButton radButton128;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Bargashti;
+        private Telerik.WinControls.UI.RadGridView Gv_Bargashti;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Bargashti;
+        private Telerik.WinControls.UI.RadButton radButton137;
+        private Telerik.WinControls.UI.RadButton radButton136;
+        private Telerik.WinControls.UI.RadPageViewPage Page_FBK;
+        private Telerik.WinControls.UI.RadGridView GV_FBK;
+        private System.Windows.Forms.Panel Pnl_Khoroji_FBK;
+        private Telerik.WinControls.UI.RadButton radButton139;
+        private Telerik.WinControls.UI.RadButton radButton138;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Resid;
+        private Telerik.WinControls.UI.RadGridView GV_Resid;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Resid;
+        private Telerik.WinControls.UI.RadButton radButton125;
+        private Telerik.WinControls.UI.RadButton radButton124;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Havaleha;
+        private Telerik.WinControls.UI.RadGridView Gv_Havaleha;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Havaleha;
+        private Telerik.WinControls.UI.RadButton radButton127;
+        private Telerik.WinControls.UI.RadButton radButton126;
+        private Telerik.WinControls.UI.RadPageViewPage Page_GozareshListPakhsh;
+        private Telerik.WinControls.UI.RadGridView GV_GozareshListPakhsh;
+        private System.Windows.Forms.Panel Pnl_Khoroji_GozareshListPakhsh;
+        private Telerik.WinControls.UI.RadButton radButton117;
+        private Telerik.WinControls.UI.RadButton radButton116;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Siasat;
+        private Telerik.WinControls.UI.RadGridView Gv_Siasat;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Gozaresh2;
+        private Telerik.WinControls.UI.RadGridView radGridView2;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Gozaresh2;
+        private Telerik.WinControls.UI.RadButton radButton113;
+        private Telerik.WinControls.UI.RadButton radButton112;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Gozaresh3;
+        private Telerik.WinControls.UI.RadGridView radGridView3;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Gozaresh3;
+        private Telerik.WinControls.UI.RadButton radButton119;
+        private Telerik.WinControls.UI.RadButton radButton118;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Gozaresh4;
+        private Telerik.WinControls.UI.RadGridView radGridView4;
+        private System.Windows.Forms.Panel Pnl_Khoroji_Gozaresh4;
+        private Telerik.WinControls.UI.RadButton radButton109;
 
         protected override void Dispose(bool disposing)
         {
@@ -1733,7 +1912,7 @@ namespace WELSATRA
             this.Txt_CodeHesabAsli = new Telerik.WinControls.UI.RadTextBox();
             this.Txt_CodeHesabAsli2 = new Telerik.WinControls.UI.RadTextBox();
             this.Txt_NameHesabAsli2 = new Telerik.WinControls.UI.RadTextBox();
-            this.Txt_NameHesabSarfasl = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_NameHesabSarfasl = new Telerik.WinControls.UI.RadDropDownList();
             this.Txt_Noesanad = new Telerik.WinControls.UI.RadDropDownList();
             this.radButton176 = new Telerik.WinControls.UI.RadButton();
             this.radButton179 = new Telerik.WinControls.UI.RadButton();
@@ -2902,6 +3081,1574 @@ namespace WELSATRA
             this.radButton40.Size = new System.Drawing.Size(160, 30);
             this.radButton40.Text = "ثبت تبدیل بسته بندی";
             this.radButton40.Click += new System.EventHandler(this.radButton40_Click);
+            // ---- Accounting settings, chart-of-accounts lists and grid exports (MainForm.39-42, 48, 54, 64, 65)
+            this.radButton94 = new Telerik.WinControls.UI.RadButton();
+            this.radButton93 = new Telerik.WinControls.UI.RadButton();
+            this.radButton92 = new Telerik.WinControls.UI.RadButton();
+            this.radButton91 = new Telerik.WinControls.UI.RadButton();
+            this.radButton90 = new Telerik.WinControls.UI.RadButton();
+            this.حذفسرفصلموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_SoratMali = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_SoratMali = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_SoratMali = new System.Windows.Forms.Panel();
+            this.radButton114 = new Telerik.WinControls.UI.RadButton();
+            this.Page_TitrVaOnvan = new Telerik.WinControls.UI.RadPageViewPage();
+            this.LBL_Txt_Titr = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Titr = new Telerik.WinControls.UI.RadTextBox();
+            this.Btn_TanzimTitr = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_Onvan1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Onvan1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Panevasht1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Panevasht1 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Onvan2 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Onvan2 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Panevasht2 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Panevasht2 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Onvan3 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Onvan3 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Panevasht3 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Panevasht3 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Onvan4 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Onvan4 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Panevasht4 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Panevasht4 = new Telerik.WinControls.UI.RadTextBox();
+            this.Btn_TanzimPanevasht = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_TitreFactor = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TitreFactor = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_namesherkat = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_namesherkat = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_PaneveshtFactor = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_PaneveshtFactor = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_TelefonFactor = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TelefonFactor = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton14 = new Telerik.WinControls.UI.RadButton();
+            this.radCheckBox16 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radCheckBox11 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radCheckBox14 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radCheckBox15 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radButton15 = new Telerik.WinControls.UI.RadButton();
+            this.Txt_BTN_T = new Telerik.WinControls.UI.RadButton();
+            this.radButton99 = new Telerik.WinControls.UI.RadButton();
+            this.radLabel19 = new Telerik.WinControls.UI.RadLabel();
+            this.radDropDownButton8 = new Telerik.WinControls.UI.RadDropDownButton();
+            this.Page_DastresiGozaresh = new Telerik.WinControls.UI.RadPageViewPage();
+            this.LBL_Txt_CodePER = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodePER = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NamePER = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NamePER = new Telerik.WinControls.UI.RadTextBox();
+            this.CheckBox_NCHMSAFR = new Telerik.WinControls.UI.RadCheckBox();
+            this.CheckBox_NCHMPAFR = new Telerik.WinControls.UI.RadCheckBox();
+            this.CheckBox_NFFVTAFR = new Telerik.WinControls.UI.RadCheckBox();
+            this.CheckBox_NFKHZPAFR = new Telerik.WinControls.UI.RadCheckBox();
+            this.CheckBox_NFFAMTAGA = new Telerik.WinControls.UI.RadCheckBox();
+            this.radButton89 = new Telerik.WinControls.UI.RadButton();
+            this.Page_MahdoodiatSabt = new Telerik.WinControls.UI.RadPageViewPage();
+            this.LBL_Txt_CodeHesab_Add2 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_Add2 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NameHesab_Add2 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_Add2 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Tedad_Add = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Tedad_Add = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Baze = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Baze = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton21 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_RaseCheck = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_RaseCheck = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton19 = new Telerik.WinControls.UI.RadButton();
+            this.Page_MarakezShenavar = new Telerik.WinControls.UI.RadPageViewPage();
+            this.LBL_Txt_CodeHesab_msh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeHesab_msh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NameHesab_msh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameHesab_msh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_OnvanMsh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_OnvanMsh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Bedehkari_msh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Bedehkari_msh = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Txt_BestankariMsh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BestankariMsh = new Telerik.WinControls.UI.RadDropDownList();
+            this.CheckBox_FB = new Telerik.WinControls.UI.RadCheckBox();
+            this.CheckBox_FBE = new Telerik.WinControls.UI.RadCheckBox();
+            this.CheckBox_Bedehkari = new Telerik.WinControls.UI.RadCheckBox();
+            this.CheckBox_Bestankar = new Telerik.WinControls.UI.RadCheckBox();
+            this.radButton31 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_radDropDownList14 = new Telerik.WinControls.UI.RadLabel();
+            this.radDropDownList14 = new Telerik.WinControls.UI.RadDropDownList();
+            this.GV_MSH = new Telerik.WinControls.UI.RadGridView();
+            this.ثبتنهاییفاکتورثبتشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.تاییدفاکتورثبتشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Pnl_Khoroji_FactorKharid = new System.Windows.Forms.Panel();
+            this.radButton135 = new Telerik.WinControls.UI.RadButton();
+            this.radButton134 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_JameMN = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_JameMN = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_JameMK = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_JameMK = new Telerik.WinControls.UI.RadTextBox();
+            this.Pnl_Khoroji_AllSanad = new System.Windows.Forms.Panel();
+            this.radButton3 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_AsnadDaryafti = new System.Windows.Forms.Panel();
+            this.radButton16 = new Telerik.WinControls.UI.RadButton();
+            this.radButton98 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_AsnadPardakhti = new System.Windows.Forms.Panel();
+            this.radButton22 = new Telerik.WinControls.UI.RadButton();
+            this.radButton97 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_VosooCheck = new System.Windows.Forms.Panel();
+            this.radButton100 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_CheckVosoolNashode = new System.Windows.Forms.Panel();
+            this.radButton103 = new Telerik.WinControls.UI.RadButton();
+            this.radButton102 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_FactorForosh = new System.Windows.Forms.Panel();
+            this.radButton133 = new Telerik.WinControls.UI.RadButton();
+            this.radButton132 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_Anbar = new System.Windows.Forms.Panel();
+            this.radButton123 = new Telerik.WinControls.UI.RadButton();
+            this.radButton122 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_Kala = new System.Windows.Forms.Panel();
+            this.radButton121 = new Telerik.WinControls.UI.RadButton();
+            this.radButton120 = new Telerik.WinControls.UI.RadButton();
+            this.Page_AsnadDaryafti_F = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Asnaddaryafti_F = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_Asnaddaryafti_F = new System.Windows.Forms.Panel();
+            this.radButton105 = new Telerik.WinControls.UI.RadButton();
+            this.radButton104 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Serch_AsnadNaghd = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Serch_AsnadNaghd = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_Serch_AsnadNaghd = new System.Windows.Forms.Panel();
+            this.radButton111 = new Telerik.WinControls.UI.RadButton();
+            this.radButton110 = new Telerik.WinControls.UI.RadButton();
+            this.Page_PishFactor = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Gv_PishFactor = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_PishFactor = new System.Windows.Forms.Panel();
+            this.radButton129 = new Telerik.WinControls.UI.RadButton();
+            this.radButton128 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Bargashti = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Gv_Bargashti = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_Bargashti = new System.Windows.Forms.Panel();
+            this.radButton137 = new Telerik.WinControls.UI.RadButton();
+            this.radButton136 = new Telerik.WinControls.UI.RadButton();
+            this.Page_FBK = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_FBK = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_FBK = new System.Windows.Forms.Panel();
+            this.radButton139 = new Telerik.WinControls.UI.RadButton();
+            this.radButton138 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Resid = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Resid = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_Resid = new System.Windows.Forms.Panel();
+            this.radButton125 = new Telerik.WinControls.UI.RadButton();
+            this.radButton124 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Havaleha = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Gv_Havaleha = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_Havaleha = new System.Windows.Forms.Panel();
+            this.radButton127 = new Telerik.WinControls.UI.RadButton();
+            this.radButton126 = new Telerik.WinControls.UI.RadButton();
+            this.Page_GozareshListPakhsh = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_GozareshListPakhsh = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_GozareshListPakhsh = new System.Windows.Forms.Panel();
+            this.radButton117 = new Telerik.WinControls.UI.RadButton();
+            this.radButton116 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Siasat = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Gv_Siasat = new Telerik.WinControls.UI.RadGridView();
+            this.Page_Gozaresh2 = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radGridView2 = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_Gozaresh2 = new System.Windows.Forms.Panel();
+            this.radButton113 = new Telerik.WinControls.UI.RadButton();
+            this.radButton112 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Gozaresh3 = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radGridView3 = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_Gozaresh3 = new System.Windows.Forms.Panel();
+            this.radButton119 = new Telerik.WinControls.UI.RadButton();
+            this.radButton118 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Gozaresh4 = new Telerik.WinControls.UI.RadPageViewPage();
+            this.radGridView4 = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Khoroji_Gozaresh4 = new System.Windows.Forms.Panel();
+            this.radButton109 = new Telerik.WinControls.UI.RadButton();
+            // 
+            // radButton94
+            // 
+            this.Pnl_Sarfasl.Controls.Add(this.radButton94);
+            this.radButton94.Location = new System.Drawing.Point(740, 8);
+            this.radButton94.Name = "radButton94";
+            this.radButton94.Size = new System.Drawing.Size(140, 28);
+            this.radButton94.Text = "سرفصل‌های کل";
+            this.radButton94.Click += new System.EventHandler(this.radButton94_Click);
+            // 
+            // radButton93
+            // 
+            this.Pnl_Sarfasl.Controls.Add(this.radButton93);
+            this.radButton93.Location = new System.Drawing.Point(590, 8);
+            this.radButton93.Name = "radButton93";
+            this.radButton93.Size = new System.Drawing.Size(140, 28);
+            this.radButton93.Text = "حساب‌های سطح ۱";
+            this.radButton93.Click += new System.EventHandler(this.radButton93_Click);
+            // 
+            // radButton92
+            // 
+            this.Pnl_Sarfasl.Controls.Add(this.radButton92);
+            this.radButton92.Location = new System.Drawing.Point(440, 8);
+            this.radButton92.Name = "radButton92";
+            this.radButton92.Size = new System.Drawing.Size(140, 28);
+            this.radButton92.Text = "حساب‌های سطح ۲";
+            this.radButton92.Click += new System.EventHandler(this.radButton92_Click);
+            // 
+            // radButton91
+            // 
+            this.Pnl_Sarfasl.Controls.Add(this.radButton91);
+            this.radButton91.Location = new System.Drawing.Point(290, 8);
+            this.radButton91.Name = "radButton91";
+            this.radButton91.Size = new System.Drawing.Size(140, 28);
+            this.radButton91.Text = "حساب‌های سطح ۳";
+            this.radButton91.Click += new System.EventHandler(this.radButton91_Click);
+            // 
+            // radButton90
+            // 
+            this.Pnl_Sarfasl.Controls.Add(this.radButton90);
+            this.radButton90.Location = new System.Drawing.Point(140, 8);
+            this.radButton90.Name = "radButton90";
+            this.radButton90.Size = new System.Drawing.Size(140, 28);
+            this.radButton90.Text = "حساب‌های سطح ۴";
+            this.radButton90.Click += new System.EventHandler(this.radButton90_Click);
+            // 
+            // حذفسرفصلموردنظرToolStripMenuItem
+            // 
+            this.CMS_Sarfasl.Items.Add(this.حذفسرفصلموردنظرToolStripMenuItem);
+            this.حذفسرفصلموردنظرToolStripMenuItem.Name = "حذفسرفصلموردنظرToolStripMenuItem";
+            this.حذفسرفصلموردنظرToolStripMenuItem.Text = "حذف سرفصل مورد نظر";
+            this.حذفسرفصلموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفسرفصلموردنظرToolStripMenuItem_Click);
+            this.GV_Sarfasl.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.GV_Sarfasl_CellFormatting);
+            // 
+            // Page_SoratMali
+            // 
+            this.radPageView5.Controls.Add(this.Page_SoratMali);
+            this.Page_SoratMali.Name = "Page_SoratMali";
+            this.Page_SoratMali.Text = "صورت مالی";
+            // 
+            // GV_SoratMali
+            // 
+            this.Page_SoratMali.Controls.Add(this.GV_SoratMali);
+            this.GV_SoratMali.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_SoratMali.Name = "GV_SoratMali";
+            this.GV_SoratMali.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { HeaderText = "ردیف", Name = "ROW" });
+            this.GV_SoratMali.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { HeaderText = "کد حساب", Name = "ID" });
+            this.GV_SoratMali.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { HeaderText = "نام حساب", Name = "Name" });
+            this.GV_SoratMali.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { HeaderText = "بدهکار", Name = "Bedehi" });
+            this.GV_SoratMali.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { HeaderText = "بستانکار", Name = "Bedtankar" });
+            this.GV_SoratMali.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { HeaderText = "مانده بدهکار", Name = "MandeBedehi" });
+            this.GV_SoratMali.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { HeaderText = "مانده بستانکار", Name = "MandeBestankari" });
+            // 
+            // Pnl_Khoroji_SoratMali
+            // 
+            this.Page_SoratMali.Controls.Add(this.Pnl_Khoroji_SoratMali);
+            this.Pnl_Khoroji_SoratMali.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_SoratMali.Name = "Pnl_Khoroji_SoratMali";
+            this.Pnl_Khoroji_SoratMali.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton114
+            // 
+            this.Pnl_Khoroji_SoratMali.Controls.Add(this.radButton114);
+            this.radButton114.Location = new System.Drawing.Point(1030, 6);
+            this.radButton114.Name = "radButton114";
+            this.radButton114.Size = new System.Drawing.Size(150, 28);
+            this.radButton114.Text = "انتخاب ستون‌ها";
+            this.radButton114.Click += new System.EventHandler(this.radButton114_Click);
+            // 
+            // Page_TitrVaOnvan
+            // 
+            this.PV_Main.Controls.Add(this.Page_TitrVaOnvan);
+            this.Page_TitrVaOnvan.Name = "Page_TitrVaOnvan";
+            this.Page_TitrVaOnvan.Text = "تیتر و پانوشت گزارش‌ها";
+            // 
+            // LBL_Txt_Titr
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_Titr);
+            this.LBL_Txt_Titr.Location = new System.Drawing.Point(1060, 13);
+            this.LBL_Txt_Titr.Name = "LBL_Txt_Titr";
+            this.LBL_Txt_Titr.Text = "تیتر گزارش‌ها";
+            // 
+            // Txt_Titr
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_Titr);
+            this.Txt_Titr.Location = new System.Drawing.Point(750, 10);
+            this.Txt_Titr.Name = "Txt_Titr";
+            this.Txt_Titr.Size = new System.Drawing.Size(300, 24);
+            // 
+            // Btn_TanzimTitr
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Btn_TanzimTitr);
+            this.Btn_TanzimTitr.Location = new System.Drawing.Point(580, 8);
+            this.Btn_TanzimTitr.Name = "Btn_TanzimTitr";
+            this.Btn_TanzimTitr.Size = new System.Drawing.Size(150, 28);
+            this.Btn_TanzimTitr.Text = "ثبت تیتر";
+            this.Btn_TanzimTitr.Click += new System.EventHandler(this.Btn_TanzimTitr_Click_1);
+            // 
+            // LBL_Txt_Onvan1
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_Onvan1);
+            this.LBL_Txt_Onvan1.Location = new System.Drawing.Point(1060, 47);
+            this.LBL_Txt_Onvan1.Name = "LBL_Txt_Onvan1";
+            this.LBL_Txt_Onvan1.Text = "عنوان 1";
+            // 
+            // Txt_Onvan1
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_Onvan1);
+            this.Txt_Onvan1.Location = new System.Drawing.Point(750, 44);
+            this.Txt_Onvan1.Name = "Txt_Onvan1";
+            this.Txt_Onvan1.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_Panevasht1
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_Panevasht1);
+            this.LBL_Txt_Panevasht1.Location = new System.Drawing.Point(640, 47);
+            this.LBL_Txt_Panevasht1.Name = "LBL_Txt_Panevasht1";
+            this.LBL_Txt_Panevasht1.Text = "پانوشت 1";
+            // 
+            // Txt_Panevasht1
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_Panevasht1);
+            this.Txt_Panevasht1.Location = new System.Drawing.Point(330, 44);
+            this.Txt_Panevasht1.Name = "Txt_Panevasht1";
+            this.Txt_Panevasht1.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_Onvan2
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_Onvan2);
+            this.LBL_Txt_Onvan2.Location = new System.Drawing.Point(1060, 81);
+            this.LBL_Txt_Onvan2.Name = "LBL_Txt_Onvan2";
+            this.LBL_Txt_Onvan2.Text = "عنوان 2";
+            // 
+            // Txt_Onvan2
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_Onvan2);
+            this.Txt_Onvan2.Location = new System.Drawing.Point(750, 78);
+            this.Txt_Onvan2.Name = "Txt_Onvan2";
+            this.Txt_Onvan2.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_Panevasht2
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_Panevasht2);
+            this.LBL_Txt_Panevasht2.Location = new System.Drawing.Point(640, 81);
+            this.LBL_Txt_Panevasht2.Name = "LBL_Txt_Panevasht2";
+            this.LBL_Txt_Panevasht2.Text = "پانوشت 2";
+            // 
+            // Txt_Panevasht2
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_Panevasht2);
+            this.Txt_Panevasht2.Location = new System.Drawing.Point(330, 78);
+            this.Txt_Panevasht2.Name = "Txt_Panevasht2";
+            this.Txt_Panevasht2.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_Onvan3
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_Onvan3);
+            this.LBL_Txt_Onvan3.Location = new System.Drawing.Point(1060, 115);
+            this.LBL_Txt_Onvan3.Name = "LBL_Txt_Onvan3";
+            this.LBL_Txt_Onvan3.Text = "عنوان 3";
+            // 
+            // Txt_Onvan3
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_Onvan3);
+            this.Txt_Onvan3.Location = new System.Drawing.Point(750, 112);
+            this.Txt_Onvan3.Name = "Txt_Onvan3";
+            this.Txt_Onvan3.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_Panevasht3
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_Panevasht3);
+            this.LBL_Txt_Panevasht3.Location = new System.Drawing.Point(640, 115);
+            this.LBL_Txt_Panevasht3.Name = "LBL_Txt_Panevasht3";
+            this.LBL_Txt_Panevasht3.Text = "پانوشت 3";
+            // 
+            // Txt_Panevasht3
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_Panevasht3);
+            this.Txt_Panevasht3.Location = new System.Drawing.Point(330, 112);
+            this.Txt_Panevasht3.Name = "Txt_Panevasht3";
+            this.Txt_Panevasht3.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_Onvan4
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_Onvan4);
+            this.LBL_Txt_Onvan4.Location = new System.Drawing.Point(1060, 149);
+            this.LBL_Txt_Onvan4.Name = "LBL_Txt_Onvan4";
+            this.LBL_Txt_Onvan4.Text = "عنوان 4";
+            // 
+            // Txt_Onvan4
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_Onvan4);
+            this.Txt_Onvan4.Location = new System.Drawing.Point(750, 146);
+            this.Txt_Onvan4.Name = "Txt_Onvan4";
+            this.Txt_Onvan4.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_Panevasht4
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_Panevasht4);
+            this.LBL_Txt_Panevasht4.Location = new System.Drawing.Point(640, 149);
+            this.LBL_Txt_Panevasht4.Name = "LBL_Txt_Panevasht4";
+            this.LBL_Txt_Panevasht4.Text = "پانوشت 4";
+            // 
+            // Txt_Panevasht4
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_Panevasht4);
+            this.Txt_Panevasht4.Location = new System.Drawing.Point(330, 146);
+            this.Txt_Panevasht4.Name = "Txt_Panevasht4";
+            this.Txt_Panevasht4.Size = new System.Drawing.Size(300, 24);
+            // 
+            // Btn_TanzimPanevasht
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Btn_TanzimPanevasht);
+            this.Btn_TanzimPanevasht.Location = new System.Drawing.Point(170, 180);
+            this.Btn_TanzimPanevasht.Name = "Btn_TanzimPanevasht";
+            this.Btn_TanzimPanevasht.Size = new System.Drawing.Size(160, 28);
+            this.Btn_TanzimPanevasht.Text = "ثبت عنوان‌ها و پانوشت‌ها";
+            this.Btn_TanzimPanevasht.Click += new System.EventHandler(this.Btn_TanzimPanevasht_Click_1);
+            // 
+            // LBL_Txt_TitreFactor
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_TitreFactor);
+            this.LBL_Txt_TitreFactor.Location = new System.Drawing.Point(1060, 233);
+            this.LBL_Txt_TitreFactor.Name = "LBL_Txt_TitreFactor";
+            this.LBL_Txt_TitreFactor.Text = "تیتر فاکتور";
+            // 
+            // Txt_TitreFactor
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_TitreFactor);
+            this.Txt_TitreFactor.Location = new System.Drawing.Point(750, 230);
+            this.Txt_TitreFactor.Name = "Txt_TitreFactor";
+            this.Txt_TitreFactor.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_namesherkat
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_namesherkat);
+            this.LBL_Txt_namesherkat.Location = new System.Drawing.Point(640, 233);
+            this.LBL_Txt_namesherkat.Name = "LBL_Txt_namesherkat";
+            this.LBL_Txt_namesherkat.Text = "نام شرکت";
+            // 
+            // Txt_namesherkat
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_namesherkat);
+            this.Txt_namesherkat.Location = new System.Drawing.Point(330, 230);
+            this.Txt_namesherkat.Name = "Txt_namesherkat";
+            this.Txt_namesherkat.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_PaneveshtFactor
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_PaneveshtFactor);
+            this.LBL_Txt_PaneveshtFactor.Location = new System.Drawing.Point(1060, 267);
+            this.LBL_Txt_PaneveshtFactor.Name = "LBL_Txt_PaneveshtFactor";
+            this.LBL_Txt_PaneveshtFactor.Text = "آدرس (پانوشت فاکتور)";
+            // 
+            // Txt_PaneveshtFactor
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_PaneveshtFactor);
+            this.Txt_PaneveshtFactor.Location = new System.Drawing.Point(750, 264);
+            this.Txt_PaneveshtFactor.Name = "Txt_PaneveshtFactor";
+            this.Txt_PaneveshtFactor.Size = new System.Drawing.Size(300, 24);
+            // 
+            // LBL_Txt_TelefonFactor
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_TelefonFactor);
+            this.LBL_Txt_TelefonFactor.Location = new System.Drawing.Point(640, 267);
+            this.LBL_Txt_TelefonFactor.Name = "LBL_Txt_TelefonFactor";
+            this.LBL_Txt_TelefonFactor.Text = "تلفن";
+            // 
+            // Txt_TelefonFactor
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_TelefonFactor);
+            this.Txt_TelefonFactor.Location = new System.Drawing.Point(330, 264);
+            this.Txt_TelefonFactor.Name = "Txt_TelefonFactor";
+            this.Txt_TelefonFactor.Size = new System.Drawing.Size(300, 24);
+            // 
+            // radButton14
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.radButton14);
+            this.radButton14.Location = new System.Drawing.Point(170, 298);
+            this.radButton14.Name = "radButton14";
+            this.radButton14.Size = new System.Drawing.Size(160, 28);
+            this.radButton14.Text = "ثبت سربرگ فاکتور";
+            this.radButton14.Click += new System.EventHandler(this.radButton14_Click_1);
+            // 
+            // radCheckBox16
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.radCheckBox16);
+            this.radCheckBox16.Location = new System.Drawing.Point(960, 350);
+            this.radCheckBox16.Name = "radCheckBox16";
+            this.radCheckBox16.Size = new System.Drawing.Size(200, 24);
+            this.radCheckBox16.Text = "نمایش عنوان 1";
+            // 
+            // radCheckBox11
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.radCheckBox11);
+            this.radCheckBox11.Location = new System.Drawing.Point(750, 350);
+            this.radCheckBox11.Name = "radCheckBox11";
+            this.radCheckBox11.Size = new System.Drawing.Size(200, 24);
+            this.radCheckBox11.Text = "نمایش عنوان 2";
+            // 
+            // radCheckBox14
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.radCheckBox14);
+            this.radCheckBox14.Location = new System.Drawing.Point(540, 350);
+            this.radCheckBox14.Name = "radCheckBox14";
+            this.radCheckBox14.Size = new System.Drawing.Size(200, 24);
+            this.radCheckBox14.Text = "نمایش عنوان 3";
+            // 
+            // radCheckBox15
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.radCheckBox15);
+            this.radCheckBox15.Location = new System.Drawing.Point(330, 350);
+            this.radCheckBox15.Name = "radCheckBox15";
+            this.radCheckBox15.Size = new System.Drawing.Size(200, 24);
+            this.radCheckBox15.Text = "نمایش عنوان 4";
+            // 
+            // radButton15
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.radButton15);
+            this.radButton15.Location = new System.Drawing.Point(170, 350);
+            this.radButton15.Name = "radButton15";
+            this.radButton15.Size = new System.Drawing.Size(160, 28);
+            this.radButton15.Text = "ثبت عنوان‌های نمایشی";
+            this.radButton15.Click += new System.EventHandler(this.radButton15_Click_1);
+            // 
+            // Txt_BTN_T
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_BTN_T);
+            this.Txt_BTN_T.Location = new System.Drawing.Point(170, 10);
+            this.Txt_BTN_T.Name = "Txt_BTN_T";
+            this.Txt_BTN_T.Size = new System.Drawing.Size(160, 28);
+            this.Txt_BTN_T.Text = "ثبت حساب برای نوع شخص";
+            this.Txt_BTN_T.Click += new System.EventHandler(this.Txt_BTN_T_Click_1);
+            this.Txt_mahiat.Items.AddRange(new object[] { "بدهکار تجاری", "بدهکار غیر تجاری", "بستانکار تجاری", "بستانکار غیر تجاری", "پرسنل" });
+            this.Txt_CodeHesab_T.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_T_KeyDown);
+            // 
+            // radButton99
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.radButton99);
+            this.radButton99.Location = new System.Drawing.Point(170, 44);
+            this.radButton99.Name = "radButton99";
+            this.radButton99.Size = new System.Drawing.Size(160, 28);
+            this.radButton99.Text = "ثبت حساب اصلی سرفصل";
+            this.radButton99.Click += new System.EventHandler(this.radButton99_Click_1);
+            this.Txt_CodeHesabAsli.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesabAsli_KeyDown);
+            this.Txt_CodeHesabAsli.TextChanged += new System.EventHandler(this.Txt_CodeHesabAsli_TextChanged);
+            this.Txt_NameHesabAsli.TextChanged += new System.EventHandler(this.Txt_NameHesabAsli_TextChanged);
+            this.Txt_NameHesabSarfasl.Items.AddRange(new object[] {
+            "حساب اسناد دریافتنی",
+            "حساب اسناد درجریان وصول",
+            "حساب اسناد پرداختنی",
+            "حساب فرم دریافت",
+            "حساب نقدی فرم دریافت",
+            "حساب کارتخوان فرم دریافت",
+            "حساب چکهای فرم دریافت",
+            "حساب تخفیف نقدی فرم دریافت",
+            "حساب بالانس فرم دریافت",
+            "حساب فاکتور فروش",
+            "حساب تخفیف حجمی فاکتور فروش",
+            "حساب تخفیف سطری فاکتور فروش",
+            "حساب فاکتور خرید",
+            "حساب فاکتور برگشت از خرید",
+            "حساب فاکتور برگشت از فروش",
+            "حساب دریافت تضامین",
+            "حساب عودت تضامین"});
+            this.Txt_NameHesabSarfasl.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_NameHesabSarfasl_SelectedIndexChanged);
+            // 
+            // radLabel19
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.radLabel19);
+            this.radLabel19.Location = new System.Drawing.Point(640, 115);
+            this.radLabel19.Name = "radLabel19";
+            this.radLabel19.Text = "نوع سند تضامین";
+            // 
+            // radDropDownButton8
+            // 
+            this.Page_HesabAshkhas.Controls.Add(this.radDropDownButton8);
+            this.radDropDownButton8.Location = new System.Drawing.Point(430, 110);
+            this.radDropDownButton8.Name = "radDropDownButton8";
+            this.radDropDownButton8.Size = new System.Drawing.Size(200, 28);
+            this.radDropDownButton8.Text = "انواع سند";
+            // 
+            // Page_DastresiGozaresh
+            // 
+            this.PV_Main.Controls.Add(this.Page_DastresiGozaresh);
+            this.Page_DastresiGozaresh.Name = "Page_DastresiGozaresh";
+            this.Page_DastresiGozaresh.Text = "دسترسی گزارش‌های مالی";
+            // 
+            // LBL_Txt_CodePER
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.LBL_Txt_CodePER);
+            this.LBL_Txt_CodePER.Location = new System.Drawing.Point(1070, 13);
+            this.LBL_Txt_CodePER.Name = "LBL_Txt_CodePER";
+            this.LBL_Txt_CodePER.Text = "کد شخص";
+            // 
+            // Txt_CodePER
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.Txt_CodePER);
+            this.Txt_CodePER.Location = new System.Drawing.Point(960, 10);
+            this.Txt_CodePER.Name = "Txt_CodePER";
+            this.Txt_CodePER.Size = new System.Drawing.Size(100, 24);
+            // 
+            // LBL_Txt_NamePER
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.LBL_Txt_NamePER);
+            this.LBL_Txt_NamePER.Location = new System.Drawing.Point(830, 13);
+            this.LBL_Txt_NamePER.Name = "LBL_Txt_NamePER";
+            this.LBL_Txt_NamePER.Text = "نام شخص";
+            // 
+            // Txt_NamePER
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.Txt_NamePER);
+            this.Txt_NamePER.Location = new System.Drawing.Point(620, 10);
+            this.Txt_NamePER.Name = "Txt_NamePER";
+            this.Txt_NamePER.Size = new System.Drawing.Size(200, 24);
+            // 
+            // CheckBox_NCHMSAFR
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.CheckBox_NCHMSAFR);
+            this.CheckBox_NCHMSAFR.Location = new System.Drawing.Point(960, 50);
+            this.CheckBox_NCHMSAFR.Name = "CheckBox_NCHMSAFR";
+            this.CheckBox_NCHMSAFR.Size = new System.Drawing.Size(200, 24);
+            this.CheckBox_NCHMSAFR.Text = "گزارش NCHMSAFR";
+            // 
+            // CheckBox_NCHMPAFR
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.CheckBox_NCHMPAFR);
+            this.CheckBox_NCHMPAFR.Location = new System.Drawing.Point(960, 80);
+            this.CheckBox_NCHMPAFR.Name = "CheckBox_NCHMPAFR";
+            this.CheckBox_NCHMPAFR.Size = new System.Drawing.Size(200, 24);
+            this.CheckBox_NCHMPAFR.Text = "گزارش NCHMPAFR";
+            // 
+            // CheckBox_NFFVTAFR
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.CheckBox_NFFVTAFR);
+            this.CheckBox_NFFVTAFR.Location = new System.Drawing.Point(960, 110);
+            this.CheckBox_NFFVTAFR.Name = "CheckBox_NFFVTAFR";
+            this.CheckBox_NFFVTAFR.Size = new System.Drawing.Size(200, 24);
+            this.CheckBox_NFFVTAFR.Text = "گزارش NFFVTAFR";
+            // 
+            // CheckBox_NFKHZPAFR
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.CheckBox_NFKHZPAFR);
+            this.CheckBox_NFKHZPAFR.Location = new System.Drawing.Point(960, 140);
+            this.CheckBox_NFKHZPAFR.Name = "CheckBox_NFKHZPAFR";
+            this.CheckBox_NFKHZPAFR.Size = new System.Drawing.Size(200, 24);
+            this.CheckBox_NFKHZPAFR.Text = "گزارش NFKHZPAFR";
+            // 
+            // CheckBox_NFFAMTAGA
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.CheckBox_NFFAMTAGA);
+            this.CheckBox_NFFAMTAGA.Location = new System.Drawing.Point(960, 170);
+            this.CheckBox_NFFAMTAGA.Name = "CheckBox_NFFAMTAGA";
+            this.CheckBox_NFFAMTAGA.Size = new System.Drawing.Size(200, 24);
+            this.CheckBox_NFFAMTAGA.Text = "گزارش NFFAMTAGA";
+            // 
+            // radButton89
+            // 
+            this.Page_DastresiGozaresh.Controls.Add(this.radButton89);
+            this.radButton89.Location = new System.Drawing.Point(170, 200);
+            this.radButton89.Name = "radButton89";
+            this.radButton89.Size = new System.Drawing.Size(160, 28);
+            this.radButton89.Text = "ثبت دسترسی گزارش‌ها";
+            this.radButton89.Click += new System.EventHandler(this.radButton89_Click_1);
+            // 
+            // Page_MahdoodiatSabt
+            // 
+            this.PV_Main.Controls.Add(this.Page_MahdoodiatSabt);
+            this.Page_MahdoodiatSabt.Name = "Page_MahdoodiatSabt";
+            this.Page_MahdoodiatSabt.Text = "محدودیت ثبت و راس چک";
+            // 
+            // LBL_Txt_CodeHesab_Add2
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.LBL_Txt_CodeHesab_Add2);
+            this.LBL_Txt_CodeHesab_Add2.Location = new System.Drawing.Point(1070, 13);
+            this.LBL_Txt_CodeHesab_Add2.Name = "LBL_Txt_CodeHesab_Add2";
+            this.LBL_Txt_CodeHesab_Add2.Text = "کد حساب (Space)";
+            // 
+            // Txt_CodeHesab_Add2
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.Txt_CodeHesab_Add2);
+            this.Txt_CodeHesab_Add2.Location = new System.Drawing.Point(960, 10);
+            this.Txt_CodeHesab_Add2.Name = "Txt_CodeHesab_Add2";
+            this.Txt_CodeHesab_Add2.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeHesab_Add2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.radTextBox2_KeyDown);
+            // 
+            // LBL_Txt_NameHesab_Add2
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.LBL_Txt_NameHesab_Add2);
+            this.LBL_Txt_NameHesab_Add2.Location = new System.Drawing.Point(830, 13);
+            this.LBL_Txt_NameHesab_Add2.Name = "LBL_Txt_NameHesab_Add2";
+            this.LBL_Txt_NameHesab_Add2.Text = "نام حساب";
+            // 
+            // Txt_NameHesab_Add2
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.Txt_NameHesab_Add2);
+            this.Txt_NameHesab_Add2.Location = new System.Drawing.Point(620, 10);
+            this.Txt_NameHesab_Add2.Name = "Txt_NameHesab_Add2";
+            this.Txt_NameHesab_Add2.Size = new System.Drawing.Size(200, 24);
+            // 
+            // LBL_Txt_Tedad_Add
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.LBL_Txt_Tedad_Add);
+            this.LBL_Txt_Tedad_Add.Location = new System.Drawing.Point(1070, 47);
+            this.LBL_Txt_Tedad_Add.Name = "LBL_Txt_Tedad_Add";
+            this.LBL_Txt_Tedad_Add.Text = "تعداد ثبت";
+            // 
+            // Txt_Tedad_Add
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.Txt_Tedad_Add);
+            this.Txt_Tedad_Add.Location = new System.Drawing.Point(960, 44);
+            this.Txt_Tedad_Add.Name = "Txt_Tedad_Add";
+            this.Txt_Tedad_Add.Size = new System.Drawing.Size(100, 24);
+            // 
+            // LBL_Txt_Baze
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.LBL_Txt_Baze);
+            this.LBL_Txt_Baze.Location = new System.Drawing.Point(830, 47);
+            this.LBL_Txt_Baze.Name = "LBL_Txt_Baze";
+            this.LBL_Txt_Baze.Text = "بازه (روز)";
+            // 
+            // Txt_Baze
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.Txt_Baze);
+            this.Txt_Baze.Location = new System.Drawing.Point(620, 44);
+            this.Txt_Baze.Name = "Txt_Baze";
+            this.Txt_Baze.Size = new System.Drawing.Size(200, 24);
+            // 
+            // radButton21
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.radButton21);
+            this.radButton21.Location = new System.Drawing.Point(170, 42);
+            this.radButton21.Name = "radButton21";
+            this.radButton21.Size = new System.Drawing.Size(160, 28);
+            this.radButton21.Text = "اعمال محدودیت ثبت";
+            this.radButton21.Click += new System.EventHandler(this.radButton21_Click);
+            // 
+            // LBL_Txt_RaseCheck
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.LBL_Txt_RaseCheck);
+            this.LBL_Txt_RaseCheck.Location = new System.Drawing.Point(1070, 103);
+            this.LBL_Txt_RaseCheck.Name = "LBL_Txt_RaseCheck";
+            this.LBL_Txt_RaseCheck.Text = "راس چک (روز)";
+            // 
+            // Txt_RaseCheck
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.Txt_RaseCheck);
+            this.Txt_RaseCheck.Location = new System.Drawing.Point(960, 100);
+            this.Txt_RaseCheck.Name = "Txt_RaseCheck";
+            this.Txt_RaseCheck.Size = new System.Drawing.Size(100, 24);
+            // 
+            // radButton19
+            // 
+            this.Page_MahdoodiatSabt.Controls.Add(this.radButton19);
+            this.radButton19.Location = new System.Drawing.Point(170, 98);
+            this.radButton19.Name = "radButton19";
+            this.radButton19.Size = new System.Drawing.Size(160, 28);
+            this.radButton19.Text = "ثبت راس چک";
+            this.radButton19.Click += new System.EventHandler(this.radButton19_Click);
+            // 
+            // Page_MarakezShenavar
+            // 
+            this.PV_Main.Controls.Add(this.Page_MarakezShenavar);
+            this.Page_MarakezShenavar.Name = "Page_MarakezShenavar";
+            this.Page_MarakezShenavar.Text = "مراکز شناور";
+            this.PV_Main.SelectedPageChanged += new System.EventHandler(this.PV_Main_SelectedPageChanged);
+            // 
+            // LBL_Txt_CodeHesab_msh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.LBL_Txt_CodeHesab_msh);
+            this.LBL_Txt_CodeHesab_msh.Location = new System.Drawing.Point(1070, 13);
+            this.LBL_Txt_CodeHesab_msh.Name = "LBL_Txt_CodeHesab_msh";
+            this.LBL_Txt_CodeHesab_msh.Text = "کد حساب (Space)";
+            // 
+            // Txt_CodeHesab_msh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.Txt_CodeHesab_msh);
+            this.Txt_CodeHesab_msh.Location = new System.Drawing.Point(960, 10);
+            this.Txt_CodeHesab_msh.Name = "Txt_CodeHesab_msh";
+            this.Txt_CodeHesab_msh.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeHesab_msh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_msh_KeyDown);
+            this.Txt_CodeHesab_msh.TextChanged += new System.EventHandler(this.radTextBox1_TextChanged);
+            // 
+            // LBL_Txt_NameHesab_msh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.LBL_Txt_NameHesab_msh);
+            this.LBL_Txt_NameHesab_msh.Location = new System.Drawing.Point(830, 13);
+            this.LBL_Txt_NameHesab_msh.Name = "LBL_Txt_NameHesab_msh";
+            this.LBL_Txt_NameHesab_msh.Text = "نام حساب";
+            // 
+            // Txt_NameHesab_msh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.Txt_NameHesab_msh);
+            this.Txt_NameHesab_msh.Location = new System.Drawing.Point(620, 10);
+            this.Txt_NameHesab_msh.Name = "Txt_NameHesab_msh";
+            this.Txt_NameHesab_msh.Size = new System.Drawing.Size(200, 24);
+            // 
+            // LBL_Txt_OnvanMsh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.LBL_Txt_OnvanMsh);
+            this.LBL_Txt_OnvanMsh.Location = new System.Drawing.Point(530, 13);
+            this.LBL_Txt_OnvanMsh.Name = "LBL_Txt_OnvanMsh";
+            this.LBL_Txt_OnvanMsh.Text = "عنوان مرکز";
+            // 
+            // Txt_OnvanMsh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.Txt_OnvanMsh);
+            this.Txt_OnvanMsh.Location = new System.Drawing.Point(320, 10);
+            this.Txt_OnvanMsh.Name = "Txt_OnvanMsh";
+            this.Txt_OnvanMsh.Size = new System.Drawing.Size(200, 24);
+            // 
+            // LBL_Txt_Bedehkari_msh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.LBL_Txt_Bedehkari_msh);
+            this.LBL_Txt_Bedehkari_msh.Location = new System.Drawing.Point(1070, 47);
+            this.LBL_Txt_Bedehkari_msh.Name = "LBL_Txt_Bedehkari_msh";
+            this.LBL_Txt_Bedehkari_msh.Text = "عنوان بدهکار";
+            // 
+            // Txt_Bedehkari_msh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.Txt_Bedehkari_msh);
+            this.Txt_Bedehkari_msh.Location = new System.Drawing.Point(860, 44);
+            this.Txt_Bedehkari_msh.Name = "Txt_Bedehkari_msh";
+            this.Txt_Bedehkari_msh.Size = new System.Drawing.Size(200, 24);
+            // 
+            // LBL_Txt_BestankariMsh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.LBL_Txt_BestankariMsh);
+            this.LBL_Txt_BestankariMsh.Location = new System.Drawing.Point(730, 47);
+            this.LBL_Txt_BestankariMsh.Name = "LBL_Txt_BestankariMsh";
+            this.LBL_Txt_BestankariMsh.Text = "عنوان بستانکار";
+            // 
+            // Txt_BestankariMsh
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.Txt_BestankariMsh);
+            this.Txt_BestankariMsh.Location = new System.Drawing.Point(520, 44);
+            this.Txt_BestankariMsh.Name = "Txt_BestankariMsh";
+            this.Txt_BestankariMsh.Size = new System.Drawing.Size(200, 24);
+            // 
+            // CheckBox_FB
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.CheckBox_FB);
+            this.CheckBox_FB.Location = new System.Drawing.Point(960, 80);
+            this.CheckBox_FB.Name = "CheckBox_FB";
+            this.CheckBox_FB.Size = new System.Drawing.Size(200, 24);
+            this.CheckBox_FB.Text = "وابسته به بدهکار";
+            this.CheckBox_FB.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.CheckBox_FB_ToggleStateChanged);
+            // 
+            // CheckBox_FBE
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.CheckBox_FBE);
+            this.CheckBox_FBE.Location = new System.Drawing.Point(750, 80);
+            this.CheckBox_FBE.Name = "CheckBox_FBE";
+            this.CheckBox_FBE.Size = new System.Drawing.Size(200, 24);
+            this.CheckBox_FBE.Text = "وابسته به بستانکار";
+            this.CheckBox_FBE.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.CheckBox_FBE_ToggleStateChanged);
+            // 
+            // CheckBox_Bedehkari
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.CheckBox_Bedehkari);
+            this.CheckBox_Bedehkari.Location = new System.Drawing.Point(540, 80);
+            this.CheckBox_Bedehkari.Name = "CheckBox_Bedehkari";
+            this.CheckBox_Bedehkari.Size = new System.Drawing.Size(200, 24);
+            this.CheckBox_Bedehkari.Text = "فقط بدهکار";
+            this.CheckBox_Bedehkari.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.CheckBox_Bedehkari_ToggleStateChanged);
+            // 
+            // CheckBox_Bestankar
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.CheckBox_Bestankar);
+            this.CheckBox_Bestankar.Location = new System.Drawing.Point(330, 80);
+            this.CheckBox_Bestankar.Name = "CheckBox_Bestankar";
+            this.CheckBox_Bestankar.Size = new System.Drawing.Size(200, 24);
+            this.CheckBox_Bestankar.Text = "فقط بستانکار";
+            this.CheckBox_Bestankar.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.CheckBox_Bestankar_ToggleStateChanged);
+            // 
+            // radButton31
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.radButton31);
+            this.radButton31.Location = new System.Drawing.Point(170, 78);
+            this.radButton31.Name = "radButton31";
+            this.radButton31.Size = new System.Drawing.Size(160, 28);
+            this.radButton31.Text = "ثبت مرکز شناور";
+            this.radButton31.Click += new System.EventHandler(this.radButton31_Click_1);
+            // 
+            // LBL_radDropDownList14
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.LBL_radDropDownList14);
+            this.LBL_radDropDownList14.Location = new System.Drawing.Point(1070, 123);
+            this.LBL_radDropDownList14.Name = "LBL_radDropDownList14";
+            this.LBL_radDropDownList14.Text = "مرکز شناور";
+            // 
+            // radDropDownList14
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.radDropDownList14);
+            this.radDropDownList14.Location = new System.Drawing.Point(860, 120);
+            this.radDropDownList14.Name = "radDropDownList14";
+            this.radDropDownList14.Size = new System.Drawing.Size(200, 24);
+            this.radDropDownList14.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList14_SelectedIndexChanged_1);
+            // 
+            // GV_MSH
+            // 
+            this.Page_MarakezShenavar.Controls.Add(this.GV_MSH);
+            this.GV_MSH.Location = new System.Drawing.Point(10, 160);
+            this.GV_MSH.Name = "GV_MSH";
+            this.GV_MSH.Size = new System.Drawing.Size(1160, 420);
+            // 
+            // ثبتنهاییفاکتورثبتشدهToolStripMenuItem
+            // 
+            this.CMS_FactorKharid.Items.Add(this.ثبتنهاییفاکتورثبتشدهToolStripMenuItem);
+            this.ثبتنهاییفاکتورثبتشدهToolStripMenuItem.Name = "ثبتنهاییفاکتورثبتشدهToolStripMenuItem";
+            this.ثبتنهاییفاکتورثبتشدهToolStripMenuItem.Text = "ثبت نهایی فاکتور ثبت شده";
+            this.ثبتنهاییفاکتورثبتشدهToolStripMenuItem.Click += new System.EventHandler(this.ثبتنهاییفاکتورثبتشدهToolStripMenuItem_Click);
+            // 
+            // تاییدفاکتورثبتشدهToolStripMenuItem
+            // 
+            this.CMS_FactorKharid.Items.Add(this.تاییدفاکتورثبتشدهToolStripMenuItem);
+            this.تاییدفاکتورثبتشدهToolStripMenuItem.Name = "تاییدفاکتورثبتشدهToolStripMenuItem";
+            this.تاییدفاکتورثبتشدهToolStripMenuItem.Text = "تایید فاکتور ثبت شده";
+            this.تاییدفاکتورثبتشدهToolStripMenuItem.Click += new System.EventHandler(this.تاییدفاکتورثبتشدهToolStripMenuItem_Click);
+            // 
+            // Pnl_Khoroji_FactorKharid
+            // 
+            this.Page_FactorKharid.Controls.Add(this.Pnl_Khoroji_FactorKharid);
+            this.Pnl_Khoroji_FactorKharid.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_FactorKharid.Name = "Pnl_Khoroji_FactorKharid";
+            this.Pnl_Khoroji_FactorKharid.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton135
+            // 
+            this.Pnl_Khoroji_FactorKharid.Controls.Add(this.radButton135);
+            this.radButton135.Location = new System.Drawing.Point(1030, 6);
+            this.radButton135.Name = "radButton135";
+            this.radButton135.Size = new System.Drawing.Size(150, 28);
+            this.radButton135.Text = "خروجی اکسل";
+            this.radButton135.Click += new System.EventHandler(this.radButton135_Click);
+            // 
+            // radButton134
+            // 
+            this.Pnl_Khoroji_FactorKharid.Controls.Add(this.radButton134);
+            this.radButton134.Location = new System.Drawing.Point(870, 6);
+            this.radButton134.Name = "radButton134";
+            this.radButton134.Size = new System.Drawing.Size(150, 28);
+            this.radButton134.Text = "انتخاب ستون‌ها";
+            this.radButton134.Click += new System.EventHandler(this.radButton134_Click);
+            // 
+            // LBL_Txt_JameMN
+            // 
+            this.Pnl_Khoroji_FactorKharid.Controls.Add(this.LBL_Txt_JameMN);
+            this.LBL_Txt_JameMN.Location = new System.Drawing.Point(660, 11);
+            this.LBL_Txt_JameMN.Name = "LBL_Txt_JameMN";
+            this.LBL_Txt_JameMN.Text = "جمع مبلغ نهایی";
+            // 
+            // Txt_JameMN
+            // 
+            this.Pnl_Khoroji_FactorKharid.Controls.Add(this.Txt_JameMN);
+            this.Txt_JameMN.Location = new System.Drawing.Point(500, 8);
+            this.Txt_JameMN.Name = "Txt_JameMN";
+            this.Txt_JameMN.Size = new System.Drawing.Size(150, 24);
+            this.Txt_JameMN.ReadOnly = true;
+            // 
+            // LBL_Txt_JameMK
+            // 
+            this.Pnl_Khoroji_FactorKharid.Controls.Add(this.LBL_Txt_JameMK);
+            this.LBL_Txt_JameMK.Location = new System.Drawing.Point(380, 11);
+            this.LBL_Txt_JameMK.Name = "LBL_Txt_JameMK";
+            this.LBL_Txt_JameMK.Text = "جمع مانده";
+            // 
+            // Txt_JameMK
+            // 
+            this.Pnl_Khoroji_FactorKharid.Controls.Add(this.Txt_JameMK);
+            this.Txt_JameMK.Location = new System.Drawing.Point(220, 8);
+            this.Txt_JameMK.Name = "Txt_JameMK";
+            this.Txt_JameMK.Size = new System.Drawing.Size(150, 24);
+            this.Txt_JameMK.ReadOnly = true;
+            this.GV_Kala.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.GV_Kala_CellFormatting);
+            // 
+            // Pnl_Khoroji_AllSanad
+            // 
+            this.Page_Asnad.Controls.Add(this.Pnl_Khoroji_AllSanad);
+            this.Pnl_Khoroji_AllSanad.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_AllSanad.Name = "Pnl_Khoroji_AllSanad";
+            this.Pnl_Khoroji_AllSanad.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton3
+            // 
+            this.Pnl_Khoroji_AllSanad.Controls.Add(this.radButton3);
+            this.radButton3.Location = new System.Drawing.Point(1030, 6);
+            this.radButton3.Name = "radButton3";
+            this.radButton3.Size = new System.Drawing.Size(150, 28);
+            this.radButton3.Text = "خروجی اکسل";
+            this.radButton3.Click += new System.EventHandler(this.radButton3_Click_1);
+            // 
+            // Pnl_Khoroji_AsnadDaryafti
+            // 
+            this.Page_AsnadDaryafti.Controls.Add(this.Pnl_Khoroji_AsnadDaryafti);
+            this.Pnl_Khoroji_AsnadDaryafti.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_AsnadDaryafti.Name = "Pnl_Khoroji_AsnadDaryafti";
+            this.Pnl_Khoroji_AsnadDaryafti.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton16
+            // 
+            this.Pnl_Khoroji_AsnadDaryafti.Controls.Add(this.radButton16);
+            this.radButton16.Location = new System.Drawing.Point(1030, 6);
+            this.radButton16.Name = "radButton16";
+            this.radButton16.Size = new System.Drawing.Size(150, 28);
+            this.radButton16.Text = "خروجی اکسل";
+            this.radButton16.Click += new System.EventHandler(this.radButton16_Click);
+            // 
+            // radButton98
+            // 
+            this.Pnl_Khoroji_AsnadDaryafti.Controls.Add(this.radButton98);
+            this.radButton98.Location = new System.Drawing.Point(870, 6);
+            this.radButton98.Name = "radButton98";
+            this.radButton98.Size = new System.Drawing.Size(150, 28);
+            this.radButton98.Text = "انتخاب ستون‌ها";
+            this.radButton98.Click += new System.EventHandler(this.radButton98_Click);
+            // 
+            // Pnl_Khoroji_AsnadPardakhti
+            // 
+            this.Page_AsnadPardakhti.Controls.Add(this.Pnl_Khoroji_AsnadPardakhti);
+            this.Pnl_Khoroji_AsnadPardakhti.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_AsnadPardakhti.Name = "Pnl_Khoroji_AsnadPardakhti";
+            this.Pnl_Khoroji_AsnadPardakhti.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton22
+            // 
+            this.Pnl_Khoroji_AsnadPardakhti.Controls.Add(this.radButton22);
+            this.radButton22.Location = new System.Drawing.Point(1030, 6);
+            this.radButton22.Name = "radButton22";
+            this.radButton22.Size = new System.Drawing.Size(150, 28);
+            this.radButton22.Text = "خروجی اکسل";
+            this.radButton22.Click += new System.EventHandler(this.radButton22_Click);
+            // 
+            // radButton97
+            // 
+            this.Pnl_Khoroji_AsnadPardakhti.Controls.Add(this.radButton97);
+            this.radButton97.Location = new System.Drawing.Point(870, 6);
+            this.radButton97.Name = "radButton97";
+            this.radButton97.Size = new System.Drawing.Size(150, 28);
+            this.radButton97.Text = "انتخاب ستون‌ها";
+            this.radButton97.Click += new System.EventHandler(this.radButton97_Click);
+            // 
+            // Pnl_Khoroji_VosooCheck
+            // 
+            this.Page_VosooCheck.Controls.Add(this.Pnl_Khoroji_VosooCheck);
+            this.Pnl_Khoroji_VosooCheck.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_VosooCheck.Name = "Pnl_Khoroji_VosooCheck";
+            this.Pnl_Khoroji_VosooCheck.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton100
+            // 
+            this.Pnl_Khoroji_VosooCheck.Controls.Add(this.radButton100);
+            this.radButton100.Location = new System.Drawing.Point(1030, 6);
+            this.radButton100.Name = "radButton100";
+            this.radButton100.Size = new System.Drawing.Size(150, 28);
+            this.radButton100.Text = "انتخاب ستون‌ها";
+            this.radButton100.Click += new System.EventHandler(this.radButton100_Click);
+            // 
+            // Pnl_Khoroji_CheckVosoolNashode
+            // 
+            this.Page_CheckVosoolNashode.Controls.Add(this.Pnl_Khoroji_CheckVosoolNashode);
+            this.Pnl_Khoroji_CheckVosoolNashode.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_CheckVosoolNashode.Name = "Pnl_Khoroji_CheckVosoolNashode";
+            this.Pnl_Khoroji_CheckVosoolNashode.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton103
+            // 
+            this.Pnl_Khoroji_CheckVosoolNashode.Controls.Add(this.radButton103);
+            this.radButton103.Location = new System.Drawing.Point(1030, 6);
+            this.radButton103.Name = "radButton103";
+            this.radButton103.Size = new System.Drawing.Size(150, 28);
+            this.radButton103.Text = "خروجی اکسل";
+            this.radButton103.Click += new System.EventHandler(this.radButton103_Click);
+            // 
+            // radButton102
+            // 
+            this.Pnl_Khoroji_CheckVosoolNashode.Controls.Add(this.radButton102);
+            this.radButton102.Location = new System.Drawing.Point(870, 6);
+            this.radButton102.Name = "radButton102";
+            this.radButton102.Size = new System.Drawing.Size(150, 28);
+            this.radButton102.Text = "انتخاب ستون‌ها";
+            this.radButton102.Click += new System.EventHandler(this.radButton102_Click);
+            // 
+            // Pnl_Khoroji_FactorForosh
+            // 
+            this.Page_FactorForosh.Controls.Add(this.Pnl_Khoroji_FactorForosh);
+            this.Pnl_Khoroji_FactorForosh.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_FactorForosh.Name = "Pnl_Khoroji_FactorForosh";
+            this.Pnl_Khoroji_FactorForosh.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton133
+            // 
+            this.Pnl_Khoroji_FactorForosh.Controls.Add(this.radButton133);
+            this.radButton133.Location = new System.Drawing.Point(1030, 6);
+            this.radButton133.Name = "radButton133";
+            this.radButton133.Size = new System.Drawing.Size(150, 28);
+            this.radButton133.Text = "خروجی اکسل";
+            this.radButton133.Click += new System.EventHandler(this.radButton133_Click);
+            // 
+            // radButton132
+            // 
+            this.Pnl_Khoroji_FactorForosh.Controls.Add(this.radButton132);
+            this.radButton132.Location = new System.Drawing.Point(870, 6);
+            this.radButton132.Name = "radButton132";
+            this.radButton132.Size = new System.Drawing.Size(150, 28);
+            this.radButton132.Text = "انتخاب ستون‌ها";
+            this.radButton132.Click += new System.EventHandler(this.radButton132_Click);
+            // 
+            // Pnl_Khoroji_Anbar
+            // 
+            this.Page_Anbarha.Controls.Add(this.Pnl_Khoroji_Anbar);
+            this.Pnl_Khoroji_Anbar.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Anbar.Name = "Pnl_Khoroji_Anbar";
+            this.Pnl_Khoroji_Anbar.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton123
+            // 
+            this.Pnl_Khoroji_Anbar.Controls.Add(this.radButton123);
+            this.radButton123.Location = new System.Drawing.Point(1030, 6);
+            this.radButton123.Name = "radButton123";
+            this.radButton123.Size = new System.Drawing.Size(150, 28);
+            this.radButton123.Text = "خروجی اکسل";
+            this.radButton123.Click += new System.EventHandler(this.radButton123_Click);
+            // 
+            // radButton122
+            // 
+            this.Pnl_Khoroji_Anbar.Controls.Add(this.radButton122);
+            this.radButton122.Location = new System.Drawing.Point(870, 6);
+            this.radButton122.Name = "radButton122";
+            this.radButton122.Size = new System.Drawing.Size(150, 28);
+            this.radButton122.Text = "انتخاب ستون‌ها";
+            this.radButton122.Click += new System.EventHandler(this.radButton122_Click);
+            // 
+            // Pnl_Khoroji_Kala
+            // 
+            this.Page_Kala.Controls.Add(this.Pnl_Khoroji_Kala);
+            this.Pnl_Khoroji_Kala.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Kala.Name = "Pnl_Khoroji_Kala";
+            this.Pnl_Khoroji_Kala.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton121
+            // 
+            this.Pnl_Khoroji_Kala.Controls.Add(this.radButton121);
+            this.radButton121.Location = new System.Drawing.Point(1030, 6);
+            this.radButton121.Name = "radButton121";
+            this.radButton121.Size = new System.Drawing.Size(150, 28);
+            this.radButton121.Text = "خروجی اکسل";
+            this.radButton121.Click += new System.EventHandler(this.radButton121_Click);
+            // 
+            // radButton120
+            // 
+            this.Pnl_Khoroji_Kala.Controls.Add(this.radButton120);
+            this.radButton120.Location = new System.Drawing.Point(870, 6);
+            this.radButton120.Name = "radButton120";
+            this.radButton120.Size = new System.Drawing.Size(150, 28);
+            this.radButton120.Text = "انتخاب ستون‌ها";
+            this.radButton120.Click += new System.EventHandler(this.radButton120_Click);
+            // 
+            // Page_AsnadDaryafti_F
+            // 
+            this.PV_Check.Controls.Add(this.Page_AsnadDaryafti_F);
+            this.Page_AsnadDaryafti_F.Name = "Page_AsnadDaryafti_F";
+            this.Page_AsnadDaryafti_F.Text = "اسناد دریافتی فرم دریافت";
+            // 
+            // GV_Asnaddaryafti_F
+            // 
+            this.Page_AsnadDaryafti_F.Controls.Add(this.GV_Asnaddaryafti_F);
+            this.GV_Asnaddaryafti_F.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Asnaddaryafti_F.Name = "GV_Asnaddaryafti_F";
+            // 
+            // Pnl_Khoroji_Asnaddaryafti_F
+            // 
+            this.Page_AsnadDaryafti_F.Controls.Add(this.Pnl_Khoroji_Asnaddaryafti_F);
+            this.Pnl_Khoroji_Asnaddaryafti_F.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Asnaddaryafti_F.Name = "Pnl_Khoroji_Asnaddaryafti_F";
+            this.Pnl_Khoroji_Asnaddaryafti_F.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton105
+            // 
+            this.Pnl_Khoroji_Asnaddaryafti_F.Controls.Add(this.radButton105);
+            this.radButton105.Location = new System.Drawing.Point(1030, 6);
+            this.radButton105.Name = "radButton105";
+            this.radButton105.Size = new System.Drawing.Size(150, 28);
+            this.radButton105.Text = "خروجی اکسل";
+            this.radButton105.Click += new System.EventHandler(this.radButton105_Click);
+            // 
+            // radButton104
+            // 
+            this.Pnl_Khoroji_Asnaddaryafti_F.Controls.Add(this.radButton104);
+            this.radButton104.Location = new System.Drawing.Point(870, 6);
+            this.radButton104.Name = "radButton104";
+            this.radButton104.Size = new System.Drawing.Size(150, 28);
+            this.radButton104.Text = "انتخاب ستون‌ها";
+            this.radButton104.Click += new System.EventHandler(this.radButton104_Click);
+            // 
+            // Page_Serch_AsnadNaghd
+            // 
+            this.PV_Check.Controls.Add(this.Page_Serch_AsnadNaghd);
+            this.Page_Serch_AsnadNaghd.Name = "Page_Serch_AsnadNaghd";
+            this.Page_Serch_AsnadNaghd.Text = "جستجوی اسناد نقدی";
+            // 
+            // GV_Serch_AsnadNaghd
+            // 
+            this.Page_Serch_AsnadNaghd.Controls.Add(this.GV_Serch_AsnadNaghd);
+            this.GV_Serch_AsnadNaghd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Serch_AsnadNaghd.Name = "GV_Serch_AsnadNaghd";
+            // 
+            // Pnl_Khoroji_Serch_AsnadNaghd
+            // 
+            this.Page_Serch_AsnadNaghd.Controls.Add(this.Pnl_Khoroji_Serch_AsnadNaghd);
+            this.Pnl_Khoroji_Serch_AsnadNaghd.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Serch_AsnadNaghd.Name = "Pnl_Khoroji_Serch_AsnadNaghd";
+            this.Pnl_Khoroji_Serch_AsnadNaghd.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton111
+            // 
+            this.Pnl_Khoroji_Serch_AsnadNaghd.Controls.Add(this.radButton111);
+            this.radButton111.Location = new System.Drawing.Point(1030, 6);
+            this.radButton111.Name = "radButton111";
+            this.radButton111.Size = new System.Drawing.Size(150, 28);
+            this.radButton111.Text = "خروجی اکسل";
+            this.radButton111.Click += new System.EventHandler(this.radButton111_Click);
+            // 
+            // radButton110
+            // 
+            this.Pnl_Khoroji_Serch_AsnadNaghd.Controls.Add(this.radButton110);
+            this.radButton110.Location = new System.Drawing.Point(870, 6);
+            this.radButton110.Name = "radButton110";
+            this.radButton110.Size = new System.Drawing.Size(150, 28);
+            this.radButton110.Text = "انتخاب ستون‌ها";
+            this.radButton110.Click += new System.EventHandler(this.radButton110_Click);
+            // 
+            // Page_PishFactor
+            // 
+            this.PV_Main.Controls.Add(this.Page_PishFactor);
+            this.Page_PishFactor.Name = "Page_PishFactor";
+            this.Page_PishFactor.Text = "پیش فاکتورها";
+            // 
+            // Gv_PishFactor
+            // 
+            this.Page_PishFactor.Controls.Add(this.Gv_PishFactor);
+            this.Gv_PishFactor.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Gv_PishFactor.Name = "Gv_PishFactor";
+            // 
+            // Pnl_Khoroji_PishFactor
+            // 
+            this.Page_PishFactor.Controls.Add(this.Pnl_Khoroji_PishFactor);
+            this.Pnl_Khoroji_PishFactor.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_PishFactor.Name = "Pnl_Khoroji_PishFactor";
+            this.Pnl_Khoroji_PishFactor.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton129
+            // 
+            this.Pnl_Khoroji_PishFactor.Controls.Add(this.radButton129);
+            this.radButton129.Location = new System.Drawing.Point(1030, 6);
+            this.radButton129.Name = "radButton129";
+            this.radButton129.Size = new System.Drawing.Size(150, 28);
+            this.radButton129.Text = "خروجی اکسل";
+            this.radButton129.Click += new System.EventHandler(this.radButton129_Click);
+            // 
+            // radButton128
+            // 
+            this.Pnl_Khoroji_PishFactor.Controls.Add(this.radButton128);
+            this.radButton128.Location = new System.Drawing.Point(870, 6);
+            this.radButton128.Name = "radButton128";
+            this.radButton128.Size = new System.Drawing.Size(150, 28);
+            this.radButton128.Text = "انتخاب ستون‌ها";
+            this.radButton128.Click += new System.EventHandler(this.radButton128_Click);
+            // 
+            // Page_Bargashti
+            // 
+            this.PV_Main.Controls.Add(this.Page_Bargashti);
+            this.Page_Bargashti.Name = "Page_Bargashti";
+            this.Page_Bargashti.Text = "فاکتورهای برگشت از فروش";
+            // 
+            // Gv_Bargashti
+            // 
+            this.Page_Bargashti.Controls.Add(this.Gv_Bargashti);
+            this.Gv_Bargashti.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Gv_Bargashti.Name = "Gv_Bargashti";
+            // 
+            // Pnl_Khoroji_Bargashti
+            // 
+            this.Page_Bargashti.Controls.Add(this.Pnl_Khoroji_Bargashti);
+            this.Pnl_Khoroji_Bargashti.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Bargashti.Name = "Pnl_Khoroji_Bargashti";
+            this.Pnl_Khoroji_Bargashti.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton137
+            // 
+            this.Pnl_Khoroji_Bargashti.Controls.Add(this.radButton137);
+            this.radButton137.Location = new System.Drawing.Point(1030, 6);
+            this.radButton137.Name = "radButton137";
+            this.radButton137.Size = new System.Drawing.Size(150, 28);
+            this.radButton137.Text = "خروجی اکسل";
+            this.radButton137.Click += new System.EventHandler(this.radButton137_Click);
+            // 
+            // radButton136
+            // 
+            this.Pnl_Khoroji_Bargashti.Controls.Add(this.radButton136);
+            this.radButton136.Location = new System.Drawing.Point(870, 6);
+            this.radButton136.Name = "radButton136";
+            this.radButton136.Size = new System.Drawing.Size(150, 28);
+            this.radButton136.Text = "انتخاب ستون‌ها";
+            this.radButton136.Click += new System.EventHandler(this.radButton136_Click);
+            // 
+            // Page_FBK
+            // 
+            this.PV_Main.Controls.Add(this.Page_FBK);
+            this.Page_FBK.Name = "Page_FBK";
+            this.Page_FBK.Text = "فاکتورهای برگشت از خرید";
+            // 
+            // GV_FBK
+            // 
+            this.Page_FBK.Controls.Add(this.GV_FBK);
+            this.GV_FBK.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_FBK.Name = "GV_FBK";
+            // 
+            // Pnl_Khoroji_FBK
+            // 
+            this.Page_FBK.Controls.Add(this.Pnl_Khoroji_FBK);
+            this.Pnl_Khoroji_FBK.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_FBK.Name = "Pnl_Khoroji_FBK";
+            this.Pnl_Khoroji_FBK.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton139
+            // 
+            this.Pnl_Khoroji_FBK.Controls.Add(this.radButton139);
+            this.radButton139.Location = new System.Drawing.Point(1030, 6);
+            this.radButton139.Name = "radButton139";
+            this.radButton139.Size = new System.Drawing.Size(150, 28);
+            this.radButton139.Text = "خروجی اکسل";
+            this.radButton139.Click += new System.EventHandler(this.radButton139_Click);
+            // 
+            // radButton138
+            // 
+            this.Pnl_Khoroji_FBK.Controls.Add(this.radButton138);
+            this.radButton138.Location = new System.Drawing.Point(870, 6);
+            this.radButton138.Name = "radButton138";
+            this.radButton138.Size = new System.Drawing.Size(150, 28);
+            this.radButton138.Text = "انتخاب ستون‌ها";
+            this.radButton138.Click += new System.EventHandler(this.radButton138_Click);
+            // 
+            // Page_Resid
+            // 
+            this.radPageView10.Controls.Add(this.Page_Resid);
+            this.Page_Resid.Name = "Page_Resid";
+            this.Page_Resid.Text = "رسیدهای انبار";
+            // 
+            // GV_Resid
+            // 
+            this.Page_Resid.Controls.Add(this.GV_Resid);
+            this.GV_Resid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Resid.Name = "GV_Resid";
+            // 
+            // Pnl_Khoroji_Resid
+            // 
+            this.Page_Resid.Controls.Add(this.Pnl_Khoroji_Resid);
+            this.Pnl_Khoroji_Resid.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Resid.Name = "Pnl_Khoroji_Resid";
+            this.Pnl_Khoroji_Resid.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton125
+            // 
+            this.Pnl_Khoroji_Resid.Controls.Add(this.radButton125);
+            this.radButton125.Location = new System.Drawing.Point(1030, 6);
+            this.radButton125.Name = "radButton125";
+            this.radButton125.Size = new System.Drawing.Size(150, 28);
+            this.radButton125.Text = "خروجی اکسل";
+            this.radButton125.Click += new System.EventHandler(this.radButton125_Click);
+            // 
+            // radButton124
+            // 
+            this.Pnl_Khoroji_Resid.Controls.Add(this.radButton124);
+            this.radButton124.Location = new System.Drawing.Point(870, 6);
+            this.radButton124.Name = "radButton124";
+            this.radButton124.Size = new System.Drawing.Size(150, 28);
+            this.radButton124.Text = "انتخاب ستون‌ها";
+            this.radButton124.Click += new System.EventHandler(this.radButton124_Click);
+            // 
+            // Page_Havaleha
+            // 
+            this.radPageView10.Controls.Add(this.Page_Havaleha);
+            this.Page_Havaleha.Name = "Page_Havaleha";
+            this.Page_Havaleha.Text = "حواله‌های انبار";
+            // 
+            // Gv_Havaleha
+            // 
+            this.Page_Havaleha.Controls.Add(this.Gv_Havaleha);
+            this.Gv_Havaleha.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Gv_Havaleha.Name = "Gv_Havaleha";
+            // 
+            // Pnl_Khoroji_Havaleha
+            // 
+            this.Page_Havaleha.Controls.Add(this.Pnl_Khoroji_Havaleha);
+            this.Pnl_Khoroji_Havaleha.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Havaleha.Name = "Pnl_Khoroji_Havaleha";
+            this.Pnl_Khoroji_Havaleha.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton127
+            // 
+            this.Pnl_Khoroji_Havaleha.Controls.Add(this.radButton127);
+            this.radButton127.Location = new System.Drawing.Point(1030, 6);
+            this.radButton127.Name = "radButton127";
+            this.radButton127.Size = new System.Drawing.Size(150, 28);
+            this.radButton127.Text = "خروجی اکسل";
+            this.radButton127.Click += new System.EventHandler(this.radButton127_Click);
+            // 
+            // radButton126
+            // 
+            this.Pnl_Khoroji_Havaleha.Controls.Add(this.radButton126);
+            this.radButton126.Location = new System.Drawing.Point(870, 6);
+            this.radButton126.Name = "radButton126";
+            this.radButton126.Size = new System.Drawing.Size(150, 28);
+            this.radButton126.Text = "انتخاب ستون‌ها";
+            this.radButton126.Click += new System.EventHandler(this.radButton126_Click);
+            // 
+            // Page_GozareshListPakhsh
+            // 
+            this.PV_Main.Controls.Add(this.Page_GozareshListPakhsh);
+            this.Page_GozareshListPakhsh.Name = "Page_GozareshListPakhsh";
+            this.Page_GozareshListPakhsh.Text = "گزارش دریافت‌ها";
+            // 
+            // GV_GozareshListPakhsh
+            // 
+            this.Page_GozareshListPakhsh.Controls.Add(this.GV_GozareshListPakhsh);
+            this.GV_GozareshListPakhsh.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_GozareshListPakhsh.Name = "GV_GozareshListPakhsh";
+            // 
+            // Pnl_Khoroji_GozareshListPakhsh
+            // 
+            this.Page_GozareshListPakhsh.Controls.Add(this.Pnl_Khoroji_GozareshListPakhsh);
+            this.Pnl_Khoroji_GozareshListPakhsh.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_GozareshListPakhsh.Name = "Pnl_Khoroji_GozareshListPakhsh";
+            this.Pnl_Khoroji_GozareshListPakhsh.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton117
+            // 
+            this.Pnl_Khoroji_GozareshListPakhsh.Controls.Add(this.radButton117);
+            this.radButton117.Location = new System.Drawing.Point(1030, 6);
+            this.radButton117.Name = "radButton117";
+            this.radButton117.Size = new System.Drawing.Size(150, 28);
+            this.radButton117.Text = "خروجی اکسل";
+            this.radButton117.Click += new System.EventHandler(this.radButton117_Click);
+            // 
+            // radButton116
+            // 
+            this.Pnl_Khoroji_GozareshListPakhsh.Controls.Add(this.radButton116);
+            this.radButton116.Location = new System.Drawing.Point(870, 6);
+            this.radButton116.Name = "radButton116";
+            this.radButton116.Size = new System.Drawing.Size(150, 28);
+            this.radButton116.Text = "انتخاب ستون‌ها";
+            this.radButton116.Click += new System.EventHandler(this.radButton116_Click);
+            // 
+            // Page_Siasat
+            // 
+            this.PV_Main.Controls.Add(this.Page_Siasat);
+            this.Page_Siasat.Name = "Page_Siasat";
+            this.Page_Siasat.Text = "سیاست‌های فروش";
+            // 
+            // Gv_Siasat
+            // 
+            this.Page_Siasat.Controls.Add(this.Gv_Siasat);
+            this.Gv_Siasat.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Gv_Siasat.Name = "Gv_Siasat";
+            this.Gv_Siasat.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.Gv_Siasat_CellFormatting_1);
+            // 
+            // Page_Gozaresh2
+            // 
+            this.PV_Main.Controls.Add(this.Page_Gozaresh2);
+            this.Page_Gozaresh2.Name = "Page_Gozaresh2";
+            this.Page_Gozaresh2.Text = "گزارش ۲";
+            // 
+            // radGridView2
+            // 
+            this.Page_Gozaresh2.Controls.Add(this.radGridView2);
+            this.radGridView2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radGridView2.Name = "radGridView2";
+            // 
+            // Pnl_Khoroji_Gozaresh2
+            // 
+            this.Page_Gozaresh2.Controls.Add(this.Pnl_Khoroji_Gozaresh2);
+            this.Pnl_Khoroji_Gozaresh2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Gozaresh2.Name = "Pnl_Khoroji_Gozaresh2";
+            this.Pnl_Khoroji_Gozaresh2.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton113
+            // 
+            this.Pnl_Khoroji_Gozaresh2.Controls.Add(this.radButton113);
+            this.radButton113.Location = new System.Drawing.Point(1030, 6);
+            this.radButton113.Name = "radButton113";
+            this.radButton113.Size = new System.Drawing.Size(150, 28);
+            this.radButton113.Text = "خروجی اکسل";
+            this.radButton113.Click += new System.EventHandler(this.radButton113_Click);
+            // 
+            // radButton112
+            // 
+            this.Pnl_Khoroji_Gozaresh2.Controls.Add(this.radButton112);
+            this.radButton112.Location = new System.Drawing.Point(870, 6);
+            this.radButton112.Name = "radButton112";
+            this.radButton112.Size = new System.Drawing.Size(150, 28);
+            this.radButton112.Text = "انتخاب ستون‌ها";
+            this.radButton112.Click += new System.EventHandler(this.radButton112_Click);
+            // 
+            // Page_Gozaresh3
+            // 
+            this.PV_Main.Controls.Add(this.Page_Gozaresh3);
+            this.Page_Gozaresh3.Name = "Page_Gozaresh3";
+            this.Page_Gozaresh3.Text = "گزارش ۳";
+            // 
+            // radGridView3
+            // 
+            this.Page_Gozaresh3.Controls.Add(this.radGridView3);
+            this.radGridView3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radGridView3.Name = "radGridView3";
+            // 
+            // Pnl_Khoroji_Gozaresh3
+            // 
+            this.Page_Gozaresh3.Controls.Add(this.Pnl_Khoroji_Gozaresh3);
+            this.Pnl_Khoroji_Gozaresh3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Gozaresh3.Name = "Pnl_Khoroji_Gozaresh3";
+            this.Pnl_Khoroji_Gozaresh3.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton119
+            // 
+            this.Pnl_Khoroji_Gozaresh3.Controls.Add(this.radButton119);
+            this.radButton119.Location = new System.Drawing.Point(1030, 6);
+            this.radButton119.Name = "radButton119";
+            this.radButton119.Size = new System.Drawing.Size(150, 28);
+            this.radButton119.Text = "خروجی اکسل";
+            this.radButton119.Click += new System.EventHandler(this.radButton119_Click);
+            // 
+            // radButton118
+            // 
+            this.Pnl_Khoroji_Gozaresh3.Controls.Add(this.radButton118);
+            this.radButton118.Location = new System.Drawing.Point(870, 6);
+            this.radButton118.Name = "radButton118";
+            this.radButton118.Size = new System.Drawing.Size(150, 28);
+            this.radButton118.Text = "انتخاب ستون‌ها";
+            this.radButton118.Click += new System.EventHandler(this.radButton118_Click);
+            // 
+            // Page_Gozaresh4
+            // 
+            this.PV_Main.Controls.Add(this.Page_Gozaresh4);
+            this.Page_Gozaresh4.Name = "Page_Gozaresh4";
+            this.Page_Gozaresh4.Text = "گزارش ۴";
+            // 
+            // radGridView4
+            // 
+            this.Page_Gozaresh4.Controls.Add(this.radGridView4);
+            this.radGridView4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.radGridView4.Name = "radGridView4";
+            // 
+            // Pnl_Khoroji_Gozaresh4
+            // 
+            this.Page_Gozaresh4.Controls.Add(this.Pnl_Khoroji_Gozaresh4);
+            this.Pnl_Khoroji_Gozaresh4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Khoroji_Gozaresh4.Name = "Pnl_Khoroji_Gozaresh4";
+            this.Pnl_Khoroji_Gozaresh4.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton109
+            // 
+            this.Pnl_Khoroji_Gozaresh4.Controls.Add(this.radButton109);
+            this.radButton109.Location = new System.Drawing.Point(1030, 6);
+            this.radButton109.Name = "radButton109";
+            this.radButton109.Size = new System.Drawing.Size(150, 28);
+            this.radButton109.Text = "خروجی اکسل";
+            this.radButton109.Click += new System.EventHandler(this.radButton109_Click);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

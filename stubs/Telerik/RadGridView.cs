@@ -137,6 +137,13 @@ namespace Telerik.WinControls.UI
         /// <summary>A composite format such as "{0:#,###} " applied to each value.</summary>
         public string FormatString { get; set; }
 
+        /// <summary>Long values wrap onto more lines of the cell.</summary>
+        public bool WrapText
+        {
+            get { return DefaultCellStyle.WrapMode == DataGridViewTriState.True; }
+            set { DefaultCellStyle.WrapMode = value ? DataGridViewTriState.True : DataGridViewTriState.False; }
+        }
+
         public ContentAlignment TextAlignment
         {
             get { return (ContentAlignment)DefaultCellStyle.Alignment; }

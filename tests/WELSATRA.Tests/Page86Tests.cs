@@ -44,9 +44,10 @@ namespace WELSATRA.Tests
 
         private static List<string> SaveHeading(MainForm main, string heading, string code, string noeSanad = "")
         {
+            // Picking the heading first loads its saved accounts into the boxes (MainForm.64).
+            Ui.Find<RadDropDownList>(main, "Txt_NameHesabSarfasl").Text = heading;
             Ui.Find<RadTextBox>(main, "Txt_NameHesabAsli2").Text = Mark;
             Ui.Find<RadTextBox>(main, "Txt_CodeHesabAsli2").Text = code;
-            Ui.Find<RadTextBox>(main, "Txt_NameHesabSarfasl").Text = heading;
             Ui.Find<RadDropDownList>(main, "Txt_Noesanad").Text = noeSanad;
             return Ui.Answering(() => Ui.Click(main, "radButton176"));
         }
@@ -82,9 +83,9 @@ namespace WELSATRA.Tests
         public void Empty_account_name_is_refused_before_anything_is_written()
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Find<RadDropDownList>(main, "Txt_NameHesabSarfasl").Text = "حساب اسناد دریافتنی";
             Ui.Find<RadTextBox>(main, "Txt_NameHesabAsli2").Text = "";
             Ui.Find<RadTextBox>(main, "Txt_CodeHesabAsli2").Text = "5";
-            Ui.Find<RadTextBox>(main, "Txt_NameHesabSarfasl").Text = "حساب اسناد دریافتنی";
             Assert.Equal(new[] { "اخطار" }, Ui.Answering(() => Ui.Click(main, "radButton176")));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_CodeAsande_Hesabdari where ID=22 and Code='5'")));
         }
