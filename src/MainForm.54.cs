@@ -21,8 +21,8 @@ namespace WELSATRA
     public partial class MainForm : RadForm
     {
         /// <summary>
-        /// Marks the invoice keyed by cell 2 (ShomareFactor) of the first selected row as
-        /// finalized, then reloads and totals only the invoices whose SabtNahaee still holds the unfinalized text. Any
+        /// Marks the invoice keyed by cell 2 of the first selected row as finalized, then reloads
+        /// and totals only the invoices whose SabtNahaee still holds the unfinalized text. Any
         /// failure lands in the empty catch and ends the handler with the grid and totals as far as
         /// they got, including no selected row, a non-integer cell or an empty amount.
         /// </summary>
