@@ -371,6 +371,12 @@ ALTER TABLE Tbl_FaktorKharid ADD COLUMN IF NOT EXISTS Tarikh NVARCHAR(20), ADD C
   ADD COLUMN IF NOT EXISTS Karbar NVARCHAR(200), ADD COLUMN IF NOT EXISTS SabtNahaee NVARCHAR(100),
   ADD COLUMN IF NOT EXISTS Taeed NVARCHAR(100), ADD COLUMN IF NOT EXISTS Mande DOUBLE DEFAULT 0;
 
+-- The top headings of the chart of accounts: adding a heading or a sub-heading starts from a
+-- selected row of GV_Sarfasl, so a new database has these to start from.
+INSERT IGNORE INTO Table_Sarfasl_Hesab (ID, Code, Name, sath, PerimeryKey, ValueCode) VALUES
+  (1, '0', N'دارایی‌ها', '0', '1', '1'), (2, '0', N'بدهی‌ها', '0', '1', '2'),
+  (3, '0', N'سرمایه', '0', '1', '3'), (4, '0', N'درآمدها', '0', '1', '4'), (5, '0', N'هزینه‌ها', '0', '1', '5');
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');
