@@ -327,6 +327,24 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox Txt_MandeAnbarKolG;
         private Telerik.WinControls.UI.RadLabel LBL_radDropDownList15;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList15;
+        private System.Windows.Forms.Panel Pnl_SerchSanad;
+        private Telerik.WinControls.UI.RadLabel LBL_BeginMont;
+        private Telerik.WinControls.UI.RadDropDownList Txt_BeginMont;
+        private Telerik.WinControls.UI.RadLabel LBL_EndMont;
+        private Telerik.WinControls.UI.RadLabel LBL_ShomareSanad;
+        private Telerik.WinControls.UI.RadLabel LBL_Gardesh;
+        private Telerik.WinControls.UI.RadTextBox Txt_Gardesh;
+        private Telerik.WinControls.UI.RadButton radButton152;
+        private System.Windows.Forms.Panel Pnl_FactorKharid;
+        private Telerik.WinControls.UI.RadButton radButton150;
+        private Telerik.WinControls.UI.RadLabel LBL_JameMN;
+        private Telerik.WinControls.UI.RadTextBox Txt_JameMN;
+        private Telerik.WinControls.UI.RadLabel LBL_JameMK;
+        private Telerik.WinControls.UI.RadTextBox Txt_JameMK;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهمیزانخریدبهتفکیکماهبراساسنامکالاToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem;
+        private System.Windows.Forms.Panel Pnl_KartexKala;
+        private Telerik.WinControls.UI.RadButton radButton151;
 
         protected override void Dispose(bool disposing)
         {
@@ -2902,6 +2920,195 @@ namespace WELSATRA
             this.radButton40.Size = new System.Drawing.Size(160, 30);
             this.radButton40.Text = "ثبت تبدیل بسته بندی";
             this.radButton40.Click += new System.EventHandler(this.radButton40_Click);
+            // 
+            // Voucher search (MainForm.Reports.cs): month range, number and Gardesh beside the date
+            // range of Pnl_Asnad.
+            // 
+            this.Pnl_SerchSanad = new System.Windows.Forms.Panel();
+            this.LBL_BeginMont = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BeginMont = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_EndMont = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_EndMont = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_ShomareSanad = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_ShomareSanad = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Gardesh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Gardesh = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton152 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Asnad.Controls.Add(this.Pnl_SerchSanad);
+            // 
+            // Pnl_SerchSanad
+            // 
+            this.Pnl_SerchSanad.Controls.Add(this.LBL_BeginMont);
+            this.Pnl_SerchSanad.Controls.Add(this.Txt_BeginMont);
+            this.Pnl_SerchSanad.Controls.Add(this.LBL_EndMont);
+            this.Pnl_SerchSanad.Controls.Add(this.Txt_EndMont);
+            this.Pnl_SerchSanad.Controls.Add(this.LBL_ShomareSanad);
+            this.Pnl_SerchSanad.Controls.Add(this.Txt_ShomareSanad);
+            this.Pnl_SerchSanad.Controls.Add(this.LBL_Gardesh);
+            this.Pnl_SerchSanad.Controls.Add(this.Txt_Gardesh);
+            this.Pnl_SerchSanad.Controls.Add(this.radButton152);
+            this.Pnl_SerchSanad.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_SerchSanad.Name = "Pnl_SerchSanad";
+            this.Pnl_SerchSanad.Size = new System.Drawing.Size(1190, 42);
+            // 
+            // LBL_BeginMont
+            // 
+            this.LBL_BeginMont.Location = new System.Drawing.Point(1090, 13);
+            this.LBL_BeginMont.Name = "LBL_BeginMont";
+            this.LBL_BeginMont.Text = "از ماه";
+            // 
+            // Txt_BeginMont
+            // 
+            this.Txt_BeginMont.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            this.Txt_BeginMont.Location = new System.Drawing.Point(960, 10);
+            this.Txt_BeginMont.Name = "Txt_BeginMont";
+            this.Txt_BeginMont.Size = new System.Drawing.Size(120, 24);
+            // 
+            // LBL_EndMont
+            // 
+            this.LBL_EndMont.Location = new System.Drawing.Point(900, 13);
+            this.LBL_EndMont.Name = "LBL_EndMont";
+            this.LBL_EndMont.Text = "تا ماه";
+            // 
+            // Txt_EndMont
+            // 
+            this.Txt_EndMont.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            this.Txt_EndMont.Location = new System.Drawing.Point(770, 10);
+            this.Txt_EndMont.Name = "Txt_EndMont";
+            this.Txt_EndMont.Size = new System.Drawing.Size(120, 24);
+            // 
+            // LBL_ShomareSanad
+            // 
+            this.LBL_ShomareSanad.Location = new System.Drawing.Point(690, 13);
+            this.LBL_ShomareSanad.Name = "LBL_ShomareSanad";
+            this.LBL_ShomareSanad.Text = "شماره سند";
+            // 
+            // Txt_ShomareSanad
+            // 
+            this.Txt_ShomareSanad.Location = new System.Drawing.Point(580, 10);
+            this.Txt_ShomareSanad.Name = "Txt_ShomareSanad";
+            this.Txt_ShomareSanad.Size = new System.Drawing.Size(100, 24);
+            this.Txt_ShomareSanad.TextChanged += new System.EventHandler(this.Txt_ShomareSanad_TextChanged);
+            // 
+            // LBL_Gardesh
+            // 
+            this.LBL_Gardesh.Location = new System.Drawing.Point(520, 13);
+            this.LBL_Gardesh.Name = "LBL_Gardesh";
+            this.LBL_Gardesh.Text = "گردش";
+            // 
+            // Txt_Gardesh
+            // 
+            this.Txt_Gardesh.Location = new System.Drawing.Point(380, 10);
+            this.Txt_Gardesh.Name = "Txt_Gardesh";
+            this.Txt_Gardesh.Size = new System.Drawing.Size(130, 24);
+            this.Txt_Gardesh.TextChanged += new System.EventHandler(this.Txt_Gardesh_TextChanged);
+            // 
+            // radButton152
+            // 
+            this.radButton152.Location = new System.Drawing.Point(230, 8);
+            this.radButton152.Name = "radButton152";
+            this.radButton152.Size = new System.Drawing.Size(130, 28);
+            this.radButton152.Text = "جستجوی اسناد";
+            this.radButton152.Click += new System.EventHandler(this.radButton152_Click_2);
+            // 
+            // Person-category accounts: the categories of Tbl_USER, each looked up in Tbl_HesabAshkhas.
+            // 
+            this.Txt_mahiat.Items.AddRange(new object[] { "بدهکار تجاری", "بدهکار غیر تجاری", "بستانکار تجاری", "بستانکار غیر تجاری", "پرسنل" });
+            this.Txt_mahiat.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_mahiat_SelectedIndexChanged);
+            this.radDropDownList19.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList19_SelectedIndexChanged);
+            this.Gv_Anbar.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.Gv_Anbar_CellFormatting);
+            // 
+            // Purchase invoices: the list with its totals, and the per-item purchase menus.
+            // 
+            this.Pnl_FactorKharid = new System.Windows.Forms.Panel();
+            this.radButton150 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_JameMN = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_JameMN = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_JameMK = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_JameMK = new Telerik.WinControls.UI.RadTextBox();
+            this.مشاهدهمیزانخریدبهتفکیکماهبراساسنامکالاToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_FactorKharid.Controls.Add(this.Pnl_FactorKharid);
+            // 
+            // Pnl_FactorKharid
+            // 
+            this.Pnl_FactorKharid.Controls.Add(this.radButton150);
+            this.Pnl_FactorKharid.Controls.Add(this.LBL_JameMN);
+            this.Pnl_FactorKharid.Controls.Add(this.Txt_JameMN);
+            this.Pnl_FactorKharid.Controls.Add(this.LBL_JameMK);
+            this.Pnl_FactorKharid.Controls.Add(this.Txt_JameMK);
+            this.Pnl_FactorKharid.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_FactorKharid.Name = "Pnl_FactorKharid";
+            this.Pnl_FactorKharid.Size = new System.Drawing.Size(1190, 42);
+            // 
+            // radButton150
+            // 
+            this.radButton150.Location = new System.Drawing.Point(1030, 8);
+            this.radButton150.Name = "radButton150";
+            this.radButton150.Size = new System.Drawing.Size(150, 28);
+            this.radButton150.Text = "نمایش فاکتورهای خرید";
+            this.radButton150.Click += new System.EventHandler(this.radButton150_Click_1);
+            // 
+            // LBL_JameMN
+            // 
+            this.LBL_JameMN.Location = new System.Drawing.Point(900, 13);
+            this.LBL_JameMN.Name = "LBL_JameMN";
+            this.LBL_JameMN.Text = "جمع مبلغ نهایی";
+            // 
+            // Txt_JameMN
+            // 
+            this.Txt_JameMN.Location = new System.Drawing.Point(740, 10);
+            this.Txt_JameMN.Name = "Txt_JameMN";
+            this.Txt_JameMN.ReadOnly = true;
+            this.Txt_JameMN.Size = new System.Drawing.Size(150, 24);
+            // 
+            // LBL_JameMK
+            // 
+            this.LBL_JameMK.Location = new System.Drawing.Point(640, 13);
+            this.LBL_JameMK.Name = "LBL_JameMK";
+            this.LBL_JameMK.Text = "جمع مانده";
+            // 
+            // Txt_JameMK
+            // 
+            this.Txt_JameMK.Location = new System.Drawing.Point(480, 10);
+            this.Txt_JameMK.Name = "Txt_JameMK";
+            this.Txt_JameMK.ReadOnly = true;
+            this.Txt_JameMK.Size = new System.Drawing.Size(150, 24);
+            // 
+            // مشاهدهمیزانخریدبهتفکیکماهبراساسنامکالاToolStripMenuItem
+            // 
+            this.مشاهدهمیزانخریدبهتفکیکماهبراساسنامکالاToolStripMenuItem.Name = "مشاهدهمیزانخریدبهتفکیکماهبراساسنامکالاToolStripMenuItem";
+            this.مشاهدهمیزانخریدبهتفکیکماهبراساسنامکالاToolStripMenuItem.Text = "مشاهده میزان خرید به تفکیک ماه براساس نام کالا";
+            this.مشاهدهمیزانخریدبهتفکیکماهبراساسنامکالاToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهمیزانخریدبهتفکیکماهبراساسنامکالاToolStripMenuItem_Click);
+            this.CMS_FactorKharid.Items.Add(this.مشاهدهمیزانخریدبهتفکیکماهبراساسنامکالاToolStripMenuItem);
+            // 
+            // مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem
+            // 
+            this.مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem.Name = "مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem";
+            this.مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem.Text = "مشاهده میزان خرید به تفکیک روز براساس نام کالا";
+            this.مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem_Click);
+            this.CMS_FactorKharid.Items.Add(this.مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem);
+            // 
+            // Stock cards of all goods (KartexKalaha).
+            // 
+            this.Pnl_KartexKala = new System.Windows.Forms.Panel();
+            this.radButton151 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Kala.Controls.Add(this.Pnl_KartexKala);
+            // 
+            // Pnl_KartexKala
+            // 
+            this.Pnl_KartexKala.Controls.Add(this.radButton151);
+            this.Pnl_KartexKala.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_KartexKala.Name = "Pnl_KartexKala";
+            this.Pnl_KartexKala.Size = new System.Drawing.Size(1190, 42);
+            // 
+            // radButton151
+            // 
+            this.radButton151.Location = new System.Drawing.Point(1030, 8);
+            this.radButton151.Name = "radButton151";
+            this.radButton151.Size = new System.Drawing.Size(150, 28);
+            this.radButton151.Text = "کاردکس کالاها";
+            this.radButton151.Click += new System.EventHandler(this.radButton151_Click_2);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

@@ -56,6 +56,8 @@ namespace Telerik.WinControls.UI
                         if (!Bound(column.ColumnName))
                             base.Columns.Add(new GridViewTextBoxColumn(column.ColumnName) { Generated = true });
                 base.DataSource = value;
+                // Mono adds bound rows without OnRowsAdded.
+                Format(0, Rows.Count);
             }
         }
 
@@ -73,8 +75,13 @@ namespace Telerik.WinControls.UI
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             base.OnRowsAdded(e);
+            Format(e.RowIndex, e.RowCount);
+        }
+
+        private void Format(int first, int count)
+        {
             if (CellFormatting != null)
-                for (int row = e.RowIndex; row < e.RowIndex + e.RowCount; row++)
+                for (int row = first; row < first + count; row++)
                     for (int column = 0; column < base.Columns.Count; column++)
                         CellFormatting(this, new CellFormattingEventArgs(row, column));
         }
@@ -132,6 +139,12 @@ namespace Telerik.WinControls.UI
         {
             get { return DataPropertyName; }
             set { DataPropertyName = value; }
+        }
+
+        public bool IsVisible
+        {
+            get { return Visible; }
+            set { Visible = value; }
         }
 
         /// <summary>A composite format such as "{0:#,###} " applied to each value.</summary>
