@@ -377,6 +377,28 @@ INSERT IGNORE INTO Table_Sarfasl_Hesab (ID, Code, Name, sath, PerimeryKey, Value
   (1, '0', N'دارایی‌ها', '0', '1', '1'), (2, '0', N'بدهی‌ها', '0', '1', '2'),
   (3, '0', N'سرمایه', '0', '1', '3'), (4, '0', N'درآمدها', '0', '1', '4'), (5, '0', N'هزینه‌ها', '0', '1', '5');
 
+-- Purchase list and per-item purchase reports (MainForm.Reports.cs), stock cards (KartexKalaha):
+-- purchase invoices, their goods lines (in), sales and dispatch lines (out); fn_Mah turns the
+-- month digits of a yyyy/MM/dd date into the Persian month name.
+ALTER TABLE Tbl_FaktorKharid ADD COLUMN IF NOT EXISTS Tarikh NVARCHAR(20), ADD COLUMN IF NOT EXISTS ShomareSanad NVARCHAR(50),
+  ADD COLUMN IF NOT EXISTS NameShakhs NVARCHAR(200), ADD COLUMN IF NOT EXISTS MablaghNahaee DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Karbar NVARCHAR(200), ADD COLUMN IF NOT EXISTS SabtNahaee NVARCHAR(100),
+  ADD COLUMN IF NOT EXISTS Taeed NVARCHAR(100), ADD COLUMN IF NOT EXISTS Mande DOUBLE DEFAULT 0;
+CREATE TABLE IF NOT EXISTS Tbl_KharidKalaha (ID INT AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE Tbl_KharidKalaha ADD COLUMN IF NOT EXISTS CodeKala NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameKala NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS DataAdd NVARCHAR(20), ADD COLUMN IF NOT EXISTS ShomareFactor NVARCHAR(50),
+  ADD COLUMN IF NOT EXISTS MablaghNahaee DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS PALET DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS KARTON DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS BASTE DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Tedad DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS TedadKhales DOUBLE DEFAULT 0;
+ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS CodeKala NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameKala NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS DataAdd NVARCHAR(20), ADD COLUMN IF NOT EXISTS ShomareFactor NVARCHAR(50),
+  ADD COLUMN IF NOT EXISTS TedadKhales DOUBLE DEFAULT 0;
+CREATE FUNCTION IF NOT EXISTS fn_Mah(Mah NVARCHAR(2)) RETURNS NVARCHAR(20)
+  RETURN CASE Mah WHEN '01' THEN N'فروردین' WHEN '02' THEN N'اردیبهشت' WHEN '03' THEN N'خرداد'
+    WHEN '04' THEN N'تیر' WHEN '05' THEN N'مرداد' WHEN '06' THEN N'شهریور' WHEN '07' THEN N'مهر'
+    WHEN '08' THEN N'آبان' WHEN '09' THEN N'آذر' WHEN '10' THEN N'دی' WHEN '11' THEN N'بهمن'
+    WHEN '12' THEN N'اسفند' END;
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');
