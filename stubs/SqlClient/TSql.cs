@@ -26,6 +26,8 @@ namespace System.Data.SqlClient
             Form(@"^\s*select\s+top\s+(\d+)\s+(.*?)\s*$", "select $2 limit $1"),
             // N'%' + @x + N'%': T-SQL's + joins text; MariaDB's adds numbers.
             Form(@"N'%'\s*\+\s*(@\w+)\s*\+\s*N'%'", "CONCAT(N'%',$1,N'%')"),
+            // set X+=v: T-SQL's compound assignment.
+            Form(@"\bset\s+(\w+)\s*\+=", "set $1=$1+"),
             // update ... update X set ...: a batch with no ';' between its statements.
             Form(@"(?<=[^\s;])\s+(?=update\s+\w+\s+set\b)", ";\n"),
         };
