@@ -371,6 +371,45 @@ ALTER TABLE Tbl_FaktorKharid ADD COLUMN IF NOT EXISTS Tarikh NVARCHAR(20), ADD C
   ADD COLUMN IF NOT EXISTS Karbar NVARCHAR(200), ADD COLUMN IF NOT EXISTS SabtNahaee NVARCHAR(100),
   ADD COLUMN IF NOT EXISTS Taeed NVARCHAR(100), ADD COLUMN IF NOT EXISTS Mande DOUBLE DEFAULT 0;
 
+-- Payments received (MainForm.36, FormDaryaft): the receipts (a receipt number, its cash, card, cheque,
+-- discount and return amounts), the card-reader payments and the cheques filed under a receipt
+-- number, the cash boxes with the account and cashier of each, the distribution managers, the
+-- distribution lists (ListPakhsh), and the sales header's manager and account.
+CREATE TABLE IF NOT EXISTS Tbl_Daryaft (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Tarikh NVARCHAR(20), ShomareResid NVARCHAR(50), NameShakhs NVARCHAR(200), NameHesabVariz NVARCHAR(200),
+  Karbar NVARCHAR(200), MablaghFactor BIGINT DEFAULT 0, MablaghNaghdi BIGINT DEFAULT 0, MablaghKartKhan BIGINT DEFAULT 0,
+  MablaghCheck BIGINT DEFAULT 0, MablaghTakhfif BIGINT DEFAULT 0, DarsadTakhfif DOUBLE DEFAULT 0,
+  MablaghBargasht BIGINT DEFAULT 0, NoeBargasht NVARCHAR(200) DEFAULT '', ShomareFactor NVARCHAR(50)
+);
+CREATE TABLE IF NOT EXISTS Tbl_Kartkhan (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeDastgah NVARCHAR(50), NameDastgah NVARCHAR(200), Mablagh BIGINT DEFAULT 0, ShomarePeygiri NVARCHAR(100),
+  Tarikh NVARCHAR(20), ShomareResid NVARCHAR(50)
+);
+CREATE TABLE IF NOT EXISTS Tbl_Check (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeCheck NVARCHAR(50), SeriCheck NVARCHAR(50), SerialChek NVARCHAR(50), NameSahebCheck NVARCHAR(200),
+  MablaghCheck BIGINT DEFAULT 0, CodeBank NVARCHAR(50), NameBank NVARCHAR(200), ShomareHesab NVARCHAR(100),
+  Shahrestan NVARCHAR(200), TarikhCheck NVARCHAR(20), MaxTarikhPass NVARCHAR(50), TarikhPass NVARCHAR(20),
+  Ekhtelaf NVARCHAR(50), ShomareResid NVARCHAR(50), Tarikh NVARCHAR(20)
+);
+CREATE TABLE IF NOT EXISTS Table_Sandoogh (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeSandoogh NVARCHAR(50), NameSandoogh NVARCHAR(200), SandooghDar NVARCHAR(200), CodeSandooghDar NVARCHAR(50),
+  CodeHesab NVARCHAR(50), NameHesab NVARCHAR(200), Daryaft BIGINT DEFAULT 0, Pardakht BIGINT DEFAULT 0, Mande BIGINT DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS Tbl_MasoolPakhsh (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeMasool NVARCHAR(50), NameMasool NVARCHAR(200), Mobile NVARCHAR(50)
+);
+CREATE TABLE IF NOT EXISTS Tbl_ListPakhsh (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  ShomareList INT, Tarikh NVARCHAR(20), TedadFactor INT DEFAULT 0, NameMasoolPakhsh NVARCHAR(200), MablaghKolList BIGINT DEFAULT 0
+);
+ALTER TABLE Tbl_ForoshKalaha ADD COLUMN IF NOT EXISTS CodeMasoolPakhsh NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameMasoolPakhsh NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS HadeMojazT NVARCHAR(200), ADD COLUMN IF NOT EXISTS CodeHesab NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameHesab NVARCHAR(200);
+
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

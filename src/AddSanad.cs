@@ -73,7 +73,7 @@ namespace WELSATRA
 
         /// <summary>
         /// Writes voucher shomare: a Tbl_AddSanad and a Table_Asnad row for each line of satrha
-        /// (Code, Name, Bedehi, Bestankari, MasirSarfasl), the Table_Asnsd header with the totals,
+        /// (Code, Name, Bedehi, Bestankari, MasirSarfasl, and optionally NoeSanad and Sharh), the Table_Asnsd header with the totals,
         /// then rebuilds the heading balances. Returns the Movazene text it stored.
         /// </summary>
         internal static string SabtSanad(SqlConnection con, DataTable satrha, string shomare, string data, string sharh, string noeSanad, string dasteSanad,
@@ -95,14 +95,15 @@ namespace WELSATRA
                     cmd.Parameters.AddWithValue("@Name", satr[1].ToString());
                     cmd.Parameters.AddWithValue("@Bedehi", Convert.ToDouble(satr[2]));
                     cmd.Parameters.AddWithValue("@Bestankari", Convert.ToDouble(satr[3]));
-                    cmd.Parameters.AddWithValue("@NoeSanad", noeSanad);
+                    // A line may carry its own NoeSanad and Sharh (Jaygozine_Sanad's discount lines).
+                    cmd.Parameters.AddWithValue("@NoeSanad", satrha.Columns.Contains("NoeSanad") ? satr["NoeSanad"].ToString() : noeSanad);
                     cmd.Parameters.AddWithValue("@Data", data);
                     cmd.Parameters.AddWithValue("@DasteSanad", dasteSanad);
                     cmd.Parameters.AddWithValue("@ShomareSanad", shomare);
                     cmd.Parameters.AddWithValue("@CodeShakhs", codeShakhs);
                     cmd.Parameters.AddWithValue("@NameShakhs", nameShakhs);
                     cmd.Parameters.AddWithValue("@Karbar", karbar);
-                    cmd.Parameters.AddWithValue("@Sharh", sharh);
+                    cmd.Parameters.AddWithValue("@Sharh", satrha.Columns.Contains("Sharh") ? satr["Sharh"].ToString() : sharh);
                     cmd.Parameters.AddWithValue("@Mablagh", Math.Max(Convert.ToDouble(satr[2]), Convert.ToDouble(satr[3])));
                     cmd.Parameters.AddWithValue("@Fish", fish);
                     cmd.Parameters.AddWithValue("@Movazene", movazene);

@@ -13,12 +13,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using BehComponents;
 using BPersianCalender;
 using System.Data.SqlClient;
-using Microsoft.SqlServer.Management.Smo;
 using Stimulsoft.Report;
-using Stimulsoft.Base.Localization;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 
@@ -74,7 +71,7 @@ namespace WELSATRA
                 // Lists the receipts for the found receipt number. ROW_NUMBER ordered by ID
                 // supplies the first column as a running row number, and the Persian aliases
                 // become the grid's column headers.
-                string cm3 = @"select  ROW_NUMBER() over(order by ID) AS 'ردیف',Tarikh as 'تاریخ',ShomareResid as 'شماره سند',NameShakhs as 'نام مشتری',NameHesabVariz as 'دریافت کننده',Karbar as 'کاربر',MablaghFactor as 'مبلغ فاکتور',MablaghNaghdi as 'مبلغ نقدی',MablaghKartKhan as 'مبلغ کارتخوان',MablaghCheck as 'مبلغ چک',MablaghTakhfif as 'مبلغ تخفیف',DarsadTakhfif as 'درصد تخفیف',MablaghBargasht as 'مبلغ برگشت از فروش' from Tbl_Daryaft where ShomareResid=N'" + Code + @"' ";
+                string cm3 = @"select  ROW_NUMBER() over(order by ID) AS 'ردیف',Tarikh as 'تاریخ',ShomareResid as 'شماره سند',NameShakhs as 'نام مشتری',NameHesabVariz as 'دریافت کننده',Karbar as 'کاربر',MablaghFactor as 'مبلغ فاکتور',MablaghNaghdi as 'مبلغ نقدی',MablaghKartKhan as 'مبلغ کارتخوان',MablaghCheck as 'مبلغ چک',MablaghTakhfif as 'مبلغ تخفیف',DarsadTakhfif as 'درصد تخفیف',MablaghBargasht as 'مبلغ برگشت از فروش',NoeBargasht as 'نوع برگشت فاکتور' from Tbl_Daryaft where ShomareResid=N'" + Code + @"' ";
                 System.Data.SqlClient.SqlDataAdapter ADP3 = new System.Data.SqlClient.SqlDataAdapter(cm3, CONN);
                 DataTable Dt_GetFactor = new DataTable();
                 ADP3.Fill(Dt_GetFactor);
@@ -237,6 +234,10 @@ namespace WELSATRA
                 DARYAFTFRM.PASSWORD = MANAGEPASSWORD;
                 DARYAFTFRM.BANK = MANAGEBANK;
             }
+            // The acting user, the cashier whose till receives, and a debt settlement (not an invoice).
+            DARYAFTFRM.karbar = Namekarbar.Text;
+            DARYAFTFRM.Codekarbar = CodeKarbar;
+            DARYAFTFRM.NoeTasvie = "";
             DARYAFTFRM.Show();
         }
 

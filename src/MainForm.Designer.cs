@@ -718,6 +718,75 @@ namespace WELSATRA
         private System.Windows.Forms.Panel Pnl_Khoroji_Gozaresh4;
         private Telerik.WinControls.UI.RadButton radButton109;
 
+        // MainForm.36: receipts page, financial statement builder, calculator, GV_USER columns, administrative access boxes.
+        private System.Windows.Forms.Panel Pnl_Daryaft;
+        private Telerik.WinControls.UI.RadButton radButton69;
+        private Telerik.WinControls.UI.RadButton radButton65;
+        private Telerik.WinControls.UI.RadLabel LBL_ShomareCheck;
+        private Telerik.WinControls.UI.RadTextBox Txt_ShomareCheck;
+        private Telerik.WinControls.UI.RadLabel LBL_MablaghNaghdi;
+        private Telerik.WinControls.UI.RadTextBox Txt_MablaghNaghdi;
+        private Telerik.WinControls.UI.RadLabel LBL_MablaghKartKhan;
+        private Telerik.WinControls.UI.RadTextBox Txt_MablaghKartKhan;
+        private Telerik.WinControls.UI.RadLabel LBL_MabalghCheck;
+        private Telerik.WinControls.UI.RadTextBox Txt_MabalghCheck;
+        private Telerik.WinControls.UI.RadLabel LBL_MabalghBargasht;
+        private Telerik.WinControls.UI.RadTextBox Txt_MabalghBargasht;
+        private Telerik.WinControls.UI.RadLabel LBL_BargashtJoz;
+        private Telerik.WinControls.UI.RadTextBox Txt_BargashtJoz;
+        private Telerik.WinControls.UI.RadLabel LBL_BarghashtKamel;
+        private Telerik.WinControls.UI.RadTextBox Txt_BarghashtKamel;
+        private System.Windows.Forms.Panel Pnl_SoratMali;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeHesab_SoratMali;
+        private Telerik.WinControls.UI.RadTextBox radTextBox69;
+        private Telerik.WinControls.UI.RadLabel LBL_NameHesab_SoratMali;
+        private Telerik.WinControls.UI.RadTextBox radTextBox70;
+        private Telerik.WinControls.UI.RadButton radButton77;
+        private Telerik.WinControls.UI.RadButton Btn_Caculator;
+        private Telerik.WinControls.UI.RadButton radButton76;
+        private Telerik.WinControls.UI.RadGroupBox Grp_Edari;
+        private System.Windows.Forms.CheckBox checkBox_edari;
+        private System.Windows.Forms.CheckBox checkBox_bedehkaran;
+        private System.Windows.Forms.CheckBox checkBox_ashkhas;
+        private System.Windows.Forms.CheckBox checkBox_bedehkarantejari;
+        private System.Windows.Forms.CheckBox checkBox_btadd;
+        private System.Windows.Forms.CheckBox checkBox_btdelet;
+        private System.Windows.Forms.CheckBox checkBox_btedit;
+        private System.Windows.Forms.CheckBox checkBox_btgb;
+        private System.Windows.Forms.CheckBox checkBox_btkhas;
+        private System.Windows.Forms.CheckBox checkBox_btserch;
+        private System.Windows.Forms.CheckBox checkBox_bgtdelet;
+        private System.Windows.Forms.CheckBox checkBox_bedehkarangheiretejari;
+        private System.Windows.Forms.CheckBox checkBox_bgtedit;
+        private System.Windows.Forms.CheckBox checkBox_bgtgb;
+        private System.Windows.Forms.CheckBox checkBox_bgtkhas;
+        private System.Windows.Forms.CheckBox checkBox_bgtserch;
+        private System.Windows.Forms.CheckBox checkBox_bgtadd;
+        private System.Windows.Forms.CheckBox checkBox_bestankaran;
+        private System.Windows.Forms.CheckBox checkBox_bestankarantejari;
+        private System.Windows.Forms.CheckBox checkBox_bestadd;
+        private System.Windows.Forms.CheckBox checkBox_bestdelet;
+        private System.Windows.Forms.CheckBox checkBox_bestedit;
+        private System.Windows.Forms.CheckBox checkBox_bestgb;
+        private System.Windows.Forms.CheckBox checkBox_bestkhas;
+        private System.Windows.Forms.CheckBox checkBox_bestserch;
+        private System.Windows.Forms.CheckBox checkBox_bestankarangheiretejari;
+        private System.Windows.Forms.CheckBox checkBox_besgtadd;
+        private System.Windows.Forms.CheckBox checkBox_besgtdelet;
+        private System.Windows.Forms.CheckBox checkBox_besgtedit;
+        private System.Windows.Forms.CheckBox checkBox_besgtkhas;
+        private System.Windows.Forms.CheckBox checkBox_besgtserch;
+        private System.Windows.Forms.CheckBox checkBox_bestgtgb;
+        private System.Windows.Forms.CheckBox checkBox_personel;
+        private System.Windows.Forms.CheckBox checkBox_peradd;
+        private System.Windows.Forms.CheckBox checkBox_perdelet;
+        private System.Windows.Forms.CheckBox checkBox_peredit;
+        private System.Windows.Forms.CheckBox checkBox_pergb;
+        private System.Windows.Forms.CheckBox checkBox_perkhas;
+        private System.Windows.Forms.CheckBox checkBox_perserch;
+        private System.Windows.Forms.CheckBox checkBox_hoghoogh;
+        private System.Windows.Forms.CheckBox checkBox_peygham;
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -737,6 +806,73 @@ namespace WELSATRA
             Telerik.WinControls.UI.GridViewTextBoxColumn Col_Radif_Kala = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             Telerik.WinControls.UI.GridViewTextBoxColumn Col_Radif_FactorForosh = new Telerik.WinControls.UI.GridViewTextBoxColumn();
             this.components = new System.ComponentModel.Container();
+            this.Pnl_Daryaft = new System.Windows.Forms.Panel();
+            this.radButton69 = new Telerik.WinControls.UI.RadButton();
+            this.radButton65 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_ShomareCheck = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_ShomareCheck = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_MablaghNaghdi = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MablaghNaghdi = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_MablaghKartKhan = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MablaghKartKhan = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_MabalghCheck = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MabalghCheck = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_MabalghBargasht = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MabalghBargasht = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_BargashtJoz = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BargashtJoz = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_BarghashtKamel = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BarghashtKamel = new Telerik.WinControls.UI.RadTextBox();
+            this.Pnl_SoratMali = new System.Windows.Forms.Panel();
+            this.LBL_CodeHesab_SoratMali = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox69 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_NameHesab_SoratMali = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox70 = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton77 = new Telerik.WinControls.UI.RadButton();
+            this.Btn_Caculator = new Telerik.WinControls.UI.RadButton();
+            this.radButton76 = new Telerik.WinControls.UI.RadButton();
+            this.Grp_Edari = new Telerik.WinControls.UI.RadGroupBox();
+            this.checkBox_edari = new System.Windows.Forms.CheckBox();
+            this.checkBox_bedehkaran = new System.Windows.Forms.CheckBox();
+            this.checkBox_ashkhas = new System.Windows.Forms.CheckBox();
+            this.checkBox_bedehkarantejari = new System.Windows.Forms.CheckBox();
+            this.checkBox_btadd = new System.Windows.Forms.CheckBox();
+            this.checkBox_btdelet = new System.Windows.Forms.CheckBox();
+            this.checkBox_btedit = new System.Windows.Forms.CheckBox();
+            this.checkBox_btgb = new System.Windows.Forms.CheckBox();
+            this.checkBox_btkhas = new System.Windows.Forms.CheckBox();
+            this.checkBox_btserch = new System.Windows.Forms.CheckBox();
+            this.checkBox_bgtdelet = new System.Windows.Forms.CheckBox();
+            this.checkBox_bedehkarangheiretejari = new System.Windows.Forms.CheckBox();
+            this.checkBox_bgtedit = new System.Windows.Forms.CheckBox();
+            this.checkBox_bgtgb = new System.Windows.Forms.CheckBox();
+            this.checkBox_bgtkhas = new System.Windows.Forms.CheckBox();
+            this.checkBox_bgtserch = new System.Windows.Forms.CheckBox();
+            this.checkBox_bgtadd = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestankaran = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestankarantejari = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestadd = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestdelet = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestedit = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestgb = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestkhas = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestserch = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestankarangheiretejari = new System.Windows.Forms.CheckBox();
+            this.checkBox_besgtadd = new System.Windows.Forms.CheckBox();
+            this.checkBox_besgtdelet = new System.Windows.Forms.CheckBox();
+            this.checkBox_besgtedit = new System.Windows.Forms.CheckBox();
+            this.checkBox_besgtkhas = new System.Windows.Forms.CheckBox();
+            this.checkBox_besgtserch = new System.Windows.Forms.CheckBox();
+            this.checkBox_bestgtgb = new System.Windows.Forms.CheckBox();
+            this.checkBox_personel = new System.Windows.Forms.CheckBox();
+            this.checkBox_peradd = new System.Windows.Forms.CheckBox();
+            this.checkBox_perdelet = new System.Windows.Forms.CheckBox();
+            this.checkBox_peredit = new System.Windows.Forms.CheckBox();
+            this.checkBox_pergb = new System.Windows.Forms.CheckBox();
+            this.checkBox_perkhas = new System.Windows.Forms.CheckBox();
+            this.checkBox_perserch = new System.Windows.Forms.CheckBox();
+            this.checkBox_hoghoogh = new System.Windows.Forms.CheckBox();
+            this.checkBox_peygham = new System.Windows.Forms.CheckBox();
             this.Namekarbar = new Telerik.WinControls.UI.RadLabel();
             this.PV_Main = new Telerik.WinControls.UI.RadPageView();
             this.Page_Check = new Telerik.WinControls.UI.RadPageViewPage();
@@ -6656,6 +6792,554 @@ namespace WELSATRA
             this.radButton109.Size = new System.Drawing.Size(150, 28);
             this.radButton109.Text = "خروجی اکسل";
             this.radButton109.Click += new System.EventHandler(this.radButton109_Click);
+            // 
+            // Pnl_Daryaft
+            // 
+            this.Page_GozareshListPakhsh.Controls.Add(this.Pnl_Daryaft);
+            this.Pnl_Daryaft.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Daryaft.Location = new System.Drawing.Point(0, 0);
+            this.Pnl_Daryaft.Name = "Pnl_Daryaft";
+            this.Pnl_Daryaft.Size = new System.Drawing.Size(1190, 75);
+            // 
+            // radButton69
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.radButton69);
+            this.radButton69.Location = new System.Drawing.Point(1030, 6);
+            this.radButton69.Name = "radButton69";
+            this.radButton69.Size = new System.Drawing.Size(150, 28);
+            this.radButton69.Text = "فرم دریافت وجه";
+            this.radButton69.Click += new System.EventHandler(this.radButton69_Click);
+            // 
+            // radButton65
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.radButton65);
+            this.radButton65.Location = new System.Drawing.Point(870, 6);
+            this.radButton65.Name = "radButton65";
+            this.radButton65.Size = new System.Drawing.Size(150, 28);
+            this.radButton65.Text = "دریافت ها به تفکیک ماه";
+            this.radButton65.Click += new System.EventHandler(this.radButton65_Click);
+            // 
+            // LBL_ShomareCheck
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_ShomareCheck);
+            this.LBL_ShomareCheck.Location = new System.Drawing.Point(780, 10);
+            this.LBL_ShomareCheck.Name = "LBL_ShomareCheck";
+            this.LBL_ShomareCheck.Size = new System.Drawing.Size(80, 20);
+            this.LBL_ShomareCheck.Text = "شماره چک";
+            // 
+            // Txt_ShomareCheck
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_ShomareCheck);
+            this.Txt_ShomareCheck.Location = new System.Drawing.Point(650, 7);
+            this.Txt_ShomareCheck.Name = "Txt_ShomareCheck";
+            this.Txt_ShomareCheck.Size = new System.Drawing.Size(120, 24);
+            this.Txt_ShomareCheck.TextChanged += new System.EventHandler(this.Txt_ShomareCheck_TextChanged);
+            // 
+            // LBL_MablaghNaghdi
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_MablaghNaghdi);
+            this.LBL_MablaghNaghdi.Location = new System.Drawing.Point(1100, 45);
+            this.LBL_MablaghNaghdi.Name = "LBL_MablaghNaghdi";
+            this.LBL_MablaghNaghdi.Size = new System.Drawing.Size(80, 20);
+            this.LBL_MablaghNaghdi.Text = "جمع نقدی";
+            // 
+            // Txt_MablaghNaghdi
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_MablaghNaghdi);
+            this.Txt_MablaghNaghdi.ReadOnly = true;
+            this.Txt_MablaghNaghdi.Location = new System.Drawing.Point(1000, 42);
+            this.Txt_MablaghNaghdi.Name = "Txt_MablaghNaghdi";
+            this.Txt_MablaghNaghdi.Size = new System.Drawing.Size(95, 24);
+            this.Txt_MablaghNaghdi.Text = "0";
+            // 
+            // LBL_MablaghKartKhan
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_MablaghKartKhan);
+            this.LBL_MablaghKartKhan.Location = new System.Drawing.Point(910, 45);
+            this.LBL_MablaghKartKhan.Name = "LBL_MablaghKartKhan";
+            this.LBL_MablaghKartKhan.Size = new System.Drawing.Size(80, 20);
+            this.LBL_MablaghKartKhan.Text = "جمع کارتخوان";
+            // 
+            // Txt_MablaghKartKhan
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_MablaghKartKhan);
+            this.Txt_MablaghKartKhan.ReadOnly = true;
+            this.Txt_MablaghKartKhan.Location = new System.Drawing.Point(810, 42);
+            this.Txt_MablaghKartKhan.Name = "Txt_MablaghKartKhan";
+            this.Txt_MablaghKartKhan.Size = new System.Drawing.Size(95, 24);
+            this.Txt_MablaghKartKhan.Text = "0";
+            // 
+            // LBL_MabalghCheck
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_MabalghCheck);
+            this.LBL_MabalghCheck.Location = new System.Drawing.Point(720, 45);
+            this.LBL_MabalghCheck.Name = "LBL_MabalghCheck";
+            this.LBL_MabalghCheck.Size = new System.Drawing.Size(80, 20);
+            this.LBL_MabalghCheck.Text = "جمع چک";
+            // 
+            // Txt_MabalghCheck
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_MabalghCheck);
+            this.Txt_MabalghCheck.ReadOnly = true;
+            this.Txt_MabalghCheck.Location = new System.Drawing.Point(620, 42);
+            this.Txt_MabalghCheck.Name = "Txt_MabalghCheck";
+            this.Txt_MabalghCheck.Size = new System.Drawing.Size(95, 24);
+            this.Txt_MabalghCheck.Text = "0";
+            // 
+            // LBL_MabalghBargasht
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_MabalghBargasht);
+            this.LBL_MabalghBargasht.Location = new System.Drawing.Point(530, 45);
+            this.LBL_MabalghBargasht.Name = "LBL_MabalghBargasht";
+            this.LBL_MabalghBargasht.Size = new System.Drawing.Size(80, 20);
+            this.LBL_MabalghBargasht.Text = "جمع برگشتی";
+            // 
+            // Txt_MabalghBargasht
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_MabalghBargasht);
+            this.Txt_MabalghBargasht.ReadOnly = true;
+            this.Txt_MabalghBargasht.Location = new System.Drawing.Point(430, 42);
+            this.Txt_MabalghBargasht.Name = "Txt_MabalghBargasht";
+            this.Txt_MabalghBargasht.Size = new System.Drawing.Size(95, 24);
+            this.Txt_MabalghBargasht.Text = "0";
+            // 
+            // LBL_BargashtJoz
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_BargashtJoz);
+            this.LBL_BargashtJoz.Location = new System.Drawing.Point(340, 45);
+            this.LBL_BargashtJoz.Name = "LBL_BargashtJoz";
+            this.LBL_BargashtJoz.Size = new System.Drawing.Size(80, 20);
+            this.LBL_BargashtJoz.Text = "برگشت جزئی";
+            // 
+            // Txt_BargashtJoz
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_BargashtJoz);
+            this.Txt_BargashtJoz.ReadOnly = true;
+            this.Txt_BargashtJoz.Location = new System.Drawing.Point(240, 42);
+            this.Txt_BargashtJoz.Name = "Txt_BargashtJoz";
+            this.Txt_BargashtJoz.Size = new System.Drawing.Size(95, 24);
+            this.Txt_BargashtJoz.Text = "0";
+            // 
+            // LBL_BarghashtKamel
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_BarghashtKamel);
+            this.LBL_BarghashtKamel.Location = new System.Drawing.Point(150, 45);
+            this.LBL_BarghashtKamel.Name = "LBL_BarghashtKamel";
+            this.LBL_BarghashtKamel.Size = new System.Drawing.Size(80, 20);
+            this.LBL_BarghashtKamel.Text = "برگشت کامل";
+            // 
+            // Txt_BarghashtKamel
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_BarghashtKamel);
+            this.Txt_BarghashtKamel.ReadOnly = true;
+            this.Txt_BarghashtKamel.Location = new System.Drawing.Point(50, 42);
+            this.Txt_BarghashtKamel.Name = "Txt_BarghashtKamel";
+            this.Txt_BarghashtKamel.Size = new System.Drawing.Size(95, 24);
+            this.Txt_BarghashtKamel.Text = "0";
+            // 
+            // Pnl_SoratMali
+            // 
+            this.Page_SoratMali.Controls.Add(this.Pnl_SoratMali);
+            this.Pnl_SoratMali.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_SoratMali.Location = new System.Drawing.Point(0, 0);
+            this.Pnl_SoratMali.Name = "Pnl_SoratMali";
+            this.Pnl_SoratMali.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // LBL_CodeHesab_SoratMali
+            // 
+            this.Pnl_SoratMali.Controls.Add(this.LBL_CodeHesab_SoratMali);
+            this.LBL_CodeHesab_SoratMali.Location = new System.Drawing.Point(1030, 10);
+            this.LBL_CodeHesab_SoratMali.Name = "LBL_CodeHesab_SoratMali";
+            this.LBL_CodeHesab_SoratMali.Size = new System.Drawing.Size(150, 20);
+            this.LBL_CodeHesab_SoratMali.Text = "کد حساب (فاصله: انتخاب)";
+            // 
+            // radTextBox69
+            // 
+            this.Pnl_SoratMali.Controls.Add(this.radTextBox69);
+            this.radTextBox69.Location = new System.Drawing.Point(910, 7);
+            this.radTextBox69.Name = "radTextBox69";
+            this.radTextBox69.Size = new System.Drawing.Size(110, 24);
+            this.radTextBox69.KeyDown += new System.Windows.Forms.KeyEventHandler(this.radTextBox69_KeyDown);
+            // 
+            // LBL_NameHesab_SoratMali
+            // 
+            this.Pnl_SoratMali.Controls.Add(this.LBL_NameHesab_SoratMali);
+            this.LBL_NameHesab_SoratMali.Location = new System.Drawing.Point(830, 10);
+            this.LBL_NameHesab_SoratMali.Name = "LBL_NameHesab_SoratMali";
+            this.LBL_NameHesab_SoratMali.Size = new System.Drawing.Size(70, 20);
+            this.LBL_NameHesab_SoratMali.Text = "نام حساب";
+            // 
+            // radTextBox70
+            // 
+            this.Pnl_SoratMali.Controls.Add(this.radTextBox70);
+            this.radTextBox70.Location = new System.Drawing.Point(640, 7);
+            this.radTextBox70.Name = "radTextBox70";
+            this.radTextBox70.Size = new System.Drawing.Size(180, 24);
+            // 
+            // radButton77
+            // 
+            this.Pnl_SoratMali.Controls.Add(this.radButton77);
+            this.radButton77.Location = new System.Drawing.Point(480, 6);
+            this.radButton77.Name = "radButton77";
+            this.radButton77.Size = new System.Drawing.Size(150, 28);
+            this.radButton77.Text = "افزودن به صورت مالی";
+            this.radButton77.Click += new System.EventHandler(this.radButton77_Click_1);
+            // 
+            // Btn_Caculator
+            // 
+            this.Pnl_SoratMali.Controls.Add(this.Btn_Caculator);
+            this.Btn_Caculator.Location = new System.Drawing.Point(10, 6);
+            this.Btn_Caculator.Name = "Btn_Caculator";
+            this.Btn_Caculator.Size = new System.Drawing.Size(120, 28);
+            this.Btn_Caculator.Text = "ماشین حساب";
+            this.Btn_Caculator.Click += new System.EventHandler(this.radButton77_Click);
+            // 
+            // radButton76
+            // 
+            this.Pnl_SerchUser.Controls.Add(this.radButton76);
+            this.radButton76.Location = new System.Drawing.Point(170, 110);
+            this.radButton76.Name = "radButton76";
+            this.radButton76.Size = new System.Drawing.Size(160, 28);
+            this.radButton76.Text = "انتخاب ستون ها";
+            this.radButton76.Click += new System.EventHandler(this.radButton76_Click);
+            // 
+            // Grp_Edari
+            // 
+            this.Page_Dastresi.Controls.Add(this.Grp_Edari);
+            this.Grp_Edari.Location = new System.Drawing.Point(10, 160);
+            this.Grp_Edari.Name = "Grp_Edari";
+            this.Grp_Edari.Size = new System.Drawing.Size(1180, 275);
+            this.Grp_Edari.Text = "دسترسی های اداری";
+            // 
+            // checkBox_edari
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_edari);
+            this.checkBox_edari.Location = new System.Drawing.Point(930, 22);
+            this.checkBox_edari.Name = "checkBox_edari";
+            this.checkBox_edari.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_edari.Text = "اداری (همه)";
+            this.checkBox_edari.CheckedChanged += new System.EventHandler(this.checkBox_edari_CheckedChanged);
+            // 
+            // checkBox_bedehkaran
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bedehkaran);
+            this.checkBox_bedehkaran.Location = new System.Drawing.Point(930, 49);
+            this.checkBox_bedehkaran.Name = "checkBox_bedehkaran";
+            this.checkBox_bedehkaran.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bedehkaran.Text = "بدهکاران";
+            // 
+            // checkBox_ashkhas
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_ashkhas);
+            this.checkBox_ashkhas.Location = new System.Drawing.Point(930, 76);
+            this.checkBox_ashkhas.Name = "checkBox_ashkhas";
+            this.checkBox_ashkhas.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_ashkhas.Text = "اشخاص";
+            // 
+            // checkBox_bedehkarantejari
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bedehkarantejari);
+            this.checkBox_bedehkarantejari.Location = new System.Drawing.Point(930, 103);
+            this.checkBox_bedehkarantejari.Name = "checkBox_bedehkarantejari";
+            this.checkBox_bedehkarantejari.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bedehkarantejari.Text = "بدهکاران تجاری";
+            // 
+            // checkBox_btadd
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_btadd);
+            this.checkBox_btadd.Location = new System.Drawing.Point(930, 130);
+            this.checkBox_btadd.Name = "checkBox_btadd";
+            this.checkBox_btadd.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_btadd.Text = "افزودن بدهکاران تجاری";
+            // 
+            // checkBox_btdelet
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_btdelet);
+            this.checkBox_btdelet.Location = new System.Drawing.Point(930, 157);
+            this.checkBox_btdelet.Name = "checkBox_btdelet";
+            this.checkBox_btdelet.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_btdelet.Text = "حذف بدهکاران تجاری";
+            // 
+            // checkBox_btedit
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_btedit);
+            this.checkBox_btedit.Location = new System.Drawing.Point(930, 184);
+            this.checkBox_btedit.Name = "checkBox_btedit";
+            this.checkBox_btedit.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_btedit.Text = "ویرایش بدهکاران تجاری";
+            // 
+            // checkBox_btgb
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_btgb);
+            this.checkBox_btgb.Location = new System.Drawing.Point(930, 211);
+            this.checkBox_btgb.Name = "checkBox_btgb";
+            this.checkBox_btgb.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_btgb.Text = "گزارش بدهکاران تجاری";
+            // 
+            // checkBox_btkhas
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_btkhas);
+            this.checkBox_btkhas.Location = new System.Drawing.Point(930, 238);
+            this.checkBox_btkhas.Name = "checkBox_btkhas";
+            this.checkBox_btkhas.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_btkhas.Text = "دسترسی خاص بدهکاران تجاری";
+            // 
+            // checkBox_btserch
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_btserch);
+            this.checkBox_btserch.Location = new System.Drawing.Point(700, 22);
+            this.checkBox_btserch.Name = "checkBox_btserch";
+            this.checkBox_btserch.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_btserch.Text = "جستجو بدهکاران تجاری";
+            // 
+            // checkBox_bgtdelet
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bgtdelet);
+            this.checkBox_bgtdelet.Location = new System.Drawing.Point(700, 49);
+            this.checkBox_bgtdelet.Name = "checkBox_bgtdelet";
+            this.checkBox_bgtdelet.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bgtdelet.Text = "حذف بدهکاران غیرتجاری";
+            // 
+            // checkBox_bedehkarangheiretejari
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bedehkarangheiretejari);
+            this.checkBox_bedehkarangheiretejari.Location = new System.Drawing.Point(700, 76);
+            this.checkBox_bedehkarangheiretejari.Name = "checkBox_bedehkarangheiretejari";
+            this.checkBox_bedehkarangheiretejari.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bedehkarangheiretejari.Text = "بدهکاران غیرتجاری";
+            // 
+            // checkBox_bgtedit
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bgtedit);
+            this.checkBox_bgtedit.Location = new System.Drawing.Point(700, 103);
+            this.checkBox_bgtedit.Name = "checkBox_bgtedit";
+            this.checkBox_bgtedit.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bgtedit.Text = "ویرایش بدهکاران غیرتجاری";
+            // 
+            // checkBox_bgtgb
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bgtgb);
+            this.checkBox_bgtgb.Location = new System.Drawing.Point(700, 130);
+            this.checkBox_bgtgb.Name = "checkBox_bgtgb";
+            this.checkBox_bgtgb.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bgtgb.Text = "گزارش بدهکاران غیرتجاری";
+            // 
+            // checkBox_bgtkhas
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bgtkhas);
+            this.checkBox_bgtkhas.Location = new System.Drawing.Point(700, 157);
+            this.checkBox_bgtkhas.Name = "checkBox_bgtkhas";
+            this.checkBox_bgtkhas.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bgtkhas.Text = "دسترسی خاص بدهکاران غیرتجاری";
+            // 
+            // checkBox_bgtserch
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bgtserch);
+            this.checkBox_bgtserch.Location = new System.Drawing.Point(700, 184);
+            this.checkBox_bgtserch.Name = "checkBox_bgtserch";
+            this.checkBox_bgtserch.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bgtserch.Text = "جستجو بدهکاران غیرتجاری";
+            // 
+            // checkBox_bgtadd
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bgtadd);
+            this.checkBox_bgtadd.Location = new System.Drawing.Point(700, 211);
+            this.checkBox_bgtadd.Name = "checkBox_bgtadd";
+            this.checkBox_bgtadd.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bgtadd.Text = "افزودن بدهکاران غیرتجاری";
+            // 
+            // checkBox_bestankaran
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestankaran);
+            this.checkBox_bestankaran.Location = new System.Drawing.Point(700, 238);
+            this.checkBox_bestankaran.Name = "checkBox_bestankaran";
+            this.checkBox_bestankaran.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestankaran.Text = "بستانکاران";
+            // 
+            // checkBox_bestankarantejari
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestankarantejari);
+            this.checkBox_bestankarantejari.Location = new System.Drawing.Point(470, 22);
+            this.checkBox_bestankarantejari.Name = "checkBox_bestankarantejari";
+            this.checkBox_bestankarantejari.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestankarantejari.Text = "بستانکاران تجاری";
+            // 
+            // checkBox_bestadd
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestadd);
+            this.checkBox_bestadd.Location = new System.Drawing.Point(470, 49);
+            this.checkBox_bestadd.Name = "checkBox_bestadd";
+            this.checkBox_bestadd.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestadd.Text = "افزودن بستانکاران تجاری";
+            // 
+            // checkBox_bestdelet
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestdelet);
+            this.checkBox_bestdelet.Location = new System.Drawing.Point(470, 76);
+            this.checkBox_bestdelet.Name = "checkBox_bestdelet";
+            this.checkBox_bestdelet.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestdelet.Text = "حذف بستانکاران تجاری";
+            // 
+            // checkBox_bestedit
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestedit);
+            this.checkBox_bestedit.Location = new System.Drawing.Point(470, 103);
+            this.checkBox_bestedit.Name = "checkBox_bestedit";
+            this.checkBox_bestedit.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestedit.Text = "ویرایش بستانکاران تجاری";
+            // 
+            // checkBox_bestgb
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestgb);
+            this.checkBox_bestgb.Location = new System.Drawing.Point(470, 130);
+            this.checkBox_bestgb.Name = "checkBox_bestgb";
+            this.checkBox_bestgb.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestgb.Text = "گزارش بستانکاران تجاری";
+            // 
+            // checkBox_bestkhas
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestkhas);
+            this.checkBox_bestkhas.Location = new System.Drawing.Point(470, 157);
+            this.checkBox_bestkhas.Name = "checkBox_bestkhas";
+            this.checkBox_bestkhas.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestkhas.Text = "دسترسی خاص بستانکاران تجاری";
+            // 
+            // checkBox_bestserch
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestserch);
+            this.checkBox_bestserch.Location = new System.Drawing.Point(470, 184);
+            this.checkBox_bestserch.Name = "checkBox_bestserch";
+            this.checkBox_bestserch.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestserch.Text = "جستجو بستانکاران تجاری";
+            // 
+            // checkBox_bestankarangheiretejari
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestankarangheiretejari);
+            this.checkBox_bestankarangheiretejari.Location = new System.Drawing.Point(470, 211);
+            this.checkBox_bestankarangheiretejari.Name = "checkBox_bestankarangheiretejari";
+            this.checkBox_bestankarangheiretejari.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestankarangheiretejari.Text = "بستانکاران غیرتجاری";
+            // 
+            // checkBox_besgtadd
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_besgtadd);
+            this.checkBox_besgtadd.Location = new System.Drawing.Point(470, 238);
+            this.checkBox_besgtadd.Name = "checkBox_besgtadd";
+            this.checkBox_besgtadd.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_besgtadd.Text = "افزودن بستانکاران غیرتجاری";
+            // 
+            // checkBox_besgtdelet
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_besgtdelet);
+            this.checkBox_besgtdelet.Location = new System.Drawing.Point(240, 22);
+            this.checkBox_besgtdelet.Name = "checkBox_besgtdelet";
+            this.checkBox_besgtdelet.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_besgtdelet.Text = "حذف بستانکاران غیرتجاری";
+            // 
+            // checkBox_besgtedit
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_besgtedit);
+            this.checkBox_besgtedit.Location = new System.Drawing.Point(240, 49);
+            this.checkBox_besgtedit.Name = "checkBox_besgtedit";
+            this.checkBox_besgtedit.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_besgtedit.Text = "ویرایش بستانکاران غیرتجاری";
+            // 
+            // checkBox_besgtkhas
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_besgtkhas);
+            this.checkBox_besgtkhas.Location = new System.Drawing.Point(240, 76);
+            this.checkBox_besgtkhas.Name = "checkBox_besgtkhas";
+            this.checkBox_besgtkhas.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_besgtkhas.Text = "دسترسی خاص بستانکاران غیرتجاری";
+            // 
+            // checkBox_besgtserch
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_besgtserch);
+            this.checkBox_besgtserch.Location = new System.Drawing.Point(240, 103);
+            this.checkBox_besgtserch.Name = "checkBox_besgtserch";
+            this.checkBox_besgtserch.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_besgtserch.Text = "جستجو بستانکاران غیرتجاری";
+            // 
+            // checkBox_bestgtgb
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_bestgtgb);
+            this.checkBox_bestgtgb.Location = new System.Drawing.Point(240, 130);
+            this.checkBox_bestgtgb.Name = "checkBox_bestgtgb";
+            this.checkBox_bestgtgb.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_bestgtgb.Text = "گزارش بستانکاران غیرتجاری";
+            // 
+            // checkBox_personel
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_personel);
+            this.checkBox_personel.Location = new System.Drawing.Point(240, 157);
+            this.checkBox_personel.Name = "checkBox_personel";
+            this.checkBox_personel.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_personel.Text = "پرسنل";
+            // 
+            // checkBox_peradd
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_peradd);
+            this.checkBox_peradd.Location = new System.Drawing.Point(240, 184);
+            this.checkBox_peradd.Name = "checkBox_peradd";
+            this.checkBox_peradd.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_peradd.Text = "افزودن پرسنل";
+            // 
+            // checkBox_perdelet
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_perdelet);
+            this.checkBox_perdelet.Location = new System.Drawing.Point(240, 211);
+            this.checkBox_perdelet.Name = "checkBox_perdelet";
+            this.checkBox_perdelet.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_perdelet.Text = "حذف پرسنل";
+            // 
+            // checkBox_peredit
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_peredit);
+            this.checkBox_peredit.Location = new System.Drawing.Point(240, 238);
+            this.checkBox_peredit.Name = "checkBox_peredit";
+            this.checkBox_peredit.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_peredit.Text = "ویرایش پرسنل";
+            // 
+            // checkBox_pergb
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_pergb);
+            this.checkBox_pergb.Location = new System.Drawing.Point(10, 22);
+            this.checkBox_pergb.Name = "checkBox_pergb";
+            this.checkBox_pergb.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_pergb.Text = "گزارش پرسنل";
+            // 
+            // checkBox_perkhas
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_perkhas);
+            this.checkBox_perkhas.Location = new System.Drawing.Point(10, 49);
+            this.checkBox_perkhas.Name = "checkBox_perkhas";
+            this.checkBox_perkhas.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_perkhas.Text = "دسترسی خاص پرسنل";
+            // 
+            // checkBox_perserch
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_perserch);
+            this.checkBox_perserch.Location = new System.Drawing.Point(10, 76);
+            this.checkBox_perserch.Name = "checkBox_perserch";
+            this.checkBox_perserch.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_perserch.Text = "جستجو پرسنل";
+            // 
+            // checkBox_hoghoogh
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_hoghoogh);
+            this.checkBox_hoghoogh.Location = new System.Drawing.Point(10, 103);
+            this.checkBox_hoghoogh.Name = "checkBox_hoghoogh";
+            this.checkBox_hoghoogh.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_hoghoogh.Text = "حقوق و دستمزد";
+            // 
+            // checkBox_peygham
+            // 
+            this.Grp_Edari.Controls.Add(this.checkBox_peygham);
+            this.checkBox_peygham.Location = new System.Drawing.Point(10, 130);
+            this.checkBox_peygham.Name = "checkBox_peygham";
+            this.checkBox_peygham.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_peygham.Text = "پیام ها";
+            this.GV_SoratMali.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.GV_SoratMali_CellFormatting);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";
