@@ -28,6 +28,8 @@ namespace System.Data.SqlClient
             Form(@"N'%'\s*\+\s*(@\w+)\s*\+\s*N'%'", "CONCAT(N'%',$1,N'%')"),
             // update ... update X set ...: a batch with no ';' between its statements.
             Form(@"(?<=[^\s;])\s+(?=update\s+\w+\s+set\b)", ";\n"),
+            // x AS N'alias': the alias as plain quoted text.
+            Form(@"\bAS\s*N'", "AS '"),
         };
 
         private static Tuple<Regex, string> Form(string pattern, string replacement)
@@ -41,6 +43,14 @@ namespace System.Data.SqlClient
                 return null;
             foreach (var form in Forms)
                 sql = form.Item1.Replace(sql, form.Item2);
+            // A UNION ordered by an expression of its first select: MariaDB orders by its alias.
+            Match order = Regex.Match(sql, @"\bUNION\b.*\border\s+by\s+(.+?)\s*$", Options);
+            if (order.Success)
+            {
+                Match alias = Regex.Match(sql, Regex.Escape(order.Groups[1].Value) + @"\s+as\s*'([^']+)'", Options);
+                if (alias.Success)
+                    sql = sql.Substring(0, order.Groups[1].Index) + "[" + alias.Groups[1].Value + "]";
+            }
             return sql;
         }
     }
