@@ -179,9 +179,8 @@ CREATE FUNCTION IF NOT EXISTS fn_GroupKala(Code NVARCHAR(50)) RETURNS NVARCHAR(2
   RETURN (SELECT NameGroup FROM Tbl_KalaGroup WHERE CodeGroup = Code LIMIT 1);
 
 -- Sales invoice lines (Vaziat N'ثبت شده جهت فروش' until sent to the warehouse), pre-invoices,
--- purchase invoices, persons' ledger-account links and the order-approval settings; a person's
--- credit limits (HadeMojazM amount, HadeMojazT count) for the debtors list.
-ALTER TABLE Tbl_USER ADD COLUMN IF NOT EXISTS HadeMojazM NVARCHAR(200), ADD COLUMN IF NOT EXISTS HadeMojazT NVARCHAR(200);
+-- purchase invoices, persons' ledger-account links and the order-approval settings; an invoice's
+-- credit limits (HadeMojazM amount, HadeMojazT count, written by FactorForoosh) for the debtors list.
 CREATE TABLE IF NOT EXISTS Tbl_ForoshKalaha (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   Tarikh NVARCHAR(20), ShomareSanad NVARCHAR(50), ShomareFactor NVARCHAR(50), CodeMoshtari NVARCHAR(50),
@@ -435,6 +434,7 @@ CREATE TABLE IF NOT EXISTS Tbl_ListPakhsh (
   ShomareList INT, Tarikh NVARCHAR(20), TedadFactor INT DEFAULT 0, NameMasoolPakhsh NVARCHAR(200), MablaghKolList BIGINT DEFAULT 0
 );
 ALTER TABLE Tbl_ForoshKalaha ADD COLUMN IF NOT EXISTS CodeMasoolPakhsh NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameMasoolPakhsh NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS HadeMojazM NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS HadeMojazT NVARCHAR(200), ADD COLUMN IF NOT EXISTS CodeHesab NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameHesab NVARCHAR(200);
 
 -- The first login: a manager, so that a new user can log in.

@@ -21,6 +21,7 @@ namespace WELSATRA.Tests
             Ui.CloseAll();
             Ui.Sql("delete from Tbl_USER where FATHERNAME=@p0", Mark);
             Ui.Sql("delete from Tbl_ForoshKalaha where NameVizitor=@p0", Mark);
+            Ui.Sql("delete from Tbl_FaktorKharid where DTHKF=@p0", Mark);
             Ui.Sql("delete from Tbl_HesabAshkhas where Masir=@p0 or NameShakhs like 'page14%'", Mark);
         }
 
@@ -90,6 +91,23 @@ namespace WELSATRA.Tests
 
             Assert.Equal("0|0|-|-|-", Ui.Scalar("select concat_ws('|',CodeShakhs,CodeHesab,NameHesab,Masir,Mahiat) from Tbl_HesabAshkhas where NameShakhs='page14شخص'"));
             Assert.Equal("8|1102", Ui.Scalar("select concat_ws('|',CodeShakhs,CodeHesab) from Tbl_HesabAshkhas where NameShakhs='page14دیگری'"));
+        }
+
+        [Fact]
+        public void PrintingAPurchaseInvoiceCountsThePrint()
+        {
+            string id = Person("حسن", "page14فروشنده");
+            Ui.Sql("insert into Tbl_FaktorKharid (ShomareFactor,CodeShakhs,DTHKF,Mande,Chap) values ('987141',@p0,@p1,0,0)", id, Mark);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Click(main, "radButton150");
+            var grid = Ui.Find<RadGridView>(main, "GV_FACTORKHARID");
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == "987141").Selected = true;
+
+            // The report window (the Stimulsoft stand-in) is closed like any other dialog.
+            Ui.Answering(() => grid.ContextMenuStrip.Items["چاپفاکتورانتخابشدهToolStripMenuItem1"].PerformClick());
+
+            Assert.Equal("1", Convert.ToString(Ui.Scalar("select Chap from Tbl_FaktorKharid where DTHKF=@p0", Mark)));
         }
     }
 }
