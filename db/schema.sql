@@ -399,6 +399,15 @@ CREATE FUNCTION IF NOT EXISTS fn_Mah(Mah NVARCHAR(2)) RETURNS NVARCHAR(20)
     WHEN '08' THEN N'آبان' WHEN '09' THEN N'آذر' WHEN '10' THEN N'دی' WHEN '11' THEN N'بهمن'
     WHEN '12' THEN N'اسفند' END;
 
+-- Visitors and delivery staff (MainForm.60, AddVizitor, AddMasoolPakhsh): code, name, mobile.
+CREATE TABLE IF NOT EXISTS Tbl_Vizitorha (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeVizitoor NVARCHAR(50), NameVizitor NVARCHAR(200), Mobile NVARCHAR(50)
+);
+CREATE TABLE IF NOT EXISTS Tbl_MasoolPakhsh (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeMasool NVARCHAR(50), NameMasool NVARCHAR(200), Mobile NVARCHAR(50)
+);
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

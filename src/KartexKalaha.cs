@@ -2,7 +2,7 @@
  * Stock cards (کاردکس) of all goods: for each item, every line that brought it in (purchase and
  * receipt lines of Tbl_KharidKalaha) or took it out (sales and dispatch lines of Tbl_PishFactor),
  * in date order, with the stock left after each line. Typing in the name box keeps the items whose
- * name holds the text.
+ * name holds the text. A CodeKala keeps the card of that one item (Kartext).
  */
 using System;
 using System.Data;
@@ -16,6 +16,8 @@ namespace WELSATRA
     public partial class KartexKalaha : Telerik.WinControls.UI.RadForm
     {
         public string SERVER = "", BANK = "", PASSWORD = "", USER = "";
+        /// <summary>The one item whose card is shown; empty shows all items.</summary>
+        public string CodeKala = "";
 
         public KartexKalaha()
         {
@@ -37,9 +39,10 @@ namespace WELSATRA
             try
             {
                 SqlConnection con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
-                SqlDataAdapter da = new SqlDataAdapter("select CodeKala,NameKala,DataAdd,ShomareFactor,TedadKhales as Vorood,0 as Khorooj from Tbl_KharidKalaha where NameKala like @NameKala " +
-                    "union all select CodeKala,NameKala,DataAdd,ShomareFactor,0,TedadKhales from Tbl_PishFactor where NameKala like @NameKala order by CodeKala,DataAdd", con);
+                SqlDataAdapter da = new SqlDataAdapter("select CodeKala,NameKala,DataAdd,ShomareFactor,TedadKhales as Vorood,0 as Khorooj from Tbl_KharidKalaha where NameKala like @NameKala and (@CodeKala='' or CodeKala=@CodeKala) " +
+                    "union all select CodeKala,NameKala,DataAdd,ShomareFactor,0,TedadKhales from Tbl_PishFactor where NameKala like @NameKala and (@CodeKala='' or CodeKala=@CodeKala) order by CodeKala,DataAdd", con);
                 da.SelectCommand.Parameters.AddWithValue("@NameKala", "%" + Txt_NameKala.Text + "%");
+                da.SelectCommand.Parameters.AddWithValue("@CodeKala", CodeKala ?? "");
                 DataTable satrha = new DataTable();
                 da.Fill(satrha);
 

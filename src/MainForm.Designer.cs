@@ -725,6 +725,21 @@ namespace WELSATRA
         private System.Windows.Forms.ToolStripMenuItem مشاهدهمیزانخریدبهتفکیکروزبراساسنامکالاToolStripMenuItem;
         private System.Windows.Forms.Panel Pnl_KartexKala;
         private Telerik.WinControls.UI.RadButton radButton151;
+        private Telerik.WinControls.UI.RadButton radButton42;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_TitrHavaleTajmiee;
+        private Telerik.WinControls.UI.RadTextBox Txt_TitrHavaleTajmiee;
+        private Telerik.WinControls.UI.RadButton radButton43;
+        private Telerik.WinControls.UI.RadButton radButton52;
+        private Telerik.WinControls.UI.RadButton radButton44;
+        private Telerik.WinControls.UI.RadButton radButton54;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Vizitorha;
+        private Telerik.WinControls.UI.RadGridView Gv_Vizitorha;
+        private System.Windows.Forms.ContextMenuStrip CMS_Vizitorha;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشویزیتورموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفویزیتورموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip CMS_MasoolPakhsh;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشمسئولپخشموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفمسئولپخشموردنظرToolStripMenuItem;
 
         protected override void Dispose(bool disposing)
         {
@@ -6749,6 +6764,150 @@ namespace WELSATRA
             this.radButton151.Size = new System.Drawing.Size(150, 28);
             this.radButton151.Text = "کاردکس کالاها";
             this.radButton151.Click += new System.EventHandler(this.radButton151_Click_2);
+            // 
+            // MainForm.60: the voucher kartex, the transfer-report title, the stock cards of one and
+            // of all items, the commercial messages, the packaging-conversion checks, and the
+            // visitor and delivery-staff menus.
+            // 
+            this.radButton42 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_TitrHavaleTajmiee = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TitrHavaleTajmiee = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton43 = new Telerik.WinControls.UI.RadButton();
+            this.radButton52 = new Telerik.WinControls.UI.RadButton();
+            this.radButton44 = new Telerik.WinControls.UI.RadButton();
+            this.radButton54 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Vizitorha = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Gv_Vizitorha = new Telerik.WinControls.UI.RadGridView();
+            this.CMS_Vizitorha = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشویزیتورموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفویزیتورموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_MasoolPakhsh = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشمسئولپخشموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفمسئولپخشموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            // 
+            // radButton42
+            // 
+            this.Pnl_Asnad.Controls.Add(this.radButton42);
+            this.radButton42.Location = new System.Drawing.Point(880, 44);
+            this.radButton42.Name = "radButton42";
+            this.radButton42.Size = new System.Drawing.Size(140, 28);
+            this.radButton42.Text = "کارتکس اسناد";
+            this.radButton42.Click += new System.EventHandler(this.radButton42_Click);
+            // 
+            // Txt_TitrHavaleTajmiee
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_TitrHavaleTajmiee);
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_TitrHavaleTajmiee);
+            this.LBL_Txt_TitrHavaleTajmiee.Location = new System.Drawing.Point(960, 403);
+            this.LBL_Txt_TitrHavaleTajmiee.Name = "LBL_Txt_TitrHavaleTajmiee";
+            this.LBL_Txt_TitrHavaleTajmiee.Text = "تیتر گزارش حواله تجمیعی";
+            this.Txt_TitrHavaleTajmiee.Location = new System.Drawing.Point(330, 400);
+            this.Txt_TitrHavaleTajmiee.Name = "Txt_TitrHavaleTajmiee";
+            this.Txt_TitrHavaleTajmiee.Size = new System.Drawing.Size(600, 24);
+            // 
+            // radButton43
+            // 
+            this.Page_TitrVaOnvan.Controls.Add(this.radButton43);
+            this.radButton43.Location = new System.Drawing.Point(170, 398);
+            this.radButton43.Name = "radButton43";
+            this.radButton43.Size = new System.Drawing.Size(140, 28);
+            this.radButton43.Text = "ثبت تیتر حواله";
+            this.radButton43.Click += new System.EventHandler(this.radButton43_Click);
+            // 
+            // radButton52
+            // 
+            this.Page_Bastebandi.Controls.Add(this.radButton52);
+            this.radButton52.Location = new System.Drawing.Point(340, 190);
+            this.radButton52.Name = "radButton52";
+            this.radButton52.Size = new System.Drawing.Size(160, 30);
+            this.radButton52.Text = "کاردکس کالا";
+            this.radButton52.Click += new System.EventHandler(this.radButton52_Click_1);
+            // 
+            // radButton44
+            // 
+            this.Page_Bastebandi.Controls.Add(this.radButton44);
+            this.radButton44.Location = new System.Drawing.Point(50, 190);
+            this.radButton44.Name = "radButton44";
+            this.radButton44.Size = new System.Drawing.Size(160, 30);
+            this.radButton44.Text = "کاردکس همه کالاها";
+            this.radButton44.Click += new System.EventHandler(this.radButton44_Click);
+            // 
+            // Packaging conversion: the counts start at zero, as their handlers keep them.
+            // 
+            this.radTextBox40.Text = "0";
+            this.radTextBox41.Text = "0";
+            this.radTextBox38.Text = "0";
+            this.Txt_NoeBastebandi.TextChanged += new System.EventHandler(this.Txt_NoeBastebandi_TextChanged);
+            this.radTextBox40.TextChanged += new System.EventHandler(this.radTextBox40_TextChanged);
+            this.radTextBox41.TextChanged += new System.EventHandler(this.radTextBox41_TextChanged);
+            this.radTextBox38.TextChanged += new System.EventHandler(this.radTextBox38_TextChanged);
+            this.radTextBox19.TextChanged += new System.EventHandler(this.radTextBox19_TextChanged);
+            this.Gv_PishFactor.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.Gv_PishFactor_CellFormatting);
+            // 
+            // radButton54
+            // 
+            this.Page_Payamha.Controls.Add(this.radButton54);
+            this.radButton54.Location = new System.Drawing.Point(740, 8);
+            this.radButton54.Name = "radButton54";
+            this.radButton54.Size = new System.Drawing.Size(160, 28);
+            this.radButton54.Text = "پیغام‌های بازرگانی";
+            this.radButton54.Click += new System.EventHandler(this.radButton54_Click);
+            // 
+            // Page_Vizitorha
+            // 
+            this.PV_Main.Controls.Add(this.Page_Vizitorha);
+            this.Page_Vizitorha.Controls.Add(this.Gv_Vizitorha);
+            this.Page_Vizitorha.Name = "Page_Vizitorha";
+            this.Page_Vizitorha.Text = "ویزیتورها";
+            // 
+            // Gv_Vizitorha
+            // 
+            this.Gv_Vizitorha.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Radif", HeaderText = "ردیف" });
+            this.Gv_Vizitorha.ContextMenuStrip = this.CMS_Vizitorha;
+            this.Gv_Vizitorha.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Gv_Vizitorha.Name = "Gv_Vizitorha";
+            this.Gv_Vizitorha.ReadOnly = true;
+            // 
+            // CMS_Vizitorha
+            // 
+            this.CMS_Vizitorha.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشویزیتورموردنظرToolStripMenuItem,
+            this.حذفویزیتورموردنظرToolStripMenuItem});
+            this.CMS_Vizitorha.Name = "CMS_Vizitorha";
+            this.CMS_Vizitorha.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // 
+            // ویرایشویزیتورموردنظرToolStripMenuItem
+            // 
+            this.ویرایشویزیتورموردنظرToolStripMenuItem.Name = "ویرایشویزیتورموردنظرToolStripMenuItem";
+            this.ویرایشویزیتورموردنظرToolStripMenuItem.Text = "ویرایش ویزیتور مورد نظر";
+            this.ویرایشویزیتورموردنظرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشویزیتورموردنظرToolStripMenuItem_Click);
+            // 
+            // حذفویزیتورموردنظرToolStripMenuItem
+            // 
+            this.حذفویزیتورموردنظرToolStripMenuItem.Name = "حذفویزیتورموردنظرToolStripMenuItem";
+            this.حذفویزیتورموردنظرToolStripMenuItem.Text = "حذف ویزیتور مورد نظر";
+            this.حذفویزیتورموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفویزیتورموردنظرToolStripMenuItem_Click);
+            // 
+            // CMS_MasoolPakhsh
+            // 
+            this.Gv_MasoolPakhsh.ContextMenuStrip = this.CMS_MasoolPakhsh;
+            this.CMS_MasoolPakhsh.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشمسئولپخشموردنظرToolStripMenuItem,
+            this.حذفمسئولپخشموردنظرToolStripMenuItem});
+            this.CMS_MasoolPakhsh.Name = "CMS_MasoolPakhsh";
+            this.CMS_MasoolPakhsh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // 
+            // ویرایشمسئولپخشموردنظرToolStripMenuItem
+            // 
+            this.ویرایشمسئولپخشموردنظرToolStripMenuItem.Name = "ویرایشمسئولپخشموردنظرToolStripMenuItem";
+            this.ویرایشمسئولپخشموردنظرToolStripMenuItem.Text = "ویرایش مسئول پخش مورد نظر";
+            this.ویرایشمسئولپخشموردنظرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشمسئولپخشموردنظرToolStripMenuItem_Click);
+            // 
+            // حذفمسئولپخشموردنظرToolStripMenuItem
+            // 
+            this.حذفمسئولپخشموردنظرToolStripMenuItem.Name = "حذفمسئولپخشموردنظرToolStripMenuItem";
+            this.حذفمسئولپخشموردنظرToolStripMenuItem.Text = "حذف مسئول پخش مورد نظر";
+            this.حذفمسئولپخشموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفمسئولپخشموردنظرToolStripMenuItem_Click);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";
