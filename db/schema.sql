@@ -437,6 +437,11 @@ ALTER TABLE Tbl_ForoshKalaha ADD COLUMN IF NOT EXISTS CodeMasoolPakhsh NVARCHAR(
   ADD COLUMN IF NOT EXISTS HadeMojazM NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS HadeMojazT NVARCHAR(200), ADD COLUMN IF NOT EXISTS CodeHesab NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameHesab NVARCHAR(200);
 
+-- Visitors and delivery staff (MainForm.60, AddVizitor, AddMasoolPakhsh): code, name, mobile.
+CREATE TABLE IF NOT EXISTS Tbl_Vizitorha (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeVizitoor NVARCHAR(50), NameVizitor NVARCHAR(200), Mobile NVARCHAR(50)
+);
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');
