@@ -1,6 +1,7 @@
 /*
  * Adds a visitor to Tbl_Vizitorha, or edits one: the visitor grid of MainForm hands over the selected row's
  * Code1, Name1 and Mobile1; an empty Code1 adds a new visitor under the next free code.
+ * AddMasoolPakhsh does the same for delivery persons through the table and titles below.
  */
 using System;
 using System.Data.SqlClient;
@@ -13,6 +14,8 @@ namespace WELSATRA
         public string SERVER = "", BANK = "", USER = "", PASSWORD = "";
         /// <summary>The visitor to edit; empty adds one.</summary>
         public string Code1 = "", Name1 = "", Mobile1 = "";
+        /// <summary>The table, its code and name columns, and what one of its rows is called.</summary>
+        protected string Jadval = "Tbl_Vizitorha", SotoonCode = "CodeVizitoor", SotoonName = "NameVizitor", Onvan = "ویزیتور";
 
         public AddVizitor()
         {
@@ -26,6 +29,9 @@ namespace WELSATRA
 
         private void AddVizitor_Load(object sender, EventArgs e)
         {
+            this.Text = Onvan;
+            LBL_Code.Text = "کد " + Onvan;
+            LBL_Name.Text = "نام " + Onvan;
             if (Code1 != "")
             {
                 Txt_Code.Text = Code1;
@@ -38,7 +44,7 @@ namespace WELSATRA
             {
                 SqlConnection con = Connection();
                 con.Open();
-                SqlDataReader dr = new SqlCommand("select CodeVizitoor from Tbl_Vizitorha", con).ExecuteReader();
+                SqlDataReader dr = new SqlCommand("select " + SotoonCode + " from " + Jadval, con).ExecuteReader();
                 int akhar = 0, c;
                 while (dr.Read())
                     if (int.TryParse(dr[0].ToString(), out c) && c > akhar)
@@ -57,7 +63,7 @@ namespace WELSATRA
         {
             if (Txt_Name.Text.Trim() == "")
             {
-                MessageBox.Show("لطفا نام ویزیتور را وارد نمایید", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("لطفا نام " + Onvan + " را وارد نمایید", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             try
@@ -65,14 +71,14 @@ namespace WELSATRA
                 SqlConnection con = Connection();
                 con.Open();
                 SqlCommand cmd = Code1 != ""
-                    ? new SqlCommand("update Tbl_Vizitorha set NameVizitor=@Name,Mobile=@Mobile where CodeVizitoor=@Code", con)
-                    : new SqlCommand("insert into Tbl_Vizitorha (CodeVizitoor,NameVizitor,Mobile) values (@Code,@Name,@Mobile)", con);
+                    ? new SqlCommand("update " + Jadval + " set " + SotoonName + "=@Name,Mobile=@Mobile where " + SotoonCode + "=@Code", con)
+                    : new SqlCommand("insert into " + Jadval + " (" + SotoonCode + "," + SotoonName + ",Mobile) values (@Code,@Name,@Mobile)", con);
                 cmd.Parameters.AddWithValue("@Code", Txt_Code.Text);
                 cmd.Parameters.AddWithValue("@Name", Txt_Name.Text.Trim());
                 cmd.Parameters.AddWithValue("@Mobile", Txt_Mobile.Text.Trim());
                 cmd.ExecuteNonQuery();
                 con.Close();
-                MessageBox.Show("اطلاعات ویزیتور با موفقیت ثبت گردید");
+                MessageBox.Show("اطلاعات " + Onvan + " با موفقیت ثبت گردید");
                 this.Close();
             }
             catch (Exception ex)
