@@ -48,12 +48,6 @@ namespace WELSATRA.Tests
             return Ui.LogIn("admin", "admin").Item2;
         }
 
-        private static void Open(MainForm main, string page)
-        {
-            var p = Ui.Find<RadPageViewPage>(main, page);
-            ((TabControl)p.Parent).SelectedTab = p;
-        }
-
         private static int Heading(string name, string code = "0", string sath = "0", string perimeryKey = "1")
         {
             Ui.Sql("insert into Table_Sarfasl_Hesab (Code,Name,sath,PerimeryKey,ZIERO) values (@p0,@p1,@p2,@p3,@p4)", code, name, sath, perimeryKey, Mark);
@@ -337,8 +331,8 @@ namespace WELSATRA.Tests
             Assert.Equal(account + "|acc-settings-centre|acc-settings-bed|acc-settings-bes|1|0|0|0", Ui.Scalar(
                 "select concat_ws('|',CodeHesab,OnvaneMarkaz,OnvanBedehi,OnvaneBestankari,VabasteBeBedehkari,VabasteBeBestankari,FaghatBedehkari,FaghatBestankari) from Tbl_MarakezeShenavar where NameHesab=@p0", Mark));
 
-            Open(main, "Page_Ashkhas");
-            Open(main, "Page_MarakezShenavar");
+            Ui.Open(main, "Page_Ashkhas");
+            Ui.Open(main, "Page_MarakezShenavar");
             var centres = Ui.Find<RadDropDownList>(main, "radDropDownList14");
             centres.SelectedItem = "acc-settings-centre";
             // Linked to the debtor: the debtor title's credit lines.
@@ -381,7 +375,7 @@ namespace WELSATRA.Tests
                 t.Rows.Add("1403/01/01", "987001", "987009", Mark, "1500", "", "ثبت نهایی نشده", "تایید نشده", "500", "0");
                 return t;
             };
-            Open(main, "Page_FactorKharid");
+            Ui.Open(main, "Page_FactorKharid");
             grid.DataSource = invoices();
             grid.ClearSelection();
             grid.Rows[0].Selected = true;

@@ -42,12 +42,6 @@ namespace WELSATRA.Tests
         }
 
         /// <summary>Opens a page and each page that holds it, as a person would.</summary>
-        private static void Open(MainForm main, string page)
-        {
-            for (Control c = Ui.Find<RadPageViewPage>(main, page); c != null; c = c.Parent)
-                if (c is TabPage && c.Parent is TabControl)
-                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-        }
 
         private static List<string> Column(RadGridView grid, int column)
         {
@@ -103,7 +97,7 @@ namespace WELSATRA.Tests
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Sql("insert into Table_Asnad (Data,ShomareSanad) values ('1399/02/10','980801'), ('1399/05/10','980802'), ('1399/09/10','980803')");
-            Open(main, "Page_AsnadPardakhti");
+            Ui.Open(main, "Page_AsnadPardakhti");
             var grid = Ui.Find<RadGridView>(main, "GV_AsnadPardakhti");
             var az = Ui.Find<RadDropDownList>(main, "Txt_BeginMont1");
             var ta = Ui.Find<RadDropDownList>(main, "Txt_endMont1");
@@ -119,7 +113,7 @@ namespace WELSATRA.Tests
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Sql("insert into Table_Asnad (Data,ShomareSanad) values ('1399/02/10','980801'), ('1399/05/10','980802'), ('1399/09/10','980803')");
-            Open(main, "Page_AsnadPardakhti");
+            Ui.Open(main, "Page_AsnadPardakhti");
             var grid = Ui.Find<RadGridView>(main, "GV_AsnadPardakhti");
             Ui.Find<BPersianCalender.BPersianCalenderTextBox>(main, "bPersianCalenderTextBox4").Text = "1399/04/01";
             Ui.Find<BPersianCalender.BPersianCalenderTextBox>(main, "bPersianCalenderTextBox3").Text = "1399/06/31";
@@ -131,7 +125,7 @@ namespace WELSATRA.Tests
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Sql("insert into Table_Asnad (Data,ShomareSanad) values ('1399/02/10','980801'), ('1399/05/10','980802')");
-            Open(main, "Page_AsnadPardakhti");
+            Ui.Open(main, "Page_AsnadPardakhti");
             var grid = Ui.Find<RadGridView>(main, "GV_AsnadPardakhti");
             var box = Ui.Find<RadTextBox>(main, "radTextBox5");
             box.Text = "980802";
@@ -157,7 +151,7 @@ namespace WELSATRA.Tests
             Assert.Equal(2500000, Hesab(Bank, "MandeBedehi"));
             Assert.Equal(0, Hesab(Asnad, "MandeBedehi"));
             Ui.Activate(main);
-            Open(main, "Page_VosooCheck");
+            Ui.Open(main, "Page_VosooCheck");
             Assert.Contains("chq-e-1", Column(Ui.Find<RadGridView>(main, "GV_VosooCheck"), 10));
         }
 
@@ -201,7 +195,7 @@ namespace WELSATRA.Tests
             Assert.Equal(0, Hesab(Bestankar, "MandeBedehi"));
             Assert.Equal(800000, Hesab(Asnad, "MandeBedehi"));
             Ui.Activate(main);
-            Open(main, "Page_CheckVosoolNashode");
+            Ui.Open(main, "Page_CheckVosoolNashode");
             Assert.Contains("chq-e-4", Column(Ui.Find<RadGridView>(main, "Gv_CheckVosoolNashode"), 10));
         }
 
@@ -214,7 +208,7 @@ namespace WELSATRA.Tests
             Assert.Equal(450000, Hesab(Moshtari, "MandeBedehi"));
             Assert.Equal(450000, Hesab(Asnad, "MandeBestankari"));
             Ui.Activate(main);
-            Open(main, "Page_AsnadPardakhti");
+            Ui.Open(main, "Page_AsnadPardakhti");
             Assert.Contains("chq-e-5", Column(Ui.Find<RadGridView>(main, "GV_AsnadPardakhti"), 10));
         }
 
@@ -222,8 +216,8 @@ namespace WELSATRA.Tests
         public void Heading_page_lists_the_headings_and_their_period_is_saved_in_order_only()
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Taraz");
-            Open(main, "Page_Sarfaslha");
+            Ui.Open(main, "Page_Taraz");
+            Ui.Open(main, "Page_Sarfaslha");
             var grid = Ui.Find<RadGridView>(main, "GV_Sarfasl");
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == Asnad.ToString());
             Assert.Equal("اسناد دریافتنی", row.Cells[2].Value);
@@ -266,7 +260,7 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup) values ('66',@p0)", Mark);
             Ui.Sql("insert into Tbl_TahdidForoosh (CodeKala,NameKala,CodeShakhs) values ('1',@p0,'1')", Mark);
             string id = Convert.ToString(Ui.Scalar("select ID from Tbl_TahdidForoosh where NameKala=@p0", Mark));
-            Open(main, "Page_TahdidForoosh");
+            Ui.Open(main, "Page_TahdidForoosh");
             var grid = Ui.Find<RadGridView>(main, "GV_TahdidForoosh");
             var table = new DataTable();
             table.Columns.Add("ID");

@@ -43,12 +43,6 @@ namespace WELSATRA.Tests
             };
         }
 
-        private static void Open(MainForm main, string page)
-        {
-            var p = Ui.Find<RadPageViewPage>(main, page);
-            ((TabControl)p.Parent).SelectedTab = p;
-        }
-
         private static string[] Column(MainForm main, string grid, int column)
         {
             return Ui.Find<RadGridView>(main, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
@@ -69,7 +63,7 @@ namespace WELSATRA.Tests
         {
             Ui.Sql("insert into Tbl_USER (NAME,FAMILY,FATHERNAME,NoeKarbari,Hamkar) values ('مهدی','MP-Seller',@p0,'سرمایه گذار','0')", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Anbar");
+            Ui.Open(main, "Page_Anbar");
             var item = (ToolStripMenuItem)Ui.Find<RadMenu>(main, "Menu_Froshande").Items["radMenuItem1"];
             Ui.Answering(() => item.PerformClick(), DialogResult.OK, f =>
             {
@@ -89,8 +83,8 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Table_Sarfasl_Hesab (Code,Name,sath,PerimeryKey,ZIERO) values ('0','MP-Sandogh','0','1',@p0)", Mark);
             string id = Ui.Scalar("select max(ID) from Table_Sarfasl_Hesab where ZIERO=@p0", Mark).ToString();
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Sarfasl");
-            Open(main, "Page_Sarfaslha");
+            Ui.Open(main, "Page_Sarfasl");
+            Ui.Open(main, "Page_Sarfaslha");
             var grid = Ui.Find<RadGridView>(main, "GV_Sarfasl");
             var headings = new DataTable();
             headings.Columns.Add("ID");
@@ -111,8 +105,8 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar,TedadResid,MablaghResid,TedadHavale,MablaghHavale,MandeAnbar) values (@p0,'MP-Anbar',5,1234567,2,400,3)", Mark);
             Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,TedadResid,MablaghResid,TedadHavale,MablaghHavale,Mande) values (@p0,'MP-Group',5,100,2,40,3)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Anbar");
-            Open(main, "Page_GroupKala");
+            Ui.Open(main, "Page_Anbar");
+            Ui.Open(main, "Page_GroupKala");
 
             Assert.Contains("MP-Anbar", Column(main, "Gv_Anbar", 2));
             Assert.Contains("MP-Group", Column(main, "GV_KalaGroup", 2));
@@ -121,7 +115,7 @@ namespace WELSATRA.Tests
             Assert.Contains("MP-Group", Ui.Find<RadDropDownList>(main, "radDropDownList19").Items.Cast<object>().Select(o => o.ToString()));
 
             // A second change rebuilds the lists instead of adding the names again.
-            Open(main, "Page_Anbarha");
+            Ui.Open(main, "Page_Anbarha");
             Assert.Single(Ui.Find<RadDropDownList>(main, "T_Anbar").Items.Cast<object>(), o => o.ToString() == "MP-Anbar");
         }
 
@@ -131,7 +125,7 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_Tazamin (CodeShakhs,NameShakhs,CodeZamen,NameZamen,SabtEtelaat) values ('1','MP-Owner',9851,'MP-Zamen',1)");
             Ui.Sql("insert into Tbl_EtelaatTazmin (CodeZamen,NoeTazmin,MablaghTazmin) values (9851,'سفته',1000)");
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_TazaminSabtShode");
+            Ui.Open(main, "Page_TazaminSabtShode");
             var grid = Ui.Find<RadGridView>(main, "GV_Tazamin");
             ToolStripItem delete = grid.ContextMenuStrip.Items["حذفضامنموردنظرToolStripMenuItem"];
 

@@ -25,19 +25,13 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala=@p0", Mark);
         }
 
-        private static void Open(MainForm main, string page)
-        {
-            var p = Ui.Find<RadPageViewPage>(main, page);
-            ((TabControl)p.Parent).SelectedTab = p;
-        }
-
         [Fact]
         public void The_person_type_filter_lists_only_that_type()
         {
             Ui.Sql("insert into Tbl_USER (NAME,FAMILY,FATHERNAME,NoeKarbari,Hamkar) values ('P59','P59-Buyer',@p0,'خریدار','0')", Mark);
             Ui.Sql("insert into Tbl_USER (NAME,FAMILY,FATHERNAME,NoeKarbari,Hamkar) values ('P59','P59-Seller',@p0,'فروشنده','0')", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Ashkhas");
+            Ui.Open(main, "Page_Ashkhas");
             Ui.Find<RadDropDownList>(main, "Txt_Noekarbari").SelectedItem = "خریدار";
             var rows = Ui.Find<RadGridView>(main, "GV_USER").Rows.Cast<DataGridViewRow>().ToList();
             Assert.Contains(rows, r => Convert.ToString(r.Cells[3].Value) == "P59-Buyer");
@@ -50,7 +44,7 @@ namespace WELSATRA.Tests
         {
             Ui.Sql("insert into Tbl_USER (NAME,FAMILY,FATHERNAME,NoeKarbari,Hamkar) values ('رضا','P59-Kharidar',@p0,'خریدار','0')", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Anbar");
+            Ui.Open(main, "Page_Anbar");
             var item = (ToolStripMenuItem)Ui.Find<RadMenu>(main, "Menu_Froshande").Items["radMenuItem3"];
             Ui.Answering(() => item.PerformClick(), DialogResult.OK, f =>
             {
@@ -70,7 +64,7 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,karton,baste,tedad) values ('95901',@p0,'کارتن',10,5,2)", Mark);
             Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeShenasai,KARTON,BASTE,Tedad,MandeKarton,MandeBaste,MandeTedad,MandeKol) values ('95901',@p0,'P59-Lot',8,6,20,7,3,-4,40)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Bastebandi");
+            Ui.Open(main, "Page_Bastebandi");
             Ui.Find<RadTextBox>(main, "Txt_NameKala").Text = Mark;
             Assert.Equal("95901", Ui.Find<RadTextBox>(main, "Txt_CodekalaT").Text);
             Assert.Equal("کارتن", Ui.Find<RadTextBox>(main, "Txt_NoeBastebandi").Text);

@@ -31,12 +31,6 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Table_Message where Message=@p0", Mark);
         }
 
-        private static void Open(MainForm main, string page)
-        {
-            var p = Ui.Find<RadPageViewPage>(main, page);
-            ((TabControl)p.Parent).SelectedTab = p;
-        }
-
         private static string[] Column(RadGridView grid, int column)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
@@ -109,7 +103,7 @@ namespace WELSATRA.Tests
         {
             Ui.Sql("insert into Tbl_Vizitorha (CodeVizitoor,NameVizitor,Mobile) values (@p0,'P60-Vizitor','0912')", Code);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Vizitorha");
+            Ui.Open(main, "Page_Vizitorha");
             var grid = Ui.Find<RadGridView>(main, "Gv_Vizitorha");
             EditAndDelete<AddVizitor>(grid, "ویرایشویزیتورموردنظرToolStripMenuItem", "حذفویزیتورموردنظرToolStripMenuItem", "P60-Vizitor-2");
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_Vizitorha where CodeVizitoor=@p0", Code)));
@@ -120,7 +114,7 @@ namespace WELSATRA.Tests
         {
             Ui.Sql("insert into Tbl_MasoolPakhsh (CodeMasool,NameMasool,Mobile) values (@p0,'P60-Masool','0913')", Code);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_ListPakhsh");
+            Ui.Open(main, "Page_ListPakhsh");
             var grid = Ui.Find<RadGridView>(main, "Gv_MasoolPakhsh");
             EditAndDelete<AddMasoolPakhsh>(grid, "ویرایشمسئولپخشموردنظرToolStripMenuItem", "حذفمسئولپخشموردنظرToolStripMenuItem", "P60-Masool-2");
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_MasoolPakhsh where CodeMasool=@p0", Code)));
@@ -131,7 +125,7 @@ namespace WELSATRA.Tests
         {
             Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,karton,baste,tedad) values ('96101',@p0,'کارتن',10,5,0)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Bastebandi");
+            Ui.Open(main, "Page_Bastebandi");
             Ui.Find<RadTextBox>(main, "Txt_CodekalaT").Text = "96101";
             Assert.False(Ui.Find<RadTextBox>(main, "radTextBox40").Enabled);
             Ui.Find<RadTextBox>(main, "radTextBox19").Text = "3";
@@ -146,7 +140,7 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_PishFactor (CodeKala,NameKala,DataAdd,ShomareFactor,TedadKhales) values ('96201',@p0,'1399/02/15','22',2)", Mark);
             Ui.Sql("insert into Tbl_KharidKalaha (CodeKala,NameKala,DataAdd,ShomareFactor,TedadKhales) values ('96202',@p0,'1399/02/12','23',7)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Bastebandi");
+            Ui.Open(main, "Page_Bastebandi");
             Ui.Find<RadTextBox>(main, "Txt_CodekalaT").Text = "96201";
             string[] factors = null, mande = null;
             Ui.Answering(() => Ui.Click(main, "radButton52"), DialogResult.OK, f =>

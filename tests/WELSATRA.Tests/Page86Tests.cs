@@ -31,12 +31,6 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_USER where FATHERNAME=@p0", Mark);
         }
 
-        private static void Open(MainForm main, string page)
-        {
-            var p = Ui.Find<RadPageViewPage>(main, page);
-            ((TabControl)p.Parent).SelectedTab = p;
-        }
-
         private static void Raise(Control control, string method)
         {
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
@@ -116,7 +110,7 @@ namespace WELSATRA.Tests
             var table = new DataTable();
             foreach (string c in new[] { "ROW", "ID", "Message", "Name" }) table.Columns.Add(c);
             table.Rows.Add("1", id.ToString(), Mark, "گیرنده");
-            Open(main, "Page_Payamha");
+            Ui.Open(main, "Page_Payamha");
             var grid = Ui.Find<RadGridView>(main, "GV_Payamha");
             grid.DataSource = table;
             grid.Rows[0].Selected = true;
@@ -165,7 +159,7 @@ namespace WELSATRA.Tests
             // 1403/01/01 is a Wednesday, 1403/01/02 a Thursday.
             Ui.Sql("insert into Tbl_ForoshKalaha (Tarikh,ShomareFactor,CodeMoshtari,NameMoshtari,MablaghNahaee,Vaziat) values ('1403/01/01','86-1',@p0,@p1,1250000,N'ثبت شده جهت فروش')", user, Mark);
             Ui.Sql("insert into Tbl_ForoshKalaha (Tarikh,ShomareFactor,CodeMoshtari,NameMoshtari,MablaghNahaee,Vaziat) values ('1403/01/02','86-2',@p0,@p1,700,N'ثبت شده جهت فروش')", user, Mark);
-            Open(main, "Page_FactorMoshtari");
+            Ui.Open(main, "Page_FactorMoshtari");
             var days = Ui.Find<RadDropDownList>(main, "radDropDownList13");
             Ui.Answering(() => days.SelectedIndex = days.Items.IndexOf("چهارشنبه"));
             var grid = Ui.Find<RadGridView>(main, "G_7");

@@ -37,12 +37,6 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Table_Message where Message=@p0", Mark);
         }
 
-        private static void Open(MainForm main, string page)
-        {
-            var p = Ui.Find<RadPageViewPage>(main, page);
-            ((TabControl)p.Parent).SelectedTab = p;
-        }
-
         private static DataTable Table(RadGridView grid)
         {
             return (DataTable)grid.DataSource;
@@ -103,7 +97,7 @@ namespace WELSATRA.Tests
 
         private static void ShowKala(MainForm main, string name)
         {
-            Open(main, "Page_Kala");
+            Ui.Open(main, "Page_Kala");
             Ui.Find<RadTextBox>(main, "Txt_NameKale").Text = name;
             var grid = Ui.Find<RadGridView>(main, "GV_Kala");
             grid.ClearSelection();
@@ -189,7 +183,7 @@ namespace WELSATRA.Tests
         public void Receipt_and_dispatch_types_are_saved_with_their_accounts()
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_NoeResidHavale");
+            Ui.Open(main, "Page_NoeResidHavale");
             Ui.Find<RadTextBox>(main, "Txt_NoeResid1").Text = Mark;
             Ui.Find<RadTextBox>(main, "Txt_NameHesab_Resid").Text = "موجودی کالا";
             Ui.Find<RadTextBox>(main, "Txt_CodeHesab_Resid").Text = "0012";
@@ -233,7 +227,7 @@ namespace WELSATRA.Tests
         public void A_new_message_lands_in_the_receivers_messages()
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Payamha");
+            Ui.Open(main, "Page_Payamha");
             Ui.Click(main, "radButton156");
             var np = Application.OpenForms.OfType<NPEYGHAMHA>().Single();
             string admin = Convert.ToString(Ui.Scalar("select NameShakhs from Table_User_Login where ID=1"));

@@ -50,12 +50,6 @@ namespace WELSATRA.Tests
             return Ui.Find<RadGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
         }
 
-        private static void Open(MainForm main, string page)
-        {
-            var p = Ui.Find<RadPageViewPage>(main, page);
-            ((TabControl)p.Parent).SelectedTab = p;
-        }
-
         /// <summary>
         /// Picks the type named in ShowHavaleAndResid through the menu item, after first (if any);
         /// returns the types it listed and the captions of the boxes seen.
@@ -85,7 +79,7 @@ namespace WELSATRA.Tests
             Type(Mark + "-other", "بانک", "102", "خرید", "501", 1);
             Type(Mark + "-transfer", "انبار", "103", "بهای تمام شده", "601", 2);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_NoeResidHavale");
+            Ui.Open(main, "Page_NoeResidHavale");
             string[] seen;
             string[] listed = Pick(main, "radMenuItem15", Mark, out seen, f =>
             {
@@ -121,7 +115,7 @@ namespace WELSATRA.Tests
             Type(Mark, "انبار", "103", "بهای تمام شده", "601", 2);
             Type(Mark + "-receipt", "صندوق", "101", "فروش", "401", 1);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_NoeResidHavale");
+            Ui.Open(main, "Page_NoeResidHavale");
             string[] seen;
             string[] listed = Pick(main, "radMenuItem6", Mark, out seen);
             Assert.DoesNotContain(Mark + "-receipt", listed);
@@ -144,8 +138,8 @@ namespace WELSATRA.Tests
             foreach (var row in new[] { new object[] { Mark, "1300/01/05", "98611" }, new object[] { Mark, "1300/02/10", "98612" }, new object[] { Mark + "-other", "1300/01/20", "98613" } })
                 Ui.Sql("insert into Tbl_PishFactor (NameKala,DataAdd,ShomareHavale,NoeFactor,CodeAnbar,MablaghNahaee) values (@p0,@p1,@p2,'حواله فروش','انبار',1000)", row);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Anbar");
-            Open(main, "Page_Havaleha");
+            Ui.Open(main, "Page_Anbar");
+            Ui.Open(main, "Page_Havaleha");
             var names = Ui.Find<RadDropDownList>(main, "T_NameKala");
             names.SelectedIndex = names.Items.IndexOf(Mark);
             Assert.Equal(new[] { "98611", "98612" }, Column(main, "Gv_Havaleha", 2));
@@ -160,7 +154,7 @@ namespace WELSATRA.Tests
         {
             Ui.Sql("insert into Tbl_BaresiFactorForoosh (ShomareFactor,Mablagh,NameShakhs,NameMasoolPakhsh,ListePakhsh) values ('7001',1500000,@p0,'پخش','98621'),('7002',200,@p0,'پخش','98622')", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_ListPakhsh");
+            Ui.Open(main, "Page_ListPakhsh");
             var table = new DataTable();
             table.Columns.Add("ShomareList");
             table.Rows.Add("98621");

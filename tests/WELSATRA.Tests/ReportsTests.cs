@@ -29,12 +29,6 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_Anbar where CodeAnbar=@p0", Mark);
         }
 
-        private static void Open(MainForm main, string page)
-        {
-            var p = Ui.Find<RadPageViewPage>(main, page);
-            ((TabControl)p.Parent).SelectedTab = p;
-        }
-
         /// <summary>The values of a field in the rows the grid shows.</summary>
         private static string[] Shown(RadGridView grid, string field)
         {
@@ -56,7 +50,7 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Table_Asnad (Data,ShomareSanad,Name,NoeSanad,Gardesh,Karbar) values ('1399/02/10','987651','A',N' فاکتور فروش',@p1,@p0)", Mark, Mark + "-A");
             Ui.Sql("insert into Table_Asnad (Data,ShomareSanad,Name,NoeSanad,Gardesh,Karbar) values ('1399/07/15','987652','B',N'سند عمومی',@p1,@p0)", Mark, Mark + "-B");
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Asnad");
+            Ui.Open(main, "Page_Asnad");
 
             Ui.Find<RadTextBox>(main, "radTextBox13").Text = "1399/02/01";
             Ui.Find<RadTextBox>(main, "radTextBox14").Text = "1399/02/31";
@@ -113,7 +107,7 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_FaktorKharid (Tarikh,ShomareFactor,NameShakhs,MablaghNahaee,Karbar,Mande) values ('1399/02/10','98761','X',1500,@p0,500)", Mark);
             Ui.Sql("insert into Tbl_FaktorKharid (Tarikh,ShomareFactor,NameShakhs,MablaghNahaee,Karbar,Mande) values ('1399/02/11','98762','Y',2500,@p0,0)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_FactorKharid");
+            Ui.Open(main, "Page_FactorKharid");
             Ui.Click(main, "radButton150");
 
             var grid = Ui.Find<RadGridView>(main, "GV_FACTORKHARID");
@@ -132,7 +126,7 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_KharidKalaha (NameKala,DataAdd,ShomareFactor,MablaghNahaee,TedadKhales) values (@p0,'1398/07/05','3',4000,1)", Mark);
             Ui.Sql("insert into Tbl_KharidKalaha (NameKala,DataAdd,ShomareFactor,MablaghNahaee,TedadKhales) values (@p0,'1399/02/10','1',1000,5)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_FactorKharid");
+            Ui.Open(main, "Page_FactorKharid");
             var grid = Ui.Find<RadGridView>(main, "GV_FACTORKHARID");
             // The per-item purchase report lists the item names after the row number.
             var items = new DataTable();
@@ -160,9 +154,9 @@ namespace WELSATRA.Tests
         {
             Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values (@p0,'RP-Anbar')", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Anbar");
-            Open(main, "Page_GroupKala");
-            Open(main, "Page_Anbarha");
+            Ui.Open(main, "Page_Anbar");
+            Ui.Open(main, "Page_GroupKala");
+            Ui.Open(main, "Page_Anbarha");
             var grid = Ui.Find<RadGridView>(main, "Gv_Anbar");
             Assert.NotEqual(0, grid.Rows.Count);
             for (int i = 0; i < grid.Rows.Count; i++)
@@ -176,7 +170,7 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_KharidKalaha (CodeKala,NameKala,DataAdd,ShomareFactor,TedadKhales) values ('98765',@p0,'1399/02/20','13',3)", Mark);
             Ui.Sql("insert into Tbl_PishFactor (CodeKala,NameKala,DataAdd,ShomareFactor,TedadKhales) values ('98765',@p0,'1399/02/15','12',2)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Open(main, "Page_Kala");
+            Ui.Open(main, "Page_Kala");
             string[] factors = null, vorood = null, khorooj = null, mande = null;
             Ui.Answering(() => Ui.Click(main, "radButton151"), DialogResult.OK, f =>
             {

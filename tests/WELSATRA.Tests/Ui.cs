@@ -45,10 +45,21 @@ namespace WELSATRA.Tests
         public static void Click(Control form, string name)
         {
             var button = Find<Button>(form, name);
-            for (Control c = button; c != null; c = c.Parent)
+            Show(button);
+            button.PerformClick();
+        }
+
+        /// <summary>Opens a page of the form, and each page that holds it.</summary>
+        public static void Open(Control form, string page)
+        {
+            Show(Find<TabPage>(form, page));
+        }
+
+        private static void Show(Control control)
+        {
+            for (Control c = control; c != null; c = c.Parent)
                 if (c is TabPage && c.Parent is TabControl)
                     ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-            button.PerformClick();
         }
 
         /// <summary>

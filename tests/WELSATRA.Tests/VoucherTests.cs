@@ -47,16 +47,10 @@ namespace WELSATRA.Tests
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
-        private static void Open(MainForm main, string page)
-        {
-            var p = Ui.Find<RadPageViewPage>(main, page);
-            ((TabControl)p.Parent).SelectedTab = p;
-        }
-
         /// <summary>Enters a voucher through radButton4 and AddSanad; lines are code, debit, credit.</summary>
         private static string Enter(MainForm main, params string[][] lines)
         {
-            Open(main, "Page_Asnad");
+            Ui.Open(main, "Page_Asnad");
             string shomare = null;
             var seen = Ui.Answering(() => Ui.Click(main, "radButton4"), DialogResult.OK, f =>
             {
