@@ -523,6 +523,7 @@ namespace WELSATRA
             this.Btn_Naghd.Name = "Btn_Naghd";
             this.Btn_Naghd.Size = new System.Drawing.Size(150, 28);
             this.Btn_Naghd.Text = "ثبت دریافت نقدی";
+            this.Btn_Naghd.Click += new System.EventHandler(this.Btn_Naghd_Click);
             this.radGroupBox4.Controls.Add(this.Btn_Naghd);
             // 
             // radGroupBox5
@@ -977,6 +978,7 @@ namespace WELSATRA
             this.radButton1.Name = "radButton1";
             this.radButton1.Size = new System.Drawing.Size(130, 28);
             this.radButton1.Text = "ثبت نهایی دریافت";
+            this.radButton1.Click += new System.EventHandler(this.radButton1_Click);
             this.radGroupBox7.Controls.Add(this.radButton1);
             // 
             // radButton5

@@ -624,6 +624,64 @@ namespace WELSATRA
             }
         }
         #endregion
+
+        #region Naghd
+        /// <summary>
+        /// The cash part: posts its voucher on the cash account of the receipt form, as the card
+        /// reader and cheque parts post theirs; the amount is filed with the receipt by the final save.
+        /// </summary>
+        private void Btn_Naghd_Click(object sender, EventArgs e)
+        {
+            Jaygozine_Sanad jay = new Jaygozine_Sanad();
+            jay.SERVER = SERVER;
+            jay.USER = USER;
+            jay.PASSWORD = PASSWORD;
+            jay.BANK = BANK;
+            jay.Karbar = karbar;
+            jay.Codehesabshakhs = Txt_CodeHesab.Text;
+            jay.Namehesabshakhs = Txt_NameHesab.Text;
+            jay.Sharh = "دریافت وجه نقد از :" + Txt_NameMoshtari.Text;
+            jay.Bedehkari = Txt_MablaghNaghdi.Text;
+            jay.Bestankari = Txt_MablaghNaghdi.Text;
+            jay.Noesanad = "فرم دریافت نقدی";
+            jay.Tarikh = PC.GetYear(DateTime.Now).ToString("0000") + "/" + PC.GetMonth(DateTime.Now).ToString("00") + "/" + PC.GetDayOfMonth(DateTime.Now).ToString("00");
+            jay.ShowDialog();
+        }
+
+        /// <summary>Files the receipt in Tbl_Daryaft under its number, with its cash, card, cheque and discount amounts.</summary>
+        private void radButton1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                con.Open();
+                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_Daryaft (Tarikh,ShomareResid,NameShakhs,NameHesabVariz,Karbar,MablaghFactor,MablaghNaghdi,MablaghKartKhan,MablaghCheck,MablaghTakhfif,DarsadTakhfif,ShomareFactor) " +
+                    "Values(@Tarikh,@ShomareResid,@NameShakhs,@NameHesabVariz,@Karbar,@MablaghFactor,@MablaghNaghdi,@MablaghKartKhan,@MablaghCheck,@MablaghTakhfif,@DarsadTakhfif,@ShomareFactor)", con);
+                cmd.Parameters.AddWithValue("@Tarikh", PC.GetYear(DateTime.Now).ToString("0000") + "/" + PC.GetMonth(DateTime.Now).ToString("00") + "/" + PC.GetDayOfMonth(DateTime.Now).ToString("00"));
+                cmd.Parameters.AddWithValue("@ShomareResid", int.Parse(Txt_ShomareResid.Text).ToString());
+                cmd.Parameters.AddWithValue("@NameShakhs", Txt_NameMoshtari.Text);
+                cmd.Parameters.AddWithValue("@NameHesabVariz", Txt_NameHesab.Text);
+                cmd.Parameters.AddWithValue("@Karbar", karbar);
+                // An empty total (no card or cheque part) is filed as 0.
+                Func<Telerik.WinControls.UI.RadTextBox, string> adad = t => t.Text == "" ? "0" : t.Text;
+                cmd.Parameters.AddWithValue("@MablaghFactor", adad(Txt_MablaghFactor));
+                cmd.Parameters.AddWithValue("@MablaghNaghdi", adad(Txt_MablaghNaghdi));
+                cmd.Parameters.AddWithValue("@MablaghKartKhan", adad(Txt_MablaghkolKartkhan));
+                cmd.Parameters.AddWithValue("@MablaghCheck", adad(Txt_MablaghkolCheck));
+                cmd.Parameters.AddWithValue("@MablaghTakhfif", adad(Txt_MablaghTakhfif));
+                cmd.Parameters.AddWithValue("@DarsadTakhfif", adad(Txt_DarsadTakhfif));
+                cmd.Parameters.AddWithValue("@ShomareFactor", Txt_ShomareFactor.Text);
+                cmd.ExecuteNonQuery();
+                con.Close();
+                MessageBox.Show("دریافت شماره " + Txt_ShomareResid.Text + " با موفقیت ثبت گردید");
+                Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+        #endregion
         #region MandeKhal
         /// <summary>
         /// Remaining balance = base - (card total + cheque total + cash). For example, 1,000,000 -

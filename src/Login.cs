@@ -60,6 +60,7 @@ namespace WELSATRA
                 frm.CodeKarbar = dr["ID"].ToString();
                 frm.Namekarbar.Text = dr["NameShakhs"].ToString();
                 frm.LBL_Karbar.Text = dr["NameShakhs"].ToString();
+                frm.radLabel11.Text = frm.radLabel14.Text = AddSanad.Emrooz();
                 frm.OK = "TRUE";
                 con.Close();
                 frm.FormClosed += new FormClosedEventHandler(this.MainForm_FormClosed);

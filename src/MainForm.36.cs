@@ -238,6 +238,7 @@ namespace WELSATRA
             DARYAFTFRM.karbar = Namekarbar.Text;
             DARYAFTFRM.Codekarbar = CodeKarbar;
             DARYAFTFRM.NoeTasvie = "";
+            DARYAFTFRM.TarikhFactor = AddSanad.Emrooz();
             DARYAFTFRM.Show();
         }
 

@@ -20,6 +20,7 @@ namespace WELSATRA
         public Telerik.WinControls.UI.RadLabel Namekarbar;
         private Telerik.WinControls.UI.RadPageView PV_Main;
         private Telerik.WinControls.UI.RadLabel radLabel10;
+        public Telerik.WinControls.UI.RadLabel radLabel14;
         private System.Windows.Forms.Timer timer1;
         private Telerik.WinControls.UI.RadLabel LBL_mantaghe;
         private Telerik.WinControls.UI.RadTextBox Txt_mantaghe;
@@ -230,7 +231,6 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadPageViewPage Page_Payamha;
         private Telerik.WinControls.UI.RadGridView GV_Payamha;
         private Telerik.WinControls.UI.RadTextBox radTextBox55;
-        private Telerik.WinControls.UI.RadPageViewPage Page_DaftarHesab;
         private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab_T;
         private Telerik.WinControls.UI.RadTextBox Txt_NameHesab_T;
         private Telerik.WinControls.UI.RadCheckBox radCheckBox22;
@@ -522,7 +522,7 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadLabel LBL_ShomareSanad_P;
         private Telerik.WinControls.UI.RadTextBox Txt_ShomareSanad_P;
         private Telerik.WinControls.UI.RadLabel LBL_Tarikh_P;
-        private Telerik.WinControls.UI.RadLabel radLabel11;
+        public Telerik.WinControls.UI.RadLabel radLabel11;
         private Telerik.WinControls.UI.RadButton Btn_Poshtibani;
         private Telerik.WinControls.UI.RadButton radButton34;
         private Telerik.WinControls.UI.RadGroupBox Grp_BazgashtHesab;
@@ -987,6 +987,7 @@ namespace WELSATRA
             this.LBL_noefaaliat = new Telerik.WinControls.UI.RadLabel();
             this.Txt_noefaaliat = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel10 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel14 = new Telerik.WinControls.UI.RadLabel();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.LBL_mantaghe = new Telerik.WinControls.UI.RadLabel();
             this.Txt_mantaghe = new Telerik.WinControls.UI.RadTextBox();
@@ -1827,8 +1828,6 @@ namespace WELSATRA
             // 
             // Page_HesabPishfarz
             // 
-            this.Page_HesabPishfarz.Controls.Add(this.LBL_NameHesabAsli);
-            this.Page_HesabPishfarz.Controls.Add(this.Txt_NameHesabAsli);
             this.Page_HesabPishfarz.Controls.Add(this.LBL_radDropDownList15);
             this.Page_HesabPishfarz.Controls.Add(this.radDropDownList15);
             this.Page_HesabPishfarz.Name = "Page_HesabPishfarz";
@@ -1836,13 +1835,13 @@ namespace WELSATRA
             // 
             // LBL_NameHesabAsli
             // 
-            this.LBL_NameHesabAsli.Location = new System.Drawing.Point(1090, 23);
+            this.LBL_NameHesabAsli.Location = new System.Drawing.Point(960, 47);
             this.LBL_NameHesabAsli.Name = "LBL_NameHesabAsli";
             this.LBL_NameHesabAsli.Text = "نام حساب اصلی";
             // 
             // Txt_NameHesabAsli
             // 
-            this.Txt_NameHesabAsli.Location = new System.Drawing.Point(920, 20);
+            this.Txt_NameHesabAsli.Location = new System.Drawing.Point(790, 44);
             this.Txt_NameHesabAsli.Name = "Txt_NameHesabAsli";
             this.Txt_NameHesabAsli.Size = new System.Drawing.Size(160, 24);
             this.Txt_NameHesabAsli.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_NameHesabAsli_KeyDown);
@@ -1889,6 +1888,12 @@ namespace WELSATRA
             this.radLabel10.Name = "radLabel10";
             this.radLabel10.Location = new System.Drawing.Point(10, 4);
             this.radLabel10.Text = "-";
+            // 
+            // radLabel14
+            // 
+            this.radLabel14.Name = "radLabel14";
+            this.radLabel14.Location = new System.Drawing.Point(80, 4);
+            this.radLabel14.Text = "-";
             // 
             // timer1
             // 
@@ -2500,6 +2505,7 @@ namespace WELSATRA
             // Namekarbar
             // 
             this.Namekarbar.Controls.Add(this.radLabel10);
+            this.Namekarbar.Controls.Add(this.radLabel14);
             // 
             // Pnl_SerchUser
             // 
@@ -2561,7 +2567,6 @@ namespace WELSATRA
             this.Page_Payamha = new Telerik.WinControls.UI.RadPageViewPage();
             this.GV_Payamha = new Telerik.WinControls.UI.RadGridView();
             this.radTextBox55 = new Telerik.WinControls.UI.RadTextBox();
-            this.Page_DaftarHesab = new Telerik.WinControls.UI.RadPageViewPage();
             this.Txt_CodeHesab_T = new Telerik.WinControls.UI.RadTextBox();
             this.Txt_NameHesab_T = new Telerik.WinControls.UI.RadTextBox();
             this.radCheckBox22 = new Telerik.WinControls.UI.RadCheckBox();
@@ -2844,6 +2849,10 @@ namespace WELSATRA
             // 
             this.Page_HesabAshkhas.Controls.Add(this.radLabel271);
             this.Page_HesabAshkhas.Controls.Add(this.Txt_mahiat);
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_CodeHesab_T);
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_NameHesab_T);
+            this.Page_HesabAshkhas.Controls.Add(this.LBL_NameHesabAsli);
+            this.Page_HesabAshkhas.Controls.Add(this.Txt_NameHesabAsli);
             this.Page_HesabAshkhas.Controls.Add(this.radButton177);
             this.Page_HesabAshkhas.Controls.Add(this.Txt_CodeHesabAsli);
             this.Page_HesabAshkhas.Controls.Add(this.Txt_NameHesabAsli2);
@@ -2979,13 +2988,13 @@ namespace WELSATRA
             // 
             // LBL_Txt_Anbar_Tahdid
             // 
-            this.LBL_Txt_Anbar_Tahdid.Location = new System.Drawing.Point(700, 13);
+            this.LBL_Txt_Anbar_Tahdid.Location = new System.Drawing.Point(800, 115);
             this.LBL_Txt_Anbar_Tahdid.Name = "LBL_Txt_Anbar_Tahdid";
             this.LBL_Txt_Anbar_Tahdid.Text = "انبار تحدید فروش";
             // 
             // Txt_Anbar_Tahdid
             // 
-            this.Txt_Anbar_Tahdid.Location = new System.Drawing.Point(530, 10);
+            this.Txt_Anbar_Tahdid.Location = new System.Drawing.Point(630, 112);
             this.Txt_Anbar_Tahdid.Name = "Txt_Anbar_Tahdid";
             this.Txt_Anbar_Tahdid.Size = new System.Drawing.Size(160, 24);
             // 
@@ -3068,8 +3077,6 @@ namespace WELSATRA
             // 
             // Pnl_Anbar
             // 
-            this.Pnl_Anbar.Controls.Add(this.LBL_Txt_Anbar_Tahdid);
-            this.Pnl_Anbar.Controls.Add(this.Txt_Anbar_Tahdid);
             this.Pnl_Anbar.Controls.Add(this.LBL_Txt_Anbar);
             this.Pnl_Anbar.Controls.Add(this.Txt_Anbar);
             this.Pnl_Anbar.Controls.Add(this.LBL_T_Anbar);
@@ -3393,24 +3400,16 @@ namespace WELSATRA
             this.GV_Payamha.Size = new System.Drawing.Size(1150, 500);
             this.GV_Payamha.DoubleClick += new System.EventHandler(this.GV_Payamha_DoubleClick);
             // 
-            // Page_DaftarHesab
-            // 
-            this.PV_Main.Controls.Add(this.Page_DaftarHesab);
-            this.Page_DaftarHesab.Controls.Add(this.Txt_CodeHesab_T);
-            this.Page_DaftarHesab.Controls.Add(this.Txt_NameHesab_T);
-            this.Page_DaftarHesab.Name = "Page_DaftarHesab";
-            this.Page_DaftarHesab.Text = "دفتر حساب";
-            // 
             // Txt_CodeHesab_T
             // 
-            this.Txt_CodeHesab_T.Location = new System.Drawing.Point(1060, 10);
+            this.Txt_CodeHesab_T.Location = new System.Drawing.Point(740, 10);
             this.Txt_CodeHesab_T.Name = "Txt_CodeHesab_T";
             this.Txt_CodeHesab_T.Size = new System.Drawing.Size(100, 24);
             this.Txt_CodeHesab_T.TextChanged += new System.EventHandler(this.Txt_CodeHesab_T_TextChanged);
             // 
             // Txt_NameHesab_T
             // 
-            this.Txt_NameHesab_T.Location = new System.Drawing.Point(850, 10);
+            this.Txt_NameHesab_T.Location = new System.Drawing.Point(530, 10);
             this.Txt_NameHesab_T.Name = "Txt_NameHesab_T";
             this.Txt_NameHesab_T.ReadOnly = true;
             this.Txt_NameHesab_T.Size = new System.Drawing.Size(200, 24);
@@ -6091,6 +6090,8 @@ namespace WELSATRA
             // radButton85
             // 
             this.Pnl_TahdidForoosh.Controls.Add(this.radButton85);
+            this.Pnl_TahdidForoosh.Controls.Add(this.LBL_Txt_Anbar_Tahdid);
+            this.Pnl_TahdidForoosh.Controls.Add(this.Txt_Anbar_Tahdid);
             this.radButton85.Location = new System.Drawing.Point(920, 112);
             this.radButton85.Name = "radButton85";
             this.radButton85.Size = new System.Drawing.Size(160, 30);
@@ -6838,7 +6839,6 @@ namespace WELSATRA
             // 
             // Person-category accounts: the categories of Tbl_USER, each looked up in Tbl_HesabAshkhas.
             // 
-            this.Txt_mahiat.Items.AddRange(new object[] { "بدهکار تجاری", "بدهکار غیر تجاری", "بستانکار تجاری", "بستانکار غیر تجاری", "پرسنل" });
             this.Txt_mahiat.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_mahiat_SelectedIndexChanged);
             this.radDropDownList19.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList19_SelectedIndexChanged);
             this.Gv_Anbar.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.Gv_Anbar_CellFormatting);

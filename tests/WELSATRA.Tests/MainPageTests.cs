@@ -48,6 +48,23 @@ namespace WELSATRA.Tests
             return Ui.Find<RadGridView>(main, grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
         }
 
+        private static TabPage Page(MainForm main, string name)
+        {
+            Control c = Ui.Find<Control>(main, name);
+            while (!(c is TabPage)) c = c.Parent;
+            return (TabPage)c;
+        }
+
+        [Fact]
+        public void Each_jobs_boxes_stand_on_the_page_of_its_button_and_the_categories_are_listed_once()
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            // Person-category accounts, default accounts, sales restrictions.
+            foreach (var job in new[] { new[] { "Txt_BTN_T", "Txt_CodeHesab_T", "Txt_NameHesab_T", "Txt_mahiat" }, new[] { "radButton99", "Txt_CodeHesabAsli", "Txt_NameHesabAsli" }, new[] { "radButton85", "Txt_Anbar_Tahdid", "Txt_CodeKala_Tahdid" } })
+                Assert.All(job, box => Assert.Same(Page(main, job[0]), Page(main, box)));
+            Assert.Equal(5, Ui.Find<RadDropDownList>(main, "Txt_mahiat").Items.Count);
+        }
+
         [Fact]
         public void Closing_MainForm_asks_and_no_keeps_it_open()
         {

@@ -57,6 +57,7 @@ namespace WELSATRA.Tests
         public void Province_and_county_searches_narrow_the_persons()
         {
             Ui.Sql("insert into Tbl_USER (NAME,OSTAN,SHAHR,FATHERNAME,Hamkar) values ('p9-a','سمنان','p9-shahr',@p0,'0')", Mark);
+            Ui.Sql("update Tbl_USER set SHAHRESTAN='p9-shahrestan' where NAME='p9-a'");
             Ui.Sql("insert into Tbl_USER (NAME,OSTAN,SHAHR,FATHERNAME,Hamkar) values ('p9-b','یزد','p9-other',@p0,'0')", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             var grid = Ui.Find<RadGridView>(main, "GV_USER");
@@ -67,8 +68,10 @@ namespace WELSATRA.Tests
             Assert.DoesNotContain("p9-b", names);
             Assert.All(Table(grid).Rows.Cast<DataRow>(), r => Assert.Equal("سمنان", r["OSTAN"].ToString()));
 
-            // The county box filters on the city column.
+            // The county box finds a person by the county, not by the city.
             Ui.Find<RadTextBox>(main, "Txt_shahrestan").Text = "p9-shahr";
+            Assert.Empty(Table(grid).Rows);
+            Ui.Find<RadTextBox>(main, "Txt_shahrestan").Text = "p9-shahrestan";
             Assert.Equal(new[] { "p9-a" }, Table(grid).Rows.Cast<DataRow>().Select(r => r["NAME"].ToString()));
             Ui.Find<RadTextBox>(main, "Txt_shahrestan").Text = "";
             Assert.Contains("p9-b", Table(grid).Rows.Cast<DataRow>().Select(r => r["NAME"].ToString()));

@@ -125,6 +125,37 @@ namespace WELSATRA.Tests
             Assert.Equal("700000", Ui.Find<Control>(form, "Txt_MandeHesab").Text);
         }
 
+        [Fact]
+        public void A_payment_in_cash_by_card_and_by_cheque_is_filed_under_the_next_receipt_number_and_shows_in_the_receipts_report()
+        {
+            Ui.Sql("insert into Tbl_Daryaft (Tarikh,ShomareResid,NameShakhs) values ('1405/01/01','987653',@p0)", Mark);
+            var main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Click(main, "radButton69");
+            var form = Application.OpenForms.OfType<FormDaryaft>().Last();
+            Assert.Equal("987654", Ui.Find<Control>(form, "Txt_ShomareResid").Text);
+            Type(form, "Txt_CodeHesab", "9802");
+            Type(form, "Txt_NameHesab", "صندوق");
+            Type(form, "Txt_NameMoshtari", Mark);
+
+            Type(form, "Txt_MablaghNaghdi", "100000");
+            Assert.Equal("9802", PostVoucher(form, "Btn_Naghd", "9805")[1]);
+            Assert.Equal(2L, Ui.Scalar("select count(*) from Tbl_AddSanad where NoeSanad=@p0 and Sharh like @p1", "فرم دریافت نقدی", "%" + Mark));
+            Type(form, "Txt_CodePoz", "77");
+            Type(form, "Txt_MablaghKartKhan", "300000");
+            Type(form, "Txt_ShomarePeygiri", Mark);
+            PostVoucher(form, "Btn_KartKhan", "9803");
+            Type(form, "Txt_ShomareCheck", "987655");
+            Type(form, "Txt_SeriCheck", Mark);
+            Type(form, "Txt_MablsghCheck", "200000");
+            PostVoucher(form, "Btn_Check", "9804");
+            Ui.Answering(() => Ui.Click(form, "radButton1"));
+
+            Assert.Equal(1L, Ui.Scalar("select count(*) from Tbl_Daryaft where ShomareResid='987654' and NameShakhs=@p0 and NameHesabVariz=@p1 and MablaghNaghdi=100000 and MablaghKartKhan=300000 and MablaghCheck=200000", Mark, "صندوق"));
+            Ui.Answering(() => Type(main, "Txt_ShomareCheck", "987655"));
+            Assert.Equal(new[] { "100000", "300000", "200000" },
+                new[] { "Txt_MablaghNaghdi", "Txt_MablaghKartKhan", "Txt_MabalghCheck" }.Select(b => Ui.Find<Control>(main, b).Text));
+        }
+
         private static Jaygozine_Sanad Voucher(string noesanad, string bedehkari, string bestankari, string hajmi, string satri)
         {
             var form = new Jaygozine_Sanad

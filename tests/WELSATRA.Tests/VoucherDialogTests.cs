@@ -110,6 +110,25 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_new_voucher_after_an_edit_gets_a_number_no_voucher_holds()
+        {
+            Voucher(0, new[] { "9002", "1500", "" }, new[] { "9003", "", "1500" });
+            Voucher(0, new[] { "9002", "700", "" }, new[] { "9003", "", "700" });
+            // Saving voucher 1 again writes its lines after those of voucher 2.
+            Ui.Answering(() => Ui.Click(Open(new AddSanad { CodeSanad = 1, Karbar = "مدیر سیستم", CodeKarbar = "1" }), "Btn_Sabt"));
+
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string shomare = null;
+            Ui.Answering(() => Ui.Click(main, "radButton4"), DialogResult.Cancel, f =>
+            {
+                if (!(f is AddSanad)) return false;
+                shomare = f.Controls.Find("Txt_ShomareSanad", true)[0].Text;
+                return false;
+            });
+            Assert.Equal("3", shomare);
+        }
+
+        [Fact]
         public void An_empty_required_field_gets_the_forms_warning_and_nothing_is_saved()
         {
             var form = Open(new AddSanad());

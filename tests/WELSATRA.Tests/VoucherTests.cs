@@ -231,6 +231,12 @@ namespace WELSATRA.Tests
             });
         }
 
+        private static string Emrooz()
+        {
+            var pc = new System.Globalization.PersianCalendar();
+            return pc.GetYear(DateTime.Now) + "/" + pc.GetMonth(DateTime.Now).ToString("00") + "/" + pc.GetDayOfMonth(DateTime.Now).ToString("00");
+        }
+
         [Fact]
         public void Closing_an_account_moves_its_balance_to_the_target_and_the_undo_takes_it_back()
         {
@@ -244,6 +250,8 @@ namespace WELSATRA.Tests
 
             Assert.Equal(800, Number("Bedehi", 9205));
             Assert.Equal(0, Number("Bedehi", 9204));
+            // The closing rows carry today's date.
+            Assert.Equal(3L, Ui.Scalar("select count(*) from Table_Sarfasl_Hesab where CodeSanad='97010' and DataSanasd=@p0", Emrooz()));
             // A debit account: the target is credited twice, the source debited, each row named.
             Assert.Equal(2L, Ui.Scalar("select count(*) from Table_Sarfasl_Hesab where CodeSanad='97010' and Code='9205' and Bedtankar=800 and Name='vt-target'"));
             Assert.Equal(1L, Ui.Scalar("select count(*) from Table_Sarfasl_Hesab where CodeSanad='97010' and Code='9204' and Bedehi=800 and Name='vt-source'"));
