@@ -13,12 +13,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using BehComponents;
 using System.Data;
 using Telerik.WinControls.Data;
 using System.Text.RegularExpressions;
 using Stimulsoft.Report;
-using Stimulsoft.Base.Drawing;
 
 namespace WELSATRA
 {

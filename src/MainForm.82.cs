@@ -7,11 +7,7 @@
  * row. All database work shares one SqlConnection that is opened and closed around each command,
  * and the NoeKarbar field decides which credential set every step uses.
  */
-using BehComponents;
 using BPersianCalender;
-using MRG.Controls.UI;
-using Stimulsoft.Base;
-using Stimulsoft.Report.Print;
 using System;
 using System.Data;
 using System.Drawing;
@@ -21,7 +17,6 @@ using System.Timers;
 using System.Windows.Forms;
 using TelerikData = Telerik.WinControls.Data;
 using System.Data.SqlClient;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;

@@ -18,8 +18,6 @@ using Telerik.WinControls;
 using Stimulsoft.Report;
 using Telerik.WinControls.UI.Localization;
 using Telerik.WinControls.Localization;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 
 namespace WELSATRA
 {

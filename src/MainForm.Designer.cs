@@ -704,6 +704,48 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadButton radButton116;
         private Telerik.WinControls.UI.RadPageViewPage Page_Siasat;
         private Telerik.WinControls.UI.RadGridView Gv_Siasat;
+        private System.Windows.Forms.Panel Pnl_Siasat;
+        private Telerik.WinControls.UI.RadButton Btn_SabtSiasat;
+        private Telerik.WinControls.UI.RadButton radButton32;
+        private Telerik.WinControls.UI.RadButton radButton95;
+        private Telerik.WinControls.UI.RadButton radButton96;
+        private Telerik.WinControls.UI.RadGridView Gv_SiasatForoosh;
+        private System.Windows.Forms.Panel Pnl_PishFactor_Tarikh;
+        private Telerik.WinControls.UI.RadLabel LBL_T_BeginData;
+        private BPersianCalender.BPersianCalenderTextBox T_BeginData;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox4;
+        private Telerik.WinControls.UI.RadLabel LBL_bPersianCalenderTextBox10;
+        private BPersianCalender.BPersianCalenderTextBox bPersianCalenderTextBox10;
+        private Telerik.WinControls.UI.RadTextBox radTextBox3;
+        private Telerik.WinControls.UI.RadLabel LBL_bPersianCalenderTextBox13;
+        private BPersianCalender.BPersianCalenderTextBox bPersianCalenderTextBox13;
+        private System.Windows.Forms.CheckBox checkBox_month;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Charchoob;
+        private System.Windows.Forms.Panel Pnl_Charchoob;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeKala_CharChoob;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeKala_CharChoob;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Groupkala_Charchob;
+        private Telerik.WinControls.UI.RadTextBox Txt_Groupkala_Charchob;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NamAnbarCharchob;
+        private Telerik.WinControls.UI.RadDropDownList Txt_NamAnbarCharchob;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_TN_Hashie;
+        private Telerik.WinControls.UI.RadTextBox Txt_TN_Hashie;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_Hazine_Hashie;
+        private Telerik.WinControls.UI.RadTextBox Txt_Hazine_Hashie;
+        private Telerik.WinControls.UI.RadCheckBox RCBox23;
+        private Telerik.WinControls.UI.RadCheckBox RCBox21;
+        private Telerik.WinControls.UI.RadCheckBox RCBox22;
+        private Telerik.WinControls.UI.RadButton radButton174;
+        private Telerik.WinControls.UI.RadButton radButton175;
+        private Telerik.WinControls.UI.RadGridView GV_Charchoob;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip42;
+        private System.Windows.Forms.ToolStripMenuItem بروزرسانیقیمتهاToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem تجزیهوتحلیلسودToolStripMenuItem;
+        private Telerik.WinControls.UI.RadTextBox radTextBox4;
+        // radTextBox4 is declared in MainForm.3.Designer.cs too (out of the build): keep one copy when it comes in.
+        /// <summary>The purchase invoice whose lots the price and margin table shows (ShowFK's choice).</summary>
+        private int ShomareFK;
         private Telerik.WinControls.UI.RadPageViewPage Page_Gozaresh2;
         private Telerik.WinControls.UI.RadGridView radGridView2;
         private System.Windows.Forms.Panel Pnl_Khoroji_Gozaresh2;
@@ -6652,6 +6694,303 @@ namespace WELSATRA
             this.Gv_Siasat.Name = "Gv_Siasat";
             this.Gv_Siasat.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.Gv_Siasat_CellFormatting_1);
             // 
+            // Sales policies, pro-formas by date, the price and margin table (MainForm.55, 80-83).
+            // 
+            this.Pnl_Siasat = new System.Windows.Forms.Panel();
+            this.Btn_SabtSiasat = new Telerik.WinControls.UI.RadButton();
+            this.radButton32 = new Telerik.WinControls.UI.RadButton();
+            this.radButton95 = new Telerik.WinControls.UI.RadButton();
+            this.radButton96 = new Telerik.WinControls.UI.RadButton();
+            this.Gv_SiasatForoosh = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_PishFactor_Tarikh = new System.Windows.Forms.Panel();
+            this.LBL_T_BeginData = new Telerik.WinControls.UI.RadLabel();
+            this.T_BeginData = new BPersianCalender.BPersianCalenderTextBox();
+            this.LBL_radTextBox4 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox4 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_bPersianCalenderTextBox10 = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox10 = new BPersianCalender.BPersianCalenderTextBox();
+            this.radTextBox3 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_bPersianCalenderTextBox13 = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox13 = new BPersianCalender.BPersianCalenderTextBox();
+            this.checkBox_month = new System.Windows.Forms.CheckBox();
+            this.Page_Charchoob = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Pnl_Charchoob = new System.Windows.Forms.Panel();
+            this.LBL_Txt_CodeKala_CharChoob = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeKala_CharChoob = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Groupkala_Charchob = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Groupkala_Charchob = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NamAnbarCharchob = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NamAnbarCharchob = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Txt_TN_Hashie = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TN_Hashie = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_Hazine_Hashie = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Hazine_Hashie = new Telerik.WinControls.UI.RadTextBox();
+            this.RCBox23 = new Telerik.WinControls.UI.RadCheckBox();
+            this.RCBox21 = new Telerik.WinControls.UI.RadCheckBox();
+            this.RCBox22 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radButton174 = new Telerik.WinControls.UI.RadButton();
+            this.radButton175 = new Telerik.WinControls.UI.RadButton();
+            this.GV_Charchoob = new Telerik.WinControls.UI.RadGridView();
+            this.contextMenuStrip42 = new System.Windows.Forms.ContextMenuStrip();
+            this.بروزرسانیقیمتهاToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.تجزیهوتحلیلسودToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            // 
+            // Gv_Siasat: a row-number column ahead of the goods code and name it is bound to
+            // 
+            this.Gv_Siasat.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Radif", HeaderText = "ردیف" });
+            this.Gv_Siasat.MultiSelect = false;
+            this.Gv_Siasat.ReadOnly = true;
+            this.Gv_Siasat.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.MasterTemplate_CellFormatting_1);
+            // 
+            // Gv_SiasatForoosh: the policies of the goods chosen in Gv_Siasat (unbound)
+            // 
+            this.Page_Siasat.Controls.Add(this.Gv_SiasatForoosh);
+            this.Gv_SiasatForoosh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Radif", HeaderText = "ردیف" });
+            this.Gv_SiasatForoosh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeKala", HeaderText = "کد کالا" });
+            this.Gv_SiasatForoosh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NameKala", HeaderText = "نام کالا" });
+            this.Gv_SiasatForoosh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeSiasat", HeaderText = "کد سیاست" });
+            this.Gv_SiasatForoosh.Dock = System.Windows.Forms.DockStyle.Right;
+            this.Gv_SiasatForoosh.MultiSelect = false;
+            this.Gv_SiasatForoosh.Name = "Gv_SiasatForoosh";
+            this.Gv_SiasatForoosh.ReadOnly = true;
+            this.Gv_SiasatForoosh.Size = new System.Drawing.Size(520, 400);
+            this.Gv_SiasatForoosh.Click += new System.EventHandler(this.Gv_SiasatForoosh_Click);
+            this.Gv_SiasatForoosh.DoubleClick += new System.EventHandler(this.Gv_SiasatForoosh_DoubleClick);
+            // 
+            // Pnl_Siasat
+            // 
+            this.Page_Siasat.Controls.Add(this.Pnl_Siasat);
+            this.Pnl_Siasat.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Siasat.Name = "Pnl_Siasat";
+            this.Pnl_Siasat.Size = new System.Drawing.Size(1190, 42);
+            // 
+            // Btn_SabtSiasat
+            // 
+            this.Pnl_Siasat.Controls.Add(this.Btn_SabtSiasat);
+            this.Btn_SabtSiasat.Location = new System.Drawing.Point(1010, 8);
+            this.Btn_SabtSiasat.Name = "Btn_SabtSiasat";
+            this.Btn_SabtSiasat.Size = new System.Drawing.Size(170, 28);
+            this.Btn_SabtSiasat.Text = "سیاست فروش تک کالایی";
+            this.Btn_SabtSiasat.Click += new System.EventHandler(this.Btn_SabtSiasat_Click);
+            // 
+            // radButton32
+            // 
+            this.Pnl_Siasat.Controls.Add(this.radButton32);
+            this.radButton32.Location = new System.Drawing.Point(830, 8);
+            this.radButton32.Name = "radButton32";
+            this.radButton32.Size = new System.Drawing.Size(170, 28);
+            this.radButton32.Text = "سیاست فروش چند کالایی";
+            this.radButton32.Click += new System.EventHandler(this.radButton32_Click);
+            // 
+            // radButton95
+            // 
+            this.Pnl_Siasat.Controls.Add(this.radButton95);
+            this.radButton95.Location = new System.Drawing.Point(650, 8);
+            this.radButton95.Name = "radButton95";
+            this.radButton95.Size = new System.Drawing.Size(170, 28);
+            this.radButton95.Text = "کالاهای دارای سیاست فروش";
+            this.radButton95.Click += new System.EventHandler(this.radButton95_Click_1);
+            // 
+            // radButton96
+            // 
+            this.Pnl_Siasat.Controls.Add(this.radButton96);
+            this.radButton96.Location = new System.Drawing.Point(470, 8);
+            this.radButton96.Name = "radButton96";
+            this.radButton96.Size = new System.Drawing.Size(170, 28);
+            this.radButton96.Text = "سیاست های کالای انتخاب شده";
+            this.radButton96.Click += new System.EventHandler(this.radButton96_Click_1);
+            // 
+            // Pnl_PishFactor_Tarikh: pro-formas from T_BeginData to radTextBox4
+            // 
+            this.Page_PishFactor.Controls.Add(this.Pnl_PishFactor_Tarikh);
+            this.Pnl_PishFactor_Tarikh.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_PishFactor_Tarikh.Name = "Pnl_PishFactor_Tarikh";
+            this.Pnl_PishFactor_Tarikh.Size = new System.Drawing.Size(1190, 40);
+            this.Pnl_PishFactor_Tarikh.Controls.Add(this.LBL_T_BeginData);
+            this.LBL_T_BeginData.Location = new System.Drawing.Point(1120, 11);
+            this.LBL_T_BeginData.Name = "LBL_T_BeginData";
+            this.LBL_T_BeginData.Text = "از تاریخ";
+            this.Pnl_PishFactor_Tarikh.Controls.Add(this.T_BeginData);
+            this.T_BeginData.Location = new System.Drawing.Point(990, 8);
+            this.T_BeginData.Name = "T_BeginData";
+            this.T_BeginData.Size = new System.Drawing.Size(120, 24);
+            this.Pnl_PishFactor_Tarikh.Controls.Add(this.LBL_radTextBox4);
+            this.LBL_radTextBox4.Location = new System.Drawing.Point(920, 11);
+            this.LBL_radTextBox4.Name = "LBL_radTextBox4";
+            this.LBL_radTextBox4.Text = "تا تاریخ";
+            this.Pnl_PishFactor_Tarikh.Controls.Add(this.radTextBox4);
+            this.radTextBox4.Location = new System.Drawing.Point(790, 8);
+            this.radTextBox4.Name = "radTextBox4";
+            this.radTextBox4.Size = new System.Drawing.Size(120, 24);
+            this.radTextBox4.TextChanged += new System.EventHandler(this.radTextBox4_TextChanged_1);
+            this.Pnl_PishFactor_Tarikh.Controls.Add(this.LBL_bPersianCalenderTextBox10);
+            this.LBL_bPersianCalenderTextBox10.Location = new System.Drawing.Point(720, 11);
+            this.LBL_bPersianCalenderTextBox10.Name = "LBL_bPersianCalenderTextBox10";
+            this.LBL_bPersianCalenderTextBox10.Text = "تاریخ";
+            this.Pnl_PishFactor_Tarikh.Controls.Add(this.bPersianCalenderTextBox10);
+            this.bPersianCalenderTextBox10.Location = new System.Drawing.Point(590, 8);
+            this.bPersianCalenderTextBox10.Name = "bPersianCalenderTextBox10";
+            this.bPersianCalenderTextBox10.Size = new System.Drawing.Size(120, 24);
+            this.Pnl_PishFactor_Tarikh.Controls.Add(this.radTextBox3);
+            this.radTextBox3.Location = new System.Drawing.Point(460, 8);
+            this.radTextBox3.Name = "radTextBox3";
+            this.radTextBox3.Size = new System.Drawing.Size(120, 24);
+            this.radTextBox3.ReadOnly = true;
+            this.bPersianCalenderTextBox10.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox10_TextChanged);
+            this.Pnl_PishFactor_Tarikh.Controls.Add(this.LBL_bPersianCalenderTextBox13);
+            this.LBL_bPersianCalenderTextBox13.Location = new System.Drawing.Point(390, 11);
+            this.LBL_bPersianCalenderTextBox13.Name = "LBL_bPersianCalenderTextBox13";
+            this.LBL_bPersianCalenderTextBox13.Text = "تاریخ";
+            this.Pnl_PishFactor_Tarikh.Controls.Add(this.bPersianCalenderTextBox13);
+            this.bPersianCalenderTextBox13.Location = new System.Drawing.Point(260, 8);
+            this.bPersianCalenderTextBox13.Name = "bPersianCalenderTextBox13";
+            this.bPersianCalenderTextBox13.Size = new System.Drawing.Size(120, 24);
+            this.bPersianCalenderTextBox13.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox13_TextChanged);
+            this.radPageView11.SelectedPageChanged += new System.EventHandler(this.radPageView11_SelectedPageChanged);
+            // 
+            // Page_Charchoob
+            // 
+            this.PV_Main.Controls.Add(this.Page_Charchoob);
+            this.Page_Charchoob.Name = "Page_Charchoob";
+            this.Page_Charchoob.Text = "چارچوب قیمت و حاشیه سود";
+            // 
+            // GV_Charchoob: a row-number column, then the Tbl_CharchoobForoosh columns by index 1 to 22
+            // 
+            this.Page_Charchoob.Controls.Add(this.GV_Charchoob);
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Radif", HeaderText = "ردیف" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("CodeKala") { HeaderText = "کد کالا" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("NameKala") { HeaderText = "نام کالا" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("MablaghKhales") { HeaderText = "مبلغ خالص خرید" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("PayeForosh") { HeaderText = "پایه فروش" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Fimasraf") { HeaderText = "فی مصرف کننده" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Dts") { HeaderText = "درصد تخفیف سطری" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("DJ") { HeaderText = "درصد جایزه" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("Dths") { HeaderText = "درصد تخفیف حجمی" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("TakhfifNaghdi") { HeaderText = "درصد تخفیف نقدی" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("JameTakhfif") { HeaderText = "جمع تخفیف" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("DarsadHazine") { HeaderText = "درصد هزینه" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("HashieForoosh") { HeaderText = "قیمت با هزینه" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("KhalesForoosh") { HeaderText = "فروش خالص" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("MablaghKharidKhalesTaMasraf") { HeaderText = "خرید خالص تا مصرف" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("DarsadKharidKhalesTaMasraf") { HeaderText = "درصد خرید خالص تا مصرف" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("MablaghKharidTaForoosh") { HeaderText = "خرید تا فروش" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("DarsadKharidTaForoosh") { HeaderText = "درصد خرید تا فروش" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("MablaghForooshTaMasraf") { HeaderText = "فروش تا مصرف" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("DarsadForooshTaMasraf") { HeaderText = "درصد فروش تا مصرف" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("MablaghHashieForooshTaMasraf") { HeaderText = "حاشیه سود پس از هزینه" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("DarsadHashieForooshTaMasraf") { HeaderText = "درصد حاشیه سود پس از هزینه" });
+            this.GV_Charchoob.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("ShenaseKala") { HeaderText = "شناسه کالا" });
+            this.GV_Charchoob.ContextMenuStrip = this.contextMenuStrip42;
+            this.GV_Charchoob.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Charchoob.Name = "GV_Charchoob";
+            this.GV_Charchoob.ReadOnly = true;
+            this.GV_Charchoob.MouseUp += new System.Windows.Forms.MouseEventHandler(this.GV_Charchoob_MouseUp);
+            // 
+            // contextMenuStrip42
+            // 
+            this.contextMenuStrip42.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.بروزرسانیقیمتهاToolStripMenuItem,
+            this.مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem,
+            this.تجزیهوتحلیلسودToolStripMenuItem});
+            this.contextMenuStrip42.Name = "contextMenuStrip42";
+            this.contextMenuStrip42.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.contextMenuStrip42.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip42_Opening);
+            this.بروزرسانیقیمتهاToolStripMenuItem.Name = "بروزرسانیقیمتهاToolStripMenuItem";
+            this.بروزرسانیقیمتهاToolStripMenuItem.Text = "بروزرسانی قیمت ها";
+            this.بروزرسانیقیمتهاToolStripMenuItem.Click += new System.EventHandler(this.بروزرسانیقیمتهاToolStripMenuItem_Click);
+            this.مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem.Name = "مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem";
+            this.مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem.Text = "مشاهده سیاست فروش تعریف شده برای کالای انتخابی";
+            this.مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem_Click);
+            this.تجزیهوتحلیلسودToolStripMenuItem.Name = "تجزیهوتحلیلسودToolStripMenuItem";
+            this.تجزیهوتحلیلسودToolStripMenuItem.Text = "تجزیه و تحلیل سود";
+            this.تجزیهوتحلیلسودToolStripMenuItem.Click += new System.EventHandler(this.تجزیهوتحلیلسودToolStripMenuItem_Click);
+            // 
+            // Pnl_Charchoob: the filters (item code, group, warehouse: the last one given wins), the cash-discount and cost percentages and the policy maxima taken
+            // 
+            this.Page_Charchoob.Controls.Add(this.Pnl_Charchoob);
+            this.Pnl_Charchoob.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Charchoob.Name = "Pnl_Charchoob";
+            this.Pnl_Charchoob.Size = new System.Drawing.Size(1190, 80);
+            this.Pnl_Charchoob.Controls.Add(this.LBL_Txt_CodeKala_CharChoob);
+            this.LBL_Txt_CodeKala_CharChoob.Location = new System.Drawing.Point(1120, 11);
+            this.LBL_Txt_CodeKala_CharChoob.Name = "LBL_Txt_CodeKala_CharChoob";
+            this.LBL_Txt_CodeKala_CharChoob.Text = "کد کالا";
+            this.Pnl_Charchoob.Controls.Add(this.Txt_CodeKala_CharChoob);
+            this.Txt_CodeKala_CharChoob.Location = new System.Drawing.Point(1030, 8);
+            this.Txt_CodeKala_CharChoob.Name = "Txt_CodeKala_CharChoob";
+            this.Txt_CodeKala_CharChoob.Size = new System.Drawing.Size(80, 24);
+            this.Txt_CodeKala_CharChoob.Text = "0";
+            this.Pnl_Charchoob.Controls.Add(this.LBL_Txt_Groupkala_Charchob);
+            this.LBL_Txt_Groupkala_Charchob.Location = new System.Drawing.Point(960, 11);
+            this.LBL_Txt_Groupkala_Charchob.Name = "LBL_Txt_Groupkala_Charchob";
+            this.LBL_Txt_Groupkala_Charchob.Text = "گروه کالا";
+            this.Pnl_Charchoob.Controls.Add(this.Txt_Groupkala_Charchob);
+            this.Txt_Groupkala_Charchob.Location = new System.Drawing.Point(800, 8);
+            this.Txt_Groupkala_Charchob.Name = "Txt_Groupkala_Charchob";
+            this.Txt_Groupkala_Charchob.Size = new System.Drawing.Size(150, 24);
+            this.Txt_Groupkala_Charchob.Text = "";
+            this.Pnl_Charchoob.Controls.Add(this.LBL_Txt_NamAnbarCharchob);
+            this.LBL_Txt_NamAnbarCharchob.Location = new System.Drawing.Point(750, 11);
+            this.LBL_Txt_NamAnbarCharchob.Name = "LBL_Txt_NamAnbarCharchob";
+            this.LBL_Txt_NamAnbarCharchob.Text = "انبار";
+            this.Pnl_Charchoob.Controls.Add(this.Txt_NamAnbarCharchob);
+            this.Txt_NamAnbarCharchob.Location = new System.Drawing.Point(590, 8);
+            this.Txt_NamAnbarCharchob.Name = "Txt_NamAnbarCharchob";
+            this.Txt_NamAnbarCharchob.Size = new System.Drawing.Size(150, 24);
+            this.Txt_NamAnbarCharchob.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_NamAnbarCharchob_SelectedIndexChanged);
+            this.Pnl_Charchoob.Controls.Add(this.LBL_Txt_TN_Hashie);
+            this.LBL_Txt_TN_Hashie.Location = new System.Drawing.Point(480, 11);
+            this.LBL_Txt_TN_Hashie.Name = "LBL_Txt_TN_Hashie";
+            this.LBL_Txt_TN_Hashie.Text = "درصد تخفیف نقدی";
+            this.Pnl_Charchoob.Controls.Add(this.Txt_TN_Hashie);
+            this.Txt_TN_Hashie.Location = new System.Drawing.Point(420, 8);
+            this.Txt_TN_Hashie.Name = "Txt_TN_Hashie";
+            this.Txt_TN_Hashie.Size = new System.Drawing.Size(50, 24);
+            this.Txt_TN_Hashie.Text = "0";
+            this.Pnl_Charchoob.Controls.Add(this.LBL_Txt_Hazine_Hashie);
+            this.LBL_Txt_Hazine_Hashie.Location = new System.Drawing.Point(330, 11);
+            this.LBL_Txt_Hazine_Hashie.Name = "LBL_Txt_Hazine_Hashie";
+            this.LBL_Txt_Hazine_Hashie.Text = "درصد هزینه ها";
+            this.Pnl_Charchoob.Controls.Add(this.Txt_Hazine_Hashie);
+            this.Txt_Hazine_Hashie.Location = new System.Drawing.Point(270, 8);
+            this.Txt_Hazine_Hashie.Name = "Txt_Hazine_Hashie";
+            this.Txt_Hazine_Hashie.Size = new System.Drawing.Size(50, 24);
+            this.Txt_Hazine_Hashie.Text = "0";
+            this.Pnl_Charchoob.Controls.Add(this.RCBox23);
+            this.RCBox23.AutoSize = true;
+            this.RCBox23.Location = new System.Drawing.Point(1000, 46);
+            this.RCBox23.Name = "RCBox23";
+            this.RCBox23.Text = "بیشترین درصد جایزه سیاست ها";
+            this.Pnl_Charchoob.Controls.Add(this.RCBox21);
+            this.RCBox21.AutoSize = true;
+            this.RCBox21.Location = new System.Drawing.Point(780, 46);
+            this.RCBox21.Name = "RCBox21";
+            this.RCBox21.Text = "بیشترین تخفیف سطری سیاست ها";
+            this.Pnl_Charchoob.Controls.Add(this.RCBox22);
+            this.RCBox22.AutoSize = true;
+            this.RCBox22.Location = new System.Drawing.Point(520, 46);
+            this.RCBox22.Name = "RCBox22";
+            this.RCBox22.Text = "بیشترین تخفیف حجمی کل فاکتور سیاست ها";
+            // 
+            // radButton174
+            // 
+            this.Pnl_Charchoob.Controls.Add(this.radButton174);
+            this.radButton174.Location = new System.Drawing.Point(120, 8);
+            this.radButton174.Name = "radButton174";
+            this.radButton174.Size = new System.Drawing.Size(140, 28);
+            this.radButton174.Text = "جدول کالاهای موجود";
+            this.radButton174.Click += new System.EventHandler(this.radButton174_Click);
+            // 
+            // radButton175
+            // 
+            this.Pnl_Charchoob.Controls.Add(this.radButton175);
+            this.radButton175.Location = new System.Drawing.Point(120, 44);
+            this.radButton175.Name = "radButton175";
+            this.radButton175.Size = new System.Drawing.Size(140, 28);
+            this.radButton175.Text = "جدول یک فاکتور خرید";
+            this.radButton175.Click += new System.EventHandler(this.radButton175_Click);
+            // 
             // Page_Gozaresh2
             // 
             this.PV_Main.Controls.Add(this.Page_Gozaresh2);
@@ -7591,6 +7930,16 @@ namespace WELSATRA
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Name = "حذفمسئولپخشموردنظرToolStripMenuItem";
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Text = "حذف مسئول پخش مورد نظر";
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفمسئولپخشموردنظرToolStripMenuItem_Click);
+            // 
+            // checkBox_month: the purchase list's month summary
+            // 
+            this.Pnl_FactorKharid.Controls.Add(this.checkBox_month);
+            this.checkBox_month.AutoSize = true;
+            this.checkBox_month.Location = new System.Drawing.Point(700, 12);
+            this.checkBox_month.Name = "checkBox_month";
+            this.checkBox_month.Text = "خلاصه ماهانه";
+            this.checkBox_month.CheckedChanged += new System.EventHandler(this.checkBox_month_CheckedChanged);
+            this.radButton151.Click += new System.EventHandler(this.radButton151_Click_1);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

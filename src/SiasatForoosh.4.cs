@@ -392,5 +392,18 @@ namespace WELSATRA
 
             }
         }
+
+        /// <summary>
+        /// The stock lot shown or picked in Txt_Kala (its line ends with "شناسه کالا : " and the
+        /// lot's CodeShenasai) becomes SHENASE1, the lot a policy row names (VipKala).
+        /// </summary>
+        private void Txt_Kala_TextChanged(object sender, EventArgs e)
+        {
+            string[] parts = Txt_Kala.Text.Split(new[] { "شناسه کالا : " }, StringSplitOptions.None);
+            if (parts.Length > 1)
+            {
+                SHENASE1 = parts[1].Split(' ')[0];
+            }
+        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Telerik.WinControls;
-using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI.Localization;
 using Telerik.WinControls.UI;
 

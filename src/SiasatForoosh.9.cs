@@ -1,9 +1,5 @@
 namespace WELSATRA
 {
-    using BehComponents;
-    using DALControls.DataBase;
-    using DALControls.Utilites;
-    using WELSATRA.PublicVariable;
     using System;
     using System.Data;
     using System.Data.SqlClient;

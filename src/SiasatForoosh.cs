@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.PowerPacks;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Primitives;
 

@@ -25,6 +25,11 @@ namespace Telerik.WinControls.UI
             MasterTemplate = new GridViewTemplate();
         }
 
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new GridViewRowCollection(this);
+        }
+
         /// <summary>The grid's own rows: its filters.</summary>
         public GridViewTemplate MasterTemplate { get; private set; }
 
@@ -115,6 +120,29 @@ namespace Telerik.WinControls.UI
         public FilterDescriptorCollection FilterDescriptors
         {
             get { return filterDescriptors; }
+        }
+    }
+
+    /// <summary>
+    /// A row added with its values has them in place before it is counted, formatted or selected,
+    /// as in Telerik (Windows Forms fills them in after).
+    /// </summary>
+    public class GridViewRowCollection : DataGridViewRowCollection
+    {
+        private readonly RadGridView grid;
+
+        public GridViewRowCollection(RadGridView grid) : base(grid)
+        {
+            this.grid = grid;
+        }
+
+        public override int Add(params object[] values)
+        {
+            if (grid.DataSource != null || grid.ColumnCount == 0)
+                return base.Add(values);
+            DataGridViewRow row = (DataGridViewRow)grid.RowTemplate.Clone();
+            row.CreateCells(grid, values);
+            return Add(row);
         }
     }
 
