@@ -128,5 +128,191 @@ namespace WELSATRA.Tests
             Assert.Equal("97001|3", shown);
             Assert.Equal(4.0, Convert.ToDouble(Ui.Scalar("select DTH from Tbl_SiasatForosh where CodeSiasat=@p0", code)));
         }
+
+        [Fact]
+        public void A_multi_item_policy_saves_its_goods_and_lots_in_one_row_and_lists_both()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
+            Good("97002", "کالای ۹۷۰۰۲", 800, 1500, 1000);
+            Good("97003", "کالای ۹۷۰۰۳", 800, 1500, 2000);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Answering(() => Ui.Click(main, "radButton32"), DialogResult.OK, f =>
+            {
+                if (!(f is SiasatForoosh)) return false;
+                AddRow(f, "97001", "2", "2000", "0", "0", "0");
+                AddRow(f, "97003", "4", "8000", "97002", "2", "5");
+                Ui.Find<RadButton>(f, "Btn_SabtNahaee").PerformClick();
+                return true;
+            });
+            Assert.Equal("چند کالایی|97001|97003|S97001|S97003|97002|5|2000", Ui.Scalar("select concat(NoeSiasat,'|',CodeKala1,'|',CodeKala2,'|',VipKala1,'|',VipKala2,'|',CodeKalaJayeze,'|',DTH,'|',MablaghJayeze) from Tbl_SiasatForosh where CodeKala1=97001"));
+            Ui.Click(main, "radButton95");
+            Assert.Equal(new[] { "97001", "97003" }, Column(Ui.Find<RadGridView>(main, "Gv_Siasat"), 1).Where(c => c.StartsWith("970")).OrderBy(c => c).ToArray());
+        }
+
+        [Fact]
+        public void A_good_whose_lot_is_in_a_policy_gets_the_warning_and_no_row_unless_confirmed()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala1,NameKala1,NameKala2,NameKala3,NameKala4,NameKala5,VipKala1,CodeSiasat,NoeSiasat) values (97001,N'کالای ۹۷۰۰۱','-','-','-','-','S97001','p1',N'تک کالایی')");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            int[] rows = new int[2];
+            bool confirm = false;
+            string warning = null;
+            Ui.Answering(() => Ui.Click(main, "Btn_SabtSiasat"), DialogResult.OK, f =>
+            {
+                if (f is MessageBoxWarning)
+                {
+                    warning = Ui.Find<Control>(f, "Lbl_Matn").Text;
+                    if (!confirm) return false;
+                    Ui.Find<RadButton>(f, "Btn_Bale").PerformClick();
+                    return true;
+                }
+                if (!(f is SiasatForoosh)) return false;
+                var grid = Ui.Find<RadGridView>(f, "Gv_SiasatForoosh");
+                AddRow(f, "97001", "1", "1000", "0", "0", "0");
+                rows[0] = grid.Rows.Count;
+                confirm = true;
+                AddRow(f, "97001", "1", "1000", "0", "0", "0");
+                rows[1] = grid.Rows.Count;
+                f.Close();
+                return true;
+            });
+            Assert.Contains("کالای ۹۷۰۰۱", warning);
+            Assert.Equal(new[] { 0, 1 }, rows);
+        }
+
+        [Fact]
+        public void Pro_formas_are_listed_between_the_two_dates()
+        {
+            Ui.Sql("insert into Tbl_PishFactor (CodeKala,NameKala,DataAdd,SHfactor) values ('97001',@p0,'1399/02/10','1'),('97001',@p0,'1399/03/10','2')", Mark);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_PishFactor");
+            Ui.Find<Control>(main, "T_BeginData").Text = "1399/02/01";
+            Ui.Find<RadTextBox>(main, "radTextBox4").Text = "1399/02/31";
+            var grid = Ui.Find<RadGridView>(main, "Gv_PishFactor");
+            Assert.Equal(new[] { "1" }, grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["نام کالا"].Value) == Mark).Select(r => Convert.ToString(r.Cells["شماره فاکتور"].Value)).ToArray());
+        }
+
+        /// <summary>Builds the price table of the lots of an item, a group or a warehouse, with the policies' maxima taken.</summary>
+        private static RadGridView Table(MainForm main, string code, string group, string anbar, string naghdi, string hazine)
+        {
+            Ui.Open(main, "Page_Charchoob");
+            Ui.Find<RadTextBox>(main, "Txt_CodeKala_CharChoob").Text = code;
+            Ui.Find<RadTextBox>(main, "Txt_Groupkala_Charchob").Text = group;
+            Ui.Find<RadDropDownList>(main, "Txt_NamAnbarCharchob").Text = anbar;
+            Ui.Find<RadTextBox>(main, "Txt_TN_Hashie").Text = naghdi;
+            Ui.Find<RadTextBox>(main, "Txt_Hazine_Hashie").Text = hazine;
+            foreach (string box in new[] { "RCBox21", "RCBox22", "RCBox23" })
+                Ui.Find<RadCheckBox>(main, box).Checked = true;
+            Ui.Click(main, "radButton174");
+            return Ui.Find<RadGridView>(main, "GV_Charchoob");
+        }
+
+        private static string Row(RadGridView grid, string shenase, params int[] cells)
+        {
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[22].Value) == shenase);
+            return string.Join("|", cells.Select(i => Convert.ToString(row.Cells[i].Value)));
+        }
+
+        [Fact]
+        public void Price_table_margins_come_from_the_lot_cost_the_largest_policy_discounts_and_the_typed_percentages()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 80000, 150000, 120000);
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala1,VipKala1,DarsadJayeze,DTH,DTHKF) values (97001,'S97001',10,3,0),(97001,'S97001',4,1,2)");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            var grid = Table(main, "97001", "", "", "0", "20");
+            // Discounts 10 + 3 + 2 + 0 = 15; cost-covering price 80000 / 80%; net sale 85% of 120000.
+            Assert.Equal("15|100,000|102,000", Row(grid, "S97001", 10, 12, 13));
+            // Gaps: purchase to consumer 70000 (46.7%), purchase to net sale 22000 (21.6%),
+            // net sale to consumer 48000 (32%), net sale over the cost-covering price 2000 (2%).
+            Assert.Equal("70,000|46.7|22,000|21.6|48,000|32|2,000|2", Row(grid, "S97001", 14, 15, 16, 17, 18, 19, 20, 21));
+        }
+
+        [Fact]
+        public void Price_table_takes_the_last_filter_given_and_paints_a_negative_margin_red()
+        {
+            Groups();
+            Good("97001", "کالای ۹۷۰۰۱", 80000, 150000, 120000);
+            Good("97002", "کالای ۹۷۰۰۲", 90000, 150000, 100000, "973", "974");
+            Good("97003", "کالای ۹۷۰۰۳", 80000, 150000, 120000, "973", "974");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            var grid = Table(main, "97001", "", "", "0", "10");
+            Assert.Equal(new[] { "S97001" }, Column(grid, 22));
+            grid = Table(main, "97001", "گروه ۹۷۳", "", "0", "10");
+            Assert.Equal(new[] { "S97002", "S97003" }, Column(grid, 22).OrderBy(c => c).ToArray());
+            grid = Table(main, "0", "", "انبار ۹۷۲", "0", "10");
+            Assert.Equal(new[] { "S97001" }, Column(grid, 22));
+            // 97002 sells at 100000 against 90000 / 90% = 100000: no margin; 97003 keeps some.
+            grid = Table(main, "0", "گروه ۹۷۳", "", "5", "10");
+            var margins = grid.Rows.Cast<DataGridViewRow>().ToDictionary(r => Convert.ToString(r.Cells[22].Value), r => r.Cells[21]);
+            Assert.True(Convert.ToDouble(margins["S97002"].Value) < 0);
+            Assert.Equal(Color.Red, margins["S97002"].Style.ForeColor);
+            Assert.NotEqual(Color.Red, margins["S97003"].Style.ForeColor);
+        }
+
+        [Fact]
+        public void A_purchase_invoice_table_takes_a_price_update_into_the_lot_and_the_rebuilt_table()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 80000, 150000, 120000);
+            Ui.Sql("insert into Tbl_FaktorKharid (ShomareFactor,Tarikh,NameShakhs,MablaghNahaee) values ('97901','1399/02/01',@p0,0)", Mark);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_Charchoob");
+            Ui.Find<RadTextBox>(main, "Txt_Hazine_Hashie").Text = "20";
+            Ui.Answering(() => Ui.Click(main, "radButton175"), DialogResult.OK, f =>
+            {
+                if (!(f is ShowFK)) return false;
+                var invoices = Ui.Find<RadGridView>(f, "GV_FK");
+                invoices.ClearSelection();
+                invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "97901").Selected = true;
+                Ui.Find<RadButton>(f, "Btn_Entekhab").PerformClick();
+                return true;
+            });
+            var grid = Ui.Find<RadGridView>(main, "GV_Charchoob");
+            Assert.Equal("S97001|120,000|120,000", Row(grid, "S97001", 22, 4, 13));
+            grid.Rows[0].Selected = true;
+            string shown = null;
+            Ui.Answering(() => grid.ContextMenuStrip.Items["بروزرسانیقیمتهاToolStripMenuItem"].PerformClick(), DialogResult.OK, f =>
+            {
+                if (!(f is BeroozResaniGheimat)) return false;
+                shown = Ui.Find<RadTextBox>(f, "Txt_PayeForosh1").Text;
+                Ui.Find<RadTextBox>(f, "Txt_PayeForosh1").Text = "130000";
+                Ui.Find<RadButton>(f, "Btn_Sabt").PerformClick();
+                return true;
+            });
+            Assert.Equal("120000", shown);
+            Assert.Equal("130000|130000", Ui.Scalar("select concat(k.PayeForosh1,'|',m.PayeForosh1) from Tbl_KharidKalaha k join Tbl_Mojoodi_Kalaha m on m.CodeShenasai=k.CodeShenasai where k.CodeShenasai='S97001'"));
+            Assert.Equal("130,000|130,000", Row(Ui.Find<RadGridView>(main, "GV_Charchoob"), "S97001", 4, 13));
+        }
+
+        [Fact]
+        public void The_table_menu_shows_the_goods_policies_and_the_profit_of_a_lot()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 80000, 150000, 120000);
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala1,NameKala1,VipKala1,CodeSiasat,NoeSiasat,DTH) values (97001,N'کالای ۹۷۰۰۱','S97001','p1',N'تک کالایی',3)");
+            Ui.Sql("insert into Tbl_PishFactor (NameKala,CodeShenasai1,CodeGrohKala,CodeAnbar,TedadKhales,PALET,KARTON,BASTE,MNBETHKF,MablaghKhalesForoosh) values (@p0,'S97001','971','972',10,0,2,0,100000,80000)", Mark);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            var grid = Table(main, "97001", "", "", "0", "10");
+            grid.Rows[0].Selected = true;
+            string[] policies = null;
+            Ui.Answering(() => grid.ContextMenuStrip.Items["مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem"].PerformClick(), DialogResult.OK, f =>
+            {
+                if (!(f is ShowSiasatCharchoob)) return false;
+                policies = Column(Ui.Find<RadGridView>(f, "GV_Siasat"), 0);
+                f.Close();
+                return true;
+            });
+            Assert.Equal(new[] { "p1" }, policies);
+            string[] profit = null;
+            Ui.Answering(() => grid.ContextMenuStrip.Items["تجزیهوتحلیلسودToolStripMenuItem"].PerformClick(), DialogResult.OK, f =>
+            {
+                if (!(f is TahlilSood)) return false;
+                profit = new[] { "Txt_Tedad", "Txt_Sood", "Txt_SoodKhales", "Txt_DarsadSood" }.Select(n => Ui.Find<RadTextBox>(f, n).Text).ToArray();
+                f.Close();
+                return true;
+            });
+            // Sales 100000 less purchases 80000, less 10% costs on the sales: 10000, 10% of the sales.
+            Assert.Contains("(karton)", profit[0]);
+            Assert.Equal(new[] { "20,000", "10,000", "10" }, profit.Skip(1).ToArray());
+        }
     }
 }
