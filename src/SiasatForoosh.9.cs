@@ -121,10 +121,10 @@ namespace WELSATRA
                             this.Gv_SiasatForoosh.Rows[0].Cells[15].Value = this.Txt_Tedadj.Text;
                             this.Gv_SiasatForoosh.Rows[0].Cells[16].Value = this.Txt_Tedakolj.Text;
                             this.Gv_SiasatForoosh.Rows[0].Cells[17].Value = this.Txt_DTHKF.Text;
-                            // Each slot keeps its own identifier field, SHENASEKALA1 to
-                            // SHENASEKALA5, which lands in column 18 and later in VipKala1 to
+                            // The row's lot, SHENASE1 (the selected row's column 18, or the
+                            // lot picked since), lands in column 18 and later in VipKala1 to
                             // VipKala5.
-                            this.Gv_SiasatForoosh.Rows[0].Cells[0x12].Value = this.SHENASEKALA1;
+                            this.Gv_SiasatForoosh.Rows[0].Cells[0x12].Value = this.SHENASE1;
                         }
                         if (num == 2)
                         {
@@ -145,7 +145,7 @@ namespace WELSATRA
                             this.Gv_SiasatForoosh.Rows[1].Cells[15].Value = this.Txt_Tedadj.Text;
                             this.Gv_SiasatForoosh.Rows[1].Cells[16].Value = this.Txt_Tedakolj.Text;
                             this.Gv_SiasatForoosh.Rows[1].Cells[17].Value = this.Txt_DTHKF.Text;
-                            this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value = this.SHENASEKALA2;
+                            this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value = this.SHENASE1;
                         }
                         if (num == 3)
                         {
@@ -166,7 +166,7 @@ namespace WELSATRA
                             this.Gv_SiasatForoosh.Rows[2].Cells[15].Value = this.Txt_Tedadj.Text;
                             this.Gv_SiasatForoosh.Rows[2].Cells[16].Value = this.Txt_Tedakolj.Text;
                             this.Gv_SiasatForoosh.Rows[2].Cells[17].Value = this.Txt_DTHKF.Text;
-                            this.Gv_SiasatForoosh.Rows[2].Cells[0x12].Value = this.SHENASEKALA3;
+                            this.Gv_SiasatForoosh.Rows[2].Cells[0x12].Value = this.SHENASE1;
                         }
                         if (num == 4)
                         {
@@ -187,7 +187,7 @@ namespace WELSATRA
                             this.Gv_SiasatForoosh.Rows[3].Cells[15].Value = this.Txt_Tedadj.Text;
                             this.Gv_SiasatForoosh.Rows[3].Cells[16].Value = this.Txt_Tedakolj.Text;
                             this.Gv_SiasatForoosh.Rows[3].Cells[17].Value = this.Txt_DTHKF.Text;
-                            this.Gv_SiasatForoosh.Rows[3].Cells[0x12].Value = this.SHENASEKALA4;
+                            this.Gv_SiasatForoosh.Rows[3].Cells[0x12].Value = this.SHENASE1;
                         }
                         if (num == 5)
                         {
@@ -208,7 +208,7 @@ namespace WELSATRA
                             this.Gv_SiasatForoosh.Rows[4].Cells[15].Value = this.Txt_Tedadj.Text;
                             this.Gv_SiasatForoosh.Rows[4].Cells[16].Value = this.Txt_Tedakolj.Text;
                             this.Gv_SiasatForoosh.Rows[4].Cells[17].Value = this.Txt_DTHKF.Text;
-                            this.Gv_SiasatForoosh.Rows[4].Cells[0x12].Value = this.SHENASEKALA5;
+                            this.Gv_SiasatForoosh.Rows[4].Cells[0x12].Value = this.SHENASE1;
                         }
                         // The multi-product save works in two phases. First it blanks every
                         // product slot and prize field, then it rewrites them from the grid. The

@@ -463,8 +463,8 @@ namespace WELSATRA
             // 
             // radLabel9
             // 
-            this.radPanel2.Controls.Add(this.radLabel9);
-            this.radLabel9.Location = new System.Drawing.Point(90, 12);
+            this.Controls.Add(this.radLabel9);
+            this.radLabel9.Location = new System.Drawing.Point(420, 340);
             this.radLabel9.Name = "radLabel9";
             this.radLabel9.Text = "کد سیاست :";
             // 

@@ -130,7 +130,7 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
-        public void A_multi_item_policy_saves_its_goods_and_lots_in_one_row_and_lists_both()
+        public void A_multi_item_policy_saves_its_goods_and_lots_in_one_row_lists_both_and_takes_an_edit()
         {
             Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
             Good("97002", "کالای ۹۷۰۰۲", 800, 1500, 1000);
@@ -146,7 +146,26 @@ namespace WELSATRA.Tests
             });
             Assert.Equal("چند کالایی|97001|97003|S97001|S97003|97002|5|2000", Ui.Scalar("select concat(NoeSiasat,'|',CodeKala1,'|',CodeKala2,'|',VipKala1,'|',VipKala2,'|',CodeKalaJayeze,'|',DTH,'|',MablaghJayeze) from Tbl_SiasatForosh where CodeKala1=97001"));
             Ui.Click(main, "radButton95");
-            Assert.Equal(new[] { "97001", "97003" }, Column(Ui.Find<RadGridView>(main, "Gv_Siasat"), 1).Where(c => c.StartsWith("970")).OrderBy(c => c).ToArray());
+            var goods = Ui.Find<RadGridView>(main, "Gv_Siasat");
+            Assert.Equal(new[] { "97001", "97003" }, Column(goods, 1).Where(c => c.StartsWith("970")).OrderBy(c => c).ToArray());
+            goods.ClearSelection();
+            goods.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == "97003").Selected = true;
+            Ui.Click(main, "radButton96");
+            var policies = Ui.Find<RadGridView>(main, "Gv_SiasatForoosh");
+            policies.Rows[0].Selected = true;
+            var seen = Ui.Answering(() => Raise(policies, "OnDoubleClick"), DialogResult.OK, f =>
+            {
+                if (!(f is SiasatForoosh)) return false;
+                var grid = Ui.Find<RadGridView>(f, "Gv_SiasatForoosh");
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                Type(f, "Txt_DTH", "6");
+                Ui.Find<RadButton>(f, "radButton1").PerformClick();
+                f.Close();
+                return true;
+            });
+            Assert.DoesNotContain("", seen);
+            Assert.Equal("97001|97003|S97001|S97003|6", Ui.Scalar("select concat(CodeKala1,'|',CodeKala2,'|',VipKala1,'|',VipKala2,'|',DTH) from Tbl_SiasatForosh where NoeSiasat=N'چند کالایی' and CodeKala2=97003"));
         }
 
         [Fact]
