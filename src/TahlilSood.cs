@@ -38,10 +38,23 @@ namespace WELSATRA
             this.InitializeComponent();
         }
 
+        /// <summary>The name of the largest unit sold, as vaziat gives it.</summary>
+        private static string Vahed(string vaziat)
+        {
+            switch (vaziat)
+            {
+                case "palet": return "پالت";
+                case "karton": return "کارتن";
+                case "baste": return "بسته";
+                case "tedad": return "عدد";
+                default: return "-";
+            }
+        }
+
         private void TahlilSood_Load(object sender, EventArgs e)
         {
             Txt_Kala.Text = CodeKala + " - " + NameKala;
-            Txt_Tedad.Text = "پالت : " + PTahlil + "   کارتن : " + KTahlil + "   بسته : " + BTahlil + "   عدد : " + TTahlil + "   (" + vaziat + ")";
+            Txt_Tedad.Text = "پالت : " + PTahlil + "   کارتن : " + KTahlil + "   بسته : " + BTahlil + "   عدد : " + TTahlil + "   (" + Vahed(vaziat) + ")";
             Txt_ForoshKhales.Text = ForoshKhales.ToString("#,0");
             Txt_KharidKhales.Text = KharidKhales.ToString("#,0");
             double Sood = ForoshKhales - KharidKhales;

@@ -330,7 +330,7 @@ namespace WELSATRA.Tests
                 return true;
             });
             // Sales 100000 less purchases 80000, less 10% costs on the sales: 10000, 10% of the sales.
-            Assert.Contains("(karton)", profit[0]);
+            Assert.Contains("(کارتن)", profit[0]);
             Assert.Equal(new[] { "20,000", "10,000", "10" }, profit.Skip(1).ToArray());
         }
     }
