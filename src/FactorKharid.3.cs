@@ -9,11 +9,9 @@ using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Localization;
-using TelerikData;
 using SD = System.Drawing;
 using SDLib = System.Drawing.Drawing2D;
 using LocalizationResources = Telerik.WinControls.UI.Localization.RadGridLocalizationProvider;
-using MRG.Controls.UI;
 using System.Drawing.Imaging;
 
 namespace WELSATRA
@@ -25,7 +23,6 @@ namespace WELSATRA
     using Telerik.WinControls.Data;
     using System.Windows.Forms;
     using BPersianCalender;
-    using BehComponents;
 
     public partial class  FactorKharid : Telerik.WinControls.UI.RadForm
     {

@@ -6,11 +6,6 @@ namespace WELSATRA
 {
     public partial class FactorKharid : RadForm
     {
-        /// <summary>
-        /// Filled from the product lookup in Txt_CodeKala_TextChanged.
-        /// </summary>
-        public string NoeBasteBandi;
-
         private void Txt_NameShakhs_TextChanged(object sender, EventArgs e)
         {
             // Every run of digits in the name is parsed, and the last one wins. "Ali-12 (34)"

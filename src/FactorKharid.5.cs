@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using System.Data.SqlClient;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Dialogs;
 using System.Text.RegularExpressions;
 
 namespace WELSATRA

@@ -1,5 +1,3 @@
-using BehComponents;
-using MRG.Controls.UI;
 using System;
 using System.Data;
 using System.Data.SqlClient;

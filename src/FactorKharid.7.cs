@@ -1,6 +1,5 @@
 namespace WELSATRA
 {
-    using WELSATRA.Code.DoneDel;
     using System;
     using System.Data;
     using System.Data.SqlClient;

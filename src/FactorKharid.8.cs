@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using BPersianCalender;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
-using Stimulsoft.Report.Dialogs;
-using Stimulsoft.Report.Export;
-using Stimulsoft.Report.Design;
 using Microsoft.VisualBasic;
 
 namespace WELSATRA

@@ -12,7 +12,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BehComponents;
 using System.Data.SqlClient;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
@@ -20,7 +19,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI.Data;
 using Telerik.WinControls.UI.Localization;
-using MRG.Controls.UI;
 
 namespace WELSATRA
 {

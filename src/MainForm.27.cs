@@ -12,14 +12,9 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using BehComponents;
-using MRG.Controls.UI;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Components;
-using Stimulsoft.Report.Preview;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using Timer = System.Windows.Forms.Timer;
 

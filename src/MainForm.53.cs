@@ -7,14 +7,12 @@
  * then accounts, invoices, stock again and warehouses. Totals are summed from bound grid rows, not
  * in SQL, so each grid must be bound before its totals are read.
  */
-using BehComponents;
 using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using TelerikData;
 
 
 namespace WELSATRA

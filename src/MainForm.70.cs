@@ -7,7 +7,6 @@
  * the return counts and amounts in the warehouse, group and item report tables. Every query opens
  * and closes a shared connection around itself, so each statement commits on its own.
  */
-using BehComponents;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -809,6 +809,29 @@ namespace WELSATRA
         private System.Windows.Forms.CheckBox checkBox_perserch;
         private System.Windows.Forms.CheckBox checkBox_hoghoogh;
         private System.Windows.Forms.CheckBox checkBox_peygham;
+        // Purchases (MainForm.20, 25, 27, 52, 53, 70): the new-invoice and report buttons and the
+        // report's boxes on the purchase invoices page, the new-return button and the returns' menu.
+        private System.Windows.Forms.Panel Pnl_GozareshKharid;
+        private Telerik.WinControls.UI.RadButton radButton47;
+        private Telerik.WinControls.UI.RadButton radButton45;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_BeginDataKH;
+        private BPersianCalender.BPersianCalenderTextBox Txt_BeginDataKH;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_EndDataKH;
+        private BPersianCalender.BPersianCalenderTextBox Txt_EndDataKH;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_BeginMonthKH;
+        private Telerik.WinControls.UI.RadDropDownList Txt_BeginMonthKH;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_EndMonthKH;
+        private Telerik.WinControls.UI.RadDropDownList Txt_EndMonthKH;
+        private Telerik.WinControls.UI.RadCheckBox checkBox_froshandegan;
+        private Telerik.WinControls.UI.RadCheckBox checkBox_groupkala;
+        private Telerik.WinControls.UI.RadCheckBox checkBox_kala;
+        private Telerik.WinControls.UI.RadCheckBox checkBox_month;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem حذففاکتورToolStripMenuItem1;
+        private Telerik.WinControls.UI.RadButton radButton48;
+        private System.Windows.Forms.ContextMenuStrip CMS_FBK;
+        private System.Windows.Forms.ToolStripMenuItem حذففاکتورموردنظرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadGridView GV_Mojoodi;
 
         protected override void Dispose(bool disposing)
         {
@@ -7591,6 +7614,197 @@ namespace WELSATRA
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Name = "حذفمسئولپخشموردنظرToolStripMenuItem";
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Text = "حذف مسئول پخش مورد نظر";
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفمسئولپخشموردنظرToolStripMenuItem_Click);
+            // 
+            // Purchases: invoices, their report and returns
+            // 
+            this.Pnl_GozareshKharid = new System.Windows.Forms.Panel();
+            this.radButton47 = new Telerik.WinControls.UI.RadButton();
+            this.radButton45 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_BeginDataKH = new Telerik.WinControls.UI.RadLabel();
+            this.LBL_Txt_EndDataKH = new Telerik.WinControls.UI.RadLabel();
+            this.LBL_Txt_BeginMonthKH = new Telerik.WinControls.UI.RadLabel();
+            this.LBL_Txt_EndMonthKH = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BeginDataKH = new BPersianCalender.BPersianCalenderTextBox();
+            this.Txt_EndDataKH = new BPersianCalender.BPersianCalenderTextBox();
+            this.Txt_BeginMonthKH = new Telerik.WinControls.UI.RadDropDownList();
+            this.Txt_EndMonthKH = new Telerik.WinControls.UI.RadDropDownList();
+            this.checkBox_froshandegan = new Telerik.WinControls.UI.RadCheckBox();
+            this.checkBox_groupkala = new Telerik.WinControls.UI.RadCheckBox();
+            this.checkBox_kala = new Telerik.WinControls.UI.RadCheckBox();
+            this.checkBox_month = new Telerik.WinControls.UI.RadCheckBox();
+            this.مشاهدهفاکتورToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذففاکتورToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذففاکتورموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.radButton48 = new Telerik.WinControls.UI.RadButton();
+            this.CMS_FBK = new System.Windows.Forms.ContextMenuStrip();
+            this.GV_Mojoodi = new Telerik.WinControls.UI.RadGridView();
+            Telerik.WinControls.UI.GridViewTextBoxColumn Col_Radif_FBK = new Telerik.WinControls.UI.GridViewTextBoxColumn();
+            // 
+            // Pnl_GozareshKharid
+            // 
+            this.Page_FactorKharid.Controls.Add(this.Pnl_GozareshKharid);
+            this.Pnl_GozareshKharid.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_GozareshKharid.Name = "Pnl_GozareshKharid";
+            this.Pnl_GozareshKharid.Size = new System.Drawing.Size(1190, 76);
+            // 
+            // radButton47
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.radButton47);
+            this.radButton47.Location = new System.Drawing.Point(1030, 6);
+            this.radButton47.Name = "radButton47";
+            this.radButton47.Size = new System.Drawing.Size(150, 28);
+            this.radButton47.Text = "فاکتور خرید جدید";
+            this.radButton47.Click += new System.EventHandler(this.radButton47_Click);
+            // 
+            // radButton45
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.radButton45);
+            this.radButton45.Location = new System.Drawing.Point(1030, 40);
+            this.radButton45.Name = "radButton45";
+            this.radButton45.Size = new System.Drawing.Size(150, 28);
+            this.radButton45.Text = "گزارش خرید";
+            this.radButton45.Click += new System.EventHandler(this.radButton45_Click);
+            // 
+            // LBL_Txt_BeginDataKH
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.LBL_Txt_BeginDataKH);
+            this.LBL_Txt_BeginDataKH.Location = new System.Drawing.Point(750, 11);
+            this.LBL_Txt_BeginDataKH.Name = "LBL_Txt_BeginDataKH";
+            this.LBL_Txt_BeginDataKH.Text = "تا تاریخ";
+            // 
+            // Txt_BeginDataKH
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.Txt_BeginDataKH);
+            this.Txt_BeginDataKH.Location = new System.Drawing.Point(620, 8);
+            this.Txt_BeginDataKH.Name = "Txt_BeginDataKH";
+            this.Txt_BeginDataKH.Size = new System.Drawing.Size(120, 24);
+            // 
+            // LBL_Txt_EndDataKH
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.LBL_Txt_EndDataKH);
+            this.LBL_Txt_EndDataKH.Location = new System.Drawing.Point(950, 11);
+            this.LBL_Txt_EndDataKH.Name = "LBL_Txt_EndDataKH";
+            this.LBL_Txt_EndDataKH.Text = "از تاریخ";
+            // 
+            // Txt_EndDataKH
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.Txt_EndDataKH);
+            this.Txt_EndDataKH.Location = new System.Drawing.Point(820, 8);
+            this.Txt_EndDataKH.Name = "Txt_EndDataKH";
+            this.Txt_EndDataKH.Size = new System.Drawing.Size(120, 24);
+            // 
+            // LBL_Txt_BeginMonthKH
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.LBL_Txt_BeginMonthKH);
+            this.LBL_Txt_BeginMonthKH.Location = new System.Drawing.Point(750, 45);
+            this.LBL_Txt_BeginMonthKH.Name = "LBL_Txt_BeginMonthKH";
+            this.LBL_Txt_BeginMonthKH.Text = "تا ماه";
+            // 
+            // Txt_BeginMonthKH
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.Txt_BeginMonthKH);
+            this.Txt_BeginMonthKH.Location = new System.Drawing.Point(620, 42);
+            this.Txt_BeginMonthKH.Name = "Txt_BeginMonthKH";
+            this.Txt_BeginMonthKH.Size = new System.Drawing.Size(120, 24);
+            this.Txt_BeginMonthKH.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            // 
+            // LBL_Txt_EndMonthKH
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.LBL_Txt_EndMonthKH);
+            this.LBL_Txt_EndMonthKH.Location = new System.Drawing.Point(950, 45);
+            this.LBL_Txt_EndMonthKH.Name = "LBL_Txt_EndMonthKH";
+            this.LBL_Txt_EndMonthKH.Text = "از ماه";
+            // 
+            // Txt_EndMonthKH
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.Txt_EndMonthKH);
+            this.Txt_EndMonthKH.Location = new System.Drawing.Point(820, 42);
+            this.Txt_EndMonthKH.Name = "Txt_EndMonthKH";
+            this.Txt_EndMonthKH.Size = new System.Drawing.Size(120, 24);
+            this.Txt_EndMonthKH.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            // 
+            // checkBox_froshandegan
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.checkBox_froshandegan);
+            this.checkBox_froshandegan.AutoSize = true;
+            this.checkBox_froshandegan.Location = new System.Drawing.Point(450, 10);
+            this.checkBox_froshandegan.Name = "checkBox_froshandegan";
+            this.checkBox_froshandegan.Text = "خلاصه فروشندگان";
+            // 
+            // checkBox_groupkala
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.checkBox_groupkala);
+            this.checkBox_groupkala.AutoSize = true;
+            this.checkBox_groupkala.Location = new System.Drawing.Point(450, 44);
+            this.checkBox_groupkala.Name = "checkBox_groupkala";
+            this.checkBox_groupkala.Text = "خلاصه گروه های کالا";
+            // 
+            // checkBox_kala
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.checkBox_kala);
+            this.checkBox_kala.AutoSize = true;
+            this.checkBox_kala.Location = new System.Drawing.Point(280, 10);
+            this.checkBox_kala.Name = "checkBox_kala";
+            this.checkBox_kala.Text = "خلاصه کالاها";
+            // 
+            // checkBox_month
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.checkBox_month);
+            this.checkBox_month.AutoSize = true;
+            this.checkBox_month.Location = new System.Drawing.Point(280, 44);
+            this.checkBox_month.Name = "checkBox_month";
+            this.checkBox_month.Text = "خلاصه ماهانه";
+            // 
+            // مشاهدهفاکتورToolStripMenuItem2
+            // 
+            this.CMS_FactorKharid.Items.Add(this.مشاهدهفاکتورToolStripMenuItem2);
+            this.مشاهدهفاکتورToolStripMenuItem2.Name = "مشاهدهفاکتورToolStripMenuItem2";
+            this.مشاهدهفاکتورToolStripMenuItem2.Text = "مشاهده و ویرایش فاکتور";
+            this.مشاهدهفاکتورToolStripMenuItem2.Click += new System.EventHandler(this.مشاهدهفاکتورToolStripMenuItem2_Click);
+            // 
+            // حذففاکتورToolStripMenuItem1
+            // 
+            this.CMS_FactorKharid.Items.Add(this.حذففاکتورToolStripMenuItem1);
+            this.حذففاکتورToolStripMenuItem1.Name = "حذففاکتورToolStripMenuItem1";
+            this.حذففاکتورToolStripMenuItem1.Text = "حذف فاکتور";
+            this.حذففاکتورToolStripMenuItem1.Click += new System.EventHandler(this.حذففاکتورToolStripMenuItem1_Click);
+            // 
+            // radButton48
+            // 
+            this.Pnl_Khoroji_FBK.Controls.Add(this.radButton48);
+            this.radButton48.Location = new System.Drawing.Point(700, 6);
+            this.radButton48.Name = "radButton48";
+            this.radButton48.Size = new System.Drawing.Size(160, 28);
+            this.radButton48.Text = "فاکتور برگشت از خرید جدید";
+            this.radButton48.Click += new System.EventHandler(this.radButton48_Click);
+            // 
+            // GV_FBK: a row number before the returns' fields, the menu of a return
+            // 
+            Col_Radif_FBK.HeaderText = "ردیف";
+            Col_Radif_FBK.Name = "Col_Radif_FBK";
+            this.GV_FBK.Columns.Add(Col_Radif_FBK);
+            this.GV_FBK.ContextMenuStrip = this.CMS_FBK;
+            this.GV_FBK.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.radGridView9_CellFormatting);
+            // 
+            // CMS_FBK
+            // 
+            this.CMS_FBK.Items.Add(this.حذففاکتورموردنظرToolStripMenuItem);
+            this.CMS_FBK.Name = "CMS_FBK";
+            this.CMS_FBK.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            // 
+            // حذففاکتورموردنظرToolStripMenuItem
+            // 
+            this.حذففاکتورموردنظرToolStripMenuItem.Name = "حذففاکتورموردنظرToolStripMenuItem";
+            this.حذففاکتورموردنظرToolStripMenuItem.Text = "حذف فاکتور مورد نظر";
+            this.حذففاکتورموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذففاکتورموردنظرToolStripMenuItem_Click);
+            // 
+            // GV_Mojoodi: the stock the orders page shows
+            // 
+            this.Page_Sefaresh.Controls.Add(this.GV_Mojoodi);
+            this.GV_Mojoodi.Location = new System.Drawing.Point(10, 570);
+            this.GV_Mojoodi.Name = "GV_Mojoodi";
+            this.GV_Mojoodi.ReadOnly = true;
+            this.GV_Mojoodi.Size = new System.Drawing.Size(1160, 150);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

@@ -53,3 +53,9 @@ namespace Telerik.WinControls.UI
         }
     }
 }
+
+namespace Telerik.WinControls
+{
+    /// <summary>The element at the root of a control's element tree.</summary>
+    public class RootRadElement : RadElement { }
+}

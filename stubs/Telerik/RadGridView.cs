@@ -211,4 +211,7 @@ namespace Telerik.WinControls.UI
 
         public int ColumnIndex { get; private set; }
     }
+
+    /// <summary>Raised before a grid's selection changes; Cancel keeps it.</summary>
+    public class GridViewSelectionCancelEventArgs : System.ComponentModel.CancelEventArgs { }
 }
