@@ -414,6 +414,8 @@ namespace WELSATRA
         }
     }
 
+
+
     partial class FactorKharid
     {
         protected override void Dispose(bool disposing)
@@ -564,25 +566,25 @@ namespace WELSATRA
             this.Txt_MTakhfifN = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel45 = new Telerik.WinControls.UI.RadLabel();
             this.Txt_DarsadTNA = new Telerik.WinControls.UI.RadTextBox();
-            this.radLabel30 = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_MTakhfifNA = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel15 = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_TarikhToolid = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_MTakhfifNA = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel16 = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_TarikhToolid1 = new BPersianCalender.BPersianCalenderTextBox();
+            this.Txt_TarikhToolid = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel44 = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_TarikhMasraf = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_TarikhToolid1 = new BPersianCalender.BPersianCalenderTextBox();
             this.radLabel43 = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_TarikhMasraf1 = new BPersianCalender.BPersianCalenderTextBox();
+            this.Txt_TarikhMasraf = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel42 = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_HashieKhatar = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_TarikhMasraf1 = new BPersianCalender.BPersianCalenderTextBox();
             this.radLabel41 = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_HashieKhatar1 = new BPersianCalender.BPersianCalenderTextBox();
+            this.Txt_HashieKhatar = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel40 = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_HashieBohran = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_HashieKhatar1 = new BPersianCalender.BPersianCalenderTextBox();
             this.radLabel2 = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_HashieBohran1 = new BPersianCalender.BPersianCalenderTextBox();
+            this.Txt_HashieBohran = new Telerik.WinControls.UI.RadTextBox();
             this.radLabel34 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_HashieBohran1 = new BPersianCalender.BPersianCalenderTextBox();
+            this.radLabel55 = new Telerik.WinControls.UI.RadLabel();
             this.Txt_BazeMasraf = new Telerik.WinControls.UI.RadTextBox();
             this.Txt_VipCode = new Telerik.WinControls.UI.RadLabel();
             this.Txt_TarikhTolid = new Telerik.WinControls.UI.RadPanel();
@@ -614,95 +616,95 @@ namespace WELSATRA
             // 
             this.radGroupBox1.Location = new System.Drawing.Point(10, 5);
             this.radGroupBox1.Name = "radGroupBox1";
-            this.radGroupBox1.Size = new System.Drawing.Size(1230, 110);
+            this.radGroupBox1.Size = new System.Drawing.Size(1230, 85);
             this.radGroupBox1.Text = "مشخصات فاکتور و فروشنده";
             // 
             // radGroupBox2
             // 
-            this.radGroupBox2.Location = new System.Drawing.Point(10, 120);
+            this.radGroupBox2.Location = new System.Drawing.Point(10, 95);
             this.radGroupBox2.Name = "radGroupBox2";
             this.radGroupBox2.Size = new System.Drawing.Size(1230, 115);
             this.radGroupBox2.Text = "ردیف کالا";
             // 
             // radGroupBox3
             // 
-            this.radGroupBox3.Location = new System.Drawing.Point(10, 240);
+            this.radGroupBox3.Location = new System.Drawing.Point(10, 215);
             this.radGroupBox3.Name = "radGroupBox3";
-            this.radGroupBox3.Size = new System.Drawing.Size(610, 115);
+            this.radGroupBox3.Size = new System.Drawing.Size(1230, 85);
             this.radGroupBox3.Text = "نرخ های فروش";
             // 
             // radGroupBox4
             // 
-            this.radGroupBox4.Location = new System.Drawing.Point(630, 240);
+            this.radGroupBox4.Location = new System.Drawing.Point(10, 305);
             this.radGroupBox4.Name = "radGroupBox4";
-            this.radGroupBox4.Size = new System.Drawing.Size(610, 115);
+            this.radGroupBox4.Size = new System.Drawing.Size(1230, 85);
             this.radGroupBox4.Text = "جایزه، تخفیف ها و هزینه حمل";
             // 
             // radGroupBox5
             // 
-            this.radGroupBox5.Location = new System.Drawing.Point(10, 360);
+            this.radGroupBox5.Location = new System.Drawing.Point(10, 395);
             this.radGroupBox5.Name = "radGroupBox5";
-            this.radGroupBox5.Size = new System.Drawing.Size(1230, 80);
+            this.radGroupBox5.Size = new System.Drawing.Size(1230, 85);
             this.radGroupBox5.Text = "تاریخ ها";
             // 
             // radLabel17
             // 
             this.radGroupBox1.Controls.Add(this.radLabel17);
-            this.radLabel17.Location = new System.Drawing.Point(1130, 25);
+            this.radLabel17.Location = new System.Drawing.Point(1115, 25);
             this.radLabel17.Name = "radLabel17";
             this.radLabel17.Text = "شماره فاکتور";
             // 
             // Txt_ShomareFactor
             // 
             this.radGroupBox1.Controls.Add(this.Txt_ShomareFactor);
-            this.Txt_ShomareFactor.Location = new System.Drawing.Point(1015, 22);
+            this.Txt_ShomareFactor.Location = new System.Drawing.Point(1010, 22);
             this.Txt_ShomareFactor.Name = "Txt_ShomareFactor";
-            this.Txt_ShomareFactor.Size = new System.Drawing.Size(110, 24);
+            this.Txt_ShomareFactor.Size = new System.Drawing.Size(100, 24);
             this.Txt_ShomareFactor.TextChanged += new System.EventHandler(this.Txt_ShomareFactor_TextChanged);
             // 
             // radLabel18
             // 
             this.radGroupBox1.Controls.Add(this.radLabel18);
-            this.radLabel18.Location = new System.Drawing.Point(1130, 55);
+            this.radLabel18.Location = new System.Drawing.Point(1115, 55);
             this.radLabel18.Name = "radLabel18";
             this.radLabel18.Text = "تاریخ فاکتور";
             // 
             // Txt_Tarikh
             // 
             this.radGroupBox1.Controls.Add(this.Txt_Tarikh);
-            this.Txt_Tarikh.Location = new System.Drawing.Point(1015, 52);
+            this.Txt_Tarikh.Location = new System.Drawing.Point(1010, 52);
             this.Txt_Tarikh.Name = "Txt_Tarikh";
-            this.Txt_Tarikh.Size = new System.Drawing.Size(110, 24);
+            this.Txt_Tarikh.Size = new System.Drawing.Size(100, 24);
             // 
             // radLabel21
             // 
             this.radGroupBox1.Controls.Add(this.radLabel21);
-            this.radLabel21.Location = new System.Drawing.Point(930, 25);
+            this.radLabel21.Location = new System.Drawing.Point(910, 25);
             this.radLabel21.Name = "radLabel21";
             this.radLabel21.Text = "کد فروشنده";
             // 
             // Txt_CodeShakhs
             // 
             this.radGroupBox1.Controls.Add(this.Txt_CodeShakhs);
-            this.Txt_CodeShakhs.Location = new System.Drawing.Point(815, 22);
+            this.Txt_CodeShakhs.Location = new System.Drawing.Point(805, 22);
             this.Txt_CodeShakhs.Name = "Txt_CodeShakhs";
-            this.Txt_CodeShakhs.Size = new System.Drawing.Size(110, 24);
+            this.Txt_CodeShakhs.Size = new System.Drawing.Size(100, 24);
             this.Txt_CodeShakhs.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_TextChanged);
             this.Txt_CodeShakhs.Leave += new System.EventHandler(this.Txt_CodeShakhs_Leave);
             // 
             // radLabel20
             // 
             this.radGroupBox1.Controls.Add(this.radLabel20);
-            this.radLabel20.Location = new System.Drawing.Point(930, 55);
+            this.radLabel20.Location = new System.Drawing.Point(910, 55);
             this.radLabel20.Name = "radLabel20";
             this.radLabel20.Text = "نام فروشنده";
             // 
             // Txt_NameShakhs
             // 
             this.radGroupBox1.Controls.Add(this.Txt_NameShakhs);
-            this.Txt_NameShakhs.Location = new System.Drawing.Point(815, 52);
+            this.Txt_NameShakhs.Location = new System.Drawing.Point(805, 52);
             this.Txt_NameShakhs.Name = "Txt_NameShakhs";
-            this.Txt_NameShakhs.Size = new System.Drawing.Size(110, 24);
+            this.Txt_NameShakhs.Size = new System.Drawing.Size(100, 24);
             this.Txt_NameShakhs.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.Txt_NameShakhs.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
             this.Txt_NameShakhs.TextChanged += new System.EventHandler(this.Txt_NameShakhs_TextChanged);
@@ -710,31 +712,31 @@ namespace WELSATRA
             // radLabel11
             // 
             this.radGroupBox1.Controls.Add(this.radLabel11);
-            this.radLabel11.Location = new System.Drawing.Point(730, 25);
+            this.radLabel11.Location = new System.Drawing.Point(705, 25);
             this.radLabel11.Name = "radLabel11";
             this.radLabel11.Text = "کد حساب فروشنده";
             // 
             // Txt_CodeHesab
             // 
             this.radGroupBox1.Controls.Add(this.Txt_CodeHesab);
-            this.Txt_CodeHesab.Location = new System.Drawing.Point(615, 22);
+            this.Txt_CodeHesab.Location = new System.Drawing.Point(600, 22);
             this.Txt_CodeHesab.Name = "Txt_CodeHesab";
-            this.Txt_CodeHesab.Size = new System.Drawing.Size(110, 24);
+            this.Txt_CodeHesab.Size = new System.Drawing.Size(100, 24);
             this.Txt_CodeHesab.TextChanged += new System.EventHandler(this.Txt_CodeHesab_TextChanged);
             // 
             // radLabel10
             // 
             this.radGroupBox1.Controls.Add(this.radLabel10);
-            this.radLabel10.Location = new System.Drawing.Point(730, 55);
+            this.radLabel10.Location = new System.Drawing.Point(705, 55);
             this.radLabel10.Name = "radLabel10";
-            this.radLabel10.Text = "حساب (Space: انتخاب، F1: راهنما)";
+            this.radLabel10.Text = "حساب فروشنده";
             // 
             // Txt_Namehesab
             // 
             this.radGroupBox1.Controls.Add(this.Txt_Namehesab);
-            this.Txt_Namehesab.Location = new System.Drawing.Point(615, 52);
+            this.Txt_Namehesab.Location = new System.Drawing.Point(600, 52);
             this.Txt_Namehesab.Name = "Txt_Namehesab";
-            this.Txt_Namehesab.Size = new System.Drawing.Size(110, 24);
+            this.Txt_Namehesab.Size = new System.Drawing.Size(100, 24);
             this.Txt_Namehesab.TextChanged += new System.EventHandler(this.Txt_Namehesab_TextChanged);
             this.Txt_Namehesab.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_Namehesab_KeyDown);
             this.Txt_Namehesab.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_Namehesab_SelectedIndexChanged);
@@ -742,78 +744,78 @@ namespace WELSATRA
             // radLabel6
             // 
             this.radGroupBox1.Controls.Add(this.radLabel6);
-            this.radLabel6.Location = new System.Drawing.Point(530, 25);
+            this.radLabel6.Location = new System.Drawing.Point(500, 25);
             this.radLabel6.Name = "radLabel6";
             this.radLabel6.Text = "مانده حساب فروشنده";
             // 
             // Txt_MandeBedehi
             // 
             this.radGroupBox1.Controls.Add(this.Txt_MandeBedehi);
-            this.Txt_MandeBedehi.Location = new System.Drawing.Point(415, 22);
+            this.Txt_MandeBedehi.Location = new System.Drawing.Point(395, 22);
             this.Txt_MandeBedehi.Name = "Txt_MandeBedehi";
-            this.Txt_MandeBedehi.Size = new System.Drawing.Size(110, 24);
+            this.Txt_MandeBedehi.Size = new System.Drawing.Size(100, 24);
             // 
             // radLabel137
             // 
             this.radGroupBox1.Controls.Add(this.radLabel137);
-            this.radLabel137.Location = new System.Drawing.Point(530, 55);
+            this.radLabel137.Location = new System.Drawing.Point(500, 55);
             this.radLabel137.Name = "radLabel137";
             this.radLabel137.Text = "مهلت تسویه (روز)";
             // 
             // Txt_TIMETASVIE
             // 
             this.radGroupBox1.Controls.Add(this.Txt_TIMETASVIE);
-            this.Txt_TIMETASVIE.Location = new System.Drawing.Point(415, 52);
+            this.Txt_TIMETASVIE.Location = new System.Drawing.Point(395, 52);
             this.Txt_TIMETASVIE.Name = "Txt_TIMETASVIE";
-            this.Txt_TIMETASVIE.Size = new System.Drawing.Size(110, 24);
+            this.Txt_TIMETASVIE.Size = new System.Drawing.Size(100, 24);
             this.Txt_TIMETASVIE.Text = "0";
             this.Txt_TIMETASVIE.TextChanged += new System.EventHandler(this.Txt_TIMETASVIE_TextChanged);
             // 
             // radDropDownButton2
             // 
             this.radGroupBox1.Controls.Add(this.radDropDownButton2);
-            this.radDropDownButton2.Location = new System.Drawing.Point(15, 20);
+            this.radDropDownButton2.Location = new System.Drawing.Point(15, 18);
             this.radDropDownButton2.Name = "radDropDownButton2";
-            this.radDropDownButton2.Size = new System.Drawing.Size(180, 28);
+            this.radDropDownButton2.Size = new System.Drawing.Size(170, 26);
             this.radDropDownButton2.Text = "انتخاب فروشنده از اشخاص";
             // 
             // Btn_ShowFactor
             // 
             this.radGroupBox1.Controls.Add(this.Btn_ShowFactor);
-            this.Btn_ShowFactor.Location = new System.Drawing.Point(15, 55);
+            this.Btn_ShowFactor.Location = new System.Drawing.Point(15, 50);
             this.Btn_ShowFactor.Name = "Btn_ShowFactor";
-            this.Btn_ShowFactor.Size = new System.Drawing.Size(180, 28);
+            this.Btn_ShowFactor.Size = new System.Drawing.Size(170, 26);
             this.Btn_ShowFactor.Text = "نمایش اقلام فاکتور";
             this.Btn_ShowFactor.Click += new System.EventHandler(this.Btn_ShowFactor_Click);
             // 
             // radLabel4
             // 
             this.radGroupBox2.Controls.Add(this.radLabel4);
-            this.radLabel4.Location = new System.Drawing.Point(1130, 25);
+            this.radLabel4.Location = new System.Drawing.Point(1115, 25);
             this.radLabel4.Name = "radLabel4";
             this.radLabel4.Text = "کد کالا";
             // 
             // Txt_CodeKala
             // 
             this.radGroupBox2.Controls.Add(this.Txt_CodeKala);
-            this.Txt_CodeKala.Location = new System.Drawing.Point(1015, 22);
+            this.Txt_CodeKala.Location = new System.Drawing.Point(1010, 22);
             this.Txt_CodeKala.Name = "Txt_CodeKala";
-            this.Txt_CodeKala.Size = new System.Drawing.Size(110, 24);
+            this.Txt_CodeKala.Size = new System.Drawing.Size(100, 24);
             this.Txt_CodeKala.TextChanged += new System.EventHandler(this.Txt_CodeKala_TextChanged);
             // 
             // radLabel5
             // 
             this.radGroupBox2.Controls.Add(this.radLabel5);
-            this.radLabel5.Location = new System.Drawing.Point(1130, 55);
+            this.radLabel5.Location = new System.Drawing.Point(1115, 55);
             this.radLabel5.Name = "radLabel5";
             this.radLabel5.Text = "نام کالا";
             // 
             // Txt_NameKala
             // 
             this.radGroupBox2.Controls.Add(this.Txt_NameKala);
-            this.Txt_NameKala.Location = new System.Drawing.Point(1015, 52);
+            this.Txt_NameKala.Location = new System.Drawing.Point(1010, 52);
             this.Txt_NameKala.Name = "Txt_NameKala";
-            this.Txt_NameKala.Size = new System.Drawing.Size(110, 24);
+            this.Txt_NameKala.Size = new System.Drawing.Size(100, 24);
             this.Txt_NameKala.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
             this.Txt_NameKala.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
             this.Txt_NameKala.TextChanged += new System.EventHandler(this.Txt_NameKala_TextChanged);
@@ -821,187 +823,187 @@ namespace WELSATRA
             // radLabel136
             // 
             this.radGroupBox2.Controls.Add(this.radLabel136);
-            this.radLabel136.Location = new System.Drawing.Point(1130, 85);
+            this.radLabel136.Location = new System.Drawing.Point(1115, 85);
             this.radLabel136.Name = "radLabel136";
             this.radLabel136.Text = "نوع بسته بندی";
             // 
             // Txt_NoeBastebandi
             // 
             this.radGroupBox2.Controls.Add(this.Txt_NoeBastebandi);
-            this.Txt_NoeBastebandi.Location = new System.Drawing.Point(1015, 82);
+            this.Txt_NoeBastebandi.Location = new System.Drawing.Point(1010, 82);
             this.Txt_NoeBastebandi.Name = "Txt_NoeBastebandi";
-            this.Txt_NoeBastebandi.Size = new System.Drawing.Size(110, 24);
+            this.Txt_NoeBastebandi.Size = new System.Drawing.Size(100, 24);
             this.Txt_NoeBastebandi.ReadOnly = true;
             this.Txt_NoeBastebandi.TextChanged += new System.EventHandler(this.Txt_NoeBastebandi_TextChanged);
             // 
             // radLabel14
             // 
             this.radGroupBox2.Controls.Add(this.radLabel14);
-            this.radLabel14.Location = new System.Drawing.Point(930, 25);
+            this.radLabel14.Location = new System.Drawing.Point(910, 25);
             this.radLabel14.Name = "radLabel14";
             this.radLabel14.Text = "تعداد پالت";
             // 
             // Txt_Palet
             // 
             this.radGroupBox2.Controls.Add(this.Txt_Palet);
-            this.Txt_Palet.Location = new System.Drawing.Point(815, 22);
+            this.Txt_Palet.Location = new System.Drawing.Point(805, 22);
             this.Txt_Palet.Name = "Txt_Palet";
-            this.Txt_Palet.Size = new System.Drawing.Size(110, 24);
+            this.Txt_Palet.Size = new System.Drawing.Size(100, 24);
             this.Txt_Palet.Text = "0";
             this.Txt_Palet.TextChanged += new System.EventHandler(this.Txt_Palet_TextChanged);
             // 
             // radLabel13
             // 
             this.radGroupBox2.Controls.Add(this.radLabel13);
-            this.radLabel13.Location = new System.Drawing.Point(930, 55);
+            this.radLabel13.Location = new System.Drawing.Point(910, 55);
             this.radLabel13.Name = "radLabel13";
             this.radLabel13.Text = "تعداد کارتن";
             // 
             // Txt_Karton
             // 
             this.radGroupBox2.Controls.Add(this.Txt_Karton);
-            this.Txt_Karton.Location = new System.Drawing.Point(815, 52);
+            this.Txt_Karton.Location = new System.Drawing.Point(805, 52);
             this.Txt_Karton.Name = "Txt_Karton";
-            this.Txt_Karton.Size = new System.Drawing.Size(110, 24);
+            this.Txt_Karton.Size = new System.Drawing.Size(100, 24);
             this.Txt_Karton.Text = "0";
             this.Txt_Karton.TextChanged += new System.EventHandler(this.Txt_Karton_TextChanged);
             // 
             // radLabel9
             // 
             this.radGroupBox2.Controls.Add(this.radLabel9);
-            this.radLabel9.Location = new System.Drawing.Point(930, 85);
+            this.radLabel9.Location = new System.Drawing.Point(910, 85);
             this.radLabel9.Name = "radLabel9";
             this.radLabel9.Text = "تعداد بسته";
             // 
             // Txt_Baste
             // 
             this.radGroupBox2.Controls.Add(this.Txt_Baste);
-            this.Txt_Baste.Location = new System.Drawing.Point(815, 82);
+            this.Txt_Baste.Location = new System.Drawing.Point(805, 82);
             this.Txt_Baste.Name = "Txt_Baste";
-            this.Txt_Baste.Size = new System.Drawing.Size(110, 24);
+            this.Txt_Baste.Size = new System.Drawing.Size(100, 24);
             this.Txt_Baste.Text = "0";
             this.Txt_Baste.TextChanged += new System.EventHandler(this.Txt_Baste_TextChanged);
             // 
             // radLabel3
             // 
             this.radGroupBox2.Controls.Add(this.radLabel3);
-            this.radLabel3.Location = new System.Drawing.Point(730, 25);
+            this.radLabel3.Location = new System.Drawing.Point(705, 25);
             this.radLabel3.Name = "radLabel3";
             this.radLabel3.Text = "تعداد :";
             // 
             // Txt_Tedad
             // 
             this.radGroupBox2.Controls.Add(this.Txt_Tedad);
-            this.Txt_Tedad.Location = new System.Drawing.Point(615, 22);
+            this.Txt_Tedad.Location = new System.Drawing.Point(600, 22);
             this.Txt_Tedad.Name = "Txt_Tedad";
-            this.Txt_Tedad.Size = new System.Drawing.Size(110, 24);
+            this.Txt_Tedad.Size = new System.Drawing.Size(100, 24);
             this.Txt_Tedad.Text = "0";
             this.Txt_Tedad.TextChanged += new System.EventHandler(this.Txt_Tedad_TextChanged);
             // 
             // radLabel7
             // 
             this.radGroupBox2.Controls.Add(this.radLabel7);
-            this.radLabel7.Location = new System.Drawing.Point(730, 55);
+            this.radLabel7.Location = new System.Drawing.Point(705, 55);
             this.radLabel7.Name = "radLabel7";
             this.radLabel7.Text = "تعداد کل";
             // 
             // Txt_TedadKol
             // 
             this.radGroupBox2.Controls.Add(this.Txt_TedadKol);
-            this.Txt_TedadKol.Location = new System.Drawing.Point(615, 52);
+            this.Txt_TedadKol.Location = new System.Drawing.Point(600, 52);
             this.Txt_TedadKol.Name = "Txt_TedadKol";
-            this.Txt_TedadKol.Size = new System.Drawing.Size(110, 24);
+            this.Txt_TedadKol.Size = new System.Drawing.Size(100, 24);
             this.Txt_TedadKol.Text = "0";
             this.Txt_TedadKol.TextChanged += new System.EventHandler(this.Txt_TedadKol_TextChanged);
             // 
             // radLabel22
             // 
             this.radGroupBox2.Controls.Add(this.radLabel22);
-            this.radLabel22.Location = new System.Drawing.Point(530, 25);
+            this.radLabel22.Location = new System.Drawing.Point(500, 25);
             this.radLabel22.Name = "radLabel22";
-            this.radLabel22.Text = "نرخ خرید (ماشین حساب)";
+            this.radLabel22.Text = "ماشین حساب نرخ";
             // 
             // Txt_NerkhKharid
             // 
             this.radGroupBox2.Controls.Add(this.Txt_NerkhKharid);
-            this.Txt_NerkhKharid.Location = new System.Drawing.Point(415, 22);
+            this.Txt_NerkhKharid.Location = new System.Drawing.Point(395, 22);
             this.Txt_NerkhKharid.Name = "Txt_NerkhKharid";
-            this.Txt_NerkhKharid.Size = new System.Drawing.Size(110, 24);
+            this.Txt_NerkhKharid.Size = new System.Drawing.Size(100, 24);
             this.Txt_NerkhKharid.CalculatorValueChanged += new System.EventHandler(this.Txt_NerkhKharid_CalculatorValueChanged);
             // 
             // radLabel8
             // 
             this.radGroupBox2.Controls.Add(this.radLabel8);
-            this.radLabel8.Location = new System.Drawing.Point(530, 55);
+            this.radLabel8.Location = new System.Drawing.Point(500, 55);
             this.radLabel8.Name = "radLabel8";
             this.radLabel8.Text = "نرخ خرید";
             // 
             // Txt_NerkhKharid2
             // 
             this.radGroupBox2.Controls.Add(this.Txt_NerkhKharid2);
-            this.Txt_NerkhKharid2.Location = new System.Drawing.Point(415, 52);
+            this.Txt_NerkhKharid2.Location = new System.Drawing.Point(395, 52);
             this.Txt_NerkhKharid2.Name = "Txt_NerkhKharid2";
-            this.Txt_NerkhKharid2.Size = new System.Drawing.Size(110, 24);
+            this.Txt_NerkhKharid2.Size = new System.Drawing.Size(100, 24);
             this.Txt_NerkhKharid2.Text = "0";
             // 
             // radLabel27
             // 
             this.radGroupBox2.Controls.Add(this.radLabel27);
-            this.radLabel27.Location = new System.Drawing.Point(530, 85);
+            this.radLabel27.Location = new System.Drawing.Point(500, 85);
             this.radLabel27.Name = "radLabel27";
             this.radLabel27.Text = "نرخ پایه خرید";
             // 
             // Txt_NerkhPaye2
             // 
             this.radGroupBox2.Controls.Add(this.Txt_NerkhPaye2);
-            this.Txt_NerkhPaye2.Location = new System.Drawing.Point(415, 82);
+            this.Txt_NerkhPaye2.Location = new System.Drawing.Point(395, 82);
             this.Txt_NerkhPaye2.Name = "Txt_NerkhPaye2";
-            this.Txt_NerkhPaye2.Size = new System.Drawing.Size(110, 24);
+            this.Txt_NerkhPaye2.Size = new System.Drawing.Size(100, 24);
             this.Txt_NerkhPaye2.Text = "0";
             // 
             // radLabel28
             // 
             this.radGroupBox2.Controls.Add(this.radLabel28);
-            this.radLabel28.Location = new System.Drawing.Point(330, 25);
+            this.radLabel28.Location = new System.Drawing.Point(295, 25);
             this.radLabel28.Name = "radLabel28";
-            this.radLabel28.Text = "مبلغ کل (ماشین حساب)";
+            this.radLabel28.Text = "ماشین حساب مبلغ";
             // 
             // Txt_MablaghKol
             // 
             this.radGroupBox2.Controls.Add(this.Txt_MablaghKol);
-            this.Txt_MablaghKol.Location = new System.Drawing.Point(215, 22);
+            this.Txt_MablaghKol.Location = new System.Drawing.Point(190, 22);
             this.Txt_MablaghKol.Name = "Txt_MablaghKol";
-            this.Txt_MablaghKol.Size = new System.Drawing.Size(110, 24);
+            this.Txt_MablaghKol.Size = new System.Drawing.Size(100, 24);
             this.Txt_MablaghKol.CalculatorValueChanged += new System.EventHandler(this.Txt_MablaghKol_CalculatorValueChanged);
             // 
             // radLabel31
             // 
             this.radGroupBox2.Controls.Add(this.radLabel31);
-            this.radLabel31.Location = new System.Drawing.Point(330, 55);
+            this.radLabel31.Location = new System.Drawing.Point(295, 55);
             this.radLabel31.Name = "radLabel31";
             this.radLabel31.Text = "مبلغ کل";
             // 
             // Txt_MablaghKol2
             // 
             this.radGroupBox2.Controls.Add(this.Txt_MablaghKol2);
-            this.Txt_MablaghKol2.Location = new System.Drawing.Point(215, 52);
+            this.Txt_MablaghKol2.Location = new System.Drawing.Point(190, 52);
             this.Txt_MablaghKol2.Name = "Txt_MablaghKol2";
-            this.Txt_MablaghKol2.Size = new System.Drawing.Size(110, 24);
+            this.Txt_MablaghKol2.Size = new System.Drawing.Size(100, 24);
             this.Txt_MablaghKol2.Text = "0";
             // 
             // radLabel49
             // 
             this.radGroupBox2.Controls.Add(this.radLabel49);
-            this.radLabel49.Location = new System.Drawing.Point(330, 85);
+            this.radLabel49.Location = new System.Drawing.Point(295, 85);
             this.radLabel49.Name = "radLabel49";
             this.radLabel49.Text = "مبلغ نهایی ردیف";
             // 
             // Txt_MablaghNahaee2
             // 
             this.radGroupBox2.Controls.Add(this.Txt_MablaghNahaee2);
-            this.Txt_MablaghNahaee2.Location = new System.Drawing.Point(215, 82);
+            this.Txt_MablaghNahaee2.Location = new System.Drawing.Point(190, 82);
             this.Txt_MablaghNahaee2.Name = "Txt_MablaghNahaee2";
-            this.Txt_MablaghNahaee2.Size = new System.Drawing.Size(110, 24);
+            this.Txt_MablaghNahaee2.Size = new System.Drawing.Size(100, 24);
             this.Txt_MablaghNahaee2.Text = "0";
             // 
             // radDropDownButton1
@@ -1009,7 +1011,7 @@ namespace WELSATRA
             this.radGroupBox2.Controls.Add(this.radDropDownButton1);
             this.radDropDownButton1.Location = new System.Drawing.Point(15, 20);
             this.radDropDownButton1.Name = "radDropDownButton1";
-            this.radDropDownButton1.Size = new System.Drawing.Size(190, 28);
+            this.radDropDownButton1.Size = new System.Drawing.Size(170, 28);
             this.radDropDownButton1.Text = "کالا: تعریف و کاردکس";
             // 
             // radDropDownButton3
@@ -1017,37 +1019,37 @@ namespace WELSATRA
             this.radGroupBox2.Controls.Add(this.radDropDownButton3);
             this.radDropDownButton3.Location = new System.Drawing.Point(15, 52);
             this.radDropDownButton3.Name = "radDropDownButton3";
-            this.radDropDownButton3.Size = new System.Drawing.Size(190, 28);
+            this.radDropDownButton3.Size = new System.Drawing.Size(170, 28);
             this.radDropDownButton3.Text = "نرخ خرید از مبلغ نهایی";
             // 
             // radLabel36
             // 
             this.radGroupBox3.Controls.Add(this.radLabel36);
-            this.radLabel36.Location = new System.Drawing.Point(510, 25);
+            this.radLabel36.Location = new System.Drawing.Point(1115, 25);
             this.radLabel36.Name = "radLabel36";
             this.radLabel36.Text = "نرخ مصرف کننده";
             // 
             // Txt_NerkhMasraf
             // 
             this.radGroupBox3.Controls.Add(this.Txt_NerkhMasraf);
-            this.Txt_NerkhMasraf.Location = new System.Drawing.Point(395, 22);
+            this.Txt_NerkhMasraf.Location = new System.Drawing.Point(1010, 22);
             this.Txt_NerkhMasraf.Name = "Txt_NerkhMasraf";
-            this.Txt_NerkhMasraf.Size = new System.Drawing.Size(110, 24);
+            this.Txt_NerkhMasraf.Size = new System.Drawing.Size(100, 24);
             this.Txt_NerkhMasraf.Text = "0";
             // 
             // radLabel37
             // 
             this.radGroupBox3.Controls.Add(this.radLabel37);
-            this.radLabel37.Location = new System.Drawing.Point(510, 55);
+            this.radLabel37.Location = new System.Drawing.Point(910, 25);
             this.radLabel37.Name = "radLabel37";
             this.radLabel37.Text = "نرخ پایه فروش 1";
             // 
             // Txt_P1
             // 
             this.radGroupBox3.Controls.Add(this.Txt_P1);
-            this.Txt_P1.Location = new System.Drawing.Point(395, 52);
+            this.Txt_P1.Location = new System.Drawing.Point(805, 22);
             this.Txt_P1.Name = "Txt_P1";
-            this.Txt_P1.Size = new System.Drawing.Size(110, 24);
+            this.Txt_P1.Size = new System.Drawing.Size(100, 24);
             this.Txt_P1.Text = "0";
             this.Txt_P1.TextChanged += new System.EventHandler(this.Txt_P1_TextChanged_1);
             this.Txt_P1.Enter += new System.EventHandler(this.Txt_P1_Enter);
@@ -1055,220 +1057,220 @@ namespace WELSATRA
             // radLabel35
             // 
             this.radGroupBox3.Controls.Add(this.radLabel35);
-            this.radLabel35.Location = new System.Drawing.Point(510, 85);
+            this.radLabel35.Location = new System.Drawing.Point(705, 25);
             this.radLabel35.Name = "radLabel35";
             this.radLabel35.Text = "نرخ پایه فروش 2";
             // 
             // Txt_P2
             // 
             this.radGroupBox3.Controls.Add(this.Txt_P2);
-            this.Txt_P2.Location = new System.Drawing.Point(395, 82);
+            this.Txt_P2.Location = new System.Drawing.Point(600, 22);
             this.Txt_P2.Name = "Txt_P2";
-            this.Txt_P2.Size = new System.Drawing.Size(110, 24);
+            this.Txt_P2.Size = new System.Drawing.Size(100, 24);
             this.Txt_P2.Text = "0";
             this.Txt_P2.TextChanged += new System.EventHandler(this.Txt_P2_TextChanged_1);
             // 
             // radLabel60
             // 
             this.radGroupBox3.Controls.Add(this.radLabel60);
-            this.radLabel60.Location = new System.Drawing.Point(310, 25);
+            this.radLabel60.Location = new System.Drawing.Point(500, 25);
             this.radLabel60.Name = "radLabel60";
             this.radLabel60.Text = "نرخ پایه فروش 3";
             // 
             // Txt_P3
             // 
             this.radGroupBox3.Controls.Add(this.Txt_P3);
-            this.Txt_P3.Location = new System.Drawing.Point(195, 22);
+            this.Txt_P3.Location = new System.Drawing.Point(395, 22);
             this.Txt_P3.Name = "Txt_P3";
-            this.Txt_P3.Size = new System.Drawing.Size(110, 24);
+            this.Txt_P3.Size = new System.Drawing.Size(100, 24);
             this.Txt_P3.Text = "0";
             this.Txt_P3.TextChanged += new System.EventHandler(this.Txt_P3_TextChanged_1);
             // 
             // radLabel52
             // 
             this.radGroupBox3.Controls.Add(this.radLabel52);
-            this.radLabel52.Location = new System.Drawing.Point(310, 55);
+            this.radLabel52.Location = new System.Drawing.Point(295, 25);
             this.radLabel52.Name = "radLabel52";
             this.radLabel52.Text = "نرخ پایه فروش 4";
             // 
             // Txt_P4
             // 
             this.radGroupBox3.Controls.Add(this.Txt_P4);
-            this.Txt_P4.Location = new System.Drawing.Point(195, 52);
+            this.Txt_P4.Location = new System.Drawing.Point(190, 22);
             this.Txt_P4.Name = "Txt_P4";
-            this.Txt_P4.Size = new System.Drawing.Size(110, 24);
+            this.Txt_P4.Size = new System.Drawing.Size(100, 24);
             this.Txt_P4.Text = "0";
             this.Txt_P4.TextChanged += new System.EventHandler(this.Txt_P4_TextChanged_1);
             // 
             // radLabel51
             // 
             this.radGroupBox3.Controls.Add(this.radLabel51);
-            this.radLabel51.Location = new System.Drawing.Point(110, 25);
+            this.radLabel51.Location = new System.Drawing.Point(910, 55);
             this.radLabel51.Name = "radLabel51";
             this.radLabel51.Text = "مبلغ سود پایه";
             // 
             // Sp
             // 
             this.radGroupBox3.Controls.Add(this.Sp);
-            this.Sp.Location = new System.Drawing.Point(-5, 22);
+            this.Sp.Location = new System.Drawing.Point(805, 52);
             this.Sp.Name = "Sp";
-            this.Sp.Size = new System.Drawing.Size(110, 24);
+            this.Sp.Size = new System.Drawing.Size(100, 24);
             this.Sp.Text = "0";
             // 
             // radLabel57
             // 
             this.radGroupBox3.Controls.Add(this.radLabel57);
-            this.radLabel57.Location = new System.Drawing.Point(110, 55);
+            this.radLabel57.Location = new System.Drawing.Point(705, 55);
             this.radLabel57.Name = "radLabel57";
             this.radLabel57.Text = "درصد سود پایه";
             // 
             // Dsp
             // 
             this.radGroupBox3.Controls.Add(this.Dsp);
-            this.Dsp.Location = new System.Drawing.Point(-5, 52);
+            this.Dsp.Location = new System.Drawing.Point(600, 52);
             this.Dsp.Name = "Dsp";
-            this.Dsp.Size = new System.Drawing.Size(110, 24);
+            this.Dsp.Size = new System.Drawing.Size(100, 24);
             this.Dsp.Text = "0";
             // 
             // radLabel56
             // 
             this.radGroupBox3.Controls.Add(this.radLabel56);
-            this.radLabel56.Location = new System.Drawing.Point(110, 85);
+            this.radLabel56.Location = new System.Drawing.Point(500, 55);
             this.radLabel56.Name = "radLabel56";
             this.radLabel56.Text = "مبلغ سود تا مصرف";
             // 
             // Sm
             // 
             this.radGroupBox3.Controls.Add(this.Sm);
-            this.Sm.Location = new System.Drawing.Point(-5, 82);
+            this.Sm.Location = new System.Drawing.Point(395, 52);
             this.Sm.Name = "Sm";
-            this.Sm.Size = new System.Drawing.Size(110, 24);
+            this.Sm.Size = new System.Drawing.Size(100, 24);
             this.Sm.Text = "0";
             // 
             // radLabel53
             // 
             this.radGroupBox3.Controls.Add(this.radLabel53);
-            this.radLabel53.Location = new System.Drawing.Point(310, 85);
+            this.radLabel53.Location = new System.Drawing.Point(295, 55);
             this.radLabel53.Name = "radLabel53";
             this.radLabel53.Text = "درصد سود تا مصرف";
             // 
             // Dsm
             // 
             this.radGroupBox3.Controls.Add(this.Dsm);
-            this.Dsm.Location = new System.Drawing.Point(195, 82);
+            this.Dsm.Location = new System.Drawing.Point(190, 52);
             this.Dsm.Name = "Dsm";
-            this.Dsm.Size = new System.Drawing.Size(110, 24);
+            this.Dsm.Size = new System.Drawing.Size(100, 24);
             this.Dsm.Text = "0";
             // 
             // radLabel12
             // 
             this.radGroupBox4.Controls.Add(this.radLabel12);
-            this.radLabel12.Location = new System.Drawing.Point(510, 25);
+            this.radLabel12.Location = new System.Drawing.Point(1115, 25);
             this.radLabel12.Name = "radLabel12";
             this.radLabel12.Text = "درصد جایزه";
             // 
             // Txt_DarsadJayeze
             // 
             this.radGroupBox4.Controls.Add(this.Txt_DarsadJayeze);
-            this.Txt_DarsadJayeze.Location = new System.Drawing.Point(395, 22);
+            this.Txt_DarsadJayeze.Location = new System.Drawing.Point(1010, 22);
             this.Txt_DarsadJayeze.Name = "Txt_DarsadJayeze";
-            this.Txt_DarsadJayeze.Size = new System.Drawing.Size(110, 24);
+            this.Txt_DarsadJayeze.Size = new System.Drawing.Size(100, 24);
             this.Txt_DarsadJayeze.Text = "0";
             this.Txt_DarsadJayeze.Leave += new System.EventHandler(this.Txt_DarsadJayeze_Leave);
             // 
             // radLabel23
             // 
             this.radGroupBox4.Controls.Add(this.radLabel23);
-            this.radLabel23.Location = new System.Drawing.Point(510, 55);
+            this.radLabel23.Location = new System.Drawing.Point(1115, 55);
             this.radLabel23.Name = "radLabel23";
             this.radLabel23.Text = "مبلغ جایزه";
             // 
             // Txt_MablaghJayeze
             // 
             this.radGroupBox4.Controls.Add(this.Txt_MablaghJayeze);
-            this.Txt_MablaghJayeze.Location = new System.Drawing.Point(395, 52);
+            this.Txt_MablaghJayeze.Location = new System.Drawing.Point(1010, 52);
             this.Txt_MablaghJayeze.Name = "Txt_MablaghJayeze";
-            this.Txt_MablaghJayeze.Size = new System.Drawing.Size(110, 24);
+            this.Txt_MablaghJayeze.Size = new System.Drawing.Size(100, 24);
             this.Txt_MablaghJayeze.Text = "0";
             this.Txt_MablaghJayeze.Leave += new System.EventHandler(this.Txt_MablaghJayeze_Leave);
             // 
             // radLabel38
             // 
             this.radGroupBox4.Controls.Add(this.radLabel38);
-            this.radLabel38.Location = new System.Drawing.Point(510, 85);
+            this.radLabel38.Location = new System.Drawing.Point(295, 25);
             this.radLabel38.Name = "radLabel38";
             this.radLabel38.Text = "درصد هزینه حمل";
             // 
             // Txt_HazineHamlD
             // 
             this.radGroupBox4.Controls.Add(this.Txt_HazineHamlD);
-            this.Txt_HazineHamlD.Location = new System.Drawing.Point(395, 82);
+            this.Txt_HazineHamlD.Location = new System.Drawing.Point(190, 22);
             this.Txt_HazineHamlD.Name = "Txt_HazineHamlD";
-            this.Txt_HazineHamlD.Size = new System.Drawing.Size(110, 24);
+            this.Txt_HazineHamlD.Size = new System.Drawing.Size(100, 24);
             this.Txt_HazineHamlD.Text = "0";
             this.Txt_HazineHamlD.Leave += new System.EventHandler(this.Txt_HazineHamlD_Leave);
             // 
             // radLabel39
             // 
             this.radGroupBox4.Controls.Add(this.radLabel39);
-            this.radLabel39.Location = new System.Drawing.Point(310, 25);
+            this.radLabel39.Location = new System.Drawing.Point(910, 25);
             this.radLabel39.Name = "radLabel39";
             this.radLabel39.Text = "درصد تخفیف حجمی";
             // 
             // Txt_DarsadTH
             // 
             this.radGroupBox4.Controls.Add(this.Txt_DarsadTH);
-            this.Txt_DarsadTH.Location = new System.Drawing.Point(195, 22);
+            this.Txt_DarsadTH.Location = new System.Drawing.Point(805, 22);
             this.Txt_DarsadTH.Name = "Txt_DarsadTH";
-            this.Txt_DarsadTH.Size = new System.Drawing.Size(110, 24);
+            this.Txt_DarsadTH.Size = new System.Drawing.Size(100, 24);
             this.Txt_DarsadTH.Text = "0";
             this.Txt_DarsadTH.Leave += new System.EventHandler(this.Txt_DarsadTH_Leave);
             // 
             // radLabel26
             // 
             this.radGroupBox4.Controls.Add(this.radLabel26);
-            this.radLabel26.Location = new System.Drawing.Point(310, 55);
+            this.radLabel26.Location = new System.Drawing.Point(910, 55);
             this.radLabel26.Name = "radLabel26";
             this.radLabel26.Text = "مبلغ تخفیف حجمی";
             // 
             // Txt_MTakhfifH
             // 
             this.radGroupBox4.Controls.Add(this.Txt_MTakhfifH);
-            this.Txt_MTakhfifH.Location = new System.Drawing.Point(195, 52);
+            this.Txt_MTakhfifH.Location = new System.Drawing.Point(805, 52);
             this.Txt_MTakhfifH.Name = "Txt_MTakhfifH";
-            this.Txt_MTakhfifH.Size = new System.Drawing.Size(110, 24);
+            this.Txt_MTakhfifH.Size = new System.Drawing.Size(100, 24);
             this.Txt_MTakhfifH.Text = "0";
             this.Txt_MTakhfifH.Leave += new System.EventHandler(this.Txt_MTakhfifH_Leave);
             // 
             // radLabel25
             // 
             this.radGroupBox4.Controls.Add(this.radLabel25);
-            this.radLabel25.Location = new System.Drawing.Point(310, 85);
+            this.radLabel25.Location = new System.Drawing.Point(295, 55);
             this.radLabel25.Name = "radLabel25";
             this.radLabel25.Text = "مبلغ هزینه حمل";
             // 
             // Txt_HazineHamlM
             // 
             this.radGroupBox4.Controls.Add(this.Txt_HazineHamlM);
-            this.Txt_HazineHamlM.Location = new System.Drawing.Point(195, 82);
+            this.Txt_HazineHamlM.Location = new System.Drawing.Point(190, 52);
             this.Txt_HazineHamlM.Name = "Txt_HazineHamlM";
-            this.Txt_HazineHamlM.Size = new System.Drawing.Size(110, 24);
+            this.Txt_HazineHamlM.Size = new System.Drawing.Size(100, 24);
             this.Txt_HazineHamlM.Text = "0";
             this.Txt_HazineHamlM.Leave += new System.EventHandler(this.Txt_HazineHamlM_Leave);
             // 
             // radLabel24
             // 
             this.radGroupBox4.Controls.Add(this.radLabel24);
-            this.radLabel24.Location = new System.Drawing.Point(110, 25);
+            this.radLabel24.Location = new System.Drawing.Point(705, 25);
             this.radLabel24.Name = "radLabel24";
             this.radLabel24.Text = "درصد تخفیف نمایندگی";
             // 
             // Txt_DarsadTN
             // 
             this.radGroupBox4.Controls.Add(this.Txt_DarsadTN);
-            this.Txt_DarsadTN.Location = new System.Drawing.Point(-5, 22);
+            this.Txt_DarsadTN.Location = new System.Drawing.Point(600, 22);
             this.Txt_DarsadTN.Name = "Txt_DarsadTN";
-            this.Txt_DarsadTN.Size = new System.Drawing.Size(110, 24);
+            this.Txt_DarsadTN.Size = new System.Drawing.Size(100, 24);
             this.Txt_DarsadTN.Text = "0";
             this.Txt_DarsadTN.Leave += new System.EventHandler(this.Txt_DarsadTN_Leave);
             this.Txt_DarsadTN.TextChanged += new System.EventHandler(this.Txt_DarsadTN_TextChanged);
@@ -1276,16 +1278,16 @@ namespace WELSATRA
             // radLabel46
             // 
             this.radGroupBox4.Controls.Add(this.radLabel46);
-            this.radLabel46.Location = new System.Drawing.Point(110, 55);
+            this.radLabel46.Location = new System.Drawing.Point(705, 55);
             this.radLabel46.Name = "radLabel46";
             this.radLabel46.Text = "مبلغ تخفیف نمایندگی";
             // 
             // Txt_MTakhfifN
             // 
             this.radGroupBox4.Controls.Add(this.Txt_MTakhfifN);
-            this.Txt_MTakhfifN.Location = new System.Drawing.Point(-5, 52);
+            this.Txt_MTakhfifN.Location = new System.Drawing.Point(600, 52);
             this.Txt_MTakhfifN.Name = "Txt_MTakhfifN";
-            this.Txt_MTakhfifN.Size = new System.Drawing.Size(110, 24);
+            this.Txt_MTakhfifN.Size = new System.Drawing.Size(100, 24);
             this.Txt_MTakhfifN.Text = "0";
             this.Txt_MTakhfifN.Leave += new System.EventHandler(this.Txt_MTakhfifN_Leave);
             this.Txt_MTakhfifN.TextChanged += new System.EventHandler(this.Txt_MTakhfifN_TextChanged);
@@ -1293,239 +1295,239 @@ namespace WELSATRA
             // radLabel45
             // 
             this.radGroupBox4.Controls.Add(this.radLabel45);
-            this.radLabel45.Location = new System.Drawing.Point(110, 85);
+            this.radLabel45.Location = new System.Drawing.Point(500, 25);
             this.radLabel45.Name = "radLabel45";
             this.radLabel45.Text = "درصد تخفیف نقدی";
             // 
             // Txt_DarsadTNA
             // 
             this.radGroupBox4.Controls.Add(this.Txt_DarsadTNA);
-            this.Txt_DarsadTNA.Location = new System.Drawing.Point(-5, 82);
+            this.Txt_DarsadTNA.Location = new System.Drawing.Point(395, 22);
             this.Txt_DarsadTNA.Name = "Txt_DarsadTNA";
-            this.Txt_DarsadTNA.Size = new System.Drawing.Size(110, 24);
+            this.Txt_DarsadTNA.Size = new System.Drawing.Size(100, 24);
             this.Txt_DarsadTNA.Text = "0";
             this.Txt_DarsadTNA.Leave += new System.EventHandler(this.Txt_DarsadTNA_Leave);
             this.Txt_DarsadTNA.TextChanged += new System.EventHandler(this.Txt_DarsadTNA_TextChanged);
             // 
-            // radLabel30
+            // radLabel15
             // 
-            this.radGroupBox4.Controls.Add(this.radLabel30);
-            this.radLabel30.Location = new System.Drawing.Point(120, 85);
-            this.radLabel30.Name = "radLabel30";
-            this.radLabel30.Text = "مبلغ تخفیف نقدی";
+            this.radGroupBox4.Controls.Add(this.radLabel15);
+            this.radLabel15.Location = new System.Drawing.Point(500, 55);
+            this.radLabel15.Name = "radLabel15";
+            this.radLabel15.Text = "مبلغ تخفیف نقدی";
             // 
             // Txt_MTakhfifNA
             // 
             this.radGroupBox4.Controls.Add(this.Txt_MTakhfifNA);
-            this.Txt_MTakhfifNA.Location = new System.Drawing.Point(5, 82);
+            this.Txt_MTakhfifNA.Location = new System.Drawing.Point(395, 52);
             this.Txt_MTakhfifNA.Name = "Txt_MTakhfifNA";
-            this.Txt_MTakhfifNA.Size = new System.Drawing.Size(110, 24);
+            this.Txt_MTakhfifNA.Size = new System.Drawing.Size(100, 24);
             this.Txt_MTakhfifNA.Text = "0";
             this.Txt_MTakhfifNA.Leave += new System.EventHandler(this.Txt_MTakhfifNA_Leave);
             this.Txt_MTakhfifNA.TextChanged += new System.EventHandler(this.Txt_MTakhfifNA_TextChanged);
             // 
-            // radLabel15
+            // radLabel16
             // 
-            this.radGroupBox5.Controls.Add(this.radLabel15);
-            this.radLabel15.Location = new System.Drawing.Point(1130, 25);
-            this.radLabel15.Name = "radLabel15";
-            this.radLabel15.Text = "تاریخ تولید";
+            this.radGroupBox5.Controls.Add(this.radLabel16);
+            this.radLabel16.Location = new System.Drawing.Point(1115, 25);
+            this.radLabel16.Name = "radLabel16";
+            this.radLabel16.Text = "تاریخ تولید";
             // 
             // Txt_TarikhToolid
             // 
             this.radGroupBox5.Controls.Add(this.Txt_TarikhToolid);
-            this.Txt_TarikhToolid.Location = new System.Drawing.Point(1015, 22);
+            this.Txt_TarikhToolid.Location = new System.Drawing.Point(1010, 22);
             this.Txt_TarikhToolid.Name = "Txt_TarikhToolid";
-            this.Txt_TarikhToolid.Size = new System.Drawing.Size(110, 24);
+            this.Txt_TarikhToolid.Size = new System.Drawing.Size(100, 24);
             this.Txt_TarikhToolid.TextChanged += new System.EventHandler(this.Txt_TarikhToolid_TextChanged_1);
-            // 
-            // radLabel16
-            // 
-            this.radGroupBox5.Controls.Add(this.radLabel16);
-            this.radLabel16.Location = new System.Drawing.Point(1130, 55);
-            this.radLabel16.Name = "radLabel16";
-            this.radLabel16.Text = "تقویم تاریخ تولید";
-            // 
-            // Txt_TarikhToolid1
-            // 
-            this.radGroupBox5.Controls.Add(this.Txt_TarikhToolid1);
-            this.Txt_TarikhToolid1.Location = new System.Drawing.Point(1015, 52);
-            this.Txt_TarikhToolid1.Name = "Txt_TarikhToolid1";
-            this.Txt_TarikhToolid1.Size = new System.Drawing.Size(110, 24);
-            this.Txt_TarikhToolid1.TextChanged += new System.EventHandler(this.Txt_TarikhToolid1_TextChanged);
             // 
             // radLabel44
             // 
             this.radGroupBox5.Controls.Add(this.radLabel44);
-            this.radLabel44.Location = new System.Drawing.Point(930, 25);
+            this.radLabel44.Location = new System.Drawing.Point(1115, 55);
             this.radLabel44.Name = "radLabel44";
-            this.radLabel44.Text = "تاریخ انقضا";
+            this.radLabel44.Text = "تقویم تاریخ تولید";
             // 
-            // Txt_TarikhMasraf
+            // Txt_TarikhToolid1
             // 
-            this.radGroupBox5.Controls.Add(this.Txt_TarikhMasraf);
-            this.Txt_TarikhMasraf.Location = new System.Drawing.Point(815, 22);
-            this.Txt_TarikhMasraf.Name = "Txt_TarikhMasraf";
-            this.Txt_TarikhMasraf.Size = new System.Drawing.Size(110, 24);
-            this.Txt_TarikhMasraf.TextChanged += new System.EventHandler(this.Txt_TarikhMasraf_TextChanged_2);
-            this.Txt_TarikhMasraf.Leave += new System.EventHandler(this.Txt_TarikhMasraf_Leave);
+            this.radGroupBox5.Controls.Add(this.Txt_TarikhToolid1);
+            this.Txt_TarikhToolid1.Location = new System.Drawing.Point(1010, 52);
+            this.Txt_TarikhToolid1.Name = "Txt_TarikhToolid1";
+            this.Txt_TarikhToolid1.Size = new System.Drawing.Size(100, 24);
+            this.Txt_TarikhToolid1.TextChanged += new System.EventHandler(this.Txt_TarikhToolid1_TextChanged);
             // 
             // radLabel43
             // 
             this.radGroupBox5.Controls.Add(this.radLabel43);
-            this.radLabel43.Location = new System.Drawing.Point(930, 55);
+            this.radLabel43.Location = new System.Drawing.Point(910, 25);
             this.radLabel43.Name = "radLabel43";
-            this.radLabel43.Text = "تقویم تاریخ انقضا";
+            this.radLabel43.Text = "تاریخ انقضا";
             // 
-            // Txt_TarikhMasraf1
+            // Txt_TarikhMasraf
             // 
-            this.radGroupBox5.Controls.Add(this.Txt_TarikhMasraf1);
-            this.Txt_TarikhMasraf1.Location = new System.Drawing.Point(815, 52);
-            this.Txt_TarikhMasraf1.Name = "Txt_TarikhMasraf1";
-            this.Txt_TarikhMasraf1.Size = new System.Drawing.Size(110, 24);
-            this.Txt_TarikhMasraf1.TextChanged += new System.EventHandler(this.Txt_TarikhMasraf1_TextChanged);
+            this.radGroupBox5.Controls.Add(this.Txt_TarikhMasraf);
+            this.Txt_TarikhMasraf.Location = new System.Drawing.Point(805, 22);
+            this.Txt_TarikhMasraf.Name = "Txt_TarikhMasraf";
+            this.Txt_TarikhMasraf.Size = new System.Drawing.Size(100, 24);
+            this.Txt_TarikhMasraf.TextChanged += new System.EventHandler(this.Txt_TarikhMasraf_TextChanged_2);
+            this.Txt_TarikhMasraf.Leave += new System.EventHandler(this.Txt_TarikhMasraf_Leave);
             // 
             // radLabel42
             // 
             this.radGroupBox5.Controls.Add(this.radLabel42);
-            this.radLabel42.Location = new System.Drawing.Point(730, 25);
+            this.radLabel42.Location = new System.Drawing.Point(910, 55);
             this.radLabel42.Name = "radLabel42";
-            this.radLabel42.Text = "حاشیه خطر";
+            this.radLabel42.Text = "تقویم تاریخ انقضا";
             // 
-            // Txt_HashieKhatar
+            // Txt_TarikhMasraf1
             // 
-            this.radGroupBox5.Controls.Add(this.Txt_HashieKhatar);
-            this.Txt_HashieKhatar.Location = new System.Drawing.Point(615, 22);
-            this.Txt_HashieKhatar.Name = "Txt_HashieKhatar";
-            this.Txt_HashieKhatar.Size = new System.Drawing.Size(110, 24);
-            this.Txt_HashieKhatar.TextChanged += new System.EventHandler(this.Txt_HashieKhatar_TextChanged);
-            this.Txt_HashieKhatar.Leave += new System.EventHandler(this.Txt_HashieKhatar_Leave);
+            this.radGroupBox5.Controls.Add(this.Txt_TarikhMasraf1);
+            this.Txt_TarikhMasraf1.Location = new System.Drawing.Point(805, 52);
+            this.Txt_TarikhMasraf1.Name = "Txt_TarikhMasraf1";
+            this.Txt_TarikhMasraf1.Size = new System.Drawing.Size(100, 24);
+            this.Txt_TarikhMasraf1.TextChanged += new System.EventHandler(this.Txt_TarikhMasraf1_TextChanged);
             // 
             // radLabel41
             // 
             this.radGroupBox5.Controls.Add(this.radLabel41);
-            this.radLabel41.Location = new System.Drawing.Point(730, 55);
+            this.radLabel41.Location = new System.Drawing.Point(705, 25);
             this.radLabel41.Name = "radLabel41";
-            this.radLabel41.Text = "تقویم حاشیه خطر";
+            this.radLabel41.Text = "حاشیه خطر";
             // 
-            // Txt_HashieKhatar1
+            // Txt_HashieKhatar
             // 
-            this.radGroupBox5.Controls.Add(this.Txt_HashieKhatar1);
-            this.Txt_HashieKhatar1.Location = new System.Drawing.Point(615, 52);
-            this.Txt_HashieKhatar1.Name = "Txt_HashieKhatar1";
-            this.Txt_HashieKhatar1.Size = new System.Drawing.Size(110, 24);
-            this.Txt_HashieKhatar1.TextChanged += new System.EventHandler(this.Txt_HashieKhatar1_TextChanged);
-            this.Txt_HashieKhatar1.Leave += new System.EventHandler(this.Txt_HashieKhatar1_Leave);
+            this.radGroupBox5.Controls.Add(this.Txt_HashieKhatar);
+            this.Txt_HashieKhatar.Location = new System.Drawing.Point(600, 22);
+            this.Txt_HashieKhatar.Name = "Txt_HashieKhatar";
+            this.Txt_HashieKhatar.Size = new System.Drawing.Size(100, 24);
+            this.Txt_HashieKhatar.TextChanged += new System.EventHandler(this.Txt_HashieKhatar_TextChanged);
+            this.Txt_HashieKhatar.Leave += new System.EventHandler(this.Txt_HashieKhatar_Leave);
             // 
             // radLabel40
             // 
             this.radGroupBox5.Controls.Add(this.radLabel40);
-            this.radLabel40.Location = new System.Drawing.Point(530, 25);
+            this.radLabel40.Location = new System.Drawing.Point(705, 55);
             this.radLabel40.Name = "radLabel40";
-            this.radLabel40.Text = "حاشیه بحران";
+            this.radLabel40.Text = "تقویم حاشیه خطر";
             // 
-            // Txt_HashieBohran
+            // Txt_HashieKhatar1
             // 
-            this.radGroupBox5.Controls.Add(this.Txt_HashieBohran);
-            this.Txt_HashieBohran.Location = new System.Drawing.Point(415, 22);
-            this.Txt_HashieBohran.Name = "Txt_HashieBohran";
-            this.Txt_HashieBohran.Size = new System.Drawing.Size(110, 24);
-            this.Txt_HashieBohran.Leave += new System.EventHandler(this.Txt_HashieBohran_Leave);
+            this.radGroupBox5.Controls.Add(this.Txt_HashieKhatar1);
+            this.Txt_HashieKhatar1.Location = new System.Drawing.Point(600, 52);
+            this.Txt_HashieKhatar1.Name = "Txt_HashieKhatar1";
+            this.Txt_HashieKhatar1.Size = new System.Drawing.Size(100, 24);
+            this.Txt_HashieKhatar1.TextChanged += new System.EventHandler(this.Txt_HashieKhatar1_TextChanged);
+            this.Txt_HashieKhatar1.Leave += new System.EventHandler(this.Txt_HashieKhatar1_Leave);
             // 
             // radLabel2
             // 
             this.radGroupBox5.Controls.Add(this.radLabel2);
-            this.radLabel2.Location = new System.Drawing.Point(530, 55);
+            this.radLabel2.Location = new System.Drawing.Point(500, 25);
             this.radLabel2.Name = "radLabel2";
-            this.radLabel2.Text = "تقویم حاشیه بحران";
+            this.radLabel2.Text = "حاشیه بحران";
             // 
-            // Txt_HashieBohran1
+            // Txt_HashieBohran
             // 
-            this.radGroupBox5.Controls.Add(this.Txt_HashieBohran1);
-            this.Txt_HashieBohran1.Location = new System.Drawing.Point(415, 52);
-            this.Txt_HashieBohran1.Name = "Txt_HashieBohran1";
-            this.Txt_HashieBohran1.Size = new System.Drawing.Size(110, 24);
-            this.Txt_HashieBohran1.TextChanged += new System.EventHandler(this.Txt_HashieBohran1_TextChanged);
-            this.Txt_HashieBohran1.Leave += new System.EventHandler(this.Txt_HashieBohran1_Leave);
+            this.radGroupBox5.Controls.Add(this.Txt_HashieBohran);
+            this.Txt_HashieBohran.Location = new System.Drawing.Point(395, 22);
+            this.Txt_HashieBohran.Name = "Txt_HashieBohran";
+            this.Txt_HashieBohran.Size = new System.Drawing.Size(100, 24);
+            this.Txt_HashieBohran.Leave += new System.EventHandler(this.Txt_HashieBohran_Leave);
             // 
             // radLabel34
             // 
             this.radGroupBox5.Controls.Add(this.radLabel34);
-            this.radLabel34.Location = new System.Drawing.Point(330, 25);
+            this.radLabel34.Location = new System.Drawing.Point(500, 55);
             this.radLabel34.Name = "radLabel34";
-            this.radLabel34.Text = "مدت مصرف";
+            this.radLabel34.Text = "تقویم حاشیه بحران";
+            // 
+            // Txt_HashieBohran1
+            // 
+            this.radGroupBox5.Controls.Add(this.Txt_HashieBohran1);
+            this.Txt_HashieBohran1.Location = new System.Drawing.Point(395, 52);
+            this.Txt_HashieBohran1.Name = "Txt_HashieBohran1";
+            this.Txt_HashieBohran1.Size = new System.Drawing.Size(100, 24);
+            this.Txt_HashieBohran1.TextChanged += new System.EventHandler(this.Txt_HashieBohran1_TextChanged);
+            this.Txt_HashieBohran1.Leave += new System.EventHandler(this.Txt_HashieBohran1_Leave);
+            // 
+            // radLabel55
+            // 
+            this.radGroupBox5.Controls.Add(this.radLabel55);
+            this.radLabel55.Location = new System.Drawing.Point(295, 25);
+            this.radLabel55.Name = "radLabel55";
+            this.radLabel55.Text = "مدت مصرف";
             // 
             // Txt_BazeMasraf
             // 
             this.radGroupBox5.Controls.Add(this.Txt_BazeMasraf);
-            this.Txt_BazeMasraf.Location = new System.Drawing.Point(215, 22);
+            this.Txt_BazeMasraf.Location = new System.Drawing.Point(190, 22);
             this.Txt_BazeMasraf.Name = "Txt_BazeMasraf";
-            this.Txt_BazeMasraf.Size = new System.Drawing.Size(110, 24);
+            this.Txt_BazeMasraf.Size = new System.Drawing.Size(100, 24);
             this.Txt_BazeMasraf.ReadOnly = true;
             // 
             // Txt_VipCode
             // 
             this.radGroupBox5.Controls.Add(this.Txt_VipCode);
-            this.Txt_VipCode.Location = new System.Drawing.Point(20, 52);
+            this.Txt_VipCode.Location = new System.Drawing.Point(15, 55);
             this.Txt_VipCode.Name = "Txt_VipCode";
             this.Txt_VipCode.Text = "-";
             // 
             // Txt_TarikhTolid
             // 
             this.radGroupBox5.Controls.Add(this.Txt_TarikhTolid);
-            this.Txt_TarikhTolid.Location = new System.Drawing.Point(20, 20);
+            this.Txt_TarikhTolid.Location = new System.Drawing.Point(15, 22);
             this.Txt_TarikhTolid.Name = "Txt_TarikhTolid";
             this.Txt_TarikhTolid.Size = new System.Drawing.Size(150, 24);
             // 
             // Btn_AddKala
             // 
-            this.Btn_AddKala.Location = new System.Drawing.Point(1075, 448);
+            this.Btn_AddKala.Location = new System.Drawing.Point(1080, 488);
             this.Btn_AddKala.Name = "Btn_AddKala";
-            this.Btn_AddKala.Size = new System.Drawing.Size(155, 30);
+            this.Btn_AddKala.Size = new System.Drawing.Size(150, 30);
             this.Btn_AddKala.Text = "افزودن کالا به فاکتور";
             this.Btn_AddKala.Click += new System.EventHandler(this.Btn_AddKala_Click);
             // 
             // radButton4
             // 
-            this.radButton4.Location = new System.Drawing.Point(910, 448);
+            this.radButton4.Location = new System.Drawing.Point(920, 488);
             this.radButton4.Name = "radButton4";
-            this.radButton4.Size = new System.Drawing.Size(155, 30);
+            this.radButton4.Size = new System.Drawing.Size(150, 30);
             this.radButton4.Text = "پاک کردن ردیف کالا";
             this.radButton4.Click += new System.EventHandler(this.radButton4_Click);
             // 
             // Btn_Add
             // 
-            this.Btn_Add.Location = new System.Drawing.Point(745, 448);
+            this.Btn_Add.Location = new System.Drawing.Point(760, 488);
             this.Btn_Add.Name = "Btn_Add";
-            this.Btn_Add.Size = new System.Drawing.Size(155, 30);
+            this.Btn_Add.Size = new System.Drawing.Size(150, 30);
             this.Btn_Add.Text = "ثبت فاکتور";
             this.Btn_Add.Click += new System.EventHandler(this.Btn_Add_Click);
             // 
             // radButton1
             // 
-            this.radButton1.Location = new System.Drawing.Point(580, 448);
+            this.radButton1.Location = new System.Drawing.Point(600, 488);
             this.radButton1.Name = "radButton1";
-            this.radButton1.Size = new System.Drawing.Size(155, 30);
+            this.radButton1.Size = new System.Drawing.Size(150, 30);
             this.radButton1.Text = "چاپ فاکتور";
             this.radButton1.Click += new System.EventHandler(this.radButton1_Click);
             // 
             // radButton2
             // 
-            this.radButton2.Location = new System.Drawing.Point(415, 448);
+            this.radButton2.Location = new System.Drawing.Point(440, 488);
             this.radButton2.Name = "radButton2";
-            this.radButton2.Size = new System.Drawing.Size(155, 30);
+            this.radButton2.Size = new System.Drawing.Size(150, 30);
             this.radButton2.Text = "فاکتور جدید";
             this.radButton2.Click += new System.EventHandler(this.radButton2_Click_2);
             // 
             // radLabel19
             // 
-            this.radLabel19.Location = new System.Drawing.Point(330, 453);
+            this.radLabel19.Location = new System.Drawing.Point(330, 493);
             this.radLabel19.Name = "radLabel19";
-            this.radLabel19.Text = "درصد تخفیف کل فاکتور";
+            this.radLabel19.Text = "تخفیف کل (درصد)";
             // 
             // Txt_DTHKF
             // 
-            this.Txt_DTHKF.Location = new System.Drawing.Point(260, 450);
+            this.Txt_DTHKF.Location = new System.Drawing.Point(260, 490);
             this.Txt_DTHKF.Name = "Txt_DTHKF";
             this.Txt_DTHKF.Size = new System.Drawing.Size(60, 24);
             this.Txt_DTHKF.Text = "0";
@@ -1533,13 +1535,13 @@ namespace WELSATRA
             // 
             // radLabel1
             // 
-            this.radLabel1.Location = new System.Drawing.Point(170, 453);
+            this.radLabel1.Location = new System.Drawing.Point(170, 493);
             this.radLabel1.Name = "radLabel1";
             this.radLabel1.Text = "مبلغ فاکتور (F9)";
             // 
             // Txt_Mande
             // 
-            this.Txt_Mande.Location = new System.Drawing.Point(10, 450);
+            this.Txt_Mande.Location = new System.Drawing.Point(10, 490);
             this.Txt_Mande.Name = "Txt_Mande";
             this.Txt_Mande.Size = new System.Drawing.Size(150, 24);
             this.Txt_Mande.Text = "0";
@@ -1808,7 +1810,7 @@ namespace WELSATRA
             // Gv_Anbar
             // 
             this.Gv_Anbar.ContextMenuStrip = this.contextMenuStrip1;
-            this.Gv_Anbar.Location = new System.Drawing.Point(10, 485);
+            this.Gv_Anbar.Location = new System.Drawing.Point(10, 525);
             this.Gv_Anbar.Name = "Gv_Anbar";
             this.Gv_Anbar.ReadOnly = true;
             this.Gv_Anbar.MultiSelect = false;
@@ -1818,7 +1820,7 @@ namespace WELSATRA
             // 
             // FactorKharid
             // 
-            this.ClientSize = new System.Drawing.Size(1250, 720);
+            this.ClientSize = new System.Drawing.Size(1250, 760);
             this.Controls.Add(this.radGroupBox1);
             this.Controls.Add(this.radGroupBox2);
             this.Controls.Add(this.radGroupBox3);
