@@ -442,6 +442,157 @@ CREATE TABLE IF NOT EXISTS Tbl_Vizitorha (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   CodeVizitoor NVARCHAR(50), NameVizitor NVARCHAR(200), Mobile NVARCHAR(50)
 );
+-- Sales statistics (GozaresheAmari2): a sales invoice's lines (Tbl_PishFactor, NoeFactor N'فاکتور فروش')
+-- and the returns from it (Tbl_BargashtAzFroosh, by the invoice number ShomareFactorFroosh), each
+-- return under its invoice's customer, activity and places and on its own date.
+ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS SHfactor NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameShakhs NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS NoeFaaliat NVARCHAR(200), ADD COLUMN IF NOT EXISTS NameVizitor NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS Keshvar NVARCHAR(200), ADD COLUMN IF NOT EXISTS Ostan NVARCHAR(200), ADD COLUMN IF NOT EXISTS Shahrestan NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS Shahr NVARCHAR(200), ADD COLUMN IF NOT EXISTS Mantaghe NVARCHAR(200), ADD COLUMN IF NOT EXISTS Makan NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS Mahale NVARCHAR(200), ADD COLUMN IF NOT EXISTS CodeGrohKala NVARCHAR(50),
+  ADD COLUMN IF NOT EXISTS PALET DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS KARTON DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS BASTE DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Tedad DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS JayezeM BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS TakhfifM BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Jayeze NVARCHAR(50), ADD COLUMN IF NOT EXISTS MablaghNahaeeB BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS FroshKhales BIGINT DEFAULT 0;
+ALTER TABLE Tbl_BargashtAzFroosh ADD COLUMN IF NOT EXISTS ShomareFactorFroosh NVARCHAR(50), ADD COLUMN IF NOT EXISTS ShomareFactorBargasht NVARCHAR(50),
+  ADD COLUMN IF NOT EXISTS CodeMoshtari NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameMoshtari NVARCHAR(200), ADD COLUMN IF NOT EXISTS NameVizitor NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS CodeVizitor NVARCHAR(50), ADD COLUMN IF NOT EXISTS EllatBargasht NVARCHAR(500), ADD COLUMN IF NOT EXISTS NameKala NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS Palet DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Karton DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Baste DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Tedad DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS TedadKol DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS NerkhPaye BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS MablaghKol BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS JayezeM BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS JayezeD DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TakhfifM BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS TakhfifD DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS MaliatM BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS MaliatD DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS AvarezM BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS AvarezD DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ArzeshAfzoodeM BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS ArzeshAfzoodeD DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS HazineHamlM BIGINT DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS HazineHamlD DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghNahaee BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS DataAdd NVARCHAR(20),
+  ADD COLUMN IF NOT EXISTS Karbar NVARCHAR(200), ADD COLUMN IF NOT EXISTS VipCode NVARCHAR(50), ADD COLUMN IF NOT EXISTS NoeBargasht NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS Keshvar NVARCHAR(200), ADD COLUMN IF NOT EXISTS Ostan NVARCHAR(200), ADD COLUMN IF NOT EXISTS Shahr NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS Shahrestan NVARCHAR(200), ADD COLUMN IF NOT EXISTS Mantaghe NVARCHAR(200), ADD COLUMN IF NOT EXISTS Makan NVARCHAR(200),
+  ADD COLUMN IF NOT EXISTS ShomareSanad NVARCHAR(50), ADD COLUMN IF NOT EXISTS CodeGrohKala NVARCHAR(50), ADD COLUMN IF NOT EXISTS CodeAnbar NVARCHAR(50);
+CREATE OR REPLACE VIEW v_ForooshVaBargasht AS
+  SELECT NameShakhs, NoeFaaliat, Keshvar, Ostan, Shahrestan, Shahr, Mantaghe, Makan, Mahale, DataAdd,
+    MablaghNahaee AS Foroosh, 0 AS Bargasht
+  FROM Tbl_PishFactor WHERE NoeFactor = N'فاکتور فروش'
+  UNION ALL
+  SELECT f.NameShakhs, f.NoeFaaliat, f.Keshvar, f.Ostan, f.Shahrestan, f.Shahr, f.Mantaghe, f.Makan, f.Mahale, b.DataAdd,
+    0, b.MablaghNahaee
+  FROM Tbl_BargashtAzFroosh b JOIN (SELECT SHfactor, MAX(NameShakhs) AS NameShakhs, MAX(NoeFaaliat) AS NoeFaaliat,
+      MAX(Keshvar) AS Keshvar, MAX(Ostan) AS Ostan, MAX(Shahrestan) AS Shahrestan, MAX(Shahr) AS Shahr,
+      MAX(Mantaghe) AS Mantaghe, MAX(Makan) AS Makan, MAX(Mahale) AS Mahale
+    FROM Tbl_PishFactor WHERE NoeFactor = N'فاکتور فروش' GROUP BY SHfactor) f ON f.SHfactor = b.ShomareFactorFroosh;
+-- sp_sherch_<report>_<place level>: the sales, returns, net sales and net sales a day (net over
+-- MianginRozane days) of the customers of one place, by customer, activity, month (BeginData and
+-- EndData are month numbers 01-12) or day, over the date or month range.
+CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Keshvar(IN Keshvar NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Keshvar = Keshvar AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Ostan(IN Ostan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Ostan = Ostan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Shahrestan(IN Shahrestan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Shahrestan = Shahrestan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Shahr(IN Shahr NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Shahr = Shahr AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Mantaghe(IN Mantaghe NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Mantaghe = Mantaghe AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Makan(IN Makan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Makan = Makan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Mahale(IN Mahale NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Mahale = Mahale AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Keshvar(IN Keshvar NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Keshvar = Keshvar AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Ostan(IN Ostan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Ostan = Ostan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Shahrestan(IN Shahrestan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Shahrestan = Shahrestan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Shahr(IN Shahr NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Shahr = Shahr AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Mantaghe(IN Mantaghe NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Mantaghe = Mantaghe AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Makan(IN Makan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Makan = Makan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Mahale(IN Mahale NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Mahale = Mahale AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Keshvar(IN Keshvar NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Keshvar = Keshvar AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Ostan(IN Ostan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Ostan = Ostan AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Shahrestan(IN Shahrestan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Shahrestan = Shahrestan AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Shahr(IN Shahr NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Shahr = Shahr AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Mantaghe(IN Mantaghe NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Mantaghe = Mantaghe AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Makan(IN Makan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Makan = Makan AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Mahale(IN Mahale NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Mahale = Mahale AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Keshvar(IN Keshvar NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Keshvar = Keshvar AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Ostan(IN Ostan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Ostan = Ostan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Shahrestan(IN Shahrestan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Shahrestan = Shahrestan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Shahr(IN Shahr NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Shahr = Shahr AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Mantaghe(IN Mantaghe NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Mantaghe = Mantaghe AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Makan(IN Makan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Makan = Makan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Mahale(IN Mahale NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
+    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM v_ForooshVaBargasht m WHERE m.Mahale = Mahale AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

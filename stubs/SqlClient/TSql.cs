@@ -12,6 +12,8 @@ namespace System.Data.SqlClient
         {
             // CONVERT(VARCHAR, CAST(x AS MONEY), 1): the amount with thousands separators.
             Form(@"CONVERT\s*\(\s*VARCHAR\s*,\s*CAST\s*\((.+?)\s+AS\s+MONEY\s*\)\s*,\s*1\s*\)", "FORMAT($1,2)"),
+            // convert(float, (x), style): the style number means nothing for a float.
+            Form(@"\bconvert\s*\(\s*float\s*,\s*(\((?>[^()]+|\((?<d>)|\)(?<-d>))*(?(d)(?!))\))\s*,\s*\d+\s*\)", "(0+$1)"),
             // convert(float, x): adding to zero turns text into a number.
             Form(@"\bconvert\s*\(\s*float\s*,", "(0+"),
             Form(@"\bLEN\s*\(", "CHAR_LENGTH("),

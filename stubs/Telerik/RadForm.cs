@@ -10,6 +10,9 @@ namespace Telerik.WinControls
     {
         public bool StretchHorizontally { get; set; }
     }
+
+    /// <summary>The element at the root of a control's element tree.</summary>
+    public class RootRadElement : RadElement { }
 }
 
 namespace Telerik.WinControls.Primitives
