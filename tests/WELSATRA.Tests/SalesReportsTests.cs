@@ -283,6 +283,23 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Sales_by_customer_over_a_month_range_count_thirty_days_a_month()
+        {
+            Line("991", "Customer-test", "F1", "1391/02/01", 1800, keshvar: "K-test");
+            Line("992", "Customer-test", "F1", "1391/03/20", 4200, keshvar: "K-test");
+            Line("993", "Customer-test", "F1", "1391/04/20", 9000, keshvar: "K-test");
+            Permit();
+            var form = Reports(LogIn());
+            Ui.Find<CheckBox>(form, "checkBox6").Checked = true;
+            Choose(form, "Txt_Serch", "مشتری");
+            Choose(form, "Txt_BeginMonth", "اردیبهشت");
+            Choose(form, "Txt_EndMonth", "خرداد");
+            Ui.Click(form, "Btn_Serch_2");
+            // Two months, sixty days.
+            Assert.Contains("Customer-test|6000|100", Rows(Ui.Find<RadGridView>(form, "GV_Serch_2"), "NameShakhs", "foroosh", "MianginForoosh"));
+        }
+
+        [Fact]
         public void Sales_by_warehouse_and_city()
         {
             Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('9901',@p0)", Mark);
