@@ -16,9 +16,7 @@ using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
 using System.Windows.Forms;
-using Stimulsoft.Base;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Components;
 
 
 namespace WELSATRA

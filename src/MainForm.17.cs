@@ -137,6 +137,7 @@ namespace WELSATRA
                     deleteReportCommand.Parameters.AddWithValue("@NameGroupKala", this.GV_KalaGroup.SelectedRows[0].Cells[2].Value.ToString());
                     deleteReportCommand.ExecuteNonQuery();
                     sqlConnection.Close();
+                    sqlConnection.Open();
                     new SqlCommand(string.Concat(new object[]
                     {
                         "Delete Tbl_GozareshKalaha where CodeKala=N'",

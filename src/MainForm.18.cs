@@ -13,9 +13,7 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using System.Data.SqlClient;
 using System.Data;
-using BehComponents;
 using System.Drawing;
-using MRG.Controls.UI;
 
 namespace WELSATRA
 {

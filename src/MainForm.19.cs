@@ -17,7 +17,6 @@ using Telerik.WinControls.Data;
 using System.Data.SqlClient;
 using WELSATRA;
 using System.Security.Principal;
-using BehComponents;
 namespace WELSATRA
 {
     public partial class MainForm : Telerik.WinControls.UI.RadForm
@@ -110,10 +109,9 @@ namespace WELSATRA
                 }
                 conn.Close();
                 conn.Open();
-                // int.Parse runs before the query: text such as "12" becomes CodeAnbar=N'12',
-                // while text that is not a whole number throws FormatException, the empty catch
-                // swallows it and GV_Resid keeps its previous rows.
-                SqlDataAdapter sqlda1 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',DataAdd AS 'تاریخ ثبت',ShomareResid as 'شماره رسید',NoeResid as 'نوع رسید',CodeAnbar AS 'نام انبار',CodeGrohKala as 'نام گروه کالایی',MablaghNahaee as 'مبلغ نهایی' From Tbl_KharidKalaha where ShomareResid!='0' AND CodeAnbar=N'" + int.Parse(Txt_Anbar.Text) + "'", conn);
+                // The receipt lines hold the warehouse's name in CodeAnbar, so the chosen name is
+                // matched as it is.
+                SqlDataAdapter sqlda1 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',DataAdd AS 'تاریخ ثبت',ShomareResid as 'شماره رسید',NoeResid as 'نوع رسید',CodeAnbar AS 'نام انبار',CodeGrohKala as 'نام گروه کالایی',MablaghNahaee as 'مبلغ نهایی' From Tbl_KharidKalaha where ShomareResid!='0' AND CodeAnbar=N'" + Txt_Anbar.Text + "'", conn);
                 DataTable dt = new DataTable();
                 sqlda1.Fill(dt);
                 GV_Resid.DataSource = dt;

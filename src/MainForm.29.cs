@@ -15,11 +15,9 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using BehComponents;
 using BPersianCalender;
 using WELSATRA;
 using Telerik.WinControls.UI;
-using TelerikData;
 
 namespace WELSATRA
 {

@@ -15,13 +15,9 @@ using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Resources;
-using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
 using System.Text.RegularExpressions;
-using GP;
 using Microsoft.SqlServer;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 
 namespace WELSATRA
 {

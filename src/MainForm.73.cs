@@ -14,7 +14,6 @@ using System.Drawing;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Windows.Forms;
-using BehComponents;
 namespace WELSATRA
 {
     public partial class MainForm : RadForm

@@ -544,6 +544,45 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadGridView GV_Vahed;
         private System.Windows.Forms.Panel Pnl_Vahedha;
         private Telerik.WinControls.UI.RadButton Btn_AddVahed;
+        // Stock: warehouses, goods groups, goods, receipts and dispatch notes (MainForm.15-19, 29, 72, 73)
+        private System.Windows.Forms.Panel Pnl_Anbarha;
+        private Telerik.WinControls.UI.RadButton Btn_AddAnbar;
+        private Telerik.WinControls.UI.RadButton radButton35;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeAnbar;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeAnbar;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameAnbar;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameAnbar;
+        private System.Windows.Forms.ContextMenuStrip CMS_Anbar;
+        private System.Windows.Forms.ToolStripMenuItem حذفانبارموردنظرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadButton Btn_EditVahed;
+        private System.Windows.Forms.Panel Pnl_GroupKala;
+        private Telerik.WinControls.UI.RadButton Btn_AddGoroh;
+        private Telerik.WinControls.UI.RadButton Btn_EditGoroh;
+        private System.Windows.Forms.ContextMenuStrip CMS_KalaGroup;
+        private System.Windows.Forms.ToolStripMenuItem حذفگروهکالاییموردنظرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadButton Btn_AddKala;
+        private Telerik.WinControls.UI.RadButton radButton36;
+        private System.Windows.Forms.Panel Pnl_SerchResid;
+        private Telerik.WinControls.UI.RadButton radButton38;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_ShomareResid;
+        private Telerik.WinControls.UI.RadTextBox Txt_ShomareResid;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NoeResid;
+        private Telerik.WinControls.UI.RadTextBox Txt_NoeResid;
+        private Telerik.WinControls.UI.RadLabel LBL_C_GroupKala;
+        private Telerik.WinControls.UI.RadDropDownList C_GroupKala;
+        private Telerik.WinControls.UI.RadLabel LBL_C_CodeKala;
+        private Telerik.WinControls.UI.RadDropDownList C_CodeKala;
+        private System.Windows.Forms.ContextMenuStrip CMS_Resid;
+        private System.Windows.Forms.ToolStripMenuItem حذفرسیدموردنظرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadButton radButton39;
+        private Telerik.WinControls.UI.RadLabel LBL_T_ShomareHavale;
+        private Telerik.WinControls.UI.RadTextBox T_ShomareHavale;
+        private Telerik.WinControls.UI.RadLabel LBL_T_NoeHavale;
+        private Telerik.WinControls.UI.RadTextBox T_NoeHavale;
+        private Telerik.WinControls.UI.RadLabel LBL_T_GrohKalaee;
+        private Telerik.WinControls.UI.RadDropDownList T_GrohKalaee;
+        private System.Windows.Forms.ContextMenuStrip CMS_Havaleha;
+        private System.Windows.Forms.ToolStripMenuItem حذفحوالهانتخابشدهToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem حذفسندموردنظرToolStripMenuItem;
         private Telerik.WinControls.UI.RadButton radButton94;
         private Telerik.WinControls.UI.RadButton radButton93;
@@ -6564,6 +6603,312 @@ namespace WELSATRA
             this.Btn_AddVahed.Text = "تعریف واحد جدید";
             this.Btn_AddVahed.Click += new System.EventHandler(this.Btn_AddVahed_Click);
             this.Pnl_Vahedha.Controls.Add(this.Btn_AddVahed);
+            // ---- Stock: warehouses, goods groups, goods, receipts and dispatch notes (MainForm.15-19, 29, 72, 73)
+            this.Pnl_Anbarha = new System.Windows.Forms.Panel();
+            this.Btn_AddAnbar = new Telerik.WinControls.UI.RadButton();
+            this.radButton35 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_CodeAnbar = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeAnbar = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NameAnbar = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameAnbar = new Telerik.WinControls.UI.RadTextBox();
+            this.CMS_Anbar = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفانبارموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Btn_EditVahed = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_GroupKala = new System.Windows.Forms.Panel();
+            this.Btn_AddGoroh = new Telerik.WinControls.UI.RadButton();
+            this.Btn_EditGoroh = new Telerik.WinControls.UI.RadButton();
+            this.CMS_KalaGroup = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفگروهکالاییموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Btn_AddKala = new Telerik.WinControls.UI.RadButton();
+            this.radButton36 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_SerchResid = new System.Windows.Forms.Panel();
+            this.radButton38 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_ShomareResid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_ShomareResid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_NoeResid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NoeResid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_C_GroupKala = new Telerik.WinControls.UI.RadLabel();
+            this.C_GroupKala = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_C_CodeKala = new Telerik.WinControls.UI.RadLabel();
+            this.C_CodeKala = new Telerik.WinControls.UI.RadDropDownList();
+            this.CMS_Resid = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفرسیدموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.radButton39 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_T_ShomareHavale = new Telerik.WinControls.UI.RadLabel();
+            this.T_ShomareHavale = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_T_NoeHavale = new Telerik.WinControls.UI.RadLabel();
+            this.T_NoeHavale = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_T_GrohKalaee = new Telerik.WinControls.UI.RadLabel();
+            this.T_GrohKalaee = new Telerik.WinControls.UI.RadDropDownList();
+            this.CMS_Havaleha = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفحوالهانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            // 
+            // Pnl_Anbarha
+            // 
+            this.Page_Anbarha.Controls.Add(this.Pnl_Anbarha);
+            this.Pnl_Anbarha.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Anbarha.Name = "Pnl_Anbarha";
+            this.Pnl_Anbarha.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // Btn_AddAnbar
+            // 
+            this.Pnl_Anbarha.Controls.Add(this.Btn_AddAnbar);
+            this.Btn_AddAnbar.Location = new System.Drawing.Point(1030, 6);
+            this.Btn_AddAnbar.Name = "Btn_AddAnbar";
+            this.Btn_AddAnbar.Size = new System.Drawing.Size(150, 28);
+            this.Btn_AddAnbar.Text = "تعریف انبار جدید";
+            this.Btn_AddAnbar.Click += new System.EventHandler(this.Btn_AddAnbar_Click);
+            // 
+            // radButton35
+            // 
+            this.Pnl_Anbarha.Controls.Add(this.radButton35);
+            this.radButton35.Location = new System.Drawing.Point(870, 6);
+            this.radButton35.Name = "radButton35";
+            this.radButton35.Size = new System.Drawing.Size(150, 28);
+            this.radButton35.Text = "ویرایش انبار انتخاب شده";
+            this.radButton35.Click += new System.EventHandler(this.radButton35_Click);
+            // 
+            // Txt_CodeAnbar
+            // 
+            this.Pnl_Anbarha.Controls.Add(this.LBL_Txt_CodeAnbar);
+            this.Pnl_Anbarha.Controls.Add(this.Txt_CodeAnbar);
+            this.LBL_Txt_CodeAnbar.Location = new System.Drawing.Point(730, 11);
+            this.LBL_Txt_CodeAnbar.Name = "LBL_Txt_CodeAnbar";
+            this.LBL_Txt_CodeAnbar.Text = "کد انبار";
+            this.Txt_CodeAnbar.Location = new System.Drawing.Point(600, 8);
+            this.Txt_CodeAnbar.Name = "Txt_CodeAnbar";
+            this.Txt_CodeAnbar.Size = new System.Drawing.Size(120, 24);
+            this.Txt_CodeAnbar.ReadOnly = true;
+            // 
+            // Txt_NameAnbar
+            // 
+            this.Pnl_Anbarha.Controls.Add(this.LBL_Txt_NameAnbar);
+            this.Pnl_Anbarha.Controls.Add(this.Txt_NameAnbar);
+            this.LBL_Txt_NameAnbar.Location = new System.Drawing.Point(460, 11);
+            this.LBL_Txt_NameAnbar.Name = "LBL_Txt_NameAnbar";
+            this.LBL_Txt_NameAnbar.Text = "نام انبار";
+            this.Txt_NameAnbar.Location = new System.Drawing.Point(330, 8);
+            this.Txt_NameAnbar.Name = "Txt_NameAnbar";
+            this.Txt_NameAnbar.Size = new System.Drawing.Size(120, 24);
+            this.Txt_NameAnbar.ReadOnly = true;
+            // 
+            // CMS_Anbar
+            // 
+            this.CMS_Anbar.Items.Add(this.حذفانبارموردنظرToolStripMenuItem);
+            this.CMS_Anbar.Name = "CMS_Anbar";
+            this.CMS_Anbar.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.Gv_Anbar.ContextMenuStrip = this.CMS_Anbar;
+            this.حذفانبارموردنظرToolStripMenuItem.Name = "حذفانبارموردنظرToolStripMenuItem";
+            this.حذفانبارموردنظرToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.حذفانبارموردنظرToolStripMenuItem.Text = "حذف انبار مورد نظر";
+            this.حذفانبارموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفانبارموردنظرToolStripMenuItem_Click);
+            this.Gv_Anbar.SelectionChanged += new System.EventHandler(this.Gv_Anbar_SelectionChanged);
+            // 
+            // Btn_EditVahed
+            // 
+            this.Pnl_Vahedha.Controls.Add(this.Btn_EditVahed);
+            this.Btn_EditVahed.Location = new System.Drawing.Point(890, 8);
+            this.Btn_EditVahed.Name = "Btn_EditVahed";
+            this.Btn_EditVahed.Size = new System.Drawing.Size(140, 28);
+            this.Btn_EditVahed.Text = "ویرایش واحد انتخاب شده";
+            this.Btn_EditVahed.Click += new System.EventHandler(this.Btn_EditVahed_Click);
+            this.GV_Vahed.SelectionChanged += new System.EventHandler(this.GV_Vahed_SelectionChanged);
+            // 
+            // Pnl_GroupKala
+            // 
+            this.Page_GroupKala.Controls.Add(this.Pnl_GroupKala);
+            this.Pnl_GroupKala.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_GroupKala.Name = "Pnl_GroupKala";
+            this.Pnl_GroupKala.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // Btn_AddGoroh
+            // 
+            this.Pnl_GroupKala.Controls.Add(this.Btn_AddGoroh);
+            this.Btn_AddGoroh.Location = new System.Drawing.Point(1030, 6);
+            this.Btn_AddGoroh.Name = "Btn_AddGoroh";
+            this.Btn_AddGoroh.Size = new System.Drawing.Size(150, 28);
+            this.Btn_AddGoroh.Text = "تعریف گروه کالایی جدید";
+            this.Btn_AddGoroh.Click += new System.EventHandler(this.Btn_AddGoroh_Click);
+            // 
+            // Btn_EditGoroh
+            // 
+            this.Pnl_GroupKala.Controls.Add(this.Btn_EditGoroh);
+            this.Btn_EditGoroh.Location = new System.Drawing.Point(870, 6);
+            this.Btn_EditGoroh.Name = "Btn_EditGoroh";
+            this.Btn_EditGoroh.Size = new System.Drawing.Size(150, 28);
+            this.Btn_EditGoroh.Text = "ویرایش گروه انتخاب شده";
+            this.Btn_EditGoroh.Click += new System.EventHandler(this.Btn_EditGoroh_Click);
+            // 
+            // CMS_KalaGroup
+            // 
+            this.CMS_KalaGroup.Items.Add(this.حذفگروهکالاییموردنظرToolStripMenuItem);
+            this.CMS_KalaGroup.Name = "CMS_KalaGroup";
+            this.CMS_KalaGroup.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.GV_KalaGroup.ContextMenuStrip = this.CMS_KalaGroup;
+            this.حذفگروهکالاییموردنظرToolStripMenuItem.Name = "حذفگروهکالاییموردنظرToolStripMenuItem";
+            this.حذفگروهکالاییموردنظرToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.حذفگروهکالاییموردنظرToolStripMenuItem.Text = "حذف گروه کالایی مورد نظر";
+            this.حذفگروهکالاییموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفگروهکالاییموردنظرToolStripMenuItem_Click);
+            // 
+            // Btn_AddKala
+            // 
+            this.Pnl_Khoroji_Kala.Controls.Add(this.Btn_AddKala);
+            this.Btn_AddKala.Location = new System.Drawing.Point(710, 6);
+            this.Btn_AddKala.Name = "Btn_AddKala";
+            this.Btn_AddKala.Size = new System.Drawing.Size(150, 28);
+            this.Btn_AddKala.Text = "تعریف کالای جدید";
+            this.Btn_AddKala.Click += new System.EventHandler(this.Btn_AddKala_Click);
+            // 
+            // radButton36
+            // 
+            this.Pnl_Khoroji_Kala.Controls.Add(this.radButton36);
+            this.radButton36.Location = new System.Drawing.Point(550, 6);
+            this.radButton36.Name = "radButton36";
+            this.radButton36.Size = new System.Drawing.Size(150, 28);
+            this.radButton36.Text = "کارتکس کالای انتخاب شده";
+            this.radButton36.Click += new System.EventHandler(this.radButton36_Click);
+            this.Txt_CodeKala.TextChanged += new System.EventHandler(this.Txt_CodeKala_TextChanged);
+            this.Txt_AnarCode.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_AnarCode_SelectedIndexChanged);
+            this.Txt_KalaGroup.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_KalaGroup_SelectedIndexChanged);
+            // 
+            // Pnl_SerchResid
+            // 
+            this.Page_Resid.Controls.Add(this.Pnl_SerchResid);
+            this.Pnl_SerchResid.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_SerchResid.Name = "Pnl_SerchResid";
+            this.Pnl_SerchResid.Size = new System.Drawing.Size(1190, 40);
+            // 
+            // radButton38
+            // 
+            this.Pnl_SerchResid.Controls.Add(this.radButton38);
+            this.radButton38.Location = new System.Drawing.Point(1060, 6);
+            this.radButton38.Name = "radButton38";
+            this.radButton38.Size = new System.Drawing.Size(120, 28);
+            this.radButton38.Text = "رسید جدید";
+            this.radButton38.Click += new System.EventHandler(this.radButton38_Click);
+            // 
+            // Txt_ShomareResid
+            // 
+            this.Pnl_SerchResid.Controls.Add(this.LBL_Txt_ShomareResid);
+            this.Pnl_SerchResid.Controls.Add(this.Txt_ShomareResid);
+            this.LBL_Txt_ShomareResid.Location = new System.Drawing.Point(940, 11);
+            this.LBL_Txt_ShomareResid.Name = "LBL_Txt_ShomareResid";
+            this.LBL_Txt_ShomareResid.Text = "شماره رسید";
+            this.Txt_ShomareResid.Location = new System.Drawing.Point(810, 8);
+            this.Txt_ShomareResid.Name = "Txt_ShomareResid";
+            this.Txt_ShomareResid.Size = new System.Drawing.Size(120, 24);
+            this.Txt_ShomareResid.TextChanged += new System.EventHandler(this.Txt_ShomareResid_TextChanged);
+            // 
+            // Txt_NoeResid
+            // 
+            this.Pnl_SerchResid.Controls.Add(this.LBL_Txt_NoeResid);
+            this.Pnl_SerchResid.Controls.Add(this.Txt_NoeResid);
+            this.LBL_Txt_NoeResid.Location = new System.Drawing.Point(690, 11);
+            this.LBL_Txt_NoeResid.Name = "LBL_Txt_NoeResid";
+            this.LBL_Txt_NoeResid.Text = "نوع رسید";
+            this.Txt_NoeResid.Location = new System.Drawing.Point(560, 8);
+            this.Txt_NoeResid.Name = "Txt_NoeResid";
+            this.Txt_NoeResid.Size = new System.Drawing.Size(120, 24);
+            this.Txt_NoeResid.TextChanged += new System.EventHandler(this.Txt_NoeResid_TextChanged);
+            // 
+            // C_GroupKala
+            // 
+            this.Pnl_SerchResid.Controls.Add(this.LBL_C_GroupKala);
+            this.Pnl_SerchResid.Controls.Add(this.C_GroupKala);
+            this.LBL_C_GroupKala.Location = new System.Drawing.Point(440, 11);
+            this.LBL_C_GroupKala.Name = "LBL_C_GroupKala";
+            this.LBL_C_GroupKala.Text = "گروه کالا";
+            this.C_GroupKala.Location = new System.Drawing.Point(310, 8);
+            this.C_GroupKala.Name = "C_GroupKala";
+            this.C_GroupKala.Size = new System.Drawing.Size(120, 24);
+            this.C_GroupKala.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList8_SelectedIndexChanged);
+            // 
+            // C_CodeKala
+            // 
+            this.Pnl_SerchResid.Controls.Add(this.LBL_C_CodeKala);
+            this.Pnl_SerchResid.Controls.Add(this.C_CodeKala);
+            this.LBL_C_CodeKala.Location = new System.Drawing.Point(190, 11);
+            this.LBL_C_CodeKala.Name = "LBL_C_CodeKala";
+            this.LBL_C_CodeKala.Text = "کد کالا";
+            this.C_CodeKala.Location = new System.Drawing.Point(60, 8);
+            this.C_CodeKala.Name = "C_CodeKala";
+            this.C_CodeKala.Size = new System.Drawing.Size(120, 24);
+            this.C_CodeKala.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.C_CodeKala_SelectedIndexChanged);
+            // 
+            // CMS_Resid
+            // 
+            this.CMS_Resid.Items.Add(this.حذفرسیدموردنظرToolStripMenuItem);
+            this.CMS_Resid.Name = "CMS_Resid";
+            this.CMS_Resid.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.GV_Resid.ContextMenuStrip = this.CMS_Resid;
+            this.حذفرسیدموردنظرToolStripMenuItem.Name = "حذفرسیدموردنظرToolStripMenuItem";
+            this.حذفرسیدموردنظرToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.حذفرسیدموردنظرToolStripMenuItem.Text = "حذف رسید مورد نظر";
+            this.حذفرسیدموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفرسیدموردنظرToolStripMenuItem_Click);
+            this.Txt_Anbar.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_Anbar_SelectedIndexChanged);
+            this.Txt_TaTarikh.TextChanged += new System.EventHandler(this.Txt_TaTarikh_TextChanged);
+            this.Txt_BeginMont.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_BeginMont_SelectedIndexChanged);
+            this.Txt_CodeHesab_Resid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_Resid_KeyDown);
+            this.Txt_CodeHesab_Resid1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_Resid1_KeyDown);
+            this.Txt_CodeHesab_Havale.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_Havale_KeyDown);
+            this.Txt_CodeHesab_Havale1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Txt_CodeHesab_Havale1_KeyDown);
+            // 
+            // radButton39
+            // 
+            this.Page_Havaleha.Controls.Add(this.radButton39);
+            this.radButton39.Location = new System.Drawing.Point(1040, 516);
+            this.radButton39.Name = "radButton39";
+            this.radButton39.Size = new System.Drawing.Size(120, 28);
+            this.radButton39.Text = "حواله جدید";
+            this.radButton39.Click += new System.EventHandler(this.radButton39_Click);
+            // 
+            // T_ShomareHavale
+            // 
+            this.Page_Havaleha.Controls.Add(this.LBL_T_ShomareHavale);
+            this.Page_Havaleha.Controls.Add(this.T_ShomareHavale);
+            this.LBL_T_ShomareHavale.Location = new System.Drawing.Point(920, 521);
+            this.LBL_T_ShomareHavale.Name = "LBL_T_ShomareHavale";
+            this.LBL_T_ShomareHavale.Text = "شماره حواله";
+            this.T_ShomareHavale.Location = new System.Drawing.Point(790, 518);
+            this.T_ShomareHavale.Name = "T_ShomareHavale";
+            this.T_ShomareHavale.Size = new System.Drawing.Size(120, 24);
+            this.T_ShomareHavale.TextChanged += new System.EventHandler(this.radTextBox17_TextChanged);
+            // 
+            // T_NoeHavale
+            // 
+            this.Page_Havaleha.Controls.Add(this.LBL_T_NoeHavale);
+            this.Page_Havaleha.Controls.Add(this.T_NoeHavale);
+            this.LBL_T_NoeHavale.Location = new System.Drawing.Point(670, 521);
+            this.LBL_T_NoeHavale.Name = "LBL_T_NoeHavale";
+            this.LBL_T_NoeHavale.Text = "نوع حواله";
+            this.T_NoeHavale.Location = new System.Drawing.Point(540, 518);
+            this.T_NoeHavale.Name = "T_NoeHavale";
+            this.T_NoeHavale.Size = new System.Drawing.Size(120, 24);
+            this.T_NoeHavale.TextChanged += new System.EventHandler(this.radTextBox18_TextChanged);
+            // 
+            // T_GrohKalaee
+            // 
+            this.Page_Havaleha.Controls.Add(this.LBL_T_GrohKalaee);
+            this.Page_Havaleha.Controls.Add(this.T_GrohKalaee);
+            this.LBL_T_GrohKalaee.Location = new System.Drawing.Point(420, 521);
+            this.LBL_T_GrohKalaee.Name = "LBL_T_GrohKalaee";
+            this.LBL_T_GrohKalaee.Text = "گروه کالا";
+            this.T_GrohKalaee.Location = new System.Drawing.Point(290, 518);
+            this.T_GrohKalaee.Name = "T_GrohKalaee";
+            this.T_GrohKalaee.Size = new System.Drawing.Size(120, 24);
+            this.T_GrohKalaee.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList7_SelectedIndexChanged);
+            this.T_Anbar.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList5_SelectedIndexChanged);
+            // 
+            // CMS_Havaleha
+            // 
+            this.CMS_Havaleha.Items.Add(this.حذفحوالهانتخابشدهToolStripMenuItem);
+            this.CMS_Havaleha.Name = "CMS_Havaleha";
+            this.CMS_Havaleha.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.Gv_Havaleha.ContextMenuStrip = this.CMS_Havaleha;
+            this.حذفحوالهانتخابشدهToolStripMenuItem.Name = "حذفحوالهانتخابشدهToolStripMenuItem";
+            this.حذفحوالهانتخابشدهToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.حذفحوالهانتخابشدهToolStripMenuItem.Text = "حذف حواله انتخاب شده";
+            this.حذفحوالهانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.حذفحوالهانتخابشدهToolStripMenuItem_Click);
             // 
             // حذفسندموردنظرToolStripMenuItem
             // 

@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace WELSATRA.Tests
+{
+    /// <summary>
+    /// The stock pages (MainForm.15-19, 29, 72, 73): warehouses (AddAnbar), goods groups (AddGroupKala),
+    /// units, goods receipts and dispatch notes (Resid) with their vouchers, stock and totals.
+    /// </summary>
+    public class StockTests : IDisposable
+    {
+        // Rows of these tests carry this mark, so that they are found and removed.
+        private const string Mark = "stock-test";
+        // The test's warehouse and group codes, its two goods and their lots, its voucher headings.
+        private const string Anbar = "990951", Group = "990952", Kala1 = "990953", Kala2 = "990954";
+        private const int Bedehkar = 9951, Bestankar = 9952;
+
+        public StockTests()
+        {
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Ui.CloseAll();
+            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad" })
+                Ui.Sql("delete from " + table + " where Sharh like @p0", "%" + Mark + "%");
+            Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar=@p0", Mark);
+            Ui.Sql("delete from Tbl_PishFactor where CodeAnbar=@p0", Mark);
+            Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_GozareshAnbar where NameAnbar like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_GozareshGroupKala where NameGroupKala like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_Anbar where NameAnbar like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_KalaGroup where NameGroup like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_Noe_Resid_Havale where Residyahavale like @p0", Mark + "%");
+            Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
+        }
+
+        private static DataTable Table(RadGridView grid)
+        {
+            return (DataTable)grid.DataSource;
+        }
+
+        private static string Cell(string sql, params object[] values)
+        {
+            return Convert.ToString(Ui.Scalar(sql, values));
+        }
+
+        private static void Select(RadGridView grid, string column, string value)
+        {
+            var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value);
+            grid.CurrentCell = row.Cells[column];
+        }
+
+        private static ToolStripItem Menu(RadGridView grid, string name)
+        {
+            return grid.ContextMenuStrip.Items[name];
+        }
+
+        /// <summary>Answers a confirmation with yes; closes other boxes.</summary>
+        private static bool Yes(Form f)
+        {
+            if (!(f is MessageBoxWarning)) return false;
+            Ui.Click(f, "Btn_Bale");
+            return true;
+        }
+
+        /// <summary>A warehouse, its group, two goods counted in units, each with a purchased lot of 10.</summary>
+        private static void Seed()
+        {
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values (@p0,@p1)", Anbar, Mark);
+            Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,NameAnbar) values (@p0,@p1,@p1)", Group, Mark);
+            foreach (string kala in new[] { Kala1, Kala2 })
+            {
+                Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NameAnbar,NameGorohKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala) "
+                    + "values (@p0,@p1,@p2,@p2,N'عدد',0,0,0,1,1,@p3,@p4)", kala, Mark + "-" + kala, Mark, Anbar, Group);
+                Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,Tedad,TedadKhales,Mojoodi,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,MablaghKhales,DataAdd,CodeShenasai) "
+                    + "values (@p0,@p1,@p2,@p3,10,10,10,100,120,100,'110',100,'1405/01/01',@p4)", kala, Mark + "-" + kala, Anbar, Group, "lot" + kala);
+            }
+            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (@p0,'موجودی کالا',@p0,'1',@p2), (@p1,'حساب انتظامی',@p1,'1',@p2)", Bedehkar, Bestankar, Mark);
+            Ui.Sql("insert into Tbl_Noe_Resid_Havale (Residyahavale,ValuCode,NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari) values (@p0,'1','موجودی کالا',@p1,'حساب انتظامی',@p2), (@p3,'2','حساب انتظامی',@p2,'موجودی کالا',@p1)",
+                Mark + "-r", Bedehkar, Bestankar, Mark + "-h");
+        }
+
+        /// <summary>Types one line into the receipt or dispatch form: its goods, its lot, a count of units and the amount.</summary>
+        private static void Line(Form f, string kala, string tedad, string mablagh)
+        {
+            Ui.Find<TextBox>(f, "Txt_CodeKala").Text = kala;
+            var lot = Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala");
+            lot.SelectedIndex = 0;
+            Ui.Find<TextBox>(f, "Txt_Tedad").Text = tedad;
+            Ui.Find<TextBox>(f, "Txt_NerkhPaye").Text = "100";
+            Ui.Find<TextBox>(f, "Txt_NerkhKol").Text = mablagh;
+            Ui.Click(f, "radButton1");
+        }
+
+        /// <summary>Fills and saves Resid when it opens: the type, then the lines; says yes to a voucher and saves it.</summary>
+        private static Func<Form, bool> Fill(params string[][] lines)
+        {
+            return f =>
+            {
+                if (f is MessageBoxWarning) return Yes(f);
+                if (f is Jaygozine_Sanad)
+                {
+                    Ui.Click(f, "Btn_Sabt");
+                    return true;
+                }
+                if (!(f is Resid)) return false;
+                Ui.Find<RadDropDownList>(f, "Txt_NoeResid").SelectedIndex = 0;
+                foreach (string[] line in lines)
+                    Line(f, line[0], line[1], line[2]);
+                Ui.Click(f, "Btn_AddKala");
+                return true;
+            };
+        }
+
+        private static double Stock(string kala)
+        {
+            return Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai=@p0", "lot" + kala));
+        }
+
+        private static double Debit()
+        {
+            return Convert.ToDouble(Ui.Scalar("select Bedehi from Table_Sarfasl_Hesab where ID=@p0", Bedehkar));
+        }
+
+        [Fact]
+        public void Warehouses_and_groups_are_added_and_edited_through_their_dialogs()
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Answering(() => Ui.Click(main, "Btn_AddAnbar"), DialogResult.OK, f =>
+            {
+                if (!(f is AddAnbar)) return false;
+                Ui.Find<TextBox>(f, "Txt_CodeAnbar").Text = Anbar;
+                Ui.Find<TextBox>(f, "Txt_NameAnbar").Text = Mark;
+                Ui.Click(f, "Btn_Sabt");
+                return true;
+            });
+            var anbar = Ui.Find<RadGridView>(main, "Gv_Anbar");
+            Assert.Contains(Table(anbar).Rows.Cast<DataRow>(), r => r[1].ToString() == Mark);
+            Assert.Equal(6L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_GozareshAnbar where CodeAnbar=@p0", Anbar)));
+
+            Select(anbar, "نام انبار", Mark);
+            Ui.Answering(() => Ui.Click(main, "radButton35"), DialogResult.OK, f =>
+            {
+                if (!(f is AddAnbar)) return false;
+                Assert.Equal(Mark, Ui.Find<TextBox>(f, "Txt_NameAnbar").Text);
+                Ui.Find<TextBox>(f, "Txt_NameAnbar").Text = Mark + "-2";
+                Ui.Click(f, "Btn_Sabt");
+                return true;
+            });
+            Assert.Equal(Mark + "-2", Cell("select NameAnbar from Tbl_Anbar where CodeAnbar=@p0", Anbar));
+
+            Ui.Answering(() => Ui.Click(main, "Btn_AddGoroh"), DialogResult.OK, f =>
+            {
+                if (!(f is AddGroupKala)) return false;
+                Ui.Find<TextBox>(f, "Txt_CodeGroup").Text = Group;
+                Ui.Find<TextBox>(f, "Txt_NameGroup").Text = Mark;
+                Ui.Find<RadDropDownList>(f, "Txt_Anbar").Text = Mark + "-2";
+                Ui.Click(f, "Btn_Sabt");
+                return true;
+            });
+            var groups = Ui.Find<RadGridView>(main, "GV_KalaGroup");
+            Assert.Contains(Table(groups).Rows.Cast<DataRow>(), r => r[0].ToString() == Group && r[1].ToString() == Mark);
+            Assert.Equal(Mark + "-2", Cell("select NameAnbar from Tbl_KalaGroup where CodeGroup=@p0", Group));
+        }
+
+        [Fact]
+        public void A_used_warehouse_or_group_is_kept_and_says_why_an_unused_one_goes()
+        {
+            Seed();
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('990959',@p0)", Mark + "-free");
+            Ui.Sql("insert into Tbl_KharidKalaha (CodeKala,CodeAnbar,CodeGrohKala,ShomareResid) values (@p0,@p1,@p1,0)", Kala1, Mark);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_GroupKala");
+            Ui.Open(main, "Page_Anbarha");
+            var anbar = Ui.Find<RadGridView>(main, "Gv_Anbar");
+
+            Select(anbar, "نام انبار", Mark);
+            string said = null;
+            Ui.Answering(() => Menu(anbar, "حذفانبارموردنظرToolStripMenuItem").PerformClick(), DialogResult.OK, f =>
+            {
+                said = (f as MessageBoxInfo)?.MATN;
+                return false;
+            });
+            Assert.Contains("نمیتوانید انبار", said);
+            Assert.Equal(Mark, Cell("select NameAnbar from Tbl_Anbar where CodeAnbar=@p0", Anbar));
+
+            Select(anbar, "نام انبار", Mark + "-free");
+            Ui.Answering(() => Menu(anbar, "حذفانبارموردنظرToolStripMenuItem").PerformClick());
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_Anbar where CodeAnbar='990959'")));
+
+            Ui.Open(main, "Page_GroupKala");
+            var groups = Ui.Find<RadGridView>(main, "GV_KalaGroup");
+            Select(groups, "نام گروه کالایی", Mark);
+            var seen = Ui.Answering(() => Menu(groups, "حذفگروهکالاییموردنظرToolStripMenuItem").PerformClick());
+            Assert.Single(seen);
+            Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_KalaGroup where CodeGroup=@p0", Group)));
+        }
+
+        [Fact]
+        public void A_receipt_adds_its_lines_to_the_lots_totals_and_headings_and_its_delete_takes_them_back()
+        {
+            Seed();
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            double debit = Debit();
+            Ui.Open(main, "Page_Resid");
+            Ui.Answering(() => Ui.Click(main, "radButton38"), DialogResult.OK, Fill(new[] { Kala1, "5", "500" }, new[] { Kala2, "3", "300" }));
+
+            Assert.Equal(15.0, Stock(Kala1));
+            Assert.Equal(13.0, Stock(Kala2));
+            string resid = Cell("select ShomareResid from Tbl_KharidKalaha where CodeKala=@p0 and ShomareResid<>0", Kala1);
+            var grid = Ui.Find<RadGridView>(main, "GV_Resid");
+            Assert.Equal(2, Table(grid).Rows.Cast<DataRow>().Count(r => r[2].ToString() == resid));
+            string sanad = Cell("select ShomareSanad from Tbl_KharidKalaha where ShomareResid=@p0 and CodeKala=@p1", resid, Kala1);
+            Assert.NotEqual("0", sanad);
+            Assert.Equal(debit + 800, Debit());
+            Assert.Equal("1", Cell("select TedadResid from Tbl_Anbar where CodeAnbar=@p0", Anbar));
+            Assert.Equal("1", Cell("select TedadResid from Tbl_TarifKala where CodeKala=@p0", Kala2));
+
+            Select(grid, "شماره رسید", resid);
+            Ui.Answering(() => Menu(grid, "حذفرسیدموردنظرToolStripMenuItem").PerformClick(), DialogResult.OK, Yes);
+            Assert.Equal(10.0, Stock(Kala1));
+            Assert.Equal(10.0, Stock(Kala2));
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Table_Asnad where ShomareSanad=@p0", sanad)));
+            Assert.Equal(debit, Debit());
+            Assert.DoesNotContain(Table(grid).Rows.Cast<DataRow>(), r => r[2].ToString() == resid);
+        }
+
+        [Fact]
+        public void A_dispatch_note_takes_from_the_lot_and_its_delete_gives_it_back()
+        {
+            Seed();
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_Havaleha");
+            Ui.Answering(() => Ui.Click(main, "radButton39"), DialogResult.OK, Fill(new[] { Kala1, "4", "400" }));
+
+            Assert.Equal(6.0, Stock(Kala1));
+            string havale = Cell("select ShomareHavale from Tbl_PishFactor where CodeAnbar=@p0", Mark);
+            var grid = Ui.Find<RadGridView>(main, "Gv_Havaleha");
+            Assert.Contains(Table(grid).Rows.Cast<DataRow>(), r => r[2].ToString() == havale);
+            Assert.NotEqual("0", Cell("select ShomareSanad from Tbl_PishFactor where ShomareHavale=@p0", havale));
+
+            Select(grid, "شماره حواله", havale);
+            Ui.Answering(() => Menu(grid, "حذفحوالهانتخابشدهToolStripMenuItem").PerformClick(), DialogResult.OK, Yes);
+            Assert.Equal(10.0, Stock(Kala1));
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_PishFactor where CodeAnbar=@p0", Mark)));
+        }
+
+        [Fact]
+        public void A_receipt_line_without_its_type_is_refused_with_the_forms_message()
+        {
+            Seed();
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            string said = null;
+            int rows = -1;
+            Ui.Answering(() => Ui.Click(main, "radButton38"), DialogResult.OK, f =>
+            {
+                if (f is MessageBoxInfo) { said = ((MessageBoxInfo)f).MATN; return false; }
+                if (!(f is Resid)) return false;
+                Ui.Find<TextBox>(f, "Txt_CodeKala").Text = Kala1;
+                Ui.Click(f, "radButton1");
+                rows = Ui.Find<RadGridView>(f, "GV_Resid").Rows.Count;
+                f.Close();
+                return true;
+            });
+            Assert.Equal("لطفا نوع رسید را انتخاب نمایید", said);
+            Assert.Equal(0, rows);
+        }
+
+        [Fact]
+        public void The_receipt_filters_find_a_receipt_by_number_type_and_warehouse()
+        {
+            Seed();
+            Ui.Sql("insert into Tbl_KharidKalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,ShomareResid,NoeResid,DataAdd,MablaghNahaee) values (@p0,'x',@p1,@p1,990977,@p2,'1405/02/02',5)", Kala1, Mark, Mark + "-r");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_Resid");
+            var grid = Ui.Find<RadGridView>(main, "GV_Resid");
+            Ui.Find<TextBox>(main, "Txt_ShomareResid").Text = "990977";
+            Assert.Equal(new[] { "990977" }, Table(grid).Rows.Cast<DataRow>().Select(r => r[2].ToString()).ToArray());
+            Ui.Find<TextBox>(main, "Txt_NoeResid").Text = Mark + "-r";
+            Assert.Equal(new[] { Mark + "-r" }, Table(grid).Rows.Cast<DataRow>().Select(r => r[3].ToString()).ToArray());
+            var anbar = Ui.Find<RadDropDownList>(main, "Txt_Anbar");
+            anbar.SelectedIndex = anbar.Items.IndexOf(Mark);
+            Assert.Equal(new[] { Mark }, Table(grid).Rows.Cast<DataRow>().Select(r => r[4].ToString()).Distinct().ToArray());
+        }
+    }
+}
