@@ -106,10 +106,14 @@ namespace WELSATRA
                 // names again; each group name goes to both lists, so they stay identical.
                 Txt_KalaGroup.Items.Clear();
                 radDropDownList19.Items.Clear();
+                C_GroupKala.Items.Clear();
+                T_GrohKalaee.Items.Clear();
                 while (zz.Read())
                 {
                     Txt_KalaGroup.Items.Add(zz[0].ToString());
                     radDropDownList19.Items.Add(zz[0].ToString());
+                    C_GroupKala.Items.Add(zz[0].ToString());
+                    T_GrohKalaee.Items.Add(zz[0].ToString());
                 }
                 // Close and reopen before the next command: the first reader is never disposed,
                 // and without multiple active result sets a connection allows only one open
@@ -136,13 +140,16 @@ namespace WELSATRA
                 }
                 Connection.Close();
                 Connection.Open();
-                // The goods names the transfer-note search (T_NameKala) offers.
-                SqlCommand bk = new SqlCommand("select NameKala from Tbl_TarifKala ", Connection);
+                // The goods names the transfer-note search (T_NameKala) offers, and the codes the
+                // receipt search (C_CodeKala) offers.
+                SqlCommand bk = new SqlCommand("select NameKala,CodeKala from Tbl_TarifKala ", Connection);
                 IDataReader zk = bk.ExecuteReader();
                 T_NameKala.Items.Clear();
+                C_CodeKala.Items.Clear();
                 while (zk.Read())
                 {
                     T_NameKala.Items.Add(zk[0].ToString());
+                    C_CodeKala.Items.Add(zk[1].ToString());
                 }
                 Connection.Close();
                 Connection.Open();

@@ -40,6 +40,19 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_KalaGroup where NameGroup like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_Noe_Resid_Havale where Residyahavale like @p0", Mark + "%");
             Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
+            Ui.Sql("delete from Tbl_Vahedha where NameVahed like @p0", Mark + "%");
+        }
+
+        /// <summary>Opens the warehouse pages, whose opening fills the warehouse and group lists.</summary>
+        private static void OpenStock(MainForm main)
+        {
+            Ui.Open(main, "Page_GroupKala");
+            Ui.Open(main, "Page_Anbarha");
+        }
+
+        private static string[] Column(RadGridView grid, int column)
+        {
+            return Table(grid).Rows.Cast<DataRow>().Select(r => r[column].ToString()).Distinct().ToArray();
         }
 
         private static DataTable Table(RadGridView grid)
@@ -289,6 +302,109 @@ namespace WELSATRA.Tests
             var anbar = Ui.Find<RadDropDownList>(main, "Txt_Anbar");
             anbar.SelectedIndex = anbar.Items.IndexOf(Mark);
             Assert.Equal(new[] { Mark }, Table(grid).Rows.Cast<DataRow>().Select(r => r[4].ToString()).Distinct().ToArray());
+        }
+
+        [Fact]
+        public void A_unit_added_is_edited_through_its_button()
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Answering(() => Ui.Click(main, "Btn_AddVahed"), DialogResult.OK, f =>
+            {
+                if (!(f is AddVahed)) return false;
+                Ui.Find<TextBox>(f, "Txt_CodeVahed").Text = "9951";
+                Ui.Find<TextBox>(f, "Txt_NameVahed").Text = Mark;
+                Ui.Click(f, "Btn_Sabt");
+                return true;
+            });
+            var grid = Ui.Find<RadGridView>(main, "GV_Vahed");
+            Select(grid, "نام واحد", Mark);
+            Ui.Answering(() => Ui.Click(main, "Btn_EditVahed"), DialogResult.OK, f =>
+            {
+                if (!(f is AddVahed)) return false;
+                Ui.Find<TextBox>(f, "Txt_NameVahed").Text = Mark + "-2";
+                Ui.Click(f, "Btn_Sabt");
+                return true;
+            });
+            Assert.Equal(Mark + "-2", Cell("select NameVahed from Tbl_Vahedha where CodeVahed='9951'"));
+            Assert.Contains(Mark + "-2", Column(grid, 2));
+        }
+
+        [Fact]
+        public void Goods_added_show_in_the_goods_list_which_filters_by_code_warehouse_and_group_and_opens_a_stock_card()
+        {
+            Seed();
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            OpenStock(main);
+            Ui.Open(main, "Page_Kala");
+            Ui.Answering(() => Ui.Click(main, "Btn_AddKala"), DialogResult.OK, f =>
+            {
+                var add = f as AddKala;
+                if (add == null) return false;
+                Ui.Find<TextBox>(add, "Txt_NameKala").Text = Mark + "-new";
+                Ui.Find<RadDropDownList>(add, "Txt_NameAnbar").SelectedItem = Mark;
+                Ui.Find<RadDropDownList>(add, "Txt_GroupKala").SelectedItem = Mark;
+                Ui.Find<RadDropDownList>(add, "Txt_NoeBasteBandi").SelectedItem = "عدد";
+                Ui.Find<TextBox>(add, "Txt_Tedad").Text = "1";
+                Ui.Find<RadDropDownList>(add, "Txt_Ravesh").SelectedItem = "FIFO";
+                Ui.Click(add, "Btn_Sabt");
+                if (add.Visible) add.Close();
+                return true;
+            });
+            var grid = Ui.Find<RadGridView>(main, "GV_Kala");
+            Assert.Contains(Mark + "-new", Column(grid, 1));
+
+            Ui.Find<TextBox>(main, "Txt_CodeKala").Text = Kala1;
+            Assert.Equal(new[] { Kala1 }, Column(grid, 0));
+            var anbar = Ui.Find<RadDropDownList>(main, "Txt_AnarCode");
+            anbar.SelectedIndex = anbar.Items.IndexOf(Mark);
+            Assert.Equal(new[] { Mark }, Column(grid, 2));
+            Assert.Equal(3, Table(grid).Rows.Count);
+            var group = Ui.Find<RadDropDownList>(main, "Txt_KalaGroup");
+            group.SelectedIndex = group.Items.IndexOf(Mark);
+            Assert.Equal(new[] { Mark }, Column(grid, 3));
+
+            Select(grid, "CodeKala", Kala2);
+            string card = null;
+            Ui.Answering(() => Ui.Click(main, "radButton36"), DialogResult.OK, f =>
+            {
+                var kartext = f as Kartext;
+                if (kartext == null) return false;
+                card = kartext.CodeKala;
+                kartext.Close();
+                return true;
+            });
+            Assert.Equal(Kala2, card);
+        }
+
+        [Fact]
+        public void The_warehouse_searches_find_receipts_by_group_and_goods_and_dispatch_notes_by_number_type_warehouse_and_group()
+        {
+            Seed();
+            Ui.Sql("insert into Tbl_KharidKalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,ShomareResid,NoeResid,DataAdd,MablaghNahaee) values (@p0,'x',@p1,@p1,990978,@p2,'1405/02/02',5)", Kala2, Mark, Mark + "-r");
+            Ui.Sql("insert into Tbl_PishFactor (CodeKala,NameKala,CodeAnbar,CodeGrohKala,ShomareHavale,NoeFactor,DataAdd,MablaghNahaee) values (@p0,'x',@p1,@p1,'990979',@p2,'1405/02/02',5)", Kala1, Mark, Mark + "-h");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            OpenStock(main);
+            Ui.Open(main, "Page_Resid");
+            var resid = Ui.Find<RadGridView>(main, "GV_Resid");
+            var group = Ui.Find<RadDropDownList>(main, "C_GroupKala");
+            group.SelectedIndex = group.Items.IndexOf(Mark);
+            Assert.Equal(new[] { "990978" }, Column(resid, 2));
+            var kala = Ui.Find<RadDropDownList>(main, "C_CodeKala");
+            kala.SelectedIndex = kala.Items.IndexOf(Kala2);
+            Assert.Equal(new[] { "990978" }, Column(resid, 2));
+
+            Ui.Open(main, "Page_Havaleha");
+            var havaleha = Ui.Find<RadGridView>(main, "Gv_Havaleha");
+            Ui.Find<TextBox>(main, "T_ShomareHavale").Text = "990979";
+            Assert.Equal(new[] { "990979" }, Column(havaleha, 2));
+            Ui.Find<TextBox>(main, "T_NoeHavale").Text = Mark + "-h";
+            Assert.Equal(new[] { Mark + "-h" }, Column(havaleha, 3));
+            var anbar = Ui.Find<RadDropDownList>(main, "T_Anbar");
+            anbar.SelectedIndex = anbar.Items.IndexOf(Mark);
+            Assert.Equal(new[] { Mark }, Column(havaleha, 4));
+            var grohKalaee = Ui.Find<RadDropDownList>(main, "T_GrohKalaee");
+            grohKalaee.SelectedIndex = grohKalaee.Items.IndexOf(Mark);
+            Assert.Equal(new[] { "990979" }, Column(havaleha, 2));
         }
     }
 }
