@@ -99,11 +99,11 @@ namespace WELSATRA
 					int tedadrafte = 0;
 					int tedadkhales = 0;
 					string codekala = "";
+					var satrha = new System.Collections.Generic.List<object[]>();
 					sqlConnection.Open();
-					// These values must be read before the DELETE below removes the rows. Only the
-					// last row read is kept, so when a voucher has several rows the stock update
-					// uses that row's quantities alone. Each column is parsed as int, so NULL or
-					// fractional values throw.
+					// These values must be read before the DELETE below removes the rows; each row
+					// is kept, so that each line's stock is given back below. Each column is parsed
+					// as int, so NULL or fractional values throw.
 					SqlCommand pishFactorCommand = new SqlCommand("select PALET,KARTON,BASTE,Tedad,TedadKhales,CodeShenasai1 from Tbl_PishFactor WHERE ShomareHavale=N'" + int.Parse(this.Gv_Havaleha.SelectedRows[0].Cells[2].Value.ToString()) + "'", sqlConnection);
 					IDataReader pishFactorReader = pishFactorCommand.ExecuteReader();
 					while (pishFactorReader.Read())
@@ -114,8 +114,11 @@ namespace WELSATRA
 						tedadrafte = int.Parse(pishFactorReader[3].ToString());
 						tedadkhales = int.Parse(pishFactorReader[4].ToString());
 						codekala = pishFactorReader[5].ToString();
+						satrha.Add(new object[] { pelet, karton, baste, tedadrafte, tedadkhales, codekala });
 					}
 					sqlConnection.Close();
+					foreach (object[] satr in satrha)
+					{
 					sqlConnection.Open();
 					// Reverses the issue on the product's stock row. The four issued counters and
 					// FTedadKol are reduced, and Mojoodi is increased by tedadkhales. For example,
@@ -126,22 +129,23 @@ namespace WELSATRA
 					SqlCommand mojoodiCommand = new SqlCommand(string.Concat(new object[]
 					{
 						"Update Tbl_Mojoodi_Kalaha SET Fpalet=Fpalet-N'",
-						pelet,
+						satr[0],
 						"',Fkarton=Fkarton-N'",
-						karton,
+						satr[1],
 						"',Fbaste=Fbaste-N'",
-						baste,
+						satr[2],
 						"',FroshRafte=FroshRafte-N'",
-						tedadrafte,
+						satr[3],
 						"',FTedadKol=FTedadKol-N'",
-						tedadkhales,
+						satr[4],
 						"',Mojoodi=Mojoodi+N'",
-						tedadkhales,
+						satr[4],
 						"' WHERE CodeShenasai=@CodeShenasai"
 					}), sqlConnection);
-					mojoodiCommand.Parameters.AddWithValue("@CodeShenasai", codekala);
+					mojoodiCommand.Parameters.AddWithValue("@CodeShenasai", satr[5]);
 					mojoodiCommand.ExecuteNonQuery();
 					sqlConnection.Close();
+					}
 					sqlConnection.Open();
 					// Removes every Tbl_PishFactor row carrying this number, not only the last one
 					// read above.

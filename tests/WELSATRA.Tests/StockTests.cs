@@ -252,10 +252,11 @@ namespace WELSATRA.Tests
             Seed();
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Open(main, "Page_Havaleha");
-            Ui.Answering(() => Ui.Click(main, "radButton39"), DialogResult.OK, Fill(new[] { Kala1, "4", "400" }));
+            Ui.Answering(() => Ui.Click(main, "radButton39"), DialogResult.OK, Fill(new[] { Kala1, "4", "400" }, new[] { Kala2, "2", "200" }));
 
             Assert.Equal(6.0, Stock(Kala1));
-            string havale = Cell("select ShomareHavale from Tbl_PishFactor where CodeAnbar=@p0", Mark);
+            Assert.Equal(8.0, Stock(Kala2));
+            string havale = Cell("select ShomareHavale from Tbl_PishFactor where CodeKala=@p0", Kala1);
             var grid = Ui.Find<RadGridView>(main, "Gv_Havaleha");
             Assert.Contains(Table(grid).Rows.Cast<DataRow>(), r => r[2].ToString() == havale);
             Assert.NotEqual("0", Cell("select ShomareSanad from Tbl_PishFactor where ShomareHavale=@p0", havale));
@@ -263,6 +264,7 @@ namespace WELSATRA.Tests
             Select(grid, "شماره حواله", havale);
             Ui.Answering(() => Menu(grid, "حذفحوالهانتخابشدهToolStripMenuItem").PerformClick(), DialogResult.OK, Yes);
             Assert.Equal(10.0, Stock(Kala1));
+            Assert.Equal(10.0, Stock(Kala2));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_PishFactor where CodeAnbar=@p0", Mark)));
         }
 
