@@ -13,10 +13,7 @@ using System;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Data.SqlClient;
-using TelerikData;
 using Stimulsoft.Report;
-using Stimulsoft.Base.Drawing;
-using Stimulsoft.Base;
 
 namespace WELSATRA
 {

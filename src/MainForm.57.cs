@@ -80,8 +80,8 @@ namespace WELSATRA
         }
 
         /// <summary>
-        /// Deletes the selected user's row from Table_User_Login and the row with the same ID from
-        /// Tbl_Sath_Dastresi, confirms with a message and reloads the list. If no row is selected,
+        /// Deletes the selected user's row from Table_User_Login and the user's rights row (its
+        /// CodeShakhs is that ID) from Tbl_Sath_Dastresi, confirms with a message and reloads the list. If no row is selected,
         /// SelectedRows[0] throws; the empty catch then swallows it, nothing is deleted and the
         /// grid stays as it was.
         /// </summary>
@@ -110,7 +110,7 @@ namespace WELSATRA
                 // separate commands, so an exception in the second one leaves the first delete in
                 // place, and no message is shown.
                 connection.Open();
-                SqlCommand deleteAccess = new SqlCommand("delete Tbl_Sath_Dastresi where ID=@ID", connection);
+                SqlCommand deleteAccess = new SqlCommand("delete Tbl_Sath_Dastresi where CodeShakhs=@ID", connection);
                 deleteAccess.Parameters.AddWithValue("@ID", int.Parse(GV_ShowUser.SelectedRows[0].Cells[1].Value.ToString()));
                 deleteAccess.ExecuteNonQuery();
                 connection.Close();

@@ -97,7 +97,7 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadPageViewPage Page_Ashkhas;
         private System.Windows.Forms.Panel Pnl_SerchUser;
         private Telerik.WinControls.UI.RadGridView GV_USER;
-        private System.Windows.Forms.ContextMenuStrip CMS_USER;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem اضافهکردنهمکاربهشخصموردنظرToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem مشاهدههمکارانشخصموردنظرToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem اضافهکردنتضامینToolStripMenuItem;
@@ -810,6 +810,107 @@ namespace WELSATRA
         private System.Windows.Forms.CheckBox checkBox_hoghoogh;
         private System.Windows.Forms.CheckBox checkBox_peygham;
 
+        // MainForm.37, 38, 56, 57 and MainForm_Dastresi: application users, the access-level editor,
+        // menus gated by rights, the sales-restriction entry and the purchase statistics.
+        /// <summary>The user's stacking choice and FIFO/LIFO order, read from the access row (MainForm_Dastresi) and handed to the sales invoice (MainForm.22 declares them too).</summary>
+        public int Chideman;
+        public string LIFOANDFIFO;
+        private Telerik.WinControls.UI.RadButton radButton12;
+        private Telerik.WinControls.UI.RadButton radButton84;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip8;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Karbaran;
+        private System.Windows.Forms.Panel Pnl_Karbaran;
+        private Telerik.WinControls.UI.RadButton Btn_AddUser;
+        private Telerik.WinControls.UI.RadGridView GV_ShowUser;
+        private System.Windows.Forms.ContextMenuStrip CMS_ShowUser;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشکاربرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفکاربرToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهمیزانخریدبهتفکیکماهToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهمیزانخریدهتفکیکروزToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهمیزانخریدبهتفکیکماهبراساسگرهکالاییToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهمیزانخریدبهتفکیکروزبراساسگروهکالاییToolStripMenuItem;
+        private Telerik.WinControls.UI.RadGroupBox Grp_Koli;
+        private System.Windows.Forms.CheckBox checkBox_FullDastresi;
+        private System.Windows.Forms.CheckBox checkBox_modiriat;
+        private System.Windows.Forms.CheckBox checkBox_Deletsanad;
+        private System.Windows.Forms.CheckBox checkBox_EditSanad;
+        private Telerik.WinControls.UI.RadGroupBox Grp_Hesabdari;
+        private System.Windows.Forms.CheckBox checkBox_hesabdari;
+        private System.Windows.Forms.CheckBox checkBox_sarfaslhesab;
+        private System.Windows.Forms.CheckBox checkBox_gdsarfaslha;
+        private System.Windows.Forms.CheckBox checkBox_Tahdid;
+        private System.Windows.Forms.CheckBox checkBox_asnad;
+        private System.Windows.Forms.CheckBox checkBox_asnaddaryafti;
+        private System.Windows.Forms.CheckBox checkBox_asnadpardakhtani;
+        private System.Windows.Forms.CheckBox checkBox_asnaddarjaryanevosool;
+        private System.Windows.Forms.CheckBox checkBox_asnadserch;
+        private System.Windows.Forms.CheckBox checkBox_taraz;
+        private System.Windows.Forms.CheckBox checkBox_poshtibani;
+        private System.Windows.Forms.CheckBox checkBox_gozareshasnad;
+        private Telerik.WinControls.UI.RadGroupBox Grp_KharidVaForoosh;
+        private System.Windows.Forms.CheckBox checkBox_kharidvaforoosh;
+        private System.Windows.Forms.CheckBox checkBox_charchoob;
+        private System.Windows.Forms.CheckBox checkBox_factorha;
+        private System.Windows.Forms.CheckBox checkBox_pishfactor;
+        private System.Windows.Forms.CheckBox checkBox_havaletajmiee;
+        private System.Windows.Forms.CheckBox checkBox_factorforoosh;
+        private System.Windows.Forms.CheckBox checkBox_LFF;
+        private System.Windows.Forms.CheckBox checkBox_GKFBAM;
+        private System.Windows.Forms.CheckBox checkBox_GDBAM;
+        private System.Windows.Forms.CheckBox checkBox_GDBATVM;
+        private System.Windows.Forms.CheckBox checkBox_GDFGK;
+        private System.Windows.Forms.CheckBox checkBox_GDFK;
+        private System.Windows.Forms.CheckBox checkBox_GFV;
+        private System.Windows.Forms.CheckBox checkBox_GDFVBAMM;
+        private System.Windows.Forms.CheckBox checkBox_GDFBAVM;
+        private System.Windows.Forms.CheckBox checkBox_GDVBAGK;
+        private System.Windows.Forms.CheckBox checkBox_GDVBAK;
+        private System.Windows.Forms.CheckBox checkBox_GGK;
+        private System.Windows.Forms.CheckBox checkBox_GKHAS;
+        private System.Windows.Forms.CheckBox checkBox_GSOODDEHI;
+        private System.Windows.Forms.CheckBox checkBox_FACTORKHARID;
+        private System.Windows.Forms.CheckBox checkBox_VTDFKH;
+        private System.Windows.Forms.CheckBox checkBox_LFKH;
+        private System.Windows.Forms.CheckBox checkBox_GDKH;
+        private System.Windows.Forms.CheckBox checkBox_FBF;
+        private System.Windows.Forms.CheckBox checkBox_GFBF;
+        private System.Windows.Forms.CheckBox checkBox_FBKH;
+        private System.Windows.Forms.CheckBox checkBox_GFBKH;
+        private System.Windows.Forms.CheckBox checkBox_HA;
+        private System.Windows.Forms.CheckBox checkBox_HTF;
+        private System.Windows.Forms.CheckBox checkBox_GHTF;
+        private System.Windows.Forms.CheckBox checkBox_HKHKAA;
+        private System.Windows.Forms.CheckBox checkBox_GHKHKAA;
+        private System.Windows.Forms.CheckBox checkBox_SIASATFOROOSH;
+        private System.Windows.Forms.CheckBox checkBox_VIZITORHA;
+        private System.Windows.Forms.CheckBox checkBox_TV;
+        private System.Windows.Forms.CheckBox checkBox_MV;
+        private System.Windows.Forms.CheckBox checkBox_BMV;
+        private System.Windows.Forms.CheckBox checkBox_SKH;
+        private Telerik.WinControls.UI.RadGroupBox Grp_Anbar;
+        private System.Windows.Forms.CheckBox checkBox_ANBAR;
+        private System.Windows.Forms.CheckBox checkBox_VAHEDHA;
+        private System.Windows.Forms.CheckBox checkBox_ANBARHA;
+        private System.Windows.Forms.CheckBox checkBox_GK;
+        private System.Windows.Forms.CheckBox checkBox_TK;
+        private System.Windows.Forms.CheckBox checkBox_KK;
+        private System.Windows.Forms.CheckBox checkBox_TVM;
+        private System.Windows.Forms.CheckBox checkBox_RESIDHA;
+        private System.Windows.Forms.CheckBox checkBox_GRKBA;
+        private System.Windows.Forms.CheckBox checkBox_HAVALEHA;
+        private System.Windows.Forms.CheckBox checkBox_GHKHK;
+        private System.Windows.Forms.CheckBox checkBox_AMVAL;
+        private Telerik.WinControls.UI.RadGroupBox Grp_PakhshVaKhazane;
+        private System.Windows.Forms.CheckBox checkBox_HF;
+        private System.Windows.Forms.CheckBox checkBox_DARYAFT;
+        private System.Windows.Forms.CheckBox checkBox_PARAKHT;
+        private System.Windows.Forms.CheckBox checkBox_PAKHSH;
+        private System.Windows.Forms.CheckBox checkBox_TMP;
+        private System.Windows.Forms.CheckBox checkBox_LP;
+        private System.Windows.Forms.CheckBox checkBox_GLP;
+        private System.Windows.Forms.CheckBox checkBox_KHAZANE;
+        private System.Windows.Forms.CheckBox checkBox_TOLID;
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -915,7 +1016,7 @@ namespace WELSATRA
             this.Page_Ashkhas = new Telerik.WinControls.UI.RadPageViewPage();
             this.Pnl_SerchUser = new System.Windows.Forms.Panel();
             this.GV_USER = new Telerik.WinControls.UI.RadGridView();
-            this.CMS_USER = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.اضافهکردنهمکاربهشخصموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.مشاهدههمکارانشخصموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.اضافهکردنتضامینToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1487,17 +1588,17 @@ namespace WELSATRA
             // 
             this.GV_USER.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GV_USER.Name = "GV_USER";
-            this.GV_USER.ContextMenuStrip = this.CMS_USER;
+            this.GV_USER.ContextMenuStrip = this.contextMenuStrip1;
             // 
-            // CMS_USER
+            // contextMenuStrip1
             // 
-            this.CMS_USER.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.اضافهکردنهمکاربهشخصموردنظرToolStripMenuItem,
             this.مشاهدههمکارانشخصموردنظرToolStripMenuItem,
             this.اضافهکردنتضامینToolStripMenuItem,
             this.مشاهدهتضامینToolStripMenuItem});
-            this.CMS_USER.Name = "CMS_USER";
-            this.CMS_USER.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.contextMenuStrip1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             // 
             // اضافهکردنهمکاربهشخصموردنظرToolStripMenuItem
             // 
@@ -1924,10 +2025,10 @@ namespace WELSATRA
             this.Btn_OutPut_User.Size = new System.Drawing.Size(150, 28);
             this.Btn_OutPut_User.Text = "خروجی اکسل اشخاص";
             this.Btn_OutPut_User.Click += new System.EventHandler(this.Btn_OutPut_User_Click);
-            this.CMS_USER.Items.Add(this.ویرایشاطلاعاتکاربرToolStripMenuItem);
-            this.CMS_USER.Items.Add(this.حذفکاربرToolStripMenuItem);
-            this.CMS_USER.Items.Add(this.نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem);
-            this.CMS_USER.Items.Add(this.حذفسندثبتشدهToolStripMenuItem);
+            this.contextMenuStrip1.Items.Insert(0, this.نمایشکلیهاطلاعاتمربوطبهاینکاربرToolStripMenuItem);
+            this.contextMenuStrip1.Items.Insert(1, this.ویرایشاطلاعاتکاربرToolStripMenuItem);
+            this.contextMenuStrip1.Items.Insert(2, this.حذفکاربرToolStripMenuItem);
+            this.contextMenuStrip1.Items.Add(this.حذفسندثبتشدهToolStripMenuItem);
             // 
             // ویرایشاطلاعاتکاربرToolStripMenuItem
             // 
@@ -2906,7 +3007,7 @@ namespace WELSATRA
             this.مشاهدهحسابشخصToolStripMenuItem.Name = "مشاهدهحسابشخصToolStripMenuItem";
             this.مشاهدهحسابشخصToolStripMenuItem.Text = "مشاهده حساب شخص";
             this.مشاهدهحسابشخصToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهحسابشخصToolStripMenuItem_Click_1);
-            this.CMS_USER.Items.Add(this.مشاهدهحسابشخصToolStripMenuItem);
+            this.contextMenuStrip1.Items.Add(this.مشاهدهحسابشخصToolStripMenuItem);
             // 
             // CMS_FactorForosh
             // 
@@ -7591,6 +7692,860 @@ namespace WELSATRA
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Name = "حذفمسئولپخشموردنظرToolStripMenuItem";
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Text = "حذف مسئول پخش مورد نظر";
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفمسئولپخشموردنظرToolStripMenuItem_Click);
+            // 
+            // MainForm.37, 38, 56, 57 and MainForm_Dastresi
+            // 
+            this.radButton12 = new Telerik.WinControls.UI.RadButton();
+            this.radButton84 = new Telerik.WinControls.UI.RadButton();
+            this.contextMenuStrip8 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.Page_Karbaran = new Telerik.WinControls.UI.RadPageViewPage();
+            this.Pnl_Karbaran = new System.Windows.Forms.Panel();
+            this.Btn_AddUser = new Telerik.WinControls.UI.RadButton();
+            this.GV_ShowUser = new Telerik.WinControls.UI.RadGridView();
+            this.CMS_ShowUser = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشکاربرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفکاربرToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهمیزانخریدبهتفکیکماهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهمیزانخریدهتفکیکروزToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهمیزانخریدبهتفکیکماهبراساسگرهکالاییToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهمیزانخریدبهتفکیکروزبراساسگروهکالاییToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Grp_Koli = new Telerik.WinControls.UI.RadGroupBox();
+            this.checkBox_FullDastresi = new System.Windows.Forms.CheckBox();
+            this.checkBox_modiriat = new System.Windows.Forms.CheckBox();
+            this.checkBox_Deletsanad = new System.Windows.Forms.CheckBox();
+            this.checkBox_EditSanad = new System.Windows.Forms.CheckBox();
+            this.Grp_Hesabdari = new Telerik.WinControls.UI.RadGroupBox();
+            this.checkBox_hesabdari = new System.Windows.Forms.CheckBox();
+            this.checkBox_sarfaslhesab = new System.Windows.Forms.CheckBox();
+            this.checkBox_gdsarfaslha = new System.Windows.Forms.CheckBox();
+            this.checkBox_Tahdid = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnad = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnaddaryafti = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnadpardakhtani = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnaddarjaryanevosool = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnadserch = new System.Windows.Forms.CheckBox();
+            this.checkBox_taraz = new System.Windows.Forms.CheckBox();
+            this.checkBox_poshtibani = new System.Windows.Forms.CheckBox();
+            this.checkBox_gozareshasnad = new System.Windows.Forms.CheckBox();
+            this.Grp_KharidVaForoosh = new Telerik.WinControls.UI.RadGroupBox();
+            this.checkBox_kharidvaforoosh = new System.Windows.Forms.CheckBox();
+            this.checkBox_charchoob = new System.Windows.Forms.CheckBox();
+            this.checkBox_factorha = new System.Windows.Forms.CheckBox();
+            this.checkBox_pishfactor = new System.Windows.Forms.CheckBox();
+            this.checkBox_havaletajmiee = new System.Windows.Forms.CheckBox();
+            this.checkBox_factorforoosh = new System.Windows.Forms.CheckBox();
+            this.checkBox_LFF = new System.Windows.Forms.CheckBox();
+            this.checkBox_GKFBAM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDBAM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDBATVM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDFGK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDFK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GFV = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDFVBAMM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDFBAVM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDVBAGK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDVBAK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GGK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GKHAS = new System.Windows.Forms.CheckBox();
+            this.checkBox_GSOODDEHI = new System.Windows.Forms.CheckBox();
+            this.checkBox_FACTORKHARID = new System.Windows.Forms.CheckBox();
+            this.checkBox_VTDFKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_LFKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_FBF = new System.Windows.Forms.CheckBox();
+            this.checkBox_GFBF = new System.Windows.Forms.CheckBox();
+            this.checkBox_FBKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_GFBKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_HA = new System.Windows.Forms.CheckBox();
+            this.checkBox_HTF = new System.Windows.Forms.CheckBox();
+            this.checkBox_GHTF = new System.Windows.Forms.CheckBox();
+            this.checkBox_HKHKAA = new System.Windows.Forms.CheckBox();
+            this.checkBox_GHKHKAA = new System.Windows.Forms.CheckBox();
+            this.checkBox_SIASATFOROOSH = new System.Windows.Forms.CheckBox();
+            this.checkBox_VIZITORHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_TV = new System.Windows.Forms.CheckBox();
+            this.checkBox_MV = new System.Windows.Forms.CheckBox();
+            this.checkBox_BMV = new System.Windows.Forms.CheckBox();
+            this.checkBox_SKH = new System.Windows.Forms.CheckBox();
+            this.Grp_Anbar = new Telerik.WinControls.UI.RadGroupBox();
+            this.checkBox_ANBAR = new System.Windows.Forms.CheckBox();
+            this.checkBox_VAHEDHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_ANBARHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_GK = new System.Windows.Forms.CheckBox();
+            this.checkBox_TK = new System.Windows.Forms.CheckBox();
+            this.checkBox_KK = new System.Windows.Forms.CheckBox();
+            this.checkBox_TVM = new System.Windows.Forms.CheckBox();
+            this.checkBox_RESIDHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_GRKBA = new System.Windows.Forms.CheckBox();
+            this.checkBox_HAVALEHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_GHKHK = new System.Windows.Forms.CheckBox();
+            this.checkBox_AMVAL = new System.Windows.Forms.CheckBox();
+            this.Grp_PakhshVaKhazane = new Telerik.WinControls.UI.RadGroupBox();
+            this.checkBox_HF = new System.Windows.Forms.CheckBox();
+            this.checkBox_DARYAFT = new System.Windows.Forms.CheckBox();
+            this.checkBox_PARAKHT = new System.Windows.Forms.CheckBox();
+            this.checkBox_PAKHSH = new System.Windows.Forms.CheckBox();
+            this.checkBox_TMP = new System.Windows.Forms.CheckBox();
+            this.checkBox_LP = new System.Windows.Forms.CheckBox();
+            this.checkBox_GLP = new System.Windows.Forms.CheckBox();
+            this.checkBox_KHAZANE = new System.Windows.Forms.CheckBox();
+            this.checkBox_TOLID = new System.Windows.Forms.CheckBox();
+            // 
+            // Page_Dastresi: the user's access row, saved by radButton12
+            // 
+            this.Page_Dastresi.AutoScroll = true;
+            this.Txt_CodeShakhs_Dastresi.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_Dastresi_TextChanged_1);
+            this.Page_Dastresi.Controls.Add(this.radButton12);
+            this.radButton12.Location = new System.Drawing.Point(440, 18);
+            this.radButton12.Name = "radButton12";
+            this.radButton12.Size = new System.Drawing.Size(160, 28);
+            this.radButton12.Text = "ثبت سطح دسترسی";
+            this.radButton12.Click += new System.EventHandler(this.radButton12_Click_1);
+            // 
+            // contextMenuStrip1: the persons menu, its edit and delete items gated by the user's row
+            // 
+            this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1_Opening);
+            this.GV_USER.SelectionChanged += new System.EventHandler(this.GV_USER_SelectionChanged);
+            // 
+            // contextMenuStrip8: the pro-forma menu, its combined-dispatch item gated by the user's row
+            // 
+            this.Gv_PishFactor.ContextMenuStrip = this.contextMenuStrip8;
+            this.contextMenuStrip8.Name = "contextMenuStrip8";
+            this.contextMenuStrip8.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.contextMenuStrip8.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip8_Opening);
+            // 
+            // radButton84: a new sales restriction
+            // 
+            this.Pnl_TahdidForoosh.Controls.Add(this.radButton84);
+            this.radButton84.Location = new System.Drawing.Point(1090, 112);
+            this.radButton84.Name = "radButton84";
+            this.radButton84.Size = new System.Drawing.Size(100, 30);
+            this.radButton84.Text = "ثبت تحدید";
+            this.radButton84.Click += new System.EventHandler(this.radButton84_Click);
+            this.Txt_CodeKala_Tahdid.TextChanged += new System.EventHandler(this.Txt_CodeKala_Tahdid_TextChanged);
+            this.Txt_NameShakhs_Tahdid.TextChanged += new System.EventHandler(this.Txt_NameShakhs_Tahdid_TextChanged);
+            this.Txt_CodeShakhs_Tahdid.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_Tahdid_TextChanged);
+            this.GV_TahdidForoosh.SelectionChanging += new Telerik.WinControls.UI.GridViewSelectionCancelEventHandler(this.GV_TahdidForoosh_SelectionChanging);
+            // 
+            // Page_Karbaran: the application users
+            // 
+            this.PV_Main.Controls.Add(this.Page_Karbaran);
+            this.Page_Karbaran.Controls.Add(this.GV_ShowUser);
+            this.Page_Karbaran.Controls.Add(this.Pnl_Karbaran);
+            this.Page_Karbaran.Name = "Page_Karbaran";
+            this.Page_Karbaran.Text = "کاربران برنامه";
+            this.Pnl_Karbaran.Controls.Add(this.Btn_AddUser);
+            this.Pnl_Karbaran.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Karbaran.Name = "Pnl_Karbaran";
+            this.Pnl_Karbaran.Size = new System.Drawing.Size(1190, 45);
+            this.Btn_AddUser.Location = new System.Drawing.Point(1020, 8);
+            this.Btn_AddUser.Name = "Btn_AddUser";
+            this.Btn_AddUser.Size = new System.Drawing.Size(160, 28);
+            this.Btn_AddUser.Text = "تعریف کاربر جدید";
+            this.Btn_AddUser.Click += new System.EventHandler(this.radButton134_Click_1);
+            this.GV_ShowUser.ContextMenuStrip = this.CMS_ShowUser;
+            this.GV_ShowUser.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_ShowUser.Name = "GV_ShowUser";
+            this.GV_ShowUser.ReadOnly = true;
+            this.CMS_ShowUser.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشکاربرToolStripMenuItem,
+            this.حذفکاربرToolStripMenuItem1});
+            this.CMS_ShowUser.Name = "CMS_ShowUser";
+            this.CMS_ShowUser.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.ویرایشکاربرToolStripMenuItem.Name = "ویرایشکاربرToolStripMenuItem";
+            this.ویرایشکاربرToolStripMenuItem.Text = "ویرایش کاربر";
+            this.ویرایشکاربرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشکاربرToolStripMenuItem_Click);
+            this.حذفکاربرToolStripMenuItem1.Name = "حذفکاربرToolStripMenuItem1";
+            this.حذفکاربرToolStripMenuItem1.Text = "حذف کاربر";
+            this.حذفکاربرToolStripMenuItem1.Click += new System.EventHandler(this.حذفکاربرToolStripMenuItem1_Click);
+            // 
+            // GV_FACTORKHARID: row numbers and the purchase statistics of a seller or a goods group
+            // 
+            this.GV_FACTORKHARID.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.MasterTemplate_CellFormatting_2);
+            this.radButton152.Click += new System.EventHandler(this.radButton152_Click_1);
+            this.CMS_FactorKharid.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.مشاهدهمیزانخریدبهتفکیکماهToolStripMenuItem,
+            this.مشاهدهمیزانخریدهتفکیکروزToolStripMenuItem,
+            this.مشاهدهمیزانخریدبهتفکیکماهبراساسگرهکالاییToolStripMenuItem,
+            this.مشاهدهمیزانخریدبهتفکیکروزبراساسگروهکالاییToolStripMenuItem});
+            this.مشاهدهمیزانخریدبهتفکیکماهToolStripMenuItem.Name = "مشاهدهمیزانخریدبهتفکیکماهToolStripMenuItem";
+            this.مشاهدهمیزانخریدبهتفکیکماهToolStripMenuItem.Text = "مشاهده میزان خرید به تفکیک ماه";
+            this.مشاهدهمیزانخریدبهتفکیکماهToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهمیزانخریدبهتفکیکماهToolStripMenuItem_Click);
+            this.مشاهدهمیزانخریدهتفکیکروزToolStripMenuItem.Name = "مشاهدهمیزانخریدهتفکیکروزToolStripMenuItem";
+            this.مشاهدهمیزانخریدهتفکیکروزToolStripMenuItem.Text = "مشاهده میزان خرید به تفکیک روز";
+            this.مشاهدهمیزانخریدهتفکیکروزToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهمیزانخریدهتفکیکروزToolStripMenuItem_Click);
+            this.مشاهدهمیزانخریدبهتفکیکماهبراساسگرهکالاییToolStripMenuItem.Name = "مشاهدهمیزانخریدبهتفکیکماهبراساسگرهکالاییToolStripMenuItem";
+            this.مشاهدهمیزانخریدبهتفکیکماهبراساسگرهکالاییToolStripMenuItem.Text = "مشاهده میزان خرید به تفکیک ماه بر اساس گروه کالایی";
+            this.مشاهدهمیزانخریدبهتفکیکماهبراساسگرهکالاییToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهمیزانخریدبهتفکیکماهبراساسگرهکالاییToolStripMenuItem_Click);
+            this.مشاهدهمیزانخریدبهتفکیکروزبراساسگروهکالاییToolStripMenuItem.Name = "مشاهدهمیزانخریدبهتفکیکروزبراساسگروهکالاییToolStripMenuItem";
+            this.مشاهدهمیزانخریدبهتفکیکروزبراساسگروهکالاییToolStripMenuItem.Text = "مشاهده میزان خرید به تفکیک روز بر اساس گروه کالایی";
+            this.مشاهدهمیزانخریدبهتفکیکروزبراساسگروهکالاییToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهمیزانخریدبهتفکیکروزبراساسگروهکالاییToolStripMenuItem_Click);
+            // 
+            // Grp_Koli
+            // 
+            this.Page_Dastresi.Controls.Add(this.Grp_Koli);
+            this.Grp_Koli.Location = new System.Drawing.Point(10, 50);
+            this.Grp_Koli.Name = "Grp_Koli";
+            this.Grp_Koli.Size = new System.Drawing.Size(1180, 65);
+            this.Grp_Koli.Text = "دسترسی کلی";
+            // 
+            // checkBox_FullDastresi
+            // 
+            this.Grp_Koli.Controls.Add(this.checkBox_FullDastresi);
+            this.checkBox_FullDastresi.Location = new System.Drawing.Point(930, 22);
+            this.checkBox_FullDastresi.Name = "checkBox_FullDastresi";
+            this.checkBox_FullDastresi.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_FullDastresi.Text = "دسترسی کامل";
+            // 
+            // checkBox_modiriat
+            // 
+            this.Grp_Koli.Controls.Add(this.checkBox_modiriat);
+            this.checkBox_modiriat.Location = new System.Drawing.Point(700, 22);
+            this.checkBox_modiriat.Name = "checkBox_modiriat";
+            this.checkBox_modiriat.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_modiriat.Text = "مدیریت";
+            // 
+            // checkBox_Deletsanad
+            // 
+            this.Grp_Koli.Controls.Add(this.checkBox_Deletsanad);
+            this.checkBox_Deletsanad.Location = new System.Drawing.Point(470, 22);
+            this.checkBox_Deletsanad.Name = "checkBox_Deletsanad";
+            this.checkBox_Deletsanad.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_Deletsanad.Text = "حذف سند";
+            // 
+            // checkBox_EditSanad
+            // 
+            this.Grp_Koli.Controls.Add(this.checkBox_EditSanad);
+            this.checkBox_EditSanad.Location = new System.Drawing.Point(240, 22);
+            this.checkBox_EditSanad.Name = "checkBox_EditSanad";
+            this.checkBox_EditSanad.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_EditSanad.Text = "ویرایش سند";
+            // 
+            // Grp_Hesabdari
+            // 
+            this.Page_Dastresi.Controls.Add(this.Grp_Hesabdari);
+            this.Grp_Hesabdari.Location = new System.Drawing.Point(10, 440);
+            this.Grp_Hesabdari.Name = "Grp_Hesabdari";
+            this.Grp_Hesabdari.Size = new System.Drawing.Size(1180, 110);
+            this.Grp_Hesabdari.Text = "دسترسی های حسابداری";
+            // 
+            // checkBox_hesabdari
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_hesabdari);
+            this.checkBox_hesabdari.Location = new System.Drawing.Point(930, 22);
+            this.checkBox_hesabdari.Name = "checkBox_hesabdari";
+            this.checkBox_hesabdari.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_hesabdari.Text = "حسابداری (همه)";
+            // 
+            // checkBox_sarfaslhesab
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_sarfaslhesab);
+            this.checkBox_sarfaslhesab.Location = new System.Drawing.Point(700, 22);
+            this.checkBox_sarfaslhesab.Name = "checkBox_sarfaslhesab";
+            this.checkBox_sarfaslhesab.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_sarfaslhesab.Text = "سرفصل حساب‌ها";
+            // 
+            // checkBox_gdsarfaslha
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_gdsarfaslha);
+            this.checkBox_gdsarfaslha.Location = new System.Drawing.Point(470, 22);
+            this.checkBox_gdsarfaslha.Name = "checkBox_gdsarfaslha";
+            this.checkBox_gdsarfaslha.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_gdsarfaslha.Text = "گزارش سرفصل‌ها";
+            // 
+            // checkBox_Tahdid
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_Tahdid);
+            this.checkBox_Tahdid.Location = new System.Drawing.Point(240, 22);
+            this.checkBox_Tahdid.Name = "checkBox_Tahdid";
+            this.checkBox_Tahdid.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_Tahdid.Text = "تحدید حساب";
+            // 
+            // checkBox_asnad
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_asnad);
+            this.checkBox_asnad.Location = new System.Drawing.Point(10, 22);
+            this.checkBox_asnad.Name = "checkBox_asnad";
+            this.checkBox_asnad.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_asnad.Text = "اسناد";
+            // 
+            // checkBox_asnaddaryafti
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_asnaddaryafti);
+            this.checkBox_asnaddaryafti.Location = new System.Drawing.Point(930, 49);
+            this.checkBox_asnaddaryafti.Name = "checkBox_asnaddaryafti";
+            this.checkBox_asnaddaryafti.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_asnaddaryafti.Text = "اسناد دریافتنی";
+            // 
+            // checkBox_asnadpardakhtani
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_asnadpardakhtani);
+            this.checkBox_asnadpardakhtani.Location = new System.Drawing.Point(700, 49);
+            this.checkBox_asnadpardakhtani.Name = "checkBox_asnadpardakhtani";
+            this.checkBox_asnadpardakhtani.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_asnadpardakhtani.Text = "اسناد پرداختنی";
+            // 
+            // checkBox_asnaddarjaryanevosool
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_asnaddarjaryanevosool);
+            this.checkBox_asnaddarjaryanevosool.Location = new System.Drawing.Point(470, 49);
+            this.checkBox_asnaddarjaryanevosool.Name = "checkBox_asnaddarjaryanevosool";
+            this.checkBox_asnaddarjaryanevosool.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_asnaddarjaryanevosool.Text = "اسناد در جریان وصول";
+            // 
+            // checkBox_asnadserch
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_asnadserch);
+            this.checkBox_asnadserch.Location = new System.Drawing.Point(240, 49);
+            this.checkBox_asnadserch.Name = "checkBox_asnadserch";
+            this.checkBox_asnadserch.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_asnadserch.Text = "جستجوی اسناد";
+            // 
+            // checkBox_taraz
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_taraz);
+            this.checkBox_taraz.Location = new System.Drawing.Point(10, 49);
+            this.checkBox_taraz.Name = "checkBox_taraz";
+            this.checkBox_taraz.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_taraz.Text = "ترازها";
+            // 
+            // checkBox_poshtibani
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_poshtibani);
+            this.checkBox_poshtibani.Location = new System.Drawing.Point(930, 76);
+            this.checkBox_poshtibani.Name = "checkBox_poshtibani";
+            this.checkBox_poshtibani.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_poshtibani.Text = "پشتیبانی";
+            // 
+            // checkBox_gozareshasnad
+            // 
+            this.Grp_Hesabdari.Controls.Add(this.checkBox_gozareshasnad);
+            this.checkBox_gozareshasnad.Location = new System.Drawing.Point(700, 76);
+            this.checkBox_gozareshasnad.Name = "checkBox_gozareshasnad";
+            this.checkBox_gozareshasnad.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_gozareshasnad.Text = "گزارش اسناد";
+            // 
+            // Grp_KharidVaForoosh
+            // 
+            this.Page_Dastresi.Controls.Add(this.Grp_KharidVaForoosh);
+            this.Grp_KharidVaForoosh.Location = new System.Drawing.Point(10, 555);
+            this.Grp_KharidVaForoosh.Name = "Grp_KharidVaForoosh";
+            this.Grp_KharidVaForoosh.Size = new System.Drawing.Size(1180, 245);
+            this.Grp_KharidVaForoosh.Text = "دسترسی های خرید و فروش";
+            // 
+            // checkBox_kharidvaforoosh
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_kharidvaforoosh);
+            this.checkBox_kharidvaforoosh.Location = new System.Drawing.Point(930, 22);
+            this.checkBox_kharidvaforoosh.Name = "checkBox_kharidvaforoosh";
+            this.checkBox_kharidvaforoosh.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_kharidvaforoosh.Text = "خرید و فروش (همه)";
+            // 
+            // checkBox_charchoob
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_charchoob);
+            this.checkBox_charchoob.Location = new System.Drawing.Point(700, 22);
+            this.checkBox_charchoob.Name = "checkBox_charchoob";
+            this.checkBox_charchoob.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_charchoob.Text = "چارچوب فروش";
+            // 
+            // checkBox_factorha
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_factorha);
+            this.checkBox_factorha.Location = new System.Drawing.Point(470, 22);
+            this.checkBox_factorha.Name = "checkBox_factorha";
+            this.checkBox_factorha.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_factorha.Text = "فاکتورها";
+            // 
+            // checkBox_pishfactor
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_pishfactor);
+            this.checkBox_pishfactor.Location = new System.Drawing.Point(240, 22);
+            this.checkBox_pishfactor.Name = "checkBox_pishfactor";
+            this.checkBox_pishfactor.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_pishfactor.Text = "پیش فاکتور";
+            // 
+            // checkBox_havaletajmiee
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_havaletajmiee);
+            this.checkBox_havaletajmiee.Location = new System.Drawing.Point(10, 22);
+            this.checkBox_havaletajmiee.Name = "checkBox_havaletajmiee";
+            this.checkBox_havaletajmiee.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_havaletajmiee.Text = "حواله تجمیعی پیش فاکتور";
+            // 
+            // checkBox_factorforoosh
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_factorforoosh);
+            this.checkBox_factorforoosh.Location = new System.Drawing.Point(930, 49);
+            this.checkBox_factorforoosh.Name = "checkBox_factorforoosh";
+            this.checkBox_factorforoosh.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_factorforoosh.Text = "فاکتور فروش (همه)";
+            // 
+            // checkBox_LFF
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_LFF);
+            this.checkBox_LFF.Location = new System.Drawing.Point(700, 49);
+            this.checkBox_LFF.Name = "checkBox_LFF";
+            this.checkBox_LFF.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_LFF.Text = "لیست فاکتورهای فروش";
+            // 
+            // checkBox_GKFBAM
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GKFBAM);
+            this.checkBox_GKFBAM.Location = new System.Drawing.Point(470, 49);
+            this.checkBox_GKFBAM.Name = "checkBox_GKFBAM";
+            this.checkBox_GKFBAM.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GKFBAM.Text = "گزارش کل فروش بر اساس ماه";
+            // 
+            // checkBox_GDBAM
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GDBAM);
+            this.checkBox_GDBAM.Location = new System.Drawing.Point(240, 49);
+            this.checkBox_GDBAM.Name = "checkBox_GDBAM";
+            this.checkBox_GDBAM.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GDBAM.Text = "گزارش درآمد بر اساس ماه";
+            // 
+            // checkBox_GDBATVM
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GDBATVM);
+            this.checkBox_GDBATVM.Location = new System.Drawing.Point(10, 49);
+            this.checkBox_GDBATVM.Name = "checkBox_GDBATVM";
+            this.checkBox_GDBATVM.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GDBATVM.Text = "گزارش درآمد بر اساس تعداد و ماه";
+            // 
+            // checkBox_GDFGK
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GDFGK);
+            this.checkBox_GDFGK.Location = new System.Drawing.Point(930, 76);
+            this.checkBox_GDFGK.Name = "checkBox_GDFGK";
+            this.checkBox_GDFGK.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GDFGK.Text = "گزارش درآمد فروش گروه کالا";
+            // 
+            // checkBox_GDFK
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GDFK);
+            this.checkBox_GDFK.Location = new System.Drawing.Point(700, 76);
+            this.checkBox_GDFK.Name = "checkBox_GDFK";
+            this.checkBox_GDFK.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GDFK.Text = "گزارش درآمد فروش کالا";
+            // 
+            // checkBox_GFV
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GFV);
+            this.checkBox_GFV.Location = new System.Drawing.Point(470, 76);
+            this.checkBox_GFV.Name = "checkBox_GFV";
+            this.checkBox_GFV.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GFV.Text = "گزارش فروش ویزیتورها";
+            // 
+            // checkBox_GDFVBAMM
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GDFVBAMM);
+            this.checkBox_GDFVBAMM.Location = new System.Drawing.Point(240, 76);
+            this.checkBox_GDFVBAMM.Name = "checkBox_GDFVBAMM";
+            this.checkBox_GDFVBAMM.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GDFVBAMM.Text = "درآمد فروش ویزیتور بر اساس ماه";
+            // 
+            // checkBox_GDFBAVM
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GDFBAVM);
+            this.checkBox_GDFBAVM.Location = new System.Drawing.Point(10, 76);
+            this.checkBox_GDFBAVM.Name = "checkBox_GDFBAVM";
+            this.checkBox_GDFBAVM.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GDFBAVM.Text = "درآمد فروش بر اساس ویزیتور و ماه";
+            // 
+            // checkBox_GDVBAGK
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GDVBAGK);
+            this.checkBox_GDVBAGK.Location = new System.Drawing.Point(930, 103);
+            this.checkBox_GDVBAGK.Name = "checkBox_GDVBAGK";
+            this.checkBox_GDVBAGK.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GDVBAGK.Text = "درآمد ویزیتور بر اساس گروه کالا";
+            // 
+            // checkBox_GDVBAK
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GDVBAK);
+            this.checkBox_GDVBAK.Location = new System.Drawing.Point(700, 103);
+            this.checkBox_GDVBAK.Name = "checkBox_GDVBAK";
+            this.checkBox_GDVBAK.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GDVBAK.Text = "درآمد ویزیتور بر اساس کالا";
+            // 
+            // checkBox_GGK
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GGK);
+            this.checkBox_GGK.Location = new System.Drawing.Point(470, 103);
+            this.checkBox_GGK.Name = "checkBox_GGK";
+            this.checkBox_GGK.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GGK.Text = "گزارش گروه کالا";
+            // 
+            // checkBox_GKHAS
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GKHAS);
+            this.checkBox_GKHAS.Location = new System.Drawing.Point(240, 103);
+            this.checkBox_GKHAS.Name = "checkBox_GKHAS";
+            this.checkBox_GKHAS.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GKHAS.Text = "گزارش‌های خاص";
+            // 
+            // checkBox_GSOODDEHI
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GSOODDEHI);
+            this.checkBox_GSOODDEHI.Location = new System.Drawing.Point(10, 103);
+            this.checkBox_GSOODDEHI.Name = "checkBox_GSOODDEHI";
+            this.checkBox_GSOODDEHI.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GSOODDEHI.Text = "گزارش سوددهی";
+            // 
+            // checkBox_FACTORKHARID
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_FACTORKHARID);
+            this.checkBox_FACTORKHARID.Location = new System.Drawing.Point(930, 130);
+            this.checkBox_FACTORKHARID.Name = "checkBox_FACTORKHARID";
+            this.checkBox_FACTORKHARID.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_FACTORKHARID.Text = "فاکتور خرید (همه)";
+            // 
+            // checkBox_VTDFKH
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_VTDFKH);
+            this.checkBox_VTDFKH.Location = new System.Drawing.Point(700, 130);
+            this.checkBox_VTDFKH.Name = "checkBox_VTDFKH";
+            this.checkBox_VTDFKH.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_VTDFKH.Text = "ورود و ثبت فاکتور خرید";
+            // 
+            // checkBox_LFKH
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_LFKH);
+            this.checkBox_LFKH.Location = new System.Drawing.Point(470, 130);
+            this.checkBox_LFKH.Name = "checkBox_LFKH";
+            this.checkBox_LFKH.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_LFKH.Text = "لیست فاکتورهای خرید";
+            // 
+            // checkBox_GDKH
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GDKH);
+            this.checkBox_GDKH.Location = new System.Drawing.Point(240, 130);
+            this.checkBox_GDKH.Name = "checkBox_GDKH";
+            this.checkBox_GDKH.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GDKH.Text = "گزارش خرید";
+            // 
+            // checkBox_FBF
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_FBF);
+            this.checkBox_FBF.Location = new System.Drawing.Point(10, 130);
+            this.checkBox_FBF.Name = "checkBox_FBF";
+            this.checkBox_FBF.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_FBF.Text = "فاکتور برگشت از فروش";
+            // 
+            // checkBox_GFBF
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GFBF);
+            this.checkBox_GFBF.Location = new System.Drawing.Point(930, 157);
+            this.checkBox_GFBF.Name = "checkBox_GFBF";
+            this.checkBox_GFBF.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GFBF.Text = "گزارش برگشت از فروش";
+            // 
+            // checkBox_FBKH
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_FBKH);
+            this.checkBox_FBKH.Location = new System.Drawing.Point(700, 157);
+            this.checkBox_FBKH.Name = "checkBox_FBKH";
+            this.checkBox_FBKH.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_FBKH.Text = "فاکتور برگشت از خرید";
+            // 
+            // checkBox_GFBKH
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GFBKH);
+            this.checkBox_GFBKH.Location = new System.Drawing.Point(470, 157);
+            this.checkBox_GFBKH.Name = "checkBox_GFBKH";
+            this.checkBox_GFBKH.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GFBKH.Text = "گزارش برگشت از خرید";
+            // 
+            // checkBox_HA
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_HA);
+            this.checkBox_HA.Location = new System.Drawing.Point(240, 157);
+            this.checkBox_HA.Name = "checkBox_HA";
+            this.checkBox_HA.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_HA.Text = "حواله انبار (همه)";
+            // 
+            // checkBox_HTF
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_HTF);
+            this.checkBox_HTF.Location = new System.Drawing.Point(10, 157);
+            this.checkBox_HTF.Name = "checkBox_HTF";
+            this.checkBox_HTF.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_HTF.Text = "حواله‌های ثبت فاکتور";
+            // 
+            // checkBox_GHTF
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GHTF);
+            this.checkBox_GHTF.Location = new System.Drawing.Point(930, 184);
+            this.checkBox_GHTF.Name = "checkBox_GHTF";
+            this.checkBox_GHTF.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GHTF.Text = "گزارش حواله‌های ثبت فاکتور";
+            // 
+            // checkBox_HKHKAA
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_HKHKAA);
+            this.checkBox_HKHKAA.Location = new System.Drawing.Point(700, 184);
+            this.checkBox_HKHKAA.Name = "checkBox_HKHKAA";
+            this.checkBox_HKHKAA.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_HKHKAA.Text = "حواله خروج کالا از انبار";
+            // 
+            // checkBox_GHKHKAA
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_GHKHKAA);
+            this.checkBox_GHKHKAA.Location = new System.Drawing.Point(470, 184);
+            this.checkBox_GHKHKAA.Name = "checkBox_GHKHKAA";
+            this.checkBox_GHKHKAA.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GHKHKAA.Text = "گزارش حواله خروج از انبار";
+            // 
+            // checkBox_SIASATFOROOSH
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_SIASATFOROOSH);
+            this.checkBox_SIASATFOROOSH.Location = new System.Drawing.Point(240, 184);
+            this.checkBox_SIASATFOROOSH.Name = "checkBox_SIASATFOROOSH";
+            this.checkBox_SIASATFOROOSH.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_SIASATFOROOSH.Text = "سیاست فروش";
+            // 
+            // checkBox_VIZITORHA
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_VIZITORHA);
+            this.checkBox_VIZITORHA.Location = new System.Drawing.Point(10, 184);
+            this.checkBox_VIZITORHA.Name = "checkBox_VIZITORHA";
+            this.checkBox_VIZITORHA.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_VIZITORHA.Text = "ویزیتورها (همه)";
+            // 
+            // checkBox_TV
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_TV);
+            this.checkBox_TV.Location = new System.Drawing.Point(930, 211);
+            this.checkBox_TV.Name = "checkBox_TV";
+            this.checkBox_TV.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_TV.Text = "تعریف ویزیتور";
+            // 
+            // checkBox_MV
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_MV);
+            this.checkBox_MV.Location = new System.Drawing.Point(700, 211);
+            this.checkBox_MV.Name = "checkBox_MV";
+            this.checkBox_MV.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_MV.Text = "مسیر ویزیتور";
+            // 
+            // checkBox_BMV
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_BMV);
+            this.checkBox_BMV.Location = new System.Drawing.Point(470, 211);
+            this.checkBox_BMV.Name = "checkBox_BMV";
+            this.checkBox_BMV.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_BMV.Text = "برنامه مسیر ویزیتور";
+            // 
+            // checkBox_SKH
+            // 
+            this.Grp_KharidVaForoosh.Controls.Add(this.checkBox_SKH);
+            this.checkBox_SKH.Location = new System.Drawing.Point(240, 211);
+            this.checkBox_SKH.Name = "checkBox_SKH";
+            this.checkBox_SKH.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_SKH.Text = "سفارش خرید";
+            // 
+            // Grp_Anbar
+            // 
+            this.Page_Dastresi.Controls.Add(this.Grp_Anbar);
+            this.Grp_Anbar.Location = new System.Drawing.Point(10, 805);
+            this.Grp_Anbar.Name = "Grp_Anbar";
+            this.Grp_Anbar.Size = new System.Drawing.Size(1180, 110);
+            this.Grp_Anbar.Text = "دسترسی های انبار";
+            // 
+            // checkBox_ANBAR
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_ANBAR);
+            this.checkBox_ANBAR.Location = new System.Drawing.Point(930, 22);
+            this.checkBox_ANBAR.Name = "checkBox_ANBAR";
+            this.checkBox_ANBAR.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_ANBAR.Text = "انبار (همه)";
+            // 
+            // checkBox_VAHEDHA
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_VAHEDHA);
+            this.checkBox_VAHEDHA.Location = new System.Drawing.Point(700, 22);
+            this.checkBox_VAHEDHA.Name = "checkBox_VAHEDHA";
+            this.checkBox_VAHEDHA.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_VAHEDHA.Text = "واحدها";
+            // 
+            // checkBox_ANBARHA
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_ANBARHA);
+            this.checkBox_ANBARHA.Location = new System.Drawing.Point(470, 22);
+            this.checkBox_ANBARHA.Name = "checkBox_ANBARHA";
+            this.checkBox_ANBARHA.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_ANBARHA.Text = "انبارها";
+            // 
+            // checkBox_GK
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_GK);
+            this.checkBox_GK.Location = new System.Drawing.Point(240, 22);
+            this.checkBox_GK.Name = "checkBox_GK";
+            this.checkBox_GK.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GK.Text = "گروه کالا";
+            // 
+            // checkBox_TK
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_TK);
+            this.checkBox_TK.Location = new System.Drawing.Point(10, 22);
+            this.checkBox_TK.Name = "checkBox_TK";
+            this.checkBox_TK.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_TK.Text = "تعریف کالا";
+            // 
+            // checkBox_KK
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_KK);
+            this.checkBox_KK.Location = new System.Drawing.Point(930, 49);
+            this.checkBox_KK.Name = "checkBox_KK";
+            this.checkBox_KK.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_KK.Text = "کاردکس کالا";
+            // 
+            // checkBox_TVM
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_TVM);
+            this.checkBox_TVM.Location = new System.Drawing.Point(700, 49);
+            this.checkBox_TVM.Name = "checkBox_TVM";
+            this.checkBox_TVM.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_TVM.Text = "تبدیل واحد";
+            // 
+            // checkBox_RESIDHA
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_RESIDHA);
+            this.checkBox_RESIDHA.Location = new System.Drawing.Point(470, 49);
+            this.checkBox_RESIDHA.Name = "checkBox_RESIDHA";
+            this.checkBox_RESIDHA.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_RESIDHA.Text = "رسیدها";
+            // 
+            // checkBox_GRKBA
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_GRKBA);
+            this.checkBox_GRKBA.Location = new System.Drawing.Point(240, 49);
+            this.checkBox_GRKBA.Name = "checkBox_GRKBA";
+            this.checkBox_GRKBA.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GRKBA.Text = "گزارش رسید کالا به انبار";
+            // 
+            // checkBox_HAVALEHA
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_HAVALEHA);
+            this.checkBox_HAVALEHA.Location = new System.Drawing.Point(10, 49);
+            this.checkBox_HAVALEHA.Name = "checkBox_HAVALEHA";
+            this.checkBox_HAVALEHA.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_HAVALEHA.Text = "حواله‌ها";
+            // 
+            // checkBox_GHKHK
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_GHKHK);
+            this.checkBox_GHKHK.Location = new System.Drawing.Point(930, 76);
+            this.checkBox_GHKHK.Name = "checkBox_GHKHK";
+            this.checkBox_GHKHK.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GHKHK.Text = "گزارش حواله خروج کالا";
+            // 
+            // checkBox_AMVAL
+            // 
+            this.Grp_Anbar.Controls.Add(this.checkBox_AMVAL);
+            this.checkBox_AMVAL.Location = new System.Drawing.Point(700, 76);
+            this.checkBox_AMVAL.Name = "checkBox_AMVAL";
+            this.checkBox_AMVAL.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_AMVAL.Text = "اموال";
+            // 
+            // Grp_PakhshVaKhazane
+            // 
+            this.Page_Dastresi.Controls.Add(this.Grp_PakhshVaKhazane);
+            this.Grp_PakhshVaKhazane.Location = new System.Drawing.Point(10, 920);
+            this.Grp_PakhshVaKhazane.Name = "Grp_PakhshVaKhazane";
+            this.Grp_PakhshVaKhazane.Size = new System.Drawing.Size(1180, 85);
+            this.Grp_PakhshVaKhazane.Text = "دسترسی های پخش و خزانه";
+            // 
+            // checkBox_HF
+            // 
+            this.Grp_PakhshVaKhazane.Controls.Add(this.checkBox_HF);
+            this.checkBox_HF.Location = new System.Drawing.Point(930, 22);
+            this.checkBox_HF.Name = "checkBox_HF";
+            this.checkBox_HF.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_HF.Text = "دریافت و پرداخت (همه)";
+            // 
+            // checkBox_DARYAFT
+            // 
+            this.Grp_PakhshVaKhazane.Controls.Add(this.checkBox_DARYAFT);
+            this.checkBox_DARYAFT.Location = new System.Drawing.Point(700, 22);
+            this.checkBox_DARYAFT.Name = "checkBox_DARYAFT";
+            this.checkBox_DARYAFT.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_DARYAFT.Text = "دریافت";
+            // 
+            // checkBox_PARAKHT
+            // 
+            this.Grp_PakhshVaKhazane.Controls.Add(this.checkBox_PARAKHT);
+            this.checkBox_PARAKHT.Location = new System.Drawing.Point(470, 22);
+            this.checkBox_PARAKHT.Name = "checkBox_PARAKHT";
+            this.checkBox_PARAKHT.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_PARAKHT.Text = "پرداخت";
+            // 
+            // checkBox_PAKHSH
+            // 
+            this.Grp_PakhshVaKhazane.Controls.Add(this.checkBox_PAKHSH);
+            this.checkBox_PAKHSH.Location = new System.Drawing.Point(240, 22);
+            this.checkBox_PAKHSH.Name = "checkBox_PAKHSH";
+            this.checkBox_PAKHSH.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_PAKHSH.Text = "پخش (همه)";
+            // 
+            // checkBox_TMP
+            // 
+            this.Grp_PakhshVaKhazane.Controls.Add(this.checkBox_TMP);
+            this.checkBox_TMP.Location = new System.Drawing.Point(10, 22);
+            this.checkBox_TMP.Name = "checkBox_TMP";
+            this.checkBox_TMP.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_TMP.Text = "تعریف مسئول پخش";
+            // 
+            // checkBox_LP
+            // 
+            this.Grp_PakhshVaKhazane.Controls.Add(this.checkBox_LP);
+            this.checkBox_LP.Location = new System.Drawing.Point(930, 49);
+            this.checkBox_LP.Name = "checkBox_LP";
+            this.checkBox_LP.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_LP.Text = "لیست پخش";
+            // 
+            // checkBox_GLP
+            // 
+            this.Grp_PakhshVaKhazane.Controls.Add(this.checkBox_GLP);
+            this.checkBox_GLP.Location = new System.Drawing.Point(700, 49);
+            this.checkBox_GLP.Name = "checkBox_GLP";
+            this.checkBox_GLP.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_GLP.Text = "گزارش لیست پخش";
+            // 
+            // checkBox_KHAZANE
+            // 
+            this.Grp_PakhshVaKhazane.Controls.Add(this.checkBox_KHAZANE);
+            this.checkBox_KHAZANE.Location = new System.Drawing.Point(470, 49);
+            this.checkBox_KHAZANE.Name = "checkBox_KHAZANE";
+            this.checkBox_KHAZANE.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_KHAZANE.Text = "خزانه";
+            // 
+            // checkBox_TOLID
+            // 
+            this.Grp_PakhshVaKhazane.Controls.Add(this.checkBox_TOLID);
+            this.checkBox_TOLID.Location = new System.Drawing.Point(240, 49);
+            this.checkBox_TOLID.Name = "checkBox_TOLID";
+            this.checkBox_TOLID.Size = new System.Drawing.Size(220, 24);
+            this.checkBox_TOLID.Text = "تولید";
+            this.checkBox_ashkhas.CheckedChanged += new System.EventHandler(this.checkBox_ashkhas_CheckedChanged);
+            this.checkBox_bedehkaran.CheckedChanged += new System.EventHandler(this.checkBox_bedehkaran_CheckedChanged);
+            this.checkBox_bestankaran.CheckedChanged += new System.EventHandler(this.checkBox_bestankaran_CheckedChanged);
+            this.checkBox_personel.CheckedChanged += new System.EventHandler(this.checkBox_personel_CheckedChanged);
+            this.checkBox_bedehkarantejari.CheckedChanged += new System.EventHandler(this.checkBox_bedehkarantejari_CheckedChanged);
+            this.checkBox_bedehkarangheiretejari.CheckedChanged += new System.EventHandler(this.checkBox_bedehkarangheiretejari_CheckedChanged);
+            this.checkBox_bestankarantejari.CheckedChanged += new System.EventHandler(this.checkBox_bestankarantejari_CheckedChanged);
+            this.checkBox_bestankarangheiretejari.CheckedChanged += new System.EventHandler(this.checkBox_bestankarangheiretejari_CheckedChanged);
+            this.checkBox_hesabdari.CheckedChanged += new System.EventHandler(this.checkBox_hesabdari_CheckedChanged);
+            this.checkBox_kharidvaforoosh.CheckedChanged += new System.EventHandler(this.checkBox_kharidvaforoosh_CheckedChanged);
+            this.checkBox_factorforoosh.CheckedChanged += new System.EventHandler(this.checkBox_factorforoosh_CheckedChanged);
+            this.checkBox_FACTORKHARID.CheckedChanged += new System.EventHandler(this.checkBox_FACTORKHARID_CheckedChanged);
+            this.checkBox_HA.CheckedChanged += new System.EventHandler(this.checkBox_HA_CheckedChanged);
+            this.checkBox_VIZITORHA.CheckedChanged += new System.EventHandler(this.checkBox_VIZITORHA_CheckedChanged);
+            this.checkBox_HF.CheckedChanged += new System.EventHandler(this.checkBox_HF_CheckedChanged);
+            this.checkBox_PAKHSH.CheckedChanged += new System.EventHandler(this.checkBox_PAKHSH_CheckedChanged);
+            this.checkBox_ANBAR.CheckedChanged += new System.EventHandler(this.checkBox_ANBAR_CheckedChanged);
+            this.checkBox_FullDastresi.CheckedChanged += new System.EventHandler(this.checkBox_FullDastresi_CheckedChanged);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

@@ -17,9 +17,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Localization;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
-using WELSATRA.Tables;
 namespace WELSATRA
 {
     public partial class MainForm

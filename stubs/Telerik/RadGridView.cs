@@ -69,6 +69,21 @@ namespace Telerik.WinControls.UI
             return false;
         }
 
+        /// <summary>Raised before a row becomes selected, while SelectedRows still holds the old selection.</summary>
+        public event GridViewSelectionCancelEventHandler SelectionChanging;
+
+        protected override void SetSelectedRowCore(int rowIndex, bool selected)
+        {
+            if (selected && SelectionChanging != null && !Rows[rowIndex].Selected)
+            {
+                GridViewSelectionCancelEventArgs e = new GridViewSelectionCancelEventArgs();
+                SelectionChanging(this, e);
+                if (e.Cancel)
+                    return;
+            }
+            base.SetSelectedRowCore(rowIndex, selected);
+        }
+
         /// <summary>Raised for each cell of a row when its rows are bound or added.</summary>
         public new event CellFormattingEventHandler CellFormatting;
 
@@ -211,4 +226,9 @@ namespace Telerik.WinControls.UI
 
         public int ColumnIndex { get; private set; }
     }
+
+    public delegate void GridViewSelectionCancelEventHandler(object sender, GridViewSelectionCancelEventArgs e);
+
+    /// <summary>Raised before a grid's selection changes; Cancel keeps it.</summary>
+    public class GridViewSelectionCancelEventArgs : System.ComponentModel.CancelEventArgs { }
 }
