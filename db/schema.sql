@@ -453,3 +453,20 @@ CREATE TABLE IF NOT EXISTS Tbl_Vizitorha (
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');
+-- The manager's access row: every right, so that the menus gated by Tbl_Sath_Dastresi keep their items.
+INSERT INTO Tbl_Sath_Dastresi (CodeShakhs, NameShakhs,
+  DastresiKoli, Modiriat, Edari, Ashkhas, BT, BTADD, BTDELET, BTEDIT, BTSERCH, BTGOZARESH, BTKHAS,
+  BGT, BGTADD, BGTDELET, BGTEDIT, BGTSERCH, BGTGOZARESH, BGTKHAS, BEST, BESTADD, BESTDELET, BESTEDIT,
+  BESTSERCH, BESTGOZARESH, BESTKHAS, BESGT, BESGTADD, BESGTDELET, BESGTSERCH, BESGTEDIT,
+  BESGTGOZARESH, BESGTKHAS, PER, PERADD, PERDELET, PEREDIT, PERSERCH, PERGOZARESH, PERKHAS,
+  Hesabdari, Sarfahlha, GozareshSarfaslha, TahdidHesab, Asnad, AsnadDaryaftani, AsnadPardakhtani,
+  AsnadDarjaryaneVosool, Serch, Poshtibani, Tarazha, Gozareshat, KHARIDVAFOROOSH, CharchobForoosh,
+  Factorha, PishFactor, HavaleTajmiePishFactor, FactorForoosh, ListFF, GKBM, GDBM, GDBTM, GDBGK,
+  GDFK, GFV, GDFVBMM, GDFBVM, GDVBGK, GDVBK, GGK, GKHAS, GSOODDEHI, FACTORKHARID, VTDFKH, LFKH, GDKH,
+  FBF, GFBF, FBKH, GFBKH, HAVALEANBAR, HTF, GHTF, HKHKAA, GHKHKAA, SIASATFOROOSH, VIZITRHA, TVIZITOR,
+  MVIZITOR, BMV, SEFAESHKHARID, HESABDARIFOROOSH, DARYAFT, PARDAKHT, KHAZANE, TOLID, PAKHSH,
+  TMASOOLPAKHSH, LISTPAKHSH, GLP, ANBAR, VAHEDHA, ANBARHA, GROOHKALAI, TARIFKALA, KARTEXKALA,
+  TABDILVAHED, RESIDHA, GOZARESHRESIDHA, HAVALE, GHKHK, AMVAL, hoghoogh, peygham, DeleteSanad,
+  EditSanad, Chideman)
+  SELECT '1', N'مدیر سیستم', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1'
+  FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Tbl_Sath_Dastresi WHERE CodeShakhs = '1');
