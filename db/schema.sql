@@ -532,6 +532,12 @@ ALTER TABLE Tbl_Sath_Dastresi
   ADD COLUMN IF NOT EXISTS GHKHK NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS AMVAL NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS hoghoogh NVARCHAR(10) DEFAULT '0',
   ADD COLUMN IF NOT EXISTS peygham NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS NCHMSAFR NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS NCHMPAFR NVARCHAR(10) DEFAULT '0',
   ADD COLUMN IF NOT EXISTS NFFVTAFR NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS NFKHZPAFR NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS NFFAMTAGA NVARCHAR(10) DEFAULT '0';
+-- The rest of a user's access row (MainForm.56 writes it, MainForm_Dastresi reads it back): the
+-- voucher colour, delete and edit flags, the stacking flag, and the FIFO/LIFO order FactorForoosh saves.
+ALTER TABLE Tbl_Sath_Dastresi
+  ADD COLUMN IF NOT EXISTS ColorAsnad NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS DeleteSanad NVARCHAR(10) DEFAULT '0',
+  ADD COLUMN IF NOT EXISTS EditSanad NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS Chideman NVARCHAR(10) DEFAULT '0',
+  ADD COLUMN IF NOT EXISTS LIFOANDFIFO NVARCHAR(10);
 ALTER TABLE Tbl_FaktorKharid ADD COLUMN IF NOT EXISTS Tarikh NVARCHAR(20), ADD COLUMN IF NOT EXISTS ShomareSanad NVARCHAR(50),
   ADD COLUMN IF NOT EXISTS NameShakhs NVARCHAR(200), ADD COLUMN IF NOT EXISTS MablaghNahaee DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS Karbar NVARCHAR(200), ADD COLUMN IF NOT EXISTS SabtNahaee NVARCHAR(100),
@@ -556,6 +562,8 @@ ALTER TABLE Tbl_KharidKalaha ADD COLUMN IF NOT EXISTS CodeKala NVARCHAR(50), ADD
   ADD COLUMN IF NOT EXISTS MablaghNahaee DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS PALET DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS KARTON DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS BASTE DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS Tedad DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS TedadKhales DOUBLE DEFAULT 0;
+-- A purchase line's goods group, for the purchase statistics per group (MainForm.57).
+ALTER TABLE Tbl_KharidKalaha ADD COLUMN IF NOT EXISTS NameGroupKala NVARCHAR(200);
 ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS CodeKala NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameKala NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS DataAdd NVARCHAR(20), ADD COLUMN IF NOT EXISTS ShomareFactor NVARCHAR(50),
   ADD COLUMN IF NOT EXISTS TedadKhales DOUBLE DEFAULT 0;
@@ -836,3 +844,20 @@ CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Mahale(IN Mahale NVARC
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');
+-- The manager's access row: every right, so that the menus gated by Tbl_Sath_Dastresi keep their items.
+INSERT INTO Tbl_Sath_Dastresi (CodeShakhs, NameShakhs,
+  DastresiKoli, Modiriat, Edari, Ashkhas, BT, BTADD, BTDELET, BTEDIT, BTSERCH, BTGOZARESH, BTKHAS,
+  BGT, BGTADD, BGTDELET, BGTEDIT, BGTSERCH, BGTGOZARESH, BGTKHAS, BEST, BESTADD, BESTDELET, BESTEDIT,
+  BESTSERCH, BESTGOZARESH, BESTKHAS, BESGT, BESGTADD, BESGTDELET, BESGTSERCH, BESGTEDIT,
+  BESGTGOZARESH, BESGTKHAS, PER, PERADD, PERDELET, PEREDIT, PERSERCH, PERGOZARESH, PERKHAS,
+  Hesabdari, Sarfahlha, GozareshSarfaslha, TahdidHesab, Asnad, AsnadDaryaftani, AsnadPardakhtani,
+  AsnadDarjaryaneVosool, Serch, Poshtibani, Tarazha, Gozareshat, KHARIDVAFOROOSH, CharchobForoosh,
+  Factorha, PishFactor, HavaleTajmiePishFactor, FactorForoosh, ListFF, GKBM, GDBM, GDBTM, GDBGK,
+  GDFK, GFV, GDFVBMM, GDFBVM, GDVBGK, GDVBK, GGK, GKHAS, GSOODDEHI, FACTORKHARID, VTDFKH, LFKH, GDKH,
+  FBF, GFBF, FBKH, GFBKH, HAVALEANBAR, HTF, GHTF, HKHKAA, GHKHKAA, SIASATFOROOSH, VIZITRHA, TVIZITOR,
+  MVIZITOR, BMV, SEFAESHKHARID, HESABDARIFOROOSH, DARYAFT, PARDAKHT, KHAZANE, TOLID, PAKHSH,
+  TMASOOLPAKHSH, LISTPAKHSH, GLP, ANBAR, VAHEDHA, ANBARHA, GROOHKALAI, TARIFKALA, KARTEXKALA,
+  TABDILVAHED, RESIDHA, GOZARESHRESIDHA, HAVALE, GHKHK, AMVAL, hoghoogh, peygham, DeleteSanad,
+  EditSanad, Chideman)
+  SELECT '1', N'مدیر سیستم', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1', '1'
+  FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Tbl_Sath_Dastresi WHERE CodeShakhs = '1');
