@@ -912,6 +912,10 @@ namespace WELSATRA
         private System.Windows.Forms.ContextMenuStrip CMS_FBK;
         private System.Windows.Forms.ToolStripMenuItem حذففاکتورموردنظرToolStripMenuItem;
         private Telerik.WinControls.UI.RadGridView GV_Mojoodi;
+        // MainForm.28: a saved purchase return and a dispatch note viewed, the combined dispatch report
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهحوالهToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem;
 
         protected override void Dispose(bool disposing)
         {
@@ -8489,6 +8493,32 @@ namespace WELSATRA
             this.GV_Mojoodi.ReadOnly = true;
             this.GV_Mojoodi.Size = new System.Drawing.Size(1160, 150);
             this.checkBox_month.CheckedChanged += new System.EventHandler(this.checkBox_month_CheckedChanged);
+            // 
+            // مشاهدهفاکتورToolStripMenuItem: the saved purchase return of GV_FBK's row (MainForm.28)
+            // 
+            this.مشاهدهفاکتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_FBK.Items.Add(this.مشاهدهفاکتورToolStripMenuItem);
+            this.مشاهدهفاکتورToolStripMenuItem.Name = "مشاهدهفاکتورToolStripMenuItem";
+            this.مشاهدهفاکتورToolStripMenuItem.Text = "مشاهده فاکتور برگشت از خرید";
+            this.مشاهدهفاکتورToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهفاکتورToolStripMenuItem_Click);
+            // 
+            // مشاهدهحوالهToolStripMenuItem: the dispatch note of Gv_Havaleha's row (MainForm.28)
+            // 
+            this.مشاهدهحوالهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_Havaleha.Items.Add(this.مشاهدهحوالهToolStripMenuItem);
+            this.مشاهدهحوالهToolStripMenuItem.Name = "مشاهدهحوالهToolStripMenuItem";
+            this.مشاهدهحوالهToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.مشاهدهحوالهToolStripMenuItem.Text = "مشاهده حواله";
+            this.مشاهدهحوالهToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهحوالهToolStripMenuItem_Click);
+            // 
+            // گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem: the combined report of the chosen dispatch notes (MainForm.28)
+            // 
+            this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_Havaleha.Items.Add(this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem);
+            this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem.Name = "گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem";
+            this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem.Text = "گزارش تجمیعی حواله‌های انتخاب شده";
+            this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem_Click);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";
