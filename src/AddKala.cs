@@ -167,6 +167,18 @@ namespace WELSATRA
                 stock.Parameters.AddWithValue("@CodeGrohKala", codeGroup ?? "");
                 stock.Parameters.AddWithValue("@Ravesh", Txt_Ravesh.Text);
                 stock.ExecuteNonQuery();
+                // Its report rows in Tbl_GozareshKalaha, one for each kind of document, as a new
+                // warehouse and group get theirs; an edited item's rows follow its name.
+                foreach (string noe in Code == "1" ? new[] { "" } : AddAnbar.NoeGozaresh)
+                {
+                    SqlCommand gozaresh = new SqlCommand(Code == "1"
+                        ? "update Tbl_GozareshKalaha set NameKala=@NameKala where CodeKala=@CodeKala"
+                        : "insert into Tbl_GozareshKalaha (CodeKala,NameKala,Noe,TedadResid,MablaghResid,TedadHavale,MablaghHavale) values (@CodeKala,@NameKala,@Noe,0,0,0,0)", conn);
+                    gozaresh.Parameters.AddWithValue("@CodeKala", Txt_CodeKala.Text);
+                    gozaresh.Parameters.AddWithValue("@NameKala", Txt_NameKala.Text);
+                    gozaresh.Parameters.AddWithValue("@Noe", noe);
+                    gozaresh.ExecuteNonQuery();
+                }
                 conn.Close();
                 MessageBox.Show(Code == "1" ? "کالای مورد نظر ویرایش گردید" : "کالای جدید تعریف گردید");
                 this.Close();

@@ -912,6 +912,17 @@ namespace WELSATRA
         private System.Windows.Forms.ContextMenuStrip CMS_FBK;
         private System.Windows.Forms.ToolStripMenuItem حذففاکتورموردنظرToolStripMenuItem;
         private Telerik.WinControls.UI.RadGridView GV_Mojoodi;
+        // MainForm.12.Designer.cs: the stock reports, the statistics chooser, the distribution list's footer, a receipt opened again
+        private Telerik.WinControls.UI.RadButton radButton154;
+        private Telerik.WinControls.UI.RadButton radButton155;
+        private Telerik.WinControls.UI.RadButton radButton157;
+        private Telerik.WinControls.UI.RadButton radButton158;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Gozareshat;
+        private Telerik.WinControls.UI.RadButton radButton62;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_PaneveshtListPakhsh;
+        private Telerik.WinControls.UI.RadTextBox Txt_PaneveshtListPakhsh;
+        private Telerik.WinControls.UI.RadButton radButton131;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهرسیدموردنظرToolStripMenuItem;
 
         protected override void Dispose(bool disposing)
         {
@@ -8489,6 +8500,84 @@ namespace WELSATRA
             this.GV_Mojoodi.ReadOnly = true;
             this.GV_Mojoodi.Size = new System.Drawing.Size(1160, 150);
             this.checkBox_month.CheckedChanged += new System.EventHandler(this.checkBox_month_CheckedChanged);
+            // 
+            // MainForm.12.Designer.cs: radButton154, radButton155, radButton157 and radButton158 (the stock reports)
+            // 
+            this.radButton154 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Anbarha.Controls.Add(this.radButton154);
+            this.radButton154.Location = new System.Drawing.Point(170, 6);
+            this.radButton154.Name = "radButton154";
+            this.radButton154.Size = new System.Drawing.Size(150, 28);
+            this.radButton154.Text = "گزارش انبار انتخاب شده";
+            this.radButton154.Click += new System.EventHandler(this.radButton154_Click);
+            this.radButton155 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_GroupKala.Controls.Add(this.radButton155);
+            this.radButton155.Location = new System.Drawing.Point(710, 6);
+            this.radButton155.Name = "radButton155";
+            this.radButton155.Size = new System.Drawing.Size(150, 28);
+            this.radButton155.Text = "گزارش گروه انتخاب شده";
+            this.radButton155.Click += new System.EventHandler(this.radButton155_Click);
+            this.radButton157 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_Kala.Controls.Add(this.radButton157);
+            this.radButton157.Location = new System.Drawing.Point(390, 6);
+            this.radButton157.Name = "radButton157";
+            this.radButton157.Size = new System.Drawing.Size(150, 28);
+            this.radButton157.Text = "گزارش کالای انتخاب شده";
+            this.radButton157.Click += new System.EventHandler(this.radButton157_Click);
+            this.radButton158 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_Kala.Controls.Add(this.radButton158);
+            this.radButton158.Location = new System.Drawing.Point(230, 6);
+            this.radButton158.Name = "radButton158";
+            this.radButton158.Size = new System.Drawing.Size(150, 28);
+            this.radButton158.Text = "گزارش موجودی های کالا";
+            this.radButton158.Click += new System.EventHandler(this.radButton158_Click);
+            this.GV_KalaGroup.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.GV_KalaGroup_CellFormatting);
+            this.Gv_Anbar.DoubleClick += new System.EventHandler(this.Gv_Anbar_DoubleClick);
+            this.Txt_CodeAnbar.TextChanged += new System.EventHandler(this.Txt_CodeAnbar_TextChanged);
+            // 
+            // Page_Gozareshat, radButton62 (the sales statistics chooser)
+            // 
+            this.Page_Gozareshat = new Telerik.WinControls.UI.RadPageViewPage();
+            this.PV_Main.Controls.Add(this.Page_Gozareshat);
+            this.Page_Gozareshat.Name = "Page_Gozareshat";
+            this.Page_Gozareshat.Text = "گزارش‌ها";
+            this.radButton62 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Gozareshat.Controls.Add(this.radButton62);
+            this.radButton62.Location = new System.Drawing.Point(1010, 10);
+            this.radButton62.Name = "radButton62";
+            this.radButton62.Size = new System.Drawing.Size(170, 30);
+            this.radButton62.Text = "گزارش های آماری فروش";
+            this.radButton62.Click += new System.EventHandler(this.radButton62_Click_1);
+            // 
+            // Txt_PaneveshtListPakhsh, radButton131 (the distribution list's footer)
+            // 
+            this.LBL_Txt_PaneveshtListPakhsh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_PaneveshtListPakhsh = new Telerik.WinControls.UI.RadTextBox();
+            this.radButton131 = new Telerik.WinControls.UI.RadButton();
+            this.Page_TitrVaOnvan.Controls.Add(this.LBL_Txt_PaneveshtListPakhsh);
+            this.Page_TitrVaOnvan.Controls.Add(this.Txt_PaneveshtListPakhsh);
+            this.Page_TitrVaOnvan.Controls.Add(this.radButton131);
+            this.LBL_Txt_PaneveshtListPakhsh.Location = new System.Drawing.Point(960, 443);
+            this.LBL_Txt_PaneveshtListPakhsh.Name = "LBL_Txt_PaneveshtListPakhsh";
+            this.LBL_Txt_PaneveshtListPakhsh.Text = "پانوشت لیست پخش";
+            this.Txt_PaneveshtListPakhsh.Location = new System.Drawing.Point(330, 440);
+            this.Txt_PaneveshtListPakhsh.Name = "Txt_PaneveshtListPakhsh";
+            this.Txt_PaneveshtListPakhsh.Size = new System.Drawing.Size(600, 24);
+            this.radButton131.Location = new System.Drawing.Point(170, 438);
+            this.radButton131.Name = "radButton131";
+            this.radButton131.Size = new System.Drawing.Size(140, 28);
+            this.radButton131.Text = "ثبت پانوشت لیست پخش";
+            this.radButton131.Click += new System.EventHandler(this.radButton131_Click_1);
+            // 
+            // مشاهدهرسیدموردنظرToolStripMenuItem (a saved receipt opened again), checkBox_bestankarangheiretejari
+            // 
+            this.مشاهدهرسیدموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_Resid.Items.Add(this.مشاهدهرسیدموردنظرToolStripMenuItem);
+            this.مشاهدهرسیدموردنظرToolStripMenuItem.Name = "مشاهدهرسیدموردنظرToolStripMenuItem";
+            this.مشاهدهرسیدموردنظرToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.مشاهدهرسیدموردنظرToolStripMenuItem.Text = "مشاهده رسید مورد نظر";
+            this.مشاهدهرسیدموردنظرToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهرسیدموردنظرToolStripMenuItem_Click);
+            this.checkBox_bestankarangheiretejari.CheckedChanged += new System.EventHandler(this.checkBox_bestankarangheiretejari_CheckedChanged_1);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

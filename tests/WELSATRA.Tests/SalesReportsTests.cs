@@ -60,22 +60,23 @@ namespace WELSATRA.Tests
         }
 
         /// <summary>
-        /// Opens the statistics chooser as MainForm's radButton62 does, picks a kind with its button
+        /// Opens the statistics chooser with MainForm's radButton62, picks a kind with its button
         /// and runs act on the statistics window it opens.
         /// </summary>
         private static void Statistics(MainForm main, string button, Action<GozaresheAmari2> act)
         {
-            var chooser = new GozareshAmari();
-            Connect(main, out chooser.SERVER, out chooser.BANK, out chooser.USER, out chooser.PASSWORD);
-            chooser.Show();
             Exception fault = null;
-            Ui.Answering(() => Ui.Click(chooser, button), DialogResult.Cancel, f =>
+            bool shown = false;
+            Ui.Answering(() => Ui.Click(main, "radButton62"), DialogResult.Cancel, f =>
             {
+                if (f is GozareshAmari)
+                    Ui.Click(f, button);
                 if (f is GozaresheAmari2)
-                    try { act((GozaresheAmari2)f); } catch (Exception e) { fault = e; }
+                    try { act((GozaresheAmari2)f); } catch (Exception e) { fault = e; } finally { shown = true; }
                 return false;
             });
             if (fault != null) throw fault;
+            Assert.True(shown);
         }
 
         /// <summary>Opens the sales reports window as MainForm's report button will, with the user's name and code.</summary>

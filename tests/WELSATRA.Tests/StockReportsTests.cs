@@ -1,0 +1,259 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace WELSATRA.Tests
+{
+    /// <summary>
+    /// MainForm.12.Designer.cs: the stock reports of a warehouse, a goods group and a goods item
+    /// (ShowGozareshAnbar), a goods item's lots (GozaresheSathDovomKalaha), a receipt opened again
+    /// from GV_Resid's menu, a receipt type's accounts picked by Space, the distribution list's footer.
+    /// </summary>
+    public class StockReportsTests : IDisposable
+    {
+        // Rows of these tests carry this mark, so that they are found and removed.
+        private const string Mark = "stock-reports-test";
+        private const string Anbar = "990961", Group = "990962", Kala1 = "990963", Kala2 = "990964";
+        private const int Bedehkar = 9961, Bestankar = 9962;
+
+        public StockReportsTests()
+        {
+            Dispose();
+        }
+
+        public void Dispose()
+        {
+            Ui.CloseAll();
+            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad" })
+                Ui.Sql("delete from " + table + " where Sharh like @p0", "%" + Mark + "%");
+            Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar=@p0", Mark);
+            Ui.Sql("delete from Tbl_PishFactor where CodeAnbar=@p0", Mark);
+            Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_GozareshKalaha where NameKala like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_GozareshAnbar where NameAnbar like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_GozareshGroupKala where NameGroupKala like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_Anbar where NameAnbar like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_KalaGroup where NameGroup like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_Noe_Resid_Havale where Residyahavale like @p0", Mark + "%");
+            Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
+            Ui.Sql("update Tbl_TitrVaOnvan set Titr=null where ID=4 and Titr=@p0", Mark);
+        }
+
+        /// <summary>
+        /// A warehouse, its group and two goods counted in units, each with a lot of 10 at 100, and
+        /// their report rows as AddAnbar, AddGroupKala and AddKala make them; a receipt and a dispatch type.
+        /// </summary>
+        private static void Seed()
+        {
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values (@p0,@p1)", Anbar, Mark);
+            Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,NameAnbar) values (@p0,@p1,@p1)", Group, Mark);
+            foreach (string noe in AddAnbar.NoeGozaresh)
+            {
+                Ui.Sql("insert into Tbl_GozareshAnbar (CodeAnbar,NameAnbar,Noe) values (@p0,@p1,@p2)", Anbar, Mark, noe);
+                Ui.Sql("insert into Tbl_GozareshGroupKala (NameGroupKala,Noe) values (@p0,@p1)", Mark, noe);
+            }
+            foreach (string kala in new[] { Kala1, Kala2 })
+            {
+                Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NameAnbar,NameGorohKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala) "
+                    + "values (@p0,@p1,@p2,@p2,N'عدد',0,0,0,1,1,@p3,@p4)", kala, Mark + "-" + kala, Mark, Anbar, Group);
+                Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,Tedad,TedadKhales,Mojoodi,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,MablaghKhales,DataAdd,CodeShenasai) "
+                    + "values (@p0,@p1,@p2,@p3,10,10,10,100,120,100,'110',100,'1405/01/01',@p4)", kala, Mark + "-" + kala, Anbar, Group, "lot" + kala);
+                foreach (string noe in AddAnbar.NoeGozaresh)
+                    Ui.Sql("insert into Tbl_GozareshKalaha (CodeKala,NameKala,Noe) values (@p0,@p1,@p2)", kala, Mark + "-" + kala, noe);
+            }
+            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (@p0,'موجودی کالا',@p0,'1',@p2), (@p1,'حساب انتظامی',@p1,'1',@p2)", Bedehkar, Bestankar, Mark);
+            Ui.Sql("insert into Tbl_Noe_Resid_Havale (Residyahavale,ValuCode,NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari) values (@p0,'1','موجودی کالا',@p1,'حساب انتظامی',@p2), (@p3,'2','حساب انتظامی',@p2,'موجودی کالا',@p1)",
+                Mark + "-r", Bedehkar, Bestankar, Mark + "-h");
+        }
+
+        /// <summary>Enters a receipt (radButton38) or a dispatch note (radButton39) through Resid, one line a goods item: code, units, amount.</summary>
+        private static void Enter(MainForm main, string button, params string[][] lines)
+        {
+            Ui.Answering(() => Ui.Click(main, button), DialogResult.OK, f =>
+            {
+                if (f is MessageBoxWarning)
+                {
+                    Ui.Click(f, "Btn_Bale");
+                    return true;
+                }
+                if (f is Jaygozine_Sanad)
+                {
+                    Ui.Click(f, "Btn_Sabt");
+                    return true;
+                }
+                if (!(f is Resid)) return false;
+                Ui.Find<RadDropDownList>(f, "Txt_NoeResid").SelectedIndex = 0;
+                foreach (string[] line in lines)
+                {
+                    Ui.Find<TextBox>(f, "Txt_CodeKala").Text = line[0];
+                    Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala").SelectedIndex = 0;
+                    Ui.Find<TextBox>(f, "Txt_Tedad").Text = line[1];
+                    Ui.Find<TextBox>(f, "Txt_NerkhPaye").Text = "100";
+                    Ui.Find<TextBox>(f, "Txt_NerkhKol").Text = line[2];
+                    Ui.Click(f, "radButton1");
+                }
+                Ui.Click(f, "Btn_AddKala");
+                return true;
+            });
+        }
+
+        private static void Select(RadGridView grid, int column, string value)
+        {
+            var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value);
+            grid.CurrentCell = row.Cells[column];
+        }
+
+        /// <summary>Clicks a report button and returns the report's rows and its two total labels.</summary>
+        private static string[] Report(MainForm main, string button)
+        {
+            string[] seen = null;
+            Ui.Answering(() => Ui.Click(main, button), DialogResult.Cancel, f =>
+            {
+                if (!(f is ShowGozareshAnbar) && !(f is GozaresheSathDovomKalaha)) return false;
+                var grid = Ui.Find<RadGridView>(f, "GV_Gozaresh");
+                seen = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(Convert.ToString)))
+                    .Concat(f.Controls.OfType<RadLabel>().Select(l => l.Text)).Concat(new[] { f.Text }).ToArray();
+                return false;
+            });
+            return seen;
+        }
+
+        [Fact]
+        public void The_stock_reports_show_the_warehouse_group_and_goods_totals_of_receipts_and_dispatch_notes()
+        {
+            Seed();
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_Resid");
+            Enter(main, "radButton38", new[] { Kala1, "5", "500" }, new[] { Kala2, "3", "300" });
+            Ui.Open(main, "Page_Havaleha");
+            Enter(main, "radButton39", new[] { Kala1, "4", "400" });
+            string[] kinds = { "فاکتور خرید|0|0|0|0", "فاکتور فروش|0|0|0|0", "فاکتور برگشت از فروش|0|0|0|0", "فاکتور برگشت از خرید|0|0|0|0" };
+
+            Ui.Open(main, "Page_GroupKala");
+            Ui.Open(main, "Page_Anbarha");
+            Select(Ui.Find<RadGridView>(main, "Gv_Anbar"), 2, Mark);
+            Assert.Equal(kinds.Concat(new[] { "رسید کالا|1|800|0|0", "حواله کالا|0|0|1|400", "جمع مبلغ ورودی: 800", "جمع مبلغ خروجی: 400", "گزارش انبار " + Mark }),
+                Report(main, "radButton154"));
+
+            Ui.Open(main, "Page_GroupKala");
+            var groups = Ui.Find<RadGridView>(main, "GV_KalaGroup");
+            Assert.Equal(Enumerable.Range(1, groups.Rows.Count).Select(n => n.ToString()), groups.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
+            Select(groups, 2, Mark);
+            Assert.Equal(kinds.Concat(new[] { "رسید کالا|1|800|0|0", "حواله کالا|0|0|1|400", "جمع مبلغ ورودی: 800", "جمع مبلغ خروجی: 400", "گزارش گروه کالایی " + Mark }),
+                Report(main, "radButton155"));
+
+            Ui.Open(main, "Page_Kala");
+            Select(Ui.Find<RadGridView>(main, "GV_Kala"), 2, Mark + "-" + Kala1);
+            Assert.Equal(kinds.Concat(new[] { "رسید کالا|1|500|0|0", "حواله کالا|0|0|1|400", "جمع مبلغ ورودی: 500", "جمع مبلغ خروجی: 400", "گزارش کالای " + Mark + "-" + Kala1 }),
+                Report(main, "radButton157"));
+        }
+
+        [Fact]
+        public void The_second_level_goods_report_lists_the_items_lots_with_their_stock_and_value()
+        {
+            Seed();
+            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,TedadKhales,Mojoodi,FiKharid,DataAdd,CodeShenasai) values (@p0,@p1,@p2,@p3,20,20,50,'1405/02/01','lot2')",
+                Kala1, Mark + "-" + Kala1, Anbar, Group);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_Resid");
+            Enter(main, "radButton38", new[] { Kala1, "5", "500" });
+            Ui.Open(main, "Page_Kala");
+            Select(Ui.Find<RadGridView>(main, "GV_Kala"), 2, Mark + "-" + Kala1);
+            Assert.Equal(new[] { "lot" + Kala1 + "|1405/01/01|" + Mark + "|15|15|100|1500", "lot2|1405/02/01|" + Mark + "|20|20|50|1000",
+                "جمع موجودی: 35", "جمع ارزش موجودی: 2,500", "گزارش سطح دوم کالای " + Mark + "-" + Kala1 }, Report(main, "radButton158"));
+        }
+
+        [Fact]
+        public void A_goods_item_added_through_AddKala_gets_its_report_rows()
+        {
+            Seed();
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_GroupKala");
+            Ui.Open(main, "Page_Anbarha");
+            Ui.Open(main, "Page_Kala");
+            Ui.Answering(() => Ui.Click(main, "Btn_AddKala"), DialogResult.OK, f =>
+            {
+                var add = f as AddKala;
+                if (add == null) return false;
+                Ui.Find<TextBox>(add, "Txt_NameKala").Text = Mark + "-new";
+                Ui.Find<RadDropDownList>(add, "Txt_NameAnbar").SelectedItem = Mark;
+                Ui.Find<RadDropDownList>(add, "Txt_GroupKala").SelectedItem = Mark;
+                Ui.Find<RadDropDownList>(add, "Txt_NoeBasteBandi").SelectedItem = "عدد";
+                Ui.Find<TextBox>(add, "Txt_Tedad").Text = "1";
+                Ui.Find<RadDropDownList>(add, "Txt_Ravesh").SelectedItem = "FIFO";
+                Ui.Click(add, "Btn_Sabt");
+                if (add.Visible) add.Close();
+                return true;
+            });
+            Select(Ui.Find<RadGridView>(main, "GV_Kala"), 2, Mark + "-new");
+            Assert.Equal(AddAnbar.NoeGozaresh.Select(noe => noe + "|0|0|0|0").Concat(new[] { "جمع مبلغ ورودی: 0", "جمع مبلغ خروجی: 0", "گزارش کالای " + Mark + "-new" }),
+                Report(main, "radButton157"));
+        }
+
+        [Fact]
+        public void A_saved_receipt_opens_again_from_the_receipts_menu_with_its_lines()
+        {
+            Seed();
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_Resid");
+            Enter(main, "radButton38", new[] { Kala1, "5", "500" }, new[] { Kala2, "3", "300" });
+            string resid = Convert.ToString(Ui.Scalar("select ShomareResid from Tbl_KharidKalaha where CodeKala=@p0 and ShomareResid<>0", Kala1));
+            var grid = Ui.Find<RadGridView>(main, "GV_Resid");
+            Select(grid, 2, resid);
+            string[] seen = null;
+            Ui.Answering(() => grid.ContextMenuStrip.Items["مشاهدهرسیدموردنظرToolStripMenuItem"].PerformClick(), DialogResult.Cancel, f =>
+            {
+                if (!(f is Resid)) return false;
+                var lines = (DataTable)Ui.Find<RadGridView>(f, "GV_Resid").DataSource;
+                seen = new[] { Ui.Find<TextBox>(f, "Txt_ShomareResid").Text }.Concat(lines.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[12])).ToArray();
+                return false;
+            });
+            Assert.Equal(new[] { resid, Kala1 + "|500", Kala2 + "|300" }, seen);
+            Assert.Equal(2, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Count(r => r[2].ToString() == resid));
+        }
+
+        [Fact]
+        public void A_receipt_types_accounts_are_picked_by_Space_and_saved_with_their_paths()
+        {
+            Seed();
+            Ui.Sql("update Table_Sarfasl_Hesab set ValueCode=@p1 where ID=@p0", Bestankar, Bedehkar + "/" + Bestankar);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_NoeResidHavale");
+            foreach (var box in new[] { Tuple.Create("Txt_CodeHesab_Resid", Bedehkar), Tuple.Create("Txt_CodeHesab_Resid1", Bestankar) })
+            {
+                var text = Ui.Find<RadTextBox>(main, box.Item1);
+                Ui.Answering(() => text.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(text, new object[] { new KeyEventArgs(Keys.Space) }), DialogResult.OK, f =>
+                {
+                    if (!(f is Sarfadlha)) return false;
+                    var list = Ui.Find<RadGridView>(f, "GV_Hesabha");
+                    list.ClearSelection();
+                    list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == box.Item2.ToString()).Selected = true;
+                    Ui.Click(f, "Btn_Entekhab");
+                    return true;
+                });
+                Assert.Equal(box.Item2.ToString(), text.Text);
+            }
+            Assert.Equal("حساب انتظامی", Ui.Find<RadTextBox>(main, "Txt_NameHesab_Resid1").Text);
+            Ui.Find<RadTextBox>(main, "Txt_NoeResid1").Text = Mark + "-new";
+            Ui.Answering(() => Ui.Click(main, "radButton37"));
+            Assert.Equal(Bedehkar + "|" + Bedehkar + "/" + Bestankar, Convert.ToString(Ui.Scalar("select concat(MasireBedehi,'|',MasirBestankari) from Tbl_Noe_Resid_Havale where Residyahavale=@p0", Mark + "-new")));
+        }
+
+        [Fact]
+        public void The_distribution_lists_footer_is_saved()
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_TitrVaOnvan");
+            Ui.Find<RadTextBox>(main, "Txt_PaneveshtListPakhsh").Text = Mark;
+            var seen = Ui.Answering(() => Ui.Click(main, "radButton131"));
+            Assert.Single(seen);
+            Assert.Equal(Mark, Convert.ToString(Ui.Scalar("select Titr from Tbl_TitrVaOnvan where ID=4")));
+        }
+    }
+}
