@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Themes;
 using BPersianCalender;
 using System.Data.SqlClient;
 using Stimulsoft.Report;

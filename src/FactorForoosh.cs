@@ -1,13 +1,9 @@
-using BehComponents;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Components;
-using Stimulsoft.Report.Dialogs;
-using MRG.Controls.UI;
 
 namespace WELSATRA
 {

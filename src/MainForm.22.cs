@@ -11,13 +11,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Stimulsoft.Report.Export;
 using Stimulsoft.Report;
-using Stimulsoft.Report.FormDesigner;
-using Stimulsoft.Base;
 using Stimulsoft.Report.Dictionary;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Drawing.Imaging;
 
 
@@ -27,27 +22,6 @@ namespace WELSATRA
     public partial class MainForm : Telerik.WinControls.UI.RadForm
     {
         /// <summary>
-        /// Regular connection settings, used whenever NoeKarbar is anything but "1", including
-        /// null. They are read at each query, so changing them affects the next query without
-        /// reopening the form.
-        /// </summary>
-        public string SERVER;
-        public string BANK;
-        public string USER;
-        public string PASSWORD;
-        /// <summary>
-        /// Manager connection settings, used only when NoeKarbar is exactly "1".
-        /// </summary>
-        public string MANAGESERVER;
-        public string MANAGEBANK;
-        public string MANAGEUSER;
-        public string MANAGEPASSWORD;
-        /// <summary>
-        /// Selects the credential set by exact string comparison: "1" picks the MANAGE* fields,
-        /// while "0", "" or null all pick the regular ones.
-        /// </summary>
-        public string NoeKarbar;
-        /// <summary>
         /// Passed through unchanged to the invoice dialog; nothing in this form reads it otherwise.
         /// </summary>
         public string LIFOANDFIFO;
@@ -55,14 +29,6 @@ namespace WELSATRA
         /// Passed through unchanged to the invoice dialog, like LIFOANDFIFO.
         /// </summary>
         public int Chideman;
-        /// <summary>
-        /// Handed to the dialog as CodeKarbar alongside the label text in Namekarbar.
-        /// </summary>
-        string CodeKarbar;
-        /// <summary>
-        /// Its displayed text is sent to the dialog as karbar when a new invoice is entered.
-        /// </summary>
-        private Telerik.WinControls.UI.RadLabel Namekarbar;
         /// <summary>
         /// Its Text is the NoeFactor value used by the invoice-type filter.
         /// </summary>
@@ -73,11 +39,6 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox radTextBox54;
        
         
-        /// <summary>
-        /// Shared output of all three handlers; each one replaces its DataSource outright, so only
-        /// the latest query's rows are ever shown.
-        /// </summary>
-        private Telerik.WinControls.UI.RadGridView Gv_PishFactor;
         /// <summary>
         /// Runs on every keystroke, so each character typed issues a new query and rebinds the
         /// grid.

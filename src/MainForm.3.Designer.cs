@@ -5,7 +5,6 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox radTextBox51;
         private BPersianCalender.BPersianCalenderTextBox bPersianCalenderTextBox9;
         private Telerik.WinControls.UI.RadTextBox radTextBox50;
-        private Telerik.WinControls.UI.RadGridView Gv_PishFactor;
         private Telerik.WinControls.UI.RadTextBox radTextBox4;
 
         private void bPersianCalenderTextBox9_TextChanged(object sender, System.EventArgs e)

@@ -1,4 +1,3 @@
-using MRG.Controls.UI;
 using Stimulsoft.Report;
 using System;
 using System.Data.SqlClient;

@@ -676,6 +676,19 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadButton radButton110;
         private Telerik.WinControls.UI.RadPageViewPage Page_PishFactor;
         private Telerik.WinControls.UI.RadGridView Gv_PishFactor;
+        private Telerik.WinControls.UI.RadPanel Pnl_Filter_PishFactor;
+        private Telerik.WinControls.UI.RadButton radButton51;
+        private Telerik.WinControls.UI.RadDropDownList radDropDownList10;
+        private Telerik.WinControls.UI.RadDropDownList radDropDownList11;
+        private Telerik.WinControls.UI.RadTextBox radTextBox52;
+        private Telerik.WinControls.UI.RadTextBox radTextBox53;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Name;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Noe;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Shomare;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Vizitor;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Tarikh;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Mah;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Mablagh;
         private System.Windows.Forms.Panel Pnl_Khoroji_PishFactor;
         private Telerik.WinControls.UI.RadButton radButton129;
         private Telerik.WinControls.UI.RadButton radButton128;
@@ -4100,6 +4113,25 @@ namespace WELSATRA
             this.radButton110 = new Telerik.WinControls.UI.RadButton();
             this.Page_PishFactor = new Telerik.WinControls.UI.RadPageViewPage();
             this.Gv_PishFactor = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Filter_PishFactor = new Telerik.WinControls.UI.RadPanel();
+            this.radButton51 = new Telerik.WinControls.UI.RadButton();
+            this.radTextBox54 = new Telerik.WinControls.UI.RadTextBox();
+            this.radDropDownList12 = new Telerik.WinControls.UI.RadDropDownList();
+            this.radTextBox50 = new Telerik.WinControls.UI.RadTextBox();
+            this.radTextBox51 = new Telerik.WinControls.UI.RadTextBox();
+            this.radTextBox4 = new Telerik.WinControls.UI.RadTextBox();
+            this.radDropDownList10 = new Telerik.WinControls.UI.RadDropDownList();
+            this.radDropDownList11 = new Telerik.WinControls.UI.RadDropDownList();
+            this.radTextBox52 = new Telerik.WinControls.UI.RadTextBox();
+            this.radTextBox53 = new Telerik.WinControls.UI.RadTextBox();
+            this.Lbl_PishFactor_Name = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Noe = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Shomare = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Vizitor = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Tarikh = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Mah = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Mablagh = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox9 = new BPersianCalender.BPersianCalenderTextBox();
             this.Pnl_Khoroji_PishFactor = new System.Windows.Forms.Panel();
             this.radButton129 = new Telerik.WinControls.UI.RadButton();
             this.radButton128 = new Telerik.WinControls.UI.RadButton();
@@ -5195,6 +5227,7 @@ namespace WELSATRA
             this.Page_PishFactor.Controls.Add(this.Gv_PishFactor);
             this.Gv_PishFactor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Gv_PishFactor.Name = "Gv_PishFactor";
+            this.Gv_PishFactor.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Radif_PishFactor", HeaderText = "ردیف" });
             // 
             // Pnl_Khoroji_PishFactor
             // 
@@ -5220,6 +5253,153 @@ namespace WELSATRA
             this.radButton128.Size = new System.Drawing.Size(150, 28);
             this.radButton128.Text = "انتخاب ستون‌ها";
             this.radButton128.Click += new System.EventHandler(this.radButton128_Click);
+            // 
+            // Pnl_Filter_PishFactor
+            // 
+            this.Page_PishFactor.Controls.Add(this.Pnl_Filter_PishFactor);
+            this.Pnl_Filter_PishFactor.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Filter_PishFactor.Name = "Pnl_Filter_PishFactor";
+            this.Pnl_Filter_PishFactor.Size = new System.Drawing.Size(1190, 72);
+            // 
+            // Lbl_PishFactor_Name
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Name);
+            this.Lbl_PishFactor_Name.Location = new System.Drawing.Point(1185, 9);
+            this.Lbl_PishFactor_Name.Name = "Lbl_PishFactor_Name";
+            this.Lbl_PishFactor_Name.Text = "نام خریدار";
+            // 
+            // radTextBox54
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox54);
+            this.radTextBox54.Location = new System.Drawing.Point(1080, 6);
+            this.radTextBox54.Name = "radTextBox54";
+            this.radTextBox54.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox54.TextChanged += new System.EventHandler(this.radTextBox54_TextChanged);
+            // 
+            // Lbl_PishFactor_Noe
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Noe);
+            this.Lbl_PishFactor_Noe.Location = new System.Drawing.Point(965, 9);
+            this.Lbl_PishFactor_Noe.Name = "Lbl_PishFactor_Noe";
+            this.Lbl_PishFactor_Noe.Text = "نوع فاکتور";
+            // 
+            // radDropDownList12
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radDropDownList12);
+            this.radDropDownList12.Location = new System.Drawing.Point(860, 6);
+            this.radDropDownList12.Name = "radDropDownList12";
+            this.radDropDownList12.Size = new System.Drawing.Size(100, 24);
+            this.radDropDownList12.Items.AddRange(new object[] { "پیش فاکتور", "فاکتور فروش" });
+            this.radDropDownList12.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList12_SelectedIndexChanged);
+            // 
+            // Lbl_PishFactor_Shomare
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Shomare);
+            this.Lbl_PishFactor_Shomare.Location = new System.Drawing.Point(745, 9);
+            this.Lbl_PishFactor_Shomare.Name = "Lbl_PishFactor_Shomare";
+            this.Lbl_PishFactor_Shomare.Text = "شماره فاکتور";
+            // 
+            // radTextBox50
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox50);
+            this.radTextBox50.Location = new System.Drawing.Point(640, 6);
+            this.radTextBox50.Name = "radTextBox50";
+            this.radTextBox50.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox50.TextChanged += new System.EventHandler(this.radTextBox50_TextChanged);
+            // 
+            // Lbl_PishFactor_Vizitor
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Vizitor);
+            this.Lbl_PishFactor_Vizitor.Location = new System.Drawing.Point(525, 9);
+            this.Lbl_PishFactor_Vizitor.Name = "Lbl_PishFactor_Vizitor";
+            this.Lbl_PishFactor_Vizitor.Text = "نام ویزیتور";
+            // 
+            // radTextBox51
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox51);
+            this.radTextBox51.Location = new System.Drawing.Point(420, 6);
+            this.radTextBox51.Name = "radTextBox51";
+            this.radTextBox51.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox51.TextChanged += new System.EventHandler(this.radTextBox51_TextChanged);
+            // 
+            // Lbl_PishFactor_Tarikh
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Tarikh);
+            this.Lbl_PishFactor_Tarikh.Location = new System.Drawing.Point(1185, 41);
+            this.Lbl_PishFactor_Tarikh.Name = "Lbl_PishFactor_Tarikh";
+            this.Lbl_PishFactor_Tarikh.Text = "تا تاریخ";
+            // 
+            // bPersianCalenderTextBox9
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.bPersianCalenderTextBox9);
+            this.bPersianCalenderTextBox9.Location = new System.Drawing.Point(1080, 38);
+            this.bPersianCalenderTextBox9.Name = "bPersianCalenderTextBox9";
+            this.bPersianCalenderTextBox9.Size = new System.Drawing.Size(100, 24);
+            this.bPersianCalenderTextBox9.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox9_TextChanged);
+            // 
+            // Lbl_PishFactor_Mah
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Mah);
+            this.Lbl_PishFactor_Mah.Location = new System.Drawing.Point(965, 41);
+            this.Lbl_PishFactor_Mah.Name = "Lbl_PishFactor_Mah";
+            this.Lbl_PishFactor_Mah.Text = "از ماه / تا ماه";
+            // 
+            // radDropDownList11
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radDropDownList11);
+            this.radDropDownList11.Location = new System.Drawing.Point(860, 38);
+            this.radDropDownList11.Name = "radDropDownList11";
+            this.radDropDownList11.Size = new System.Drawing.Size(100, 24);
+            this.radDropDownList11.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            // 
+            // Lbl_PishFactor_Mablagh
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Mablagh);
+            this.Lbl_PishFactor_Mablagh.Location = new System.Drawing.Point(635, 41);
+            this.Lbl_PishFactor_Mablagh.Name = "Lbl_PishFactor_Mablagh";
+            this.Lbl_PishFactor_Mablagh.Text = "از مبلغ / تا مبلغ";
+            // 
+            // radTextBox52
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox52);
+            this.radTextBox52.Location = new System.Drawing.Point(530, 38);
+            this.radTextBox52.Name = "radTextBox52";
+            this.radTextBox52.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox52.Text = "0";
+            // 
+            // radTextBox4
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox4);
+            this.radTextBox4.Location = new System.Drawing.Point(970, 38);
+            this.radTextBox4.Name = "radTextBox4";
+            this.radTextBox4.Size = new System.Drawing.Size(100, 24);
+            // 
+            // radDropDownList10
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radDropDownList10);
+            this.radDropDownList10.Location = new System.Drawing.Point(750, 38);
+            this.radDropDownList10.Name = "radDropDownList10";
+            this.radDropDownList10.Size = new System.Drawing.Size(100, 24);
+            this.radDropDownList10.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            this.radDropDownList10.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList10_SelectedIndexChanged);
+            // 
+            // radTextBox53
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox53);
+            this.radTextBox53.Location = new System.Drawing.Point(420, 38);
+            this.radTextBox53.Name = "radTextBox53";
+            this.radTextBox53.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox53.Text = "0";
+            this.radTextBox53.TextChanged += new System.EventHandler(this.radTextBox53_TextChanged);
+            // 
+            // radButton51
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radButton51);
+            this.radButton51.Location = new System.Drawing.Point(10, 6);
+            this.radButton51.Name = "radButton51";
+            this.radButton51.Size = new System.Drawing.Size(150, 28);
+            this.radButton51.Text = "پیش فاکتور جدید";
+            this.radButton51.Click += new System.EventHandler(this.radButton51_Click);
             // 
             // Page_Bargashti
             // 

@@ -73,9 +73,10 @@ namespace System.Data.SqlClient
 
         internal SqlParameterCollection(MySqlParameterCollection inner) { this.inner = inner; }
 
+        /// <summary>A name with trailing blanks ("@Column1 ") is the name without them, as SQL Server reads it.</summary>
         public SqlParameter AddWithValue(string parameterName, object value)
         {
-            return new SqlParameter(inner.AddWithValue(parameterName, value));
+            return new SqlParameter(inner.AddWithValue(parameterName.TrimEnd(), value));
         }
 
         public SqlParameter Add(string parameterName, SqlDbType sqlDbType)

@@ -34,6 +34,9 @@ namespace Telerik.WinControls.UI
             if (SelectedIndexChanged != null)
                 SelectedIndexChanged(this, new PositionChangedEventArgs(SelectedIndex));
         }
+
+        /// <summary>Telerik raises it before the position changes; the stand-in never does.</summary>
+        public event PositionChangingCancelEventHandler SelectedIndexChanging;
     }
 
     public class RadPageView : TabControl
@@ -75,4 +78,8 @@ namespace Telerik.WinControls.UI.Data
 
         public int Position { get; private set; }
     }
+
+    public delegate void PositionChangingCancelEventHandler(object sender, PositionChangingCancelEventArgs e);
+
+    public class PositionChangingCancelEventArgs : System.ComponentModel.CancelEventArgs { }
 }

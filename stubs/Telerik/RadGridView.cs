@@ -38,6 +38,19 @@ namespace Telerik.WinControls.UI
             get { return columns; }
         }
 
+        /// <summary>Rows light up under the mouse; the stand-in draws no hover.</summary>
+        public bool EnableHotTracking { get; set; }
+
+        /// <summary>Raised when a cell is clicked, with Telerik's arguments.</summary>
+        public new event GridViewCellEventHandler CellClick;
+
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (CellClick != null)
+                CellClick(this, new GridViewCellEventArgs(e.RowIndex, e.ColumnIndex));
+        }
+
         /// <summary>
         /// Binding a table drops the columns generated for the table before and generates one for
         /// each of the new table's columns that no designer column shows.
@@ -195,6 +208,21 @@ namespace Telerik.WinControls.UI
         {
             inner.Add(column);
         }
+    }
+
+    public delegate void GridViewCellEventHandler(object sender, GridViewCellEventArgs e);
+
+    public class GridViewCellEventArgs : EventArgs
+    {
+        public GridViewCellEventArgs(int rowIndex, int columnIndex)
+        {
+            RowIndex = rowIndex;
+            ColumnIndex = columnIndex;
+        }
+
+        public int RowIndex { get; private set; }
+
+        public int ColumnIndex { get; private set; }
     }
 
     public delegate void CellFormattingEventHandler(object sender, CellFormattingEventArgs e);

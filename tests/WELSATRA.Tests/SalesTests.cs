@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace WELSATRA.Tests
+{
+    /// <summary>Sales: pro-forma invoices and their lines (FactorForoosh), the pro-forma list (MainForm.22) and the sales rules.</summary>
+    public class SalesTests : IDisposable
+    {
+        // Rows of these tests carry this mark (or these codes), so that they are found and removed.
+        private const string Mark = "sales-test";
+        private const string Kala1 = "97101", Kala2 = "97102";
+
+        public SalesTests()
+        {
+            Dispose();
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('971',@p0)", Mark);
+            Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup) values ('972',@p0)", Mark);
+            foreach (string kala in new[] { Kala1, Kala2 })
+                Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala,NameAnbar,NameGorohKala,RaveshGheimatGozari) " +
+                       "values (@p0,@p1,N'عدد',0,0,0,1,1,'971','972',@p1,@p1,'FIFO')", kala, Mark + kala);
+            // Two lots of the first goods (older one dearer), one of the second.
+            Lot(Kala1, "L1-OLD", "1402/01/05", 10, 1000);
+            Lot(Kala1, "L1-NEW", "1402/03/05", 10, 1200);
+            Lot(Kala2, "L2", "1402/02/01", 20, 500);
+            Ui.Sql("insert into Tbl_USER (NAME,FAMILY,NoeKarbari) values (@p0,'buyer',N'خریدار')", Mark);
+            Ui.Sql("insert into Tbl_Vizitorha (CodeVizitoor,NameVizitor) values ('973',@p0)", Mark);
+            Ui.Sql("insert into Tbl_MasoolPakhsh (CodeMasool,NameMasool) values ('974',@p0)", Mark);
+        }
+
+        private static void Lot(string kala, string lot, string date, int count, int price)
+        {
+            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,CodeShenasai,DataAdd,TedadKhales,MandeKol,Mojoodi,FiKharid,FikharidAsli,Fimasraf,PayeForosh1,NerkhPaye,MablaghKhales) " +
+                   "values (@p0,@p1,'971','972',@p2,@p3,@p4,@p4,@p4,@p5,@p5,@p5,@p6,@p6,@p5)", kala, Mark + kala, lot, date, count, price * 8 / 10, price);
+        }
+
+        public void Dispose()
+        {
+            Ui.CloseAll();
+            Ui.Sql("delete from Tbl_PishFactor where NameShakhs like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_ForoshKalaha where NameMoshtari like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_Anbar where NameAnbar=@p0", Mark);
+            Ui.Sql("delete from Tbl_KalaGroup where NameGroup=@p0", Mark);
+            Ui.Sql("delete from Tbl_USER where NAME=@p0", Mark);
+            Ui.Sql("delete from Tbl_Vizitorha where NameVizitor=@p0", Mark);
+            Ui.Sql("delete from Tbl_MasoolPakhsh where NameMasool=@p0", Mark);
+        }
+
+        private static void Pick(Form picker, string column, string value)
+        {
+            var grid = picker.Controls.OfType<RadGridView>().Single();
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value).Selected = true;
+            picker.Controls.OfType<RadButton>().Single().PerformClick();
+        }
+
+        /// <summary>Picks the test's customer, visitor and distribution manager through the form's own pickers.</summary>
+        private static bool Pickers(Form f)
+        {
+            if (f is Ashkas) { Pick(f, "نام", Mark); return true; }
+            if (f is MasoolPakhsh) { Pick(f, "نام مسئول پخش", Mark); return true; }
+            if (f is Vizitorha) { Pick(f, "نام ویزیتور", Mark); return true; }
+            return false;
+        }
+
+        /// <summary>Enters one line: goods code, count, line discount percent and prize amount, then the add button.</summary>
+        private static void Line(Form f, string kala, string count, string discount = "0", string prize = "0")
+        {
+            Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text = kala;
+            Ui.Find<RadTextBox>(f, "Txt_Tedad").Text = count;
+            Ui.Find<RadTextBox>(f, "Txt_DarsadTakhfif").Text = discount;
+            Ui.Find<RadTextBox>(f, "Txt_MablaghJayeze").Text = prize;
+            Ui.Find<RadButton>(f, "radButton1").PerformClick();
+        }
+
+        private static void Parties(Form f)
+        {
+            ((RadDropDownButton)Ui.Find<Control>(f, "radDropDownButton2")).Items["radMenuItem3"].PerformClick();
+            ((RadDropDownButton)Ui.Find<Control>(f, "radDropDownButton5")).Items["radMenuItem15"].PerformClick();
+            ((RadDropDownButton)Ui.Find<Control>(f, "radDropDownButton4")).Items["radMenuItem8"].PerformClick();
+        }
+
+        [Fact]
+        public void Pro_forma_of_two_goods_saves_its_lines_and_total_and_shows_in_the_list()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string number = null;
+            var seen = Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
+            {
+                if (Pickers(f)) return true;
+                if (!(f is FactorForoosh)) return false;
+                number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
+                Parties(f);
+                Line(f, Kala1, "3", "10");
+                Line(f, Kala2, "4", "0", "100");
+                var grid = Ui.Find<RadGridView>(f, "Gv_PishFactor");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("4600", Ui.Find<RadTextBox>(f, "Txt_Mande").Text);
+                Ui.Find<RadButton>(f, "radButton6").PerformClick();
+                return true;
+            });
+            Assert.Contains(Mark + " buyer", Convert.ToString(Ui.Scalar("select NameMoshtari from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
+            Assert.Equal(4600.0, Convert.ToDouble(Ui.Scalar("select MablaghNahaee from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
+            Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_PishFactor where SHfactor=@p0", number)));
+            // FIFO: the older lot is chosen.
+            Assert.Equal("L1-OLD", Ui.Scalar("select CodeShenasai1 from Tbl_PishFactor where SHfactor=@p0 and CodeKala=@p1", number, Kala1));
+            var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
+            Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+        }
+    }
+}
