@@ -195,6 +195,7 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox radTextBox58;
         private Telerik.WinControls.UI.RadGridView G_7;
         private Telerik.WinControls.UI.RadLabel radLabel237;
+        private Telerik.WinControls.UI.RadLabel radLabel233;
         private Telerik.WinControls.UI.RadLabel radLabel235;
         private Telerik.WinControls.UI.RadPageViewPage Page_Sefaresh;
         private Telerik.WinControls.UI.RadGridView GV_Sefaresh;
@@ -678,6 +679,7 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadGridView Gv_PishFactor;
         private Telerik.WinControls.UI.RadPanel Pnl_Filter_PishFactor;
         private Telerik.WinControls.UI.RadButton radButton51;
+        private Telerik.WinControls.UI.RadButton radButton49;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList10;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList11;
         private Telerik.WinControls.UI.RadTextBox radTextBox52;
@@ -2539,6 +2541,7 @@ namespace WELSATRA
             this.radTextBox58 = new Telerik.WinControls.UI.RadTextBox();
             this.G_7 = new Telerik.WinControls.UI.RadGridView();
             this.radLabel237 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel233 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel235 = new Telerik.WinControls.UI.RadLabel();
             this.Page_Sefaresh = new Telerik.WinControls.UI.RadPageViewPage();
             this.GV_Sefaresh = new Telerik.WinControls.UI.RadGridView();
@@ -2613,6 +2616,7 @@ namespace WELSATRA
             // 
             this.Page_Bedehkaran_Hame.Controls.Add(this.radLabel234);
             this.Page_Bedehkaran_Hame.Controls.Add(this.GV_Bedehkaran);
+            this.Page_Bedehkaran_Hame.Controls.Add(this.radLabel233);
             this.Page_Bedehkaran_Hame.Name = "Page_Bedehkaran_Hame";
             this.Page_Bedehkaran_Hame.Text = "همه بدهکاران";
             // 
@@ -2692,6 +2696,13 @@ namespace WELSATRA
             this.radLabel237.Name = "radLabel237";
             this.radLabel237.Size = new System.Drawing.Size(200, 24);
             this.radLabel237.Text = "0";
+            // 
+            // radLabel233
+            // 
+            this.radLabel233.Location = new System.Drawing.Point(960, 580);
+            this.radLabel233.Name = "radLabel233";
+            this.radLabel233.Size = new System.Drawing.Size(200, 24);
+            this.radLabel233.Text = "0";
             // 
             // radLabel235
             // 
@@ -4115,6 +4126,7 @@ namespace WELSATRA
             this.Gv_PishFactor = new Telerik.WinControls.UI.RadGridView();
             this.Pnl_Filter_PishFactor = new Telerik.WinControls.UI.RadPanel();
             this.radButton51 = new Telerik.WinControls.UI.RadButton();
+            this.radButton49 = new Telerik.WinControls.UI.RadButton();
             this.radTextBox54 = new Telerik.WinControls.UI.RadTextBox();
             this.radDropDownList12 = new Telerik.WinControls.UI.RadDropDownList();
             this.radTextBox50 = new Telerik.WinControls.UI.RadTextBox();
@@ -5103,6 +5115,15 @@ namespace WELSATRA
             this.radButton132.Size = new System.Drawing.Size(150, 28);
             this.radButton132.Text = "انتخاب ستون‌ها";
             this.radButton132.Click += new System.EventHandler(this.radButton132_Click);
+            // 
+            // radButton49
+            // 
+            this.Pnl_Khoroji_FactorForosh.Controls.Add(this.radButton49);
+            this.radButton49.Location = new System.Drawing.Point(10, 6);
+            this.radButton49.Name = "radButton49";
+            this.radButton49.Size = new System.Drawing.Size(150, 28);
+            this.radButton49.Text = "فاکتور فروش جدید";
+            this.radButton49.Click += new System.EventHandler(this.radButton49_Click);
             // 
             // Pnl_Khoroji_Anbar
             // 

@@ -1,4 +1,3 @@
-using Stimulsoft.Report.Dictionary;
 using System;
 using System.Data.SqlClient;
 using System.Drawing;

@@ -45,6 +45,10 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_Anbar where NameAnbar=@p0", Mark);
             Ui.Sql("delete from Tbl_KalaGroup where NameGroup=@p0", Mark);
+            Ui.Sql("delete from Tbl_AddSanad where Sharh like @p0", "%" + Mark + "%");
+            Ui.Sql("delete from Table_Asnad where Sharh like @p0", "%" + Mark + "%");
+            Ui.Sql("delete from Tbl_HesabMoshtari where NameShakhs like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_BaresiFactorForoosh where NameShakhs like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_USER where NAME=@p0", Mark);
             Ui.Sql("delete from Tbl_Vizitorha where NameVizitor=@p0", Mark);
             Ui.Sql("delete from Tbl_MasoolPakhsh where NameMasool=@p0", Mark);
@@ -110,6 +114,43 @@ namespace WELSATRA.Tests
             Assert.Equal("L1-OLD", Ui.Scalar("select CodeShenasai1 from Tbl_PishFactor where SHfactor=@p0 and CodeKala=@p1", number, Kala1));
             var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
             Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+        }
+    
+        /// <summary>Posts the invoice's voucher in the voucher dialog: the buyer's side on assets, the sale on income.</summary>
+        private static bool Voucher(Form f)
+        {
+            if (!(f is Jaygozine_Sanad)) return false;
+            Ui.Find<Control>(f, "Txt_CodeBedehkar").Text = "1";
+            Ui.Find<Control>(f, "Txt_CodeBestankar").Text = "4";
+            Ui.Click(f, "Btn_Sabt");
+            return true;
+        }
+
+        [Fact]
+        public void Sales_invoice_lowers_the_chosen_lot_posts_its_voucher_and_shows_among_sales_and_debtors()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string number = null;
+            Ui.Answering(() => Ui.Click(main, "radButton49"), DialogResult.OK, f =>
+            {
+                if (Pickers(f) || Voucher(f)) return true;
+                if (!(f is FactorForoosh)) return false;
+                Assert.False(Ui.Find<RadButton>(f, "radButton6").Visible);
+                number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
+                Parties(f);
+                Line(f, Kala1, "4");
+                Ui.Find<RadButton>(f, "radButton3").PerformClick();
+                return true;
+            });
+            Assert.Equal(6.0, Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai='L1-OLD'")));
+            Assert.Equal(10.0, Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai='L1-NEW'")));
+            string sanad = Convert.ToString(Ui.Scalar("select ShomareSanad from Tbl_ForoshKalaha where ShomareFactor=@p0", number));
+            Assert.NotEqual("0", sanad);
+            Assert.Equal(4000.0, Convert.ToDouble(Ui.Scalar("select sum(Bedehi) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
+            Assert.Equal(4000.0, Convert.ToDouble(Ui.Scalar("select sum(Bestankari) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
+
+            Assert.Contains(Ui.Find<RadGridView>(main, "Gv_FactorForosh").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+            Assert.Contains(Ui.Find<RadGridView>(main, "GV_Bedehkaran").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
         }
     }
 }
