@@ -8,10 +8,6 @@
  * voucher grid. Nothing runs inside a transaction, so each command commits on its own.
  */
 using BPersianCalender;
-using MRG.Controls.UI;
-using WELSATRA.App.Report.FactorFrush_VaBand;
-using WELSATRA.App.Report.frmPED1;
-using WELSATRA.App.Report.YadakAnbar_v_T;
 
 using System;
 using System.Data;

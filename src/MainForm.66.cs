@@ -22,7 +22,6 @@ using Telerik.WinControls.UI;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
-using MRG.Controls.UI;
 
 
 namespace WELSATRA

@@ -4,24 +4,12 @@
  */
 using System;
 using System.Windows.Forms;
-using WELSATRA.Classes.Core;
-using WELSATRA.Classes.Core.HardTransaction;
-using WELSATRA.Classes.Core.SysTaskManager;
-using WELSATRA.Classes.Core.SysAccMng;
-using WELSATRA.Classes.Core.SysSecMng;
-using WELSATRA.Classes.Core.SysSecMng.SysDynamicalsTable;
-using WELSATRA.Classes.Core.SellMng;
-using WELSATRA.Classes.Core.Warehous;
 using System.Data.Sql;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
-using Telerik.WinControls.Export;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Docking;
-using Telerik.WinControls.UI.TouchNavigation;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ListView;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using Telerik.WinControls.Keyboard;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 
 namespace WELSATRA

@@ -242,6 +242,16 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadGridView GV_FACTORKHARID;
         private System.Windows.Forms.ToolStripMenuItem مشاهدهحسابشخصToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip CMS_FactorForosh;
+        /// <summary>The customer's category (Tbl_USER.CODESHAKHS) of the pro-forma being converted (MainForm.61).</summary>
+        private string MahiatShakhs;
+        private System.Windows.Forms.ContextMenuStrip CMS_PishFactor;
+        private System.Windows.Forms.ContextMenuStrip CMS_Bedehkaran;
+        private System.Windows.Forms.ToolStripMenuItem تبدیلپیشفاکتوربهفاکتورToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem اضافهبهحوالهانبارToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذففاکتورانتخابشدهToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورانتخابیToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem حذففاکتورانتخابشدهToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورموردنظرToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem چاپفاکتورانتخابشدهToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip CMS_FactorKharid;
         private System.Windows.Forms.ToolStripMenuItem چاپفاکتورانتخابشدهToolStripMenuItem1;
@@ -2588,6 +2598,14 @@ namespace WELSATRA
             this.GV_FACTORKHARID = new Telerik.WinControls.UI.RadGridView();
             this.مشاهدهحسابشخصToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CMS_FactorForosh = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.CMS_PishFactor = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.CMS_Bedehkaran = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.اضافهبهحوالهانبارToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذففاکتورانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذففاکتورانتخابشدهToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهفاکتورموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.چاپفاکتورانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CMS_FactorKharid = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.چاپفاکتورانتخابشدهToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -2938,6 +2956,35 @@ namespace WELSATRA
             this.CMS_FactorForosh.Name = "CMS_FactorForosh";
             this.CMS_FactorForosh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Gv_FactorForosh.ContextMenuStrip = this.CMS_FactorForosh;
+            this.CMS_PishFactor.Items.Add(this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem);
+            this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem.Name = "تبدیلپیشفاکتوربهفاکتورToolStripMenuItem";
+            this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem.Text = "تبدیل پیش فاکتور به فاکتور فروش";
+            this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem.Click += new System.EventHandler(this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem_Click);
+            this.CMS_PishFactor.Items.Add(this.اضافهبهحوالهانبارToolStripMenuItem);
+            this.اضافهبهحوالهانبارToolStripMenuItem.Name = "اضافهبهحوالهانبارToolStripMenuItem";
+            this.اضافهبهحوالهانبارToolStripMenuItem.Text = "اضافه به حواله انبار";
+            this.اضافهبهحوالهانبارToolStripMenuItem.Click += new System.EventHandler(this.اضافهبهحوالهانبارToolStripMenuItem_Click);
+            this.CMS_PishFactor.Items.Add(this.حذففاکتورانتخابشدهToolStripMenuItem);
+            this.حذففاکتورانتخابشدهToolStripMenuItem.Name = "حذففاکتورانتخابشدهToolStripMenuItem";
+            this.حذففاکتورانتخابشدهToolStripMenuItem.Text = "حذف فاکتور انتخاب شده";
+            this.حذففاکتورانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.حذففاکتورانتخابشدهToolStripMenuItem_Click);
+            this.CMS_FactorForosh.Items.Add(this.مشاهدهفاکتورانتخابیToolStripMenuItem1);
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem1.Name = "مشاهدهفاکتورانتخابیToolStripMenuItem1";
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem1.Text = "مشاهده فاکتور انتخابی";
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem1.Click += new System.EventHandler(this.مشاهدهفاکتورانتخابیToolStripMenuItem1_Click);
+            this.CMS_FactorForosh.Items.Add(this.حذففاکتورانتخابشدهToolStripMenuItem1);
+            this.حذففاکتورانتخابشدهToolStripMenuItem1.Name = "حذففاکتورانتخابشدهToolStripMenuItem1";
+            this.حذففاکتورانتخابشدهToolStripMenuItem1.Text = "حذف فاکتور انتخاب شده";
+            this.حذففاکتورانتخابشدهToolStripMenuItem1.Click += new System.EventHandler(this.حذففاکتورانتخابشدهToolStripMenuItem1_Click);
+            this.CMS_Bedehkaran.Items.Add(this.مشاهدهفاکتورموردنظرToolStripMenuItem);
+            this.مشاهدهفاکتورموردنظرToolStripMenuItem.Name = "مشاهدهفاکتورموردنظرToolStripMenuItem";
+            this.مشاهدهفاکتورموردنظرToolStripMenuItem.Text = "مشاهده فاکتور مورد نظر";
+            this.مشاهدهفاکتورموردنظرToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهفاکتورموردنظرToolStripMenuItem_Click);
+            this.CMS_PishFactor.Name = "CMS_PishFactor";
+            this.CMS_PishFactor.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.CMS_Bedehkaran.Name = "CMS_Bedehkaran";
+            this.CMS_Bedehkaran.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.GV_Bedehkaran.ContextMenuStrip = this.CMS_Bedehkaran;
             // 
             // چاپفاکتورانتخابشدهToolStripMenuItem
             // 
@@ -5249,6 +5296,7 @@ namespace WELSATRA
             this.Gv_PishFactor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Gv_PishFactor.Name = "Gv_PishFactor";
             this.Gv_PishFactor.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Radif_PishFactor", HeaderText = "ردیف" });
+            this.Gv_PishFactor.ContextMenuStrip = this.CMS_PishFactor;
             // 
             // Pnl_Khoroji_PishFactor
             // 

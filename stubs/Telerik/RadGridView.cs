@@ -134,7 +134,17 @@ namespace Telerik.WinControls.UI
     /// <summary>Every row of a RadGridView is one.</summary>
     public class GridViewRowInfo : DataGridViewRow { }
 
-    public class GridViewDataColumn : DataGridViewTextBoxColumn
+    /// <summary>Every column of a RadGridView: its width and alignment.</summary>
+    public class GridViewColumn : DataGridViewTextBoxColumn
+    {
+        public ContentAlignment TextAlignment
+        {
+            get { return (ContentAlignment)DefaultCellStyle.Alignment; }
+            set { DefaultCellStyle.Alignment = (DataGridViewContentAlignment)value; }
+        }
+    }
+
+    public class GridViewDataColumn : GridViewColumn
     {
         /// <summary>A column of the designer's own, bound to no field.</summary>
         public GridViewDataColumn() { }
@@ -170,11 +180,6 @@ namespace Telerik.WinControls.UI
             set { DefaultCellStyle.WrapMode = value ? DataGridViewTriState.True : DataGridViewTriState.False; }
         }
 
-        public ContentAlignment TextAlignment
-        {
-            get { return (ContentAlignment)DefaultCellStyle.Alignment; }
-            set { DefaultCellStyle.Alignment = (DataGridViewContentAlignment)value; }
-        }
     }
 
     public class GridViewTextBoxColumn : GridViewDataColumn

@@ -46,7 +46,7 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_Anbar where NameAnbar=@p0", Mark);
             Ui.Sql("delete from Tbl_KalaGroup where NameGroup=@p0", Mark);
             Ui.Sql("delete from Tbl_AddSanad where Sharh like @p0", "%" + Mark + "%");
-            Ui.Sql("delete from Table_Asnad where Sharh like @p0", "%" + Mark + "%");
+            Ui.Sql("delete from Table_Asnad where Sharh like @p0 or ShomareSanad is null", "%" + Mark + "%");
             Ui.Sql("delete from Tbl_HesabMoshtari where NameShakhs like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_BaresiFactorForoosh where NameShakhs like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_USER where NAME=@p0", Mark);
@@ -115,6 +115,12 @@ namespace WELSATRA.Tests
             var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
             Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
         }
+
+        private static void Select(RadGridView grid, string number)
+        {
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[3].Value) == number).Selected = true;
+        }
     
         /// <summary>Posts the invoice's voucher in the voucher dialog: the buyer's side on assets, the sale on income.</summary>
         private static bool Voucher(Form f)
@@ -151,6 +157,19 @@ namespace WELSATRA.Tests
 
             Assert.Contains(Ui.Find<RadGridView>(main, "Gv_FactorForosh").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
             Assert.Contains(Ui.Find<RadGridView>(main, "GV_Bedehkaran").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+
+            // Its delete, after the yes of the warning, restores the lot and removes the invoice and its voucher.
+            var sales = Ui.Find<RadGridView>(main, "Gv_FactorForosh");
+            Select(sales, number);
+            Ui.Answering(() => sales.ContextMenuStrip.Items["حذففاکتورانتخابشدهToolStripMenuItem1"].PerformClick(), DialogResult.OK, f =>
+            {
+                if (!(f is MessageBoxWarning)) return false;
+                Ui.Find<RadButton>(f, "Btn_Bale").PerformClick();
+                return true;
+            });
+            Assert.Equal(10.0, Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai='L1-OLD'")));
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
         }
     }
 }
