@@ -196,6 +196,7 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox radTextBox58;
         private Telerik.WinControls.UI.RadGridView G_7;
         private Telerik.WinControls.UI.RadLabel radLabel237;
+        private Telerik.WinControls.UI.RadLabel radLabel233;
         private Telerik.WinControls.UI.RadLabel radLabel235;
         private Telerik.WinControls.UI.RadPageViewPage Page_Sefaresh;
         private Telerik.WinControls.UI.RadGridView GV_Sefaresh;
@@ -241,6 +242,16 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadGridView GV_FACTORKHARID;
         private System.Windows.Forms.ToolStripMenuItem مشاهدهحسابشخصToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip CMS_FactorForosh;
+        /// <summary>The customer's category (Tbl_USER.CODESHAKHS) of the pro-forma being converted (MainForm.61).</summary>
+        private string MahiatShakhs;
+        private System.Windows.Forms.ContextMenuStrip CMS_PishFactor;
+        private System.Windows.Forms.ContextMenuStrip CMS_Bedehkaran;
+        private System.Windows.Forms.ToolStripMenuItem تبدیلپیشفاکتوربهفاکتورToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem اضافهبهحوالهانبارToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذففاکتورانتخابشدهToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورانتخابیToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem حذففاکتورانتخابشدهToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورموردنظرToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem چاپفاکتورانتخابشدهToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip CMS_FactorKharid;
         private System.Windows.Forms.ToolStripMenuItem چاپفاکتورانتخابشدهToolStripMenuItem1;
@@ -715,6 +726,20 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadButton radButton110;
         private Telerik.WinControls.UI.RadPageViewPage Page_PishFactor;
         private Telerik.WinControls.UI.RadGridView Gv_PishFactor;
+        private Telerik.WinControls.UI.RadPanel Pnl_Filter_PishFactor;
+        private Telerik.WinControls.UI.RadButton radButton51;
+        private Telerik.WinControls.UI.RadButton radButton49;
+        private Telerik.WinControls.UI.RadDropDownList radDropDownList10;
+        private Telerik.WinControls.UI.RadDropDownList radDropDownList11;
+        private Telerik.WinControls.UI.RadTextBox radTextBox52;
+        private Telerik.WinControls.UI.RadTextBox radTextBox53;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Name;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Noe;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Shomare;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Vizitor;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Tarikh;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Mah;
+        private Telerik.WinControls.UI.RadLabel Lbl_PishFactor_Mablagh;
         private System.Windows.Forms.Panel Pnl_Khoroji_PishFactor;
         private Telerik.WinControls.UI.RadButton radButton129;
         private Telerik.WinControls.UI.RadButton radButton128;
@@ -780,8 +805,6 @@ namespace WELSATRA
         private System.Windows.Forms.ToolStripMenuItem بروزرسانیقیمتهاToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem مشاهدهسیاستفروشتعریفشدهبرایکالایانتخابیToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem تجزیهوتحلیلسودToolStripMenuItem;
-        private Telerik.WinControls.UI.RadTextBox radTextBox4;
-        // radTextBox4 is declared in MainForm.3.Designer.cs too (out of the build): keep one copy when it comes in.
         /// <summary>The purchase invoice whose lots the price and margin table shows (ShowFK's choice).</summary>
         private int ShomareFK;
         private Telerik.WinControls.UI.RadPageViewPage Page_Gozaresh2;
@@ -919,9 +942,6 @@ namespace WELSATRA
 
         // MainForm.37, 38, 56, 57 and MainForm_Dastresi: application users, the access-level editor,
         // menus gated by rights, the sales-restriction entry and the purchase statistics.
-        /// <summary>The user's stacking choice and FIFO/LIFO order, read from the access row (MainForm_Dastresi) and handed to the sales invoice (MainForm.22 declares them too).</summary>
-        public int Chideman;
-        public string LIFOANDFIFO;
         private Telerik.WinControls.UI.RadButton radButton12;
         private Telerik.WinControls.UI.RadButton radButton84;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip8;
@@ -2751,6 +2771,7 @@ namespace WELSATRA
             this.radTextBox58 = new Telerik.WinControls.UI.RadTextBox();
             this.G_7 = new Telerik.WinControls.UI.RadGridView();
             this.radLabel237 = new Telerik.WinControls.UI.RadLabel();
+            this.radLabel233 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel235 = new Telerik.WinControls.UI.RadLabel();
             this.Page_Sefaresh = new Telerik.WinControls.UI.RadPageViewPage();
             this.GV_Sefaresh = new Telerik.WinControls.UI.RadGridView();
@@ -2796,6 +2817,14 @@ namespace WELSATRA
             this.GV_FACTORKHARID = new Telerik.WinControls.UI.RadGridView();
             this.مشاهدهحسابشخصToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CMS_FactorForosh = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.CMS_PishFactor = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.CMS_Bedehkaran = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.اضافهبهحوالهانبارToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذففاکتورانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذففاکتورانتخابشدهToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهفاکتورموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.چاپفاکتورانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CMS_FactorKharid = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.چاپفاکتورانتخابشدهToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -2824,6 +2853,7 @@ namespace WELSATRA
             // 
             this.Page_Bedehkaran_Hame.Controls.Add(this.radLabel234);
             this.Page_Bedehkaran_Hame.Controls.Add(this.GV_Bedehkaran);
+            this.Page_Bedehkaran_Hame.Controls.Add(this.radLabel233);
             this.Page_Bedehkaran_Hame.Name = "Page_Bedehkaran_Hame";
             this.Page_Bedehkaran_Hame.Text = "همه بدهکاران";
             // 
@@ -2903,6 +2933,13 @@ namespace WELSATRA
             this.radLabel237.Name = "radLabel237";
             this.radLabel237.Size = new System.Drawing.Size(200, 24);
             this.radLabel237.Text = "0";
+            // 
+            // radLabel233
+            // 
+            this.radLabel233.Location = new System.Drawing.Point(960, 580);
+            this.radLabel233.Name = "radLabel233";
+            this.radLabel233.Size = new System.Drawing.Size(200, 24);
+            this.radLabel233.Text = "0";
             // 
             // radLabel235
             // 
@@ -3142,6 +3179,35 @@ namespace WELSATRA
             this.CMS_FactorForosh.Name = "CMS_FactorForosh";
             this.CMS_FactorForosh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Gv_FactorForosh.ContextMenuStrip = this.CMS_FactorForosh;
+            this.CMS_PishFactor.Items.Add(this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem);
+            this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem.Name = "تبدیلپیشفاکتوربهفاکتورToolStripMenuItem";
+            this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem.Text = "تبدیل پیش فاکتور به فاکتور فروش";
+            this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem.Click += new System.EventHandler(this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem_Click);
+            this.CMS_PishFactor.Items.Add(this.اضافهبهحوالهانبارToolStripMenuItem);
+            this.اضافهبهحوالهانبارToolStripMenuItem.Name = "اضافهبهحوالهانبارToolStripMenuItem";
+            this.اضافهبهحوالهانبارToolStripMenuItem.Text = "اضافه به حواله انبار";
+            this.اضافهبهحوالهانبارToolStripMenuItem.Click += new System.EventHandler(this.اضافهبهحوالهانبارToolStripMenuItem_Click);
+            this.CMS_PishFactor.Items.Add(this.حذففاکتورانتخابشدهToolStripMenuItem);
+            this.حذففاکتورانتخابشدهToolStripMenuItem.Name = "حذففاکتورانتخابشدهToolStripMenuItem";
+            this.حذففاکتورانتخابشدهToolStripMenuItem.Text = "حذف فاکتور انتخاب شده";
+            this.حذففاکتورانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.حذففاکتورانتخابشدهToolStripMenuItem_Click);
+            this.CMS_FactorForosh.Items.Add(this.مشاهدهفاکتورانتخابیToolStripMenuItem1);
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem1.Name = "مشاهدهفاکتورانتخابیToolStripMenuItem1";
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem1.Text = "مشاهده فاکتور انتخابی";
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem1.Click += new System.EventHandler(this.مشاهدهفاکتورانتخابیToolStripMenuItem1_Click);
+            this.CMS_FactorForosh.Items.Add(this.حذففاکتورانتخابشدهToolStripMenuItem1);
+            this.حذففاکتورانتخابشدهToolStripMenuItem1.Name = "حذففاکتورانتخابشدهToolStripMenuItem1";
+            this.حذففاکتورانتخابشدهToolStripMenuItem1.Text = "حذف فاکتور انتخاب شده";
+            this.حذففاکتورانتخابشدهToolStripMenuItem1.Click += new System.EventHandler(this.حذففاکتورانتخابشدهToolStripMenuItem1_Click);
+            this.CMS_Bedehkaran.Items.Add(this.مشاهدهفاکتورموردنظرToolStripMenuItem);
+            this.مشاهدهفاکتورموردنظرToolStripMenuItem.Name = "مشاهدهفاکتورموردنظرToolStripMenuItem";
+            this.مشاهدهفاکتورموردنظرToolStripMenuItem.Text = "مشاهده فاکتور مورد نظر";
+            this.مشاهدهفاکتورموردنظرToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهفاکتورموردنظرToolStripMenuItem_Click);
+            this.CMS_PishFactor.Name = "CMS_PishFactor";
+            this.CMS_PishFactor.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.CMS_Bedehkaran.Name = "CMS_Bedehkaran";
+            this.CMS_Bedehkaran.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.GV_Bedehkaran.ContextMenuStrip = this.CMS_Bedehkaran;
             // 
             // چاپفاکتورانتخابشدهToolStripMenuItem
             // 
@@ -4318,6 +4384,25 @@ namespace WELSATRA
             this.radButton110 = new Telerik.WinControls.UI.RadButton();
             this.Page_PishFactor = new Telerik.WinControls.UI.RadPageViewPage();
             this.Gv_PishFactor = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Filter_PishFactor = new Telerik.WinControls.UI.RadPanel();
+            this.radButton51 = new Telerik.WinControls.UI.RadButton();
+            this.radButton49 = new Telerik.WinControls.UI.RadButton();
+            this.radTextBox54 = new Telerik.WinControls.UI.RadTextBox();
+            this.radDropDownList12 = new Telerik.WinControls.UI.RadDropDownList();
+            this.radTextBox50 = new Telerik.WinControls.UI.RadTextBox();
+            this.radTextBox51 = new Telerik.WinControls.UI.RadTextBox();
+            this.radDropDownList10 = new Telerik.WinControls.UI.RadDropDownList();
+            this.radDropDownList11 = new Telerik.WinControls.UI.RadDropDownList();
+            this.radTextBox52 = new Telerik.WinControls.UI.RadTextBox();
+            this.radTextBox53 = new Telerik.WinControls.UI.RadTextBox();
+            this.Lbl_PishFactor_Name = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Noe = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Shomare = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Vizitor = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Tarikh = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Mah = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_PishFactor_Mablagh = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox9 = new BPersianCalender.BPersianCalenderTextBox();
             this.Pnl_Khoroji_PishFactor = new System.Windows.Forms.Panel();
             this.radButton129 = new Telerik.WinControls.UI.RadButton();
             this.radButton128 = new Telerik.WinControls.UI.RadButton();
@@ -5290,6 +5375,15 @@ namespace WELSATRA
             this.radButton132.Text = "انتخاب ستون‌ها";
             this.radButton132.Click += new System.EventHandler(this.radButton132_Click);
             // 
+            // radButton49
+            // 
+            this.Pnl_Khoroji_FactorForosh.Controls.Add(this.radButton49);
+            this.radButton49.Location = new System.Drawing.Point(10, 6);
+            this.radButton49.Name = "radButton49";
+            this.radButton49.Size = new System.Drawing.Size(150, 28);
+            this.radButton49.Text = "فاکتور فروش جدید";
+            this.radButton49.Click += new System.EventHandler(this.radButton49_Click);
+            // 
             // Pnl_Khoroji_Anbar
             // 
             this.Page_Anbarha.Controls.Add(this.Pnl_Khoroji_Anbar);
@@ -5413,6 +5507,8 @@ namespace WELSATRA
             this.Page_PishFactor.Controls.Add(this.Gv_PishFactor);
             this.Gv_PishFactor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Gv_PishFactor.Name = "Gv_PishFactor";
+            this.Gv_PishFactor.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Radif_PishFactor", HeaderText = "ردیف" });
+            this.Gv_PishFactor.ContextMenuStrip = this.CMS_PishFactor;
             // 
             // Pnl_Khoroji_PishFactor
             // 
@@ -5438,6 +5534,146 @@ namespace WELSATRA
             this.radButton128.Size = new System.Drawing.Size(150, 28);
             this.radButton128.Text = "انتخاب ستون‌ها";
             this.radButton128.Click += new System.EventHandler(this.radButton128_Click);
+            // 
+            // Pnl_Filter_PishFactor
+            // 
+            this.Page_PishFactor.Controls.Add(this.Pnl_Filter_PishFactor);
+            this.Pnl_Filter_PishFactor.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Pnl_Filter_PishFactor.Name = "Pnl_Filter_PishFactor";
+            this.Pnl_Filter_PishFactor.Size = new System.Drawing.Size(1190, 72);
+            // 
+            // Lbl_PishFactor_Name
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Name);
+            this.Lbl_PishFactor_Name.Location = new System.Drawing.Point(1185, 9);
+            this.Lbl_PishFactor_Name.Name = "Lbl_PishFactor_Name";
+            this.Lbl_PishFactor_Name.Text = "نام خریدار";
+            // 
+            // radTextBox54
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox54);
+            this.radTextBox54.Location = new System.Drawing.Point(1080, 6);
+            this.radTextBox54.Name = "radTextBox54";
+            this.radTextBox54.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox54.TextChanged += new System.EventHandler(this.radTextBox54_TextChanged);
+            // 
+            // Lbl_PishFactor_Noe
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Noe);
+            this.Lbl_PishFactor_Noe.Location = new System.Drawing.Point(965, 9);
+            this.Lbl_PishFactor_Noe.Name = "Lbl_PishFactor_Noe";
+            this.Lbl_PishFactor_Noe.Text = "نوع فاکتور";
+            // 
+            // radDropDownList12
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radDropDownList12);
+            this.radDropDownList12.Location = new System.Drawing.Point(860, 6);
+            this.radDropDownList12.Name = "radDropDownList12";
+            this.radDropDownList12.Size = new System.Drawing.Size(100, 24);
+            this.radDropDownList12.Items.AddRange(new object[] { "پیش فاکتور", "فاکتور فروش" });
+            this.radDropDownList12.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList12_SelectedIndexChanged);
+            // 
+            // Lbl_PishFactor_Shomare
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Shomare);
+            this.Lbl_PishFactor_Shomare.Location = new System.Drawing.Point(745, 9);
+            this.Lbl_PishFactor_Shomare.Name = "Lbl_PishFactor_Shomare";
+            this.Lbl_PishFactor_Shomare.Text = "شماره فاکتور";
+            // 
+            // radTextBox50
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox50);
+            this.radTextBox50.Location = new System.Drawing.Point(640, 6);
+            this.radTextBox50.Name = "radTextBox50";
+            this.radTextBox50.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox50.TextChanged += new System.EventHandler(this.radTextBox50_TextChanged);
+            // 
+            // Lbl_PishFactor_Vizitor
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Vizitor);
+            this.Lbl_PishFactor_Vizitor.Location = new System.Drawing.Point(525, 9);
+            this.Lbl_PishFactor_Vizitor.Name = "Lbl_PishFactor_Vizitor";
+            this.Lbl_PishFactor_Vizitor.Text = "نام ویزیتور";
+            // 
+            // radTextBox51
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox51);
+            this.radTextBox51.Location = new System.Drawing.Point(420, 6);
+            this.radTextBox51.Name = "radTextBox51";
+            this.radTextBox51.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox51.TextChanged += new System.EventHandler(this.radTextBox51_TextChanged);
+            // 
+            // Lbl_PishFactor_Tarikh
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Tarikh);
+            this.Lbl_PishFactor_Tarikh.Location = new System.Drawing.Point(1185, 41);
+            this.Lbl_PishFactor_Tarikh.Name = "Lbl_PishFactor_Tarikh";
+            this.Lbl_PishFactor_Tarikh.Text = "تا تاریخ";
+            // 
+            // bPersianCalenderTextBox9
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.bPersianCalenderTextBox9);
+            this.bPersianCalenderTextBox9.Location = new System.Drawing.Point(1080, 38);
+            this.bPersianCalenderTextBox9.Name = "bPersianCalenderTextBox9";
+            this.bPersianCalenderTextBox9.Size = new System.Drawing.Size(100, 24);
+            this.bPersianCalenderTextBox9.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox9_TextChanged);
+            // 
+            // Lbl_PishFactor_Mah
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Mah);
+            this.Lbl_PishFactor_Mah.Location = new System.Drawing.Point(965, 41);
+            this.Lbl_PishFactor_Mah.Name = "Lbl_PishFactor_Mah";
+            this.Lbl_PishFactor_Mah.Text = "از ماه / تا ماه";
+            // 
+            // radDropDownList11
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radDropDownList11);
+            this.radDropDownList11.Location = new System.Drawing.Point(860, 38);
+            this.radDropDownList11.Name = "radDropDownList11";
+            this.radDropDownList11.Size = new System.Drawing.Size(100, 24);
+            this.radDropDownList11.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            // 
+            // Lbl_PishFactor_Mablagh
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Mablagh);
+            this.Lbl_PishFactor_Mablagh.Location = new System.Drawing.Point(635, 41);
+            this.Lbl_PishFactor_Mablagh.Name = "Lbl_PishFactor_Mablagh";
+            this.Lbl_PishFactor_Mablagh.Text = "از مبلغ / تا مبلغ";
+            // 
+            // radTextBox52
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox52);
+            this.radTextBox52.Location = new System.Drawing.Point(530, 38);
+            this.radTextBox52.Name = "radTextBox52";
+            this.radTextBox52.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox52.Text = "0";
+            // 
+            // radDropDownList10
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radDropDownList10);
+            this.radDropDownList10.Location = new System.Drawing.Point(750, 38);
+            this.radDropDownList10.Name = "radDropDownList10";
+            this.radDropDownList10.Size = new System.Drawing.Size(100, 24);
+            this.radDropDownList10.Items.AddRange(new object[] { "فروردین", "اردیبهشت", "خرداد", "تیر", "مرداد", "شهریور", "مهر", "آبان", "آذر", "دی", "بهمن", "اسفند" });
+            this.radDropDownList10.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList10_SelectedIndexChanged);
+            // 
+            // radTextBox53
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox53);
+            this.radTextBox53.Location = new System.Drawing.Point(420, 38);
+            this.radTextBox53.Name = "radTextBox53";
+            this.radTextBox53.Size = new System.Drawing.Size(100, 24);
+            this.radTextBox53.Text = "0";
+            this.radTextBox53.TextChanged += new System.EventHandler(this.radTextBox53_TextChanged);
+            // 
+            // radButton51
+            // 
+            this.Pnl_Filter_PishFactor.Controls.Add(this.radButton51);
+            this.radButton51.Location = new System.Drawing.Point(10, 6);
+            this.radButton51.Name = "radButton51";
+            this.radButton51.Size = new System.Drawing.Size(150, 28);
+            this.radButton51.Text = "پیش فاکتور جدید";
+            this.radButton51.Click += new System.EventHandler(this.radButton51_Click);
             // 
             // Page_Bargashti
             // 

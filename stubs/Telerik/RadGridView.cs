@@ -43,6 +43,19 @@ namespace Telerik.WinControls.UI
             get { return columns; }
         }
 
+        /// <summary>Rows light up under the mouse; the stand-in draws no hover.</summary>
+        public bool EnableHotTracking { get; set; }
+
+        /// <summary>Raised when a cell is clicked, with Telerik's arguments.</summary>
+        public new event GridViewCellEventHandler CellClick;
+
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            if (CellClick != null)
+                CellClick(this, new GridViewCellEventArgs(e.RowIndex, e.ColumnIndex));
+        }
+
         /// <summary>
         /// Binding a table drops the columns generated for the table before and generates one for
         /// each of the new table's columns that no designer column shows.
@@ -164,7 +177,17 @@ namespace Telerik.WinControls.UI
     /// <summary>Every row of a RadGridView is one.</summary>
     public class GridViewRowInfo : DataGridViewRow { }
 
-    public class GridViewDataColumn : DataGridViewTextBoxColumn
+    /// <summary>Every column of a RadGridView: its width and alignment.</summary>
+    public class GridViewColumn : DataGridViewTextBoxColumn
+    {
+        public ContentAlignment TextAlignment
+        {
+            get { return (ContentAlignment)DefaultCellStyle.Alignment; }
+            set { DefaultCellStyle.Alignment = (DataGridViewContentAlignment)value; }
+        }
+    }
+
+    public class GridViewDataColumn : GridViewColumn
     {
         /// <summary>A column of the designer's own, bound to no field.</summary>
         public GridViewDataColumn() { }
@@ -200,11 +223,6 @@ namespace Telerik.WinControls.UI
             set { DefaultCellStyle.WrapMode = value ? DataGridViewTriState.True : DataGridViewTriState.False; }
         }
 
-        public ContentAlignment TextAlignment
-        {
-            get { return (ContentAlignment)DefaultCellStyle.Alignment; }
-            set { DefaultCellStyle.Alignment = (DataGridViewContentAlignment)value; }
-        }
     }
 
     public class GridViewTextBoxColumn : GridViewDataColumn
@@ -238,6 +256,21 @@ namespace Telerik.WinControls.UI
         {
             inner.Add(column);
         }
+    }
+
+    public delegate void GridViewCellEventHandler(object sender, GridViewCellEventArgs e);
+
+    public class GridViewCellEventArgs : EventArgs
+    {
+        public GridViewCellEventArgs(int rowIndex, int columnIndex)
+        {
+            RowIndex = rowIndex;
+            ColumnIndex = columnIndex;
+        }
+
+        public int RowIndex { get; private set; }
+
+        public int ColumnIndex { get; private set; }
     }
 
     public delegate void CellFormattingEventHandler(object sender, CellFormattingEventArgs e);
