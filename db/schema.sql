@@ -442,6 +442,39 @@ CREATE TABLE IF NOT EXISTS Tbl_Vizitorha (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   CodeVizitoor NVARCHAR(50), NameVizitor NVARCHAR(200), Mobile NVARCHAR(50)
 );
+-- Visitor routes (MainForm.31, 32, 75, 76, 13.Designer): a visitor's weekday route by region
+-- (Masir1, Mantaghe the level) or by customer (Moshtari, CodeMoshtari); the access level of field
+-- sales (one row, MainForm.79); vehicles (Add_Khodro); goods orders (MainForm.32) with their
+-- commercial and financial approvals (SHOWPAYAMHA), and the net unit price of a stock lot (MainForm.78).
+CREATE TABLE IF NOT EXISTS Tbl_MasirVizitor (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeVizitor NVARCHAR(50), NameVizitor NVARCHAR(200), RozeHafte NVARCHAR(50), Masir1 NVARCHAR(200),
+  Masir2 NVARCHAR(200), Masir3 NVARCHAR(200), Masir4 NVARCHAR(200), Moshtari NVARCHAR(200), CodeMoshtari NVARCHAR(50),
+  DATA NVARCHAR(20), Mantaghe NVARCHAR(50), CodeRozeHafte NVARCHAR(10), NoeSabt NVARCHAR(50)
+);
+CREATE TABLE IF NOT EXISTS Table_Dastresi_Vizitor (
+  ID INT PRIMARY KEY,
+  Vizitor NVARCHAR(10)
+);
+INSERT IGNORE INTO Table_Dastresi_Vizitor (ID, Vizitor) VALUES (1, N'0');
+CREATE TABLE IF NOT EXISTS Tbl_Khodro (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  CodeKhordo NVARCHAR(50), NameKhodro NVARCHAR(200), Model NVARCHAR(100), Rang NVARCHAR(100), NoeSookht NVARCHAR(100),
+  ShomareShasti NVARCHAR(100), ShomareMotor NVARCHAR(100), CodeShakhs NVARCHAR(50), NameShakhs NVARCHAR(200)
+);
+CREATE TABLE IF NOT EXISTS Tbl_SefareshKala (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  ShomareSefaresh INT, CodeKala INT, NameKala NVARCHAR(200), PALET INT DEFAULT 0, KARTON INT DEFAULT 0, BASTE INT DEFAULT 0,
+  Tedad INT DEFAULT 0, TedadKhales INT DEFAULT 0, DataAdd NVARCHAR(20), Mablagh BIGINT DEFAULT 0, NameAnbar NVARCHAR(200),
+  GroupKala NVARCHAR(200), NameKarbar NVARCHAR(200), CodeKarbar INT, TaeedModirBazargani NVARCHAR(50),
+  TaeedModirMali NVARCHAR(50), Mojoodi INT DEFAULT 0, NiazBeAkhz NVARCHAR(50)
+);
+ALTER TABLE Tbl_Mojoodi_Kalaha ADD COLUMN IF NOT EXISTS MablaghKhales DOUBLE DEFAULT 0;
+-- The goods group and packing counts of a pro-forma line, which the combined dispatch (MainForm.30) sums.
+ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS CodeGrohKala NVARCHAR(50), ADD COLUMN IF NOT EXISTS PALET DOUBLE DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS KARTON DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS BASTE DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Tedad DOUBLE DEFAULT 0;
+-- The order-approval settings are one row that MainForm.14.Designer only updates.
+INSERT IGNORE INTO Tbl_AkhzMojavezSefareshat (ID, NiazBeAkhz) VALUES (1, N'ندارد');
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)
 VALUES (1, N'مدیر سیستم', 'admin', 'admin', '1');

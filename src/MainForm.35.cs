@@ -12,9 +12,7 @@ using System.Drawing;
 using System.Data.SqlClient;
 using System.Data;
 using Telerik.WinControls;
-using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Layouts;
 using System.Linq;
 namespace WELSATRA
 {

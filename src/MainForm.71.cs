@@ -15,7 +15,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Themes;
 
 namespace WELSATRA
 {

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using Stimulsoft.Report;
 using System.Drawing.Printing;
 using Telerik.WinControls.UI;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 using Telerik.WinControls;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI.Data;

@@ -16,14 +16,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Layouts;
 using Telerik.WinControls.Primitives;
-using Telerik.WinControls.Themes;
 using Telerik.WinControls.Data;
-using MRG.Controls.UI;
 using Stimulsoft.Report;
-using BehComponents;
-using Stimulsoft.Report.Dialogs;
 
 namespace WELSATRA
 {

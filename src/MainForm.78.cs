@@ -8,7 +8,6 @@
  * parse and database step sits in a try with an empty catch, so a failure leaves the target box as
  * it was.
  */
-using WELSATRA.Properties;
 using System;
 using System.CodeDom.Compiler;
 using System.Drawing.Printing;
@@ -23,13 +22,8 @@ using Telerik.WinControls;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
-using Stimulsoft.Report.Chart;
-using Stimulsoft.Report.Components;
-using Stimulsoft.Report.Components.ShapeTypes;
 using Stimulsoft.Report;
 using System.Linq;
-using MRG.Controls.UI;
 using Telerik.WinControls.UI.Localization;
 
 

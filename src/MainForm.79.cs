@@ -13,7 +13,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using BehComponents;
 using Telerik.WinControls.UI;
 using System.IO.Compression;
 

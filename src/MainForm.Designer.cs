@@ -1,4 +1,4 @@
-namespace WELSATRA
+﻿namespace WELSATRA
 {
     partial class MainForm
     {
@@ -809,6 +809,196 @@ namespace WELSATRA
         private System.Windows.Forms.CheckBox checkBox_perserch;
         private System.Windows.Forms.CheckBox checkBox_hoghoogh;
         private System.Windows.Forms.CheckBox checkBox_peygham;
+
+        // Issue 14: visitor routes, goods orders, distribution lists, receipts report, vehicles, POS
+        // terminals, cash boxes, messages, the price-table item lookup and the access boxes of MainForm.71.
+        /// <summary>The ordered item's packing sizes (Tbl_TarifKala palet, karton, baste, tedad, tedadkol), read when its code is typed.</summary>
+        private int palet1, karton1, baste1, tedad1, tedadkol1;
+        private Telerik.WinControls.UI.RadLabel radLabel14;
+        private Telerik.WinControls.UI.RadPageViewPage Page_MasirVizitor;
+        private Telerik.WinControls.UI.RadGridView GV_Shanbe;
+        private Telerik.WinControls.UI.RadGroupBox radGroupBox64;
+        private Telerik.WinControls.UI.RadLabel radLabel177;
+        private Telerik.WinControls.UI.RadDropDownList Txt_NameVizitor;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeVizito_Masir;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeVizito_Masir;
+        private Telerik.WinControls.UI.RadLabel LBL_RoozHafte;
+        private Telerik.WinControls.UI.RadDropDownList Txt_RoozHafte;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox18;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox17;
+        private Telerik.WinControls.UI.RadLabel LBL_Vahed;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Vahed;
+        private Telerik.WinControls.UI.RadLabel LBL_Masir1;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Masir1;
+        private Telerik.WinControls.UI.RadLabel LBL_Moshtari_Masir;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeShakhs_Masir;
+        private Telerik.WinControls.UI.RadTextBox Txt_Moshtari_Masir;
+        private Telerik.WinControls.UI.RadDropDownButton radDropDownButton3;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem7;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem8;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem9;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem10;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem11;
+        private Telerik.WinControls.UI.RadButton radButton57;
+        private Telerik.WinControls.UI.RadButton radButton167;
+        private Telerik.WinControls.UI.RadButton radButton56;
+        private Telerik.WinControls.UI.RadButton radButton165;
+        private Telerik.WinControls.UI.RadButton radButton166;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip14;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشمسیرموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفمسیرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadButton radButton55;
+        private System.Windows.Forms.ToolStripMenuItem حذفویزیتورToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip CMS_PishFactor_Tajmiee;
+        private System.Windows.Forms.ToolStripMenuItem تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem;
+        private Telerik.WinControls.UI.RadGridView GV_Mojoodi;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_TedadKol_s;
+        private Telerik.WinControls.UI.RadTextBox Txt_TedadKol_s;
+        private Telerik.WinControls.UI.RadLabel LBL_LBL_Sefaresh;
+        private Telerik.WinControls.UI.RadLabel LBL_Sefaresh;
+        private Telerik.WinControls.UI.RadButton radButton168;
+        private Telerik.WinControls.UI.RadButton radButton61;
+        private Telerik.WinControls.UI.RadButton radButton170;
+        private Telerik.WinControls.UI.RadButton radButton83;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip41;
+        private System.Windows.Forms.ToolStripMenuItem حذفردیفموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem دریافتخروجیاکسلازفرمToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem چاپفرمToolStripMenuItem;
+        private Telerik.WinControls.UI.RadMenu Menu_MojavezSefaresh;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem23;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem20;
+        private Telerik.WinControls.UI.RadButton Btn_Sefareshat;
+        private Telerik.WinControls.UI.RadButton radButton130;
+        private Telerik.WinControls.UI.RadButton radButton153;
+        private Telerik.WinControls.UI.RadButton radButton64;
+        private Telerik.WinControls.UI.RadLabel LBL_AzTarikh_Daryaft;
+        private BPersianCalender.BPersianCalenderTextBox bPersianCalenderTextBox12;
+        private Telerik.WinControls.UI.RadLabel LBL_TaTarikh_Daryaft;
+        private BPersianCalender.BPersianCalenderTextBox bPersianCalenderTextBox11;
+        private Telerik.WinControls.UI.RadLabel LBL_BeginShomareResid;
+        private Telerik.WinControls.UI.RadTextBox Txt_BeginShomareResid;
+        private Telerik.WinControls.UI.RadLabel LBL_EndShomareResid;
+        private Telerik.WinControls.UI.RadTextBox Txt_EndShomareResid;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox67;
+        private Telerik.WinControls.UI.RadTextBox radTextBox67;
+        private Telerik.WinControls.UI.RadLabel LBL_ShomarePeygiri;
+        private Telerik.WinControls.UI.RadTextBox Txt_ShomarePeygiri;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشبانکموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهجزئیاتبانکموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهدفترحسابToolStripMenuItem1;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Khodroha;
+        private Telerik.WinControls.UI.RadGridView GV_Khodroha;
+        private Telerik.WinControls.UI.RadButton radButton71;
+        private System.Windows.Forms.ContextMenuStrip CMS_Khodro;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشخودروToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفخودروToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip CMS_DastgahPoz;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشدستگاهپوزToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفدستگاهپوزToolStripMenuItem;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Sandoogh;
+        private Telerik.WinControls.UI.RadGridView GV_Sandoogh;
+        private System.Windows.Forms.Panel Pnl_Sandoogh;
+        private Telerik.WinControls.UI.RadButton radButton66;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_DaryaftSandoogh;
+        private Telerik.WinControls.UI.RadTextBox Txt_DaryaftSandoogh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_PardakhtSandoogh;
+        private Telerik.WinControls.UI.RadTextBox Txt_PardakhtSandoogh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MandeSandoogh;
+        private Telerik.WinControls.UI.RadTextBox Txt_MandeSandoogh;
+        private System.Windows.Forms.ContextMenuStrip CMS_Sandoogh;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشصندوقToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفصندوقToolStripMenuItem;
+        private Telerik.WinControls.UI.RadMenu Menu_Payamha;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem12;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Karbaran;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeShakhs;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeShakhs;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_SematShakhs;
+        private Telerik.WinControls.UI.RadTextBox Txt_SematShakhs;
+        private Telerik.WinControls.UI.RadTextBox Txt_Message;
+        private Telerik.WinControls.UI.RadButton Btn_SabtPeygham;
+        private Telerik.WinControls.UI.RadButton radButton172;
+        private Telerik.WinControls.UI.RadButton radButton173;
+        private System.Windows.Forms.Button button1;
+        private Telerik.WinControls.UI.RadButton radButton169;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Charchoob;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameKala_CharChoob;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameKala_CharChoob;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeKala_CharChoob;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeKala_CharChoob;
+        private Telerik.WinControls.UI.RadGroupBox Grp_DastresiForoosh;
+        private System.Windows.Forms.CheckBox checkBox_ANBAR;
+        private System.Windows.Forms.CheckBox checkBox_ANBARHA;
+        private System.Windows.Forms.CheckBox checkBox_BMV;
+        private System.Windows.Forms.CheckBox checkBox_DARYAFT;
+        private System.Windows.Forms.CheckBox checkBox_Deletsanad;
+        private System.Windows.Forms.CheckBox checkBox_EditSanad;
+        private System.Windows.Forms.CheckBox checkBox_FACTORKHARID;
+        private System.Windows.Forms.CheckBox checkBox_FBF;
+        private System.Windows.Forms.CheckBox checkBox_FBKH;
+        private System.Windows.Forms.CheckBox checkBox_GDBAM;
+        private System.Windows.Forms.CheckBox checkBox_GDBATVM;
+        private System.Windows.Forms.CheckBox checkBox_GDFBAVM;
+        private System.Windows.Forms.CheckBox checkBox_GDFGK;
+        private System.Windows.Forms.CheckBox checkBox_GDFK;
+        private System.Windows.Forms.CheckBox checkBox_GDFVBAMM;
+        private System.Windows.Forms.CheckBox checkBox_GDKH;
+        private System.Windows.Forms.CheckBox checkBox_GDVBAGK;
+        private System.Windows.Forms.CheckBox checkBox_GDVBAK;
+        private System.Windows.Forms.CheckBox checkBox_GFBF;
+        private System.Windows.Forms.CheckBox checkBox_GFBKH;
+        private System.Windows.Forms.CheckBox checkBox_GFV;
+        private System.Windows.Forms.CheckBox checkBox_GGK;
+        private System.Windows.Forms.CheckBox checkBox_GHKHK;
+        private System.Windows.Forms.CheckBox checkBox_GHKHKAA;
+        private System.Windows.Forms.CheckBox checkBox_GHTF;
+        private System.Windows.Forms.CheckBox checkBox_GK;
+        private System.Windows.Forms.CheckBox checkBox_GKFBAM;
+        private System.Windows.Forms.CheckBox checkBox_GKHAS;
+        private System.Windows.Forms.CheckBox checkBox_GLP;
+        private System.Windows.Forms.CheckBox checkBox_GRKBA;
+        private System.Windows.Forms.CheckBox checkBox_GSOODDEHI;
+        private System.Windows.Forms.CheckBox checkBox_HA;
+        private System.Windows.Forms.CheckBox checkBox_HAVALEHA;
+        private System.Windows.Forms.CheckBox checkBox_HF;
+        private System.Windows.Forms.CheckBox checkBox_HKHKAA;
+        private System.Windows.Forms.CheckBox checkBox_HTF;
+        private System.Windows.Forms.CheckBox checkBox_KK;
+        private System.Windows.Forms.CheckBox checkBox_LFF;
+        private System.Windows.Forms.CheckBox checkBox_LFKH;
+        private System.Windows.Forms.CheckBox checkBox_LP;
+        private System.Windows.Forms.CheckBox checkBox_MV;
+        private System.Windows.Forms.CheckBox checkBox_PAKHSH;
+        private System.Windows.Forms.CheckBox checkBox_PARAKHT;
+        private System.Windows.Forms.CheckBox checkBox_RESIDHA;
+        private System.Windows.Forms.CheckBox checkBox_SIASATFOROOSH;
+        private System.Windows.Forms.CheckBox checkBox_SKH;
+        private System.Windows.Forms.CheckBox checkBox_TK;
+        private System.Windows.Forms.CheckBox checkBox_TMP;
+        private System.Windows.Forms.CheckBox checkBox_TV;
+        private System.Windows.Forms.CheckBox checkBox_TVM;
+        private System.Windows.Forms.CheckBox checkBox_Tahdid;
+        private System.Windows.Forms.CheckBox checkBox_VAHEDHA;
+        private System.Windows.Forms.CheckBox checkBox_VIZITORHA;
+        private System.Windows.Forms.CheckBox checkBox_VTDFKH;
+        private System.Windows.Forms.CheckBox checkBox_asnad;
+        private System.Windows.Forms.CheckBox checkBox_asnaddarjaryanevosool;
+        private System.Windows.Forms.CheckBox checkBox_asnaddaryafti;
+        private System.Windows.Forms.CheckBox checkBox_asnadpardakhtani;
+        private System.Windows.Forms.CheckBox checkBox_asnadserch;
+        private System.Windows.Forms.CheckBox checkBox_charchoob;
+        private System.Windows.Forms.CheckBox checkBox_factorforoosh;
+        private System.Windows.Forms.CheckBox checkBox_factorha;
+        private System.Windows.Forms.CheckBox checkBox_gdsarfaslha;
+        private System.Windows.Forms.CheckBox checkBox_gozareshasnad;
+        private System.Windows.Forms.CheckBox checkBox_havaletajmiee;
+        private System.Windows.Forms.CheckBox checkBox_hesabdari;
+        private System.Windows.Forms.CheckBox checkBox_kala;
+        private System.Windows.Forms.CheckBox checkBox_kharidvaforoosh;
+        private System.Windows.Forms.CheckBox checkBox_pishfactor;
+        private System.Windows.Forms.CheckBox checkBox_poshtibani;
+        private System.Windows.Forms.CheckBox checkBox_sarfaslhesab;
+        private System.Windows.Forms.CheckBox checkBox_taraz;
 
         protected override void Dispose(bool disposing)
         {
@@ -7591,6 +7781,1758 @@ namespace WELSATRA
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Name = "حذفمسئولپخشموردنظرToolStripMenuItem";
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Text = "حذف مسئول پخش مورد نظر";
             this.حذفمسئولپخشموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفمسئولپخشموردنظرToolStripMenuItem_Click);
+            // 
+            // Issue 14: visitor routes (Page_MasirVizitor), goods orders, distribution lists, receipts
+            // report, vehicles, POS terminals, cash boxes, messages, price-table lookup, access boxes.
+            // 
+            this.radLabel14 = new Telerik.WinControls.UI.RadLabel();
+            this.Page_MasirVizitor = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Shanbe = new Telerik.WinControls.UI.RadGridView();
+            this.radGroupBox64 = new Telerik.WinControls.UI.RadGroupBox();
+            this.radLabel177 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameVizitor = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_CodeVizito_Masir = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeVizito_Masir = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_RoozHafte = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_RoozHafte = new Telerik.WinControls.UI.RadDropDownList();
+            this.radCheckBox18 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radCheckBox17 = new Telerik.WinControls.UI.RadCheckBox();
+            this.LBL_Vahed = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Vahed = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Masir1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Masir1 = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Moshtari_Masir = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeShakhs_Masir = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Moshtari_Masir = new Telerik.WinControls.UI.RadTextBox();
+            this.radDropDownButton3 = new Telerik.WinControls.UI.RadDropDownButton();
+            this.radMenuItem7 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem8 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem9 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem10 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem11 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radButton57 = new Telerik.WinControls.UI.RadButton();
+            this.radButton167 = new Telerik.WinControls.UI.RadButton();
+            this.radButton56 = new Telerik.WinControls.UI.RadButton();
+            this.radButton165 = new Telerik.WinControls.UI.RadButton();
+            this.radButton166 = new Telerik.WinControls.UI.RadButton();
+            this.contextMenuStrip14 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشمسیرموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفمسیرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.radButton55 = new Telerik.WinControls.UI.RadButton();
+            this.حذفویزیتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_PishFactor_Tajmiee = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.GV_Mojoodi = new Telerik.WinControls.UI.RadGridView();
+            this.LBL_Txt_TedadKol_s = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TedadKol_s = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_LBL_Sefaresh = new Telerik.WinControls.UI.RadLabel();
+            this.LBL_Sefaresh = new Telerik.WinControls.UI.RadLabel();
+            this.radButton168 = new Telerik.WinControls.UI.RadButton();
+            this.radButton61 = new Telerik.WinControls.UI.RadButton();
+            this.radButton170 = new Telerik.WinControls.UI.RadButton();
+            this.radButton83 = new Telerik.WinControls.UI.RadButton();
+            this.contextMenuStrip41 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفردیفموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.چاپفرمToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_MojavezSefaresh = new Telerik.WinControls.UI.RadMenu();
+            this.radMenuItem23 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem20 = new Telerik.WinControls.UI.RadMenuItem();
+            this.Btn_Sefareshat = new Telerik.WinControls.UI.RadButton();
+            this.radButton130 = new Telerik.WinControls.UI.RadButton();
+            this.radButton153 = new Telerik.WinControls.UI.RadButton();
+            this.radButton64 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_AzTarikh_Daryaft = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox12 = new BPersianCalender.BPersianCalenderTextBox();
+            this.LBL_TaTarikh_Daryaft = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox11 = new BPersianCalender.BPersianCalenderTextBox();
+            this.LBL_BeginShomareResid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BeginShomareResid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_EndShomareResid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_EndShomareResid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox67 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox67 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_ShomarePeygiri = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_ShomarePeygiri = new Telerik.WinControls.UI.RadTextBox();
+            this.ویرایشبانکموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهدفترحسابToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_Khodroha = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Khodroha = new Telerik.WinControls.UI.RadGridView();
+            this.radButton71 = new Telerik.WinControls.UI.RadButton();
+            this.CMS_Khodro = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشخودروToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفخودروToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_DastgahPoz = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشدستگاهپوزToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفدستگاهپوزToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_Sandoogh = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Sandoogh = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Sandoogh = new System.Windows.Forms.Panel();
+            this.radButton66 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_DaryaftSandoogh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_DaryaftSandoogh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_PardakhtSandoogh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_PardakhtSandoogh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MandeSandoogh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MandeSandoogh = new Telerik.WinControls.UI.RadTextBox();
+            this.CMS_Sandoogh = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشصندوقToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفصندوقToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_Payamha = new Telerik.WinControls.UI.RadMenu();
+            this.radMenuItem12 = new Telerik.WinControls.UI.RadMenuItem();
+            this.Txt_Karbaran = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Txt_CodeShakhs = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeShakhs = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_SematShakhs = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_SematShakhs = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Message = new Telerik.WinControls.UI.RadTextBox();
+            this.Btn_SabtPeygham = new Telerik.WinControls.UI.RadButton();
+            this.radButton172 = new Telerik.WinControls.UI.RadButton();
+            this.radButton173 = new Telerik.WinControls.UI.RadButton();
+            this.button1 = new System.Windows.Forms.Button();
+            this.radButton169 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Charchoob = new Telerik.WinControls.UI.RadPageViewPage();
+            this.LBL_Txt_NameKala_CharChoob = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameKala_CharChoob = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_CodeKala_CharChoob = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeKala_CharChoob = new Telerik.WinControls.UI.RadTextBox();
+            this.Grp_DastresiForoosh = new Telerik.WinControls.UI.RadGroupBox();
+            this.checkBox_ANBAR = new System.Windows.Forms.CheckBox();
+            this.checkBox_ANBARHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_BMV = new System.Windows.Forms.CheckBox();
+            this.checkBox_DARYAFT = new System.Windows.Forms.CheckBox();
+            this.checkBox_Deletsanad = new System.Windows.Forms.CheckBox();
+            this.checkBox_EditSanad = new System.Windows.Forms.CheckBox();
+            this.checkBox_FACTORKHARID = new System.Windows.Forms.CheckBox();
+            this.checkBox_FBF = new System.Windows.Forms.CheckBox();
+            this.checkBox_FBKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDBAM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDBATVM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDFBAVM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDFGK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDFK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDFVBAMM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDVBAGK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GDVBAK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GFBF = new System.Windows.Forms.CheckBox();
+            this.checkBox_GFBKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_GFV = new System.Windows.Forms.CheckBox();
+            this.checkBox_GGK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GHKHK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GHKHKAA = new System.Windows.Forms.CheckBox();
+            this.checkBox_GHTF = new System.Windows.Forms.CheckBox();
+            this.checkBox_GK = new System.Windows.Forms.CheckBox();
+            this.checkBox_GKFBAM = new System.Windows.Forms.CheckBox();
+            this.checkBox_GKHAS = new System.Windows.Forms.CheckBox();
+            this.checkBox_GLP = new System.Windows.Forms.CheckBox();
+            this.checkBox_GRKBA = new System.Windows.Forms.CheckBox();
+            this.checkBox_GSOODDEHI = new System.Windows.Forms.CheckBox();
+            this.checkBox_HA = new System.Windows.Forms.CheckBox();
+            this.checkBox_HAVALEHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_HF = new System.Windows.Forms.CheckBox();
+            this.checkBox_HKHKAA = new System.Windows.Forms.CheckBox();
+            this.checkBox_HTF = new System.Windows.Forms.CheckBox();
+            this.checkBox_KK = new System.Windows.Forms.CheckBox();
+            this.checkBox_LFF = new System.Windows.Forms.CheckBox();
+            this.checkBox_LFKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_LP = new System.Windows.Forms.CheckBox();
+            this.checkBox_MV = new System.Windows.Forms.CheckBox();
+            this.checkBox_PAKHSH = new System.Windows.Forms.CheckBox();
+            this.checkBox_PARAKHT = new System.Windows.Forms.CheckBox();
+            this.checkBox_RESIDHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_SIASATFOROOSH = new System.Windows.Forms.CheckBox();
+            this.checkBox_SKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_TK = new System.Windows.Forms.CheckBox();
+            this.checkBox_TMP = new System.Windows.Forms.CheckBox();
+            this.checkBox_TV = new System.Windows.Forms.CheckBox();
+            this.checkBox_TVM = new System.Windows.Forms.CheckBox();
+            this.checkBox_Tahdid = new System.Windows.Forms.CheckBox();
+            this.checkBox_VAHEDHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_VIZITORHA = new System.Windows.Forms.CheckBox();
+            this.checkBox_VTDFKH = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnad = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnaddarjaryanevosool = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnaddaryafti = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnadpardakhtani = new System.Windows.Forms.CheckBox();
+            this.checkBox_asnadserch = new System.Windows.Forms.CheckBox();
+            this.checkBox_charchoob = new System.Windows.Forms.CheckBox();
+            this.checkBox_factorforoosh = new System.Windows.Forms.CheckBox();
+            this.checkBox_factorha = new System.Windows.Forms.CheckBox();
+            this.checkBox_gdsarfaslha = new System.Windows.Forms.CheckBox();
+            this.checkBox_gozareshasnad = new System.Windows.Forms.CheckBox();
+            this.checkBox_havaletajmiee = new System.Windows.Forms.CheckBox();
+            this.checkBox_hesabdari = new System.Windows.Forms.CheckBox();
+            this.checkBox_kala = new System.Windows.Forms.CheckBox();
+            this.checkBox_kharidvaforoosh = new System.Windows.Forms.CheckBox();
+            this.checkBox_pishfactor = new System.Windows.Forms.CheckBox();
+            this.checkBox_poshtibani = new System.Windows.Forms.CheckBox();
+            this.checkBox_sarfaslhesab = new System.Windows.Forms.CheckBox();
+            this.checkBox_taraz = new System.Windows.Forms.CheckBox();
+            // 
+            // radLabel14
+            // 
+            this.Controls.Add(this.radLabel14);
+            this.radLabel14.AutoSize = false;
+            this.radLabel14.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.radLabel14.Location = new System.Drawing.Point(1000, 4);
+            this.radLabel14.Name = "radLabel14";
+            this.radLabel14.Size = new System.Drawing.Size(90, 20);
+            // 
+            // Page_MasirVizitor
+            // 
+            this.Page_MasirVizitor.Name = "Page_MasirVizitor";
+            this.Page_MasirVizitor.Text = "مسیر ویزیتورها";
+            this.PV_Main.Controls.Add(this.Page_MasirVizitor);
+            this.PV_Main.SelectedPageChanged += new System.EventHandler(this.Page_MasirVizitor_Opened);
+            // 
+            // GV_Shanbe
+            // 
+            this.Page_MasirVizitor.Controls.Add(this.GV_Shanbe);
+            this.GV_Shanbe.ReadOnly = true;
+            this.GV_Shanbe.Name = "GV_Shanbe";
+            this.GV_Shanbe.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Shanbe.ContextMenuStrip = this.contextMenuStrip14;
+            this.GV_Shanbe.SelectionChanged += new System.EventHandler(this.GV_Shanbe_SelectionChanged);
+            // 
+            // radGroupBox64
+            // 
+            this.Page_MasirVizitor.Controls.Add(this.radGroupBox64);
+            this.radGroupBox64.Name = "radGroupBox64";
+            this.radGroupBox64.Size = new System.Drawing.Size(1190, 155);
+            this.radGroupBox64.Text = "ثبت مسیر ویزیتور";
+            this.radGroupBox64.Dock = System.Windows.Forms.DockStyle.Top;
+            this.radGroupBox64.Click += new System.EventHandler(this.radGroupBox64_Click);
+            // 
+            // radLabel177
+            // 
+            this.radGroupBox64.Controls.Add(this.radLabel177);
+            this.radLabel177.AutoSize = false;
+            this.radLabel177.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.radLabel177.Location = new System.Drawing.Point(1090, 25);
+            this.radLabel177.Name = "radLabel177";
+            this.radLabel177.Size = new System.Drawing.Size(80, 20);
+            this.radLabel177.Text = "ویزیتور";
+            this.radLabel177.Click += new System.EventHandler(this.radLabel177_Click);
+            // 
+            // Txt_NameVizitor
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_NameVizitor);
+            this.Txt_NameVizitor.Location = new System.Drawing.Point(930, 22);
+            this.Txt_NameVizitor.Name = "Txt_NameVizitor";
+            this.Txt_NameVizitor.Size = new System.Drawing.Size(150, 24);
+            this.Txt_NameVizitor.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_NameVizitor_SelectedIndexChanged);
+            // 
+            // LBL_CodeVizito_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_CodeVizito_Masir);
+            this.LBL_CodeVizito_Masir.AutoSize = false;
+            this.LBL_CodeVizito_Masir.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_CodeVizito_Masir.Location = new System.Drawing.Point(850, 25);
+            this.LBL_CodeVizito_Masir.Name = "LBL_CodeVizito_Masir";
+            this.LBL_CodeVizito_Masir.Size = new System.Drawing.Size(80, 20);
+            this.LBL_CodeVizito_Masir.Text = "کد ویزیتور";
+            // 
+            // Txt_CodeVizito_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_CodeVizito_Masir);
+            this.Txt_CodeVizito_Masir.Location = new System.Drawing.Point(770, 22);
+            this.Txt_CodeVizito_Masir.Name = "Txt_CodeVizito_Masir";
+            this.Txt_CodeVizito_Masir.Size = new System.Drawing.Size(70, 24);
+            // 
+            // LBL_RoozHafte
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_RoozHafte);
+            this.LBL_RoozHafte.AutoSize = false;
+            this.LBL_RoozHafte.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_RoozHafte.Location = new System.Drawing.Point(690, 25);
+            this.LBL_RoozHafte.Name = "LBL_RoozHafte";
+            this.LBL_RoozHafte.Size = new System.Drawing.Size(80, 20);
+            this.LBL_RoozHafte.Text = "روز هفته";
+            // 
+            // Txt_RoozHafte
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_RoozHafte);
+            this.Txt_RoozHafte.Location = new System.Drawing.Point(560, 22);
+            this.Txt_RoozHafte.Name = "Txt_RoozHafte";
+            this.Txt_RoozHafte.Size = new System.Drawing.Size(120, 24);
+            this.Txt_RoozHafte.Text = "-";
+            this.Txt_RoozHafte.Items.AddRange(new object[] { "شنبه", "یکشنبه", "دوشنبه", "سه شنبه", "چهارشنبه", "پنجشنبه" });
+            // 
+            // radCheckBox18
+            // 
+            this.radGroupBox64.Controls.Add(this.radCheckBox18);
+            this.radCheckBox18.Location = new System.Drawing.Point(1000, 55);
+            this.radCheckBox18.Name = "radCheckBox18";
+            this.radCheckBox18.Size = new System.Drawing.Size(180, 24);
+            this.radCheckBox18.Text = "ثبت بر اساس واحد";
+            this.radCheckBox18.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox18_ToggleStateChanged);
+            // 
+            // radCheckBox17
+            // 
+            this.radGroupBox64.Controls.Add(this.radCheckBox17);
+            this.radCheckBox17.Location = new System.Drawing.Point(1000, 85);
+            this.radCheckBox17.Name = "radCheckBox17";
+            this.radCheckBox17.Size = new System.Drawing.Size(180, 24);
+            this.radCheckBox17.Text = "ثبت بر اساس مشتری";
+            this.radCheckBox17.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox17_ToggleStateChanged);
+            // 
+            // LBL_Vahed
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_Vahed);
+            this.LBL_Vahed.AutoSize = false;
+            this.LBL_Vahed.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Vahed.Location = new System.Drawing.Point(910, 58);
+            this.LBL_Vahed.Name = "LBL_Vahed";
+            this.LBL_Vahed.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Vahed.Text = "واحد";
+            // 
+            // Txt_Vahed
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_Vahed);
+            this.Txt_Vahed.Location = new System.Drawing.Point(780, 55);
+            this.Txt_Vahed.Name = "Txt_Vahed";
+            this.Txt_Vahed.Size = new System.Drawing.Size(120, 24);
+            this.Txt_Vahed.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_Vahed_SelectedIndexChanged);
+            this.Txt_Vahed.Items.AddRange(new object[] { "کشور", "استان", "شهر", "شهرستان", "منطقه", "مکان", "محله" });
+            // 
+            // LBL_Masir1
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_Masir1);
+            this.LBL_Masir1.AutoSize = false;
+            this.LBL_Masir1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Masir1.Location = new System.Drawing.Point(700, 58);
+            this.LBL_Masir1.Name = "LBL_Masir1";
+            this.LBL_Masir1.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Masir1.Text = "مسیر";
+            // 
+            // Txt_Masir1
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_Masir1);
+            this.Txt_Masir1.Location = new System.Drawing.Point(540, 55);
+            this.Txt_Masir1.Name = "Txt_Masir1";
+            this.Txt_Masir1.Size = new System.Drawing.Size(150, 24);
+            // 
+            // LBL_Moshtari_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_Moshtari_Masir);
+            this.LBL_Moshtari_Masir.AutoSize = false;
+            this.LBL_Moshtari_Masir.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Moshtari_Masir.Location = new System.Drawing.Point(910, 88);
+            this.LBL_Moshtari_Masir.Name = "LBL_Moshtari_Masir";
+            this.LBL_Moshtari_Masir.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Moshtari_Masir.Text = "مشتری";
+            // 
+            // Txt_CodeShakhs_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_CodeShakhs_Masir);
+            this.Txt_CodeShakhs_Masir.Location = new System.Drawing.Point(830, 85);
+            this.Txt_CodeShakhs_Masir.Name = "Txt_CodeShakhs_Masir";
+            this.Txt_CodeShakhs_Masir.Size = new System.Drawing.Size(70, 24);
+            this.Txt_CodeShakhs_Masir.Text = "0";
+            // 
+            // Txt_Moshtari_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_Moshtari_Masir);
+            this.Txt_Moshtari_Masir.Location = new System.Drawing.Point(620, 85);
+            this.Txt_Moshtari_Masir.Name = "Txt_Moshtari_Masir";
+            this.Txt_Moshtari_Masir.Size = new System.Drawing.Size(200, 24);
+            this.Txt_Moshtari_Masir.Text = "-";
+            // 
+            // radDropDownButton3
+            // 
+            this.radGroupBox64.Controls.Add(this.radDropDownButton3);
+            this.radDropDownButton3.Location = new System.Drawing.Point(480, 84);
+            this.radDropDownButton3.Name = "radDropDownButton3";
+            this.radDropDownButton3.Size = new System.Drawing.Size(130, 26);
+            this.radDropDownButton3.Text = "انتخاب مشتری";
+            // 
+            // radMenuItem7
+            // 
+            this.radMenuItem7.Name = "radMenuItem7";
+            this.radMenuItem7.Text = "خریدار";
+            this.radMenuItem7.Click += new System.EventHandler(this.radMenuItem7_Click);
+            // 
+            // radMenuItem8
+            // 
+            this.radMenuItem8.Name = "radMenuItem8";
+            this.radMenuItem8.Text = "فروشنده";
+            this.radMenuItem8.Click += new System.EventHandler(this.radMenuItem8_Click);
+            // 
+            // radMenuItem9
+            // 
+            this.radMenuItem9.Name = "radMenuItem9";
+            this.radMenuItem9.Text = "پرسنل";
+            this.radMenuItem9.Click += new System.EventHandler(this.radMenuItem9_Click);
+            // 
+            // radMenuItem10
+            // 
+            this.radMenuItem10.Name = "radMenuItem10";
+            this.radMenuItem10.Text = "سرمایه گذار";
+            this.radMenuItem10.Click += new System.EventHandler(this.radMenuItem10_Click);
+            // 
+            // radMenuItem11
+            // 
+            this.radMenuItem11.Name = "radMenuItem11";
+            this.radMenuItem11.Text = "سایر";
+            this.radMenuItem11.Click += new System.EventHandler(this.radMenuItem11_Click);
+            this.radDropDownButton3.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.radMenuItem7,
+            this.radMenuItem8,
+            this.radMenuItem9,
+            this.radMenuItem10,
+            this.radMenuItem11});
+            // 
+            // radButton57
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton57);
+            this.radButton57.Location = new System.Drawing.Point(1030, 118);
+            this.radButton57.Name = "radButton57";
+            this.radButton57.Size = new System.Drawing.Size(150, 28);
+            this.radButton57.Text = "ثبت مسیر";
+            this.radButton57.Click += new System.EventHandler(this.radButton57_Click);
+            // 
+            // radButton167
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton167);
+            this.radButton167.Location = new System.Drawing.Point(870, 118);
+            this.radButton167.Name = "radButton167";
+            this.radButton167.Size = new System.Drawing.Size(150, 28);
+            this.radButton167.Text = "ویرایش مسیر مشتری";
+            this.radButton167.Click += new System.EventHandler(this.radButton167_Click);
+            // 
+            // radButton56
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton56);
+            this.radButton56.Location = new System.Drawing.Point(710, 118);
+            this.radButton56.Name = "radButton56";
+            this.radButton56.Size = new System.Drawing.Size(150, 28);
+            this.radButton56.Text = "نمایش مسیرهای ویزیتور";
+            this.radButton56.Click += new System.EventHandler(this.radButton56_Click_1);
+            // 
+            // radButton165
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton165);
+            this.radButton165.Location = new System.Drawing.Point(550, 118);
+            this.radButton165.Name = "radButton165";
+            this.radButton165.Size = new System.Drawing.Size(150, 28);
+            this.radButton165.Text = "نمایش مسیرهای مشتری";
+            this.radButton165.Click += new System.EventHandler(this.radButton165_Click);
+            // 
+            // radButton166
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton166);
+            this.radButton166.Location = new System.Drawing.Point(390, 118);
+            this.radButton166.Name = "radButton166";
+            this.radButton166.Size = new System.Drawing.Size(150, 28);
+            this.radButton166.Text = "نمایش مسیرهای منطقه";
+            this.radButton166.Click += new System.EventHandler(this.radButton166_Click);
+            // 
+            // contextMenuStrip14
+            // 
+            this.contextMenuStrip14.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.contextMenuStrip14.Name = "contextMenuStrip14";
+            this.contextMenuStrip14.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip14_Opening);
+            // 
+            // ویرایشمسیرموردنظرToolStripMenuItem
+            // 
+            this.ویرایشمسیرموردنظرToolStripMenuItem.Name = "ویرایشمسیرموردنظرToolStripMenuItem";
+            this.ویرایشمسیرموردنظرToolStripMenuItem.Text = "ویرایش مسیر مورد نظر";
+            this.ویرایشمسیرموردنظرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشمسیرموردنظرToolStripMenuItem_Click);
+            // 
+            // حذفمسیرToolStripMenuItem
+            // 
+            this.حذفمسیرToolStripMenuItem.Name = "حذفمسیرToolStripMenuItem";
+            this.حذفمسیرToolStripMenuItem.Text = "حذف مسیر";
+            this.حذفمسیرToolStripMenuItem.Click += new System.EventHandler(this.حذفمسیرToolStripMenuItem_Click);
+            this.contextMenuStrip14.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشمسیرموردنظرToolStripMenuItem,
+            this.حذفمسیرToolStripMenuItem});
+            // 
+            // radButton55
+            // 
+            this.Page_Vizitorha.Controls.Add(this.radButton55);
+            this.radButton55.Name = "radButton55";
+            this.radButton55.Size = new System.Drawing.Size(150, 30);
+            this.radButton55.Text = "تعریف ویزیتور جدید";
+            this.radButton55.Dock = System.Windows.Forms.DockStyle.Top;
+            this.radButton55.Click += new System.EventHandler(this.radButton55_Click);
+            this.Gv_Vizitorha.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.radGridView3_CellFormatting);
+            // 
+            // حذفویزیتورToolStripMenuItem
+            // 
+            this.حذفویزیتورToolStripMenuItem.Name = "حذفویزیتورToolStripMenuItem";
+            this.حذفویزیتورToolStripMenuItem.Text = "حذف ویزیتور و نمایش دوباره لیست";
+            this.حذفویزیتورToolStripMenuItem.Click += new System.EventHandler(this.حذفویزیتورToolStripMenuItem_Click);
+            this.CMS_Vizitorha.Items.Add(this.حذفویزیتورToolStripMenuItem);
+            // 
+            // CMS_PishFactor_Tajmiee
+            // 
+            this.CMS_PishFactor_Tajmiee.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.CMS_PishFactor_Tajmiee.Name = "CMS_PishFactor_Tajmiee";
+            // 
+            // تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem
+            // 
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem.Name = "تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem";
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem.Text = "تبدیل فاکتورهای انتخاب شده به حواله تجمیعی";
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem.Click += new System.EventHandler(this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem_Click);
+            this.CMS_PishFactor_Tajmiee.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem});
+            this.Gv_PishFactor.ContextMenuStrip = this.CMS_PishFactor_Tajmiee;
+            this.GV_Sefaresh.Location = new System.Drawing.Point(10, 330);
+            this.GV_Sefaresh.Size = new System.Drawing.Size(1160, 230);
+            this.GV_Sefaresh.ContextMenuStrip = this.contextMenuStrip41;
+            // 
+            // GV_Mojoodi
+            // 
+            this.Page_Sefaresh.Controls.Add(this.GV_Mojoodi);
+            this.GV_Mojoodi.ReadOnly = true;
+            this.GV_Mojoodi.Location = new System.Drawing.Point(10, 115);
+            this.GV_Mojoodi.Name = "GV_Mojoodi";
+            this.GV_Mojoodi.Size = new System.Drawing.Size(1160, 205);
+            this.GV_Mojoodi.SelectionChanged += new System.EventHandler(this.GV_Mojoodi_SelectionChanged);
+            this.GV_Mojoodi.SelectionChanging += new Telerik.WinControls.UI.GridViewSelectionCancelEventHandler(this.GV_Mojoodi_SelectionChanging);
+            this.GV_Mojoodi.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.MasterTemplate_CellFormatting);
+            this.GV_Mojoodi.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Radif", HeaderText = "ردیف" });
+            // 
+            // LBL_Txt_TedadKol_s
+            // 
+            this.Page_Sefaresh.Controls.Add(this.LBL_Txt_TedadKol_s);
+            this.LBL_Txt_TedadKol_s.AutoSize = false;
+            this.LBL_Txt_TedadKol_s.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_TedadKol_s.Location = new System.Drawing.Point(1080, 83);
+            this.LBL_Txt_TedadKol_s.Name = "LBL_Txt_TedadKol_s";
+            this.LBL_Txt_TedadKol_s.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_TedadKol_s.Text = "تعداد کل";
+            // 
+            // Txt_TedadKol_s
+            // 
+            this.Page_Sefaresh.Controls.Add(this.Txt_TedadKol_s);
+            this.Txt_TedadKol_s.Location = new System.Drawing.Point(930, 80);
+            this.Txt_TedadKol_s.Name = "Txt_TedadKol_s";
+            this.Txt_TedadKol_s.Size = new System.Drawing.Size(140, 24);
+            this.Txt_TedadKol_s.Text = "0";
+            this.Txt_TedadKol_s.TextChanged += new System.EventHandler(this.Txt_TedadKol_s_TextChanged);
+            // 
+            // LBL_LBL_Sefaresh
+            // 
+            this.Page_Sefaresh.Controls.Add(this.LBL_LBL_Sefaresh);
+            this.LBL_LBL_Sefaresh.AutoSize = false;
+            this.LBL_LBL_Sefaresh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_LBL_Sefaresh.Location = new System.Drawing.Point(830, 83);
+            this.LBL_LBL_Sefaresh.Name = "LBL_LBL_Sefaresh";
+            this.LBL_LBL_Sefaresh.Size = new System.Drawing.Size(90, 20);
+            this.LBL_LBL_Sefaresh.Text = "شماره سفارش";
+            // 
+            // LBL_Sefaresh
+            // 
+            this.Page_Sefaresh.Controls.Add(this.LBL_Sefaresh);
+            this.LBL_Sefaresh.AutoSize = false;
+            this.LBL_Sefaresh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Sefaresh.Location = new System.Drawing.Point(740, 83);
+            this.LBL_Sefaresh.Name = "LBL_Sefaresh";
+            this.LBL_Sefaresh.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Sefaresh.Text = "-";
+            // 
+            // radButton168
+            // 
+            this.Page_Sefaresh.Controls.Add(this.radButton168);
+            this.radButton168.Location = new System.Drawing.Point(570, 78);
+            this.radButton168.Name = "radButton168";
+            this.radButton168.Size = new System.Drawing.Size(160, 28);
+            this.radButton168.Text = "افزودن به لیست سفارش";
+            this.radButton168.Click += new System.EventHandler(this.radButton168_Click);
+            // 
+            // radButton61
+            // 
+            this.Page_Sefaresh.Controls.Add(this.radButton61);
+            this.radButton61.Location = new System.Drawing.Point(410, 78);
+            this.radButton61.Name = "radButton61";
+            this.radButton61.Size = new System.Drawing.Size(150, 28);
+            this.radButton61.Text = "ثبت سفارش";
+            this.radButton61.Click += new System.EventHandler(this.radButton61_Click);
+            // 
+            // radButton170
+            // 
+            this.Page_Sefaresh.Controls.Add(this.radButton170);
+            this.radButton170.Location = new System.Drawing.Point(250, 78);
+            this.radButton170.Name = "radButton170";
+            this.radButton170.Size = new System.Drawing.Size(150, 28);
+            this.radButton170.Text = "سفارشات در انتظار تایید";
+            this.radButton170.Click += new System.EventHandler(this.radButton170_Click);
+            // 
+            // radButton83
+            // 
+            this.Page_Sefaresh.Controls.Add(this.radButton83);
+            this.radButton83.Location = new System.Drawing.Point(170, 78);
+            this.radButton83.Name = "radButton83";
+            this.radButton83.Size = new System.Drawing.Size(70, 28);
+            this.radButton83.Text = "بازنشانی";
+            this.radButton83.Click += new System.EventHandler(this.radButton83_Click);
+            this.Txt_Palet_s.TextChanged += new System.EventHandler(this.Txt_Palet_s_TextChanged);
+            this.Txt_Karton_s.TextChanged += new System.EventHandler(this.Txt_Karton_s_TextChanged);
+            this.Txt_Baste_s.TextChanged += new System.EventHandler(this.Txt_Baste_s_TextChanged);
+            this.Txt_Tedad_s.TextChanged += new System.EventHandler(this.Txt_Tedad_s_TextChanged);
+            this.Txt_CodeKala_Sefaresh.TextChanged += new System.EventHandler(this.Txt_CodeKala_Sefaresh_TextChanged);
+            this.Txt_Palet_s.Text = "0";
+            this.Txt_Karton_s.Text = "0";
+            this.Txt_Baste_s.Text = "0";
+            this.Txt_Tedad_s.Text = "0";
+            this.Txt_MablaghSefaresh.Text = "0";
+            this.Txt_NameAnbar_Sefaresh.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_NameAnbar_Sefaresh_SelectedIndexChanged);
+            this.Txt_GroupKala_Sefaresh.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_GroupKala_Sefaresh_SelectedIndexChanged);
+            // 
+            // contextMenuStrip41
+            // 
+            this.contextMenuStrip41.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.contextMenuStrip41.Name = "contextMenuStrip41";
+            this.contextMenuStrip41.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip41_Opening);
+            // 
+            // حذفردیفموردنظرToolStripMenuItem
+            // 
+            this.حذفردیفموردنظرToolStripMenuItem.Name = "حذفردیفموردنظرToolStripMenuItem";
+            this.حذفردیفموردنظرToolStripMenuItem.Text = "حذف ردیف مورد نظر";
+            this.حذفردیفموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفردیفموردنظرToolStripMenuItem_Click);
+            // 
+            // دریافتخروجیاکسلازفرمToolStripMenuItem
+            // 
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem.Name = "دریافتخروجیاکسلازفرمToolStripMenuItem";
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem.Text = "دریافت خروجی اکسل از فرم";
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem.Click += new System.EventHandler(this.دریافتخروجیاکسلازفرمToolStripMenuItem_Click);
+            // 
+            // چاپفرمToolStripMenuItem
+            // 
+            this.چاپفرمToolStripMenuItem.Name = "چاپفرمToolStripMenuItem";
+            this.چاپفرمToolStripMenuItem.Text = "چاپ فرم";
+            this.چاپفرمToolStripMenuItem.Click += new System.EventHandler(this.چاپفرمToolStripMenuItem_Click);
+            this.contextMenuStrip41.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.حذفردیفموردنظرToolStripMenuItem,
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem,
+            this.چاپفرمToolStripMenuItem});
+            // 
+            // Menu_MojavezSefaresh
+            // 
+            this.Page_MojavezSefaresh.Controls.Add(this.Menu_MojavezSefaresh);
+            this.Menu_MojavezSefaresh.Location = new System.Drawing.Point(700, 44);
+            this.Menu_MojavezSefaresh.Name = "Menu_MojavezSefaresh";
+            this.Menu_MojavezSefaresh.Size = new System.Drawing.Size(140, 60);
+            this.Menu_MojavezSefaresh.Dock = System.Windows.Forms.DockStyle.None;
+            this.Menu_MojavezSefaresh.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
+            // 
+            // radMenuItem23
+            // 
+            this.radMenuItem23.Name = "radMenuItem23";
+            this.radMenuItem23.Text = "انتخاب مسئول بازرگانی";
+            this.radMenuItem23.Click += new System.EventHandler(this.radMenuItem23_Click);
+            // 
+            // radMenuItem20
+            // 
+            this.radMenuItem20.Name = "radMenuItem20";
+            this.radMenuItem20.Text = "انتخاب مسئول مالی";
+            this.radMenuItem20.Click += new System.EventHandler(this.radMenuItem20_Click);
+            this.Menu_MojavezSefaresh.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.radMenuItem23,
+            this.radMenuItem20});
+            // 
+            // Btn_Sefareshat
+            // 
+            this.Page_MojavezSefaresh.Controls.Add(this.Btn_Sefareshat);
+            this.Btn_Sefareshat.Location = new System.Drawing.Point(10, 120);
+            this.Btn_Sefareshat.Name = "Btn_Sefareshat";
+            this.Btn_Sefareshat.Size = new System.Drawing.Size(150, 28);
+            this.Btn_Sefareshat.Text = "سفارشات امروز";
+            this.Btn_Sefareshat.Click += new System.EventHandler(this.radButton171_Click);
+            this.radCheckBox19.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox19_ToggleStateChanged);
+            this.radCheckBox20.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox20_ToggleStateChanged);
+            this.Txt_CodeShakhs_Mali.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_Mali_TextChanged);
+            this.Txt_CodeShakhs_Bazargani.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_Bazargani_TextChanged);
+            // 
+            // radButton130
+            // 
+            this.Page_ListPakhsh.Controls.Add(this.radButton130);
+            this.radButton130.Location = new System.Drawing.Point(1010, 540);
+            this.radButton130.Name = "radButton130";
+            this.radButton130.Size = new System.Drawing.Size(150, 28);
+            this.radButton130.Text = "وضعیت فاکتورهای فروش";
+            this.radButton130.Click += new System.EventHandler(this.radButton130_Click_1);
+            // 
+            // radButton153
+            // 
+            this.Page_ListPakhsh.Controls.Add(this.radButton153);
+            this.radButton153.Location = new System.Drawing.Point(850, 540);
+            this.radButton153.Name = "radButton153";
+            this.radButton153.Size = new System.Drawing.Size(150, 28);
+            this.radButton153.Text = "ایجاد لیست پخش";
+            this.radButton153.Click += new System.EventHandler(this.radButton153_Click);
+            // 
+            // radButton64
+            // 
+            this.Page_ListPakhsh.Controls.Add(this.radButton64);
+            this.radButton64.Location = new System.Drawing.Point(690, 540);
+            this.radButton64.Name = "radButton64";
+            this.radButton64.Size = new System.Drawing.Size(150, 28);
+            this.radButton64.Text = "پاک کردن فاکتورهای لیست";
+            this.radButton64.Click += new System.EventHandler(this.radButton64_Click_2);
+            // 
+            // LBL_AzTarikh_Daryaft
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_AzTarikh_Daryaft);
+            this.LBL_AzTarikh_Daryaft.AutoSize = false;
+            this.LBL_AzTarikh_Daryaft.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_AzTarikh_Daryaft.Location = new System.Drawing.Point(560, 10);
+            this.LBL_AzTarikh_Daryaft.Name = "LBL_AzTarikh_Daryaft";
+            this.LBL_AzTarikh_Daryaft.Size = new System.Drawing.Size(60, 20);
+            this.LBL_AzTarikh_Daryaft.Text = "از تاریخ";
+            // 
+            // bPersianCalenderTextBox12
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.bPersianCalenderTextBox12);
+            this.bPersianCalenderTextBox12.Location = new System.Drawing.Point(460, 7);
+            this.bPersianCalenderTextBox12.Name = "bPersianCalenderTextBox12";
+            this.bPersianCalenderTextBox12.Size = new System.Drawing.Size(95, 24);
+            // 
+            // LBL_TaTarikh_Daryaft
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_TaTarikh_Daryaft);
+            this.LBL_TaTarikh_Daryaft.AutoSize = false;
+            this.LBL_TaTarikh_Daryaft.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_TaTarikh_Daryaft.Location = new System.Drawing.Point(390, 10);
+            this.LBL_TaTarikh_Daryaft.Name = "LBL_TaTarikh_Daryaft";
+            this.LBL_TaTarikh_Daryaft.Size = new System.Drawing.Size(60, 20);
+            this.LBL_TaTarikh_Daryaft.Text = "تا تاریخ";
+            // 
+            // bPersianCalenderTextBox11
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.bPersianCalenderTextBox11);
+            this.bPersianCalenderTextBox11.Location = new System.Drawing.Point(290, 7);
+            this.bPersianCalenderTextBox11.Name = "bPersianCalenderTextBox11";
+            this.bPersianCalenderTextBox11.Size = new System.Drawing.Size(95, 24);
+            this.bPersianCalenderTextBox11.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox11_TextChanged);
+            this.Pnl_Daryaft.Size = new System.Drawing.Size(1190, 110);
+            // 
+            // LBL_BeginShomareResid
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_BeginShomareResid);
+            this.LBL_BeginShomareResid.AutoSize = false;
+            this.LBL_BeginShomareResid.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_BeginShomareResid.Location = new System.Drawing.Point(1100, 80);
+            this.LBL_BeginShomareResid.Name = "LBL_BeginShomareResid";
+            this.LBL_BeginShomareResid.Size = new System.Drawing.Size(80, 20);
+            this.LBL_BeginShomareResid.Text = "از رسید";
+            // 
+            // Txt_BeginShomareResid
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_BeginShomareResid);
+            this.Txt_BeginShomareResid.Location = new System.Drawing.Point(1000, 77);
+            this.Txt_BeginShomareResid.Name = "Txt_BeginShomareResid";
+            this.Txt_BeginShomareResid.Size = new System.Drawing.Size(95, 24);
+            // 
+            // LBL_EndShomareResid
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_EndShomareResid);
+            this.LBL_EndShomareResid.AutoSize = false;
+            this.LBL_EndShomareResid.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_EndShomareResid.Location = new System.Drawing.Point(910, 80);
+            this.LBL_EndShomareResid.Name = "LBL_EndShomareResid";
+            this.LBL_EndShomareResid.Size = new System.Drawing.Size(80, 20);
+            this.LBL_EndShomareResid.Text = "تا رسید";
+            // 
+            // Txt_EndShomareResid
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_EndShomareResid);
+            this.Txt_EndShomareResid.Location = new System.Drawing.Point(810, 77);
+            this.Txt_EndShomareResid.Name = "Txt_EndShomareResid";
+            this.Txt_EndShomareResid.Size = new System.Drawing.Size(95, 24);
+            this.Txt_EndShomareResid.TextChanged += new System.EventHandler(this.Txt_EndShomareResid_TextChanged);
+            // 
+            // LBL_radTextBox67
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_radTextBox67);
+            this.LBL_radTextBox67.AutoSize = false;
+            this.LBL_radTextBox67.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_radTextBox67.Location = new System.Drawing.Point(720, 80);
+            this.LBL_radTextBox67.Name = "LBL_radTextBox67";
+            this.LBL_radTextBox67.Size = new System.Drawing.Size(80, 20);
+            this.LBL_radTextBox67.Text = "شماره رسید";
+            // 
+            // radTextBox67
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.radTextBox67);
+            this.radTextBox67.Location = new System.Drawing.Point(620, 77);
+            this.radTextBox67.Name = "radTextBox67";
+            this.radTextBox67.Size = new System.Drawing.Size(95, 24);
+            this.radTextBox67.TextChanged += new System.EventHandler(this.radTextBox67_TextChanged_1);
+            // 
+            // LBL_ShomarePeygiri
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_ShomarePeygiri);
+            this.LBL_ShomarePeygiri.AutoSize = false;
+            this.LBL_ShomarePeygiri.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_ShomarePeygiri.Location = new System.Drawing.Point(530, 80);
+            this.LBL_ShomarePeygiri.Name = "LBL_ShomarePeygiri";
+            this.LBL_ShomarePeygiri.Size = new System.Drawing.Size(85, 20);
+            this.LBL_ShomarePeygiri.Text = "شماره پیگیری";
+            // 
+            // Txt_ShomarePeygiri
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_ShomarePeygiri);
+            this.Txt_ShomarePeygiri.Location = new System.Drawing.Point(430, 77);
+            this.Txt_ShomarePeygiri.Name = "Txt_ShomarePeygiri";
+            this.Txt_ShomarePeygiri.Size = new System.Drawing.Size(95, 24);
+            this.Txt_ShomarePeygiri.TextChanged += new System.EventHandler(this.Txt_ShomarePeygiri_TextChanged);
+            // 
+            // ویرایشبانکموردنظرToolStripMenuItem
+            // 
+            this.ویرایشبانکموردنظرToolStripMenuItem.Name = "ویرایشبانکموردنظرToolStripMenuItem";
+            this.ویرایشبانکموردنظرToolStripMenuItem.Text = "ویرایش بانک مورد نظر";
+            this.ویرایشبانکموردنظرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشبانکموردنظرToolStripMenuItem_Click);
+            // 
+            // مشاهدهجزئیاتبانکموردنظرToolStripMenuItem
+            // 
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem.Name = "مشاهدهجزئیاتبانکموردنظرToolStripMenuItem";
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem.Text = "مشاهده جزئیات بانک مورد نظر";
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem_Click);
+            // 
+            // مشاهدهدفترحسابToolStripMenuItem1
+            // 
+            this.مشاهدهدفترحسابToolStripMenuItem1.Name = "مشاهدهدفترحسابToolStripMenuItem1";
+            this.مشاهدهدفترحسابToolStripMenuItem1.Text = "مشاهده دفتر حساب بانک";
+            this.مشاهدهدفترحسابToolStripMenuItem1.Click += new System.EventHandler(this.مشاهدهدفترحسابToolStripMenuItem1_Click);
+            this.CMS_Bank.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشبانکموردنظرToolStripMenuItem,
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem,
+            this.مشاهدهدفترحسابToolStripMenuItem1});
+            // 
+            // Page_Khodroha
+            // 
+            this.Page_Khodroha.Name = "Page_Khodroha";
+            this.Page_Khodroha.Text = "خودروها";
+            this.PV_Main.Controls.Add(this.Page_Khodroha);
+            // 
+            // GV_Khodroha
+            // 
+            this.Page_Khodroha.Controls.Add(this.GV_Khodroha);
+            this.GV_Khodroha.ReadOnly = true;
+            this.GV_Khodroha.Name = "GV_Khodroha";
+            this.GV_Khodroha.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Khodroha.ContextMenuStrip = this.CMS_Khodro;
+            // 
+            // radButton71
+            // 
+            this.Page_Khodroha.Controls.Add(this.radButton71);
+            this.radButton71.Name = "radButton71";
+            this.radButton71.Size = new System.Drawing.Size(150, 30);
+            this.radButton71.Text = "تعریف خودرو جدید";
+            this.radButton71.Dock = System.Windows.Forms.DockStyle.Top;
+            this.radButton71.Click += new System.EventHandler(this.radButton71_Click);
+            // 
+            // CMS_Khodro
+            // 
+            this.CMS_Khodro.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.CMS_Khodro.Name = "CMS_Khodro";
+            // 
+            // ویرایشخودروToolStripMenuItem
+            // 
+            this.ویرایشخودروToolStripMenuItem.Name = "ویرایشخودروToolStripMenuItem";
+            this.ویرایشخودروToolStripMenuItem.Text = "ویرایش خودرو";
+            this.ویرایشخودروToolStripMenuItem.Click += new System.EventHandler(this.ویرایشخودروToolStripMenuItem_Click);
+            // 
+            // حذفخودروToolStripMenuItem
+            // 
+            this.حذفخودروToolStripMenuItem.Name = "حذفخودروToolStripMenuItem";
+            this.حذفخودروToolStripMenuItem.Text = "حذف خودرو";
+            this.حذفخودروToolStripMenuItem.Click += new System.EventHandler(this.حذفخودروToolStripMenuItem_Click);
+            this.CMS_Khodro.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشخودروToolStripMenuItem,
+            this.حذفخودروToolStripMenuItem});
+            // 
+            // CMS_DastgahPoz
+            // 
+            this.CMS_DastgahPoz.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.CMS_DastgahPoz.Name = "CMS_DastgahPoz";
+            // 
+            // ویرایشدستگاهپوزToolStripMenuItem
+            // 
+            this.ویرایشدستگاهپوزToolStripMenuItem.Name = "ویرایشدستگاهپوزToolStripMenuItem";
+            this.ویرایشدستگاهپوزToolStripMenuItem.Text = "ویرایش دستگاه پوز";
+            this.ویرایشدستگاهپوزToolStripMenuItem.Click += new System.EventHandler(this.ویرایشدستگاهپوزToolStripMenuItem_Click);
+            // 
+            // حذفدستگاهپوزToolStripMenuItem
+            // 
+            this.حذفدستگاهپوزToolStripMenuItem.Name = "حذفدستگاهپوزToolStripMenuItem";
+            this.حذفدستگاهپوزToolStripMenuItem.Text = "حذف دستگاه پوز";
+            this.حذفدستگاهپوزToolStripMenuItem.Click += new System.EventHandler(this.حذفدستگاهپوزToolStripMenuItem_Click);
+            this.CMS_DastgahPoz.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشدستگاهپوزToolStripMenuItem,
+            this.حذفدستگاهپوزToolStripMenuItem});
+            this.Gv_DastgahPoz.ContextMenuStrip = this.CMS_DastgahPoz;
+            // 
+            // Page_Sandoogh
+            // 
+            this.Page_Sandoogh.Name = "Page_Sandoogh";
+            this.Page_Sandoogh.Text = "صندوق‌ها";
+            this.PV_Main.Controls.Add(this.Page_Sandoogh);
+            // 
+            // GV_Sandoogh
+            // 
+            this.Page_Sandoogh.Controls.Add(this.GV_Sandoogh);
+            this.GV_Sandoogh.ReadOnly = true;
+            this.GV_Sandoogh.Name = "GV_Sandoogh";
+            this.GV_Sandoogh.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Sandoogh.ContextMenuStrip = this.CMS_Sandoogh;
+            // 
+            // Pnl_Sandoogh
+            // 
+            this.Page_Sandoogh.Controls.Add(this.Pnl_Sandoogh);
+            this.Pnl_Sandoogh.Name = "Pnl_Sandoogh";
+            this.Pnl_Sandoogh.Size = new System.Drawing.Size(1190, 44);
+            this.Pnl_Sandoogh.Dock = System.Windows.Forms.DockStyle.Top;
+            // 
+            // radButton66
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.radButton66);
+            this.radButton66.Location = new System.Drawing.Point(1030, 8);
+            this.radButton66.Name = "radButton66";
+            this.radButton66.Size = new System.Drawing.Size(150, 28);
+            this.radButton66.Text = "تعریف صندوق جدید";
+            this.radButton66.Click += new System.EventHandler(this.radButton66_Click_1);
+            // 
+            // LBL_Txt_DaryaftSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.LBL_Txt_DaryaftSandoogh);
+            this.LBL_Txt_DaryaftSandoogh.AutoSize = false;
+            this.LBL_Txt_DaryaftSandoogh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_DaryaftSandoogh.Location = new System.Drawing.Point(930, 12);
+            this.LBL_Txt_DaryaftSandoogh.Name = "LBL_Txt_DaryaftSandoogh";
+            this.LBL_Txt_DaryaftSandoogh.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_DaryaftSandoogh.Text = "جمع دریافت";
+            // 
+            // Txt_DaryaftSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.Txt_DaryaftSandoogh);
+            this.Txt_DaryaftSandoogh.Location = new System.Drawing.Point(800, 9);
+            this.Txt_DaryaftSandoogh.Name = "Txt_DaryaftSandoogh";
+            this.Txt_DaryaftSandoogh.Size = new System.Drawing.Size(120, 24);
+            this.Txt_DaryaftSandoogh.Text = "0";
+            // 
+            // LBL_Txt_PardakhtSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.LBL_Txt_PardakhtSandoogh);
+            this.LBL_Txt_PardakhtSandoogh.AutoSize = false;
+            this.LBL_Txt_PardakhtSandoogh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_PardakhtSandoogh.Location = new System.Drawing.Point(710, 12);
+            this.LBL_Txt_PardakhtSandoogh.Name = "LBL_Txt_PardakhtSandoogh";
+            this.LBL_Txt_PardakhtSandoogh.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_PardakhtSandoogh.Text = "جمع پرداخت";
+            // 
+            // Txt_PardakhtSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.Txt_PardakhtSandoogh);
+            this.Txt_PardakhtSandoogh.Location = new System.Drawing.Point(580, 9);
+            this.Txt_PardakhtSandoogh.Name = "Txt_PardakhtSandoogh";
+            this.Txt_PardakhtSandoogh.Size = new System.Drawing.Size(120, 24);
+            this.Txt_PardakhtSandoogh.Text = "0";
+            // 
+            // LBL_Txt_MandeSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.LBL_Txt_MandeSandoogh);
+            this.LBL_Txt_MandeSandoogh.AutoSize = false;
+            this.LBL_Txt_MandeSandoogh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_MandeSandoogh.Location = new System.Drawing.Point(490, 12);
+            this.LBL_Txt_MandeSandoogh.Name = "LBL_Txt_MandeSandoogh";
+            this.LBL_Txt_MandeSandoogh.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_MandeSandoogh.Text = "مانده";
+            // 
+            // Txt_MandeSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.Txt_MandeSandoogh);
+            this.Txt_MandeSandoogh.Location = new System.Drawing.Point(360, 9);
+            this.Txt_MandeSandoogh.Name = "Txt_MandeSandoogh";
+            this.Txt_MandeSandoogh.Size = new System.Drawing.Size(120, 24);
+            this.Txt_MandeSandoogh.Text = "0";
+            // 
+            // CMS_Sandoogh
+            // 
+            this.CMS_Sandoogh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.CMS_Sandoogh.Name = "CMS_Sandoogh";
+            // 
+            // ویرایشصندوقToolStripMenuItem
+            // 
+            this.ویرایشصندوقToolStripMenuItem.Name = "ویرایشصندوقToolStripMenuItem";
+            this.ویرایشصندوقToolStripMenuItem.Text = "ویرایش صندوق";
+            this.ویرایشصندوقToolStripMenuItem.Click += new System.EventHandler(this.ویرایشصندوقToolStripMenuItem_Click);
+            // 
+            // حذفصندوقToolStripMenuItem
+            // 
+            this.حذفصندوقToolStripMenuItem.Name = "حذفصندوقToolStripMenuItem";
+            this.حذفصندوقToolStripMenuItem.Text = "حذف صندوق";
+            this.حذفصندوقToolStripMenuItem.Click += new System.EventHandler(this.حذفصندوقToolStripMenuItem_Click);
+            this.CMS_Sandoogh.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشصندوقToolStripMenuItem,
+            this.حذفصندوقToolStripMenuItem});
+            this.GV_Payamha.Location = new System.Drawing.Point(10, 150);
+            this.GV_Payamha.Size = new System.Drawing.Size(1150, 400);
+            // 
+            // Menu_Payamha
+            // 
+            this.Page_Payamha.Controls.Add(this.Menu_Payamha);
+            this.Menu_Payamha.Location = new System.Drawing.Point(1060, 44);
+            this.Menu_Payamha.Name = "Menu_Payamha";
+            this.Menu_Payamha.Size = new System.Drawing.Size(100, 24);
+            this.Menu_Payamha.Dock = System.Windows.Forms.DockStyle.None;
+            // 
+            // radMenuItem12
+            // 
+            this.radMenuItem12.Name = "radMenuItem12";
+            this.radMenuItem12.Text = "انتخاب کاربر";
+            this.radMenuItem12.Click += new System.EventHandler(this.radMenuItem12_Click_1);
+            this.Menu_Payamha.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.radMenuItem12});
+            // 
+            // Txt_Karbaran
+            // 
+            this.Page_Payamha.Controls.Add(this.Txt_Karbaran);
+            this.Txt_Karbaran.Location = new System.Drawing.Point(850, 44);
+            this.Txt_Karbaran.Name = "Txt_Karbaran";
+            this.Txt_Karbaran.Size = new System.Drawing.Size(200, 24);
+            this.Txt_Karbaran.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_Karbaran_SelectedIndexChanged);
+            // 
+            // LBL_Txt_CodeShakhs
+            // 
+            this.Page_Payamha.Controls.Add(this.LBL_Txt_CodeShakhs);
+            this.LBL_Txt_CodeShakhs.AutoSize = false;
+            this.LBL_Txt_CodeShakhs.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_CodeShakhs.Location = new System.Drawing.Point(790, 47);
+            this.LBL_Txt_CodeShakhs.Name = "LBL_Txt_CodeShakhs";
+            this.LBL_Txt_CodeShakhs.Size = new System.Drawing.Size(50, 20);
+            this.LBL_Txt_CodeShakhs.Text = "کد";
+            // 
+            // Txt_CodeShakhs
+            // 
+            this.Page_Payamha.Controls.Add(this.Txt_CodeShakhs);
+            this.Txt_CodeShakhs.Location = new System.Drawing.Point(700, 44);
+            this.Txt_CodeShakhs.Name = "Txt_CodeShakhs";
+            this.Txt_CodeShakhs.Size = new System.Drawing.Size(80, 24);
+            // 
+            // LBL_Txt_SematShakhs
+            // 
+            this.Page_Payamha.Controls.Add(this.LBL_Txt_SematShakhs);
+            this.LBL_Txt_SematShakhs.AutoSize = false;
+            this.LBL_Txt_SematShakhs.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_SematShakhs.Location = new System.Drawing.Point(640, 47);
+            this.LBL_Txt_SematShakhs.Name = "LBL_Txt_SematShakhs";
+            this.LBL_Txt_SematShakhs.Size = new System.Drawing.Size(50, 20);
+            this.LBL_Txt_SematShakhs.Text = "سمت";
+            // 
+            // Txt_SematShakhs
+            // 
+            this.Page_Payamha.Controls.Add(this.Txt_SematShakhs);
+            this.Txt_SematShakhs.Location = new System.Drawing.Point(480, 44);
+            this.Txt_SematShakhs.Name = "Txt_SematShakhs";
+            this.Txt_SematShakhs.Size = new System.Drawing.Size(150, 24);
+            // 
+            // Txt_Message
+            // 
+            this.Page_Payamha.Controls.Add(this.Txt_Message);
+            this.Txt_Message.Location = new System.Drawing.Point(330, 78);
+            this.Txt_Message.Name = "Txt_Message";
+            this.Txt_Message.Size = new System.Drawing.Size(830, 60);
+            this.Txt_Message.Multiline = true;
+            // 
+            // Btn_SabtPeygham
+            // 
+            this.Page_Payamha.Controls.Add(this.Btn_SabtPeygham);
+            this.Btn_SabtPeygham.Location = new System.Drawing.Point(170, 78);
+            this.Btn_SabtPeygham.Name = "Btn_SabtPeygham";
+            this.Btn_SabtPeygham.Size = new System.Drawing.Size(150, 28);
+            this.Btn_SabtPeygham.Text = "ارسال پیام";
+            this.Btn_SabtPeygham.Click += new System.EventHandler(this.Btn_SabtPeygham_Click_1);
+            // 
+            // radButton172
+            // 
+            this.Page_Payamha.Controls.Add(this.radButton172);
+            this.radButton172.Location = new System.Drawing.Point(170, 112);
+            this.radButton172.Name = "radButton172";
+            this.radButton172.Size = new System.Drawing.Size(150, 28);
+            this.radButton172.Text = "پیام های ارسالی";
+            this.radButton172.Click += new System.EventHandler(this.radButton172_Click);
+            // 
+            // radButton173
+            // 
+            this.Page_Payamha.Controls.Add(this.radButton173);
+            this.radButton173.Location = new System.Drawing.Point(10, 112);
+            this.radButton173.Name = "radButton173";
+            this.radButton173.Size = new System.Drawing.Size(150, 28);
+            this.radButton173.Text = "پیام های دریافتی";
+            this.radButton173.Click += new System.EventHandler(this.radButton173_Click);
+            // 
+            // button1
+            // 
+            this.Page_Payamha.Controls.Add(this.button1);
+            this.button1.Location = new System.Drawing.Point(10, 78);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(40, 28);
+            this.button1.Text = "-";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // radButton169
+            // 
+            this.Page_Dastresi.Controls.Add(this.radButton169);
+            this.radButton169.Location = new System.Drawing.Point(540, 118);
+            this.radButton169.Name = "radButton169";
+            this.radButton169.Size = new System.Drawing.Size(180, 28);
+            this.radButton169.Text = "ثبت سطح دسترسی ویزیتور";
+            this.radButton169.Click += new System.EventHandler(this.radButton169_Click);
+            this.Txt_CodeShakhs_Dastresi.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_Dastresi_TextChanged);
+            // 
+            // Page_Charchoob
+            // 
+            this.Page_Charchoob.Name = "Page_Charchoob";
+            this.Page_Charchoob.Text = "چارچوب فروش";
+            this.PV_Main.Controls.Add(this.Page_Charchoob);
+            // 
+            // LBL_Txt_NameKala_CharChoob
+            // 
+            this.Page_Charchoob.Controls.Add(this.LBL_Txt_NameKala_CharChoob);
+            this.LBL_Txt_NameKala_CharChoob.AutoSize = false;
+            this.LBL_Txt_NameKala_CharChoob.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_NameKala_CharChoob.Location = new System.Drawing.Point(1080, 13);
+            this.LBL_Txt_NameKala_CharChoob.Name = "LBL_Txt_NameKala_CharChoob";
+            this.LBL_Txt_NameKala_CharChoob.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_NameKala_CharChoob.Text = "نام کالا";
+            // 
+            // Txt_NameKala_CharChoob
+            // 
+            this.Page_Charchoob.Controls.Add(this.Txt_NameKala_CharChoob);
+            this.Txt_NameKala_CharChoob.Location = new System.Drawing.Point(870, 10);
+            this.Txt_NameKala_CharChoob.Name = "Txt_NameKala_CharChoob";
+            this.Txt_NameKala_CharChoob.Size = new System.Drawing.Size(200, 24);
+            this.Txt_NameKala_CharChoob.Text = "-";
+            this.Txt_NameKala_CharChoob.TextChanged += new System.EventHandler(this.Txt_NameKala_CharChoob_TextChanged);
+            // 
+            // LBL_Txt_CodeKala_CharChoob
+            // 
+            this.Page_Charchoob.Controls.Add(this.LBL_Txt_CodeKala_CharChoob);
+            this.LBL_Txt_CodeKala_CharChoob.AutoSize = false;
+            this.LBL_Txt_CodeKala_CharChoob.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_CodeKala_CharChoob.Location = new System.Drawing.Point(780, 13);
+            this.LBL_Txt_CodeKala_CharChoob.Name = "LBL_Txt_CodeKala_CharChoob";
+            this.LBL_Txt_CodeKala_CharChoob.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_CodeKala_CharChoob.Text = "کد کالا";
+            // 
+            // Txt_CodeKala_CharChoob
+            // 
+            this.Page_Charchoob.Controls.Add(this.Txt_CodeKala_CharChoob);
+            this.Txt_CodeKala_CharChoob.Location = new System.Drawing.Point(670, 10);
+            this.Txt_CodeKala_CharChoob.Name = "Txt_CodeKala_CharChoob";
+            this.Txt_CodeKala_CharChoob.Size = new System.Drawing.Size(100, 24);
+            this.Txt_CodeKala_CharChoob.Text = "0";
+            // 
+            // Grp_DastresiForoosh
+            // 
+            this.Page_Dastresi.Controls.Add(this.Grp_DastresiForoosh);
+            this.Grp_DastresiForoosh.Location = new System.Drawing.Point(10, 440);
+            this.Grp_DastresiForoosh.Name = "Grp_DastresiForoosh";
+            this.Grp_DastresiForoosh.Size = new System.Drawing.Size(1180, 420);
+            this.Grp_DastresiForoosh.Text = "دسترسی های فروش، انبار، پخش و حسابداری";
+            this.Page_Dastresi.AutoScroll = true;
+            // 
+            // checkBox_ANBAR
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_ANBAR);
+            this.checkBox_ANBAR.Location = new System.Drawing.Point(954, 25);
+            this.checkBox_ANBAR.Name = "checkBox_ANBAR";
+            this.checkBox_ANBAR.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_ANBAR.Text = "انبار";
+            // 
+            // checkBox_ANBARHA
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_ANBARHA);
+            this.checkBox_ANBARHA.Location = new System.Drawing.Point(718, 25);
+            this.checkBox_ANBARHA.Name = "checkBox_ANBARHA";
+            this.checkBox_ANBARHA.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_ANBARHA.Text = "انبارها";
+            // 
+            // checkBox_BMV
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_BMV);
+            this.checkBox_BMV.Location = new System.Drawing.Point(482, 25);
+            this.checkBox_BMV.Name = "checkBox_BMV";
+            this.checkBox_BMV.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_BMV.Text = "برنامه مسیر ویزیتور";
+            // 
+            // checkBox_DARYAFT
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_DARYAFT);
+            this.checkBox_DARYAFT.Location = new System.Drawing.Point(246, 25);
+            this.checkBox_DARYAFT.Name = "checkBox_DARYAFT";
+            this.checkBox_DARYAFT.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_DARYAFT.Text = "دریافت";
+            // 
+            // checkBox_Deletsanad
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_Deletsanad);
+            this.checkBox_Deletsanad.Location = new System.Drawing.Point(10, 25);
+            this.checkBox_Deletsanad.Name = "checkBox_Deletsanad";
+            this.checkBox_Deletsanad.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_Deletsanad.Text = "حذف سند";
+            // 
+            // checkBox_EditSanad
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_EditSanad);
+            this.checkBox_EditSanad.Location = new System.Drawing.Point(954, 51);
+            this.checkBox_EditSanad.Name = "checkBox_EditSanad";
+            this.checkBox_EditSanad.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_EditSanad.Text = "ویرایش سند";
+            // 
+            // checkBox_FACTORKHARID
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_FACTORKHARID);
+            this.checkBox_FACTORKHARID.Location = new System.Drawing.Point(718, 51);
+            this.checkBox_FACTORKHARID.Name = "checkBox_FACTORKHARID";
+            this.checkBox_FACTORKHARID.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_FACTORKHARID.Text = "فاکتور خرید";
+            // 
+            // checkBox_FBF
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_FBF);
+            this.checkBox_FBF.Location = new System.Drawing.Point(482, 51);
+            this.checkBox_FBF.Name = "checkBox_FBF";
+            this.checkBox_FBF.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_FBF.Text = "فاکتور برگشت از فروش";
+            // 
+            // checkBox_FBKH
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_FBKH);
+            this.checkBox_FBKH.Location = new System.Drawing.Point(246, 51);
+            this.checkBox_FBKH.Name = "checkBox_FBKH";
+            this.checkBox_FBKH.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_FBKH.Text = "فاکتور برگشت از خرید";
+            // 
+            // checkBox_GDBAM
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GDBAM);
+            this.checkBox_GDBAM.Location = new System.Drawing.Point(10, 51);
+            this.checkBox_GDBAM.Name = "checkBox_GDBAM";
+            this.checkBox_GDBAM.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GDBAM.Text = "گزارش فروش بر اساس ماه";
+            // 
+            // checkBox_GDBATVM
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GDBATVM);
+            this.checkBox_GDBATVM.Location = new System.Drawing.Point(954, 77);
+            this.checkBox_GDBATVM.Name = "checkBox_GDBATVM";
+            this.checkBox_GDBATVM.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GDBATVM.Text = "گزارش فروش بر اساس تاریخ و ماه";
+            // 
+            // checkBox_GDFBAVM
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GDFBAVM);
+            this.checkBox_GDFBAVM.Location = new System.Drawing.Point(718, 77);
+            this.checkBox_GDFBAVM.Name = "checkBox_GDFBAVM";
+            this.checkBox_GDFBAVM.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GDFBAVM.Text = "گزارش فروش بر اساس ویزیتور و ماه";
+            // 
+            // checkBox_GDFGK
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GDFGK);
+            this.checkBox_GDFGK.Location = new System.Drawing.Point(482, 77);
+            this.checkBox_GDFGK.Name = "checkBox_GDFGK";
+            this.checkBox_GDFGK.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GDFGK.Text = "گزارش فروش گروه کالا";
+            // 
+            // checkBox_GDFK
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GDFK);
+            this.checkBox_GDFK.Location = new System.Drawing.Point(246, 77);
+            this.checkBox_GDFK.Name = "checkBox_GDFK";
+            this.checkBox_GDFK.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GDFK.Text = "گزارش فروش کالا";
+            // 
+            // checkBox_GDFVBAMM
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GDFVBAMM);
+            this.checkBox_GDFVBAMM.Location = new System.Drawing.Point(10, 77);
+            this.checkBox_GDFVBAMM.Name = "checkBox_GDFVBAMM";
+            this.checkBox_GDFVBAMM.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GDFVBAMM.Text = "گزارش فروش ویزیتور بر اساس مبلغ و ماه";
+            // 
+            // checkBox_GDKH
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GDKH);
+            this.checkBox_GDKH.Location = new System.Drawing.Point(954, 103);
+            this.checkBox_GDKH.Name = "checkBox_GDKH";
+            this.checkBox_GDKH.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GDKH.Text = "گزارش خرید";
+            // 
+            // checkBox_GDVBAGK
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GDVBAGK);
+            this.checkBox_GDVBAGK.Location = new System.Drawing.Point(718, 103);
+            this.checkBox_GDVBAGK.Name = "checkBox_GDVBAGK";
+            this.checkBox_GDVBAGK.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GDVBAGK.Text = "گزارش ویزیتور بر اساس گروه کالا";
+            // 
+            // checkBox_GDVBAK
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GDVBAK);
+            this.checkBox_GDVBAK.Location = new System.Drawing.Point(482, 103);
+            this.checkBox_GDVBAK.Name = "checkBox_GDVBAK";
+            this.checkBox_GDVBAK.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GDVBAK.Text = "گزارش ویزیتور بر اساس کالا";
+            // 
+            // checkBox_GFBF
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GFBF);
+            this.checkBox_GFBF.Location = new System.Drawing.Point(246, 103);
+            this.checkBox_GFBF.Name = "checkBox_GFBF";
+            this.checkBox_GFBF.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GFBF.Text = "گزارش برگشت از فروش";
+            // 
+            // checkBox_GFBKH
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GFBKH);
+            this.checkBox_GFBKH.Location = new System.Drawing.Point(10, 103);
+            this.checkBox_GFBKH.Name = "checkBox_GFBKH";
+            this.checkBox_GFBKH.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GFBKH.Text = "گزارش برگشت از خرید";
+            // 
+            // checkBox_GFV
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GFV);
+            this.checkBox_GFV.Location = new System.Drawing.Point(954, 129);
+            this.checkBox_GFV.Name = "checkBox_GFV";
+            this.checkBox_GFV.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GFV.Text = "گزارش فروش ویزیتورها";
+            // 
+            // checkBox_GGK
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GGK);
+            this.checkBox_GGK.Location = new System.Drawing.Point(718, 129);
+            this.checkBox_GGK.Name = "checkBox_GGK";
+            this.checkBox_GGK.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GGK.Text = "گزارش گروه کالا";
+            // 
+            // checkBox_GHKHK
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GHKHK);
+            this.checkBox_GHKHK.Location = new System.Drawing.Point(482, 129);
+            this.checkBox_GHKHK.Name = "checkBox_GHKHK";
+            this.checkBox_GHKHK.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GHKHK.Text = "گزارش حواله خروج کالا";
+            // 
+            // checkBox_GHKHKAA
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GHKHKAA);
+            this.checkBox_GHKHKAA.Location = new System.Drawing.Point(246, 129);
+            this.checkBox_GHKHKAA.Name = "checkBox_GHKHKAA";
+            this.checkBox_GHKHKAA.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GHKHKAA.Text = "گزارش حواله خروج کالا از انبار";
+            // 
+            // checkBox_GHTF
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GHTF);
+            this.checkBox_GHTF.Location = new System.Drawing.Point(10, 129);
+            this.checkBox_GHTF.Name = "checkBox_GHTF";
+            this.checkBox_GHTF.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GHTF.Text = "گزارش حواله تجمیعی فاکتورها";
+            // 
+            // checkBox_GK
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GK);
+            this.checkBox_GK.Location = new System.Drawing.Point(954, 155);
+            this.checkBox_GK.Name = "checkBox_GK";
+            this.checkBox_GK.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GK.Text = "گروه کالا";
+            // 
+            // checkBox_GKFBAM
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GKFBAM);
+            this.checkBox_GKFBAM.Location = new System.Drawing.Point(718, 155);
+            this.checkBox_GKFBAM.Name = "checkBox_GKFBAM";
+            this.checkBox_GKFBAM.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GKFBAM.Text = "گزارش کالای فروش بر اساس ماه";
+            // 
+            // checkBox_GKHAS
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GKHAS);
+            this.checkBox_GKHAS.Location = new System.Drawing.Point(482, 155);
+            this.checkBox_GKHAS.Name = "checkBox_GKHAS";
+            this.checkBox_GKHAS.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GKHAS.Text = "گزارش خاص";
+            // 
+            // checkBox_GLP
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GLP);
+            this.checkBox_GLP.Location = new System.Drawing.Point(246, 155);
+            this.checkBox_GLP.Name = "checkBox_GLP";
+            this.checkBox_GLP.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GLP.Text = "گزارش لیست پخش";
+            // 
+            // checkBox_GRKBA
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GRKBA);
+            this.checkBox_GRKBA.Location = new System.Drawing.Point(10, 155);
+            this.checkBox_GRKBA.Name = "checkBox_GRKBA";
+            this.checkBox_GRKBA.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GRKBA.Text = "گزارش رسید کالا بر اساس انبار";
+            // 
+            // checkBox_GSOODDEHI
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_GSOODDEHI);
+            this.checkBox_GSOODDEHI.Location = new System.Drawing.Point(954, 181);
+            this.checkBox_GSOODDEHI.Name = "checkBox_GSOODDEHI";
+            this.checkBox_GSOODDEHI.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_GSOODDEHI.Text = "گزارش سوددهی";
+            // 
+            // checkBox_HA
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_HA);
+            this.checkBox_HA.Location = new System.Drawing.Point(718, 181);
+            this.checkBox_HA.Name = "checkBox_HA";
+            this.checkBox_HA.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_HA.Text = "حواله انبار";
+            // 
+            // checkBox_HAVALEHA
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_HAVALEHA);
+            this.checkBox_HAVALEHA.Location = new System.Drawing.Point(482, 181);
+            this.checkBox_HAVALEHA.Name = "checkBox_HAVALEHA";
+            this.checkBox_HAVALEHA.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_HAVALEHA.Text = "حواله ها";
+            // 
+            // checkBox_HF
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_HF);
+            this.checkBox_HF.Location = new System.Drawing.Point(246, 181);
+            this.checkBox_HF.Name = "checkBox_HF";
+            this.checkBox_HF.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_HF.Text = "دریافت و پرداخت";
+            // 
+            // checkBox_HKHKAA
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_HKHKAA);
+            this.checkBox_HKHKAA.Location = new System.Drawing.Point(10, 181);
+            this.checkBox_HKHKAA.Name = "checkBox_HKHKAA";
+            this.checkBox_HKHKAA.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_HKHKAA.Text = "حواله خروج کالا از انبار";
+            // 
+            // checkBox_HTF
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_HTF);
+            this.checkBox_HTF.Location = new System.Drawing.Point(954, 207);
+            this.checkBox_HTF.Name = "checkBox_HTF";
+            this.checkBox_HTF.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_HTF.Text = "حواله تجمیعی فاکتورها";
+            // 
+            // checkBox_KK
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_KK);
+            this.checkBox_KK.Location = new System.Drawing.Point(718, 207);
+            this.checkBox_KK.Name = "checkBox_KK";
+            this.checkBox_KK.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_KK.Text = "کاردکس کالا";
+            // 
+            // checkBox_LFF
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_LFF);
+            this.checkBox_LFF.Location = new System.Drawing.Point(482, 207);
+            this.checkBox_LFF.Name = "checkBox_LFF";
+            this.checkBox_LFF.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_LFF.Text = "لیست فاکتورهای فروش";
+            // 
+            // checkBox_LFKH
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_LFKH);
+            this.checkBox_LFKH.Location = new System.Drawing.Point(246, 207);
+            this.checkBox_LFKH.Name = "checkBox_LFKH";
+            this.checkBox_LFKH.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_LFKH.Text = "لیست فاکتورهای خرید";
+            // 
+            // checkBox_LP
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_LP);
+            this.checkBox_LP.Location = new System.Drawing.Point(10, 207);
+            this.checkBox_LP.Name = "checkBox_LP";
+            this.checkBox_LP.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_LP.Text = "لیست پخش";
+            // 
+            // checkBox_MV
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_MV);
+            this.checkBox_MV.Location = new System.Drawing.Point(954, 233);
+            this.checkBox_MV.Name = "checkBox_MV";
+            this.checkBox_MV.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_MV.Text = "مسیر ویزیتور";
+            // 
+            // checkBox_PAKHSH
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_PAKHSH);
+            this.checkBox_PAKHSH.Location = new System.Drawing.Point(718, 233);
+            this.checkBox_PAKHSH.Name = "checkBox_PAKHSH";
+            this.checkBox_PAKHSH.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_PAKHSH.Text = "پخش";
+            // 
+            // checkBox_PARAKHT
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_PARAKHT);
+            this.checkBox_PARAKHT.Location = new System.Drawing.Point(482, 233);
+            this.checkBox_PARAKHT.Name = "checkBox_PARAKHT";
+            this.checkBox_PARAKHT.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_PARAKHT.Text = "پرداخت";
+            // 
+            // checkBox_RESIDHA
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_RESIDHA);
+            this.checkBox_RESIDHA.Location = new System.Drawing.Point(246, 233);
+            this.checkBox_RESIDHA.Name = "checkBox_RESIDHA";
+            this.checkBox_RESIDHA.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_RESIDHA.Text = "رسیدها";
+            // 
+            // checkBox_SIASATFOROOSH
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_SIASATFOROOSH);
+            this.checkBox_SIASATFOROOSH.Location = new System.Drawing.Point(10, 233);
+            this.checkBox_SIASATFOROOSH.Name = "checkBox_SIASATFOROOSH";
+            this.checkBox_SIASATFOROOSH.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_SIASATFOROOSH.Text = "سیاست فروش";
+            // 
+            // checkBox_SKH
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_SKH);
+            this.checkBox_SKH.Location = new System.Drawing.Point(954, 259);
+            this.checkBox_SKH.Name = "checkBox_SKH";
+            this.checkBox_SKH.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_SKH.Text = "سفارش خرید";
+            // 
+            // checkBox_TK
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_TK);
+            this.checkBox_TK.Location = new System.Drawing.Point(718, 259);
+            this.checkBox_TK.Name = "checkBox_TK";
+            this.checkBox_TK.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_TK.Text = "تعریف کالا";
+            // 
+            // checkBox_TMP
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_TMP);
+            this.checkBox_TMP.Location = new System.Drawing.Point(482, 259);
+            this.checkBox_TMP.Name = "checkBox_TMP";
+            this.checkBox_TMP.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_TMP.Text = "تعریف مسئول پخش";
+            // 
+            // checkBox_TV
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_TV);
+            this.checkBox_TV.Location = new System.Drawing.Point(246, 259);
+            this.checkBox_TV.Name = "checkBox_TV";
+            this.checkBox_TV.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_TV.Text = "تعریف ویزیتور";
+            // 
+            // checkBox_TVM
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_TVM);
+            this.checkBox_TVM.Location = new System.Drawing.Point(10, 259);
+            this.checkBox_TVM.Name = "checkBox_TVM";
+            this.checkBox_TVM.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_TVM.Text = "تبدیل واحد";
+            // 
+            // checkBox_Tahdid
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_Tahdid);
+            this.checkBox_Tahdid.Location = new System.Drawing.Point(954, 285);
+            this.checkBox_Tahdid.Name = "checkBox_Tahdid";
+            this.checkBox_Tahdid.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_Tahdid.Text = "تحدید حساب";
+            // 
+            // checkBox_VAHEDHA
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_VAHEDHA);
+            this.checkBox_VAHEDHA.Location = new System.Drawing.Point(718, 285);
+            this.checkBox_VAHEDHA.Name = "checkBox_VAHEDHA";
+            this.checkBox_VAHEDHA.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_VAHEDHA.Text = "واحدها";
+            // 
+            // checkBox_VIZITORHA
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_VIZITORHA);
+            this.checkBox_VIZITORHA.Location = new System.Drawing.Point(482, 285);
+            this.checkBox_VIZITORHA.Name = "checkBox_VIZITORHA";
+            this.checkBox_VIZITORHA.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_VIZITORHA.Text = "ویزیتورها";
+            // 
+            // checkBox_VTDFKH
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_VTDFKH);
+            this.checkBox_VTDFKH.Location = new System.Drawing.Point(246, 285);
+            this.checkBox_VTDFKH.Name = "checkBox_VTDFKH";
+            this.checkBox_VTDFKH.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_VTDFKH.Text = "ورود و ثبت فاکتور خرید";
+            // 
+            // checkBox_asnad
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_asnad);
+            this.checkBox_asnad.Location = new System.Drawing.Point(10, 285);
+            this.checkBox_asnad.Name = "checkBox_asnad";
+            this.checkBox_asnad.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_asnad.Text = "اسناد";
+            // 
+            // checkBox_asnaddarjaryanevosool
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_asnaddarjaryanevosool);
+            this.checkBox_asnaddarjaryanevosool.Location = new System.Drawing.Point(954, 311);
+            this.checkBox_asnaddarjaryanevosool.Name = "checkBox_asnaddarjaryanevosool";
+            this.checkBox_asnaddarjaryanevosool.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_asnaddarjaryanevosool.Text = "اسناد در جریان وصول";
+            // 
+            // checkBox_asnaddaryafti
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_asnaddaryafti);
+            this.checkBox_asnaddaryafti.Location = new System.Drawing.Point(718, 311);
+            this.checkBox_asnaddaryafti.Name = "checkBox_asnaddaryafti";
+            this.checkBox_asnaddaryafti.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_asnaddaryafti.Text = "اسناد دریافتنی";
+            // 
+            // checkBox_asnadpardakhtani
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_asnadpardakhtani);
+            this.checkBox_asnadpardakhtani.Location = new System.Drawing.Point(482, 311);
+            this.checkBox_asnadpardakhtani.Name = "checkBox_asnadpardakhtani";
+            this.checkBox_asnadpardakhtani.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_asnadpardakhtani.Text = "اسناد پرداختنی";
+            // 
+            // checkBox_asnadserch
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_asnadserch);
+            this.checkBox_asnadserch.Location = new System.Drawing.Point(246, 311);
+            this.checkBox_asnadserch.Name = "checkBox_asnadserch";
+            this.checkBox_asnadserch.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_asnadserch.Text = "جستجوی اسناد";
+            // 
+            // checkBox_charchoob
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_charchoob);
+            this.checkBox_charchoob.Location = new System.Drawing.Point(10, 311);
+            this.checkBox_charchoob.Name = "checkBox_charchoob";
+            this.checkBox_charchoob.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_charchoob.Text = "چارچوب فروش";
+            // 
+            // checkBox_factorforoosh
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_factorforoosh);
+            this.checkBox_factorforoosh.Location = new System.Drawing.Point(954, 337);
+            this.checkBox_factorforoosh.Name = "checkBox_factorforoosh";
+            this.checkBox_factorforoosh.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_factorforoosh.Text = "فاکتور فروش";
+            // 
+            // checkBox_factorha
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_factorha);
+            this.checkBox_factorha.Location = new System.Drawing.Point(718, 337);
+            this.checkBox_factorha.Name = "checkBox_factorha";
+            this.checkBox_factorha.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_factorha.Text = "فاکتورها";
+            // 
+            // checkBox_gdsarfaslha
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_gdsarfaslha);
+            this.checkBox_gdsarfaslha.Location = new System.Drawing.Point(482, 337);
+            this.checkBox_gdsarfaslha.Name = "checkBox_gdsarfaslha";
+            this.checkBox_gdsarfaslha.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_gdsarfaslha.Text = "گزارش سرفصل ها";
+            // 
+            // checkBox_gozareshasnad
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_gozareshasnad);
+            this.checkBox_gozareshasnad.Location = new System.Drawing.Point(246, 337);
+            this.checkBox_gozareshasnad.Name = "checkBox_gozareshasnad";
+            this.checkBox_gozareshasnad.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_gozareshasnad.Text = "گزارش اسناد";
+            // 
+            // checkBox_havaletajmiee
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_havaletajmiee);
+            this.checkBox_havaletajmiee.Location = new System.Drawing.Point(10, 337);
+            this.checkBox_havaletajmiee.Name = "checkBox_havaletajmiee";
+            this.checkBox_havaletajmiee.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_havaletajmiee.Text = "حواله تجمیعی پیش فاکتور";
+            // 
+            // checkBox_hesabdari
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_hesabdari);
+            this.checkBox_hesabdari.Location = new System.Drawing.Point(954, 363);
+            this.checkBox_hesabdari.Name = "checkBox_hesabdari";
+            this.checkBox_hesabdari.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_hesabdari.Text = "حسابداری";
+            // 
+            // checkBox_kala
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_kala);
+            this.checkBox_kala.Location = new System.Drawing.Point(718, 363);
+            this.checkBox_kala.Name = "checkBox_kala";
+            this.checkBox_kala.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_kala.Text = "کالا";
+            // 
+            // checkBox_kharidvaforoosh
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_kharidvaforoosh);
+            this.checkBox_kharidvaforoosh.Location = new System.Drawing.Point(482, 363);
+            this.checkBox_kharidvaforoosh.Name = "checkBox_kharidvaforoosh";
+            this.checkBox_kharidvaforoosh.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_kharidvaforoosh.Text = "خرید و فروش";
+            // 
+            // checkBox_pishfactor
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_pishfactor);
+            this.checkBox_pishfactor.Location = new System.Drawing.Point(246, 363);
+            this.checkBox_pishfactor.Name = "checkBox_pishfactor";
+            this.checkBox_pishfactor.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_pishfactor.Text = "پیش فاکتور";
+            // 
+            // checkBox_poshtibani
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_poshtibani);
+            this.checkBox_poshtibani.Location = new System.Drawing.Point(10, 363);
+            this.checkBox_poshtibani.Name = "checkBox_poshtibani";
+            this.checkBox_poshtibani.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_poshtibani.Text = "پشتیبانی";
+            // 
+            // checkBox_sarfaslhesab
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_sarfaslhesab);
+            this.checkBox_sarfaslhesab.Location = new System.Drawing.Point(954, 389);
+            this.checkBox_sarfaslhesab.Name = "checkBox_sarfaslhesab";
+            this.checkBox_sarfaslhesab.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_sarfaslhesab.Text = "سرفصل حساب ها";
+            // 
+            // checkBox_taraz
+            // 
+            this.Grp_DastresiForoosh.Controls.Add(this.checkBox_taraz);
+            this.checkBox_taraz.Location = new System.Drawing.Point(718, 389);
+            this.checkBox_taraz.Name = "checkBox_taraz";
+            this.checkBox_taraz.Size = new System.Drawing.Size(226, 24);
+            this.checkBox_taraz.Text = "ترازها";
+            this.checkBox_kala.CheckedChanged += new System.EventHandler(this.checkBox_kala_CheckedChanged);
+            this.checkBox_HF.CheckedChanged += new System.EventHandler(this.checkBox_HF_CheckedChanged_1);
+            this.checkBox_ANBAR.CheckedChanged += new System.EventHandler(this.checkBox_ANBAR_CheckedChanged_1);
+            this.checkBox_PAKHSH.CheckedChanged += new System.EventHandler(this.checkBox_PAKHSH_CheckedChanged_1);
+            this.checkBox_HA.CheckedChanged += new System.EventHandler(this.checkBox_HA_CheckedChanged_1);
+            this.checkBox_VIZITORHA.CheckedChanged += new System.EventHandler(this.checkBox_VIZITORHA_CheckedChanged_1);
+            this.checkBox_factorha.CheckedChanged += new System.EventHandler(this.checkBox_factorha_CheckedChanged);
+            this.checkBox_factorforoosh.CheckedChanged += new System.EventHandler(this.checkBox_factorforoosh_CheckedChanged_1);
+            this.checkBox_GFV.CheckedChanged += new System.EventHandler(this.checkBox_GFV_CheckedChanged);
+            this.checkBox_FACTORKHARID.CheckedChanged += new System.EventHandler(this.checkBox_FACTORKHARID_CheckedChanged_1);
+            this.checkBox_FBF.CheckedChanged += new System.EventHandler(this.checkBox_FBF_CheckedChanged);
+            this.checkBox_FBKH.CheckedChanged += new System.EventHandler(this.checkBox_FBKH_CheckedChanged);
+            this.checkBox_kharidvaforoosh.CheckedChanged += new System.EventHandler(this.checkBox_kharidvaforoosh_CheckedChanged_1);
+            this.checkBox_hesabdari.CheckedChanged += new System.EventHandler(this.checkBox_hesabdari_CheckedChanged_1);
+            this.checkBox_edari.CheckedChanged += new System.EventHandler(this.checkBox_edari_CheckedChanged_1);
+            this.checkBox_ashkhas.CheckedChanged += new System.EventHandler(this.checkBox_ashkhas_CheckedChanged_1);
+            this.checkBox_bedehkaran.CheckedChanged += new System.EventHandler(this.checkBox_bedehkaran_CheckedChanged_1);
+            this.checkBox_bestankaran.CheckedChanged += new System.EventHandler(this.checkBox_bestankaran_CheckedChanged_1);
+            this.checkBox_personel.CheckedChanged += new System.EventHandler(this.checkBox_personel_CheckedChanged_1);
+            this.checkBox_bedehkarangheiretejari.CheckedChanged += new System.EventHandler(this.checkBox_bedehkarangheiretejari_CheckedChanged_1);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

@@ -31,6 +31,9 @@ namespace Telerik.WinControls.UI
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            // Mono gives a typed-in list its new Text only after this event; Telerik's list has it.
+            if (SelectedIndex >= 0 && DropDownStyle != ComboBoxStyle.DropDownList && Text != GetItemText(SelectedItem))
+                Text = GetItemText(SelectedItem);
             if (SelectedIndexChanged != null)
                 SelectedIndexChanged(this, new PositionChangedEventArgs(SelectedIndex));
         }

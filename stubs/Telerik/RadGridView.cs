@@ -51,14 +51,28 @@ namespace Telerik.WinControls.UI
                     if (base.Columns[i] is GridViewDataColumn && ((GridViewDataColumn)base.Columns[i]).Generated)
                         base.Columns.RemoveAt(i);
                 DataTable table = value is DataView ? ((DataView)value).Table : value as DataTable;
-                if (table != null)
-                    foreach (DataColumn column in table.Columns)
-                        if (!Bound(column.ColumnName))
-                            base.Columns.Add(new GridViewTextBoxColumn(column.ColumnName) { Generated = true });
+                // Adding a column rebinds a bound grid; its selection is told once all columns stand.
+                binding = true;
+                try
+                {
+                    if (table != null)
+                        foreach (DataColumn column in table.Columns)
+                            if (!Bound(column.ColumnName))
+                                base.Columns.Add(new GridViewTextBoxColumn(column.ColumnName) { Generated = true });
+                }
+                finally { binding = false; }
                 base.DataSource = value;
                 // Mono adds bound rows without OnRowsAdded.
                 Format(0, Rows.Count);
             }
+        }
+
+        private bool binding;
+
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            if (!binding)
+                base.OnSelectionChanged(e);
         }
 
         private bool Bound(string fieldName)
@@ -95,6 +109,20 @@ namespace Telerik.WinControls.UI
                 e.FormattingApplied = true;
             }
             base.OnCellFormatting(e);
+        }
+
+        /// <summary>Raised before a row is selected; a handler may cancel it.</summary>
+        public event GridViewSelectionCancelEventHandler SelectionChanging;
+
+        protected override void SetSelectedRowCore(int rowIndex, bool selected)
+        {
+            if (selected && SelectionChanging != null)
+            {
+                GridViewSelectionCancelEventArgs args = new GridViewSelectionCancelEventArgs();
+                SelectionChanging(this, args);
+                if (args.Cancel) return;
+            }
+            base.SetSelectedRowCore(rowIndex, selected);
         }
 
         /// <summary>An empty grid shows the localization provider's NoDataText.</summary>
@@ -211,4 +239,8 @@ namespace Telerik.WinControls.UI
 
         public int ColumnIndex { get; private set; }
     }
+
+    public delegate void GridViewSelectionCancelEventHandler(object sender, GridViewSelectionCancelEventArgs e);
+
+    public class GridViewSelectionCancelEventArgs : System.ComponentModel.CancelEventArgs { }
 }
