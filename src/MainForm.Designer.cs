@@ -8614,6 +8614,7 @@
             // 
             this.Page_Khodroha.Controls.Add(this.GV_Khodroha);
             this.GV_Khodroha.ReadOnly = true;
+            this.GV_Khodroha.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Radif", HeaderText = "ردیف" });
             this.GV_Khodroha.Name = "GV_Khodroha";
             this.GV_Khodroha.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GV_Khodroha.ContextMenuStrip = this.CMS_Khodro;
