@@ -1,4 +1,4 @@
-namespace WELSATRA
+﻿namespace WELSATRA
 {
     partial class MainForm
     {
@@ -244,7 +244,6 @@ namespace WELSATRA
         private System.Windows.Forms.ContextMenuStrip CMS_FactorForosh;
         /// <summary>The customer's category (Tbl_USER.CODESHAKHS) of the pro-forma being converted (MainForm.61).</summary>
         private string MahiatShakhs;
-        private System.Windows.Forms.ContextMenuStrip CMS_PishFactor;
         private System.Windows.Forms.ContextMenuStrip CMS_Bedehkaran;
         private System.Windows.Forms.ToolStripMenuItem تبدیلپیشفاکتوربهفاکتورToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem اضافهبهحوالهانبارToolStripMenuItem;
@@ -1048,6 +1047,118 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox Txt_PaneveshtListPakhsh;
         private Telerik.WinControls.UI.RadButton radButton131;
         private System.Windows.Forms.ToolStripMenuItem مشاهدهرسیدموردنظرToolStripMenuItem;
+
+        // Issue 14: visitor routes, goods orders, distribution lists, receipts report, vehicles, POS
+        // terminals, cash boxes, messages, the price-table item lookup and the access boxes of MainForm.71.
+        /// <summary>The ordered item's packing sizes (Tbl_TarifKala palet, karton, baste, tedad, tedadkol), read when its code is typed.</summary>
+        private int palet1, karton1, baste1, tedad1, tedadkol1;
+        private Telerik.WinControls.UI.RadPageViewPage Page_MasirVizitor;
+        private Telerik.WinControls.UI.RadGridView GV_Shanbe;
+        private Telerik.WinControls.UI.RadGroupBox radGroupBox64;
+        private Telerik.WinControls.UI.RadLabel radLabel177;
+        private Telerik.WinControls.UI.RadDropDownList Txt_NameVizitor;
+        private Telerik.WinControls.UI.RadLabel LBL_CodeVizito_Masir;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeVizito_Masir;
+        private Telerik.WinControls.UI.RadLabel LBL_RoozHafte;
+        private Telerik.WinControls.UI.RadDropDownList Txt_RoozHafte;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox18;
+        private Telerik.WinControls.UI.RadCheckBox radCheckBox17;
+        private Telerik.WinControls.UI.RadLabel LBL_Vahed;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Vahed;
+        private Telerik.WinControls.UI.RadLabel LBL_Masir1;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Masir1;
+        private Telerik.WinControls.UI.RadLabel LBL_Moshtari_Masir;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeShakhs_Masir;
+        private Telerik.WinControls.UI.RadTextBox Txt_Moshtari_Masir;
+        private Telerik.WinControls.UI.RadDropDownButton radDropDownButton3;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem7;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem8;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem9;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem10;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem11;
+        private Telerik.WinControls.UI.RadButton radButton57;
+        private Telerik.WinControls.UI.RadButton radButton167;
+        private Telerik.WinControls.UI.RadButton radButton56;
+        private Telerik.WinControls.UI.RadButton radButton165;
+        private Telerik.WinControls.UI.RadButton radButton166;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip14;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشمسیرموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفمسیرToolStripMenuItem;
+        private Telerik.WinControls.UI.RadButton radButton55;
+        private System.Windows.Forms.ToolStripMenuItem حذفویزیتورToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_TedadKol_s;
+        private Telerik.WinControls.UI.RadTextBox Txt_TedadKol_s;
+        private Telerik.WinControls.UI.RadLabel LBL_LBL_Sefaresh;
+        private Telerik.WinControls.UI.RadLabel LBL_Sefaresh;
+        private Telerik.WinControls.UI.RadButton radButton168;
+        private Telerik.WinControls.UI.RadButton radButton61;
+        private Telerik.WinControls.UI.RadButton radButton170;
+        private Telerik.WinControls.UI.RadButton radButton83;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip41;
+        private System.Windows.Forms.ToolStripMenuItem حذفردیفموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem دریافتخروجیاکسلازفرمToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem چاپفرمToolStripMenuItem;
+        private Telerik.WinControls.UI.RadMenu Menu_MojavezSefaresh;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem23;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem20;
+        private Telerik.WinControls.UI.RadButton Btn_Sefareshat;
+        private Telerik.WinControls.UI.RadButton radButton130;
+        private Telerik.WinControls.UI.RadButton radButton153;
+        private Telerik.WinControls.UI.RadButton radButton64;
+        private Telerik.WinControls.UI.RadLabel LBL_AzTarikh_Daryaft;
+        private BPersianCalender.BPersianCalenderTextBox bPersianCalenderTextBox12;
+        private Telerik.WinControls.UI.RadLabel LBL_TaTarikh_Daryaft;
+        private BPersianCalender.BPersianCalenderTextBox bPersianCalenderTextBox11;
+        private Telerik.WinControls.UI.RadLabel LBL_BeginShomareResid;
+        private Telerik.WinControls.UI.RadTextBox Txt_BeginShomareResid;
+        private Telerik.WinControls.UI.RadLabel LBL_EndShomareResid;
+        private Telerik.WinControls.UI.RadTextBox Txt_EndShomareResid;
+        private Telerik.WinControls.UI.RadLabel LBL_radTextBox67;
+        private Telerik.WinControls.UI.RadTextBox radTextBox67;
+        private Telerik.WinControls.UI.RadLabel LBL_ShomarePeygiri;
+        private Telerik.WinControls.UI.RadTextBox Txt_ShomarePeygiri;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشبانکموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهجزئیاتبانکموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهدفترحسابToolStripMenuItem1;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Khodroha;
+        private Telerik.WinControls.UI.RadGridView GV_Khodroha;
+        private Telerik.WinControls.UI.RadButton radButton71;
+        private System.Windows.Forms.ContextMenuStrip CMS_Khodro;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشخودروToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفخودروToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip CMS_DastgahPoz;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشدستگاهپوزToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفدستگاهپوزToolStripMenuItem;
+        private Telerik.WinControls.UI.RadPageViewPage Page_Sandoogh;
+        private Telerik.WinControls.UI.RadGridView GV_Sandoogh;
+        private System.Windows.Forms.Panel Pnl_Sandoogh;
+        private Telerik.WinControls.UI.RadButton radButton66;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_DaryaftSandoogh;
+        private Telerik.WinControls.UI.RadTextBox Txt_DaryaftSandoogh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_PardakhtSandoogh;
+        private Telerik.WinControls.UI.RadTextBox Txt_PardakhtSandoogh;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_MandeSandoogh;
+        private Telerik.WinControls.UI.RadTextBox Txt_MandeSandoogh;
+        private System.Windows.Forms.ContextMenuStrip CMS_Sandoogh;
+        private System.Windows.Forms.ToolStripMenuItem ویرایشصندوقToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذفصندوقToolStripMenuItem;
+        private Telerik.WinControls.UI.RadMenu Menu_Payamha;
+        private Telerik.WinControls.UI.RadMenuItem radMenuItem12;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Karbaran;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeShakhs;
+        private Telerik.WinControls.UI.RadTextBox Txt_CodeShakhs;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_SematShakhs;
+        private Telerik.WinControls.UI.RadTextBox Txt_SematShakhs;
+        private Telerik.WinControls.UI.RadTextBox Txt_Message;
+        private Telerik.WinControls.UI.RadButton Btn_SabtPeygham;
+        private Telerik.WinControls.UI.RadButton radButton172;
+        private Telerik.WinControls.UI.RadButton radButton173;
+        private System.Windows.Forms.Button button1;
+        private Telerik.WinControls.UI.RadButton radButton169;
+        private Telerik.WinControls.UI.RadLabel LBL_Txt_NameKala_CharChoob;
+        private Telerik.WinControls.UI.RadTextBox Txt_NameKala_CharChoob;
+        private Telerik.WinControls.UI.RadGroupBox Grp_DastresiForoosh;
 
         protected override void Dispose(bool disposing)
         {
@@ -2817,7 +2928,7 @@ namespace WELSATRA
             this.GV_FACTORKHARID = new Telerik.WinControls.UI.RadGridView();
             this.مشاهدهحسابشخصToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CMS_FactorForosh = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.CMS_PishFactor = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextMenuStrip8 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.CMS_Bedehkaran = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.اضافهبهحوالهانبارToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -3179,15 +3290,15 @@ namespace WELSATRA
             this.CMS_FactorForosh.Name = "CMS_FactorForosh";
             this.CMS_FactorForosh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.Gv_FactorForosh.ContextMenuStrip = this.CMS_FactorForosh;
-            this.CMS_PishFactor.Items.Add(this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem);
+            this.contextMenuStrip8.Items.Add(this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem);
             this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem.Name = "تبدیلپیشفاکتوربهفاکتورToolStripMenuItem";
             this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem.Text = "تبدیل پیش فاکتور به فاکتور فروش";
             this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem.Click += new System.EventHandler(this.تبدیلپیشفاکتوربهفاکتورToolStripMenuItem_Click);
-            this.CMS_PishFactor.Items.Add(this.اضافهبهحوالهانبارToolStripMenuItem);
+            this.contextMenuStrip8.Items.Add(this.اضافهبهحوالهانبارToolStripMenuItem);
             this.اضافهبهحوالهانبارToolStripMenuItem.Name = "اضافهبهحوالهانبارToolStripMenuItem";
             this.اضافهبهحوالهانبارToolStripMenuItem.Text = "اضافه به حواله انبار";
             this.اضافهبهحوالهانبارToolStripMenuItem.Click += new System.EventHandler(this.اضافهبهحوالهانبارToolStripMenuItem_Click);
-            this.CMS_PishFactor.Items.Add(this.حذففاکتورانتخابشدهToolStripMenuItem);
+            this.contextMenuStrip8.Items.Add(this.حذففاکتورانتخابشدهToolStripMenuItem);
             this.حذففاکتورانتخابشدهToolStripMenuItem.Name = "حذففاکتورانتخابشدهToolStripMenuItem";
             this.حذففاکتورانتخابشدهToolStripMenuItem.Text = "حذف فاکتور انتخاب شده";
             this.حذففاکتورانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.حذففاکتورانتخابشدهToolStripMenuItem_Click);
@@ -3203,8 +3314,6 @@ namespace WELSATRA
             this.مشاهدهفاکتورموردنظرToolStripMenuItem.Name = "مشاهدهفاکتورموردنظرToolStripMenuItem";
             this.مشاهدهفاکتورموردنظرToolStripMenuItem.Text = "مشاهده فاکتور مورد نظر";
             this.مشاهدهفاکتورموردنظرToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهفاکتورموردنظرToolStripMenuItem_Click);
-            this.CMS_PishFactor.Name = "CMS_PishFactor";
-            this.CMS_PishFactor.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.CMS_Bedehkaran.Name = "CMS_Bedehkaran";
             this.CMS_Bedehkaran.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.GV_Bedehkaran.ContextMenuStrip = this.CMS_Bedehkaran;
@@ -5508,7 +5617,6 @@ namespace WELSATRA
             this.Gv_PishFactor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Gv_PishFactor.Name = "Gv_PishFactor";
             this.Gv_PishFactor.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Radif_PishFactor", HeaderText = "ردیف" });
-            this.Gv_PishFactor.ContextMenuStrip = this.CMS_PishFactor;
             // 
             // Pnl_Khoroji_PishFactor
             // 
@@ -8845,7 +8953,6 @@ namespace WELSATRA
             // 
             this.radButton12 = new Telerik.WinControls.UI.RadButton();
             this.radButton84 = new Telerik.WinControls.UI.RadButton();
-            this.contextMenuStrip8 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.Page_Karbaran = new Telerik.WinControls.UI.RadPageViewPage();
             this.Pnl_Karbaran = new System.Windows.Forms.Panel();
             this.Btn_AddUser = new Telerik.WinControls.UI.RadButton();
@@ -9798,6 +9905,1289 @@ namespace WELSATRA
             this.مشاهدهرسیدموردنظرToolStripMenuItem.Text = "مشاهده رسید مورد نظر";
             this.مشاهدهرسیدموردنظرToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهرسیدموردنظرToolStripMenuItem_Click);
             this.checkBox_bestankarangheiretejari.CheckedChanged += new System.EventHandler(this.checkBox_bestankarangheiretejari_CheckedChanged_1);
+            // Issue 14: visitor routes (Page_MasirVizitor), goods orders, distribution lists, receipts
+            // report, vehicles, POS terminals, cash boxes, messages, price-table lookup, access boxes.
+            // 
+            this.Page_MasirVizitor = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Shanbe = new Telerik.WinControls.UI.RadGridView();
+            this.radGroupBox64 = new Telerik.WinControls.UI.RadGroupBox();
+            this.radLabel177 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameVizitor = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_CodeVizito_Masir = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeVizito_Masir = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_RoozHafte = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_RoozHafte = new Telerik.WinControls.UI.RadDropDownList();
+            this.radCheckBox18 = new Telerik.WinControls.UI.RadCheckBox();
+            this.radCheckBox17 = new Telerik.WinControls.UI.RadCheckBox();
+            this.LBL_Vahed = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Vahed = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Masir1 = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_Masir1 = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Moshtari_Masir = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeShakhs_Masir = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Moshtari_Masir = new Telerik.WinControls.UI.RadTextBox();
+            this.radDropDownButton3 = new Telerik.WinControls.UI.RadDropDownButton();
+            this.radMenuItem7 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem8 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem9 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem10 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem11 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radButton57 = new Telerik.WinControls.UI.RadButton();
+            this.radButton167 = new Telerik.WinControls.UI.RadButton();
+            this.radButton56 = new Telerik.WinControls.UI.RadButton();
+            this.radButton165 = new Telerik.WinControls.UI.RadButton();
+            this.radButton166 = new Telerik.WinControls.UI.RadButton();
+            this.contextMenuStrip14 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشمسیرموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفمسیرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.radButton55 = new Telerik.WinControls.UI.RadButton();
+            this.حذفویزیتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LBL_Txt_TedadKol_s = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_TedadKol_s = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_LBL_Sefaresh = new Telerik.WinControls.UI.RadLabel();
+            this.LBL_Sefaresh = new Telerik.WinControls.UI.RadLabel();
+            this.radButton168 = new Telerik.WinControls.UI.RadButton();
+            this.radButton61 = new Telerik.WinControls.UI.RadButton();
+            this.radButton170 = new Telerik.WinControls.UI.RadButton();
+            this.radButton83 = new Telerik.WinControls.UI.RadButton();
+            this.contextMenuStrip41 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.حذفردیفموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.چاپفرمToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_MojavezSefaresh = new Telerik.WinControls.UI.RadMenu();
+            this.radMenuItem23 = new Telerik.WinControls.UI.RadMenuItem();
+            this.radMenuItem20 = new Telerik.WinControls.UI.RadMenuItem();
+            this.Btn_Sefareshat = new Telerik.WinControls.UI.RadButton();
+            this.radButton130 = new Telerik.WinControls.UI.RadButton();
+            this.radButton153 = new Telerik.WinControls.UI.RadButton();
+            this.radButton64 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_AzTarikh_Daryaft = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox12 = new BPersianCalender.BPersianCalenderTextBox();
+            this.LBL_TaTarikh_Daryaft = new Telerik.WinControls.UI.RadLabel();
+            this.bPersianCalenderTextBox11 = new BPersianCalender.BPersianCalenderTextBox();
+            this.LBL_BeginShomareResid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_BeginShomareResid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_EndShomareResid = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_EndShomareResid = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_radTextBox67 = new Telerik.WinControls.UI.RadLabel();
+            this.radTextBox67 = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_ShomarePeygiri = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_ShomarePeygiri = new Telerik.WinControls.UI.RadTextBox();
+            this.ویرایشبانکموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.مشاهدهدفترحسابToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_Khodroha = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Khodroha = new Telerik.WinControls.UI.RadGridView();
+            this.radButton71 = new Telerik.WinControls.UI.RadButton();
+            this.CMS_Khodro = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشخودروToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفخودروToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_DastgahPoz = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشدستگاهپوزToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفدستگاهپوزToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Page_Sandoogh = new Telerik.WinControls.UI.RadPageViewPage();
+            this.GV_Sandoogh = new Telerik.WinControls.UI.RadGridView();
+            this.Pnl_Sandoogh = new System.Windows.Forms.Panel();
+            this.radButton66 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_DaryaftSandoogh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_DaryaftSandoogh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_PardakhtSandoogh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_PardakhtSandoogh = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_MandeSandoogh = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_MandeSandoogh = new Telerik.WinControls.UI.RadTextBox();
+            this.CMS_Sandoogh = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.ویرایشصندوقToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذفصندوقToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.Menu_Payamha = new Telerik.WinControls.UI.RadMenu();
+            this.radMenuItem12 = new Telerik.WinControls.UI.RadMenuItem();
+            this.Txt_Karbaran = new Telerik.WinControls.UI.RadDropDownList();
+            this.LBL_Txt_CodeShakhs = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_CodeShakhs = new Telerik.WinControls.UI.RadTextBox();
+            this.LBL_Txt_SematShakhs = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_SematShakhs = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Message = new Telerik.WinControls.UI.RadTextBox();
+            this.Btn_SabtPeygham = new Telerik.WinControls.UI.RadButton();
+            this.radButton172 = new Telerik.WinControls.UI.RadButton();
+            this.radButton173 = new Telerik.WinControls.UI.RadButton();
+            this.button1 = new System.Windows.Forms.Button();
+            this.radButton169 = new Telerik.WinControls.UI.RadButton();
+            this.LBL_Txt_NameKala_CharChoob = new Telerik.WinControls.UI.RadLabel();
+            this.Txt_NameKala_CharChoob = new Telerik.WinControls.UI.RadTextBox();
+            this.Grp_DastresiForoosh = new Telerik.WinControls.UI.RadGroupBox();
+            // 
+            // radLabel14
+            // 
+            // 
+            // Page_MasirVizitor
+            // 
+            this.Page_MasirVizitor.Name = "Page_MasirVizitor";
+            this.Page_MasirVizitor.Text = "مسیر ویزیتورها";
+            this.PV_Main.Controls.Add(this.Page_MasirVizitor);
+            this.PV_Main.SelectedPageChanged += new System.EventHandler(this.Page_MasirVizitor_Opened);
+            // 
+            // GV_Shanbe
+            // 
+            this.Page_MasirVizitor.Controls.Add(this.GV_Shanbe);
+            this.GV_Shanbe.ReadOnly = true;
+            this.GV_Shanbe.Name = "GV_Shanbe";
+            this.GV_Shanbe.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Shanbe.ContextMenuStrip = this.contextMenuStrip14;
+            this.GV_Shanbe.SelectionChanged += new System.EventHandler(this.GV_Shanbe_SelectionChanged);
+            // 
+            // radGroupBox64
+            // 
+            this.Page_MasirVizitor.Controls.Add(this.radGroupBox64);
+            this.radGroupBox64.Name = "radGroupBox64";
+            this.radGroupBox64.Size = new System.Drawing.Size(1190, 155);
+            this.radGroupBox64.Text = "ثبت مسیر ویزیتور";
+            this.radGroupBox64.Dock = System.Windows.Forms.DockStyle.Top;
+            this.radGroupBox64.Click += new System.EventHandler(this.radGroupBox64_Click);
+            // 
+            // radLabel177
+            // 
+            this.radGroupBox64.Controls.Add(this.radLabel177);
+            this.radLabel177.AutoSize = false;
+            this.radLabel177.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.radLabel177.Location = new System.Drawing.Point(1090, 25);
+            this.radLabel177.Name = "radLabel177";
+            this.radLabel177.Size = new System.Drawing.Size(80, 20);
+            this.radLabel177.Text = "ویزیتور";
+            this.radLabel177.Click += new System.EventHandler(this.radLabel177_Click);
+            // 
+            // Txt_NameVizitor
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_NameVizitor);
+            this.Txt_NameVizitor.Location = new System.Drawing.Point(930, 22);
+            this.Txt_NameVizitor.Name = "Txt_NameVizitor";
+            this.Txt_NameVizitor.Size = new System.Drawing.Size(150, 24);
+            this.Txt_NameVizitor.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_NameVizitor_SelectedIndexChanged);
+            // 
+            // LBL_CodeVizito_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_CodeVizito_Masir);
+            this.LBL_CodeVizito_Masir.AutoSize = false;
+            this.LBL_CodeVizito_Masir.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_CodeVizito_Masir.Location = new System.Drawing.Point(850, 25);
+            this.LBL_CodeVizito_Masir.Name = "LBL_CodeVizito_Masir";
+            this.LBL_CodeVizito_Masir.Size = new System.Drawing.Size(80, 20);
+            this.LBL_CodeVizito_Masir.Text = "کد ویزیتور";
+            // 
+            // Txt_CodeVizito_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_CodeVizito_Masir);
+            this.Txt_CodeVizito_Masir.Location = new System.Drawing.Point(770, 22);
+            this.Txt_CodeVizito_Masir.Name = "Txt_CodeVizito_Masir";
+            this.Txt_CodeVizito_Masir.Size = new System.Drawing.Size(70, 24);
+            // 
+            // LBL_RoozHafte
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_RoozHafte);
+            this.LBL_RoozHafte.AutoSize = false;
+            this.LBL_RoozHafte.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_RoozHafte.Location = new System.Drawing.Point(690, 25);
+            this.LBL_RoozHafte.Name = "LBL_RoozHafte";
+            this.LBL_RoozHafte.Size = new System.Drawing.Size(80, 20);
+            this.LBL_RoozHafte.Text = "روز هفته";
+            // 
+            // Txt_RoozHafte
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_RoozHafte);
+            this.Txt_RoozHafte.Location = new System.Drawing.Point(560, 22);
+            this.Txt_RoozHafte.Name = "Txt_RoozHafte";
+            this.Txt_RoozHafte.Size = new System.Drawing.Size(120, 24);
+            this.Txt_RoozHafte.Text = "-";
+            this.Txt_RoozHafte.Items.AddRange(new object[] { "شنبه", "یکشنبه", "دوشنبه", "سه شنبه", "چهارشنبه", "پنجشنبه" });
+            // 
+            // radCheckBox18
+            // 
+            this.radGroupBox64.Controls.Add(this.radCheckBox18);
+            this.radCheckBox18.Location = new System.Drawing.Point(1000, 55);
+            this.radCheckBox18.Name = "radCheckBox18";
+            this.radCheckBox18.Size = new System.Drawing.Size(180, 24);
+            this.radCheckBox18.Text = "ثبت بر اساس واحد";
+            this.radCheckBox18.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox18_ToggleStateChanged);
+            // 
+            // radCheckBox17
+            // 
+            this.radGroupBox64.Controls.Add(this.radCheckBox17);
+            this.radCheckBox17.Location = new System.Drawing.Point(1000, 85);
+            this.radCheckBox17.Name = "radCheckBox17";
+            this.radCheckBox17.Size = new System.Drawing.Size(180, 24);
+            this.radCheckBox17.Text = "ثبت بر اساس مشتری";
+            this.radCheckBox17.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox17_ToggleStateChanged);
+            // 
+            // LBL_Vahed
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_Vahed);
+            this.LBL_Vahed.AutoSize = false;
+            this.LBL_Vahed.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Vahed.Location = new System.Drawing.Point(910, 58);
+            this.LBL_Vahed.Name = "LBL_Vahed";
+            this.LBL_Vahed.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Vahed.Text = "واحد";
+            // 
+            // Txt_Vahed
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_Vahed);
+            this.Txt_Vahed.Location = new System.Drawing.Point(780, 55);
+            this.Txt_Vahed.Name = "Txt_Vahed";
+            this.Txt_Vahed.Size = new System.Drawing.Size(120, 24);
+            this.Txt_Vahed.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_Vahed_SelectedIndexChanged);
+            this.Txt_Vahed.Items.AddRange(new object[] { "کشور", "استان", "شهر", "شهرستان", "منطقه", "مکان", "محله" });
+            // 
+            // LBL_Masir1
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_Masir1);
+            this.LBL_Masir1.AutoSize = false;
+            this.LBL_Masir1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Masir1.Location = new System.Drawing.Point(700, 58);
+            this.LBL_Masir1.Name = "LBL_Masir1";
+            this.LBL_Masir1.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Masir1.Text = "مسیر";
+            // 
+            // Txt_Masir1
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_Masir1);
+            this.Txt_Masir1.Location = new System.Drawing.Point(540, 55);
+            this.Txt_Masir1.Name = "Txt_Masir1";
+            this.Txt_Masir1.Size = new System.Drawing.Size(150, 24);
+            // 
+            // LBL_Moshtari_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.LBL_Moshtari_Masir);
+            this.LBL_Moshtari_Masir.AutoSize = false;
+            this.LBL_Moshtari_Masir.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Moshtari_Masir.Location = new System.Drawing.Point(910, 88);
+            this.LBL_Moshtari_Masir.Name = "LBL_Moshtari_Masir";
+            this.LBL_Moshtari_Masir.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Moshtari_Masir.Text = "مشتری";
+            // 
+            // Txt_CodeShakhs_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_CodeShakhs_Masir);
+            this.Txt_CodeShakhs_Masir.Location = new System.Drawing.Point(830, 85);
+            this.Txt_CodeShakhs_Masir.Name = "Txt_CodeShakhs_Masir";
+            this.Txt_CodeShakhs_Masir.Size = new System.Drawing.Size(70, 24);
+            this.Txt_CodeShakhs_Masir.Text = "0";
+            // 
+            // Txt_Moshtari_Masir
+            // 
+            this.radGroupBox64.Controls.Add(this.Txt_Moshtari_Masir);
+            this.Txt_Moshtari_Masir.Location = new System.Drawing.Point(620, 85);
+            this.Txt_Moshtari_Masir.Name = "Txt_Moshtari_Masir";
+            this.Txt_Moshtari_Masir.Size = new System.Drawing.Size(200, 24);
+            this.Txt_Moshtari_Masir.Text = "-";
+            // 
+            // radDropDownButton3
+            // 
+            this.radGroupBox64.Controls.Add(this.radDropDownButton3);
+            this.radDropDownButton3.Location = new System.Drawing.Point(480, 84);
+            this.radDropDownButton3.Name = "radDropDownButton3";
+            this.radDropDownButton3.Size = new System.Drawing.Size(130, 26);
+            this.radDropDownButton3.Text = "انتخاب مشتری";
+            // 
+            // radMenuItem7
+            // 
+            this.radMenuItem7.Name = "radMenuItem7";
+            this.radMenuItem7.Text = "خریدار";
+            this.radMenuItem7.Click += new System.EventHandler(this.radMenuItem7_Click);
+            // 
+            // radMenuItem8
+            // 
+            this.radMenuItem8.Name = "radMenuItem8";
+            this.radMenuItem8.Text = "فروشنده";
+            this.radMenuItem8.Click += new System.EventHandler(this.radMenuItem8_Click);
+            // 
+            // radMenuItem9
+            // 
+            this.radMenuItem9.Name = "radMenuItem9";
+            this.radMenuItem9.Text = "پرسنل";
+            this.radMenuItem9.Click += new System.EventHandler(this.radMenuItem9_Click);
+            // 
+            // radMenuItem10
+            // 
+            this.radMenuItem10.Name = "radMenuItem10";
+            this.radMenuItem10.Text = "سرمایه گذار";
+            this.radMenuItem10.Click += new System.EventHandler(this.radMenuItem10_Click);
+            // 
+            // radMenuItem11
+            // 
+            this.radMenuItem11.Name = "radMenuItem11";
+            this.radMenuItem11.Text = "سایر";
+            this.radMenuItem11.Click += new System.EventHandler(this.radMenuItem11_Click);
+            this.radDropDownButton3.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.radMenuItem7,
+            this.radMenuItem8,
+            this.radMenuItem9,
+            this.radMenuItem10,
+            this.radMenuItem11});
+            // 
+            // radButton57
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton57);
+            this.radButton57.Location = new System.Drawing.Point(1030, 118);
+            this.radButton57.Name = "radButton57";
+            this.radButton57.Size = new System.Drawing.Size(150, 28);
+            this.radButton57.Text = "ثبت مسیر";
+            this.radButton57.Click += new System.EventHandler(this.radButton57_Click);
+            // 
+            // radButton167
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton167);
+            this.radButton167.Location = new System.Drawing.Point(870, 118);
+            this.radButton167.Name = "radButton167";
+            this.radButton167.Size = new System.Drawing.Size(150, 28);
+            this.radButton167.Text = "ویرایش مسیر مشتری";
+            this.radButton167.Click += new System.EventHandler(this.radButton167_Click);
+            // 
+            // radButton56
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton56);
+            this.radButton56.Location = new System.Drawing.Point(710, 118);
+            this.radButton56.Name = "radButton56";
+            this.radButton56.Size = new System.Drawing.Size(150, 28);
+            this.radButton56.Text = "نمایش مسیرهای ویزیتور";
+            this.radButton56.Click += new System.EventHandler(this.radButton56_Click_1);
+            // 
+            // radButton165
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton165);
+            this.radButton165.Location = new System.Drawing.Point(550, 118);
+            this.radButton165.Name = "radButton165";
+            this.radButton165.Size = new System.Drawing.Size(150, 28);
+            this.radButton165.Text = "نمایش مسیرهای مشتری";
+            this.radButton165.Click += new System.EventHandler(this.radButton165_Click);
+            // 
+            // radButton166
+            // 
+            this.radGroupBox64.Controls.Add(this.radButton166);
+            this.radButton166.Location = new System.Drawing.Point(390, 118);
+            this.radButton166.Name = "radButton166";
+            this.radButton166.Size = new System.Drawing.Size(150, 28);
+            this.radButton166.Text = "نمایش مسیرهای منطقه";
+            this.radButton166.Click += new System.EventHandler(this.radButton166_Click);
+            // 
+            // contextMenuStrip14
+            // 
+            this.contextMenuStrip14.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.contextMenuStrip14.Name = "contextMenuStrip14";
+            this.contextMenuStrip14.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip14_Opening);
+            // 
+            // ویرایشمسیرموردنظرToolStripMenuItem
+            // 
+            this.ویرایشمسیرموردنظرToolStripMenuItem.Name = "ویرایشمسیرموردنظرToolStripMenuItem";
+            this.ویرایشمسیرموردنظرToolStripMenuItem.Text = "ویرایش مسیر مورد نظر";
+            this.ویرایشمسیرموردنظرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشمسیرموردنظرToolStripMenuItem_Click);
+            // 
+            // حذفمسیرToolStripMenuItem
+            // 
+            this.حذفمسیرToolStripMenuItem.Name = "حذفمسیرToolStripMenuItem";
+            this.حذفمسیرToolStripMenuItem.Text = "حذف مسیر";
+            this.حذفمسیرToolStripMenuItem.Click += new System.EventHandler(this.حذفمسیرToolStripMenuItem_Click);
+            this.contextMenuStrip14.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشمسیرموردنظرToolStripMenuItem,
+            this.حذفمسیرToolStripMenuItem});
+            // 
+            // radButton55
+            // 
+            this.Page_Vizitorha.Controls.Add(this.radButton55);
+            this.radButton55.Name = "radButton55";
+            this.radButton55.Size = new System.Drawing.Size(150, 30);
+            this.radButton55.Text = "تعریف ویزیتور جدید";
+            this.radButton55.Dock = System.Windows.Forms.DockStyle.Top;
+            this.radButton55.Click += new System.EventHandler(this.radButton55_Click);
+            this.Gv_Vizitorha.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.radGridView3_CellFormatting);
+            // 
+            // حذفویزیتورToolStripMenuItem
+            // 
+            this.حذفویزیتورToolStripMenuItem.Name = "حذفویزیتورToolStripMenuItem";
+            this.حذفویزیتورToolStripMenuItem.Text = "حذف ویزیتور و نمایش دوباره لیست";
+            this.حذفویزیتورToolStripMenuItem.Click += new System.EventHandler(this.حذفویزیتورToolStripMenuItem_Click);
+            this.CMS_Vizitorha.Items.Add(this.حذفویزیتورToolStripMenuItem);
+            // 
+            // contextMenuStrip8: the combined-dispatch item, fourth (MainForm.38 gates it)
+            // 
+            // 
+            // تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem
+            // 
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem.Name = "تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem";
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem.Text = "تبدیل فاکتورهای انتخاب شده به حواله تجمیعی";
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem.Click += new System.EventHandler(this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem_Click);
+            this.contextMenuStrip8.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem});
+            this.GV_Sefaresh.Location = new System.Drawing.Point(10, 330);
+            this.GV_Sefaresh.Size = new System.Drawing.Size(1160, 230);
+            this.GV_Sefaresh.ContextMenuStrip = this.contextMenuStrip41;
+            // 
+            // GV_Mojoodi
+            // 
+            this.GV_Mojoodi.SelectionChanged += new System.EventHandler(this.GV_Mojoodi_SelectionChanged);
+            this.GV_Mojoodi.SelectionChanging += new Telerik.WinControls.UI.GridViewSelectionCancelEventHandler(this.GV_Mojoodi_SelectionChanging);
+            this.GV_Mojoodi.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.MasterTemplate_CellFormatting);
+            // 
+            // LBL_Txt_TedadKol_s
+            // 
+            this.Page_Sefaresh.Controls.Add(this.LBL_Txt_TedadKol_s);
+            this.LBL_Txt_TedadKol_s.AutoSize = false;
+            this.LBL_Txt_TedadKol_s.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_TedadKol_s.Location = new System.Drawing.Point(1080, 83);
+            this.LBL_Txt_TedadKol_s.Name = "LBL_Txt_TedadKol_s";
+            this.LBL_Txt_TedadKol_s.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_TedadKol_s.Text = "تعداد کل";
+            // 
+            // Txt_TedadKol_s
+            // 
+            this.Page_Sefaresh.Controls.Add(this.Txt_TedadKol_s);
+            this.Txt_TedadKol_s.Location = new System.Drawing.Point(930, 80);
+            this.Txt_TedadKol_s.Name = "Txt_TedadKol_s";
+            this.Txt_TedadKol_s.Size = new System.Drawing.Size(140, 24);
+            this.Txt_TedadKol_s.Text = "0";
+            this.Txt_TedadKol_s.TextChanged += new System.EventHandler(this.Txt_TedadKol_s_TextChanged);
+            // 
+            // LBL_LBL_Sefaresh
+            // 
+            this.Page_Sefaresh.Controls.Add(this.LBL_LBL_Sefaresh);
+            this.LBL_LBL_Sefaresh.AutoSize = false;
+            this.LBL_LBL_Sefaresh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_LBL_Sefaresh.Location = new System.Drawing.Point(830, 83);
+            this.LBL_LBL_Sefaresh.Name = "LBL_LBL_Sefaresh";
+            this.LBL_LBL_Sefaresh.Size = new System.Drawing.Size(90, 20);
+            this.LBL_LBL_Sefaresh.Text = "شماره سفارش";
+            // 
+            // LBL_Sefaresh
+            // 
+            this.Page_Sefaresh.Controls.Add(this.LBL_Sefaresh);
+            this.LBL_Sefaresh.AutoSize = false;
+            this.LBL_Sefaresh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Sefaresh.Location = new System.Drawing.Point(740, 83);
+            this.LBL_Sefaresh.Name = "LBL_Sefaresh";
+            this.LBL_Sefaresh.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Sefaresh.Text = "-";
+            // 
+            // radButton168
+            // 
+            this.Page_Sefaresh.Controls.Add(this.radButton168);
+            this.radButton168.Location = new System.Drawing.Point(570, 78);
+            this.radButton168.Name = "radButton168";
+            this.radButton168.Size = new System.Drawing.Size(160, 28);
+            this.radButton168.Text = "افزودن به لیست سفارش";
+            this.radButton168.Click += new System.EventHandler(this.radButton168_Click);
+            // 
+            // radButton61
+            // 
+            this.Page_Sefaresh.Controls.Add(this.radButton61);
+            this.radButton61.Location = new System.Drawing.Point(410, 78);
+            this.radButton61.Name = "radButton61";
+            this.radButton61.Size = new System.Drawing.Size(150, 28);
+            this.radButton61.Text = "ثبت سفارش";
+            this.radButton61.Click += new System.EventHandler(this.radButton61_Click);
+            // 
+            // radButton170
+            // 
+            this.Page_Sefaresh.Controls.Add(this.radButton170);
+            this.radButton170.Location = new System.Drawing.Point(250, 78);
+            this.radButton170.Name = "radButton170";
+            this.radButton170.Size = new System.Drawing.Size(150, 28);
+            this.radButton170.Text = "سفارشات در انتظار تایید";
+            this.radButton170.Click += new System.EventHandler(this.radButton170_Click);
+            // 
+            // radButton83
+            // 
+            this.Page_Sefaresh.Controls.Add(this.radButton83);
+            this.radButton83.Location = new System.Drawing.Point(170, 78);
+            this.radButton83.Name = "radButton83";
+            this.radButton83.Size = new System.Drawing.Size(70, 28);
+            this.radButton83.Text = "بازنشانی";
+            this.radButton83.Click += new System.EventHandler(this.radButton83_Click);
+            this.Txt_Palet_s.TextChanged += new System.EventHandler(this.Txt_Palet_s_TextChanged);
+            this.Txt_Karton_s.TextChanged += new System.EventHandler(this.Txt_Karton_s_TextChanged);
+            this.Txt_Baste_s.TextChanged += new System.EventHandler(this.Txt_Baste_s_TextChanged);
+            this.Txt_Tedad_s.TextChanged += new System.EventHandler(this.Txt_Tedad_s_TextChanged);
+            this.Txt_CodeKala_Sefaresh.TextChanged += new System.EventHandler(this.Txt_CodeKala_Sefaresh_TextChanged);
+            this.Txt_Palet_s.Text = "0";
+            this.Txt_Karton_s.Text = "0";
+            this.Txt_Baste_s.Text = "0";
+            this.Txt_Tedad_s.Text = "0";
+            this.Txt_MablaghSefaresh.Text = "0";
+            this.Txt_NameAnbar_Sefaresh.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_NameAnbar_Sefaresh_SelectedIndexChanged);
+            this.Txt_GroupKala_Sefaresh.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_GroupKala_Sefaresh_SelectedIndexChanged);
+            // 
+            // contextMenuStrip41
+            // 
+            this.contextMenuStrip41.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.contextMenuStrip41.Name = "contextMenuStrip41";
+            this.contextMenuStrip41.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip41_Opening);
+            // 
+            // حذفردیفموردنظرToolStripMenuItem
+            // 
+            this.حذفردیفموردنظرToolStripMenuItem.Name = "حذفردیفموردنظرToolStripMenuItem";
+            this.حذفردیفموردنظرToolStripMenuItem.Text = "حذف ردیف مورد نظر";
+            this.حذفردیفموردنظرToolStripMenuItem.Click += new System.EventHandler(this.حذفردیفموردنظرToolStripMenuItem_Click);
+            // 
+            // دریافتخروجیاکسلازفرمToolStripMenuItem
+            // 
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem.Name = "دریافتخروجیاکسلازفرمToolStripMenuItem";
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem.Text = "دریافت خروجی اکسل از فرم";
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem.Click += new System.EventHandler(this.دریافتخروجیاکسلازفرمToolStripMenuItem_Click);
+            // 
+            // چاپفرمToolStripMenuItem
+            // 
+            this.چاپفرمToolStripMenuItem.Name = "چاپفرمToolStripMenuItem";
+            this.چاپفرمToolStripMenuItem.Text = "چاپ فرم";
+            this.چاپفرمToolStripMenuItem.Click += new System.EventHandler(this.چاپفرمToolStripMenuItem_Click);
+            this.contextMenuStrip41.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.حذفردیفموردنظرToolStripMenuItem,
+            this.دریافتخروجیاکسلازفرمToolStripMenuItem,
+            this.چاپفرمToolStripMenuItem});
+            // 
+            // Menu_MojavezSefaresh
+            // 
+            this.Page_MojavezSefaresh.Controls.Add(this.Menu_MojavezSefaresh);
+            this.Menu_MojavezSefaresh.Location = new System.Drawing.Point(700, 44);
+            this.Menu_MojavezSefaresh.Name = "Menu_MojavezSefaresh";
+            this.Menu_MojavezSefaresh.Size = new System.Drawing.Size(140, 60);
+            this.Menu_MojavezSefaresh.Dock = System.Windows.Forms.DockStyle.None;
+            this.Menu_MojavezSefaresh.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.VerticalStackWithOverflow;
+            // 
+            // radMenuItem23
+            // 
+            this.radMenuItem23.Name = "radMenuItem23";
+            this.radMenuItem23.Text = "انتخاب مسئول بازرگانی";
+            this.radMenuItem23.Click += new System.EventHandler(this.radMenuItem23_Click);
+            // 
+            // radMenuItem20
+            // 
+            this.radMenuItem20.Name = "radMenuItem20";
+            this.radMenuItem20.Text = "انتخاب مسئول مالی";
+            this.radMenuItem20.Click += new System.EventHandler(this.radMenuItem20_Click);
+            this.Menu_MojavezSefaresh.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.radMenuItem23,
+            this.radMenuItem20});
+            // 
+            // Btn_Sefareshat
+            // 
+            this.Page_MojavezSefaresh.Controls.Add(this.Btn_Sefareshat);
+            this.Btn_Sefareshat.Location = new System.Drawing.Point(10, 120);
+            this.Btn_Sefareshat.Name = "Btn_Sefareshat";
+            this.Btn_Sefareshat.Size = new System.Drawing.Size(150, 28);
+            this.Btn_Sefareshat.Text = "سفارشات امروز";
+            this.Btn_Sefareshat.Click += new System.EventHandler(this.radButton171_Click);
+            this.radCheckBox19.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox19_ToggleStateChanged);
+            this.radCheckBox20.ToggleStateChanged += new Telerik.WinControls.UI.StateChangedEventHandler(this.radCheckBox20_ToggleStateChanged);
+            this.Txt_CodeShakhs_Mali.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_Mali_TextChanged);
+            this.Txt_CodeShakhs_Bazargani.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_Bazargani_TextChanged);
+            // 
+            // radButton130
+            // 
+            this.Page_ListPakhsh.Controls.Add(this.radButton130);
+            this.radButton130.Location = new System.Drawing.Point(1010, 540);
+            this.radButton130.Name = "radButton130";
+            this.radButton130.Size = new System.Drawing.Size(150, 28);
+            this.radButton130.Text = "وضعیت فاکتورهای فروش";
+            this.radButton130.Click += new System.EventHandler(this.radButton130_Click_1);
+            // 
+            // radButton153
+            // 
+            this.Page_ListPakhsh.Controls.Add(this.radButton153);
+            this.radButton153.Location = new System.Drawing.Point(850, 540);
+            this.radButton153.Name = "radButton153";
+            this.radButton153.Size = new System.Drawing.Size(150, 28);
+            this.radButton153.Text = "ایجاد لیست پخش";
+            this.radButton153.Click += new System.EventHandler(this.radButton153_Click);
+            // 
+            // radButton64
+            // 
+            this.Page_ListPakhsh.Controls.Add(this.radButton64);
+            this.radButton64.Location = new System.Drawing.Point(690, 540);
+            this.radButton64.Name = "radButton64";
+            this.radButton64.Size = new System.Drawing.Size(150, 28);
+            this.radButton64.Text = "پاک کردن فاکتورهای لیست";
+            this.radButton64.Click += new System.EventHandler(this.radButton64_Click_2);
+            // 
+            // LBL_AzTarikh_Daryaft
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_AzTarikh_Daryaft);
+            this.LBL_AzTarikh_Daryaft.AutoSize = false;
+            this.LBL_AzTarikh_Daryaft.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_AzTarikh_Daryaft.Location = new System.Drawing.Point(560, 10);
+            this.LBL_AzTarikh_Daryaft.Name = "LBL_AzTarikh_Daryaft";
+            this.LBL_AzTarikh_Daryaft.Size = new System.Drawing.Size(60, 20);
+            this.LBL_AzTarikh_Daryaft.Text = "از تاریخ";
+            // 
+            // bPersianCalenderTextBox12
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.bPersianCalenderTextBox12);
+            this.bPersianCalenderTextBox12.Location = new System.Drawing.Point(460, 7);
+            this.bPersianCalenderTextBox12.Name = "bPersianCalenderTextBox12";
+            this.bPersianCalenderTextBox12.Size = new System.Drawing.Size(95, 24);
+            // 
+            // LBL_TaTarikh_Daryaft
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_TaTarikh_Daryaft);
+            this.LBL_TaTarikh_Daryaft.AutoSize = false;
+            this.LBL_TaTarikh_Daryaft.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_TaTarikh_Daryaft.Location = new System.Drawing.Point(390, 10);
+            this.LBL_TaTarikh_Daryaft.Name = "LBL_TaTarikh_Daryaft";
+            this.LBL_TaTarikh_Daryaft.Size = new System.Drawing.Size(60, 20);
+            this.LBL_TaTarikh_Daryaft.Text = "تا تاریخ";
+            // 
+            // bPersianCalenderTextBox11
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.bPersianCalenderTextBox11);
+            this.bPersianCalenderTextBox11.Location = new System.Drawing.Point(290, 7);
+            this.bPersianCalenderTextBox11.Name = "bPersianCalenderTextBox11";
+            this.bPersianCalenderTextBox11.Size = new System.Drawing.Size(95, 24);
+            this.bPersianCalenderTextBox11.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox11_TextChanged);
+            this.Pnl_Daryaft.Size = new System.Drawing.Size(1190, 110);
+            // 
+            // LBL_BeginShomareResid
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_BeginShomareResid);
+            this.LBL_BeginShomareResid.AutoSize = false;
+            this.LBL_BeginShomareResid.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_BeginShomareResid.Location = new System.Drawing.Point(1100, 80);
+            this.LBL_BeginShomareResid.Name = "LBL_BeginShomareResid";
+            this.LBL_BeginShomareResid.Size = new System.Drawing.Size(80, 20);
+            this.LBL_BeginShomareResid.Text = "از رسید";
+            // 
+            // Txt_BeginShomareResid
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_BeginShomareResid);
+            this.Txt_BeginShomareResid.Location = new System.Drawing.Point(1000, 77);
+            this.Txt_BeginShomareResid.Name = "Txt_BeginShomareResid";
+            this.Txt_BeginShomareResid.Size = new System.Drawing.Size(95, 24);
+            // 
+            // LBL_EndShomareResid
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_EndShomareResid);
+            this.LBL_EndShomareResid.AutoSize = false;
+            this.LBL_EndShomareResid.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_EndShomareResid.Location = new System.Drawing.Point(910, 80);
+            this.LBL_EndShomareResid.Name = "LBL_EndShomareResid";
+            this.LBL_EndShomareResid.Size = new System.Drawing.Size(80, 20);
+            this.LBL_EndShomareResid.Text = "تا رسید";
+            // 
+            // Txt_EndShomareResid
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_EndShomareResid);
+            this.Txt_EndShomareResid.Location = new System.Drawing.Point(810, 77);
+            this.Txt_EndShomareResid.Name = "Txt_EndShomareResid";
+            this.Txt_EndShomareResid.Size = new System.Drawing.Size(95, 24);
+            this.Txt_EndShomareResid.TextChanged += new System.EventHandler(this.Txt_EndShomareResid_TextChanged);
+            // 
+            // LBL_radTextBox67
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_radTextBox67);
+            this.LBL_radTextBox67.AutoSize = false;
+            this.LBL_radTextBox67.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_radTextBox67.Location = new System.Drawing.Point(720, 80);
+            this.LBL_radTextBox67.Name = "LBL_radTextBox67";
+            this.LBL_radTextBox67.Size = new System.Drawing.Size(80, 20);
+            this.LBL_radTextBox67.Text = "شماره رسید";
+            // 
+            // radTextBox67
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.radTextBox67);
+            this.radTextBox67.Location = new System.Drawing.Point(620, 77);
+            this.radTextBox67.Name = "radTextBox67";
+            this.radTextBox67.Size = new System.Drawing.Size(95, 24);
+            this.radTextBox67.TextChanged += new System.EventHandler(this.radTextBox67_TextChanged_1);
+            // 
+            // LBL_ShomarePeygiri
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.LBL_ShomarePeygiri);
+            this.LBL_ShomarePeygiri.AutoSize = false;
+            this.LBL_ShomarePeygiri.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_ShomarePeygiri.Location = new System.Drawing.Point(530, 80);
+            this.LBL_ShomarePeygiri.Name = "LBL_ShomarePeygiri";
+            this.LBL_ShomarePeygiri.Size = new System.Drawing.Size(85, 20);
+            this.LBL_ShomarePeygiri.Text = "شماره پیگیری";
+            // 
+            // Txt_ShomarePeygiri
+            // 
+            this.Pnl_Daryaft.Controls.Add(this.Txt_ShomarePeygiri);
+            this.Txt_ShomarePeygiri.Location = new System.Drawing.Point(430, 77);
+            this.Txt_ShomarePeygiri.Name = "Txt_ShomarePeygiri";
+            this.Txt_ShomarePeygiri.Size = new System.Drawing.Size(95, 24);
+            this.Txt_ShomarePeygiri.TextChanged += new System.EventHandler(this.Txt_ShomarePeygiri_TextChanged);
+            // 
+            // ویرایشبانکموردنظرToolStripMenuItem
+            // 
+            this.ویرایشبانکموردنظرToolStripMenuItem.Name = "ویرایشبانکموردنظرToolStripMenuItem";
+            this.ویرایشبانکموردنظرToolStripMenuItem.Text = "ویرایش بانک مورد نظر";
+            this.ویرایشبانکموردنظرToolStripMenuItem.Click += new System.EventHandler(this.ویرایشبانکموردنظرToolStripMenuItem_Click);
+            // 
+            // مشاهدهجزئیاتبانکموردنظرToolStripMenuItem
+            // 
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem.Name = "مشاهدهجزئیاتبانکموردنظرToolStripMenuItem";
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem.Text = "مشاهده جزئیات بانک مورد نظر";
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem_Click);
+            // 
+            // مشاهدهدفترحسابToolStripMenuItem1
+            // 
+            this.مشاهدهدفترحسابToolStripMenuItem1.Name = "مشاهدهدفترحسابToolStripMenuItem1";
+            this.مشاهدهدفترحسابToolStripMenuItem1.Text = "مشاهده دفتر حساب بانک";
+            this.مشاهدهدفترحسابToolStripMenuItem1.Click += new System.EventHandler(this.مشاهدهدفترحسابToolStripMenuItem1_Click);
+            this.CMS_Bank.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشبانکموردنظرToolStripMenuItem,
+            this.مشاهدهجزئیاتبانکموردنظرToolStripMenuItem,
+            this.مشاهدهدفترحسابToolStripMenuItem1});
+            // 
+            // Page_Khodroha
+            // 
+            this.Page_Khodroha.Name = "Page_Khodroha";
+            this.Page_Khodroha.Text = "خودروها";
+            this.PV_Main.Controls.Add(this.Page_Khodroha);
+            // 
+            // GV_Khodroha
+            // 
+            this.Page_Khodroha.Controls.Add(this.GV_Khodroha);
+            this.GV_Khodroha.ReadOnly = true;
+            this.GV_Khodroha.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Radif", HeaderText = "ردیف" });
+            this.GV_Khodroha.Name = "GV_Khodroha";
+            this.GV_Khodroha.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Khodroha.ContextMenuStrip = this.CMS_Khodro;
+            // 
+            // radButton71
+            // 
+            this.Page_Khodroha.Controls.Add(this.radButton71);
+            this.radButton71.Name = "radButton71";
+            this.radButton71.Size = new System.Drawing.Size(150, 30);
+            this.radButton71.Text = "تعریف خودرو جدید";
+            this.radButton71.Dock = System.Windows.Forms.DockStyle.Top;
+            this.radButton71.Click += new System.EventHandler(this.radButton71_Click);
+            // 
+            // CMS_Khodro
+            // 
+            this.CMS_Khodro.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.CMS_Khodro.Name = "CMS_Khodro";
+            // 
+            // ویرایشخودروToolStripMenuItem
+            // 
+            this.ویرایشخودروToolStripMenuItem.Name = "ویرایشخودروToolStripMenuItem";
+            this.ویرایشخودروToolStripMenuItem.Text = "ویرایش خودرو";
+            this.ویرایشخودروToolStripMenuItem.Click += new System.EventHandler(this.ویرایشخودروToolStripMenuItem_Click);
+            // 
+            // حذفخودروToolStripMenuItem
+            // 
+            this.حذفخودروToolStripMenuItem.Name = "حذفخودروToolStripMenuItem";
+            this.حذفخودروToolStripMenuItem.Text = "حذف خودرو";
+            this.حذفخودروToolStripMenuItem.Click += new System.EventHandler(this.حذفخودروToolStripMenuItem_Click);
+            this.CMS_Khodro.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشخودروToolStripMenuItem,
+            this.حذفخودروToolStripMenuItem});
+            // 
+            // CMS_DastgahPoz
+            // 
+            this.CMS_DastgahPoz.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.CMS_DastgahPoz.Name = "CMS_DastgahPoz";
+            // 
+            // ویرایشدستگاهپوزToolStripMenuItem
+            // 
+            this.ویرایشدستگاهپوزToolStripMenuItem.Name = "ویرایشدستگاهپوزToolStripMenuItem";
+            this.ویرایشدستگاهپوزToolStripMenuItem.Text = "ویرایش دستگاه پوز";
+            this.ویرایشدستگاهپوزToolStripMenuItem.Click += new System.EventHandler(this.ویرایشدستگاهپوزToolStripMenuItem_Click);
+            // 
+            // حذفدستگاهپوزToolStripMenuItem
+            // 
+            this.حذفدستگاهپوزToolStripMenuItem.Name = "حذفدستگاهپوزToolStripMenuItem";
+            this.حذفدستگاهپوزToolStripMenuItem.Text = "حذف دستگاه پوز";
+            this.حذفدستگاهپوزToolStripMenuItem.Click += new System.EventHandler(this.حذفدستگاهپوزToolStripMenuItem_Click);
+            this.CMS_DastgahPoz.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشدستگاهپوزToolStripMenuItem,
+            this.حذفدستگاهپوزToolStripMenuItem});
+            this.Gv_DastgahPoz.ContextMenuStrip = this.CMS_DastgahPoz;
+            // 
+            // Page_Sandoogh
+            // 
+            this.Page_Sandoogh.Name = "Page_Sandoogh";
+            this.Page_Sandoogh.Text = "صندوق‌ها";
+            this.PV_Main.Controls.Add(this.Page_Sandoogh);
+            // 
+            // GV_Sandoogh
+            // 
+            this.Page_Sandoogh.Controls.Add(this.GV_Sandoogh);
+            this.GV_Sandoogh.ReadOnly = true;
+            this.GV_Sandoogh.Name = "GV_Sandoogh";
+            this.GV_Sandoogh.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GV_Sandoogh.ContextMenuStrip = this.CMS_Sandoogh;
+            // 
+            // Pnl_Sandoogh
+            // 
+            this.Page_Sandoogh.Controls.Add(this.Pnl_Sandoogh);
+            this.Pnl_Sandoogh.Name = "Pnl_Sandoogh";
+            this.Pnl_Sandoogh.Size = new System.Drawing.Size(1190, 44);
+            this.Pnl_Sandoogh.Dock = System.Windows.Forms.DockStyle.Top;
+            // 
+            // radButton66
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.radButton66);
+            this.radButton66.Location = new System.Drawing.Point(1030, 8);
+            this.radButton66.Name = "radButton66";
+            this.radButton66.Size = new System.Drawing.Size(150, 28);
+            this.radButton66.Text = "تعریف صندوق جدید";
+            this.radButton66.Click += new System.EventHandler(this.radButton66_Click_1);
+            // 
+            // LBL_Txt_DaryaftSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.LBL_Txt_DaryaftSandoogh);
+            this.LBL_Txt_DaryaftSandoogh.AutoSize = false;
+            this.LBL_Txt_DaryaftSandoogh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_DaryaftSandoogh.Location = new System.Drawing.Point(930, 12);
+            this.LBL_Txt_DaryaftSandoogh.Name = "LBL_Txt_DaryaftSandoogh";
+            this.LBL_Txt_DaryaftSandoogh.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_DaryaftSandoogh.Text = "جمع دریافت";
+            // 
+            // Txt_DaryaftSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.Txt_DaryaftSandoogh);
+            this.Txt_DaryaftSandoogh.Location = new System.Drawing.Point(800, 9);
+            this.Txt_DaryaftSandoogh.Name = "Txt_DaryaftSandoogh";
+            this.Txt_DaryaftSandoogh.Size = new System.Drawing.Size(120, 24);
+            this.Txt_DaryaftSandoogh.Text = "0";
+            // 
+            // LBL_Txt_PardakhtSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.LBL_Txt_PardakhtSandoogh);
+            this.LBL_Txt_PardakhtSandoogh.AutoSize = false;
+            this.LBL_Txt_PardakhtSandoogh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_PardakhtSandoogh.Location = new System.Drawing.Point(710, 12);
+            this.LBL_Txt_PardakhtSandoogh.Name = "LBL_Txt_PardakhtSandoogh";
+            this.LBL_Txt_PardakhtSandoogh.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_PardakhtSandoogh.Text = "جمع پرداخت";
+            // 
+            // Txt_PardakhtSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.Txt_PardakhtSandoogh);
+            this.Txt_PardakhtSandoogh.Location = new System.Drawing.Point(580, 9);
+            this.Txt_PardakhtSandoogh.Name = "Txt_PardakhtSandoogh";
+            this.Txt_PardakhtSandoogh.Size = new System.Drawing.Size(120, 24);
+            this.Txt_PardakhtSandoogh.Text = "0";
+            // 
+            // LBL_Txt_MandeSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.LBL_Txt_MandeSandoogh);
+            this.LBL_Txt_MandeSandoogh.AutoSize = false;
+            this.LBL_Txt_MandeSandoogh.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_MandeSandoogh.Location = new System.Drawing.Point(490, 12);
+            this.LBL_Txt_MandeSandoogh.Name = "LBL_Txt_MandeSandoogh";
+            this.LBL_Txt_MandeSandoogh.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_MandeSandoogh.Text = "مانده";
+            // 
+            // Txt_MandeSandoogh
+            // 
+            this.Pnl_Sandoogh.Controls.Add(this.Txt_MandeSandoogh);
+            this.Txt_MandeSandoogh.Location = new System.Drawing.Point(360, 9);
+            this.Txt_MandeSandoogh.Name = "Txt_MandeSandoogh";
+            this.Txt_MandeSandoogh.Size = new System.Drawing.Size(120, 24);
+            this.Txt_MandeSandoogh.Text = "0";
+            // 
+            // CMS_Sandoogh
+            // 
+            this.CMS_Sandoogh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.CMS_Sandoogh.Name = "CMS_Sandoogh";
+            // 
+            // ویرایشصندوقToolStripMenuItem
+            // 
+            this.ویرایشصندوقToolStripMenuItem.Name = "ویرایشصندوقToolStripMenuItem";
+            this.ویرایشصندوقToolStripMenuItem.Text = "ویرایش صندوق";
+            this.ویرایشصندوقToolStripMenuItem.Click += new System.EventHandler(this.ویرایشصندوقToolStripMenuItem_Click);
+            // 
+            // حذفصندوقToolStripMenuItem
+            // 
+            this.حذفصندوقToolStripMenuItem.Name = "حذفصندوقToolStripMenuItem";
+            this.حذفصندوقToolStripMenuItem.Text = "حذف صندوق";
+            this.حذفصندوقToolStripMenuItem.Click += new System.EventHandler(this.حذفصندوقToolStripMenuItem_Click);
+            this.CMS_Sandoogh.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ویرایشصندوقToolStripMenuItem,
+            this.حذفصندوقToolStripMenuItem});
+            this.GV_Payamha.Location = new System.Drawing.Point(10, 150);
+            this.GV_Payamha.Size = new System.Drawing.Size(1150, 400);
+            // 
+            // Menu_Payamha
+            // 
+            this.Page_Payamha.Controls.Add(this.Menu_Payamha);
+            this.Menu_Payamha.Location = new System.Drawing.Point(1060, 44);
+            this.Menu_Payamha.Name = "Menu_Payamha";
+            this.Menu_Payamha.Size = new System.Drawing.Size(100, 24);
+            this.Menu_Payamha.Dock = System.Windows.Forms.DockStyle.None;
+            // 
+            // radMenuItem12
+            // 
+            this.radMenuItem12.Name = "radMenuItem12";
+            this.radMenuItem12.Text = "انتخاب کاربر";
+            this.radMenuItem12.Click += new System.EventHandler(this.radMenuItem12_Click_1);
+            this.Menu_Payamha.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.radMenuItem12});
+            // 
+            // Txt_Karbaran
+            // 
+            this.Page_Payamha.Controls.Add(this.Txt_Karbaran);
+            this.Txt_Karbaran.Location = new System.Drawing.Point(850, 44);
+            this.Txt_Karbaran.Name = "Txt_Karbaran";
+            this.Txt_Karbaran.Size = new System.Drawing.Size(200, 24);
+            this.Txt_Karbaran.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_Karbaran_SelectedIndexChanged);
+            // 
+            // LBL_Txt_CodeShakhs
+            // 
+            this.Page_Payamha.Controls.Add(this.LBL_Txt_CodeShakhs);
+            this.LBL_Txt_CodeShakhs.AutoSize = false;
+            this.LBL_Txt_CodeShakhs.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_CodeShakhs.Location = new System.Drawing.Point(790, 47);
+            this.LBL_Txt_CodeShakhs.Name = "LBL_Txt_CodeShakhs";
+            this.LBL_Txt_CodeShakhs.Size = new System.Drawing.Size(50, 20);
+            this.LBL_Txt_CodeShakhs.Text = "کد";
+            // 
+            // Txt_CodeShakhs
+            // 
+            this.Page_Payamha.Controls.Add(this.Txt_CodeShakhs);
+            this.Txt_CodeShakhs.Location = new System.Drawing.Point(700, 44);
+            this.Txt_CodeShakhs.Name = "Txt_CodeShakhs";
+            this.Txt_CodeShakhs.Size = new System.Drawing.Size(80, 24);
+            // 
+            // LBL_Txt_SematShakhs
+            // 
+            this.Page_Payamha.Controls.Add(this.LBL_Txt_SematShakhs);
+            this.LBL_Txt_SematShakhs.AutoSize = false;
+            this.LBL_Txt_SematShakhs.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.LBL_Txt_SematShakhs.Location = new System.Drawing.Point(640, 47);
+            this.LBL_Txt_SematShakhs.Name = "LBL_Txt_SematShakhs";
+            this.LBL_Txt_SematShakhs.Size = new System.Drawing.Size(50, 20);
+            this.LBL_Txt_SematShakhs.Text = "سمت";
+            // 
+            // Txt_SematShakhs
+            // 
+            this.Page_Payamha.Controls.Add(this.Txt_SematShakhs);
+            this.Txt_SematShakhs.Location = new System.Drawing.Point(480, 44);
+            this.Txt_SematShakhs.Name = "Txt_SematShakhs";
+            this.Txt_SematShakhs.Size = new System.Drawing.Size(150, 24);
+            // 
+            // Txt_Message
+            // 
+            this.Page_Payamha.Controls.Add(this.Txt_Message);
+            this.Txt_Message.Location = new System.Drawing.Point(330, 78);
+            this.Txt_Message.Name = "Txt_Message";
+            this.Txt_Message.Size = new System.Drawing.Size(830, 60);
+            this.Txt_Message.Multiline = true;
+            // 
+            // Btn_SabtPeygham
+            // 
+            this.Page_Payamha.Controls.Add(this.Btn_SabtPeygham);
+            this.Btn_SabtPeygham.Location = new System.Drawing.Point(170, 78);
+            this.Btn_SabtPeygham.Name = "Btn_SabtPeygham";
+            this.Btn_SabtPeygham.Size = new System.Drawing.Size(150, 28);
+            this.Btn_SabtPeygham.Text = "ارسال پیام";
+            this.Btn_SabtPeygham.Click += new System.EventHandler(this.Btn_SabtPeygham_Click_1);
+            // 
+            // radButton172
+            // 
+            this.Page_Payamha.Controls.Add(this.radButton172);
+            this.radButton172.Location = new System.Drawing.Point(170, 112);
+            this.radButton172.Name = "radButton172";
+            this.radButton172.Size = new System.Drawing.Size(150, 28);
+            this.radButton172.Text = "پیام های ارسالی";
+            this.radButton172.Click += new System.EventHandler(this.radButton172_Click);
+            // 
+            // radButton173
+            // 
+            this.Page_Payamha.Controls.Add(this.radButton173);
+            this.radButton173.Location = new System.Drawing.Point(10, 112);
+            this.radButton173.Name = "radButton173";
+            this.radButton173.Size = new System.Drawing.Size(150, 28);
+            this.radButton173.Text = "پیام های دریافتی";
+            this.radButton173.Click += new System.EventHandler(this.radButton173_Click);
+            // 
+            // button1
+            // 
+            this.Page_Payamha.Controls.Add(this.button1);
+            this.button1.Location = new System.Drawing.Point(10, 78);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(40, 28);
+            this.button1.Text = "-";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // radButton169
+            // 
+            this.Page_Dastresi.Controls.Add(this.radButton169);
+            this.radButton169.Location = new System.Drawing.Point(540, 118);
+            this.radButton169.Name = "radButton169";
+            this.radButton169.Size = new System.Drawing.Size(180, 28);
+            this.radButton169.Text = "ثبت سطح دسترسی ویزیتور";
+            this.radButton169.Click += new System.EventHandler(this.radButton169_Click);
+            this.Txt_CodeShakhs_Dastresi.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_Dastresi_TextChanged);
+            // 
+            // Page_Charchoob
+            // 
+            // 
+            // LBL_Txt_NameKala_CharChoob
+            // 
+            this.LBL_Txt_NameKala_CharChoob.AutoSize = false;
+            this.LBL_Txt_NameKala_CharChoob.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.Pnl_Charchoob.Controls.Add(this.LBL_Txt_NameKala_CharChoob);
+            this.LBL_Txt_NameKala_CharChoob.Location = new System.Drawing.Point(410, 47);
+            this.LBL_Txt_NameKala_CharChoob.Name = "LBL_Txt_NameKala_CharChoob";
+            this.LBL_Txt_NameKala_CharChoob.Size = new System.Drawing.Size(80, 20);
+            this.LBL_Txt_NameKala_CharChoob.Text = "نام کالا";
+            // 
+            // Txt_NameKala_CharChoob
+            // 
+            this.Pnl_Charchoob.Controls.Add(this.Txt_NameKala_CharChoob);
+            this.Txt_NameKala_CharChoob.Location = new System.Drawing.Point(200, 44);
+            this.Txt_NameKala_CharChoob.Name = "Txt_NameKala_CharChoob";
+            this.Txt_NameKala_CharChoob.Size = new System.Drawing.Size(200, 24);
+            this.Txt_NameKala_CharChoob.Text = "-";
+            this.Txt_NameKala_CharChoob.TextChanged += new System.EventHandler(this.Txt_NameKala_CharChoob_TextChanged);
+            // 
+            // LBL_Txt_CodeKala_CharChoob
+            // 
+            // 
+            // Txt_CodeKala_CharChoob
+            // 
+            // 
+            // Grp_DastresiForoosh
+            // 
+            this.Page_Dastresi.Controls.Add(this.Grp_DastresiForoosh);
+            this.Grp_DastresiForoosh.Location = new System.Drawing.Point(10, 440);
+            this.Grp_DastresiForoosh.Name = "Grp_DastresiForoosh";
+            this.Grp_DastresiForoosh.Size = new System.Drawing.Size(1180, 420);
+            this.Grp_DastresiForoosh.Text = "دسترسی های فروش، انبار، پخش و حسابداری";
+            // 
+            // checkBox_ANBAR
+            // 
+            // 
+            // checkBox_ANBARHA
+            // 
+            // 
+            // checkBox_BMV
+            // 
+            // 
+            // checkBox_DARYAFT
+            // 
+            // 
+            // checkBox_Deletsanad
+            // 
+            // 
+            // checkBox_EditSanad
+            // 
+            // 
+            // checkBox_FACTORKHARID
+            // 
+            // 
+            // checkBox_FBF
+            // 
+            // 
+            // checkBox_FBKH
+            // 
+            // 
+            // checkBox_GDBAM
+            // 
+            // 
+            // checkBox_GDBATVM
+            // 
+            // 
+            // checkBox_GDFBAVM
+            // 
+            // 
+            // checkBox_GDFGK
+            // 
+            // 
+            // checkBox_GDFK
+            // 
+            // 
+            // checkBox_GDFVBAMM
+            // 
+            // 
+            // checkBox_GDKH
+            // 
+            // 
+            // checkBox_GDVBAGK
+            // 
+            // 
+            // checkBox_GDVBAK
+            // 
+            // 
+            // checkBox_GFBF
+            // 
+            // 
+            // checkBox_GFBKH
+            // 
+            // 
+            // checkBox_GFV
+            // 
+            // 
+            // checkBox_GGK
+            // 
+            // 
+            // checkBox_GHKHK
+            // 
+            // 
+            // checkBox_GHKHKAA
+            // 
+            // 
+            // checkBox_GHTF
+            // 
+            // 
+            // checkBox_GK
+            // 
+            // 
+            // checkBox_GKFBAM
+            // 
+            // 
+            // checkBox_GKHAS
+            // 
+            // 
+            // checkBox_GLP
+            // 
+            // 
+            // checkBox_GRKBA
+            // 
+            // 
+            // checkBox_GSOODDEHI
+            // 
+            // 
+            // checkBox_HA
+            // 
+            // 
+            // checkBox_HAVALEHA
+            // 
+            // 
+            // checkBox_HF
+            // 
+            // 
+            // checkBox_HKHKAA
+            // 
+            // 
+            // checkBox_HTF
+            // 
+            // 
+            // checkBox_KK
+            // 
+            // 
+            // checkBox_LFF
+            // 
+            // 
+            // checkBox_LFKH
+            // 
+            // 
+            // checkBox_LP
+            // 
+            // 
+            // checkBox_MV
+            // 
+            // 
+            // checkBox_PAKHSH
+            // 
+            // 
+            // checkBox_PARAKHT
+            // 
+            // 
+            // checkBox_RESIDHA
+            // 
+            // 
+            // checkBox_SIASATFOROOSH
+            // 
+            // 
+            // checkBox_SKH
+            // 
+            // 
+            // checkBox_TK
+            // 
+            // 
+            // checkBox_TMP
+            // 
+            // 
+            // checkBox_TV
+            // 
+            // 
+            // checkBox_TVM
+            // 
+            // 
+            // checkBox_Tahdid
+            // 
+            // 
+            // checkBox_VAHEDHA
+            // 
+            // 
+            // checkBox_VIZITORHA
+            // 
+            // 
+            // checkBox_VTDFKH
+            // 
+            // 
+            // checkBox_asnad
+            // 
+            // 
+            // checkBox_asnaddarjaryanevosool
+            // 
+            // 
+            // checkBox_asnaddaryafti
+            // 
+            // 
+            // checkBox_asnadpardakhtani
+            // 
+            // 
+            // checkBox_asnadserch
+            // 
+            // 
+            // checkBox_charchoob
+            // 
+            // 
+            // checkBox_factorforoosh
+            // 
+            // 
+            // checkBox_factorha
+            // 
+            // 
+            // checkBox_gdsarfaslha
+            // 
+            // 
+            // checkBox_gozareshasnad
+            // 
+            // 
+            // checkBox_havaletajmiee
+            // 
+            // 
+            // checkBox_hesabdari
+            // 
+            // 
+            // checkBox_kala
+            // 
+            // 
+            // checkBox_kharidvaforoosh
+            // 
+            // 
+            // checkBox_pishfactor
+            // 
+            // 
+            // checkBox_poshtibani
+            // 
+            // 
+            // checkBox_sarfaslhesab
+            // 
+            // 
+            // checkBox_taraz
+            // 
+            this.checkBox_kala.CheckedChanged += new System.EventHandler(this.checkBox_kala_CheckedChanged);
+            this.checkBox_HF.CheckedChanged += new System.EventHandler(this.checkBox_HF_CheckedChanged_1);
+            this.checkBox_ANBAR.CheckedChanged += new System.EventHandler(this.checkBox_ANBAR_CheckedChanged_1);
+            this.checkBox_PAKHSH.CheckedChanged += new System.EventHandler(this.checkBox_PAKHSH_CheckedChanged_1);
+            this.checkBox_HA.CheckedChanged += new System.EventHandler(this.checkBox_HA_CheckedChanged_1);
+            this.checkBox_VIZITORHA.CheckedChanged += new System.EventHandler(this.checkBox_VIZITORHA_CheckedChanged_1);
+            this.checkBox_factorha.CheckedChanged += new System.EventHandler(this.checkBox_factorha_CheckedChanged);
+            this.checkBox_factorforoosh.CheckedChanged += new System.EventHandler(this.checkBox_factorforoosh_CheckedChanged_1);
+            this.checkBox_GFV.CheckedChanged += new System.EventHandler(this.checkBox_GFV_CheckedChanged);
+            this.checkBox_FACTORKHARID.CheckedChanged += new System.EventHandler(this.checkBox_FACTORKHARID_CheckedChanged_1);
+            this.checkBox_FBF.CheckedChanged += new System.EventHandler(this.checkBox_FBF_CheckedChanged);
+            this.checkBox_FBKH.CheckedChanged += new System.EventHandler(this.checkBox_FBKH_CheckedChanged);
+            this.checkBox_kharidvaforoosh.CheckedChanged += new System.EventHandler(this.checkBox_kharidvaforoosh_CheckedChanged_1);
+            this.checkBox_hesabdari.CheckedChanged += new System.EventHandler(this.checkBox_hesabdari_CheckedChanged_1);
+            this.checkBox_edari.CheckedChanged += new System.EventHandler(this.checkBox_edari_CheckedChanged_1);
+            this.checkBox_ashkhas.CheckedChanged += new System.EventHandler(this.checkBox_ashkhas_CheckedChanged_1);
+            this.checkBox_bedehkaran.CheckedChanged += new System.EventHandler(this.checkBox_bedehkaran_CheckedChanged_1);
+            this.checkBox_bestankaran.CheckedChanged += new System.EventHandler(this.checkBox_bestankaran_CheckedChanged_1);
+            this.checkBox_personel.CheckedChanged += new System.EventHandler(this.checkBox_personel_CheckedChanged_1);
+            this.checkBox_bedehkarangheiretejari.CheckedChanged += new System.EventHandler(this.checkBox_bedehkarangheiretejari_CheckedChanged_1);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

@@ -69,14 +69,28 @@ namespace Telerik.WinControls.UI
                     if (base.Columns[i] is GridViewDataColumn && ((GridViewDataColumn)base.Columns[i]).Generated)
                         base.Columns.RemoveAt(i);
                 DataTable table = value is DataView ? ((DataView)value).Table : value as DataTable;
-                if (table != null)
-                    foreach (DataColumn column in table.Columns)
-                        if (!Bound(column.ColumnName))
-                            base.Columns.Add(new GridViewTextBoxColumn(column.ColumnName) { Generated = true });
+                // Adding a column rebinds a bound grid; its selection is told once all columns stand.
+                binding = true;
+                try
+                {
+                    if (table != null)
+                        foreach (DataColumn column in table.Columns)
+                            if (!Bound(column.ColumnName))
+                                base.Columns.Add(new GridViewTextBoxColumn(column.ColumnName) { Generated = true });
+                }
+                finally { binding = false; }
                 base.DataSource = value;
                 // Mono adds bound rows without OnRowsAdded.
                 Format(0, Rows.Count);
             }
+        }
+
+        private bool binding;
+
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            if (!binding)
+                base.OnSelectionChanged(e);
         }
 
         private bool Bound(string fieldName)

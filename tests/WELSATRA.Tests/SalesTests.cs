@@ -28,6 +28,8 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_USER (NAME,FAMILY,NoeKarbari) values (@p0,'buyer',N'خریدار')", Mark);
             Ui.Sql("insert into Tbl_Vizitorha (CodeVizitoor,NameVizitor) values ('973',@p0)", Mark);
             Ui.Sql("insert into Tbl_MasoolPakhsh (CodeMasool,NameMasool) values ('974',@p0)", Mark);
+            // The headings the vouchers post to (1 and 4), which other tests may have cleared.
+            Ui.Sql("insert ignore into Table_Sarfasl_Hesab (ID,Code,Name,PerimeryKey,ValueCode) values (1,'1',@p0,'1','1'), (4,'4',@p0,'1','4')", Mark);
         }
 
         private static void Lot(string kala, string lot, string date, int count, int price)
