@@ -192,6 +192,12 @@ CREATE TABLE IF NOT EXISTS Tbl_PishFactor (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   SHfactor NVARCHAR(50), CodeShakhs NVARCHAR(50)
 );
+-- The pro-forma list that MainForm.24's delete removes a pro-forma from and shows again.
+CREATE TABLE IF NOT EXISTS Tbl_Pfactor (
+  ID INT AUTO_INCREMENT PRIMARY KEY,
+  Data NVARCHAR(20), ShomarePishFactor NVARCHAR(50), NameMoshtari NVARCHAR(200), NameVizitor NVARCHAR(200),
+  MablaghNahaee DOUBLE DEFAULT 0, Vaziat NVARCHAR(100)
+);
 CREATE TABLE IF NOT EXISTS Tbl_FaktorKharid (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   ShomareFactor NVARCHAR(50), CodeShakhs NVARCHAR(50), DTHKF NVARCHAR(50), Chap INT DEFAULT 0

@@ -17,13 +17,10 @@ using System.Drawing.Design;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Web;
-using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using BehComponents;
 using Microsoft.VisualBasic;
-using WELSATRA.Base;
 using Stimulsoft.Report;
-using Stimulsoft.Report.Design;
 using Stimulsoft.Report.Dictionary;
 using Telerik.WinControls;
 using Telerik.WinControls.Data;
@@ -31,7 +28,6 @@ using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
-using static MRG.Controls.UI.LoadingCircle;
 
 namespace WELSATRA
 {
@@ -132,12 +128,27 @@ namespace WELSATRA
         }
 
         /// <summary>
-        /// Opens FBKharid without blocking the main window and without passing any connection
-        /// settings, unlike the other child forms here.
+        /// Opens FBKharid without blocking the main window, with the connection settings and the
+        /// user's name, as its other callers hand them on.
         /// </summary>
         private void radButton50_Click(object sender, EventArgs e)
         {
             var frm = new FBKharid();
+            if (NoeKarbar != "1")
+            {
+                frm.SERVER = SERVER;
+                frm.USER = USER;
+                frm.PASSWORD = PASSWORD;
+                frm.BANK = BANK;
+            }
+            if (NoeKarbar == "1")
+            {
+                frm.SERVER = MANAGESERVER;
+                frm.USER = MANAGEUSER;
+                frm.PASSWORD = MANAGEPASSWORD;
+                frm.BANK = MANAGEBANK;
+            }
+            frm.Karbar = Namekarbar.Text;
             frm.Show();
         }
 
@@ -183,10 +194,10 @@ namespace WELSATRA
 
                     for (int i = 0; i < Gv_PishFactor.SelectedRows.Count; i++)
                     {
-                        // The third cell of each selected row is the key for both deletes. With
-                        // three rows selected, the loop runs three times and issues six DELETE
-                        // statements.
-                        shfactor[i] = Gv_PishFactor.SelectedRows[i].Cells[2].Value.ToString();
+                        // The fourth cell (the invoice number) of each selected row is the key for
+                        // both deletes. With three rows selected, the loop runs three times and
+                        // issues six DELETE statements.
+                        shfactor[i] = Gv_PishFactor.SelectedRows[i].Cells[3].Value.ToString();
                         Baseconnection.Open();
                         // The number is sent as a parameter rather than written into the SQL text.
                         // Tbl_PishFactor rows go first, then the Tbl_Pfactor row. Each statement
@@ -241,7 +252,7 @@ namespace WELSATRA
         #region نمایش فاکتور ها
 
         /// <summary>
-        /// Opens ShoFacor for the first selected row without blocking the main window. The third
+        /// Opens ShoFacor for the first selected row without blocking the main window. The fourth
         /// cell is passed as a string without parsing, so any value reaches the form. With no
         /// selection, SelectedRows[0] throws and nothing catches it.
         /// </summary>
@@ -262,7 +273,7 @@ namespace WELSATRA
                 frm.PASSWORD = MANAGEPASSWORD;
                 frm.BANK = MANAGEBANK;
             }
-            frm.shomarefactor = (Gv_PishFactor.SelectedRows[0].Cells[2].Value.ToString());
+            frm.shomarefactor = (Gv_PishFactor.SelectedRows[0].Cells[3].Value.ToString());
             frm.Show();
         }
 
@@ -279,13 +290,14 @@ namespace WELSATRA
         }
 
         /// <summary>
-        /// Opens GozaresheJoghrafiayee with the credentials chosen by NoeKarbar. ShowDialog makes
-        /// it modal, so the main window stays blocked until the report window closes, unlike the
-        /// other forms opened here with Show.
+        /// Opens the sales reports window, GozareshForoosh, with the credentials chosen by NoeKarbar
+        /// and the user's name and code that its load reads. ShowDialog makes it modal, so the main
+        /// window stays blocked until the report window closes, unlike the other forms opened here
+        /// with Show.
         /// </summary>
         private void radButton53_Click(object sender, EventArgs e)
         {
-            var frm = new GozaresheJoghrafiayee();
+            var frm = new GozareshForoosh();
             if (NoeKarbar != "1")
             {
                 frm.SERVER = SERVER;
@@ -300,6 +312,8 @@ namespace WELSATRA
                 frm.PASSWORD = MANAGEPASSWORD;
                 frm.BANK = MANAGEBANK;
             }
+            frm.Namekarbar = Namekarbar.Text;
+            frm.CodeKarbar = CodeKarbar;
             frm.ShowDialog();
         }
 

@@ -1048,6 +1048,15 @@ namespace WELSATRA
         private Telerik.WinControls.UI.RadTextBox Txt_PaneveshtListPakhsh;
         private Telerik.WinControls.UI.RadButton radButton131;
         private System.Windows.Forms.ToolStripMenuItem مشاهدهرسیدموردنظرToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem مشاههفاکتورToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem نمایشفاکتورToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذففاکتورToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem تبدیلبهفاکتورفروشToolStripMenuItem;
+        private Telerik.WinControls.UI.RadButton radButton50;
+        private Telerik.WinControls.UI.RadButton radButton53;
+        private Telerik.WinControls.UI.RadTextBox Txt_ShomarePishFactor;
+        private Telerik.WinControls.UI.RadPageView radPageView12;
+        private Telerik.WinControls.UI.RadPageView radPageView2;
 
         protected override void Dispose(bool disposing)
         {
@@ -9798,6 +9807,57 @@ namespace WELSATRA
             this.مشاهدهرسیدموردنظرToolStripMenuItem.Text = "مشاهده رسید مورد نظر";
             this.مشاهدهرسیدموردنظرToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهرسیدموردنظرToolStripMenuItem_Click);
             this.checkBox_bestankarangheiretejari.CheckedChanged += new System.EventHandler(this.checkBox_bestankarangheiretejari_CheckedChanged_1);
+            // 
+            // Gv_PishFactor's menu, contextMenuStrip8 (a pro-forma opened again, shown, deleted), the
+            // conversion item beside CMS_PishFactor's, radButton50 (a purchase return), radButton53
+            // (the sales reports window), Txt_ShomarePishFactor
+            // 
+            this.مشاههفاکتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuStrip8.Items.Add(this.مشاههفاکتورToolStripMenuItem);
+            this.مشاههفاکتورToolStripMenuItem.Name = "مشاههفاکتورToolStripMenuItem";
+            this.مشاههفاکتورToolStripMenuItem.Text = "مشاهده و ویرایش پیش فاکتور";
+            this.مشاههفاکتورToolStripMenuItem.Click += new System.EventHandler(this.مشاههفاکتورToolStripMenuItem_Click);
+            this.نمایشفاکتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuStrip8.Items.Add(this.نمایشفاکتورToolStripMenuItem);
+            this.نمایشفاکتورToolStripMenuItem.Name = "نمایشفاکتورToolStripMenuItem";
+            this.نمایشفاکتورToolStripMenuItem.Text = "نمایش فاکتور";
+            this.نمایشفاکتورToolStripMenuItem.Click += new System.EventHandler(this.نمایشفاکتورToolStripMenuItem_Click);
+            this.حذففاکتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuStrip8.Items.Add(this.حذففاکتورToolStripMenuItem);
+            this.حذففاکتورToolStripMenuItem.Name = "حذففاکتورToolStripMenuItem";
+            this.حذففاکتورToolStripMenuItem.Text = "حذف پیش فاکتورهای انتخابی";
+            this.حذففاکتورToolStripMenuItem.Click += new System.EventHandler(this.حذففاکتورToolStripMenuItem_Click);
+            this.تبدیلبهفاکتورفروشToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_PishFactor.Items.Add(this.تبدیلبهفاکتورفروشToolStripMenuItem);
+            this.تبدیلبهفاکتورفروشToolStripMenuItem.Name = "تبدیلبهفاکتورفروشToolStripMenuItem";
+            this.تبدیلبهفاکتورفروشToolStripMenuItem.Text = "تبدیل به فاکتور فروش";
+            this.تبدیلبهفاکتورفروشToolStripMenuItem.Click += new System.EventHandler(this.تبدیلبهفاکتورفروشToolStripMenuItem_Click);
+            this.radButton50 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_FBK.Controls.Add(this.radButton50);
+            this.radButton50.Location = new System.Drawing.Point(530, 6);
+            this.radButton50.Name = "radButton50";
+            this.radButton50.Size = new System.Drawing.Size(160, 28);
+            this.radButton50.Text = "برگشت از خرید";
+            this.radButton50.Click += new System.EventHandler(this.radButton50_Click);
+            this.radButton53 = new Telerik.WinControls.UI.RadButton();
+            this.Page_Gozareshat.Controls.Add(this.radButton53);
+            this.radButton53.Location = new System.Drawing.Point(830, 10);
+            this.radButton53.Name = "radButton53";
+            this.radButton53.Size = new System.Drawing.Size(170, 30);
+            this.radButton53.Text = "گزارش های فروش";
+            this.radButton53.Click += new System.EventHandler(this.radButton53_Click);
+            this.Txt_ShomarePishFactor = new Telerik.WinControls.UI.RadTextBox();
+            this.Pnl_Khoroji_PishFactor.Controls.Add(this.Txt_ShomarePishFactor);
+            this.Txt_ShomarePishFactor.Location = new System.Drawing.Point(710, 8);
+            this.Txt_ShomarePishFactor.Name = "Txt_ShomarePishFactor";
+            this.Txt_ShomarePishFactor.Size = new System.Drawing.Size(150, 24);
+            this.Txt_ShomarePishFactor.TextChanged += new System.EventHandler(this.Txt_ShomarePishFactor_TextChanged);
+            this.radPageView12 = new Telerik.WinControls.UI.RadPageView();
+            this.radPageView12.Name = "radPageView12";
+            this.radPageView12.PageIndexChanged += new System.EventHandler<Telerik.WinControls.UI.RadPageViewIndexChangedEventArgs>(this.radPageView12_PageIndexChanged);
+            this.radPageView2 = new Telerik.WinControls.UI.RadPageView();
+            this.radPageView2.Name = "radPageView2";
+            this.radPageView2.SelectedPageChanged += new System.EventHandler(this.radPageView2_SelectedPageChanged);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

@@ -54,6 +54,9 @@ namespace Telerik.WinControls.UI
 
         public event EventHandler SelectedPageChanged;
 
+        /// <summary>Telerik raises it when a page moves to another position; the stand-in never moves pages.</summary>
+        public event EventHandler<RadPageViewIndexChangedEventArgs> PageIndexChanged;
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
@@ -63,6 +66,8 @@ namespace Telerik.WinControls.UI
     }
 
     public class RadPageViewPage : TabPage { }
+
+    public class RadPageViewIndexChangedEventArgs : EventArgs { }
 }
 
 namespace Telerik.WinControls.UI.Data
