@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.24: the pro-forma list's menu (opened again, shown, deleted), the purchase return and the sales reports buttons.</summary>
+    /// <summary>MainForm.24: the pro-forma list's menu (opened again, shown, deleted), the purchase return button (the sales reports button: SalesReportsTests).</summary>
     public class PishFactorMenuTests : IDisposable
     {
         private const string Mark = "pishfactor-menu-test";
@@ -88,24 +88,6 @@ namespace WELSATRA.Tests
             var form = Application.OpenForms.OfType<FBKharid>().Single();
             Assert.Equal(main.NoeKarbar == "1" ? main.MANAGEBANK : main.BANK, form.BANK);
             Assert.Equal(main.Namekarbar.Text, form.Karbar);
-        }
-
-        [Fact]
-        public void The_sales_reports_button_opens_the_sales_reports_window_for_the_user()
-        {
-            var main = Ui.LogIn("admin", "admin").Item2;
-            GozareshForoosh reports = null;
-            Ui.Answering(() => Ui.Click(main, "radButton53"), DialogResult.OK, f =>
-            {
-                if (!(f is GozareshForoosh)) return false;
-                reports = (GozareshForoosh)f;
-                f.Close();
-                return true;
-            });
-            Assert.NotNull(reports);
-            Assert.Equal(main.Namekarbar.Text, reports.Namekarbar);
-            Assert.Equal(main.CodeKarbar, reports.CodeKarbar);
-            Assert.Equal(main.NoeKarbar == "1" ? main.MANAGEBANK : main.BANK, reports.BANK);
         }
     }
 }

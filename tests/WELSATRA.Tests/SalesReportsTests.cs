@@ -49,16 +49,6 @@ namespace WELSATRA.Tests
             return Ui.LogIn("admin", "admin").Item2;
         }
 
-        /// <summary>The connection MainForm's report buttons hand on: the manager's set for a manager.</summary>
-        private static void Connect(MainForm main, out string server, out string bank, out string user, out string password)
-        {
-            bool manager = main.NoeKarbar == "1";
-            server = manager ? main.MANAGESERVER : main.SERVER;
-            bank = manager ? main.MANAGEBANK : main.BANK;
-            user = manager ? main.MANAGEUSER : main.USER;
-            password = manager ? main.MANAGEPASSWORD : main.PASSWORD;
-        }
-
         /// <summary>
         /// Opens the statistics chooser with MainForm's radButton62, picks a kind with its button
         /// and runs act on the statistics window it opens.
@@ -79,15 +69,19 @@ namespace WELSATRA.Tests
             Assert.True(shown);
         }
 
-        /// <summary>Opens the sales reports window as MainForm's report button will, with the user's name and code.</summary>
-        private static GozareshForoosh Reports(MainForm main)
+        /// <summary>Opens the sales reports window with MainForm's radButton53 and runs act on it.</summary>
+        private static void Reports(MainForm main, Action<GozareshForoosh> act)
         {
-            var form = new GozareshForoosh();
-            Connect(main, out form.SERVER, out form.BANK, out form.USER, out form.PASSWORD);
-            form.Namekarbar = main.Namekarbar.Text;
-            form.CodeKarbar = main.CodeKarbar;
-            form.Show();
-            return form;
+            Exception fault = null;
+            bool shown = false;
+            Ui.Answering(() => Ui.Click(main, "radButton53"), DialogResult.Cancel, f =>
+            {
+                if (f is GozareshForoosh)
+                    try { act((GozareshForoosh)f); } catch (Exception e) { fault = e; } finally { shown = true; }
+                return false;
+            });
+            if (fault != null) throw fault;
+            Assert.True(shown);
         }
 
         /// <summary>Lets the logged-in manager see every page of the sales reports window but those of the flags given.</summary>
@@ -257,12 +251,14 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('9901',@p0)", Mark);
             Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,NameAnbar) values ('9901','G-test',@p0)", Mark);
             Permit("GDBTM", "GDFBVM");
-            var form = Reports(LogIn());
-            var pages = Ui.Find<RadPageView>(form, "radPageView1").Pages.Cast<TabPage>().Select(p => p.Enabled).ToArray();
-            Assert.Equal(new[] { true, true, false, true, true, false, true, true, true, true }, pages);
-            Assert.Contains("G-test", Ui.Find<RadDropDownList>(form, "Txt_GorohKala").Items.Cast<object>().Select(Convert.ToString));
-            Assert.Contains("G-test", Ui.Find<RadDropDownList>(form, "Txt_GroupKala").Items.Cast<object>().Select(Convert.ToString));
-            Assert.Contains(Mark, Ui.Find<RadDropDownList>(form, "Txt_Anbar").Items.Cast<object>().Select(Convert.ToString));
+            Reports(LogIn(), form =>
+            {
+                var pages = Ui.Find<RadPageView>(form, "radPageView1").Pages.Cast<TabPage>().Select(p => p.Enabled).ToArray();
+                Assert.Equal(new[] { true, true, false, true, true, false, true, true, true, true }, pages);
+                Assert.Contains("G-test", Ui.Find<RadDropDownList>(form, "Txt_GorohKala").Items.Cast<object>().Select(Convert.ToString));
+                Assert.Contains("G-test", Ui.Find<RadDropDownList>(form, "Txt_GroupKala").Items.Cast<object>().Select(Convert.ToString));
+                Assert.Contains(Mark, Ui.Find<RadDropDownList>(form, "Txt_Anbar").Items.Cast<object>().Select(Convert.ToString));
+            });
         }
 
         [Fact]
@@ -272,15 +268,17 @@ namespace WELSATRA.Tests
             Line("992", "Reza", "F1", "1391/02/11", 3000, ostan: "O-test");
             Line("993", "Naser", "F1", "1391/02/05", 500, ostan: "O-else");
             Permit();
-            var form = Reports(LogIn());
-            Choose(form, "Txt_BeginData", "1391/02/01");
-            Choose(form, "Txt_EndData", "1391/02/11");
-            Ui.Find<CheckBox>(form, "checkBox6").Checked = true;
-            Choose(form, "Txt_Serch", "استان");
-            Ui.Click(form, "Btn_Serch_2");
-            // Ten days; the net takes the returns, prizes and discounts off.
-            Assert.Equal(new[] { "O-else|500|50|0|500", "O-test|4000|400|200|3650" },
-                Rows(Ui.Find<RadGridView>(form, "GV_Serch_2"), "NameShakhs", "foroosh", "MianginForoosh", "BargashtFroosh", "ForooshKhales").OrderBy(r => r).ToArray());
+            Reports(LogIn(), form =>
+            {
+                Choose(form, "Txt_BeginData", "1391/02/01");
+                Choose(form, "Txt_EndData", "1391/02/11");
+                Ui.Find<CheckBox>(form, "checkBox6").Checked = true;
+                Choose(form, "Txt_Serch", "استان");
+                Ui.Click(form, "Btn_Serch_2");
+                // Ten days; the net takes the returns, prizes and discounts off.
+                Assert.Equal(new[] { "O-else|500|50|0|500", "O-test|4000|400|200|3650" },
+                    Rows(Ui.Find<RadGridView>(form, "GV_Serch_2"), "NameShakhs", "foroosh", "MianginForoosh", "BargashtFroosh", "ForooshKhales").OrderBy(r => r).ToArray());
+            });
         }
 
         [Fact]
@@ -290,14 +288,16 @@ namespace WELSATRA.Tests
             Line("992", "Customer-test", "F1", "1391/03/20", 4200, keshvar: "K-test");
             Line("993", "Customer-test", "F1", "1391/04/20", 9000, keshvar: "K-test");
             Permit();
-            var form = Reports(LogIn());
-            Ui.Find<CheckBox>(form, "checkBox6").Checked = true;
-            Choose(form, "Txt_Serch", "مشتری");
-            Choose(form, "Txt_BeginMonth", "اردیبهشت");
-            Choose(form, "Txt_EndMonth", "خرداد");
-            Ui.Click(form, "Btn_Serch_2");
-            // Two months, sixty days.
-            Assert.Contains("Customer-test|6000|100", Rows(Ui.Find<RadGridView>(form, "GV_Serch_2"), "NameShakhs", "foroosh", "MianginForoosh"));
+            Reports(LogIn(), form =>
+            {
+                Ui.Find<CheckBox>(form, "checkBox6").Checked = true;
+                Choose(form, "Txt_Serch", "مشتری");
+                Choose(form, "Txt_BeginMonth", "اردیبهشت");
+                Choose(form, "Txt_EndMonth", "خرداد");
+                Ui.Click(form, "Btn_Serch_2");
+                // Two months, sixty days.
+                Assert.Contains("Customer-test|6000|100", Rows(Ui.Find<RadGridView>(form, "GV_Serch_2"), "NameShakhs", "foroosh", "MianginForoosh"));
+            });
         }
 
         [Fact]
@@ -307,14 +307,16 @@ namespace WELSATRA.Tests
             Line("991", "Ali", "F1", "1391/02/01", 1000, shahr: "S-test", anbar: "9901");
             Line("992", "Reza", "F1", "1391/02/02", 3000, shahr: "S-test", anbar: "9901");
             Permit();
-            var form = Reports(LogIn());
-            Choose(form, "Txt_BeginData", "1391/02/01");
-            Choose(form, "Txt_EndData", "1391/02/02");
-            Ui.Find<CheckBox>(form, "checkBox6").Checked = true;
-            Choose(form, "Txt_Serch", "شهر");
-            Ui.Click(form, "Btn_Serch_3");
-            Assert.Equal(new[] { "1|" + Mark + "|S-test|4000|4000" },
-                Rows(Ui.Find<RadGridView>(form, "GV_Serch_3"), "Radif", "CodeAnbar", "Onvan", "MablaghNahaee", "ForoshKhales"));
+            Reports(LogIn(), form =>
+            {
+                Choose(form, "Txt_BeginData", "1391/02/01");
+                Choose(form, "Txt_EndData", "1391/02/02");
+                Ui.Find<CheckBox>(form, "checkBox6").Checked = true;
+                Choose(form, "Txt_Serch", "شهر");
+                Ui.Click(form, "Btn_Serch_3");
+                Assert.Equal(new[] { "1|" + Mark + "|S-test|4000|4000" },
+                    Rows(Ui.Find<RadGridView>(form, "GV_Serch_3"), "Radif", "CodeAnbar", "Onvan", "MablaghNahaee", "ForoshKhales"));
+            });
         }
 
         [Fact]
@@ -325,13 +327,15 @@ namespace WELSATRA.Tests
             Line("992", "Reza", "F1", "1391/02/03", 3000, keshvar: "K-test", group: "9901");
             Line("993", "Reza", "F1", "1391/02/03", 9000, keshvar: "K-else", group: "9901");
             Permit();
-            var form = Reports(LogIn());
-            Choose(form, "Txt_BeginData", "1391/02/01");
-            Choose(form, "Txt_EndData", "1391/02/03");
-            Choose(form, "Txt_Keshvar", "K-test");
-            Ui.Click(form, "Btn_Serch_4");
-            Assert.Equal(new[] { "1|G-test|4000|2000|2" },
-                Rows(Ui.Find<RadGridView>(form, "GV_Serch_4"), "Radif", "CodeGrohKala", "MablaghNahaee", "MablaghNahaeeM", "Factor"));
+            Reports(LogIn(), form =>
+            {
+                Choose(form, "Txt_BeginData", "1391/02/01");
+                Choose(form, "Txt_EndData", "1391/02/03");
+                Choose(form, "Txt_Keshvar", "K-test");
+                Ui.Click(form, "Btn_Serch_4");
+                Assert.Equal(new[] { "1|G-test|4000|2000|2" },
+                    Rows(Ui.Find<RadGridView>(form, "GV_Serch_4"), "Radif", "CodeGrohKala", "MablaghNahaee", "MablaghNahaeeM", "Factor"));
+            });
         }
 
         [Fact]
@@ -342,13 +346,15 @@ namespace WELSATRA.Tests
             Line("992", "Ali", "F1", "1391/02/05", 2000, kala: "Kala-A");
             Line("993", "Reza", "F1", "1391/02/05", 7000, kala: "Kala-A");
             Permit();
-            var form = Reports(LogIn());
-            Choose(form, "Txt_BeginData", "1391/02/01");
-            Choose(form, "Txt_EndData", "1391/02/05");
-            Choose(form, "Txt_NameMoshtari", "Ali");
-            Ui.Click(form, "Btn_Serch_5");
-            Assert.Equal(new[] { "Kala-A|3000|750", "Kala-B|300|75" },
-                Rows(Ui.Find<RadGridView>(form, "GV_Serch_5"), "NameKala", "MablaghNahaee", "MablaghNahaeeM").OrderBy(r => r).ToArray());
+            Reports(LogIn(), form =>
+            {
+                Choose(form, "Txt_BeginData", "1391/02/01");
+                Choose(form, "Txt_EndData", "1391/02/05");
+                Choose(form, "Txt_NameMoshtari", "Ali");
+                Ui.Click(form, "Btn_Serch_5");
+                Assert.Equal(new[] { "Kala-A|3000|750", "Kala-B|300|75" },
+                    Rows(Ui.Find<RadGridView>(form, "GV_Serch_5"), "NameKala", "MablaghNahaee", "MablaghNahaeeM").OrderBy(r => r).ToArray());
+            });
         }
 
         [Fact]
@@ -360,32 +366,34 @@ namespace WELSATRA.Tests
             Line("992", "Ali", "F1", "1391/02/10", 1800, vizitor: "V-test", group: "9901");
             Line("993", "Ali", "F1", "1391/02/10", 600, vizitor: "V-test", group: "9902");
             Permit();
-            var form = Reports(LogIn());
+            Reports(LogIn(), form =>
+            {
 
-            // One visitor's months.
-            Choose(form, "Txt_NameVizitor", "V-test");
-            Ui.Click(form, "radButton11");
-            Assert.Equal(new[] { "1|فروردین|600|20", "2|اردیبهشت|2400|80" },
-                Rows(Ui.Find<RadGridView>(form, "GV_Serch_6"), "Radif", "MAH", "MablaghNahaee", "MablaghNahaeeM"));
+                // One visitor's months.
+                Choose(form, "Txt_NameVizitor", "V-test");
+                Ui.Click(form, "radButton11");
+                Assert.Equal(new[] { "1|فروردین|600|20", "2|اردیبهشت|2400|80" },
+                    Rows(Ui.Find<RadGridView>(form, "GV_Serch_6"), "Radif", "MAH", "MablaghNahaee", "MablaghNahaeeM"));
 
-            // The visitors' totals over a month range.
-            Choose(form, "Txt_NameVizitor", "");
-            Choose(form, "Txt_BeginMonth", "فروردین");
-            Choose(form, "Txt_EndMonth", "فروردین");
-            Ui.Click(form, "Btn_Serch_7");
-            Assert.Contains("V-test|600", Rows(Ui.Find<RadGridView>(form, "GV_Serch_8"), "NameVizitor", "MablaghNahaee"));
+                // The visitors' totals over a month range.
+                Choose(form, "Txt_NameVizitor", "");
+                Choose(form, "Txt_BeginMonth", "فروردین");
+                Choose(form, "Txt_EndMonth", "فروردین");
+                Ui.Click(form, "Btn_Serch_7");
+                Assert.Contains("V-test|600", Rows(Ui.Find<RadGridView>(form, "GV_Serch_8"), "NameVizitor", "MablaghNahaee"));
 
-            // A visitor's months within a goods group, with their shares.
-            Choose(form, "Txt_GroupKala", "G-test");
-            Choose(form, "Txt_VizitorName", "V-test");
-            Ui.Click(form, "radButton15");
-            Assert.Equal(new[] { "1|فروردین|600|25", "2|اردیبهشت|1800|75" }, Rows(Ui.Find<RadGridView>(form, "GV_Serch_9"), "Radif", "MAH", "MABLAGH", "DARSAD"));
+                // A visitor's months within a goods group, with their shares.
+                Choose(form, "Txt_GroupKala", "G-test");
+                Choose(form, "Txt_VizitorName", "V-test");
+                Ui.Click(form, "radButton15");
+                Assert.Equal(new[] { "1|فروردین|600|25", "2|اردیبهشت|1800|75" }, Rows(Ui.Find<RadGridView>(form, "GV_Serch_9"), "Radif", "MAH", "MABLAGH", "DARSAD"));
 
-            // The goods groups' shares of a visitor's month.
-            Choose(form, "Txt_Mah", "اردیبهشت");
-            Choose(form, "Txt_VizitorName2", "V-test");
-            Ui.Click(form, "radButton4");
-            Assert.Equal(new[] { "1|G-test|1800|75", "2|G-other|600|25" }, Rows(Ui.Find<RadGridView>(form, "GV_Serch_10"), "Radif", "CodeGrohKala", "MABLAGH", "DARSAD"));
+                // The goods groups' shares of a visitor's month.
+                Choose(form, "Txt_Mah", "اردیبهشت");
+                Choose(form, "Txt_VizitorName2", "V-test");
+                Ui.Click(form, "radButton4");
+                Assert.Equal(new[] { "1|G-test|1800|75", "2|G-other|600|25" }, Rows(Ui.Find<RadGridView>(form, "GV_Serch_10"), "Radif", "CodeGrohKala", "MABLAGH", "DARSAD"));
+            });
         }
     }
 }
