@@ -470,8 +470,8 @@ namespace WELSATRA
 
 						bidx.Open();
 
-						// CodeAnbar is stored in NameAnbar and later matched against
-						// Tbl_Anbar.NameAnbar.
+						// The line's warehouse code is kept in NameAnbar and matched against
+						// Tbl_Anbar.CodeAnbar.
 						SqlCommand cmdText22dh = new SqlCommand("select CodeKala,PALET,KARTON,BASTE,Tedad,TedadKhales,CodeShenasai1,CodeAnbar,MablaghKol from Tbl_PishFactor where SHfactor=N'" + int.Parse(SHFActor[ii]) + "' ", bidx);
 						IDataReader edde = cmdText22dh.ExecuteReader();
 						while (edde.Read())
@@ -492,7 +492,8 @@ namespace WELSATRA
 						bidx.Close();
 						int n1 = 0;
 						// For each line it shows the carton value, adds the line's quantities to
-						// the stock row matched by CodeShenasai and CodeKala, and updates the
+						// the sold counts of the stock row matched by CodeShenasai and CodeKala,
+						// takes them from its balance (as a direct sale does), and updates the
 						// warehouse. A line with an empty quantity makes int.Parse throw, and the
 						// lines before it stay applied.
 						foreach (String ff in CodeShenasai)
@@ -500,17 +501,17 @@ namespace WELSATRA
 							MessageBox.Show(Karton[n1]);
 							bidx.Open();
 							SqlCommand cmdText22d = new SqlCommand("update Tbl_Mojoodi_Kalaha set Fpalet=Fpalet+N'" + int.Parse(Palet[n1]) + "',Fkarton=Fkarton+N'" + int.Parse(Karton[n1]) + "'," +
-																  "Fbaste=Fbaste+N'" + int.Parse(Baste[n1]) + "',FroshRafte=FroshRafte+N'" + int.Parse(Tedad[n1]) + "',FTedadKol=FTedadKol+N'" + int.Parse(TedadKhales[n1]) + "'" +
+																  "Fbaste=Fbaste+N'" + int.Parse(Baste[n1]) + "',FroshRafte=FroshRafte+N'" + int.Parse(Tedad[n1]) + "',FTedadKol=FTedadKol+N'" + int.Parse(TedadKhales[n1]) + "',Mojoodi=Mojoodi-N'" + int.Parse(TedadKhales[n1]) + "'" +
 																  "   where CodeShenasai=@CodeShenasai and CodeKala=N'" + int.Parse(CodeKala[n1]) + "'", bidx);
 							cmdText22d.Parameters.AddWithValue("@CodeShenasai", ff ?? "");
 							cmdText22d.ExecuteNonQuery();
 							bidx.Close();
 							bidx.Open();
 							// Each line adds 1 to TedadHavale, adds its total to MablaghHavale and
-							// subtracts it from MablageMandeAnbar. Lines of 1000 and 2500 in one
+							// subtracts it from MandeAnbar. Lines of 1000 and 2500 in one
 							// warehouse add 2, add 3500 and subtract 3500.
-							SqlCommand cmdText22c = new SqlCommand("update Tbl_Anbar set TedadHavale=TedadHavale+" + 1 + ",MablaghHavale=MablaghHavale+N'" + int.Parse(mablaghkol[n1]) + "',MablageMandeAnbar=MablageMandeAnbar-@MablaghKol" +
-																  "  where NameAnbar=@NameAnbar ", bidx);
+							SqlCommand cmdText22c = new SqlCommand("update Tbl_Anbar set TedadHavale=TedadHavale+" + 1 + ",MablaghHavale=MablaghHavale+N'" + int.Parse(mablaghkol[n1]) + "',MandeAnbar=MandeAnbar-@MablaghKol" +
+																  "  where CodeAnbar=@NameAnbar ", bidx);
 							cmdText22c.Parameters.AddWithValue("@MablaghKol", mablaghkol[n1] ?? "");
 							cmdText22c.Parameters.AddWithValue("@NameAnbar", NameAnbar[n1] ?? "");
 							cmdText22c.ExecuteNonQuery();
@@ -540,7 +541,7 @@ namespace WELSATRA
 				da2.Fill(dt2);
 				Gv_PishFactor.DataSource = dt2;
 				// Widths and alignment are set by column position, so they follow the column order
-				// of the select above.
+				// of the select above (15 columns, 0 to 14).
 				Gv_PishFactor.Columns[0].Width = 80;
 				Gv_PishFactor.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
 				Gv_PishFactor.Columns[1].Width = 100;
@@ -571,8 +572,6 @@ namespace WELSATRA
 				Gv_PishFactor.Columns[13].TextAlignment = ContentAlignment.MiddleCenter;
 				Gv_PishFactor.Columns[14].Width = 200;
 				Gv_PishFactor.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
-				Gv_PishFactor.Columns[15].Width = 200;
-				Gv_PishFactor.Columns[15].TextAlignment = ContentAlignment.MiddleCenter;
 				bidx.Close();
 				bidx.Open();
 				SqlDataAdapter da3 = new SqlDataAdapter("Select Tarikh as 'تاریخ ثبت',ShomareSanad as 'شماره سند',ShomareFactor as 'شماره فاکتور',NameMoshtari as 'نام خریدار',NameVizitor as 'نام ویزیتور',THKFD as 'درصد تخفیف کلی فاکتور',THKFM as 'مبلغ تخفیف کلی فاکتور',DSF as 'درصد سود فاکتور',MSD as 'مبلغ سود فاکتور',MablaghNahaee as 'مبلغ فاکتور',Karbar as 'اقدام کننده',HadeMojazT as 'حد مجاز تسویه',Vaziat as 'اخرین وضعیت',NameMasoolPakhsh as 'نام مسئول پخش',ShomareListPakhsh as 'شماره لیست پخش' from Tbl_ForoshKalaha where Vaziat=N'ثبت شده جهت فروش'", bidx);
@@ -609,8 +608,6 @@ namespace WELSATRA
 				Gv_FactorForosh.Columns[13].TextAlignment = ContentAlignment.MiddleCenter;
 				Gv_FactorForosh.Columns[14].Width = 200;
 				Gv_FactorForosh.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
-				Gv_FactorForosh.Columns[15].Width = 200;
-				Gv_FactorForosh.Columns[15].TextAlignment = ContentAlignment.MiddleCenter;
 				bidx.Close();
 
 				bidx.Open();

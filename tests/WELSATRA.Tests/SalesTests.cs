@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -30,6 +31,8 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_MasoolPakhsh (CodeMasool,NameMasool) values ('974',@p0)", Mark);
             // The headings the vouchers post to (1 and 4), which other tests may have cleared.
             Ui.Sql("insert ignore into Table_Sarfasl_Hesab (ID,Code,Name,PerimeryKey,ValueCode) values (1,'1',@p0,'1','1'), (4,'4',@p0,'1','4')", Mark);
+            // The sales account of the settings page (row 15), which a pro-forma's conversion posts to.
+            Ui.Sql("update Tbl_CodeAsande_Hesabdari set Name=@p0,Code='4',Masir='4' where ID=15", Mark);
         }
 
         private static void Lot(string kala, string lot, string date, int count, int price)
@@ -54,6 +57,7 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_USER where NAME=@p0", Mark);
             Ui.Sql("delete from Tbl_Vizitorha where NameVizitor=@p0", Mark);
             Ui.Sql("delete from Tbl_MasoolPakhsh where NameMasool=@p0", Mark);
+            Ui.Sql("update Tbl_CodeAsande_Hesabdari set Name=NULL,Code=NULL,Masir=NULL where Name=@p0", Mark);
         }
 
         private static void Pick(Form picker, string column, string value)
@@ -116,6 +120,85 @@ namespace WELSATRA.Tests
             Assert.Equal("L1-OLD", Ui.Scalar("select CodeShenasai1 from Tbl_PishFactor where SHfactor=@p0 and CodeKala=@p1", number, Kala1));
             var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
             Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+        }
+
+        [Fact]
+        public void Pro_forma_converts_to_a_sales_invoice_that_lowers_its_lot_posts_its_voucher_and_shows_among_debtors()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string number = null;
+            Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
+            {
+                if (Pickers(f)) return true;
+                if (!(f is FactorForoosh)) return false;
+                number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
+                Parties(f);
+                Line(f, Kala2, "5");
+                Ui.Find<RadButton>(f, "radButton6").PerformClick();
+                return true;
+            });
+            var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
+            Select(list, number);
+            var seen = Ui.Answering(() => list.ContextMenuStrip.Items["تبدیلپیشفاکتوربهفاکتورToolStripMenuItem"].PerformClick());
+            Assert.DoesNotContain("10", seen);
+            Assert.Equal(15.0, Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai='L2'")));
+            Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("select TedadHavale from Tbl_Anbar where CodeAnbar='971'")));
+            string sanad = Convert.ToString(Ui.Scalar("select ShomareSanad from Tbl_ForoshKalaha where ShomareFactor=@p0", number));
+            Assert.Equal(2500.0, Convert.ToDouble(Ui.Scalar("select sum(Bedehi) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
+            Assert.Equal(2500.0, Convert.ToDouble(Ui.Scalar("select sum(Bestankari) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
+            Assert.Contains(Ui.Find<RadGridView>(main, "Gv_FactorForosh").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+            Assert.DoesNotContain(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+        }
+
+        [Fact]
+        public void Goods_costed_LIFO_take_the_newest_lot()
+        {
+            Ui.Sql("update Tbl_TarifKala set RaveshGheimatGozari='LIFO' where CodeKala=@p0", Kala1);
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string number = null;
+            Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
+            {
+                if (Pickers(f)) return true;
+                if (!(f is FactorForoosh)) return false;
+                number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
+                Parties(f);
+                Line(f, Kala1, "2");
+                Ui.Find<RadButton>(f, "radButton6").PerformClick();
+                return true;
+            });
+            Assert.Equal("L1-NEW", Ui.Scalar("select CodeShenasai1 from Tbl_PishFactor where SHfactor=@p0 and CodeKala=@p1", number, Kala1));
+        }
+
+        /// <summary>Texts of a message box, to see what it says.</summary>
+        private static string Said(Form f)
+        {
+            var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text != null ? Convert.ToString(text.GetValue(f)) : string.Join(" | ", f.Controls.Cast<Control>().Select(c => c.Text));
+        }
+
+        [Fact]
+        public void Sales_invoice_is_refused_without_lines_without_a_buyer_and_once_the_warehouse_approved_it()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            var said = new System.Collections.Generic.List<string>();
+            string number = null;
+            Ui.Answering(() => Ui.Click(main, "radButton49"), DialogResult.OK, f =>
+            {
+                if (Pickers(f) || Voucher(f)) return true;
+                if (!(f is FactorForoosh)) { said.Add(Said(f)); return false; }
+                number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
+                var save = Ui.Find<RadButton>(f, "radButton3");
+                save.PerformClick();
+                Line(f, Kala2, "1");
+                save.PerformClick();
+                Parties(f);
+                Ui.Sql("insert into Tbl_BaresiFactorForoosh (ShomareFactor,NameShakhs,NameAnbardar) values (@p0,@p1,'keeper')", number, Mark);
+                save.PerformClick();
+                return true;
+            });
+            Assert.Equal(new[] { "کالایی برای ثبت انتخاب نشده است", "لطفا نام خریدار را وارد نمایید", "این فاکتور توسط اانبار دار در انبار تایید شده و امکان ویرایش آن وجود ندارد" }, said);
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
+            Assert.Equal(20.0, Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai='L2'")));
         }
 
         private static void Select(RadGridView grid, string number)
