@@ -126,7 +126,7 @@ namespace WELSATRA.Tests
             foreach (string code in new[] { "94101", "94102" })
             {
                 Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol) values (@p0,@p1,N'کارتن',0,2,3,4,24)", code, Mark);
-                Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,MandeKol,MablaghKhales) values (@p0,@p1,'1',100,10)", code, Mark);
+                Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,Mojoodi,MablaghKhales) values (@p0,@p1,'1',100,10)", code, Mark);
             }
             Ui.Sql("update Tbl_AkhzMojavezSefareshat set CodeShakhsBazargani='1'");
             MainForm main = LogIn();

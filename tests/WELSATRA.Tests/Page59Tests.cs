@@ -62,7 +62,7 @@ namespace WELSATRA.Tests
         public void Converting_cartons_books_the_counts_out_of_the_chosen_lot()
         {
             Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,karton,baste,tedad) values ('95901',@p0,'کارتن',10,5,2)", Mark);
-            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeShenasai,KARTON,BASTE,Tedad,MandeKarton,MandeBaste,MandeTedad,MandeKol) values ('95901',@p0,'P59-Lot',8,6,20,7,3,-4,40)", Mark);
+            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeShenasai,KARTON,BASTE,Tedad,MandeKarton,MandeBaste,MandeTedad,Mojoodi) values ('95901',@p0,'P59-Lot',8,6,20,7,3,-4,40)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Open(main, "Page_Bastebandi");
             Ui.Find<RadTextBox>(main, "Txt_NameKala").Text = Mark;

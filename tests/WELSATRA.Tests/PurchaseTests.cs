@@ -213,6 +213,18 @@ namespace WELSATRA.Tests
             Assert.Equal(sanad, Convert.ToString(row.Cells[3].Value));
             Assert.Equal(Number("select sum(MablaghNahaee) from Tbl_FaktorKharid").ToString("N0"), Ui.Find<Control>(main, "Txt_JameMN").Text);
             Assert.Equal(Number("select sum(Mande) from Tbl_FaktorKharid").ToString("N0"), Ui.Find<Control>(main, "Txt_JameMK").Text);
+
+            // The sales invoice offers the lot it added.
+            int lots = 0;
+            Ui.Answering(() => Ui.Click(main, "radButton49"), DialogResult.OK, f =>
+            {
+                if (!(f is FactorForoosh)) return false;
+                Type(f, "Txt_CodeKala", "99101");
+                lots = Ui.Find<RadDropDownList>(f, "Txt_Kala").Items.Count;
+                f.Close();
+                return true;
+            });
+            Assert.Equal(1, lots);
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace WELSATRA.Tests
         private static void Good(string code, string name, double khales, double fimasraf, double payeForosh, string group = "971", string anbar = "972")
         {
             Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala) values (@p0,@p1,N'عدد',0,0,0,1,1,@p2,@p3)", code, name, anbar, group);
-            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,CodeShenasai,MandeKol,MablaghKhales,Fimasraf,PayeForosh1,FiKharid,DataAdd) values (@p0,@p1,@p2,@p3,@p4,50,@p5,@p6,@p7,@p5,'1399/02/01')",
+            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,CodeShenasai,Mojoodi,MablaghKhales,Fimasraf,PayeForosh1,FiKharid,DataAdd) values (@p0,@p1,@p2,@p3,@p4,50,@p5,@p6,@p7,@p5,'1399/02/01')",
                 code, name, anbar, group, "S" + code, khales, fimasraf, payeForosh);
             Ui.Sql("insert into Tbl_KharidKalaha (CodeKala,NameKala,CodeShenasai,ShomareFactor,Fimasraf,PayeForosh1,DataAdd) values (@p0,@p1,@p2,'97901',@p3,@p4,'1399/02/01')",
                 code, name, "S" + code, fimasraf, payeForosh);

@@ -37,8 +37,8 @@ namespace WELSATRA.Tests
 
         private static void Lot(string kala, string lot, string date, int count, int price)
         {
-            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,CodeShenasai,DataAdd,TedadKhales,MandeKol,Mojoodi,FiKharid,FikharidAsli,Fimasraf,PayeForosh1,NerkhPaye,MablaghKhales) " +
-                   "values (@p0,@p1,'971','972',@p2,@p3,@p4,@p4,@p4,@p5,@p5,@p5,@p6,@p6,@p5)", kala, Mark + kala, lot, date, count, price * 8 / 10, price);
+            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,CodeShenasai,DataAdd,TedadKhales,Mojoodi,FiKharid,FikharidAsli,Fimasraf,PayeForosh1,NerkhPaye,MablaghKhales) " +
+                   "values (@p0,@p1,'971','972',@p2,@p3,@p4,@p4,@p5,@p5,@p5,@p6,@p6,@p5)", kala, Mark + kala, lot, date, count, price * 8 / 10, price);
         }
 
         public void Dispose()
