@@ -134,11 +134,7 @@ namespace WELSATRA
                         {
 
 
-                            // Because this concatenates the string field with an int, the result
-                            // is text concatenation, not addition. For example, "0" followed by
-                            // 150 and 200 gives "0150200". The int.Parse of this field further
-                            // down then reads that joined text.
-                            DarsadTakhfifsatri = (DarsadTakhfifsatri + int.Parse(Gv_PishFactor.Rows[i].Cells[12].Value.ToString()));
+                            DarsadTakhfifsatri = (int.Parse(DarsadTakhfifsatri) + int.Parse(Gv_PishFactor.Rows[i].Cells[12].Value.ToString())).ToString();
                         }
                         // Only the sales invoice type opens the document dialog. For any other
                         // NoeFactor, ShomareSanad keeps its previous value.

@@ -31,8 +31,9 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_MasoolPakhsh (CodeMasool,NameMasool) values ('974',@p0)", Mark);
             // The headings the vouchers post to (1 and 4), which other tests may have cleared.
             Ui.Sql("insert ignore into Table_Sarfasl_Hesab (ID,Code,Name,PerimeryKey,ValueCode) values (1,'1',@p0,'1','1'), (4,'4',@p0,'1','4')", Mark);
-            // The sales account of the settings page (row 15), which a pro-forma's conversion posts to.
-            Ui.Sql("update Tbl_CodeAsande_Hesabdari set Name=@p0,Code='4',Masir='4' where ID=15", Mark);
+            // The settings page's sales account (row 15), which a pro-forma's conversion posts to, and
+            // its line-discount account (row 20), which a sales voucher debits with the line discounts.
+            Ui.Sql("update Tbl_CodeAsande_Hesabdari set Name=@p0,Code=if(ID=15,'4','1'),Masir=Code where ID in (15,20)", Mark);
         }
 
         private static void Lot(string kala, string lot, string date, int count, int price)
@@ -229,7 +230,8 @@ namespace WELSATRA.Tests
                 Assert.False(Ui.Find<RadButton>(f, "radButton6").Visible);
                 number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
                 Parties(f);
-                Line(f, Kala1, "4");
+                Line(f, Kala1, "4", "10");
+                Line(f, Kala2, "2", "10");
                 Ui.Find<RadButton>(f, "radButton3").PerformClick();
                 return true;
             });
@@ -237,8 +239,8 @@ namespace WELSATRA.Tests
             Assert.Equal(10.0, Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai='L1-NEW'")));
             string sanad = Convert.ToString(Ui.Scalar("select ShomareSanad from Tbl_ForoshKalaha where ShomareFactor=@p0", number));
             Assert.NotEqual("0", sanad);
-            Assert.Equal(4000.0, Convert.ToDouble(Ui.Scalar("select sum(Bedehi) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
-            Assert.Equal(4000.0, Convert.ToDouble(Ui.Scalar("select sum(Bestankari) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
+            // The buyer owes the net 4500; the sale is credited with it and the 400 and 100 line discounts, which are debited.
+            Assert.Equal("1/4500/0,4/0/5000,1/500/0", Ui.Scalar("select group_concat(concat_ws('/',Code,Bedehi,Bestankari) order by ID) from Tbl_AddSanad where ShomareSanad=@p0", sanad));
 
             Assert.Contains(Ui.Find<RadGridView>(main, "Gv_FactorForosh").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
             Assert.Contains(Ui.Find<RadGridView>(main, "GV_Bedehkaran").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
