@@ -282,9 +282,41 @@ namespace WELSATRA
 
         }
 
+        /// <summary>
+        /// Returns a count of the selected sales line: FB_Tedd takes the count and keeps the part in
+        /// Tbl_BargashtJozei; its results make a returned line in the cells the save reads, as the
+        /// partial-return edit beside it writes them.
+        /// </summary>
         private void برگشتتعدادیازکالاهایردیفانتخابشدهToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            try
+            {
+                NoeBargasht = "قسمتی از فاکتور";
+                var satr = Gv_FactorForosh.SelectedRows[0];
+                FB_Tedd TEDDFORM = new FB_Tedd { SERVER = SERVER, BANK = BANK, USER = USER, PASSWORD = PASSWORD, NoeFactor = "BF",
+                    CodeKala = int.Parse(satr.Cells[1].Value.ToString()), NameKala = satr.Cells[2].Value.ToString(), NerkhPaye = satr.Cells[8].Value.ToString(),
+                    Palet = satr.Cells[3].Value.ToString(), Karton = satr.Cells[4].Value.ToString(), Baste = satr.Cells[5].Value.ToString(),
+                    Tedad = satr.Cells[6].Value.ToString(), TedadKol = satr.Cells[7].Value.ToString(), MablaghNaKhales = satr.Cells[9].Value.ToString(),
+                    DarsadJayeze = satr.Cells[10].Value.ToString(), MablaghJayeze = satr.Cells[11].Value.ToString(), DarsadTakhfifSatri = satr.Cells[12].Value.ToString(),
+                    MablaghTakhfifSatri = satr.Cells[13].Value.ToString(), MablaghKoli = satr.Cells[22].Value.ToString(), DarsadTakhfifhajmi = Txt_DTHKF.Text,
+                    CheckBox = "1", shomareFactor = int.Parse(Txt_ShomareFactorBargasht.Text) };
+                TEDDFORM.ShowDialog();
+                if (TEDDFORM.amalgar != "1")
+                    return;
+                double mablagh = double.Parse(TEDDFORM.MablaghKol) - double.Parse(TEDDFORM.MablaghTakhfifSatriBargashti) - double.Parse(TEDDFORM.MablaghJayezeBargashti)
+                    + int.Parse(TEDDFORM.MaliatB) + int.Parse(TEDDFORM.AvarezB) + int.Parse(TEDDFORM.ArzeshAfzoodeB) + int.Parse(TEDDFORM.HazineHamlB);
+                GV_FactorBargasht.Rows.Add(0, TEDDFORM.CodeKala, TEDDFORM.NameKala, TEDDFORM.Palet, TEDDFORM.Karton, TEDDFORM.Baste, TEDDFORM.Tedad, TEDDFORM.TedadKol,
+                    TEDDFORM.NerkhPaye, TEDDFORM.MablaghKol, TEDDFORM.DarsadJayeze, TEDDFORM.MablaghJayeze, TEDDFORM.DarsadTakhfifSatri, TEDDFORM.MablaghTakhfifSatri,
+                    satr.Cells[14].Value, TEDDFORM.AvarezB, satr.Cells[16].Value, TEDDFORM.MaliatB, satr.Cells[18].Value, TEDDFORM.ArzeshAfzoodeB,
+                    satr.Cells[20].Value, TEDDFORM.HazineHamlB, Txt_DTHKF.Text, mablagh, satr.Cells[23].Value, satr.Cells[24].Value, satr.Cells[25].Value, "0");
+                Txt_MablaghBargasht.Text = "0";
+                for (int a = 0; a < GV_FactorBargasht.Rows.Count; a++)
+                    Txt_MablaghBargasht.Text = (double.Parse(Txt_MablaghBargasht.Text) + double.Parse(GV_FactorBargasht.Rows[a].Cells[23].Value.ToString())).ToString();
+            }
+            catch (Exception a)
+            {
+                MessageBox.Show(a.ToString());
+            }
         }
 
         private void Gv_FactorForosh_CurrentRowChanged(object sender, CurrentRowChangedEventArgs e)

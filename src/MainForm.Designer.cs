@@ -745,6 +745,13 @@
         private Telerik.WinControls.UI.RadPageViewPage Page_Bargashti;
         private Telerik.WinControls.UI.RadGridView Gv_Bargashti;
         private System.Windows.Forms.Panel Pnl_Khoroji_Bargashti;
+        // Sales returns (MainForm.26, 49, 68): a new return, Gv_Bargashti's menu, the purchase report's date copies
+        private Telerik.WinControls.UI.RadButton radButton46;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip9;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورانتخابیToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem حذففاکتورانتخابشدهToolStripMenuItem2;
+        private Telerik.WinControls.UI.RadTextBox radTextBox12;
+        private Telerik.WinControls.UI.RadTextBox radTextBox11;
         private Telerik.WinControls.UI.RadButton radButton137;
         private Telerik.WinControls.UI.RadButton radButton136;
         private Telerik.WinControls.UI.RadPageViewPage Page_FBK;
@@ -11248,6 +11255,46 @@
             this.radPageView2 = new Telerik.WinControls.UI.RadPageView();
             this.radPageView2.Name = "radPageView2";
             this.radPageView2.SelectedPageChanged += new System.EventHandler(this.radPageView2_SelectedPageChanged);
+            // 
+            // Sales returns (MainForm.26, 49, 68): radButton46 opens a new return, Gv_Bargashti's menu
+            // (contextMenuStrip9) opens and deletes one; radTextBox12 and radTextBox11 keep the purchase
+            // report's date range
+            // 
+            this.radButton46 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_Khoroji_Bargashti.Controls.Add(this.radButton46);
+            this.radButton46.Location = new System.Drawing.Point(690, 6);
+            this.radButton46.Name = "radButton46";
+            this.radButton46.Size = new System.Drawing.Size(170, 28);
+            this.radButton46.Text = "فاکتور برگشت از فروش جدید";
+            this.radButton46.Click += new System.EventHandler(this.radButton46_Click);
+            this.contextMenuStrip9 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.حذففاکتورانتخابشدهToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuStrip9.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.مشاهدهفاکتورانتخابیToolStripMenuItem, this.حذففاکتورانتخابشدهToolStripMenuItem2 });
+            this.contextMenuStrip9.Name = "contextMenuStrip9";
+            this.contextMenuStrip9.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.contextMenuStrip9.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip9_Opening);
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem.Name = "مشاهدهفاکتورانتخابیToolStripMenuItem";
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem.Text = "مشاهده فاکتور انتخابی";
+            this.مشاهدهفاکتورانتخابیToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهفاکتورانتخابیToolStripMenuItem_Click);
+            this.حذففاکتورانتخابشدهToolStripMenuItem2.Name = "حذففاکتورانتخابشدهToolStripMenuItem2";
+            this.حذففاکتورانتخابشدهToolStripMenuItem2.Text = "حذف فاکتور انتخاب شده";
+            this.حذففاکتورانتخابشدهToolStripMenuItem2.Click += new System.EventHandler(this.حذففاکتورانتخابشدهToolStripMenuItem2_Click);
+            this.Gv_Bargashti.ContextMenuStrip = this.contextMenuStrip9;
+            this.radTextBox12 = new Telerik.WinControls.UI.RadTextBox();
+            this.Pnl_GozareshKharid.Controls.Add(this.radTextBox12);
+            this.radTextBox12.Location = new System.Drawing.Point(150, 8);
+            this.radTextBox12.Name = "radTextBox12";
+            this.radTextBox12.ReadOnly = true;
+            this.radTextBox12.Size = new System.Drawing.Size(120, 24);
+            this.radTextBox11 = new Telerik.WinControls.UI.RadTextBox();
+            this.Pnl_GozareshKharid.Controls.Add(this.radTextBox11);
+            this.radTextBox11.Location = new System.Drawing.Point(20, 8);
+            this.radTextBox11.Name = "radTextBox11";
+            this.radTextBox11.ReadOnly = true;
+            this.radTextBox11.Size = new System.Drawing.Size(120, 24);
+            this.Txt_BeginDataKH.TextChanged += new System.EventHandler(this.Txt_BeginDataKH_TextChanged);
+            this.Txt_EndDataKH.TextChanged += new System.EventHandler(this.Txt_EndDataKH_TextChanged);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

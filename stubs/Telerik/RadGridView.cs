@@ -116,6 +116,9 @@ namespace Telerik.WinControls.UI
             base.SetSelectedRowCore(rowIndex, selected);
         }
 
+        /// <summary>Telerik raises it when another row becomes the current one; the stand-in never does.</summary>
+        public event CurrentRowChangedEventHandler CurrentRowChanged;
+
         /// <summary>Raised for each cell of a row when its rows are bound or added.</summary>
         public new event CellFormattingEventHandler CellFormatting;
 
@@ -190,6 +193,9 @@ namespace Telerik.WinControls.UI
 
     /// <summary>Every row of a RadGridView is one.</summary>
     public class GridViewRowInfo : DataGridViewRow { }
+
+    /// <summary>A row bound to data; the program names it in a using alias only.</summary>
+    public class GridViewDataRowInfo : GridViewRowInfo { }
 
     /// <summary>Every column of a RadGridView: its width and alignment.</summary>
     public class GridViewColumn : DataGridViewTextBoxColumn
@@ -301,6 +307,10 @@ namespace Telerik.WinControls.UI
 
         public int ColumnIndex { get; private set; }
     }
+
+    public delegate void CurrentRowChangedEventHandler(object sender, CurrentRowChangedEventArgs e);
+
+    public class CurrentRowChangedEventArgs : EventArgs { }
 
     public delegate void GridViewSelectionCancelEventHandler(object sender, GridViewSelectionCancelEventArgs e);
 

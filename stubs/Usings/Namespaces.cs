@@ -10,4 +10,6 @@ namespace Stimulsoft.Base { }
 namespace Stimulsoft.Report.Units { }
 namespace Telerik.WinControls.UI.Docking { }
 namespace Telerik.WinControls.Enumerations { }
+namespace Telerik.WinControls.Styles { }
+namespace Telerik.WinControls.Layouts { }
 namespace WELSATRA.Designer { }
