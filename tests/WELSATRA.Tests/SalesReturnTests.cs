@@ -41,6 +41,8 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_FactorBargashForoosh where NameShakhs like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_BargashtJozei where NameKala like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_AsnadeDaryafti where Karbar=@p0", Mark);
+            Ui.Sql("delete from Tbl_ElatBargasht where Elat like @p0", Mark + "%");
+            Ui.Sql("delete from Tbl_Zayeat where NameKala like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_Anbar where NameAnbar=@p0", Mark);
@@ -176,8 +178,13 @@ namespace WELSATRA.Tests
         {
             var main = Ui.LogIn("admin", "admin").Item2;
             string factor = Sale(main);
-            var said = Bargasht(main, factor, "کل اقلام", f => Menu(f, "Gv_FactorForosh", "برگشتکلفاکتورToolStripMenuItem"));
+            var said = Bargasht(main, factor, "کل اقلام", f =>
+            {
+                Menu(f, "Gv_FactorForosh", "برگشتکلفاکتورToolStripMenuItem");
+                Ui.Click(f, "radButton8");
+            }, Elat);
             Assert.Contains("فاکتور مورد نظر با موفقیت برگشت داده شد", said);
+            Assert.Equal(Mark + " خراب", Ui.Scalar("select EllatBargasht from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor));
             Assert.Equal(10.0, Lot("Mojoodi"));
             Assert.Equal(0.0, Lot("FTedadKol"));
             string sanad = Convert.ToString(Ui.Scalar("select ShomareSanad from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor));
@@ -186,6 +193,44 @@ namespace WELSATRA.Tests
             var row = Row(main, factor);
             Assert.Equal("کل اقلام", Convert.ToString(row.Cells[17].Value));
             Assert.Equal(4000.0, Convert.ToDouble(row.Cells[15].Value));
+        }
+
+        /// <summary>Types a new reason into AddElat, which keeps it and hands it back.</summary>
+        private static bool Elat(Form f)
+        {
+            if (!(f is AddElat)) return false;
+            Ui.Find<Control>(f, "Txt_Elat").Text = Mark + " خراب";
+            Ui.Click(f, "Btn_Sabt");
+            return true;
+        }
+
+        [Fact]
+        public void The_invoice_returned_into_the_waste_warehouse_files_its_lines_there()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string factor = Sale(main);
+            Ui.Open(main, "Page_Bargashti");
+            Ui.Answering(() => Ui.Click(main, "radButton46"), DialogResult.Yes, f =>
+            {
+                if (Pickers(f)) return true;
+                if (f is AnbarZayeat)
+                {
+                    var anbar = Ui.Find<RadGridView>(f, "GV_Anbar");
+                    anbar.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "961").Selected = true;
+                    Ui.Click(f, "Btn_Entekhab");
+                    return true;
+                }
+                if (!(f is FBFroosh)) return false;
+                ((RadDropDownButton)Ui.Find<Control>(f, "radDropDownButton2")).Items["radMenuItem3"].PerformClick();
+                Ui.Find<RadDropDownList>(f, "Txt_ShomareFactorKarid").Text = factor;
+                Ui.Click(f, "Btn_ShowFactor");
+                Ui.Find<RadDropDownList>(f, "Txt_NoeBargasht").SelectedItem = "کل اقلام";
+                Menu(f, "Gv_FactorForosh", "برگشتکلفاکتورToolStripMenuItem");
+                Ui.Click(f, "radButton1");
+                f.Close();
+                return true;
+            });
+            Assert.Equal(4.0, Number("select TedadKhales from Tbl_Zayeat where ShomareFactor=@p0 and CodeAnbar='961' and CodeShenasai='R1'", factor));
         }
 
         [Fact]
@@ -281,6 +326,18 @@ namespace WELSATRA.Tests
             Assert.Contains("لطفا نوع برگشت از فروش را انتخاب نمایید", said);
             Assert.Equal(6.0, Lot("Mojoodi"));
             Assert.Equal(0L, Ui.Scalar("select count(*) from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor));
+        }
+
+        [Fact]
+        public void A_purchase_report_date_clears_its_month_range_and_is_kept_beside_it()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Find<Control>(main, "Txt_BeginMonthKH").Text = "فروردین";
+            Ui.Find<Control>(main, "Txt_BeginDataKH").Text = "1402/01/01";
+            Ui.Find<Control>(main, "Txt_EndDataKH").Text = "1402/12/29";
+            Assert.Equal("", Ui.Find<Control>(main, "Txt_BeginMonthKH").Text);
+            Assert.Equal("1402/01/01", Ui.Find<Control>(main, "radTextBox12").Text);
+            Assert.Equal("1402/12/29", Ui.Find<Control>(main, "radTextBox11").Text);
         }
 
         [Fact]
