@@ -250,6 +250,25 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_part_is_edited_through_FB_Tedd_before_the_return_is_saved()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string factor = Sale(main);
+            var counts = new Queue<string>(new[] { "3", "2" });
+            string total = null;
+            Bargasht(main, factor, "برگشت جزئی", f =>
+            {
+                Part(f);
+                var returned = Ui.Find<RadGridView>(f, "GV_FactorBargasht");
+                returned.Rows[0].Selected = true;
+                Menu(f, "GV_FactorBargasht", "مشاهدهفرمبرگشتجزئیToolStripMenuItem");
+                total = Ui.Find<Control>(f, "Txt_MablaghBargasht").Text;
+            }, f => f is FB_Tedd && Tedd(f, counts.Dequeue()));
+            Assert.Equal("2000", total);
+            Assert.Equal(8.0, Lot("Mojoodi"));
+        }
+
+        [Fact]
         public void A_saved_return_opens_again_with_its_lines_and_prints_to_a_file()
         {
             var main = Ui.LogIn("admin", "admin").Item2;
