@@ -23,8 +23,8 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup) values ('962',@p0)", Mark);
             Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala,NameAnbar,NameGorohKala,RaveshGheimatGozari) " +
                    "values (@p0,@p1,N'عدد',0,0,0,1,1,'961','962',@p1,@p1,'FIFO')", Kala, Mark + Kala);
-            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,CodeShenasai,DataAdd,TedadKhales,MandeKol,Mojoodi,FiKharid,FikharidAsli,Fimasraf,PayeForosh1,NerkhPaye,MablaghKhales) " +
-                   "values (@p0,@p1,'961','962','R1','1402/01/05',10,10,10,800,800,800,1000,1000,800)", Kala, Mark + Kala);
+            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,CodeShenasai,DataAdd,TedadKhales,Mojoodi,FiKharid,FikharidAsli,Fimasraf,PayeForosh1,NerkhPaye,MablaghKhales) " +
+                   "values (@p0,@p1,'961','962','R1','1402/01/05',10,10,800,800,800,1000,1000,800)", Kala, Mark + Kala);
             Ui.Sql("insert into Tbl_USER (NAME,FAMILY,NoeKarbari) values (@p0,'buyer',N'خریدار')", Mark);
             Ui.Sql("insert into Tbl_Vizitorha (CodeVizitoor,NameVizitor) values ('963',@p0)", Mark);
             Ui.Sql("insert into Tbl_MasoolPakhsh (CodeMasool,NameMasool) values ('964',@p0)", Mark);
