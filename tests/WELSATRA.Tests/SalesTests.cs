@@ -149,6 +149,9 @@ namespace WELSATRA.Tests
             Assert.Equal(2500.0, Convert.ToDouble(Ui.Scalar("select sum(Bestankari) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
             Assert.Contains(Ui.Find<RadGridView>(main, "Gv_FactorForosh").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
             Assert.DoesNotContain(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+            // Among the debtors by customer.
+            Ui.Find<Control>(main, "radTextBox58").Text = Convert.ToString(Ui.Scalar("select NameMoshtari from Tbl_ForoshKalaha where ShomareFactor=@p0", number));
+            Assert.Contains(Ui.Find<RadGridView>(main, "G_7").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
         }
 
         [Fact]
