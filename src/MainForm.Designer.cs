@@ -1123,8 +1123,6 @@
         private Telerik.WinControls.UI.RadTextBox Txt_BeginShomareResid;
         private Telerik.WinControls.UI.RadLabel LBL_EndShomareResid;
         private Telerik.WinControls.UI.RadTextBox Txt_EndShomareResid;
-        private Telerik.WinControls.UI.RadLabel LBL_radTextBox67;
-        private Telerik.WinControls.UI.RadTextBox radTextBox67;
         private Telerik.WinControls.UI.RadLabel LBL_ShomarePeygiri;
         private Telerik.WinControls.UI.RadTextBox Txt_ShomarePeygiri;
         private System.Windows.Forms.ToolStripMenuItem ویرایشبانکموردنظرToolStripMenuItem;
@@ -1168,6 +1166,17 @@
         private Telerik.WinControls.UI.RadLabel LBL_Txt_NameKala_CharChoob;
         private Telerik.WinControls.UI.RadTextBox Txt_NameKala_CharChoob;
         private Telerik.WinControls.UI.RadGroupBox Grp_DastresiForoosh;
+
+        // Mainform.33: delivery staff added and reloaded, a distribution list, a POS terminal added, the
+        // distribution list's invoice view and a receipt's detail.
+        private Telerik.WinControls.UI.RadGroupBox radGroupBox67;
+        private Telerik.WinControls.UI.RadButton radButton63;
+        private Telerik.WinControls.UI.RadButton Btn_BeroozresaniMasoolPakhsh;
+        private Telerik.WinControls.UI.RadButton radButton70;
+        private Telerik.WinControls.UI.RadLabel radLabel270;
+        private Telerik.WinControls.UI.RadButton radButton67;
+        private System.Windows.Forms.ContextMenuStrip CMS_ListPakhsh;
+        private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورToolStripMenuItem1;
 
         protected override void Dispose(bool disposing)
         {
@@ -9979,8 +9988,6 @@
             this.Txt_BeginShomareResid = new Telerik.WinControls.UI.RadTextBox();
             this.LBL_EndShomareResid = new Telerik.WinControls.UI.RadLabel();
             this.Txt_EndShomareResid = new Telerik.WinControls.UI.RadTextBox();
-            this.LBL_radTextBox67 = new Telerik.WinControls.UI.RadLabel();
-            this.radTextBox67 = new Telerik.WinControls.UI.RadTextBox();
             this.LBL_ShomarePeygiri = new Telerik.WinControls.UI.RadLabel();
             this.Txt_ShomarePeygiri = new Telerik.WinControls.UI.RadTextBox();
             this.ویرایشبانکموردنظرToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -10566,6 +10573,7 @@
             this.Txt_BeginShomareResid.Location = new System.Drawing.Point(1000, 77);
             this.Txt_BeginShomareResid.Name = "Txt_BeginShomareResid";
             this.Txt_BeginShomareResid.Size = new System.Drawing.Size(95, 24);
+            this.Txt_BeginShomareResid.TextChanged += new System.EventHandler(this.radTextBox67_TextChanged_1);
             // 
             // LBL_EndShomareResid
             // 
@@ -10584,24 +10592,6 @@
             this.Txt_EndShomareResid.Name = "Txt_EndShomareResid";
             this.Txt_EndShomareResid.Size = new System.Drawing.Size(95, 24);
             this.Txt_EndShomareResid.TextChanged += new System.EventHandler(this.Txt_EndShomareResid_TextChanged);
-            // 
-            // LBL_radTextBox67
-            // 
-            this.Pnl_Daryaft.Controls.Add(this.LBL_radTextBox67);
-            this.LBL_radTextBox67.AutoSize = false;
-            this.LBL_radTextBox67.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.LBL_radTextBox67.Location = new System.Drawing.Point(720, 80);
-            this.LBL_radTextBox67.Name = "LBL_radTextBox67";
-            this.LBL_radTextBox67.Size = new System.Drawing.Size(80, 20);
-            this.LBL_radTextBox67.Text = "شماره رسید";
-            // 
-            // radTextBox67
-            // 
-            this.Pnl_Daryaft.Controls.Add(this.radTextBox67);
-            this.radTextBox67.Location = new System.Drawing.Point(620, 77);
-            this.radTextBox67.Name = "radTextBox67";
-            this.radTextBox67.Size = new System.Drawing.Size(95, 24);
-            this.radTextBox67.TextChanged += new System.EventHandler(this.radTextBox67_TextChanged_1);
             // 
             // LBL_ShomarePeygiri
             // 
@@ -11248,6 +11238,77 @@
             this.radPageView2 = new Telerik.WinControls.UI.RadPageView();
             this.radPageView2.Name = "radPageView2";
             this.radPageView2.SelectedPageChanged += new System.EventHandler(this.radPageView2_SelectedPageChanged);
+            // 
+            // Mainform.33: radGroupBox67 (delivery staff: radButton63 adds one through AddMasoolPakhsh,
+            // Btn_BeroozresaniMasoolPakhsh reloads them with radButton62_Click), radButton70 (ListPakhsh),
+            // radLabel270, GV_ListPakhsh's menu CMS_ListPakhsh (the invoice view) and row numbers,
+            // radButton67 (a POS terminal through Add_DastgahPose), GV_Charchoob's cells 17 and 18 (LIST),
+            // the item code box's name lookup, GV_GozareshListPakhsh's double click (RizDaryaft)
+            // 
+            this.radGroupBox67 = new Telerik.WinControls.UI.RadGroupBox();
+            this.Page_ListPakhsh.Controls.Add(this.radGroupBox67);
+            this.radGroupBox67.Location = new System.Drawing.Point(10, 532);
+            this.radGroupBox67.Name = "radGroupBox67";
+            this.radGroupBox67.Size = new System.Drawing.Size(350, 48);
+            this.radGroupBox67.Text = "مسئولین پخش";
+            this.radGroupBox67.Click += new System.EventHandler(this.radGroupBox67_Click);
+            this.radButton63 = new Telerik.WinControls.UI.RadButton();
+            this.radGroupBox67.Controls.Add(this.radButton63);
+            this.radButton63.Location = new System.Drawing.Point(180, 14);
+            this.radButton63.Name = "radButton63";
+            this.radButton63.Size = new System.Drawing.Size(160, 28);
+            this.radButton63.Text = "تعریف مسئول پخش جدید";
+            this.radButton63.Click += new System.EventHandler(this.radButton63_Click);
+            this.Btn_BeroozresaniMasoolPakhsh = new Telerik.WinControls.UI.RadButton();
+            this.radGroupBox67.Controls.Add(this.Btn_BeroozresaniMasoolPakhsh);
+            this.Btn_BeroozresaniMasoolPakhsh.Location = new System.Drawing.Point(10, 14);
+            this.Btn_BeroozresaniMasoolPakhsh.Name = "Btn_BeroozresaniMasoolPakhsh";
+            this.Btn_BeroozresaniMasoolPakhsh.Size = new System.Drawing.Size(160, 28);
+            this.Btn_BeroozresaniMasoolPakhsh.Text = "نمایش مسئولین پخش";
+            this.Btn_BeroozresaniMasoolPakhsh.Click += new System.EventHandler(this.radButton62_Click);
+            this.radButton70 = new Telerik.WinControls.UI.RadButton();
+            this.Page_ListPakhsh.Controls.Add(this.radButton70);
+            this.radButton70.Location = new System.Drawing.Point(530, 540);
+            this.radButton70.Name = "radButton70";
+            this.radButton70.Size = new System.Drawing.Size(150, 28);
+            this.radButton70.Text = "لیست پخش جدید";
+            this.radButton70.Click += new System.EventHandler(this.radButton70_Click);
+            this.radLabel270 = new Telerik.WinControls.UI.RadLabel();
+            this.Page_ListPakhsh.Controls.Add(this.radLabel270);
+            this.radLabel270.Location = new System.Drawing.Point(370, 545);
+            this.radLabel270.Name = "radLabel270";
+            this.radLabel270.Size = new System.Drawing.Size(150, 20);
+            this.radLabel270.Text = "مسئولین پخش: جدول پایین";
+            this.radLabel270.Click += new System.EventHandler(this.radLabel270_Click);
+            this.radButton64.Click += new System.EventHandler(this.radButton64_Click);
+            this.Gv_MasoolPakhsh.SelectionChanged += new System.EventHandler(this.Gv_MasoolPakhsh_SelectionChanged);
+            this.GV_ListFactorFroosh.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GV_ListFactorFroosh_KeyDown);
+            this.GV_ListFactorFroosh.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.GV_ListFactorFroosh_CellFormatting);
+            this.CMS_ListPakhsh = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.مشاهدهفاکتورToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.CMS_ListPakhsh.Items.Add(this.مشاهدهفاکتورToolStripMenuItem1);
+            this.CMS_ListPakhsh.Name = "CMS_ListPakhsh";
+            this.CMS_ListPakhsh.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.مشاهدهفاکتورToolStripMenuItem1.Name = "مشاهدهفاکتورToolStripMenuItem1";
+            this.مشاهدهفاکتورToolStripMenuItem1.Text = "مشاهده فاکتور";
+            this.مشاهدهفاکتورToolStripMenuItem1.Click += new System.EventHandler(this.مشاهدهفاکتورToolStripMenuItem1_Click);
+            this.GV_ListPakhsh.ContextMenuStrip = this.CMS_ListPakhsh;
+            this.GV_ListPakhsh.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.GV_ListPakhsh_CellFormatting);
+            this.GV_ListPakhsh.SelectionChanged += new System.EventHandler(this.GV_ListPakhsh_SelectionChanged);
+            this.radButton67 = new Telerik.WinControls.UI.RadButton();
+            this.Pnl_DastgahPoz.Controls.Add(this.radButton67);
+            this.radButton67.Location = new System.Drawing.Point(10, 8);
+            this.radButton67.Name = "radButton67";
+            this.radButton67.Size = new System.Drawing.Size(200, 28);
+            this.radButton67.Text = "تعریف دستگاه کارتخوان جدید";
+            this.radButton67.Click += new System.EventHandler(this.radButton67_Click);
+            this.Gv_DastgahPoz.SelectionChanged += new System.EventHandler(this.Gv_DastgahPoz_SelectionChanged);
+            this.حذفدستگاهپوزToolStripMenuItem.Click += new System.EventHandler(this.حذفدستگاهToolStripMenuItem_Click);
+            this.radButton66.Click += new System.EventHandler(this.radButton66_Click);
+            this.GV_Charchoob.CellClick += new Telerik.WinControls.UI.GridViewCellEventHandler(this.GV_Charchoob_CellClick);
+            this.GV_Charchoob.CellClick += new Telerik.WinControls.UI.GridViewCellEventHandler(this.MasterTemplate_CellClick);
+            this.Txt_CodeKala_CharChoob.TextChanged += new System.EventHandler(this.radTextBox67_TextChanged);
+            this.GV_GozareshListPakhsh.DoubleClick += new System.EventHandler(this.GV_GozareshListPakhsh_DoubleClick);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);
             this.Name = "MainForm";

@@ -32,13 +32,19 @@ namespace WELSATRA
             this.InitializeComponent();
         }
 
+        /// <summary>Further columns of the lots that a window built on this one shows after the picker's own.</summary>
+        protected virtual string Sotoonha
+        {
+            get { return ""; }
+        }
+
         private void ShowKala_Load(object sender, EventArgs e)
         {
             try
             {
                 SqlConnection con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 SqlDataAdapter da = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,CodeShenasai as 'شناسه کالا',NameKala as 'نام کالا',PALET as 'پالت',KARTON as 'کارتن',BASTE as 'بسته',Tedad as 'تعداد',MandeKol as 'تعداد کل'," +
-                    "dbo.fn_Anbar(CodeAnbar) as 'انبار',dbo.fn_GroupKala(CodeGrohKala) as 'گروه کالا' From Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala", con);
+                    "dbo.fn_Anbar(CodeAnbar) as 'انبار',dbo.fn_GroupKala(CodeGrohKala) as 'گروه کالا'" + Sotoonha + " From Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala", con);
                 da.SelectCommand.Parameters.AddWithValue("@CodeKala", CodeKala ?? "");
                 DataTable DT = new DataTable();
                 da.Fill(DT);

@@ -79,12 +79,8 @@ namespace WELSATRA.Tests
         public void A_POS_terminal_is_added_edited_and_deleted_in_its_grid()
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            // The add button is Mainform.33's, which opens the dialog this way.
-            Save<Add_DastgahPose>(() => new Add_DastgahPose { amalgar = "1", SERVER = Ui.Setting("SERVER"), BANK = Ui.Setting("BANK"), USER = Ui.Setting("USER"), PASSWORD = Ui.Setting("PASSWORD") }.ShowDialog(), "Txt_NameDastgah", Mark);
-            Ui.Open(main, "Page_DastgahPoz");
+            Save<Add_DastgahPose>(() => Ui.Click(main, "radButton67"), "Txt_NameDastgah", Mark);
             var grid = Ui.Find<RadGridView>(main, "Gv_DastgahPoz");
-            // An edit with no row chosen lists the terminals.
-            Ui.Answering(() => grid.ContextMenuStrip.Items["ویرایشدستگاهپوزToolStripMenuItem"].PerformClick());
             Assert.Contains(Mark, Names(grid));
             EditAndDelete<Add_DastgahPose>(grid, "ویرایشدستگاهپوزToolStripMenuItem", "حذفدستگاهپوزToolStripMenuItem", "Txt_NameDastgah", Mark);
         }
