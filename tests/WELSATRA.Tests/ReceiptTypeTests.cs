@@ -167,7 +167,7 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
-        public void A_bank_defined_in_TarifeBank_is_listed_and_deleted_only_on_yes()
+        public void A_bank_defined_in_TarifeBank_is_listed_edited_and_deleted_only_on_yes()
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             var seen = Ui.Answering(() => Ui.Click(main, "radButton163"), DialogResult.OK, f =>
@@ -189,6 +189,21 @@ namespace WELSATRA.Tests
             var grid = Ui.Find<RadGridView>(main, "GV_TarifBank");
             DataGridViewRow listed = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[4].Value) == Mark);
             Assert.Equal(code, Convert.ToString(listed.Cells[1].Value));
+
+            // The edit item opens the account with its fields; the change shows in the list.
+            grid.ClearSelection();
+            listed.Selected = true;
+            string shown = null;
+            Ui.Answering(() => grid.ContextMenuStrip.Items["ویرایشبانکموردنظرToolStripMenuItem"].PerformClick(), DialogResult.OK, f =>
+            {
+                if (!(f is TarifeBank)) return false;
+                shown = Ui.Find<RadTextBox>(f, "Txt_CodeBank").Text + "|" + Ui.Find<RadTextBox>(f, "Txt_NameBank").Text + "|" + Ui.Find<RadTextBox>(f, "Txt_CodeEtesalHesab").Text;
+                Ui.Find<RadTextBox>(f, "Txt_NoeHesab").Text = "سپرده";
+                Ui.Answering(() => Ui.Find<RadButton>(f, "Btn_Sabt").PerformClick());
+                return true;
+            });
+            Assert.Equal(code + "|ملت|1101", shown);
+            Assert.Equal("سپرده", Convert.ToString(grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[4].Value) == Mark).Cells[5].Value));
 
             ToolStripItem delete = grid.ContextMenuStrip.Items["حذفبانکموردنظرToolStripMenuItem"];
             foreach (var answer in new[] { "Btn_Kheir", "Btn_Bale" })
