@@ -787,7 +787,7 @@
         private Telerik.WinControls.UI.RadLabel LBL_Txt_CodeKala_CharChoob;
         private Telerik.WinControls.UI.RadTextBox Txt_CodeKala_CharChoob;
         private Telerik.WinControls.UI.RadLabel LBL_Txt_Groupkala_Charchob;
-        private Telerik.WinControls.UI.RadTextBox Txt_Groupkala_Charchob;
+        private Telerik.WinControls.UI.RadDropDownList Txt_Groupkala_Charchob;
         private Telerik.WinControls.UI.RadLabel LBL_Txt_NamAnbarCharchob;
         private Telerik.WinControls.UI.RadDropDownList Txt_NamAnbarCharchob;
         private Telerik.WinControls.UI.RadLabel LBL_Txt_TN_Hashie;
@@ -7563,7 +7563,7 @@
             this.LBL_Txt_CodeKala_CharChoob = new Telerik.WinControls.UI.RadLabel();
             this.Txt_CodeKala_CharChoob = new Telerik.WinControls.UI.RadTextBox();
             this.LBL_Txt_Groupkala_Charchob = new Telerik.WinControls.UI.RadLabel();
-            this.Txt_Groupkala_Charchob = new Telerik.WinControls.UI.RadTextBox();
+            this.Txt_Groupkala_Charchob = new Telerik.WinControls.UI.RadDropDownList();
             this.LBL_Txt_NamAnbarCharchob = new Telerik.WinControls.UI.RadLabel();
             this.Txt_NamAnbarCharchob = new Telerik.WinControls.UI.RadDropDownList();
             this.LBL_Txt_TN_Hashie = new Telerik.WinControls.UI.RadLabel();
@@ -11243,7 +11243,8 @@
             // Btn_BeroozresaniMasoolPakhsh reloads them with radButton62_Click), radButton70 (ListPakhsh),
             // radLabel270, GV_ListPakhsh's menu CMS_ListPakhsh (the invoice view) and row numbers,
             // radButton67 (a POS terminal through Add_DastgahPose), GV_Charchoob's cells 17 and 18 (LIST),
-            // the item code box's name lookup, GV_GozareshListPakhsh's double click (RizDaryaft)
+            // the item code box's name lookup and the group list's reset of the other filters (the
+            // handlers kept radTextBox67's and radDropDownList14's names), GV_GozareshListPakhsh's double click (RizDaryaft)
             // 
             this.radGroupBox67 = new Telerik.WinControls.UI.RadGroupBox();
             this.Page_ListPakhsh.Controls.Add(this.radGroupBox67);
@@ -11308,6 +11309,7 @@
             this.GV_Charchoob.CellClick += new Telerik.WinControls.UI.GridViewCellEventHandler(this.GV_Charchoob_CellClick);
             this.GV_Charchoob.CellClick += new Telerik.WinControls.UI.GridViewCellEventHandler(this.MasterTemplate_CellClick);
             this.Txt_CodeKala_CharChoob.TextChanged += new System.EventHandler(this.radTextBox67_TextChanged);
+            this.Txt_Groupkala_Charchob.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.radDropDownList14_SelectedIndexChanged);
             this.GV_GozareshListPakhsh.DoubleClick += new System.EventHandler(this.GV_GozareshListPakhsh_DoubleClick);
             this.Controls.Add(this.PV_Main);
             this.Controls.Add(this.Namekarbar);

@@ -217,7 +217,7 @@ namespace WELSATRA.Tests
         {
             Ui.Open(main, "Page_Charchoob");
             Ui.Find<RadTextBox>(main, "Txt_CodeKala_CharChoob").Text = code;
-            Ui.Find<RadTextBox>(main, "Txt_Groupkala_Charchob").Text = group;
+            Ui.Find<RadDropDownList>(main, "Txt_Groupkala_Charchob").Text = group;
             Ui.Find<RadDropDownList>(main, "Txt_NamAnbarCharchob").Text = anbar;
             Ui.Find<RadTextBox>(main, "Txt_TN_Hashie").Text = naghdi;
             Ui.Find<RadTextBox>(main, "Txt_Hazine_Hashie").Text = hazine;
