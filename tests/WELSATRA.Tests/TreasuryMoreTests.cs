@@ -53,7 +53,7 @@ namespace WELSATRA.Tests
             var grid = Ui.Find<RadGridView>(main, "Gv_MasoolPakhsh");
             Assert.Contains(Mark, Column(grid, 2));
             grid.DataSource = null;
-            Ui.Click(main, "Btn_BeroozresaniMasoolPakhsh");
+            Assert.Empty(Ui.Answering(() => Ui.Click(main, "Btn_BeroozresaniMasoolPakhsh")));
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[2].Value) == Mark && Convert.ToString(r.Cells[3].Value) == "0915");
         }
 
@@ -62,7 +62,7 @@ namespace WELSATRA.Tests
         {
             Ui.Sql("insert into Tbl_BaresiFactorForoosh (ShomareFactor,Mablagh,NameShakhs,ListePakhsh) values ('94931',1500,@p0,'94930'),('94932',2500,@p0,'94930')", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            Ui.Click(main, "radButton70");
+            Assert.Empty(Ui.Answering(() => Ui.Click(main, "radButton70")));
             Assert.Equal(Ui.Find<Control>(main, "Namekarbar").Text, Application.OpenForms.OfType<ListPakhsh>().Single().karbar);
 
             var table = new System.Data.DataTable();
@@ -131,7 +131,7 @@ namespace WELSATRA.Tests
             {
                 DataGridViewRow row = grid.SelectedRows[0];
                 grid.CurrentCell = row.Cells[cell];
-                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(cell, row.Index) });
+                Assert.Empty(Ui.Answering(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(cell, row.Index) })));
             }
             var lists = Application.OpenForms.OfType<LIST>().ToList();
             Assert.Equal(new[] { "1", "2" }, lists.Select(l => l.amalgar));
