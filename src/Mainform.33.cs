@@ -96,6 +96,59 @@ namespace WELSATRA
         }
 
         /// <summary>
+        /// Deletes the staff row whose code is in column 1 of the selected grid row, then reloads
+        /// the grid with the same connection object.
+        /// </summary>
+        private void حذفمسئولپخشToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SqlConnection con = new SqlConnection();
+                if (NoeKarbar != "1")
+                {
+                    con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                }
+                if (NoeKarbar == "1")
+                {
+                    con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                }
+                con.Open();
+                // The code cell goes through int.Parse before being put back into the SQL text.
+                // With no selected row or a non-numeric code, this line throws, the catch swallows
+                // it, nothing is deleted and no message appears.
+                SqlCommand cmd = new SqlCommand("Delete Tbl_MasoolPakhsh where CodeMasool=N'" + int.Parse(Gv_MasoolPakhsh.SelectedRows[0].Cells[1].Value.ToString()) + "'", con);
+                cmd.ExecuteNonQuery();
+                con.Close();
+                MessageBox.Show("مسئول مورد نظر با موفقیت حذف گردید");
+                // The connection was closed after the delete, so it is reopened here for the
+                // reload query.
+                con.Open();
+                SqlDataAdapter adp = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',CodeMasool as 'کد مسئول پخش',NameMasool as 'نام مسئول پخش',Mobile as 'شماره موبایل' From Tbl_MasoolPakhsh", con);
+                DataTable tbl = new DataTable();
+                adp.Fill(tbl);
+                Gv_MasoolPakhsh.DataSource = tbl;
+                
+                con.Close();
+                // The reload rebinds the grid, so the widths and alignment are applied again to
+                // the freshly generated columns.
+                Gv_MasoolPakhsh.Columns[0].Width = 80;
+                Gv_MasoolPakhsh.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
+                Gv_MasoolPakhsh.Columns[1].Width = 300;
+                Gv_MasoolPakhsh.Columns[1].TextAlignment = ContentAlignment.MiddleCenter;
+                Gv_MasoolPakhsh.Columns[2].Width = 300;
+                Gv_MasoolPakhsh.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
+                Gv_MasoolPakhsh.Columns[3].Width = 300;
+                Gv_MasoolPakhsh.Columns[3].TextAlignment = ContentAlignment.MiddleCenter;
+
+
+
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
         /// Refresh button: runs the same staff query as the add and delete handlers, but unlike
         /// them it shows the full exception text when the load fails.
         /// </summary>
@@ -495,6 +548,29 @@ namespace WELSATRA
         private void GV_ListPakhsh_SelectionChanged(object sender, EventArgs e)
         {
 
+        }
+
+        /// <summary>
+        /// Opens the payment form modally with the chosen credential set; no row data is passed.
+        /// </summary>
+        private void radButton68_Click(object sender, EventArgs e)
+        {
+            FormPardakht frm = new FormPardakht();
+            if (NoeKarbar != "1")
+            {
+                frm.SERVER = SERVER;
+                frm.USER = USER;
+                frm.PASSWORD = PASSWORD;
+                frm.BANK = BANK;
+            }
+            if (NoeKarbar == "1")
+            {
+                frm.SERVER = MANAGESERVER;
+                frm.USER = MANAGEUSER;
+                frm.PASSWORD = MANAGEPASSWORD;
+                frm.BANK = MANAGEBANK;
+            }
+            frm.ShowDialog();
         }
 
         /// <summary>

@@ -209,6 +209,7 @@ namespace WELSATRA.Tests
                         foreach (DataGridViewRow row in factorha.Rows)
                             row.Selected = Convert.ToString(row.Cells[1].Value) == Mark;
                         Ui.Answering(() => Ui.Find<RadButton>(l, "Btn_Sabt").PerformClick());
+                        if (l.Visible) l.Close();
                         return true;
                     });
                     Assert.Equal(new[] { Mark, Mark }, Column(Ui.Find<RadGridView>(f, "GV_Factorha"), 4));
