@@ -103,7 +103,7 @@ namespace WELSATRA.Tests
         public void Sarfadlha_goes_down_to_a_sub_account_and_hands_back_its_code_name_and_path()
         {
             Ui.Sql("delete from Table_Sarfasl_Hesab");
-            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Name,Code,sath,PerimeryKey,ValueCode) values (40,'بانک','0','0','1','40'), (41,'ملت','40','1','0','40/41'), (42,'سپه','40','1','0','40/42')");
+            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,Code,sath,PerimeryKey,ValueCode) values (40,'بانک','0','0','1','40'), (41,'ملت','40','1','0','40/41'), (42,'سپه','40','1','0','40/42')");
             // A closing posted against the heading is no sub-account.
             Ui.Sql("insert into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,CodeSanad) values ('بستن','40','0','9')");
             var picker = Dialog<Sarfadlha>();

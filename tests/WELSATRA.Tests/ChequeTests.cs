@@ -23,7 +23,7 @@ namespace WELSATRA.Tests
         public ChequeTests()
         {
             Dispose();
-            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Code,Name,ValueCode,PerimeryKey) values (9501,'0',@p0,'9501','1'), (9502,'0',@p1,'9502','1'), (9503,'0',@p2,'9503','1'), (9504,'0',@p3,'9504','1')",
+            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Code,Name,ValueCode,PerimeryKey) values (9501,'0',@p0,'9501','1'), (9502,'0',@p1,'9502','1'), (9503,'0',@p2,'9503','1'), (9504,'0',@p3,'9504','1')",
                 "اسناد دریافتنی", "مشتری چک", "بانک ملت", "بستانکار چک");
         }
 

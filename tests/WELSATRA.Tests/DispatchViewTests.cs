@@ -31,7 +31,7 @@ namespace WELSATRA.Tests
                 Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,Tedad,TedadKhales,Mojoodi,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,MablaghKhales,DataAdd,CodeShenasai,ShomareFactor) "
                     + "values (@p0,@p1,@p2,@p3,20,20,20,100,120,100,'110',100,'1405/01/01',@p4,@p5)", kala, Mark + "-" + kala, Anbar, Group, "lot" + kala, Factor);
             }
-            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (@p0,'حساب فروشنده',@p0,'1',@p2), (@p1,'خرید',@p1,'1',@p2)", Bedehkar, Bestankar, Mark);
+            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (@p0,'حساب فروشنده',@p0,'1',@p2), (@p1,'خرید',@p1,'1',@p2)", Bedehkar, Bestankar, Mark);
             Ui.Sql("insert into Tbl_Noe_Resid_Havale (Residyahavale,ValuCode,NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari) values (@p0,'2','حساب فروشنده',@p1,'خرید',@p2)",
                 Mark + "-h", Bedehkar, Bestankar);
         }

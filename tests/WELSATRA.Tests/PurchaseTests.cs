@@ -18,7 +18,7 @@ namespace WELSATRA.Tests
         public PurchaseTests()
         {
             Dispose();
-            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (9811,'حساب فروشنده','9811','1',@p0), (9812,'خرید','9812','1',@p0)", Mark);
+            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (9811,'حساب فروشنده','9811','1',@p0), (9812,'خرید','9812','1',@p0)", Mark);
             Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('9901',@p0)", Mark);
             Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,NameAnbar) values ('9902',@p0,@p0)", Mark);
             // Two goods of one carton of 2 packs of 6 units each.

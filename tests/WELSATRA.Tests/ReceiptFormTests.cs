@@ -18,7 +18,7 @@ namespace WELSATRA.Tests
             Dispose();
             discountAccounts = new[] { 16, 20 }.Select(id => Convert.ToString(Ui.Scalar("select Code from Tbl_CodeAsande_Hesabdari where ID=@p0", id))).ToArray();
             // A heading with the till (9802) under it, the card-reader, cheque, sales and discount headings.
-            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (9801,@p0,'9801','1',@p0), (9802,'صندوق','9801/9802','0',@p0), "
+            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (9801,@p0,'9801','1',@p0), (9802,'صندوق','9801/9802','0',@p0), "
                 + "(9803,'کارتخوان','9803','1',@p0), (9804,'چک ها','9804','1',@p0), (9805,'فروش','9805','1',@p0), (9806,'تخفیف','9806','1',@p0)", Mark);
         }
 

@@ -96,7 +96,7 @@ namespace WELSATRA.Tests
                 Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,Tedad,TedadKhales,Mojoodi,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,MablaghKhales,DataAdd,CodeShenasai) "
                     + "values (@p0,@p1,@p2,@p3,10,10,10,100,120,100,'110',100,'1405/01/01',@p4)", kala, Mark + "-" + kala, Anbar, Group, "lot" + kala);
             }
-            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (@p0,'موجودی کالا',@p0,'1',@p2), (@p1,'حساب انتظامی',@p1,'1',@p2)", Bedehkar, Bestankar, Mark);
+            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (@p0,'موجودی کالا',@p0,'1',@p2), (@p1,'حساب انتظامی',@p1,'1',@p2)", Bedehkar, Bestankar, Mark);
             Ui.Sql("insert into Tbl_Noe_Resid_Havale (Residyahavale,ValuCode,NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari) values (@p0,'1','موجودی کالا',@p1,'حساب انتظامی',@p2), (@p3,'2','حساب انتظامی',@p2,'موجودی کالا',@p1)",
                 Mark + "-r", Bedehkar, Bestankar, Mark + "-h");
         }

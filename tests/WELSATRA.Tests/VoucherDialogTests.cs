@@ -14,7 +14,7 @@ namespace WELSATRA.Tests
                 Ui.Sql("delete from " + table);
             Ui.Sql("delete from Table_Sarfasl_Hesab where ID between 9001 and 9003");
             // Cash (9001) with its sub-heading central cash (9002), and capital (9003).
-            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey) values (9001,@p0,'9001','1'), (9002,@p1,'9001/9002','0'), (9003,@p2,'9003','1')", "صندوق", "صندوق مرکزی", "سرمایه");
+            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey) values (9001,@p0,'9001','1'), (9002,@p1,'9001/9002','0'), (9003,@p2,'9003','1')", "صندوق", "صندوق مرکزی", "سرمایه");
         }
 
         public void Dispose()

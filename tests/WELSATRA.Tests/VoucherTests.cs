@@ -23,7 +23,7 @@ namespace WELSATRA.Tests
         {
             Dispose();
             // Heading 9201 with its sub-heading 9202, heading 9203; 9204 and 9205 for the closings.
-            Ui.Sql("insert into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,Mahiat) values (9201,'vt-a','9201','1','1'), (9202,'vt-a1','9201/9202','0','1'),"
+            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,Mahiat) values (9201,'vt-a','9201','1','1'), (9202,'vt-a1','9201/9202','0','1'),"
                 + " (9203,'vt-b','9203','1','2'), (9204,'vt-source','9204','1','1'), (9205,'vt-target','9205','1','1')");
         }
 
