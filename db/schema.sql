@@ -767,119 +767,75 @@ CREATE OR REPLACE VIEW v_ForooshVaBargasht AS
     FROM Tbl_PishFactor WHERE NoeFactor = N'فاکتور فروش' GROUP BY SHfactor) f ON f.SHfactor = b.ShomareFactorFroosh;
 -- sp_sherch_<report>_<place level>: the sales, returns, net sales and net sales a day (net over
 -- MianginRozane days) of the customers of one place, by customer, activity, month (BeginData and
--- EndData are month numbers 01-12) or day, over the date or month range.
+-- EndData are month numbers 01-12) or day, over the date or month range. Each is sp_GozaresheAmari
+-- of its report (Gozaresh) and place level (Sath).
+CREATE OR REPLACE PROCEDURE sp_GozaresheAmari(IN Gozaresh NVARCHAR(20), IN Sath NVARCHAR(20), IN Makan NVARCHAR(50),
+    IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
+  SELECT IF(Gozaresh = 'Mah', fn_Mah(m.Kelid), m.Kelid) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht,
+    SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales, (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
+  FROM (SELECT CASE Gozaresh WHEN 'NameShakhs' THEN v.NameShakhs WHEN 'NoeFaaliat' THEN v.NoeFaaliat
+        WHEN 'Mah' THEN SUBSTRING(v.DataAdd,6,2) ELSE v.DataAdd END AS Kelid,
+      IF(Gozaresh = 'Mah', SUBSTRING(v.DataAdd,6,2), v.DataAdd) AS Tarikh, v.Foroosh, v.Bargasht
+    FROM v_ForooshVaBargasht v
+    WHERE CASE Sath WHEN 'Keshvar' THEN v.Keshvar WHEN 'Ostan' THEN v.Ostan WHEN 'Shahrestan' THEN v.Shahrestan
+      WHEN 'Shahr' THEN v.Shahr WHEN 'Mantaghe' THEN v.Mantaghe WHEN 'Makan' THEN v.Makan ELSE v.Mahale END = Makan) m
+  WHERE m.Tarikh BETWEEN BeginData AND EndData GROUP BY m.Kelid ORDER BY m.Kelid;
 CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Keshvar(IN Keshvar NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Keshvar = Keshvar AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+  CALL sp_GozaresheAmari('NameShakhs', 'Keshvar', Keshvar, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Ostan(IN Ostan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Ostan = Ostan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+  CALL sp_GozaresheAmari('NameShakhs', 'Ostan', Ostan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Shahrestan(IN Shahrestan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Shahrestan = Shahrestan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+  CALL sp_GozaresheAmari('NameShakhs', 'Shahrestan', Shahrestan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Shahr(IN Shahr NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Shahr = Shahr AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+  CALL sp_GozaresheAmari('NameShakhs', 'Shahr', Shahr, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Mantaghe(IN Mantaghe NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Mantaghe = Mantaghe AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+  CALL sp_GozaresheAmari('NameShakhs', 'Mantaghe', Mantaghe, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Makan(IN Makan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Makan = Makan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+  CALL sp_GozaresheAmari('NameShakhs', 'Makan', Makan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NameShakhs_Mahale(IN Mahale NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NameShakhs AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Mahale = Mahale AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NameShakhs ORDER BY m.NameShakhs;
+  CALL sp_GozaresheAmari('NameShakhs', 'Mahale', Mahale, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Keshvar(IN Keshvar NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Keshvar = Keshvar AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+  CALL sp_GozaresheAmari('NoeFaaliat', 'Keshvar', Keshvar, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Ostan(IN Ostan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Ostan = Ostan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+  CALL sp_GozaresheAmari('NoeFaaliat', 'Ostan', Ostan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Shahrestan(IN Shahrestan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Shahrestan = Shahrestan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+  CALL sp_GozaresheAmari('NoeFaaliat', 'Shahrestan', Shahrestan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Shahr(IN Shahr NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Shahr = Shahr AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+  CALL sp_GozaresheAmari('NoeFaaliat', 'Shahr', Shahr, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Mantaghe(IN Mantaghe NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Mantaghe = Mantaghe AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+  CALL sp_GozaresheAmari('NoeFaaliat', 'Mantaghe', Mantaghe, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Makan(IN Makan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Makan = Makan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+  CALL sp_GozaresheAmari('NoeFaaliat', 'Makan', Makan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_NoeFaaliat_Mahale(IN Mahale NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.NoeFaaliat AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Mahale = Mahale AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.NoeFaaliat ORDER BY m.NoeFaaliat;
+  CALL sp_GozaresheAmari('NoeFaaliat', 'Mahale', Mahale, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Keshvar(IN Keshvar NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Keshvar = Keshvar AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+  CALL sp_GozaresheAmari('Mah', 'Keshvar', Keshvar, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Ostan(IN Ostan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Ostan = Ostan AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+  CALL sp_GozaresheAmari('Mah', 'Ostan', Ostan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Shahrestan(IN Shahrestan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Shahrestan = Shahrestan AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+  CALL sp_GozaresheAmari('Mah', 'Shahrestan', Shahrestan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Shahr(IN Shahr NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Shahr = Shahr AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+  CALL sp_GozaresheAmari('Mah', 'Shahr', Shahr, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Mantaghe(IN Mantaghe NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Mantaghe = Mantaghe AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+  CALL sp_GozaresheAmari('Mah', 'Mantaghe', Mantaghe, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Makan(IN Makan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Makan = Makan AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+  CALL sp_GozaresheAmari('Mah', 'Makan', Makan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Mah_Mahale(IN Mahale NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT fn_Mah(SUBSTRING(m.DataAdd,6,2)) AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Mahale = Mahale AND SUBSTRING(m.DataAdd,6,2) BETWEEN BeginData AND EndData GROUP BY SUBSTRING(m.DataAdd,6,2) ORDER BY SUBSTRING(m.DataAdd,6,2);
+  CALL sp_GozaresheAmari('Mah', 'Mahale', Mahale, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Keshvar(IN Keshvar NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Keshvar = Keshvar AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+  CALL sp_GozaresheAmari('Rooz', 'Keshvar', Keshvar, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Ostan(IN Ostan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Ostan = Ostan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+  CALL sp_GozaresheAmari('Rooz', 'Ostan', Ostan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Shahrestan(IN Shahrestan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Shahrestan = Shahrestan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+  CALL sp_GozaresheAmari('Rooz', 'Shahrestan', Shahrestan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Shahr(IN Shahr NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Shahr = Shahr AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+  CALL sp_GozaresheAmari('Rooz', 'Shahr', Shahr, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Mantaghe(IN Mantaghe NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Mantaghe = Mantaghe AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+  CALL sp_GozaresheAmari('Rooz', 'Mantaghe', Mantaghe, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Makan(IN Makan NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Makan = Makan AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+  CALL sp_GozaresheAmari('Rooz', 'Makan', Makan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Mahale(IN Mahale NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
-  SELECT m.DataAdd AS Onvan, SUM(m.Foroosh) AS Foroosh, SUM(m.Bargasht) AS Bargasht, SUM(m.Foroosh) - SUM(m.Bargasht) AS ForooshKhales,
-    (SUM(m.Foroosh) - SUM(m.Bargasht)) / MianginRozane AS Miangin
-  FROM v_ForooshVaBargasht m WHERE m.Mahale = Mahale AND m.DataAdd BETWEEN BeginData AND EndData GROUP BY m.DataAdd ORDER BY m.DataAdd;
+  CALL sp_GozaresheAmari('Rooz', 'Mahale', Mahale, BeginData, EndData, MianginRozane);
 -- Sales (FactorForoosh, MainForm.22, 23, 61, 66, Mainform.2.Designer): an invoice's goods lines (SHfactor the
 -- invoice, Jayeze N'جایزه' for a prize line, the lot in CodeShenasai1, its counts, prices, discounts, taxes,
 -- place and parties), its header (Vaziat N'پیش فاکتور' until converted), the approval rows that stop an
