@@ -4,12 +4,12 @@ namespace WELSATRA
     {
         private System.ComponentModel.IContainer components = null;
         private Telerik.WinControls.UI.RadGridView GV_Check;
-        private Telerik.WinControls.UI.RadLabel radLabel1;
+        protected Telerik.WinControls.UI.RadLabel radLabel1;
         private Telerik.WinControls.UI.RadTextBox Txt_CodeHesab;
         private Telerik.WinControls.UI.RadLabel Lbl_NameHesab;
-        private Telerik.WinControls.UI.RadLabel radLabel2;
+        protected Telerik.WinControls.UI.RadLabel radLabel2;
         private BPersianCalender.BPersianCalenderTextBox Txt_Tarikh;
-        private Telerik.WinControls.UI.RadButton Btn_Sabt;
+        protected Telerik.WinControls.UI.RadButton Btn_Sabt;
 
         protected override void Dispose(bool disposing)
         {

@@ -4,7 +4,7 @@
  * chosen it writes a voucher between the bank heading typed in and the documents heading of the
  * cheque's own voucher (a received cheque debits the bank, a paid one credits it) and sets the
  * cheque to N'وصول شده', the state the main window's GV_VosooCheck shows. ForooshCheck and
- * BargashtAzfrooShCheck move cheques the same way (Jabejaee).
+ * BargashtAzfrooShCheck are this form moving received cheques between other states.
  */
 using System;
 using System.Data;
@@ -19,6 +19,12 @@ namespace WELSATRA
         public string SERVER = "", BANK = "", USER = "", PASSWORD = "";
         public string Noesanad = "1";
         public string Karbar = "";
+        /// <summary>
+        /// The state of the cheques listed, the state the move sets, its voucher's kind, whether the
+        /// heading typed in is debited (by default, for received cheques) and the window's title.
+        /// </summary>
+        protected string Az = "درجریان وصول", Be = "وصول شده", NoeJabejaee = "وصول چک", Onvan;
+        protected bool? HesabBedehkar;
 
         public VosoolCheck()
         {
@@ -32,9 +38,9 @@ namespace WELSATRA
 
         private void VosoolCheck_Load(object sender, EventArgs e)
         {
-            Text = Noesanad == "2" ? "وصول چک های پرداختی" : "وصول چک های دریافتی";
+            Text = Onvan ?? (Noesanad == "2" ? "وصول چک های پرداختی" : "وصول چک های دریافتی");
             Txt_Tarikh.Text = AddSanad.Emrooz();
-            Checkha(Connection(), GV_Check, Noesanad != "2", "درجریان وصول");
+            Checkha(Connection(), GV_Check, Noesanad != "2", Az);
         }
 
         /// <summary>Lists in grid the received (or paid) cheques whose Vaziat is vaziat.</summary>
@@ -157,8 +163,8 @@ namespace WELSATRA
         private void Btn_Sabt_Click(object sender, EventArgs e)
         {
             bool daryafti = Noesanad != "2";
-            if (Jabejaee(Connection(), GV_Check, daryafti, Txt_CodeHesab.Text, daryafti, Txt_Tarikh.Text, "وصول چک", "وصول شده", Karbar))
-                Checkha(Connection(), GV_Check, daryafti, "درجریان وصول");
+            if (Jabejaee(Connection(), GV_Check, daryafti, Txt_CodeHesab.Text, HesabBedehkar ?? daryafti, Txt_Tarikh.Text, NoeJabejaee, Be, Karbar))
+                Checkha(Connection(), GV_Check, daryafti, Az);
         }
     }
 }
