@@ -27,79 +27,27 @@ namespace WELSATRA.Tests
 
         public void Dispose()
         {
-            Ui.CloseAll();
-            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad" })
-                Ui.Sql("delete from " + table + " where Sharh like @p0", "%" + Mark + "%");
-            Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar=@p0", Mark);
-            Ui.Sql("delete from Tbl_PishFactor where CodeAnbar=@p0", Mark);
-            Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_GozareshKalaha where NameKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_GozareshAnbar where NameAnbar like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_GozareshGroupKala where NameGroupKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_Anbar where NameAnbar like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_KalaGroup where NameGroup like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_Noe_Resid_Havale where Residyahavale like @p0", Mark + "%");
-            Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
+            StockRows.Delete(Mark);
             Ui.Sql("update Tbl_TitrVaOnvan set Titr=null where ID=4 and Titr=@p0", Mark);
         }
 
-        /// <summary>
-        /// A warehouse, its group and two goods counted in units, each with a lot of 10 at 100, and
-        /// their report rows as AddAnbar, AddGroupKala and AddKala make them; a receipt and a dispatch type.
-        /// </summary>
+        /// <summary>StockRows' warehouse, group and two goods, with their report rows as AddAnbar, AddGroupKala and AddKala make them.</summary>
         private static void Seed()
         {
-            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values (@p0,@p1)", Anbar, Mark);
-            Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,NameAnbar) values (@p0,@p1,@p1)", Group, Mark);
+            StockRows.Seed(Mark, Anbar, Group, Bedehkar, Bestankar, Kala1, Kala2);
             foreach (string noe in AddAnbar.NoeGozaresh)
             {
                 Ui.Sql("insert into Tbl_GozareshAnbar (CodeAnbar,NameAnbar,Noe) values (@p0,@p1,@p2)", Anbar, Mark, noe);
                 Ui.Sql("insert into Tbl_GozareshGroupKala (NameGroupKala,Noe) values (@p0,@p1)", Mark, noe);
-            }
-            foreach (string kala in new[] { Kala1, Kala2 })
-            {
-                Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NameAnbar,NameGorohKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala) "
-                    + "values (@p0,@p1,@p2,@p2,N'عدد',0,0,0,1,1,@p3,@p4)", kala, Mark + "-" + kala, Mark, Anbar, Group);
-                Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,Tedad,TedadKhales,Mojoodi,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,MablaghKhales,DataAdd,CodeShenasai) "
-                    + "values (@p0,@p1,@p2,@p3,10,10,10,100,120,100,'110',100,'1405/01/01',@p4)", kala, Mark + "-" + kala, Anbar, Group, "lot" + kala);
-                foreach (string noe in AddAnbar.NoeGozaresh)
+                foreach (string kala in new[] { Kala1, Kala2 })
                     Ui.Sql("insert into Tbl_GozareshKalaha (CodeKala,NameKala,Noe) values (@p0,@p1,@p2)", kala, Mark + "-" + kala, noe);
             }
-            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (@p0,'موجودی کالا',@p0,'1',@p2), (@p1,'حساب انتظامی',@p1,'1',@p2)", Bedehkar, Bestankar, Mark);
-            Ui.Sql("insert into Tbl_Noe_Resid_Havale (Residyahavale,ValuCode,NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari) values (@p0,'1','موجودی کالا',@p1,'حساب انتظامی',@p2), (@p3,'2','حساب انتظامی',@p2,'موجودی کالا',@p1)",
-                Mark + "-r", Bedehkar, Bestankar, Mark + "-h");
         }
 
         /// <summary>Enters a receipt (radButton38) or a dispatch note (radButton39) through Resid, one line a goods item: code, units, amount.</summary>
         private static void Enter(MainForm main, string button, params string[][] lines)
         {
-            Ui.Answering(() => Ui.Click(main, button), DialogResult.OK, f =>
-            {
-                if (f is MessageBoxWarning)
-                {
-                    Ui.Click(f, "Btn_Bale");
-                    return true;
-                }
-                if (f is Jaygozine_Sanad)
-                {
-                    Ui.Click(f, "Btn_Sabt");
-                    return true;
-                }
-                if (!(f is Resid)) return false;
-                Ui.Find<RadDropDownList>(f, "Txt_NoeResid").SelectedIndex = 0;
-                foreach (string[] line in lines)
-                {
-                    Ui.Find<TextBox>(f, "Txt_CodeKala").Text = line[0];
-                    Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala").SelectedIndex = 0;
-                    Ui.Find<TextBox>(f, "Txt_Tedad").Text = line[1];
-                    Ui.Find<TextBox>(f, "Txt_NerkhPaye").Text = "100";
-                    Ui.Find<TextBox>(f, "Txt_NerkhKol").Text = line[2];
-                    Ui.Click(f, "radButton1");
-                }
-                Ui.Click(f, "Btn_AddKala");
-                return true;
-            });
+            Ui.Answering(() => Ui.Click(main, button), DialogResult.OK, StockRows.Fill(lines));
         }
 
         private static void Select(RadGridView grid, int column, string value)

@@ -5,9 +5,93 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
+using static WELSATRA.Tests.StockRows;
 
 namespace WELSATRA.Tests
 {
+    /// <summary>
+    /// The rows the stock tests make, all carrying their mark: a warehouse, its group, goods counted
+    /// in units each with a lot of 10, the voucher headings and a receipt and a dispatch type; and
+    /// the filling of Resid.
+    /// </summary>
+    internal static class StockRows
+    {
+        internal static void Delete(string mark)
+        {
+            Ui.CloseAll();
+            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad" })
+                Ui.Sql("delete from " + table + " where Sharh like @p0", "%" + mark + "%");
+            Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar=@p0", mark);
+            Ui.Sql("delete from Tbl_PishFactor where CodeAnbar=@p0", mark);
+            Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", mark + "%");
+            Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", mark + "%");
+            Ui.Sql("delete from Tbl_GozareshAnbar where NameAnbar like @p0", mark + "%");
+            Ui.Sql("delete from Tbl_GozareshGroupKala where NameGroupKala like @p0", mark + "%");
+            Ui.Sql("delete from Tbl_Anbar where NameAnbar like @p0", mark + "%");
+            Ui.Sql("delete from Tbl_KalaGroup where NameGroup like @p0", mark + "%");
+            Ui.Sql("delete from Tbl_Noe_Resid_Havale where Residyahavale like @p0", mark + "%");
+            Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", mark);
+            Ui.Sql("delete from Tbl_GozareshKalaha where NameKala like @p0", mark + "%");
+        }
+
+        /// <summary>Answers a confirmation with yes; closes other boxes.</summary>
+        internal static bool Yes(Form f)
+        {
+            if (!(f is MessageBoxWarning)) return false;
+            Ui.Click(f, "Btn_Bale");
+            return true;
+        }
+
+        /// <summary>A warehouse, its group, goods counted in units each with a purchased lot of 10, the headings and the two types.</summary>
+        internal static void Seed(string mark, string anbar, string group, int bedehkar, int bestankar, params string[] kalas)
+        {
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values (@p0,@p1)", anbar, mark);
+            Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,NameAnbar) values (@p0,@p1,@p1)", group, mark);
+            foreach (string kala in kalas)
+            {
+                Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NameAnbar,NameGorohKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala) "
+                    + "values (@p0,@p1,@p2,@p2,N'عدد',0,0,0,1,1,@p3,@p4)", kala, mark + "-" + kala, mark, anbar, group);
+                Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,Tedad,TedadKhales,Mojoodi,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,MablaghKhales,DataAdd,CodeShenasai) "
+                    + "values (@p0,@p1,@p2,@p3,10,10,10,100,120,100,'110',100,'1405/01/01',@p4)", kala, mark + "-" + kala, anbar, group, "lot" + kala);
+            }
+            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (@p0,'موجودی کالا',@p0,'1',@p2), (@p1,'حساب انتظامی',@p1,'1',@p2)", bedehkar, bestankar, mark);
+            Ui.Sql("insert into Tbl_Noe_Resid_Havale (Residyahavale,ValuCode,NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari) values (@p0,'1','موجودی کالا',@p1,'حساب انتظامی',@p2), (@p3,'2','حساب انتظامی',@p2,'موجودی کالا',@p1)",
+                mark + "-r", bedehkar, bestankar, mark + "-h");
+        }
+
+        /// <summary>Types one line into the receipt or dispatch form: its goods, its lot, a count of units and the amount.</summary>
+        internal static void Line(Form f, string kala, string tedad, string mablagh)
+        {
+            Ui.Find<TextBox>(f, "Txt_CodeKala").Text = kala;
+            var lot = Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala");
+            lot.SelectedIndex = 0;
+            Ui.Find<TextBox>(f, "Txt_Tedad").Text = tedad;
+            Ui.Find<TextBox>(f, "Txt_NerkhPaye").Text = "100";
+            Ui.Find<TextBox>(f, "Txt_NerkhKol").Text = mablagh;
+            Ui.Click(f, "radButton1");
+        }
+
+        /// <summary>Fills and saves Resid when it opens: the type, then the lines; says yes to a voucher and saves it.</summary>
+        internal static Func<Form, bool> Fill(params string[][] lines)
+        {
+            return f =>
+            {
+                if (f is MessageBoxWarning) return Yes(f);
+                if (f is Jaygozine_Sanad)
+                {
+                    Ui.Click(f, "Btn_Sabt");
+                    return true;
+                }
+                if (!(f is Resid)) return false;
+                Ui.Find<RadDropDownList>(f, "Txt_NoeResid").SelectedIndex = 0;
+                foreach (string[] line in lines)
+                    Line(f, line[0], line[1], line[2]);
+                Ui.Click(f, "Btn_AddKala");
+                return true;
+            };
+        }
+    }
+
     /// <summary>
     /// The stock pages (MainForm.15-19, 29, 72, 73): warehouses (AddAnbar), goods groups (AddGroupKala),
     /// units, goods receipts and dispatch notes (Resid) with their vouchers, stock and totals.
@@ -27,19 +111,7 @@ namespace WELSATRA.Tests
 
         public void Dispose()
         {
-            Ui.CloseAll();
-            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad" })
-                Ui.Sql("delete from " + table + " where Sharh like @p0", "%" + Mark + "%");
-            Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar=@p0", Mark);
-            Ui.Sql("delete from Tbl_PishFactor where CodeAnbar=@p0", Mark);
-            Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_GozareshAnbar where NameAnbar like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_GozareshGroupKala where NameGroupKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_Anbar where NameAnbar like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_KalaGroup where NameGroup like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_Noe_Resid_Havale where Residyahavale like @p0", Mark + "%");
-            Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
+            StockRows.Delete(Mark);
             Ui.Sql("delete from Tbl_Vahedha where NameVahed like @p0", Mark + "%");
         }
 
@@ -76,61 +148,9 @@ namespace WELSATRA.Tests
             return grid.ContextMenuStrip.Items[name];
         }
 
-        /// <summary>Answers a confirmation with yes; closes other boxes.</summary>
-        private static bool Yes(Form f)
-        {
-            if (!(f is MessageBoxWarning)) return false;
-            Ui.Click(f, "Btn_Bale");
-            return true;
-        }
-
-        /// <summary>A warehouse, its group, two goods counted in units, each with a purchased lot of 10.</summary>
         private static void Seed()
         {
-            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values (@p0,@p1)", Anbar, Mark);
-            Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,NameAnbar) values (@p0,@p1,@p1)", Group, Mark);
-            foreach (string kala in new[] { Kala1, Kala2 })
-            {
-                Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NameAnbar,NameGorohKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala) "
-                    + "values (@p0,@p1,@p2,@p2,N'عدد',0,0,0,1,1,@p3,@p4)", kala, Mark + "-" + kala, Mark, Anbar, Group);
-                Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,Tedad,TedadKhales,Mojoodi,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,MablaghKhales,DataAdd,CodeShenasai) "
-                    + "values (@p0,@p1,@p2,@p3,10,10,10,100,120,100,'110',100,'1405/01/01',@p4)", kala, Mark + "-" + kala, Anbar, Group, "lot" + kala);
-            }
-            Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey,ZIERO) values (@p0,'موجودی کالا',@p0,'1',@p2), (@p1,'حساب انتظامی',@p1,'1',@p2)", Bedehkar, Bestankar, Mark);
-            Ui.Sql("insert into Tbl_Noe_Resid_Havale (Residyahavale,ValuCode,NameHesab_bedehi,CodeHesab_bedehi,NameHesab_bestankari,CodeHesab_bestankari) values (@p0,'1','موجودی کالا',@p1,'حساب انتظامی',@p2), (@p3,'2','حساب انتظامی',@p2,'موجودی کالا',@p1)",
-                Mark + "-r", Bedehkar, Bestankar, Mark + "-h");
-        }
-
-        /// <summary>Types one line into the receipt or dispatch form: its goods, its lot, a count of units and the amount.</summary>
-        private static void Line(Form f, string kala, string tedad, string mablagh)
-        {
-            Ui.Find<TextBox>(f, "Txt_CodeKala").Text = kala;
-            var lot = Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala");
-            lot.SelectedIndex = 0;
-            Ui.Find<TextBox>(f, "Txt_Tedad").Text = tedad;
-            Ui.Find<TextBox>(f, "Txt_NerkhPaye").Text = "100";
-            Ui.Find<TextBox>(f, "Txt_NerkhKol").Text = mablagh;
-            Ui.Click(f, "radButton1");
-        }
-
-        /// <summary>Fills and saves Resid when it opens: the type, then the lines; says yes to a voucher and saves it.</summary>
-        private static Func<Form, bool> Fill(params string[][] lines)
-        {
-            return f =>
-            {
-                if (f is MessageBoxWarning) return Yes(f);
-                if (f is Jaygozine_Sanad)
-                {
-                    Ui.Click(f, "Btn_Sabt");
-                    return true;
-                }
-                if (!(f is Resid)) return false;
-                Ui.Find<RadDropDownList>(f, "Txt_NoeResid").SelectedIndex = 0;
-                foreach (string[] line in lines)
-                    Line(f, line[0], line[1], line[2]);
-                Ui.Click(f, "Btn_AddKala");
-                return true;
-            };
+            StockRows.Seed(Mark, Anbar, Group, Bedehkar, Bestankar, Kala1, Kala2);
         }
 
         private static double Stock(string kala)
