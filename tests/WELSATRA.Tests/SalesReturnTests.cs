@@ -66,21 +66,9 @@ namespace WELSATRA.Tests
             return Number("select " + column + " from Tbl_Mojoodi_Kalaha where CodeShenasai='R1' and NameKala like @p0", Mark + "%");
         }
 
-        private static void Pick(Form picker, string column, string value)
-        {
-            var grid = picker.Controls.OfType<RadGridView>().Single();
-            grid.ClearSelection();
-            grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value).Selected = true;
-            picker.Controls.OfType<RadButton>().Single().PerformClick();
-        }
-
-        /// <summary>The test's customer, visitor and distribution manager, picked through the forms' own pickers.</summary>
         private static bool Pickers(Form f)
         {
-            if (f is Ashkas) { Pick(f, "نام", Mark); return true; }
-            if (f is MasoolPakhsh) { Pick(f, "نام مسئول پخش", Mark); return true; }
-            if (f is Vizitorha) { Pick(f, "نام ویزیتور", Mark); return true; }
-            return false;
+            return SalesTests.Pickers(f, Mark);
         }
 
         /// <summary>Posts a voucher: debit on heading 4 (sales), credit on 1 (the customer's side of a return).</summary>
@@ -102,12 +90,8 @@ namespace WELSATRA.Tests
                 if (Pickers(f) || Voucher(f)) return true;
                 if (!(f is FactorForoosh)) return false;
                 number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
-                ((RadDropDownButton)Ui.Find<Control>(f, "radDropDownButton2")).Items["radMenuItem3"].PerformClick();
-                ((RadDropDownButton)Ui.Find<Control>(f, "radDropDownButton5")).Items["radMenuItem15"].PerformClick();
-                ((RadDropDownButton)Ui.Find<Control>(f, "radDropDownButton4")).Items["radMenuItem8"].PerformClick();
-                Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text = Kala;
-                Ui.Find<RadTextBox>(f, "Txt_Tedad").Text = "4";
-                Ui.Find<RadButton>(f, "radButton1").PerformClick();
+                SalesTests.Parties(f);
+                SalesTests.Line(f, Kala, "4");
                 Ui.Find<RadButton>(f, "radButton3").PerformClick();
                 return true;
             });

@@ -61,7 +61,7 @@ namespace WELSATRA.Tests
             Ui.Sql("update Tbl_CodeAsande_Hesabdari set Name=NULL,Code=NULL,Masir=NULL where Name=@p0", Mark);
         }
 
-        private static void Pick(Form picker, string column, string value)
+        internal static void Pick(Form picker, string column, string value)
         {
             var grid = picker.Controls.OfType<RadGridView>().Single();
             grid.ClearSelection();
@@ -72,14 +72,20 @@ namespace WELSATRA.Tests
         /// <summary>Picks the test's customer, visitor and distribution manager through the form's own pickers.</summary>
         private static bool Pickers(Form f)
         {
-            if (f is Ashkas) { Pick(f, "نام", Mark); return true; }
-            if (f is MasoolPakhsh) { Pick(f, "نام مسئول پخش", Mark); return true; }
-            if (f is Vizitorha) { Pick(f, "نام ویزیتور", Mark); return true; }
+            return Pickers(f, Mark);
+        }
+
+        /// <summary>Picks the customer, visitor and distribution manager named mark through the form's own pickers.</summary>
+        internal static bool Pickers(Form f, string mark)
+        {
+            if (f is Ashkas) { Pick(f, "نام", mark); return true; }
+            if (f is MasoolPakhsh) { Pick(f, "نام مسئول پخش", mark); return true; }
+            if (f is Vizitorha) { Pick(f, "نام ویزیتور", mark); return true; }
             return false;
         }
 
         /// <summary>Enters one line: goods code, count, line discount percent and prize amount, then the add button.</summary>
-        private static void Line(Form f, string kala, string count, string discount = "0", string prize = "0")
+        internal static void Line(Form f, string kala, string count, string discount = "0", string prize = "0")
         {
             Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text = kala;
             Ui.Find<RadTextBox>(f, "Txt_Tedad").Text = count;
@@ -88,7 +94,7 @@ namespace WELSATRA.Tests
             Ui.Find<RadButton>(f, "radButton1").PerformClick();
         }
 
-        private static void Parties(Form f)
+        internal static void Parties(Form f)
         {
             ((RadDropDownButton)Ui.Find<Control>(f, "radDropDownButton2")).Items["radMenuItem3"].PerformClick();
             ((RadDropDownButton)Ui.Find<Control>(f, "radDropDownButton5")).Items["radMenuItem15"].PerformClick();
