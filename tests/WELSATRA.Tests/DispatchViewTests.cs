@@ -39,7 +39,7 @@ namespace WELSATRA.Tests
         public void Dispose()
         {
             Ui.CloseAll();
-            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad" })
+            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad", "Table_Asnsd" })
                 Ui.Sql("delete from " + table + " where Sharh like @p0", "%" + Mark + "%");
             Ui.Sql("delete from Tbl_HesabMoshtari where NameShakhs=@p0", Mark);
             Ui.Sql("delete from Tbl_FaktorKharid where NameShakhs=@p0", Mark);

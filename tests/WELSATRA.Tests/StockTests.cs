@@ -19,7 +19,7 @@ namespace WELSATRA.Tests
         internal static void Delete(string mark)
         {
             Ui.CloseAll();
-            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad" })
+            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad", "Table_Asnsd" })
                 Ui.Sql("delete from " + table + " where Sharh like @p0", "%" + mark + "%");
             Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar=@p0", mark);
             Ui.Sql("delete from Tbl_PishFactor where CodeAnbar=@p0", mark);
