@@ -1,11 +1,10 @@
 /*
  * The waste warehouse (انبار ضایعات) a sales return's goods go into, opened from FBFroosh with no
- * connection handed over: it reads the regular connection settings of App.config, as Login does,
+ * connection handed over: it reads the regular connection settings of App.config through Login,
  * lists the warehouses of Tbl_Anbar and closes with the chosen one's code in codeanbar ("-" while
  * none is chosen).
  */
 using System;
-using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -25,8 +24,7 @@ namespace WELSATRA
         {
             try
             {
-                KeyValueConfigurationCollection s = ConfigurationManager.OpenExeConfiguration(typeof(AnbarZayeat).Assembly.Location).AppSettings.Settings;
-                SqlConnection con = new SqlConnection("Data Source=" + s["SERVER"].Value + ";Initial Catalog=" + s["BANK"].Value + ";User ID=" + s["USER"].Value + ";Password=" + s["PASSWORD"].Value + ";");
+                SqlConnection con = new SqlConnection("Data Source=" + Login.Setting("SERVER") + ";Initial Catalog=" + Login.Setting("BANK") + ";User ID=" + Login.Setting("USER") + ";Password=" + Login.Setting("PASSWORD") + ";");
                 SqlDataAdapter da = new SqlDataAdapter("select CodeAnbar as 'کد انبار',NameAnbar as 'نام انبار' from Tbl_Anbar order by ID", con);
                 DataTable dt = new DataTable();
                 da.Fill(dt);

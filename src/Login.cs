@@ -20,7 +20,7 @@ namespace WELSATRA
         /// <summary>The appSettings of WELSATRA.exe.config, read once.</summary>
         private static readonly KeyValueConfigurationCollection Settings = ConfigurationManager.OpenExeConfiguration(typeof(Login).Assembly.Location).AppSettings.Settings;
 
-        private static string Setting(string key)
+        internal static string Setting(string key)
         {
             return Settings[key].Value;
         }
