@@ -4,8 +4,8 @@ namespace WELSATRA
     {
         private System.ComponentModel.IContainer components = null;
         private Telerik.WinControls.UI.RadGridView GV_Gozaresh;
-        private Telerik.WinControls.UI.RadLabel Lbl_JamResid;
-        private Telerik.WinControls.UI.RadLabel Lbl_JamHavale;
+        private Telerik.WinControls.UI.RadLabel Lbl_Jam1;
+        private Telerik.WinControls.UI.RadLabel Lbl_Jam2;
 
         protected override void Dispose(bool disposing)
         {
@@ -19,8 +19,8 @@ namespace WELSATRA
         private void InitializeComponent()
         {
             this.GV_Gozaresh = new Telerik.WinControls.UI.RadGridView();
-            this.Lbl_JamResid = new Telerik.WinControls.UI.RadLabel();
-            this.Lbl_JamHavale = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_Jam1 = new Telerik.WinControls.UI.RadLabel();
+            this.Lbl_Jam2 = new Telerik.WinControls.UI.RadLabel();
             this.SuspendLayout();
             // 
             // GV_Gozaresh
@@ -31,26 +31,26 @@ namespace WELSATRA
             this.GV_Gozaresh.Size = new System.Drawing.Size(676, 260);
             this.GV_Gozaresh.TabIndex = 0;
             // 
-            // Lbl_JamResid
+            // Lbl_Jam1
             // 
-            this.Lbl_JamResid.Location = new System.Drawing.Point(400, 284);
-            this.Lbl_JamResid.Name = "Lbl_JamResid";
-            this.Lbl_JamResid.Size = new System.Drawing.Size(288, 24);
-            this.Lbl_JamResid.Text = "جمع مبلغ ورودی";
+            this.Lbl_Jam1.Location = new System.Drawing.Point(400, 284);
+            this.Lbl_Jam1.Name = "Lbl_Jam1";
+            this.Lbl_Jam1.Size = new System.Drawing.Size(288, 24);
+            this.Lbl_Jam1.Text = "جمع مبلغ ورودی";
             // 
-            // Lbl_JamHavale
+            // Lbl_Jam2
             // 
-            this.Lbl_JamHavale.Location = new System.Drawing.Point(12, 284);
-            this.Lbl_JamHavale.Name = "Lbl_JamHavale";
-            this.Lbl_JamHavale.Size = new System.Drawing.Size(288, 24);
-            this.Lbl_JamHavale.Text = "جمع مبلغ خروجی";
+            this.Lbl_Jam2.Location = new System.Drawing.Point(12, 284);
+            this.Lbl_Jam2.Name = "Lbl_Jam2";
+            this.Lbl_Jam2.Size = new System.Drawing.Size(288, 24);
+            this.Lbl_Jam2.Text = "جمع مبلغ خروجی";
             // 
             // ShowGozareshAnbar
             // 
             this.ClientSize = new System.Drawing.Size(700, 320);
             this.Controls.Add(this.GV_Gozaresh);
-            this.Controls.Add(this.Lbl_JamResid);
-            this.Controls.Add(this.Lbl_JamHavale);
+            this.Controls.Add(this.Lbl_Jam1);
+            this.Controls.Add(this.Lbl_Jam2);
             this.Name = "ShowGozareshAnbar";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
