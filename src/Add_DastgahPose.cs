@@ -81,7 +81,7 @@ namespace WELSATRA
                             Box(Sotoon[i]).Text = dr[i].ToString();
                 }
                 else
-                    Box(Sotoon[0]).Text = new SqlCommand("select COALESCE(MAX(CAST(" + Sotoon[0] + " AS SIGNED)),0)+1 from " + Jadval, con).ExecuteScalar().ToString();
+                    Box(Sotoon[0]).Text = new SqlCommand("select COALESCE(MAX(convert(float, " + Sotoon[0] + ")),0)+1 from " + Jadval, con).ExecuteScalar().ToString();
                 con.Close();
             }
             catch (Exception ex)

@@ -51,7 +51,7 @@ namespace WELSATRA
                             Box(Sotoon[i]).Text = dr[i].ToString();
                 }
                 else
-                    Txt_CodeSandoogh.Text = new SqlCommand("select COALESCE(MAX(CAST(CodeSandoogh AS SIGNED)),0)+1 from Table_Sandoogh", con).ExecuteScalar().ToString();
+                    Txt_CodeSandoogh.Text = new SqlCommand("select COALESCE(MAX(convert(float, CodeSandoogh)),0)+1 from Table_Sandoogh", con).ExecuteScalar().ToString();
                 con.Close();
             }
             catch (Exception ex)
