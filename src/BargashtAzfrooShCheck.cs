@@ -9,11 +9,6 @@ namespace WELSATRA
 {
     public class BargashtAzfrooShCheck : VosoolCheck
     {
-        public string KARBAR
-        {
-            set { Karbar = value; }
-        }
-
         public BargashtAzfrooShCheck()
         {
             Name = "BargashtAzfrooShCheck";

@@ -8,11 +8,6 @@ namespace WELSATRA
 {
     public class ForooshCheck : VosoolCheck
     {
-        public string KARBAR
-        {
-            set { Karbar = value; }
-        }
-
         public ForooshCheck()
         {
             Name = "ForooshCheck";

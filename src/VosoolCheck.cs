@@ -19,6 +19,11 @@ namespace WELSATRA
         public string SERVER = "", BANK = "", USER = "", PASSWORD = "";
         public string Noesanad = "1";
         public string Karbar = "";
+        /// <summary>The user, as MainForm hands it to ForooshCheck and BargashtAzfrooShCheck.</summary>
+        public string KARBAR
+        {
+            set { Karbar = value; }
+        }
         /// <summary>
         /// The state of the cheques listed, the state the move sets, its voucher's kind, whether the
         /// heading typed in is debited (by default, for received cheques) and the window's title.

@@ -130,10 +130,9 @@ namespace WELSATRA.Tests
             Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
         }
 
-        [Fact]
-        public void Pro_forma_converts_to_a_sales_invoice_that_lowers_its_lot_posts_its_voucher_and_shows_among_debtors()
+        /// <summary>A pro-forma of one line for the test's parties from MainForm's radButton51; its number.</summary>
+        private static string PishFactor(MainForm main, string kala, string count)
         {
-            var main = Ui.LogIn("admin", "admin").Item2;
             string number = null;
             Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
             {
@@ -141,10 +140,18 @@ namespace WELSATRA.Tests
                 if (!(f is FactorForoosh)) return false;
                 number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
                 Parties(f);
-                Line(f, Kala2, "5");
+                Line(f, kala, count);
                 Ui.Find<RadButton>(f, "radButton6").PerformClick();
                 return true;
             });
+            return number;
+        }
+
+        [Fact]
+        public void Pro_forma_converts_to_a_sales_invoice_that_lowers_its_lot_posts_its_voucher_and_shows_among_debtors()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string number = PishFactor(main, Kala2, "5");
             var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
             Select(list, number);
             var seen = Ui.Answering(() => list.ContextMenuStrip.Items["تبدیلپیشفاکتوربهفاکتورToolStripMenuItem"].PerformClick());
@@ -166,17 +173,7 @@ namespace WELSATRA.Tests
         {
             Ui.Sql("update Tbl_TarifKala set RaveshGheimatGozari='LIFO' where CodeKala=@p0", Kala1);
             var main = Ui.LogIn("admin", "admin").Item2;
-            string number = null;
-            Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
-            {
-                if (Pickers(f)) return true;
-                if (!(f is FactorForoosh)) return false;
-                number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
-                Parties(f);
-                Line(f, Kala1, "2");
-                Ui.Find<RadButton>(f, "radButton6").PerformClick();
-                return true;
-            });
+            string number = PishFactor(main, Kala1, "2");
             Assert.Equal("L1-NEW", Ui.Scalar("select CodeShenasai1 from Tbl_PishFactor where SHfactor=@p0 and CodeKala=@p1", number, Kala1));
         }
 
