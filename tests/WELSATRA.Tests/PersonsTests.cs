@@ -56,6 +56,9 @@ namespace WELSATRA.Tests
 
             Ui.Answering(() => Ui.Click(main, "radButton13"));
             Assert.Equal("سند باز است", Ui.Scalar("select Vaziat from Table_Asnsd where ShomareSanad='12'"));
+            // The two headers have no lines: a later voucher numbered 12 or 13 would read them.
+            Ui.Sql("delete from Table_Asnsd where ShomareSanad in ('12','13')");
+            Ui.Sql("delete from Table_Sarfasl_Hesab where CodeSanad='12'");
         }
 
         static MainForm LogInWithAccess()
