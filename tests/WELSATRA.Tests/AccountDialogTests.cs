@@ -136,6 +136,8 @@ namespace WELSATRA.Tests
             var rows = Ui.Find<RadGridView>(ledger, "GV_Daftar").Rows.Cast<DataGridViewRow>()
                 .Select(r => string.Join("|", r.Cells[1].Value, r.Cells[6].Value, r.Cells[7].Value, r.Cells[8].Value, r.Cells[9].Value)).ToArray();
             Assert.Equal(new[] { "1402/01/15|0|300|0|300", "1402/02/01|1000|0|700|0", "1402/03/01|0|50|650|0" }, rows);
+            // Lines of no voucher: a later voucher numbered from Table_Asnad's last row (a pro-forma's conversion) would take them in.
+            Ui.Sql("delete from Tbl_AddSanad");
         }
     }
 }

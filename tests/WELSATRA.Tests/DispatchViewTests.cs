@@ -39,8 +39,9 @@ namespace WELSATRA.Tests
         public void Dispose()
         {
             Ui.CloseAll();
-            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad", "Table_Asnsd" })
-                Ui.Sql("delete from " + table + " where Sharh like @p0", "%" + Mark + "%");
+            // A dispatch note's voucher says only its number: it is found by its headings.
+            foreach (string table in new[] { "Table_Asnsd", "Table_Asnad", "Tbl_AddSanad" })
+                Ui.Sql("delete from " + table + " where Sharh like @p0 or ShomareSanad in (select ShomareSanad from Tbl_AddSanad where Code in (@p1,@p2))", "%" + Mark + "%", Bedehkar, Bestankar);
             Ui.Sql("delete from Tbl_HesabMoshtari where NameShakhs=@p0", Mark);
             Ui.Sql("delete from Tbl_FaktorKharid where NameShakhs=@p0", Mark);
             Ui.Sql("delete from Tbl_KharidKalaha where NameKala like @p0", Mark + "%");

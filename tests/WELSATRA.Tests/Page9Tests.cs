@@ -27,7 +27,7 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_USER where FATHERNAME=@p0", Mark);
             Ui.Sql("delete from Tbl_KharidKalaha where CodeKala in (select CodeKala from Tbl_TarifKala where NameKala like @p0)", Mark + "%");
             Ui.Sql("delete from Tbl_KharidKalaha where CodeKala=@p0", Kala);
-            Ui.Sql("delete from Tbl_GozareshKalaha where CodeKala=@p0", Kala);
+            Ui.Sql("delete from Tbl_GozareshKalaha where CodeKala=@p0 or NameKala like @p1", Kala, Mark + "%");
             Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_Anbar where NameAnbar=@p0", Mark);

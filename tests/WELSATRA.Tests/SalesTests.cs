@@ -53,7 +53,7 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_KalaGroup where NameGroup=@p0", Mark);
             Ui.Sql("delete from Tbl_AddSanad where Sharh like @p0", "%" + Mark + "%");
             Ui.Sql("delete from Table_Asnsd where Sharh like @p0", "%" + Mark + "%");
-            Ui.Sql("delete from Table_Asnad where Sharh like @p0 or ShomareSanad is null", "%" + Mark + "%");
+            Ui.Sql("delete from Table_Asnad where Sharh like @p0 or Name=@p1 or ShomareSanad is null", "%" + Mark + "%", Mark);
             Ui.Sql("delete from Tbl_HesabMoshtari where NameShakhs like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_BaresiFactorForoosh where NameShakhs like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_USER where NAME=@p0", Mark);

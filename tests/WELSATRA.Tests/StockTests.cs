@@ -19,8 +19,11 @@ namespace WELSATRA.Tests
         internal static void Delete(string mark)
         {
             Ui.CloseAll();
-            foreach (string table in new[] { "Tbl_AddSanad", "Table_Asnad", "Table_Asnsd" })
-                Ui.Sql("delete from " + table + " where Sharh like @p0", "%" + mark + "%");
+            // A note's voucher says only the note's number: it is found by the test's headings; a header
+            // whose lines the note's delete took (MainForm.29 keeps it) by having none.
+            foreach (string table in new[] { "Table_Asnsd", "Table_Asnad", "Tbl_AddSanad" })
+                Ui.Sql("delete from " + table + " where Sharh like @p0 or ShomareSanad in (select ShomareSanad from Tbl_AddSanad where Code in (select ID from Table_Sarfasl_Hesab where ZIERO=@p1))", "%" + mark + "%", mark);
+            Ui.Sql("delete from Table_Asnsd where ShomareSanad not in (select ShomareSanad from Table_Asnad)");
             Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar=@p0", mark);
             Ui.Sql("delete from Tbl_PishFactor where CodeAnbar=@p0", mark);
             Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", mark + "%");

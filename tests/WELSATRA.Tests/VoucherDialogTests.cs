@@ -10,8 +10,7 @@ namespace WELSATRA.Tests
     {
         public VoucherDialogTests()
         {
-            foreach (var table in new[] { "Tbl_AddSanad", "Table_Asnad", "Table_Asnsd", "Tbl_AsnadeDaryafti", "Tbl_AsnadePardakhti" })
-                Ui.Sql("delete from " + table);
+            Dispose();
             Ui.Sql("delete from Table_Sarfasl_Hesab where ID between 9001 and 9003");
             // Cash (9001) with its sub-heading central cash (9002), and capital (9003).
             Ui.Sql("replace into Table_Sarfasl_Hesab (ID,Name,ValueCode,PerimeryKey) values (9001,@p0,'9001','1'), (9002,@p1,'9001/9002','0'), (9003,@p2,'9003','1')", "صندوق", "صندوق مرکزی", "سرمایه");
@@ -20,6 +19,8 @@ namespace WELSATRA.Tests
         public void Dispose()
         {
             Ui.CloseAll();
+            foreach (var table in new[] { "Tbl_AddSanad", "Table_Asnad", "Table_Asnsd", "Tbl_AsnadeDaryafti", "Tbl_AsnadePardakhti" })
+                Ui.Sql("delete from " + table);
         }
 
         static T Open<T>(T form) where T : Form
