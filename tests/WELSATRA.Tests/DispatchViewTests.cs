@@ -38,24 +38,14 @@ namespace WELSATRA.Tests
 
         public void Dispose()
         {
-            Ui.CloseAll();
-            // A dispatch note's voucher says only its number: it is found by its headings.
-            foreach (string table in new[] { "Table_Asnsd", "Table_Asnad", "Tbl_AddSanad" })
-                Ui.Sql("delete from " + table + " where Sharh like @p0 or ShomareSanad in (select ShomareSanad from Tbl_AddSanad where Code in (@p1,@p2))", "%" + Mark + "%", Bedehkar, Bestankar);
+            // The goods, lots, warehouse, group, headings, note type and the notes' vouchers, as the stock tests leave them.
+            StockRows.Delete(Mark);
             Ui.Sql("delete from Tbl_HesabMoshtari where NameShakhs=@p0", Mark);
             Ui.Sql("delete from Tbl_FaktorKharid where NameShakhs=@p0", Mark);
             Ui.Sql("delete from Tbl_KharidKalaha where NameKala like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_BargashtAzKharid where NameKala like @p0", Mark + "%");
             Ui.Sql("delete from Tbl_FactorBargashKharid where NameShakhs=@p0", Mark);
             Ui.Sql("delete from Tbl_PishFactor where NameKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_GozareshAnbar where NameAnbar like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_GozareshGroupKala where NameGroupKala like @p0", Mark + "%");
-            Ui.Sql("delete from Tbl_Anbar where NameAnbar=@p0", Mark);
-            Ui.Sql("delete from Tbl_KalaGroup where NameGroup=@p0", Mark);
-            Ui.Sql("delete from Tbl_Noe_Resid_Havale where Residyahavale like @p0", Mark + "%");
-            Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
         }
 
         /// <summary>Selects the one row of a grid whose cell holds value.</summary>
