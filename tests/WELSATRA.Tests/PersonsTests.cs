@@ -147,7 +147,7 @@ namespace WELSATRA.Tests
         }
 
         /// <summary>Answers a file dialog as a person does: types the path, presses Save or Open.</summary>
-        static bool Save(Form f, string path)
+        internal static bool Save(Form f, string path)
         {
             if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm")
                 return false;

@@ -266,7 +266,7 @@ namespace WELSATRA.Tests
             string total = null;
             Ui.Answering(() => Menu(main, "Gv_Bargashti", "مشاهدهفاکتورانتخابیToolStripMenuItem"), DialogResult.OK, f =>
             {
-                if (!(f is FBFroosh)) return Save(f, file);
+                if (!(f is FBFroosh)) return PersonsTests.Save(f, file);
                 lines = Ui.Find<RadGridView>(f, "GV_FactorBargasht").Rows.Count;
                 total = Ui.Find<Control>(f, "Txt_MablaghBargasht").Text;
                 Ui.Click(f, "radButton2");
@@ -278,18 +278,6 @@ namespace WELSATRA.Tests
             string printed = File.ReadAllText(file);
             Assert.Contains("FaktorBargashtAzForoosh.mrt", printed);
             Assert.Contains("Shomarefactor = " + Ui.Scalar("select ShomareFactor from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor), printed);
-        }
-
-        /// <summary>Types the file's name into the save dialog and saves.</summary>
-        private static bool Save(Form f, string path)
-        {
-            if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm")
-                return false;
-            Func<Control, IEnumerable<Control>> all = null;
-            all = c => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(x => all(x)));
-            all(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = path;
-            all(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            return true;
         }
 
         [Fact]
