@@ -46,10 +46,10 @@ namespace WELSATRA
             return pc.GetYear(DateTime.Now).ToString("0000") + "/" + pc.GetMonth(DateTime.Now).ToString("00") + "/" + pc.GetDayOfMonth(DateTime.Now).ToString("00");
         }
 
-        /// <summary>The number after the highest voucher number in Table_Asnad and Tbl_AddSanad: one that no voucher holds.</summary>
+        /// <summary>The number after the highest voucher number in Table_Asnad, Tbl_AddSanad and the headers of Table_Asnsd: one that no voucher holds.</summary>
         internal static string ShomareJadid(SqlConnection con)
         {
-            SqlCommand cmd = new SqlCommand("SELECT max(n) FROM (SELECT convert(float, ShomareSanad) AS n FROM Table_Asnad UNION ALL SELECT convert(float, ShomareSanad) FROM Tbl_AddSanad) AS Asnad", con);
+            SqlCommand cmd = new SqlCommand("SELECT max(n) FROM (SELECT convert(float, ShomareSanad) AS n FROM Table_Asnad UNION ALL SELECT convert(float, ShomareSanad) FROM Tbl_AddSanad UNION ALL SELECT convert(float, ShomareSanad) FROM Table_Asnsd) AS Asnad", con);
             int akhar;
             int.TryParse(Convert.ToString(cmd.ExecuteScalar()), out akhar);
             return (akhar + 1).ToString();

@@ -126,28 +126,14 @@ namespace WELSATRA
 					bidx.Close();
 					#endregion
 					#region CodeAsnad
-					// The voucher number is the last Table_Asnad row's ShomareSanad plus one, so
-					// 41 gives "42". A stored "0" gives "1", and an empty table leaves "0". A
-					// non-numeric value throws inside the empty catch and leaves aa as it was.
+					// The voucher number is one that no voucher holds (AddSanad.ShomareJadid).
 					string aa = "0";
 					try
 					{
 						try
 						{
 							bidx.Open();
-							SqlCommand cmdx = new SqlCommand("SELECT top 1 ShomareSanad FROM Table_Asnad ORDER BY id DESC ", bidx);
-							IDataReader drx = cmdx.ExecuteReader();
-							while (drx.Read())
-							{
-								if (drx[0].ToString() == null || drx[0].ToString() == "0")
-								{
-									aa = "1";
-								}
-								if (int.Parse(drx[0].ToString()) > 0)
-								{
-									aa = (int.Parse(drx[0].ToString()) + 1).ToString();
-								}
-							}
+							aa = AddSanad.ShomareJadid(bidx);
 							bidx.Close();
 						}
 						catch

@@ -152,6 +152,9 @@ namespace WELSATRA.Tests
         {
             var main = Ui.LogIn("admin", "admin").Item2;
             string number = PishFactor(main, Kala2, "5");
+            // A voucher numbered past the last Table_Asnad row: the conversion's voucher takes a number of its own.
+            Ui.Sql("insert into Table_Asnad (ShomareSanad,Sharh) values ('979998',@p0)", Mark);
+            Ui.Sql("insert into Tbl_AddSanad (ShomareSanad,Bedehi,Sharh) values ('979999',700,@p0)", Mark);
             var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
             Select(list, number);
             var seen = Ui.Answering(() => list.ContextMenuStrip.Items["تبدیلپیشفاکتوربهفاکتورToolStripMenuItem"].PerformClick());

@@ -111,6 +111,8 @@ namespace WELSATRA.Tests
             Assert.Equal(0, Number("Bedtankar", 9203));
             Assert.Equal(0L, Ui.Scalar("select count(*) from Tbl_AddSanad where ShomareSanad=@p0", n));
             Assert.Empty(Rows(grid, 2, n));
+            // The deleted voucher's header stays in Table_Asnsd: the next voucher takes a number of its own.
+            Assert.NotEqual(n, Enter(main, new[] { "9202", "100", "" }, new[] { "9203", "", "100" }));
         }
 
         [Fact]
