@@ -198,6 +198,9 @@ namespace WELSATRA.Tests
             Assert.Equal(24, Number("select Mojoodi from Tbl_Mojoodi_Kalaha where ShomareFactor=@p0 and CodeKala='99101'", factor));
             Assert.Equal(12, Number("select Mojoodi from Tbl_Mojoodi_Kalaha where ShomareFactor=@p0 and CodeKala='99102'", factor));
             Assert.Equal(2L, Ui.Scalar("select count(distinct CodeShenasai) from Tbl_Mojoodi_Kalaha where ShomareFactor=@p0", factor));
+            // The warehouse's and group's money totals: the value of their lots.
+            Assert.Equal(48000, Number("select MablaghResid from Tbl_Anbar where CodeAnbar='9901'"));
+            Assert.Equal(48000, Number("select MablaghResid from Tbl_KalaGroup where CodeGroup='9902'"));
             // The deadline of settlement.
             Assert.Equal(30, Number("select TedadRooz from Tbl_HadeMojaz where ShomareFactor=@p0", factor));
 

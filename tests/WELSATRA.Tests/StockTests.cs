@@ -259,6 +259,8 @@ namespace WELSATRA.Tests
             Assert.Equal(debit + 800, Debit());
             Assert.Equal("1", Cell("select TedadResid from Tbl_Anbar where CodeAnbar=@p0", Anbar));
             Assert.Equal("1", Cell("select TedadResid from Tbl_TarifKala where CodeKala=@p0", Kala2));
+            Assert.Equal("2800", Cell("select MablaghResid from Tbl_Anbar where CodeAnbar=@p0", Anbar));
+            Assert.Equal("1300", Cell("select MablaghResid from Tbl_TarifKala where CodeKala=@p0", Kala2));
 
             Select(grid, "شماره رسید", resid);
             Ui.Answering(() => Menu(grid, "حذفرسیدموردنظرToolStripMenuItem").PerformClick(), DialogResult.OK, Yes);
