@@ -227,7 +227,8 @@ namespace WELSATRA
                                 int BASTE = int.Parse(GV_Resid.Rows[I].Cells[9].Value.ToString());
                                 int Tedad = int.Parse(GV_Resid.Rows[I].Cells[10].Value.ToString());
                                 int TedadKhales = int.Parse(GV_Resid.Rows[I].Cells[11].Value.ToString());
-                                // FiKharid, FiMasraf and NerkhePaye are form fields parsed here. A
+                                EtelaatShenase(GV_Resid.Rows[I].Cells[16].Value.ToString());
+                                // FiKharid, FiMasraf and NerkhePaye, the line's lot's, are parsed here. A
                                 // non-numeric value throws FormatException, which the outer catch
                                 // handles.
                                 int Peyefroosh1 = int.Parse(FiKharid);
@@ -1082,6 +1083,7 @@ namespace WELSATRA
                                 int BASTE = int.Parse(GV_Resid.Rows[I].Cells[9].Value.ToString());
                                 int Tedad = int.Parse(GV_Resid.Rows[I].Cells[10].Value.ToString());
                                 int TedadKhales = int.Parse(GV_Resid.Rows[I].Cells[11].Value.ToString());
+                                EtelaatShenase(GV_Resid.Rows[I].Cells[16].Value.ToString());
                                 string DataAdd = Txt_Tarikh.Text;
                                 int NerkhPaye = int.Parse(NerkhePaye);
                                 string CodeShenasai = GV_Resid.Rows[I].Cells[16].Value.ToString();
@@ -1090,7 +1092,7 @@ namespace WELSATRA
                                 string ShomareHavale = Txt_ShomareResid.Text;
                                 int Fimasraf = int.Parse(FiMasraf);
                                 int FiKharidAsli = int.Parse(GV_Resid.Rows[I].Cells[12].Value.ToString());
-                                // The net sale amount for a new line is TedadKhales × the form's
+                                // The net sale amount for a new line is TedadKhales × its lot's
                                 // FiKharid; for example, 12 × 3000 = 36000.
                                 int MablaghKhalesForoosh = int.Parse(GV_Resid.Rows[I].Cells[11].Value.ToString()) * int.Parse(FiKharid);
 

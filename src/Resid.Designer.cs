@@ -78,10 +78,16 @@ namespace WELSATRA
             // The chosen lot (its code ends the item's text) gives the line its prices; the lot's
             // purchase line gives its margins and dates.
             ShenaseKala = Txt_EtelaatKala.Text.Substring(Txt_EtelaatKala.Text.LastIndexOf(" کد شناسه کالا ") + 15);
+            EtelaatShenase(ShenaseKala);
+        }
+
+        /// <summary>Reads the lot shenase's prices and its purchase line's margins and dates into the fields a line is saved with.</summary>
+        private void EtelaatShenase(string shenase)
+        {
             SqlConnection baseSqlConnection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
             baseSqlConnection.Open();
             SqlCommand cmd = new SqlCommand("Select FiKharid,Fimasraf,NerkhPaye,PayeForosh1 From Tbl_Mojoodi_Kalaha Where CodeShenasai=@CodeShenasai", baseSqlConnection);
-            cmd.Parameters.AddWithValue("@CodeShenasai", ShenaseKala);
+            cmd.Parameters.AddWithValue("@CodeShenasai", shenase);
             IDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
             {
@@ -89,7 +95,7 @@ namespace WELSATRA
             }
             dr.Close();
             cmd = new SqlCommand("Select MSood1,MSoodPayeTaMasraf1,TarikhTolid,TarikhEngheza,BazeMasraf,TarikhHashieBohran,TarikhHashieKhatar From Tbl_KharidKalaha Where CodeShenasai=@CodeShenasai and ShomareResid=0", baseSqlConnection);
-            cmd.Parameters.AddWithValue("@CodeShenasai", ShenaseKala);
+            cmd.Parameters.AddWithValue("@CodeShenasai", shenase);
             dr = cmd.ExecuteReader();
             while (dr.Read())
             {

@@ -161,6 +161,12 @@ namespace WELSATRA.Tests
             return Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai=@p0", "lot" + kala));
         }
 
+        /// <summary>Gives the goods' lot other prices than the other goods' lot.</summary>
+        private static void Price(string kala)
+        {
+            Ui.Sql("update Tbl_Mojoodi_Kalaha set FiKharid=500,Fimasraf=600,PayeForosh1='550' where CodeShenasai=@p0", "lot" + kala);
+        }
+
         private static double Debit()
         {
             return Convert.ToDouble(Ui.Scalar("select Bedehi from Table_Sarfasl_Hesab where ID=@p0", Bedehkar));
@@ -246,11 +252,15 @@ namespace WELSATRA.Tests
             Seed();
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             double debit = Debit();
+            Price(Kala2);
             Ui.Open(main, "Page_Resid");
             Ui.Answering(() => Ui.Click(main, "radButton38"), DialogResult.OK, Fill(new[] { Kala1, "5", "500" }, new[] { Kala2, "3", "300" }));
 
             Assert.Equal(15.0, Stock(Kala1));
             Assert.Equal(13.0, Stock(Kala2));
+            // Each line keeps its own lot's prices.
+            Assert.Equal("100|120|110", Cell("select concat_ws('|',FiKharid,Fimasraf,PayeForosh1) from Tbl_KharidKalaha where CodeKala=@p0 and ShomareResid<>0", Kala1));
+            Assert.Equal("500|600|550", Cell("select concat_ws('|',FiKharid,Fimasraf,PayeForosh1) from Tbl_KharidKalaha where CodeKala=@p0 and ShomareResid<>0", Kala2));
             string resid = Cell("select ShomareResid from Tbl_KharidKalaha where CodeKala=@p0 and ShomareResid<>0", Kala1);
             var grid = Ui.Find<RadGridView>(main, "GV_Resid");
             Assert.Equal(2, Table(grid).Rows.Cast<DataRow>().Count(r => r[2].ToString() == resid));
@@ -259,8 +269,8 @@ namespace WELSATRA.Tests
             Assert.Equal(debit + 800, Debit());
             Assert.Equal("1", Cell("select TedadResid from Tbl_Anbar where CodeAnbar=@p0", Anbar));
             Assert.Equal("1", Cell("select TedadResid from Tbl_TarifKala where CodeKala=@p0", Kala2));
-            Assert.Equal("2800", Cell("select MablaghResid from Tbl_Anbar where CodeAnbar=@p0", Anbar));
-            Assert.Equal("1300", Cell("select MablaghResid from Tbl_TarifKala where CodeKala=@p0", Kala2));
+            Assert.Equal("8000", Cell("select MablaghResid from Tbl_Anbar where CodeAnbar=@p0", Anbar));
+            Assert.Equal("6500", Cell("select MablaghResid from Tbl_TarifKala where CodeKala=@p0", Kala2));
 
             Select(grid, "شماره رسید", resid);
             Ui.Answering(() => Menu(grid, "حذفرسیدموردنظرToolStripMenuItem").PerformClick(), DialogResult.OK, Yes);
@@ -276,8 +286,11 @@ namespace WELSATRA.Tests
         {
             Seed();
             MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Price(Kala1);
             Ui.Open(main, "Page_Havaleha");
             Ui.Answering(() => Ui.Click(main, "radButton39"), DialogResult.OK, Fill(new[] { Kala1, "4", "400" }, new[] { Kala2, "2", "200" }));
+            // The line's net amount is its count times its own lot's purchase price, not the last lot's chosen.
+            Assert.Equal("2000", Cell("select MablaghKhalesForoosh from Tbl_PishFactor where CodeKala=@p0", Kala1));
 
             Assert.Equal(6.0, Stock(Kala1));
             Assert.Equal(8.0, Stock(Kala2));
