@@ -105,6 +105,11 @@ namespace WELSATRA
             baseSqlConnection.Close();
         }
 
+        private void GV_Resid_CellFormatting(object sender, CellFormattingEventArgs e)
+        {
+            GV_Resid.Rows[e.RowIndex].Cells[0].Value = (e.RowIndex + 1).ToString();
+        }
+
         private void radMenuItem1_Click(object sender, EventArgs e)
         {
             Kartext KARTEX = new Kartext();
@@ -798,23 +803,24 @@ namespace WELSATRA
             this.radPanel2.Controls.Add(this.GV_Resid);
             this.GV_Resid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GV_Resid.Name = "GV_Resid";
+            this.GV_Resid.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.GV_Resid_CellFormatting);
             this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Radif", HeaderText = "ردیف" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeKala", HeaderText = "کد کالا" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NameKala", HeaderText = "نام کالا" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeAnbar", HeaderText = "کد انبار" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NameAnbar", HeaderText = "نام انبار" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeGroup", HeaderText = "کد گروه" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "GroupKala", HeaderText = "گروه کالا" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Palet", HeaderText = "پالت" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Karton", HeaderText = "کارتن" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Baste", HeaderText = "بسته" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Tedad", HeaderText = "عدد" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "TedadKol", HeaderText = "تعداد کل" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NerkhPaye", HeaderText = "نرخ" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NerkhKol", HeaderText = "مبلغ کل" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "ShomareResid", HeaderText = "شماره رسید" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NoeResid", HeaderText = "نوع رسید" });
-            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeShenasai", HeaderText = "کد شناسه کالا" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeKala", FieldName = "CodeKala", HeaderText = "کد کالا" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NameKala", FieldName = "NameKala", HeaderText = "نام کالا" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeAnbar", FieldName = "0", HeaderText = "کد انبار" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NameAnbar", FieldName = "CodeAnbar", HeaderText = "نام انبار" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeGroup", FieldName = "01", HeaderText = "کد گروه" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "GroupKala", FieldName = "CodeGrohKala", HeaderText = "گروه کالا" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Palet", FieldName = "PALET", HeaderText = "پالت" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Karton", FieldName = "KARTON", HeaderText = "کارتن" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Baste", FieldName = "BASTE", HeaderText = "بسته" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "Tedad", FieldName = "Tedad", HeaderText = "عدد" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "TedadKol", FieldName = "TedadKhales", HeaderText = "تعداد کل" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NerkhPaye", FieldName = "FikharidAsli", HeaderText = "نرخ" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NerkhKol", FieldName = "MablaghNahaee", HeaderText = "مبلغ کل" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "ShomareResid", FieldName = "ShomareResid", HeaderText = "شماره رسید" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "NoeResid", FieldName = "NoeResid", HeaderText = "نوع رسید" });
+            this.GV_Resid.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn() { Name = "CodeShenasai", FieldName = "CodeShenasai", HeaderText = "کد شناسه کالا" });
             // 
             // radGroupBox6
             // 

@@ -167,14 +167,15 @@ namespace WELSATRA.Tests
             var said = Ui.Answering(() => grid.ContextMenuStrip.Items["مشاهدهحوالهToolStripMenuItem"].PerformClick(), DialogResult.OK, f =>
             {
                 if (!(f is Resid)) return false;
-                var lines = (DataTable)Ui.Find<RadGridView>(f, "GV_Resid").DataSource;
-                shown = string.Join("|", Ui.Find<Control>(f, "radLabel2").Text, Ui.Find<Control>(f, "Txt_ShomareResid").Text, Ui.Find<Control>(f, "Txt_Tarikh").Text,
-                    string.Join(",", lines.Rows.Cast<DataRow>().Select(r => r["CodeKala"] + ":" + r["Tedad"]).OrderBy(s => s)));
+                // The lines fill the layout's columns (goods code 1, units 10).
+                var lines = Ui.Find<RadGridView>(f, "GV_Resid");
+                shown = string.Join("|", Ui.Find<Control>(f, "radLabel2").Text, Ui.Find<Control>(f, "Txt_ShomareResid").Text, Ui.Find<Control>(f, "Txt_Tarikh").Text, lines.ColumnCount,
+                    string.Join(",", lines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ":" + r.Cells[10].Value).OrderBy(s => s)));
                 f.Close();
                 return true;
             });
             Assert.Equal(new[] { "رسید و حواله انبار" }, said);
-            Assert.Equal(string.Join("|", "حواله انبار", havale, tarikh, Kala1 + ":4," + Kala2 + ":2"), shown);
+            Assert.Equal(string.Join("|", "حواله انبار", havale, tarikh, 17, Kala1 + ":4," + Kala2 + ":2"), shown);
             // Viewing changes nothing: the lots keep what the note took.
             Assert.Equal(16.0, Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai=@p0", "lot" + Kala1)));
         }

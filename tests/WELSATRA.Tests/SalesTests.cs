@@ -181,7 +181,7 @@ namespace WELSATRA.Tests
         }
 
         /// <summary>Texts of a message box, to see what it says.</summary>
-        private static string Said(Form f)
+        internal static string Said(Form f)
         {
             var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             return text != null ? Convert.ToString(text.GetValue(f)) : string.Join(" | ", f.Controls.Cast<Control>().Select(c => c.Text));

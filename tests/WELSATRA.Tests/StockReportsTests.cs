@@ -154,14 +154,20 @@ namespace WELSATRA.Tests
             var grid = Ui.Find<RadGridView>(main, "GV_Resid");
             Select(grid, 2, resid);
             string[] seen = null;
+            var said = new System.Collections.Generic.List<string>();
             Ui.Answering(() => grid.ContextMenuStrip.Items["مشاهدهرسیدموردنظرToolStripMenuItem"].PerformClick(), DialogResult.Cancel, f =>
             {
-                if (!(f is Resid)) return false;
-                var lines = (DataTable)Ui.Find<RadGridView>(f, "GV_Resid").DataSource;
-                seen = new[] { Ui.Find<TextBox>(f, "Txt_ShomareResid").Text }.Concat(lines.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[12])).ToArray();
-                return false;
+                if (!(f is Resid)) { said.Add(SalesTests.Said(f)); return false; }
+                // The lines fill the layout's columns, numbered, and the receipt saves again.
+                var lines = Ui.Find<RadGridView>(f, "GV_Resid");
+                seen = new[] { Ui.Find<TextBox>(f, "Txt_ShomareResid").Text, lines.ColumnCount.ToString() }
+                    .Concat(lines.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + ":" + r.Cells[1].Value + "|" + r.Cells[13].Value)).ToArray();
+                Ui.Click(f, "Btn_AddKala");
+                f.Close();
+                return true;
             });
-            Assert.Equal(new[] { resid, Kala1 + "|500", Kala2 + "|300" }, seen);
+            Assert.Equal(new[] { resid, "17", "1:" + Kala1 + "|500", "2:" + Kala2 + "|300" }, seen);
+            Assert.Contains("رسید مورد نظر با موفقیت ثبت شد", said);
             Assert.Equal(2, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Count(r => r[2].ToString() == resid));
         }
 
