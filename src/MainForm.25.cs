@@ -452,9 +452,9 @@ namespace WELSATRA
 
                 }
 
-                // With both month dropdowns empty, the full invoice list is reloaded using the
-                // same query as the no-dates block.
-                if (Txt_BeginMonthKH.Text == "" && Txt_EndMonthKH.Text == "")
+                // With both month dropdowns and both date boxes empty, the full invoice list is
+                // reloaded using the same query as the no-dates block.
+                if (Txt_BeginMonthKH.Text == "" && Txt_EndMonthKH.Text == "" && Txt_BeginDataKH.Text == "" && Txt_EndDataKH.Text == "")
                 {
                     cn4 = new SqlConnection();
                     if (NoeKarbar != "1")

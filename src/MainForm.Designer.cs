@@ -922,6 +922,7 @@
         // report's boxes on the purchase invoices page, the new-return button and the returns' menu.
         private System.Windows.Forms.Panel Pnl_GozareshKharid;
         private Telerik.WinControls.UI.RadButton radButton47;
+        private Telerik.WinControls.UI.RadButton Btn_NahaeeNashode;
         private Telerik.WinControls.UI.RadButton radButton45;
         private Telerik.WinControls.UI.RadLabel LBL_Txt_BeginDataKH;
         private BPersianCalender.BPersianCalenderTextBox Txt_BeginDataKH;
@@ -3443,25 +3444,25 @@
             // 
             // LBL_radDropDownList19
             // 
-            this.LBL_radDropDownList19.Location = new System.Drawing.Point(700, 47);
+            this.LBL_radDropDownList19.Location = new System.Drawing.Point(430, 79);
             this.LBL_radDropDownList19.Name = "LBL_radDropDownList19";
             this.LBL_radDropDownList19.Text = "گروه کالای گزارش خرید";
             // 
             // radDropDownList19
             // 
-            this.radDropDownList19.Location = new System.Drawing.Point(530, 44);
+            this.radDropDownList19.Location = new System.Drawing.Point(260, 76);
             this.radDropDownList19.Name = "radDropDownList19";
             this.radDropDownList19.Size = new System.Drawing.Size(160, 24);
             // 
             // LBL_NameFroshande
             // 
-            this.LBL_NameFroshande.Location = new System.Drawing.Point(310, 47);
+            this.LBL_NameFroshande.Location = new System.Drawing.Point(950, 79);
             this.LBL_NameFroshande.Name = "LBL_NameFroshande";
             this.LBL_NameFroshande.Text = "فروشنده";
             // 
             // Txt_NameFroshande
             // 
-            this.Txt_NameFroshande.Location = new System.Drawing.Point(140, 44);
+            this.Txt_NameFroshande.Location = new System.Drawing.Point(780, 76);
             this.Txt_NameFroshande.Name = "Txt_NameFroshande";
             this.Txt_NameFroshande.Size = new System.Drawing.Size(160, 24);
             // 
@@ -3471,9 +3472,9 @@
             this.Menu_Froshande.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.radMenuItem1,
             this.radMenuItem2});
-            this.Menu_Froshande.Location = new System.Drawing.Point(10, 44);
+            this.Menu_Froshande.Location = new System.Drawing.Point(600, 76);
             this.Menu_Froshande.Name = "Menu_Froshande";
-            this.Menu_Froshande.Size = new System.Drawing.Size(125, 24);
+            this.Menu_Froshande.Size = new System.Drawing.Size(170, 24);
             // 
             // radMenuItem1
             // 
@@ -3500,11 +3501,6 @@
             this.Pnl_Anbar.Controls.Add(this.Txt_Anbar);
             this.Pnl_Anbar.Controls.Add(this.LBL_T_Anbar);
             this.Pnl_Anbar.Controls.Add(this.T_Anbar);
-            this.Pnl_Anbar.Controls.Add(this.LBL_radDropDownList19);
-            this.Pnl_Anbar.Controls.Add(this.radDropDownList19);
-            this.Pnl_Anbar.Controls.Add(this.LBL_NameFroshande);
-            this.Pnl_Anbar.Controls.Add(this.Txt_NameFroshande);
-            this.Pnl_Anbar.Controls.Add(this.Menu_Froshande);
             this.Pnl_Anbar.Dock = System.Windows.Forms.DockStyle.Top;
             this.Pnl_Anbar.Name = "Pnl_Anbar";
             this.Pnl_Anbar.Size = new System.Drawing.Size(1190, 78);
@@ -8787,6 +8783,7 @@
             // 
             this.Pnl_GozareshKharid = new System.Windows.Forms.Panel();
             this.radButton47 = new Telerik.WinControls.UI.RadButton();
+            this.Btn_NahaeeNashode = new Telerik.WinControls.UI.RadButton();
             this.radButton45 = new Telerik.WinControls.UI.RadButton();
             this.LBL_Txt_BeginDataKH = new Telerik.WinControls.UI.RadLabel();
             this.LBL_Txt_EndDataKH = new Telerik.WinControls.UI.RadLabel();
@@ -8813,7 +8810,13 @@
             this.Page_FactorKharid.Controls.Add(this.Pnl_GozareshKharid);
             this.Pnl_GozareshKharid.Dock = System.Windows.Forms.DockStyle.Top;
             this.Pnl_GozareshKharid.Name = "Pnl_GozareshKharid";
-            this.Pnl_GozareshKharid.Size = new System.Drawing.Size(1190, 76);
+            this.Pnl_GozareshKharid.Size = new System.Drawing.Size(1190, 110);
+            // The seller and goods-group filters of the purchase report.
+            this.Pnl_GozareshKharid.Controls.Add(this.LBL_radDropDownList19);
+            this.Pnl_GozareshKharid.Controls.Add(this.radDropDownList19);
+            this.Pnl_GozareshKharid.Controls.Add(this.LBL_NameFroshande);
+            this.Pnl_GozareshKharid.Controls.Add(this.Txt_NameFroshande);
+            this.Pnl_GozareshKharid.Controls.Add(this.Menu_Froshande);
             // 
             // radButton47
             // 
@@ -8832,6 +8835,15 @@
             this.radButton45.Size = new System.Drawing.Size(150, 28);
             this.radButton45.Text = "گزارش خرید";
             this.radButton45.Click += new System.EventHandler(this.radButton45_Click);
+            // 
+            // Btn_NahaeeNashode
+            // 
+            this.Pnl_GozareshKharid.Controls.Add(this.Btn_NahaeeNashode);
+            this.Btn_NahaeeNashode.Location = new System.Drawing.Point(1030, 74);
+            this.Btn_NahaeeNashode.Name = "Btn_NahaeeNashode";
+            this.Btn_NahaeeNashode.Size = new System.Drawing.Size(150, 28);
+            this.Btn_NahaeeNashode.Text = "فاکتورهای نهایی نشده";
+            this.Btn_NahaeeNashode.Click += new System.EventHandler(this.radButton114_Click_1);
             // 
             // LBL_Txt_BeginDataKH
             // 

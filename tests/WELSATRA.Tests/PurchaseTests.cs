@@ -334,8 +334,21 @@ namespace WELSATRA.Tests
             Assert.Equal(new[] { name }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[4].Value)).ToArray());
             Assert.Equal("48,000", Ui.Find<Control>(main, "Txt_JameMN").Text);
 
-            // The summary by seller: purchases counted and summed per seller.
+            // A date range (از 1390/01/01 تا 1390/12/29) leaves out the invoice of today.
             Ui.Find<Control>(main, "Txt_NameFroshande").Text = "";
+            Ui.Find<Control>(main, "Txt_EndDataKH").Text = "1390/01/01";
+            Ui.Find<Control>(main, "Txt_BeginDataKH").Text = "1390/12/29";
+            Ui.Click(main, "radButton45");
+            Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[4].Value) == name);
+            Ui.Find<Control>(main, "Txt_EndDataKH").Text = Ui.Find<Control>(main, "Txt_BeginDataKH").Text = "";
+
+            // The pending list, from its button beside the filters, shows the invoices not yet final only.
+            Assert.Same(Ui.Find<Control>(main, "Pnl_GozareshKharid"), Ui.Find<Control>(main, "Txt_NameFroshande").Parent);
+            Ui.Sql("insert into Tbl_FaktorKharid (ShomareFactor,NameShakhs,MablaghNahaee,Mande,SabtNahaee) values (99901,@p0,10,10,N'ثبت نهایی نشده')", name + "-pending");
+            Ui.Click(main, "Btn_NahaeeNashode");
+            Assert.Equal(new[] { name + "-pending" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[4].Value)).Where(n => n.Contains(Mark)).ToArray());
+
+            // The summary by seller: purchases counted and summed per seller.
             Ui.Find<CheckBox>(main, "checkBox_froshandegan").Checked = true;
             Ui.Click(main, "radButton45");
             var row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == name);
