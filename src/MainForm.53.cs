@@ -54,6 +54,8 @@ namespace WELSATRA
                     q.ShomareFactor = GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString();
                 }
                 q.karbar = Namekarbar.Text;
+                // The invoice's final amount, which its print sends as Mande, as the menu's print does.
+                q.Mande = double.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[5].Value.ToString());
                 // ShowDialog blocks until the invoice window closes, so every reload below sees
                 // the changes made in it.
                 q.ShowDialog();

@@ -289,20 +289,36 @@ namespace WELSATRA.Tests
             string factor = Factor();
             Row(main, "GV_FACTORKHARID", 2, factor);
             int lines = -1;
-            string number = null;
-            Menu(main, "GV_FACTORKHARID", "مشاهدهفاکتورToolStripMenuItem2", f =>
+            string number = null, masraf = null, printed = null;
+            var said = Menu(main, "GV_FACTORKHARID", "مشاهدهفاکتورToolStripMenuItem2", f =>
             {
+                if (f.Name == "StiReport")
+                {
+                    printed = string.Join("\n", f.Controls.OfType<ListBox>().Single().Items.Cast<object>());
+                    return false;
+                }
                 if (!(f is FactorKharid)) return false;
-                lines = Ui.Find<RadGridView>(f, "Gv_Anbar").Rows.Count;
+                var grid = Ui.Find<RadGridView>(f, "Gv_Anbar");
+                lines = grid.Rows.Count;
                 number = Ui.Find<Control>(f, "Txt_ShomareFactor").Text;
+                // Choosing a line fills the editors from the same cells as a new line's.
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == "99101").Selected = true;
+                masraf = Ui.Find<Control>(f, "Txt_NerkhMasraf").Text;
                 // Printing through the report stand-in counts the print.
-                Ui.Answering(() => Ui.Click(f, "radButton1"));
-                f.Close();
+                Ui.Click(f, "radButton1");
+                // Saved again unchanged.
+                Ui.Click(f, "Btn_Add");
+                if (f.Visible) f.Close();
                 return true;
             });
             Assert.Equal(2, lines);
             Assert.Equal(factor, number);
+            Assert.Equal("9,000", masraf);
+            Assert.Contains("Mande = 48000", printed);
+            Assert.DoesNotContain(said, m => m.Contains("Exception") || m.Contains("Cannot Open"));
             Assert.Equal(1, Number("select Chap from Tbl_FaktorKharid where ShomareFactor=@p0", factor));
+            Assert.Equal(24, Number("select TedadKhales from Tbl_KharidKalaha where ShomareFactor=@p0 and CodeKala='99101'", factor));
         }
 
         [Fact]
