@@ -5,8 +5,8 @@
  * units of the selected line, and saves. Saving posts the voucher through Jaygozine_Sanad (the
  * seller's account debited, the purchase-return account credited), writes each returned line
  * into Tbl_BargashtAzKharid with its lot (CodeShenasai), takes the units out of the lot in
- * Tbl_Mojoodi_Kalaha (as MainForm.70 puts them back when the return is deleted), and writes the
- * return into Tbl_FactorBargashKharid. Opened on a saved return (amalgar 1, with the purchase
+ * Tbl_Mojoodi_Kalaha (as MainForm.70 puts them back when the return is deleted), writes the
+ * return into Tbl_FactorBargashKharid and rebuilds the return figures of the stock reports. Opened on a saved return (amalgar 1, with the purchase
  * invoice's and the return's numbers and the voucher's), it shows that return.
  */
 using System;
@@ -228,6 +228,7 @@ namespace WELSATRA
                 factor.Parameters.AddWithValue("@Karbar", Karbar ?? "");
                 factor.ExecuteNonQuery();
                 con.Close();
+                MainForm.GozareshBargashtAzKharid(con);
                 new MessageBoxInfo { MATN = "فاکتور برگشت از خرید ثبت گردید" }.ShowDialog();
                 this.Close();
             }

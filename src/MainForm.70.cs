@@ -327,400 +327,9 @@ namespace WELSATRA
                 GV_FBK.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
                 GV_FBK.Columns[8].Width = 200;
                 GV_FBK.Columns[8].TextAlignment = ContentAlignment.MiddleCenter;
-                // Report stage: for every warehouse, goods group and item it recomputes the count
-                // written to TedadHavale and the amount written to MablaghHavale. It reads from
-                // what is left in Tbl_BargashtAzKharid and Tbl_Mojoodi_Kalaha, so it reflects the
-                // deletion only because it runs after the DELETEs above. Any exception silently
-                // ends the rest of the stage through the empty catch.
-                try
-                {
-                    int anbarCount = 0;
-                    int anbarIndex = 0;
-                    // connect is reused after the delete block. It was closed there, and if the
-                    // delete was declined it was never opened, so every query here opens it
-                    // itself.
-                    connect.Open();
-                    SqlCommand anbarCountCommand = new SqlCommand("select count(NameAnbar) from Tbl_Anbar ", connect);
-                    SqlDataReader anbarCountReader = anbarCountCommand.ExecuteReader();
-                    while (anbarCountReader.Read())
-                    {
-                        anbarCount = int.Parse(anbarCountReader[0].ToString());
-                    }
-                    connect.Close();
-                    string[] anbarNames = new string[anbarCount];
-                    connect.Open();
-                    SqlCommand anbarNamesCommand = new SqlCommand("select NameAnbar from Tbl_Anbar ", connect);
-                    SqlDataReader anbarNamesReader = anbarNamesCommand.ExecuteReader();
-                    while (anbarNamesReader.Read())
-                    {
-                        anbarNames[anbarIndex] = anbarNamesReader[0].ToString();
-                        anbarIndex++;
-                    }
-                    connect.Close();
-                    connect.Open();
-                    // Zeroes every warehouse row of this report type first, so a report row whose
-                    // name is not in Tbl_Anbar ends at 0 rather than keeping an old figure.
-                    new SqlCommand("update Tbl_GozareshAnbar set TedadHavale=0,MablaghHavale=0  where Noe=N'فاکتور برگشت از خرید' ", connect).ExecuteNonQuery();
-                    connect.Close();
-                    foreach (string anbarName in anbarNames)
-                    {
-                        connect.Open();
-                        long anbarAmount = 0L;
-                        // Tbl_BargashtAzKharid stores the warehouse name in CodeAnbar, so the name
-                        // is bound here. With no matching rows SUM returns NULL, which reads as an
-                        // empty string and leaves anbarAmount at 0. The "0" test changes nothing,
-                        // since 0 is already the default. A sum that is not a whole number makes
-                        // Convert.ToInt64 throw and ends the stage.
-                        SqlCommand anbarAmountCommand = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzKharid where CodeAnbar=@NameAnbar  ", connect);
-                        anbarAmountCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
-                        SqlDataReader anbarAmountReader = anbarAmountCommand.ExecuteReader();
-                        while (anbarAmountReader.Read())
-                        {
-                            if (anbarAmountReader[0].ToString() != "0" && anbarAmountReader[0].ToString() != "")
-                            {
-                                anbarAmount = Convert.ToInt64(anbarAmountReader[0].ToString());
-                            }
-                        }
-                        connect.Close();
-                        connect.Open();
-                        int anbarFactorCount = 0;
-                        SqlCommand gozareshCodeCommand = new SqlCommand("select CodeAnbar from Tbl_GozareshAnbar where NameAnbar=@NameAnbar ", connect);
-                        gozareshCodeCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
-                        SqlDataReader gozareshCodeReader = gozareshCodeCommand.ExecuteReader();
-                        while (gozareshCodeReader.Read())
-                        {
-                            int.Parse(gozareshCodeReader[0].ToString());
-                        }
-                        connect.Close();
-                        connect.Open();
-                        // Counts distinct return invoice numbers, so an invoice with several item
-                        // rows in this warehouse counts once: three rows spread over invoices 7
-                        // and 9 give 2.
-                        SqlCommand anbarFactorCommand = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeAnbar=@NameAnbar ", connect);
-                        anbarFactorCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
-                        SqlDataReader anbarFactorReader = anbarFactorCommand.ExecuteReader();
-                        while (anbarFactorReader.Read())
-                        {
-                            anbarFactorCount = int.Parse(anbarFactorReader[0].ToString());
-                        }
-                        connect.Close();
-                        connect.Open();
-                        // Writes the pair only to this warehouse's row of the return-invoice
-                        // report type; other report types in Tbl_GozareshAnbar keep their values.
-                        SqlCommand gozareshUpdateCommand = new SqlCommand("UPDATE Tbl_GozareshAnbar SET TedadHavale=N'" + anbarFactorCount + "',MablaghHavale=N'" + anbarAmount + "' WHERE Noe=N'فاکتور برگشت از خرید' AND NameAnbar=@NameAnbar ", connect);
-                        gozareshUpdateCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
-                        gozareshUpdateCommand.ExecuteNonQuery();
-                        connect.Close();
-                        int havaleCount = 0;
-                        connect.Open();
-                        SqlCommand havaleCountCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeAnbar=@NameAnbar GROUP BY CodeAnbar ", connect);
-                        havaleCountCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
-                        SqlDataReader havaleCountReader = havaleCountCommand.ExecuteReader();
-                        while (havaleCountReader.Read())
-                        {
-                            havaleCount = int.Parse(havaleCountReader[0].ToString());
-                        }
-                        connect.Close();
-                        connect.Open();
-                        SqlCommand havaleAddCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeAnbar=@NameAnbar  GROUP BY CodeAnbar ", connect);
-                        havaleAddCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
-                        SqlDataReader havaleAddReader = havaleAddCommand.ExecuteReader();
-                        while (havaleAddReader.Read())
-                        {
-                            havaleCount += int.Parse(havaleAddReader[0].ToString());
-                        }
-                        connect.Close();
-                        int codeAnbar = 0;
-                        connect.Open();
-                        // Tbl_Anbar is looked up by name for its numeric CodeAnbar, which is how
-                        // Tbl_Mojoodi_Kalaha identifies the warehouse. If no row matches,
-                        // codeAnbar stays 0 and the queries below use 0.
-                        SqlCommand codeAnbarCommand = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", connect);
-                        codeAnbarCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
-                        SqlDataReader codeAnbarReader = codeAnbarCommand.ExecuteReader();
-                        while (codeAnbarReader.Read())
-                        {
-                            codeAnbar = int.Parse(codeAnbarReader[0].ToString());
-                        }
-                        connect.Close();
-                        long anbarOutput = 0L;
-                        connect.Open();
-                        // MablaghHavale in Tbl_Anbar comes from the stock table's moutput total
-                        // for the warehouse code, not from the return rows used for the report
-                        // table above.
-                        SqlCommand anbarOutputCommand = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + codeAnbar + "'  ", connect);
-                        SqlDataReader anbarOutputReader = anbarOutputCommand.ExecuteReader();
-                        while (anbarOutputReader.Read())
-                        {
-                            if (anbarOutputReader[0].ToString() != "" && anbarOutputReader[0].ToString() != "0")
-                            {
-                                anbarOutput = Convert.ToInt64(anbarOutputReader[0].ToString());
-                            }
-                        }
-                        connect.Close();
-                        connect.Open();
-                        new SqlCommand("UPDATE Tbl_Anbar SET TedadHavale=N'" + havaleCount + "',MablaghHavale=N'" + anbarOutput + "' WHERE  CodeAnbar=N'" + codeAnbar + "' ", connect).ExecuteNonQuery();
-                        connect.Close();
-                        int groupCount = 0;
-                        int groupIndex = 0;
-                        connect.Open();
-                        // Next come the groups that belong to this warehouse by NameAnbar. A group
-                        // listed under several warehouses is refreshed once for each of them.
-                        SqlCommand groupCountCommand = new SqlCommand("select count(CodeGroup) from Tbl_KalaGroup where NameAnbar=@NameAnbar ", connect);
-                        groupCountCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
-                        SqlDataReader groupCountReader = groupCountCommand.ExecuteReader();
-                        while (groupCountReader.Read())
-                        {
-                            groupCount = int.Parse(groupCountReader[0].ToString());
-                        }
-                        connect.Close();
-                        string[] groupCodes = new string[groupCount];
-                        connect.Open();
-                        SqlCommand groupCodesCommand = new SqlCommand("select CodeGroup from Tbl_KalaGroup where NameAnbar=@NameAnbar ", connect);
-                        groupCodesCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
-                        SqlDataReader groupCodesReader = groupCodesCommand.ExecuteReader();
-                        while (groupCodesReader.Read())
-                        {
-                            groupCodes[groupIndex] = groupCodesReader[0].ToString();
-                            groupIndex++;
-                        }
-                        connect.Close();
-                        foreach (string groupCode in groupCodes)
-                        {
-                            long groupOutput = 0L;
-                            connect.Open();
-                            // CodeGroup is parsed as an integer before use, so a non-numeric code
-                            // throws and ends the stage. The stock table is matched by that
-                            // numeric code, while the return table below is matched by the group's
-                            // name.
-                            SqlCommand groupOutputCommand = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(groupCode) + "'  ", connect);
-                            SqlDataReader groupOutputReader = groupOutputCommand.ExecuteReader();
-                            while (groupOutputReader.Read())
-                            {
-                                if (groupOutputReader[0].ToString() != "0" && groupOutputReader[0].ToString() != "")
-                                {
-                                    groupOutput = Convert.ToInt64(groupOutputReader[0].ToString());
-                                }
-                            }
-                            connect.Close();
-                            connect.Open();
-                            string groupName = "";
-                            SqlCommand groupNameCommand = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(groupCode) + "' ", connect);
-                            SqlDataReader groupNameReader = groupNameCommand.ExecuteReader();
-                            while (groupNameReader.Read())
-                            {
-                                groupName = groupNameReader[0].ToString();
-                            }
-                            connect.Close();
-                            int groupFactorCount = 0;
-                            connect.Open();
-                            // With no returns for this group, no row comes back and
-                            // groupFactorCount stays 0.
-                            SqlCommand groupFactorCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeGrohKala=@NameGroup  GROUP BY CodeAnbar ", connect);
-                            groupFactorCommand.Parameters.AddWithValue("@NameGroup", groupName);
-                            SqlDataReader groupFactorReader = groupFactorCommand.ExecuteReader();
-                            while (groupFactorReader.Read())
-                            {
-                                groupFactorCount = int.Parse(groupFactorReader[0].ToString());
-                            }
-                            connect.Close();
-                            connect.Open();
-                            new SqlCommand("UPDATE Tbl_KalaGroup SET TedadHavale=N'" + groupFactorCount + "',MablaghHavale=N'" + groupOutput + "' WHERE  CodeGroup=N'" + int.Parse(groupCode) + "' ", connect).ExecuteNonQuery();
-                            connect.Close();
-                        }
-                    }
-                    // Group report: names come from Tbl_KalaGroup, and the Tbl_GozareshGroupKala
-                    // rows of the return type are zeroed before being rewritten one name at a
-                    // time.
-                    int groupNameCount = 0;
-                    int groupNameIndex = 0;
-                    connect.Open();
-                    SqlCommand groupNameCountCommand = new SqlCommand("select count(NameGroup) from Tbl_KalaGroup ", connect);
-                    SqlDataReader groupNameCountReader = groupNameCountCommand.ExecuteReader();
-                    while (groupNameCountReader.Read())
-                    {
-                        groupNameCount = int.Parse(groupNameCountReader[0].ToString());
-                    }
-                    connect.Close();
-                    string[] groupNames = new string[groupNameCount];
-                    connect.Open();
-                    SqlCommand groupNamesCommand = new SqlCommand("select NameGroup from Tbl_KalaGroup ", connect);
-                    SqlDataReader groupNamesReader = groupNamesCommand.ExecuteReader();
-                    while (groupNamesReader.Read())
-                    {
-                        groupNames[groupNameIndex] = groupNamesReader[0].ToString();
-                        groupNameIndex++;
-                    }
-                    connect.Close();
-                    connect.Open();
-                    new SqlCommand("update Tbl_GozareshGroupKala set TedadHavale=0,MablaghHavale=0  where Noe=N'فاکتور برگشت از خرید' ", connect).ExecuteNonQuery();
-                    connect.Close();
-                    foreach (string groupNameItem in groupNames)
-                    {
-                        connect.Open();
-                        long groupAmount = 0L;
-                        // Matched by group name in CodeGrohKala, the same way the per-warehouse
-                        // group count above matches it. NULL and empty sums are handled as in the
-                        // warehouse pass.
-                        SqlCommand groupAmountCommand = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzKharid where CodeGrohKala=@NameGroup ", connect);
-                        groupAmountCommand.Parameters.AddWithValue("@NameGroup", groupNameItem);
-                        SqlDataReader groupAmountReader = groupAmountCommand.ExecuteReader();
-                        while (groupAmountReader.Read())
-                        {
-                            if (groupAmountReader[0].ToString() != "0" && groupAmountReader[0].ToString() != "")
-                            {
-                                groupAmount = Convert.ToInt64(groupAmountReader[0].ToString());
-                            }
-                        }
-                        connect.Close();
-                        int groupReturnCount = 0;
-                        connect.Open();
-                        SqlCommand groupReturnCommand = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeGrohKala=@NameGroup ", connect);
-                        groupReturnCommand.Parameters.AddWithValue("@NameGroup", groupNameItem);
-                        SqlDataReader groupReturnReader = groupReturnCommand.ExecuteReader();
-                        while (groupReturnReader.Read())
-                        {
-                            groupReturnCount = int.Parse(groupReturnReader[0].ToString());
-                        }
-                        connect.Close();
-                        connect.Open();
-                        // A name with no row of this type in Tbl_GozareshGroupKala changes
-                        // nothing, since the UPDATE inserts no row.
-                        SqlCommand groupReportCommand = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadHavale=N'" + groupReturnCount + "',MablaghHavale=N'" + groupAmount + "' WHERE Noe=N'فاکتور برگشت از خرید' AND NameGroupKala=@NameGroup ", connect);
-                        groupReportCommand.Parameters.AddWithValue("@NameGroup", groupNameItem);
-                        groupReportCommand.ExecuteNonQuery();
-                        connect.Close();
-                    }
-                    // Item pass over Tbl_TarifKala. Codes come from Tbl_KharidKalaha, so an item
-                    // listed there more than once is recomputed and written once per listing, and
-                    // an item with no row there is not touched.
-                    int kalaCount = 0;
-                    int kalaIndex = 0;
-                    int kalaFactorCount = 0;
-                    connect.Open();
-                    SqlCommand kalaCountCommand = new SqlCommand("select count(CodeKala) from Tbl_KharidKalaha ", connect);
-                    SqlDataReader kalaCountReader = kalaCountCommand.ExecuteReader();
-                    while (kalaCountReader.Read())
-                    {
-                        kalaCount = int.Parse(kalaCountReader[0].ToString());
-                    }
-                    connect.Close();
-                    string[] kalaCodes = new string[kalaCount];
-                    connect.Open();
-                    SqlCommand kalaCodesCommand = new SqlCommand("select CodeKala from Tbl_KharidKalaha ", connect);
-                    SqlDataReader kalaCodesReader = kalaCodesCommand.ExecuteReader();
-                    while (kalaCodesReader.Read())
-                    {
-                        kalaCodes[kalaIndex] = kalaCodesReader[0].ToString();
-                        kalaIndex++;
-                    }
-                    connect.Close();
-                    foreach (string kalaCode in kalaCodes)
-                    {
-                        long kalaOutput = 0L;
-                        connect.Open();
-                        // The item's amount is the stock table's moutput total across all of its
-                        // warehouses and groups.
-                        SqlCommand kalaOutputCommand = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala  ", connect);
-                        kalaOutputCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
-                        SqlDataReader kalaOutputReader = kalaOutputCommand.ExecuteReader();
-                        while (kalaOutputReader.Read())
-                        {
-                            if (kalaOutputReader[0].ToString() != "0" && kalaOutputReader[0].ToString() != "")
-                            {
-                                kalaOutput = Convert.ToInt64(kalaOutputReader[0].ToString());
-                            }
-                        }
-                        connect.Close();
-                        connect.Open();
-                        SqlCommand kalaFactorCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeKala=@CodeKala GROUP BY CodeAnbar ", connect);
-                        kalaFactorCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
-                        SqlDataReader kalaFactorReader = kalaFactorCommand.ExecuteReader();
-                        while (kalaFactorReader.Read())
-                        {
-                            kalaFactorCount = int.Parse(kalaFactorReader[0].ToString());
-                        }
-                        connect.Close();
-                        connect.Open();
-                        SqlCommand kalaFactorAddCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeKala=@CodeKala GROUP BY CodeAnbar ", connect);
-                        kalaFactorAddCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
-                        SqlDataReader kalaFactorAddReader = kalaFactorAddCommand.ExecuteReader();
-                        while (kalaFactorAddReader.Read())
-                        {
-                            kalaFactorCount += int.Parse(kalaFactorAddReader[0].ToString());
-                        }
-                        connect.Close();
-                        connect.Open();
-                        SqlCommand tarifKalaCommand = new SqlCommand("UPDATE Tbl_TarifKala SET TedadHavale=N'" + kalaFactorCount + "',MablaghHavale=N'" + kalaOutput + "' WHERE  CodeKala=@CodeKala ", connect);
-                        tarifKalaCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
-                        tarifKalaCommand.ExecuteNonQuery();
-                        connect.Close();
-                    }
-                    int kalaNameCount = 0;
-                    int kalaNameIndex = 0;
-                    connect.Open();
-                    // Item report: names come from Tbl_TarifKala. The return-type rows of
-                    // Tbl_GozareshKalaha are zeroed first, then each name's amount and distinct
-                    // invoice count are written back.
-                    SqlCommand kalaNameCountCommand = new SqlCommand("select count(CodeKala) from Tbl_TarifKala ", connect);
-                    SqlDataReader kalaNameCountReader = kalaNameCountCommand.ExecuteReader();
-                    while (kalaNameCountReader.Read())
-                    {
-                        kalaNameCount = int.Parse(kalaNameCountReader[0].ToString());
-                    }
-                    connect.Close();
-                    string[] kalaNames = new string[kalaNameCount];
-                    connect.Open();
-                    SqlCommand kalaNamesCommand = new SqlCommand("select NameKala from Tbl_TarifKala ", connect);
-                    SqlDataReader kalaNamesReader = kalaNamesCommand.ExecuteReader();
-                    while (kalaNamesReader.Read())
-                    {
-                        kalaNames[kalaNameIndex] = kalaNamesReader[0].ToString();
-                        kalaNameIndex++;
-                    }
-                    connect.Close();
-                    connect.Open();
-                    new SqlCommand("update Tbl_GozareshKalaha set TedadHavale=0,MablaghHavale=0  where Noe=N'فاکتور برگشت از خرید' ", connect).ExecuteNonQuery();
-                    connect.Close();
-                    foreach (string kalaName in kalaNames)
-                    {
-                        connect.Open();
-                        long kalaAmount = 0L;
-                        // Matched by NameKala, so two items sharing a name are summed together and
-                        // each receives the combined figures.
-                        SqlCommand kalaAmountCommand = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzKharid where NameKala=@NameKala ", connect);
-                        kalaAmountCommand.Parameters.AddWithValue("@NameKala", kalaName);
-                        SqlDataReader kalaAmountReader = kalaAmountCommand.ExecuteReader();
-                        while (kalaAmountReader.Read())
-                        {
-                            if (kalaAmountReader[0].ToString() != "0" && kalaAmountReader[0].ToString() != "")
-                            {
-                                kalaAmount = Convert.ToInt64(kalaAmountReader[0].ToString());
-                            }
-                        }
-                        connect.Close();
-                        int kalaReturnCount = 0;
-                        connect.Open();
-                        // Distinct invoice numbers again: one invoice listing the item on two rows
-                        // counts once.
-                        SqlCommand kalaReturnCommand = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where NameKala=@NameKala ", connect);
-                        kalaReturnCommand.Parameters.AddWithValue("@NameKala", kalaName);
-                        SqlDataReader kalaReturnReader = kalaReturnCommand.ExecuteReader();
-                        while (kalaReturnReader.Read())
-                        {
-                            kalaReturnCount = int.Parse(kalaReturnReader[0].ToString());
-                        }
-                        connect.Close();
-                        connect.Open();
-                        SqlCommand kalaReportCommand = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadHavale=N'" + kalaReturnCount + "',MablaghHavale=N'" + kalaAmount + "' WHERE Noe=N'فاکتور برگشت از خرید' AND NameKala=@NameKala ", connect);
-                        kalaReportCommand.Parameters.AddWithValue("@NameKala", kalaName);
-                        kalaReportCommand.ExecuteNonQuery();
-                        connect.Close();
-                    }
-                }
-                catch
-                {
-                }
+                // Report stage: the return figures of every warehouse, group and item are rebuilt
+                // from what is left after the DELETEs above.
+                GozareshBargashtAzKharid(connect);
             }
             catch (Exception ex)
             {
@@ -728,6 +337,405 @@ namespace WELSATRA
                 // failure is undone, because every statement above has already committed on its
                 // own.
                 MessageBox.Show(ex.ToString());
+            }
+        }
+
+        /// <summary>The report stage of a purchase return's save (FBKharid) and delete: the return-invoice
+        /// figures of the warehouses, goods groups and items, rebuilt from the returns stored.</summary>
+        internal static void GozareshBargashtAzKharid(SqlConnection connect)
+        {
+            // Recomputes for every warehouse, goods group and item the count written to TedadHavale and
+            // the amount written to MablaghHavale. It reads from what is in Tbl_BargashtAzKharid and
+            // Tbl_Mojoodi_Kalaha, so it runs after a return's save or delete has written them. Any
+            // exception silently ends the rest of the stage through the empty catch.
+            try
+            {
+                int anbarCount = 0;
+                int anbarIndex = 0;
+                // connect is reused after the delete block. It was closed there, and if the
+                // delete was declined it was never opened, so every query here opens it
+                // itself.
+                connect.Open();
+                SqlCommand anbarCountCommand = new SqlCommand("select count(NameAnbar) from Tbl_Anbar ", connect);
+                SqlDataReader anbarCountReader = anbarCountCommand.ExecuteReader();
+                while (anbarCountReader.Read())
+                {
+                    anbarCount = int.Parse(anbarCountReader[0].ToString());
+                }
+                connect.Close();
+                string[] anbarNames = new string[anbarCount];
+                connect.Open();
+                SqlCommand anbarNamesCommand = new SqlCommand("select NameAnbar from Tbl_Anbar ", connect);
+                SqlDataReader anbarNamesReader = anbarNamesCommand.ExecuteReader();
+                while (anbarNamesReader.Read())
+                {
+                    anbarNames[anbarIndex] = anbarNamesReader[0].ToString();
+                    anbarIndex++;
+                }
+                connect.Close();
+                connect.Open();
+                // Zeroes every warehouse row of this report type first, so a report row whose
+                // name is not in Tbl_Anbar ends at 0 rather than keeping an old figure.
+                new SqlCommand("update Tbl_GozareshAnbar set TedadHavale=0,MablaghHavale=0  where Noe=N'فاکتور برگشت از خرید' ", connect).ExecuteNonQuery();
+                connect.Close();
+                foreach (string anbarName in anbarNames)
+                {
+                    connect.Open();
+                    long anbarAmount = 0L;
+                    // Tbl_BargashtAzKharid stores the warehouse name in CodeAnbar, so the name
+                    // is bound here. With no matching rows SUM returns NULL, which reads as an
+                    // empty string and leaves anbarAmount at 0. The "0" test changes nothing,
+                    // since 0 is already the default. A sum that is not a whole number makes
+                    // Convert.ToInt64 throw and ends the stage.
+                    SqlCommand anbarAmountCommand = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzKharid where CodeAnbar=@NameAnbar  ", connect);
+                    anbarAmountCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
+                    SqlDataReader anbarAmountReader = anbarAmountCommand.ExecuteReader();
+                    while (anbarAmountReader.Read())
+                    {
+                        if (anbarAmountReader[0].ToString() != "0" && anbarAmountReader[0].ToString() != "")
+                        {
+                            anbarAmount = Convert.ToInt64(anbarAmountReader[0].ToString());
+                        }
+                    }
+                    connect.Close();
+                    connect.Open();
+                    int anbarFactorCount = 0;
+                    SqlCommand gozareshCodeCommand = new SqlCommand("select CodeAnbar from Tbl_GozareshAnbar where NameAnbar=@NameAnbar ", connect);
+                    gozareshCodeCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
+                    SqlDataReader gozareshCodeReader = gozareshCodeCommand.ExecuteReader();
+                    while (gozareshCodeReader.Read())
+                    {
+                        int.Parse(gozareshCodeReader[0].ToString());
+                    }
+                    connect.Close();
+                    connect.Open();
+                    // Counts distinct return invoice numbers, so an invoice with several item
+                    // rows in this warehouse counts once: three rows spread over invoices 7
+                    // and 9 give 2.
+                    SqlCommand anbarFactorCommand = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeAnbar=@NameAnbar ", connect);
+                    anbarFactorCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
+                    SqlDataReader anbarFactorReader = anbarFactorCommand.ExecuteReader();
+                    while (anbarFactorReader.Read())
+                    {
+                        anbarFactorCount = int.Parse(anbarFactorReader[0].ToString());
+                    }
+                    connect.Close();
+                    connect.Open();
+                    // Writes the pair only to this warehouse's row of the return-invoice
+                    // report type; other report types in Tbl_GozareshAnbar keep their values.
+                    SqlCommand gozareshUpdateCommand = new SqlCommand("UPDATE Tbl_GozareshAnbar SET TedadHavale=N'" + anbarFactorCount + "',MablaghHavale=N'" + anbarAmount + "' WHERE Noe=N'فاکتور برگشت از خرید' AND NameAnbar=@NameAnbar ", connect);
+                    gozareshUpdateCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
+                    gozareshUpdateCommand.ExecuteNonQuery();
+                    connect.Close();
+                    int havaleCount = 0;
+                    connect.Open();
+                    SqlCommand havaleCountCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeAnbar=@NameAnbar GROUP BY CodeAnbar ", connect);
+                    havaleCountCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
+                    SqlDataReader havaleCountReader = havaleCountCommand.ExecuteReader();
+                    while (havaleCountReader.Read())
+                    {
+                        havaleCount = int.Parse(havaleCountReader[0].ToString());
+                    }
+                    connect.Close();
+                    connect.Open();
+                    SqlCommand havaleAddCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeAnbar=@NameAnbar  GROUP BY CodeAnbar ", connect);
+                    havaleAddCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
+                    SqlDataReader havaleAddReader = havaleAddCommand.ExecuteReader();
+                    while (havaleAddReader.Read())
+                    {
+                        havaleCount += int.Parse(havaleAddReader[0].ToString());
+                    }
+                    connect.Close();
+                    int codeAnbar = 0;
+                    connect.Open();
+                    // Tbl_Anbar is looked up by name for its numeric CodeAnbar, which is how
+                    // Tbl_Mojoodi_Kalaha identifies the warehouse. If no row matches,
+                    // codeAnbar stays 0 and the queries below use 0.
+                    SqlCommand codeAnbarCommand = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", connect);
+                    codeAnbarCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
+                    SqlDataReader codeAnbarReader = codeAnbarCommand.ExecuteReader();
+                    while (codeAnbarReader.Read())
+                    {
+                        codeAnbar = int.Parse(codeAnbarReader[0].ToString());
+                    }
+                    connect.Close();
+                    long anbarOutput = 0L;
+                    connect.Open();
+                    // MablaghHavale in Tbl_Anbar comes from the stock table's moutput total
+                    // for the warehouse code, not from the return rows used for the report
+                    // table above.
+                    SqlCommand anbarOutputCommand = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + codeAnbar + "'  ", connect);
+                    SqlDataReader anbarOutputReader = anbarOutputCommand.ExecuteReader();
+                    while (anbarOutputReader.Read())
+                    {
+                        if (anbarOutputReader[0].ToString() != "" && anbarOutputReader[0].ToString() != "0")
+                        {
+                            anbarOutput = Convert.ToInt64(anbarOutputReader[0].ToString());
+                        }
+                    }
+                    connect.Close();
+                    connect.Open();
+                    new SqlCommand("UPDATE Tbl_Anbar SET TedadHavale=N'" + havaleCount + "',MablaghHavale=N'" + anbarOutput + "' WHERE  CodeAnbar=N'" + codeAnbar + "' ", connect).ExecuteNonQuery();
+                    connect.Close();
+                    int groupCount = 0;
+                    int groupIndex = 0;
+                    connect.Open();
+                    // Next come the groups that belong to this warehouse by NameAnbar. A group
+                    // listed under several warehouses is refreshed once for each of them.
+                    SqlCommand groupCountCommand = new SqlCommand("select count(CodeGroup) from Tbl_KalaGroup where NameAnbar=@NameAnbar ", connect);
+                    groupCountCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
+                    SqlDataReader groupCountReader = groupCountCommand.ExecuteReader();
+                    while (groupCountReader.Read())
+                    {
+                        groupCount = int.Parse(groupCountReader[0].ToString());
+                    }
+                    connect.Close();
+                    string[] groupCodes = new string[groupCount];
+                    connect.Open();
+                    SqlCommand groupCodesCommand = new SqlCommand("select CodeGroup from Tbl_KalaGroup where NameAnbar=@NameAnbar ", connect);
+                    groupCodesCommand.Parameters.AddWithValue("@NameAnbar", anbarName);
+                    SqlDataReader groupCodesReader = groupCodesCommand.ExecuteReader();
+                    while (groupCodesReader.Read())
+                    {
+                        groupCodes[groupIndex] = groupCodesReader[0].ToString();
+                        groupIndex++;
+                    }
+                    connect.Close();
+                    foreach (string groupCode in groupCodes)
+                    {
+                        long groupOutput = 0L;
+                        connect.Open();
+                        // CodeGroup is parsed as an integer before use, so a non-numeric code
+                        // throws and ends the stage. The stock table is matched by that
+                        // numeric code, while the return table below is matched by the group's
+                        // name.
+                        SqlCommand groupOutputCommand = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(groupCode) + "'  ", connect);
+                        SqlDataReader groupOutputReader = groupOutputCommand.ExecuteReader();
+                        while (groupOutputReader.Read())
+                        {
+                            if (groupOutputReader[0].ToString() != "0" && groupOutputReader[0].ToString() != "")
+                            {
+                                groupOutput = Convert.ToInt64(groupOutputReader[0].ToString());
+                            }
+                        }
+                        connect.Close();
+                        connect.Open();
+                        string groupName = "";
+                        SqlCommand groupNameCommand = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(groupCode) + "' ", connect);
+                        SqlDataReader groupNameReader = groupNameCommand.ExecuteReader();
+                        while (groupNameReader.Read())
+                        {
+                            groupName = groupNameReader[0].ToString();
+                        }
+                        connect.Close();
+                        int groupFactorCount = 0;
+                        connect.Open();
+                        // With no returns for this group, no row comes back and
+                        // groupFactorCount stays 0.
+                        SqlCommand groupFactorCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeGrohKala=@NameGroup  GROUP BY CodeAnbar ", connect);
+                        groupFactorCommand.Parameters.AddWithValue("@NameGroup", groupName);
+                        SqlDataReader groupFactorReader = groupFactorCommand.ExecuteReader();
+                        while (groupFactorReader.Read())
+                        {
+                            groupFactorCount = int.Parse(groupFactorReader[0].ToString());
+                        }
+                        connect.Close();
+                        connect.Open();
+                        new SqlCommand("UPDATE Tbl_KalaGroup SET TedadHavale=N'" + groupFactorCount + "',MablaghHavale=N'" + groupOutput + "' WHERE  CodeGroup=N'" + int.Parse(groupCode) + "' ", connect).ExecuteNonQuery();
+                        connect.Close();
+                    }
+                }
+                // Group report: names come from Tbl_KalaGroup, and the Tbl_GozareshGroupKala
+                // rows of the return type are zeroed before being rewritten one name at a
+                // time.
+                int groupNameCount = 0;
+                int groupNameIndex = 0;
+                connect.Open();
+                SqlCommand groupNameCountCommand = new SqlCommand("select count(NameGroup) from Tbl_KalaGroup ", connect);
+                SqlDataReader groupNameCountReader = groupNameCountCommand.ExecuteReader();
+                while (groupNameCountReader.Read())
+                {
+                    groupNameCount = int.Parse(groupNameCountReader[0].ToString());
+                }
+                connect.Close();
+                string[] groupNames = new string[groupNameCount];
+                connect.Open();
+                SqlCommand groupNamesCommand = new SqlCommand("select NameGroup from Tbl_KalaGroup ", connect);
+                SqlDataReader groupNamesReader = groupNamesCommand.ExecuteReader();
+                while (groupNamesReader.Read())
+                {
+                    groupNames[groupNameIndex] = groupNamesReader[0].ToString();
+                    groupNameIndex++;
+                }
+                connect.Close();
+                connect.Open();
+                new SqlCommand("update Tbl_GozareshGroupKala set TedadHavale=0,MablaghHavale=0  where Noe=N'فاکتور برگشت از خرید' ", connect).ExecuteNonQuery();
+                connect.Close();
+                foreach (string groupNameItem in groupNames)
+                {
+                    connect.Open();
+                    long groupAmount = 0L;
+                    // Matched by group name in CodeGrohKala, the same way the per-warehouse
+                    // group count above matches it. NULL and empty sums are handled as in the
+                    // warehouse pass.
+                    SqlCommand groupAmountCommand = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzKharid where CodeGrohKala=@NameGroup ", connect);
+                    groupAmountCommand.Parameters.AddWithValue("@NameGroup", groupNameItem);
+                    SqlDataReader groupAmountReader = groupAmountCommand.ExecuteReader();
+                    while (groupAmountReader.Read())
+                    {
+                        if (groupAmountReader[0].ToString() != "0" && groupAmountReader[0].ToString() != "")
+                        {
+                            groupAmount = Convert.ToInt64(groupAmountReader[0].ToString());
+                        }
+                    }
+                    connect.Close();
+                    int groupReturnCount = 0;
+                    connect.Open();
+                    SqlCommand groupReturnCommand = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeGrohKala=@NameGroup ", connect);
+                    groupReturnCommand.Parameters.AddWithValue("@NameGroup", groupNameItem);
+                    SqlDataReader groupReturnReader = groupReturnCommand.ExecuteReader();
+                    while (groupReturnReader.Read())
+                    {
+                        groupReturnCount = int.Parse(groupReturnReader[0].ToString());
+                    }
+                    connect.Close();
+                    connect.Open();
+                    // A name with no row of this type in Tbl_GozareshGroupKala changes
+                    // nothing, since the UPDATE inserts no row.
+                    SqlCommand groupReportCommand = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadHavale=N'" + groupReturnCount + "',MablaghHavale=N'" + groupAmount + "' WHERE Noe=N'فاکتور برگشت از خرید' AND NameGroupKala=@NameGroup ", connect);
+                    groupReportCommand.Parameters.AddWithValue("@NameGroup", groupNameItem);
+                    groupReportCommand.ExecuteNonQuery();
+                    connect.Close();
+                }
+                // Item pass over Tbl_TarifKala. Codes come from Tbl_KharidKalaha, so an item
+                // listed there more than once is recomputed and written once per listing, and
+                // an item with no row there is not touched.
+                int kalaCount = 0;
+                int kalaIndex = 0;
+                int kalaFactorCount = 0;
+                connect.Open();
+                SqlCommand kalaCountCommand = new SqlCommand("select count(CodeKala) from Tbl_KharidKalaha ", connect);
+                SqlDataReader kalaCountReader = kalaCountCommand.ExecuteReader();
+                while (kalaCountReader.Read())
+                {
+                    kalaCount = int.Parse(kalaCountReader[0].ToString());
+                }
+                connect.Close();
+                string[] kalaCodes = new string[kalaCount];
+                connect.Open();
+                SqlCommand kalaCodesCommand = new SqlCommand("select CodeKala from Tbl_KharidKalaha ", connect);
+                SqlDataReader kalaCodesReader = kalaCodesCommand.ExecuteReader();
+                while (kalaCodesReader.Read())
+                {
+                    kalaCodes[kalaIndex] = kalaCodesReader[0].ToString();
+                    kalaIndex++;
+                }
+                connect.Close();
+                foreach (string kalaCode in kalaCodes)
+                {
+                    long kalaOutput = 0L;
+                    connect.Open();
+                    // The item's amount is the stock table's moutput total across all of its
+                    // warehouses and groups.
+                    SqlCommand kalaOutputCommand = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala  ", connect);
+                    kalaOutputCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
+                    SqlDataReader kalaOutputReader = kalaOutputCommand.ExecuteReader();
+                    while (kalaOutputReader.Read())
+                    {
+                        if (kalaOutputReader[0].ToString() != "0" && kalaOutputReader[0].ToString() != "")
+                        {
+                            kalaOutput = Convert.ToInt64(kalaOutputReader[0].ToString());
+                        }
+                    }
+                    connect.Close();
+                    connect.Open();
+                    SqlCommand kalaFactorCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeKala=@CodeKala GROUP BY CodeAnbar ", connect);
+                    kalaFactorCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
+                    SqlDataReader kalaFactorReader = kalaFactorCommand.ExecuteReader();
+                    while (kalaFactorReader.Read())
+                    {
+                        kalaFactorCount = int.Parse(kalaFactorReader[0].ToString());
+                    }
+                    connect.Close();
+                    connect.Open();
+                    SqlCommand kalaFactorAddCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeKala=@CodeKala GROUP BY CodeAnbar ", connect);
+                    kalaFactorAddCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
+                    SqlDataReader kalaFactorAddReader = kalaFactorAddCommand.ExecuteReader();
+                    while (kalaFactorAddReader.Read())
+                    {
+                        kalaFactorCount += int.Parse(kalaFactorAddReader[0].ToString());
+                    }
+                    connect.Close();
+                    connect.Open();
+                    SqlCommand tarifKalaCommand = new SqlCommand("UPDATE Tbl_TarifKala SET TedadHavale=N'" + kalaFactorCount + "',MablaghHavale=N'" + kalaOutput + "' WHERE  CodeKala=@CodeKala ", connect);
+                    tarifKalaCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
+                    tarifKalaCommand.ExecuteNonQuery();
+                    connect.Close();
+                }
+                int kalaNameCount = 0;
+                int kalaNameIndex = 0;
+                connect.Open();
+                // Item report: names come from Tbl_TarifKala. The return-type rows of
+                // Tbl_GozareshKalaha are zeroed first, then each name's amount and distinct
+                // invoice count are written back.
+                SqlCommand kalaNameCountCommand = new SqlCommand("select count(CodeKala) from Tbl_TarifKala ", connect);
+                SqlDataReader kalaNameCountReader = kalaNameCountCommand.ExecuteReader();
+                while (kalaNameCountReader.Read())
+                {
+                    kalaNameCount = int.Parse(kalaNameCountReader[0].ToString());
+                }
+                connect.Close();
+                string[] kalaNames = new string[kalaNameCount];
+                connect.Open();
+                SqlCommand kalaNamesCommand = new SqlCommand("select NameKala from Tbl_TarifKala ", connect);
+                SqlDataReader kalaNamesReader = kalaNamesCommand.ExecuteReader();
+                while (kalaNamesReader.Read())
+                {
+                    kalaNames[kalaNameIndex] = kalaNamesReader[0].ToString();
+                    kalaNameIndex++;
+                }
+                connect.Close();
+                connect.Open();
+                new SqlCommand("update Tbl_GozareshKalaha set TedadHavale=0,MablaghHavale=0  where Noe=N'فاکتور برگشت از خرید' ", connect).ExecuteNonQuery();
+                connect.Close();
+                foreach (string kalaName in kalaNames)
+                {
+                    connect.Open();
+                    long kalaAmount = 0L;
+                    // Matched by NameKala, so two items sharing a name are summed together and
+                    // each receives the combined figures.
+                    SqlCommand kalaAmountCommand = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzKharid where NameKala=@NameKala ", connect);
+                    kalaAmountCommand.Parameters.AddWithValue("@NameKala", kalaName);
+                    SqlDataReader kalaAmountReader = kalaAmountCommand.ExecuteReader();
+                    while (kalaAmountReader.Read())
+                    {
+                        if (kalaAmountReader[0].ToString() != "0" && kalaAmountReader[0].ToString() != "")
+                        {
+                            kalaAmount = Convert.ToInt64(kalaAmountReader[0].ToString());
+                        }
+                    }
+                    connect.Close();
+                    int kalaReturnCount = 0;
+                    connect.Open();
+                    // Distinct invoice numbers again: one invoice listing the item on two rows
+                    // counts once.
+                    SqlCommand kalaReturnCommand = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where NameKala=@NameKala ", connect);
+                    kalaReturnCommand.Parameters.AddWithValue("@NameKala", kalaName);
+                    SqlDataReader kalaReturnReader = kalaReturnCommand.ExecuteReader();
+                    while (kalaReturnReader.Read())
+                    {
+                        kalaReturnCount = int.Parse(kalaReturnReader[0].ToString());
+                    }
+                    connect.Close();
+                    connect.Open();
+                    SqlCommand kalaReportCommand = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadHavale=N'" + kalaReturnCount + "',MablaghHavale=N'" + kalaAmount + "' WHERE Noe=N'فاکتور برگشت از خرید' AND NameKala=@NameKala ", connect);
+                    kalaReportCommand.Parameters.AddWithValue("@NameKala", kalaName);
+                    kalaReportCommand.ExecuteNonQuery();
+                    connect.Close();
+                }
+            }
+            catch
+            {
             }
         }
     }

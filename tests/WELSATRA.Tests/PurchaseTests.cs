@@ -44,6 +44,7 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", "%" + Mark);
             Ui.Sql("delete from Tbl_KalaGroup where NameGroup=@p0", Mark);
             Ui.Sql("delete from Tbl_Anbar where NameAnbar=@p0", Mark);
+            Ui.Sql("delete from Tbl_GozareshAnbar where NameAnbar=@p0", Mark);
             Ui.Sql("delete from Tbl_USER where FAMILY=@p0", Mark);
             Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
         }
@@ -408,10 +409,13 @@ namespace WELSATRA.Tests
         [Fact]
         public void A_return_of_part_of_an_invoice_takes_its_units_out_and_its_delete_puts_them_back()
         {
+            // The warehouse's row of the stock report's «فاکتور برگشت از خرید».
+            Ui.Sql("insert into Tbl_GozareshAnbar (CodeAnbar,NameAnbar,Noe,TedadHavale,MablaghHavale) values ('9901',@p0,N'فاکتور برگشت از خرید',0,0)", Mark);
             var main = Ui.LogIn("admin", "admin").Item2;
             TwoGoods(main);
             string factor = Factor();
             var said = Bargasht(main, factor, "5");
+            Assert.Equal("1|5000", Ui.Scalar("select concat_ws('|',TedadHavale,MablaghHavale) from Tbl_GozareshAnbar where NameAnbar=@p0", Mark));
             // 5 of the 24 units at 1,000; the seller's account is the debited one proposed.
             Assert.Equal("مبلغ 5,000", said[0]);
             Assert.Equal("سند 9811", said[1]);
@@ -427,6 +431,7 @@ namespace WELSATRA.Tests
             Menu(main, "GV_FBK", "حذففاکتورموردنظرToolStripMenuItem");
             Assert.Equal(24, Number("select Mojoodi from Tbl_Mojoodi_Kalaha where ShomareFactor=@p0 and CodeKala='99101'", factor));
             Assert.Equal(0L, Ui.Scalar("select count(*) from Tbl_BargashtAzKharid where ShomareFactorBargasht=@p0", bargasht));
+            Assert.Equal("0|0", Ui.Scalar("select concat_ws('|',TedadHavale,MablaghHavale) from Tbl_GozareshAnbar where NameAnbar=@p0", Mark));
             Assert.Equal(48000, Number("select Bedtankar - Bedehi from Table_Sarfasl_Hesab where ID=9811"));
             Assert.DoesNotContain(Ui.Find<RadGridView>(main, "GV_FBK").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[4].Value) == bargasht);
         }
