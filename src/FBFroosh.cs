@@ -855,6 +855,19 @@ namespace WELSATRA
 
                 foreach (string str2 in str)
                 {
+                    int Codea = 0;
+                    SqlConnection1.Open();
+                    // The warehouse name is turned into its code because the returned lines and
+                    // Tbl_Mojoodi_Kalaha keep it in CodeAnbar. If there is no match, Codea stays 0.
+                    SqlCommand cmd8000ddw = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", SqlConnection1);
+                    cmd8000ddw.Parameters.AddWithValue("@NameAnbar", str2);
+
+                    IDataReader dataReader8ddw = cmd8000ddw.ExecuteReader();
+                    while (dataReader8ddw.Read())
+                    {
+                        Codea = int.Parse(((IDataRecord)dataReader8ddw)[0].ToString());
+                    }
+                    SqlConnection1.Close();
 
 
 
@@ -866,7 +879,7 @@ namespace WELSATRA
                     SqlConnection1.Open();
                     long RadifMD1 = 0;
                     SqlCommand sqlCmd2rtd = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzFroosh where CodeAnbar=@CodeAnbar ", SqlConnection1);
-                    sqlCmd2rtd.Parameters.AddWithValue("@CodeAnbar", str2);
+                    sqlCmd2rtd.Parameters.AddWithValue("@CodeAnbar", Codea.ToString());
                     IDataReader sqlReader2ryuu = sqlCmd2rtd.ExecuteReader();
                     while (sqlReader2ryuu.Read())
                     {
@@ -885,7 +898,7 @@ namespace WELSATRA
                     // Distinct return numbers are counted, so a return with several rows in one
                     // warehouse counts once.
                     SqlCommand sqlCmdqwwdt = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeAnbar=@CodeAnbar", SqlConnection1);
-                    sqlCmdqwwdt.Parameters.AddWithValue("@CodeAnbar", str2);
+                    sqlCmdqwwdt.Parameters.AddWithValue("@CodeAnbar", Codea.ToString());
                     IDataReader sqlReaderqwwdt = sqlCmdqwwdt.ExecuteReader();
                     while (sqlReaderqwwdt.Read())
                     {
@@ -919,7 +932,7 @@ namespace WELSATRA
                     // GROUP BY yields no row when the warehouse has no returns, which leaves
                     // rd_num2 at 0.
                     SqlCommand cmd8000 = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeAnbar=@CodeAnbar GROUP BY CodeAnbar ", SqlConnection1);
-                    cmd8000.Parameters.AddWithValue("@CodeAnbar", str2);
+                    cmd8000.Parameters.AddWithValue("@CodeAnbar", Codea.ToString());
                     IDataReader dataReader = cmd8000.ExecuteReader();
                     while (dataReader.Read())
                     {
@@ -932,19 +945,6 @@ namespace WELSATRA
                     //حلقه بروزرسانی بر باساس کدانبار ها
 
 
-                    int Codea = 0;
-                    SqlConnection1.Open();
-                    // The warehouse name is turned into its code because Tbl_Mojoodi_Kalaha is
-                    // filtered by CodeAnbar. If there is no match, Codea stays 0.
-                    SqlCommand cmd8000ddw = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", SqlConnection1);
-                    cmd8000ddw.Parameters.AddWithValue("@NameAnbar", str2);
-
-                    IDataReader dataReader8ddw = cmd8000ddw.ExecuteReader();
-                    while (dataReader8ddw.Read())
-                    {
-                        Codea = int.Parse(((IDataRecord)dataReader8ddw)[0].ToString());
-                    }
-                    SqlConnection1.Close();
 
 
 
@@ -1066,7 +1066,7 @@ namespace WELSATRA
                         int rd_num222ddk = 0;
                         SqlConnection1.Open();
                         SqlCommand cmd8000ddk = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeGrohKala=@CodeGrohKala  GROUP BY CodeAnbar ", SqlConnection1);
-                        cmd8000ddk.Parameters.AddWithValue("@CodeGrohKala", NameKalaGU);
+                        cmd8000ddk.Parameters.AddWithValue("@CodeGrohKala", kb2);
                         IDataReader dataReader8ddk = cmd8000ddk.ExecuteReader();
                         while (dataReader8ddk.Read())
                         {
@@ -1235,6 +1235,17 @@ namespace WELSATRA
 
                 foreach (string str3klk in str30rr)
                 {
+                    // The returned lines keep the group's code, which is looked up by its name.
+                    string CodeGroupBargasht = "";
+                    SqlConnection1.Open();
+                    SqlCommand sqlCmdCodeGroup = new SqlCommand("Select CodeGroup From Tbl_KalaGroup Where Tbl_KalaGroup.NameGroup=@NameGroup", SqlConnection1);
+                    sqlCmdCodeGroup.Parameters.AddWithValue("@NameGroup", str3klk);
+                    IDataReader sqlReaderCodeGroup = sqlCmdCodeGroup.ExecuteReader();
+                    while (sqlReaderCodeGroup.Read())
+                    {
+                        CodeGroupBargasht = ((IDataRecord)sqlReaderCodeGroup)[0].ToString();
+                    }
+                    SqlConnection1.Close();
 
                     //تعیین مبلغ قابل برگشت در کارتکس کالا
 
@@ -1244,7 +1255,7 @@ namespace WELSATRA
                     SqlConnection1.Open();
                     // This sums the MNBETHKF amounts saved at 218 and 434 for the group.
                     SqlCommand MSSQLCommand12 = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzFroosh where CodeGrohKala=@CodeGrohKala ", SqlConnection1);
-                    MSSQLCommand12.Parameters.AddWithValue("@CodeGrohKala", str3klk);
+                    MSSQLCommand12.Parameters.AddWithValue("@CodeGrohKala", CodeGroupBargasht);
                     IDataReader dataReader123 = MSSQLCommand12.ExecuteReader();
                     while (dataReader123.Read())
                     {
@@ -1265,7 +1276,7 @@ namespace WELSATRA
 
                     SqlConnection1.Open();
                     SqlCommand MSSQLCommand12y = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeGrohKala=@CodeGrohKala ", SqlConnection1);
-                    MSSQLCommand12y.Parameters.AddWithValue("@CodeGrohKala", str3klk);
+                    MSSQLCommand12y.Parameters.AddWithValue("@CodeGrohKala", CodeGroupBargasht);
                     IDataReader dataReaderhgjhg = MSSQLCommand12y.ExecuteReader();
                     while (dataReaderhgjhg.Read())
                     {
@@ -1281,8 +1292,7 @@ namespace WELSATRA
 
 
                     SqlConnection1.Open();
-                    // Group report rows are matched by name, using the same value that filtered
-                    // the returns at 1074.
+                    // Group report rows are matched by name.
                     SqlCommand cmdfdf = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadResid=N'" + rd_num + "',MablaghResid=N'" + RadifMD + "' WHERE Noe=N'فاکتور برگشت از فروش' AND NameGroupKala=@NameGroupKala ", SqlConnection1);
                     cmdfdf.Parameters.AddWithValue("@NameGroupKala", str3klk);
                     cmdfdf.ExecuteNonQuery();

@@ -576,10 +576,8 @@ namespace WELSATRA
                             cmd1.Parameters.AddWithValue("@Column56", System.Data.SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                             cmd1.Parameters.AddWithValue("@Column57", System.Data.SqlDbType.BigInt).Value = double.Parse(Txt_MablaghTHKF.Text);
                             cmd1.Parameters.AddWithValue("@Column58", System.Data.SqlDbType.Int).Value = int.Parse(drrrs);
-                            // This uses the field MablaghKhalesKarid, not the FikharidAsli looked
-                            // up for updates, so inserted and updated lines may price the net
-                            // amount differently.
-                            cmd1.Parameters.AddWithValue("@Column59", System.Data.SqlDbType.Int).Value = (int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString())) * MablaghKhalesKarid;
+                            // The net amount is the line's count times its own lot's purchase price (cell 29).
+                            cmd1.Parameters.AddWithValue("@Column59", System.Data.SqlDbType.Int).Value = (int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString())) * int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                             cmd1.ExecuteNonQuery();
                             conn.Close();
                         }
@@ -742,7 +740,7 @@ namespace WELSATRA
                                 cmd551.Parameters.AddWithValue("@Column56", System.Data.SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                                 cmd551.Parameters.AddWithValue("@Column57", System.Data.SqlDbType.Int).Value = 0;
                                 cmd551.Parameters.AddWithValue("@Column58", System.Data.SqlDbType.Int).Value = 0;
-                                cmd551.Parameters.AddWithValue("@Column59", System.Data.SqlDbType.Int).Value = (int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString())) * MablaghKhalesKarid;
+                                cmd551.Parameters.AddWithValue("@Column59", System.Data.SqlDbType.Int).Value = (int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString())) * int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                                 cmd551.ExecuteNonQuery();
                                 conn.Close();
                             }
@@ -892,12 +890,24 @@ namespace WELSATRA
 
                     foreach (var mmmmAnbar in NameAnbarha)
                     {
+                        int Codeanbonamlahhd = 0;
+                        conn.Open();
+                        SqlCommand cm4xpw = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", conn);
+                        cm4xpw.Parameters.AddWithValue("@NameAnbar", mmmmAnbar ?? "");
+                        var drx11pw = cm4xpw.ExecuteReader();
+                        while (drx11pw.Read())
+                        {
+
+                            Codeanbonamlahhd = int.Parse(drx11pw[0].ToString());
+
+                        }
+                        conn.Close();
                         conn.Open();
                         long ddddhe = 0;
-                        // Tbl_PishFactor.CodeAnbar is compared here with the warehouse name,
-                        // because cell 26 stored a name in that column.
+                        // A sales line (ShomareHavale 0) keeps its warehouse's code in CodeAnbar
+                        // (cell 26); a dispatch note's line keeps the warehouse's name.
                         SqlCommand cmdSumss = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeAnbar=@CodeAnbar and ShomareHavale=0  ", conn);
-                        cmdSumss.Parameters.AddWithValue("@CodeAnbar", mmmmAnbar ?? "");
+                        cmdSumss.Parameters.AddWithValue("@CodeAnbar", Codeanbonamlahhd.ToString());
                         var drrr22 = cmdSumss.ExecuteReader();
                         while (drrr22.Read())
                         {
@@ -928,7 +938,7 @@ namespace WELSATRA
                         // The open count is the number of distinct invoices not yet dispatched,
                         // plus the distinct dispatch numbers already issued.
                         SqlCommand cmdddd9ee34ree = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where CodeAnbar=@CodeAnbar and ShomareHavale=0  ", conn);
-                        cmdddd9ee34ree.Parameters.AddWithValue("@CodeAnbar", mmmmAnbar ?? "");
+                        cmdddd9ee34ree.Parameters.AddWithValue("@CodeAnbar", Codeanbonamlahhd.ToString());
                         var drrrr99ee34ree = cmdddd9ee34ree.ExecuteReader();
                         while (drrrr99ee34ree.Read())
                         {
@@ -968,7 +978,7 @@ namespace WELSATRA
                         conn.Close();
                         conn.Open();
                         SqlCommand cmdddd9ee34hgd = new SqlCommand("SELECT COUNT(distinct SHfactor)AS CodeAnbar FROM Tbl_PishFactor where CodeAnbar=@CodeAnbar and ShomareHavale=0 GROUP BY CodeAnbar ", conn);
-                        cmdddd9ee34hgd.Parameters.AddWithValue("@CodeAnbar", mmmmAnbar ?? "");
+                        cmdddd9ee34hgd.Parameters.AddWithValue("@CodeAnbar", Codeanbonamlahhd.ToString());
                         var drrrr99ee34hgf = cmdddd9ee34hgd.ExecuteReader();
                         while (drrrr99ee34hgf.Read())
                         {
@@ -985,18 +995,6 @@ namespace WELSATRA
                         while (drrrr99ee34hgw.Read())
                         {
                             drrrr99ee34hgh = drrrr99ee34hgh + int.Parse(drrrr99ee34hgw[0].ToString());
-
-                        }
-                        conn.Close();
-                        int Codeanbonamlahhd = 0;
-                        conn.Open();
-                        SqlCommand cm4xpw = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", conn);
-                        cm4xpw.Parameters.AddWithValue("@NameAnbar", mmmmAnbar ?? "");
-                        var drx11pw = cm4xpw.ExecuteReader();
-                        while (drx11pw.Read())
-                        {
-
-                            Codeanbonamlahhd = int.Parse(drx11pw[0].ToString());
 
                         }
                         conn.Close();
@@ -1088,9 +1086,9 @@ namespace WELSATRA
                             conn.Close();
                             conn.Open();
                             int countkalalrdflValhhju = 0;
-                            // Tbl_PishFactor.CodeGrohKala holds group names, so the filter uses
-                            // the name looked up just above. With several warehouses, the last
-                            // group row read wins.
+                            // A dispatch note's line holds the group's name in CodeGrohKala (the
+                            // name looked up just above), a sales line (ShomareHavale 0) its code.
+                            // With several warehouses, the last group row read wins.
                             SqlCommand cmddfgjiki243e = new SqlCommand("SELECT COUNT(distinct ShomareHavale)AS CodeAnbar FROM Tbl_PishFactor where CodeGrohKala=@CodeGrohKala and ShomareHavale!=0 GROUP BY CodeAnbar ", conn);
                             cmddfgjiki243e.Parameters.AddWithValue("@CodeGrohKala", namekaalarhelw);
                             var drrererrs = cmddfgjiki243e.ExecuteReader();
@@ -1102,7 +1100,7 @@ namespace WELSATRA
                             conn.Close();
                             conn.Open();
                             SqlCommand cmddfgjiki243ere = new SqlCommand("SELECT COUNT(distinct SHfactor)AS CodeAnbar FROM Tbl_PishFactor where CodeGrohKala=@CodeGrohKala and ShomareHavale=0 GROUP BY CodeAnbar ", conn);
-                            cmddfgjiki243ere.Parameters.AddWithValue("@CodeGrohKala", namekaalarhelw);
+                            cmddfgjiki243ere.Parameters.AddWithValue("@CodeGrohKala", moj);
                             var drrererrs1 = cmddfgjiki243ere.ExecuteReader();
                             while (drrererrs1.Read())
                             {
@@ -1166,14 +1164,21 @@ namespace WELSATRA
 
                     foreach (var moj111 in arrdmojj11)
                     {
-
-
-
-
+                        // The sales lines keep the group's code, which is looked up by its name.
+                        string CodeGroupForoosh = "";
+                        conn.Open();
+                        SqlCommand cmdCodeGroupForoosh = new SqlCommand("Select CodeGroup From Tbl_KalaGroup Where Tbl_KalaGroup.NameGroup=@NameGroup", conn);
+                        cmdCodeGroupForoosh.Parameters.AddWithValue("@NameGroup", moj111 ?? "");
+                        var drCodeGroupForoosh = cmdCodeGroupForoosh.ExecuteReader();
+                        while (drCodeGroupForoosh.Read())
+                        {
+                            CodeGroupForoosh = drCodeGroupForoosh[0].ToString();
+                        }
+                        conn.Close();
                         conn.Open();
                         long ddddheErr = 0;
                         SqlCommand cmdSumssaer131 = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeGrohKala=@CodeGrohKala and ShomareHavale=0 ", conn);
-                        cmdSumssaer131.Parameters.AddWithValue("@CodeGrohKala", moj111 ?? "");
+                        cmdSumssaer131.Parameters.AddWithValue("@CodeGrohKala", CodeGroupForoosh);
                         var drrr22aer131 = cmdSumssaer131.ExecuteReader();
                         while (drrr22aer131.Read())
                         {
@@ -1189,7 +1194,7 @@ namespace WELSATRA
                         int countkalaErr34rrr = 0;
                         conn.Open();
                         SqlCommand cmdddd9eekldkldkrr = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where CodeGrohKala=@CodeGrohKala and ShomareHavale=0 ", conn);
-                        cmdddd9eekldkldkrr.Parameters.AddWithValue("@CodeGrohKala", moj111 ?? "");
+                        cmdddd9eekldkldkrr.Parameters.AddWithValue("@CodeGrohKala", CodeGroupForoosh);
                         var drrrr99eekldkldkrr = cmdddd9eekldkldkrr.ExecuteReader();
                         while (drrrr99eekldkldkrr.Read())
                         {

@@ -271,7 +271,7 @@ namespace WELSATRA
                         Cmd55.Parameters.AddWithValue("@Column56", SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                         Cmd55.Parameters.AddWithValue("@Column57", SqlDbType.Int).Value = int.Parse(Txt_MablaghTHKF.Text);
                         Cmd55.Parameters.AddWithValue("@Column58", SqlDbType.Int).Value = int.Parse(DarsadNahai);
-                        Cmd55.Parameters.AddWithValue("@Column59", SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) * MablaghKhalesKarid;
+                        Cmd55.Parameters.AddWithValue("@Column59", SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) * int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
 
                         Cmd55.ExecuteNonQuery();
                         ConAnbar.Close();

@@ -83,7 +83,7 @@ namespace WELSATRA.Tests
         }
 
         /// <summary>A sales invoice of 4 units of the goods from MainForm's radButton49, as SalesTests makes one; its number.</summary>
-        private static string Sale(MainForm main)
+        internal static string Sale(MainForm main)
         {
             string number = null;
             Ui.Answering(() => Ui.Click(main, "radButton49"), DialogResult.OK, f =>
@@ -105,7 +105,7 @@ namespace WELSATRA.Tests
         /// it, and lets act return its lines; then saves it (kind noe) with its voucher. Returns what
         /// the message boxes said.
         /// </summary>
-        private static List<string> Bargasht(MainForm main, string factor, string noe, Action<Form> act, Func<Form, bool> other = null)
+        internal static List<string> Bargasht(MainForm main, string factor, string noe, Action<Form> act, Func<Form, bool> other = null)
         {
             var said = new List<string>();
             Ui.Open(main, "Page_Bargashti");
@@ -126,7 +126,7 @@ namespace WELSATRA.Tests
             return said;
         }
 
-        private static void Menu(Form f, string grid, string item)
+        internal static void Menu(Form f, string grid, string item)
         {
             Ui.Find<RadGridView>(f, grid).ContextMenuStrip.Items[item].PerformClick();
         }
@@ -181,7 +181,7 @@ namespace WELSATRA.Tests
         }
 
         /// <summary>Types a new reason into AddElat, which keeps it and hands it back.</summary>
-        private static bool Elat(Form f)
+        internal static bool Elat(Form f)
         {
             if (!(f is AddElat)) return false;
             Ui.Find<Control>(f, "Txt_Elat").Text = Mark + " خراب";

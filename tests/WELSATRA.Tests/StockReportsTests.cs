@@ -102,6 +102,42 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_sale_and_a_return_move_their_warehouse_group_and_goods_report_rows()
+        {
+            // SalesReturnTests' warehouse 961, group 962 and goods 96101 (a lot bought at 800 a unit, its
+            // MablaghKhales 0 as no document writes it), with their report rows.
+            const string R = "return-test", Kala = "96101";
+            using (new SalesReturnTests())
+                try
+                {
+                    Ui.Sql("update Tbl_Mojoodi_Kalaha set MablaghKhales=0 where CodeKala=@p0", Kala);
+                    foreach (string noe in AddAnbar.NoeGozaresh)
+                    {
+                        Ui.Sql("insert into Tbl_GozareshAnbar (CodeAnbar,NameAnbar,Noe) values ('961',@p0,@p1)", R, noe);
+                        Ui.Sql("insert into Tbl_GozareshGroupKala (NameGroupKala,Noe) values (@p0,@p1)", R, noe);
+                        Ui.Sql("insert into Tbl_GozareshKalaha (CodeKala,NameKala,Noe) values (@p0,@p1,@p2)", Kala, R + Kala, noe);
+                    }
+                    MainForm main = Ui.LogIn("admin", "admin").Item2;
+                    string factor = SalesReturnTests.Sale(main);
+                    SalesReturnTests.Bargasht(main, factor, "کل اقلام", f =>
+                    {
+                        SalesReturnTests.Menu(f, "Gv_FactorForosh", "برگشتکلفاکتورToolStripMenuItem");
+                        Ui.Click(f, "radButton8");
+                    }, SalesReturnTests.Elat);
+                    // The sale of 4 units at the lot's 800, the return of its 4000.
+                    foreach (var report in new[] { new[] { "Page_Anbarha", "Gv_Anbar", R, "radButton154" }, new[] { "Page_GroupKala", "GV_KalaGroup", R, "radButton155" }, new[] { "Page_Kala", "GV_Kala", R + Kala, "radButton157" } })
+                    {
+                        Ui.Open(main, report[0]);
+                        Select(Ui.Find<RadGridView>(main, report[1]), 2, report[2]);
+                        Assert.Equal(new[] { "فاکتور فروش|0|0|1|3200", "فاکتور برگشت از فروش|1|4000|0|0" },
+                            Report(main, report[3]).Where(r => r.StartsWith("فاکتور فروش|") || r.StartsWith("فاکتور برگشت از فروش|")));
+                    }
+                    Assert.Equal("1|1", Convert.ToString(Ui.Scalar("select concat(TedadHavale,'|',TedadResid) from Tbl_Anbar where CodeAnbar='961'")));
+                }
+                finally { StockRows.Delete(R); }
+        }
+
+        [Fact]
         public void The_second_level_goods_report_lists_the_items_lots_with_their_stock_and_value()
         {
             Seed();
