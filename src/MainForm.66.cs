@@ -560,7 +560,7 @@ namespace WELSATRA
 							{
 
 
-								NNKala2 = int.Parse(myReaderKalaGrooh[0].ToString());
+								NNKala2++;
 							}
 
 							BSconnection.Close();
@@ -916,6 +916,7 @@ namespace WELSATRA
 						// Shows the full exception text, after which the handler goes on to reload
 						// the debtor grids.
 						MessageBox.Show(ex.ToString());
+						BSconnection.Close();
 
 					}
 

@@ -255,15 +255,19 @@ namespace WELSATRA.Tests
             Assert.Contains(Ui.Find<RadGridView>(main, "Gv_FactorForosh").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
             Assert.Contains(Ui.Find<RadGridView>(main, "GV_Bedehkaran").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
 
-            // Its delete, after the yes of the warning, restores the lot and removes the invoice and its voucher.
+            // Its delete, after the yes of the warning, restores the lot and removes the invoice and its voucher,
+            // with no error box for the warehouse's group (whose code is not a count), and off the debtors.
+            Ui.Sql("update Tbl_KalaGroup set NameAnbar=@p0 where CodeGroup='972'", Mark);
             var sales = Ui.Find<RadGridView>(main, "Gv_FactorForosh");
             Select(sales, number);
-            Ui.Answering(() => sales.ContextMenuStrip.Items["حذففاکتورانتخابشدهToolStripMenuItem1"].PerformClick(), DialogResult.OK, f =>
+            var seen = Ui.Answering(() => sales.ContextMenuStrip.Items["حذففاکتورانتخابشدهToolStripMenuItem1"].PerformClick(), DialogResult.OK, f =>
             {
                 if (!(f is MessageBoxWarning)) return false;
                 Ui.Find<RadButton>(f, "Btn_Bale").PerformClick();
                 return true;
             });
+            Assert.Equal(2, seen.Count);
+            Assert.DoesNotContain(Ui.Find<RadGridView>(main, "GV_Bedehkaran").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
             Assert.Equal(10.0, Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai='L1-OLD'")));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
