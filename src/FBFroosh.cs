@@ -282,6 +282,16 @@ namespace WELSATRA
                         sqlCommandjj.Parameters.AddWithValue("@CodeShenasai", GV_FactorBargasht.Rows[j].Cells[24].Value.ToString());
                         sqlCommandjj.ExecuteNonQuery();
                         SqlConnection1.Close();
+
+                        // The returned amount stands on the sales line of the same lot, which the
+                        // sales reports take off the sale (MablaghNahaeeB).
+                        SqlConnection1.Open();
+                        SqlCommand sqlCommandB = new SqlCommand("update Tbl_PishFactor set MablaghNahaeeB=@MablaghNahaeeB where SHfactor=@SHfactor and CodeShenasai1=@CodeShenasai1", SqlConnection1);
+                        sqlCommandB.Parameters.AddWithValue("@MablaghNahaeeB", GV_FactorBargasht.Rows[j].Cells[23].Value.ToString());
+                        sqlCommandB.Parameters.AddWithValue("@SHfactor", int.Parse(Txt_ShomareFactorKarid.Text).ToString());
+                        sqlCommandB.Parameters.AddWithValue("@CodeShenasai1", GV_FactorBargasht.Rows[j].Cells[24].Value.ToString());
+                        sqlCommandB.ExecuteNonQuery();
+                        SqlConnection1.Close();
                         //بروزرسانی جدول دریافت
 
                         SqlConnection1.Open();
@@ -535,6 +545,15 @@ namespace WELSATRA
                             SqlCommand oMSSQLCommand4 = new SqlCommand("Update Tbl_Mojoodi_Kalaha Set Fpalet=Fpalet-N'" + int.Parse(GV_FactorBargasht.Rows[j].Cells[3].Value.ToString()) + "',Fkarton=Fkarton-N'" + int.Parse(GV_FactorBargasht.Rows[j].Cells[4].Value.ToString()) + "',Fbaste=Fbaste-N'" + int.Parse(GV_FactorBargasht.Rows[j].Cells[5].Value.ToString()) + "',FroshRafte=FroshRafte-N'" + int.Parse(GV_FactorBargasht.Rows[j].Cells[6].Value.ToString()) + "',FTedadKol=FTedadKol-N'" + int.Parse(GV_FactorBargasht.Rows[j].Cells[7].Value.ToString()) + "',Mojoodi=Mojoodi+N'" + int.Parse(GV_FactorBargasht.Rows[j].Cells[7].Value.ToString()) + "' where  CodeShenasai=@CodeShenasai ", SqlConnection1);
                             oMSSQLCommand4.Parameters.AddWithValue("@CodeShenasai", GV_FactorBargasht.Rows[j].Cells[24].Value.ToString());
                             oMSSQLCommand4.ExecuteNonQuery();
+                            SqlConnection1.Close();
+
+                            // As in the first save, the edited amount stands on the sales line.
+                            SqlConnection1.Open();
+                            SqlCommand oMSSQLCommandB = new SqlCommand("update Tbl_PishFactor set MablaghNahaeeB=@MablaghNahaeeB where SHfactor=@SHfactor and CodeShenasai1=@CodeShenasai1", SqlConnection1);
+                            oMSSQLCommandB.Parameters.AddWithValue("@MablaghNahaeeB", GV_FactorBargasht.Rows[j].Cells[23].Value.ToString());
+                            oMSSQLCommandB.Parameters.AddWithValue("@SHfactor", int.Parse(Txt_ShomareFactorKarid.Text).ToString());
+                            oMSSQLCommandB.Parameters.AddWithValue("@CodeShenasai1", GV_FactorBargasht.Rows[j].Cells[24].Value.ToString());
+                            oMSSQLCommandB.ExecuteNonQuery();
                             SqlConnection1.Close();
 
 

@@ -110,6 +110,12 @@ namespace WELSATRA
 					sqlCommand3.ExecuteNonQuery();
 					sqlConnection.Close();
 				}
+				// The returned amounts come off the sale's lines, which the sales reports take off the sale.
+				sqlConnection.Open();
+				SqlCommand sqlCommandB = new SqlCommand("update Tbl_PishFactor set MablaghNahaeeB=0 where SHfactor=@SHfactor", sqlConnection);
+				sqlCommandB.Parameters.AddWithValue("@SHfactor", int.Parse(this.Gv_Bargashti.SelectedRows[0].Cells[3].Value.ToString()).ToString());
+				sqlCommandB.ExecuteNonQuery();
+				sqlConnection.Close();
 				string value = "";
 				sqlConnection.Open();
 				// Reads the return invoice's MablaghKoleFactor while its header row still exists.

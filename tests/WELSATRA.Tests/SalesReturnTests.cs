@@ -286,6 +286,8 @@ namespace WELSATRA.Tests
             var main = Ui.LogIn("admin", "admin").Item2;
             string factor = Sale(main);
             Bargasht(main, factor, "برگشت جزئی", Part, f => Tedd(f, "3"));
+            // The returned amount stands on the sales line, for the sales reports to take off the sale.
+            Assert.Equal(3000.0, Number("select MablaghNahaeeB from Tbl_PishFactor where SHfactor=@p0", factor));
             string sanad = Convert.ToString(Ui.Scalar("select ShomareSanad from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor));
             Row(main, factor);
             Ui.Answering(() => Menu(main, "Gv_Bargashti", "حذففاکتورانتخابشدهToolStripMenuItem2"), DialogResult.OK, f =>
@@ -296,6 +298,7 @@ namespace WELSATRA.Tests
             });
             Assert.Equal(6.0, Lot("Mojoodi"));
             Assert.Equal(4.0, Lot("FTedadKol"));
+            Assert.Equal(0.0, Number("select MablaghNahaeeB from Tbl_PishFactor where SHfactor=@p0", factor));
             Assert.Equal(0L, Ui.Scalar("select count(*) from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor));
             Assert.Equal(0L, Ui.Scalar("select count(*) from Tbl_BargashtJozei where NameKala like @p0", Mark + "%"));
             Assert.Equal(0L, Ui.Scalar("select count(*) from Tbl_AddSanad where ShomareSanad=@p0", sanad));
