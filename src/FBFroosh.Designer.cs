@@ -95,7 +95,7 @@ namespace WELSATRA
 						string arzeshAfzoodeD = this.GV_FactorBargasht.Rows[i].Cells[18].Value.ToString();
 						int hazineHamlM = int.Parse(this.GV_FactorBargasht.Rows[i].Cells[21].Value.ToString());
 						string hazineHamlD = this.GV_FactorBargasht.Rows[i].Cells[20].Value.ToString();
-						int vipCode = int.Parse(this.GV_FactorBargasht.Rows[i].Cells[23].Value.ToString());
+						string vipCode = this.GV_FactorBargasht.Rows[i].Cells[24].Value.ToString();
 						string tarikh = this.Txt_Tarikh.Text;
 						string codeShenasai = this.GV_FactorBargasht.Rows[i].Cells[24].Value.ToString();
 						string noeBargasht = this.Txt_NoeBargasht.Text;
@@ -138,10 +138,10 @@ namespace WELSATRA
 						sqlCommand.Parameters.AddWithValue("@Column26", SqlDbType.BigInt).Value = this.GV_FactorBargasht.Rows[i].Cells[18].Value;
 						sqlCommand.Parameters.AddWithValue("@Column27", SqlDbType.BigInt).Value = this.GV_FactorBargasht.Rows[i].Cells[21].Value;
 						sqlCommand.Parameters.AddWithValue("@Column28", SqlDbType.BigInt).Value = this.GV_FactorBargasht.Rows[i].Cells[20].Value;
-						sqlCommand.Parameters.AddWithValue("@Column29", SqlDbType.BigInt).Value = this.GV_FactorBargasht.Rows[i].Cells[22].Value;
+						sqlCommand.Parameters.AddWithValue("@Column29", SqlDbType.BigInt).Value = this.GV_FactorBargasht.Rows[i].Cells[23].Value;
 						sqlCommand.Parameters.AddWithValue("@Column30", SqlDbType.NVarChar).Value = this.Txt_Tarikh.Text;
 						sqlCommand.Parameters.AddWithValue("@Column31", SqlDbType.NVarChar).Value = this.Karbar;
-						sqlCommand.Parameters.AddWithValue("@Column32", SqlDbType.NVarChar).Value = this.GV_FactorBargasht.Rows[i].Cells[23].Value;
+						sqlCommand.Parameters.AddWithValue("@Column32", SqlDbType.NVarChar).Value = this.GV_FactorBargasht.Rows[i].Cells[24].Value;
 						sqlCommand.Parameters.AddWithValue("@Column33", SqlDbType.NVarChar).Value = this.Txt_NoeBargasht.Text;
 						sqlCommand.Parameters.AddWithValue("@Column34", SqlDbType.NVarChar).Value = this.Txt_keshvar.Text;
 						sqlCommand.Parameters.AddWithValue("@Column35", SqlDbType.NVarChar).Value = "-";

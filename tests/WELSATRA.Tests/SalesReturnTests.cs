@@ -216,6 +216,7 @@ namespace WELSATRA.Tests
                 return true;
             });
             Assert.Equal(4.0, Number("select TedadKhales from Tbl_Zayeat where ShomareFactor=@p0 and CodeAnbar='961' and CodeShenasai='R1'", factor));
+            Assert.Equal("4000/R1", Ui.Scalar("select concat(MablaghNahaee,'/',VipCode) from Tbl_BargashtAzFroosh where ShomareFactorFroosh=@p0", factor));
         }
 
         [Fact]
