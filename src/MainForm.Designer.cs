@@ -3512,6 +3512,7 @@
             this.radPageView10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.radPageView10.Name = "radPageView10";
             this.radPageView10.SelectedPageChanged += new System.EventHandler(this.radPageView10_SelectedPageChanged);
+            this.radPageView10.SelectedPageChanged += new System.EventHandler(this.Pages_Opened);
             // 
             // Page_Anbarha
             // 
@@ -10060,6 +10061,7 @@
             this.Page_MasirVizitor.Text = "مسیر ویزیتورها";
             this.PV_Main.Controls.Add(this.Page_MasirVizitor);
             this.PV_Main.SelectedPageChanged += new System.EventHandler(this.Page_MasirVizitor_Opened);
+            this.PV_Main.SelectedPageChanged += new System.EventHandler(this.Pages_Opened);
             // 
             // GV_Shanbe
             // 

@@ -25,12 +25,15 @@ namespace WELSATRA.Tests
                 f.OK = "";
             Ui.CloseAll();
             Ui.Sql("delete from Tbl_USER where FATHERNAME=@p0", Mark);
-            Ui.Sql("delete from Tbl_Anbar where CodeAnbar=@p0", Mark);
-            Ui.Sql("delete from Tbl_KalaGroup where CodeGroup=@p0", Mark);
             Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
             Ui.Sql("delete from Tbl_EtelaatTazmin where CodeZamen=9851");
             Ui.Sql("delete from Tbl_Tazamin where CodeZamen=9851");
+            foreach (string rows in Stored)
+                Ui.Sql("delete from " + rows.Substring(0, rows.IndexOf(' ')) + " where " + rows.Split('(', ',')[1] + "=@p0", Mark);
         }
+
+        // Tables whose rows the pages show, each with the columns given the mark; the first finds them.
+        private static readonly string[] Stored = { "Tbl_Anbar (CodeAnbar,NameAnbar)", "Tbl_KalaGroup (CodeGroup,NameGroup)", "Table_User_Login (UserName,NameShakhs,Password)", "Tbl_TahdidForoosh (CodeKala,NameKala)", "Tbl_Bank (NameBank,SahebHesab)", "Tbl_Khodro (CodeKhordo,NameKhodro)", "Table_Sandoogh (CodeSandoogh,NameSandoogh)", "Tbl_Vahedha (CodeVahed,NameVahed)", "Tbl_ForoshKalaha (ShomareFactor,Vaziat)" };
 
         /// <summary>Answers the yes/no box with the button named, and closes any other box with OK.</summary>
         private static Func<Form, bool> Pressing(string button)
@@ -134,6 +137,24 @@ namespace WELSATRA.Tests
             // A second change rebuilds the lists instead of adding the names again.
             Ui.Open(main, "Page_Anbarha");
             Assert.Single(Ui.Find<RadDropDownList>(main, "T_Anbar").Items.Cast<object>(), o => o.ToString() == "MP-Anbar");
+        }
+
+        [Fact]
+        public void After_the_start_each_page_shows_its_stored_rows_and_lists_once_it_opens()
+        {
+            foreach (string rows in Stored)
+                Ui.Sql("insert into " + rows + " values (@p0" + new string(',', rows.Split(',').Length - 1).Replace(",", ",@p0") + ")", Mark);
+            Ui.Sql("update Tbl_ForoshKalaha set Vaziat=N'ثبت شده جهت فروش' where ShomareFactor=@p0", Mark);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            // The lists filled by a change of the stock page's sub-page are checked before one opens, last.
+            foreach (string shown in new[] { "Page_Anbar Gv_Anbar", "Page_Anbar GV_KalaGroup", "Page_Karbaran GV_ShowUser", "Page_TahdidForoosh GV_TahdidForoosh", "Page_TahdidForoosh Txt_Anbar_Tahdid", "Page_Bank GV_TarifBank",
+                "Page_Khodroha GV_Khodroha", "Page_Sandoogh GV_Sandoogh", "Page_FactorForosh Gv_FactorForosh", "Page_Sefaresh Txt_NameAnbar_Sefaresh", "Page_Sefaresh Txt_GroupKala_Sefaresh", "Page_FactorKharid radDropDownList19", "Page_Dastresi Txt_NameShakhs_Dastresi", "Page_Vahedha GV_Vahed" })
+            {
+                Ui.Open(main, shown.Split(' ')[0]);
+                Control c = Ui.Find<Control>(main, shown.Split(' ')[1]);
+                var values = c is RadGridView ? ((RadGridView)c).Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(v => v.Value) : ((RadDropDownList)c).Items.Cast<object>();
+                Assert.True(values.Any(v => Convert.ToString(v) == Mark), shown);
+            }
         }
 
         [Fact]
