@@ -8986,6 +8986,7 @@
             this.GV_Mojoodi.Name = "GV_Mojoodi";
             this.GV_Mojoodi.ReadOnly = true;
             this.GV_Mojoodi.Size = new System.Drawing.Size(1160, 150);
+            this.GV_Mojoodi.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("") { HeaderText = "ردیف", Name = "ROW" });
             this.checkBox_month.CheckedChanged += new System.EventHandler(this.checkBox_month_CheckedChanged);
             // MainForm.37, 38, 56, 57 and MainForm_Dastresi
             // 

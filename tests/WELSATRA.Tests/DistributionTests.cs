@@ -28,6 +28,7 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_USER where FAMILY=@p0", Mark);
             Ui.Sql("delete from Tbl_TarifKala where NameKala=@p0", Mark);
             Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala=@p0", Mark);
+            Ui.Sql("delete from Tbl_Anbar where NameAnbar=@p0", Mark);
             Ui.Sql("delete from Tbl_SefareshKala where NameKala=@p0", Mark);
             Ui.Sql("update Tbl_AkhzMojavezSefareshat set CodeShakhsBazargani=NULL,CodeShakhsMali=NULL");
             Ui.Sql("delete from Tbl_ListPakhsh where NameMasoolPakhsh=@p0", Mark);
@@ -115,7 +116,10 @@ namespace WELSATRA.Tests
         /// <summary>Picks the item of code from the stock list, types its counts and adds the line.</summary>
         private static void AddLine(MainForm main, string code, string karton)
         {
-            Ui.Find<RadTextBox>(main, "Txt_CodeKala_Sefaresh").Text = code;
+            var stock = Ui.Find<RadGridView>(main, "GV_Mojoodi");
+            stock.ClearSelection();
+            stock.Rows[Array.IndexOf(Column(stock, 1), code)].Selected = true;
+            Assert.Equal(Mark, Ui.Find<RadTextBox>(main, "Txt_NameKala_Sefaresh").Text);
             Ui.Find<RadTextBox>(main, "Txt_Karton_s").Text = karton;
             Ui.Click(main, "radButton168");
         }
@@ -126,11 +130,16 @@ namespace WELSATRA.Tests
             foreach (string code in new[] { "94101", "94102" })
             {
                 Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol) values (@p0,@p1,N'کارتن',0,2,3,4,24)", code, Mark);
-                Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,Mojoodi,MablaghKhales) values (@p0,@p1,'1',100,10)", code, Mark);
+                Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,Mojoodi,MablaghKhales) values (@p0,@p1,'94009',100,10)", code, Mark);
             }
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('94009',@p0)", Mark);
             Ui.Sql("update Tbl_AkhzMojavezSefareshat set CodeShakhsBazargani='1'");
             MainForm main = LogIn();
+            Ui.Open(main, "Page_Anbar");
+            Ui.Open(main, "Page_GroupKala");
             Ui.Open(main, "Page_Sefaresh");
+            var anbar = Ui.Find<RadDropDownList>(main, "Txt_NameAnbar_Sefaresh");
+            anbar.SelectedIndex = anbar.Items.IndexOf(Mark);
             // A line with no count gets the form's own message.
             Assert.Single(Ui.Answering(() => Ui.Click(main, "radButton168")));
             Assert.Equal(0, Ui.Find<RadGridView>(main, "GV_Sefaresh").Rows.Count);
