@@ -70,6 +70,7 @@ namespace WELSATRA
 
                     try
                     {
+                        MatnSiasat = ""; TakfifeHajmee = "0"; TakfifeHajmeeKol = "0";
                         Txt_SiasatForoosh.Text = "0";
                         var Con = new System.Data.SqlClient.SqlConnection("Data Source="+SERVER+";Initial Catalog="+BANK+";User ID="+USER+";Password="+PASSWORD+";");
                 
@@ -859,6 +860,7 @@ namespace WELSATRA
                             if (int.Parse(tedadKol) <= int.Parse(Txt_TedadKol.Text))
                             {
                                 MatnSiasat = "با توجه به سیاست فروش کالایی تعداد  " + JKarton[index] + " کارتن و  " + JBaste[index] + " بسته و  " + JTedad[index] + " عدد در مجموع " + JTedadKol[index] + " عدد از  " + NameKalaJayeze[index] + " و مقدار " + DarsadTakhfifK[index] + " درصد تخفیف حجمی در نظر گرفته شده است ";
+                                TakfifeHajmee = DarsadTakhfifK[index];
                             }
                             index++;
                         }
@@ -904,6 +906,7 @@ namespace WELSATRA
                             if (KartonC != "0" || BasteC != "0" || TedadC != "0" || TedadKolC != "0")
                             {
                                 MatnSiasat = "با توجه به سیاست فروش کالایی تعداد  " + KartonC + " کارتن و  " + BasteC + " بسته و  " + TedadC + " عدد در مجموع " + TedadKolC + " عدد از  " + NameKalaC + " و مقدار " + DarsadTakhfifC + " درصد تخفیف حجمی در نظر گرفته شده است ";
+                                TakfifeHajmeeKol = DarsadTakhfifC;
                             }
 
                         }
@@ -916,6 +919,7 @@ namespace WELSATRA
                     catch { }
                     #endregion
 
+                    Txt_SiasatForoosh.Text = MatnSiasat;
 
                     Txt_Mande.Text = "0";
                     for (int i = 0; i < Gv_PishFactor.Rows.Count; i++)

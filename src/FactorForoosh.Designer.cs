@@ -742,12 +742,12 @@ namespace WELSATRA
             // 
             this.radGroupBox6.Location = new System.Drawing.Point(0, 430);
             this.radGroupBox6.Name = "radGroupBox6";
-            this.radGroupBox6.Size = new System.Drawing.Size(1180, 60);
+            this.radGroupBox6.Size = new System.Drawing.Size(1180, 90);
             this.radGroupBox6.Text = "جایزه و سیاست فروش";
             // 
             // radGroupBox3
             // 
-            this.radGroupBox3.Location = new System.Drawing.Point(0, 490);
+            this.radGroupBox3.Location = new System.Drawing.Point(0, 520);
             this.radGroupBox3.Name = "radGroupBox3";
             this.radGroupBox3.Size = new System.Drawing.Size(1180, 90);
             this.radGroupBox3.Text = "جمع فاکتور";
@@ -1323,9 +1323,10 @@ namespace WELSATRA
             // Txt_SiasatForoosh
             // 
             this.radGroupBox6.Controls.Add(this.Txt_SiasatForoosh);
-            this.Txt_SiasatForoosh.Location = new System.Drawing.Point(580, 50);
+            this.Txt_SiasatForoosh.AutoSize = false;
+            this.Txt_SiasatForoosh.Location = new System.Drawing.Point(0, 50);
             this.Txt_SiasatForoosh.Name = "Txt_SiasatForoosh";
-            this.Txt_SiasatForoosh.Size = new System.Drawing.Size(145, 24);
+            this.Txt_SiasatForoosh.Size = new System.Drawing.Size(725, 36);
             this.Txt_SiasatForoosh.Text = "-";
             this.Txt_SiasatForoosh.TextChanged += new System.EventHandler(this.Txt_SiasatForoosh_TextChanged);
             this.Txt_SiasatForoosh.Click += new System.EventHandler(this.Txt_SiasatForoosh_Click);
@@ -1695,7 +1696,7 @@ namespace WELSATRA
             column29.Name = "column29";
             this.Gv_PishFactor.Columns.Add(column29);
             this.Gv_PishFactor.ContextMenuStrip = this.contextMenuStrip1;
-            this.Gv_PishFactor.Location = new System.Drawing.Point(0, 580);
+            this.Gv_PishFactor.Location = new System.Drawing.Point(0, 610);
             this.Gv_PishFactor.Name = "Gv_PishFactor";
             this.Gv_PishFactor.ReadOnly = true;
             this.Gv_PishFactor.Size = new System.Drawing.Size(1180, 220);
@@ -1712,7 +1713,7 @@ namespace WELSATRA
             // 
             // FactorForoosh
             // 
-            this.ClientSize = new System.Drawing.Size(1180, 800);
+            this.ClientSize = new System.Drawing.Size(1180, 830);
             this.Controls.Add(this.radPanel1);
             this.Controls.Add(this.radGroupBox4);
             this.Controls.Add(this.radGroupBox2);

@@ -201,6 +201,32 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_line_that_meets_a_policy_shows_its_prize_and_discount_on_its_first_click()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
+            Ui.Sql("update Tbl_TarifKala set RaveshGheimatGozari='FIFO' where CodeKala='97001'");
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala1,NameKala1,TedadKol1,CodeKalaJayeze,NameKalaJayeze,Jtedad,Jtedadkol,DTH,VipKala1,CodeSiasat,NoeSiasat) values (97001,N'کالای ۹۷۰۰۱',10,97002,N'جایزه',2,2,5,'S97001','p1',N'تک کالایی')");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            string[] boxes = null;
+            bool inView = false;
+            Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
+            {
+                if (!(f is FactorForoosh)) return false;
+                SalesTests.Line(f, "97001", "12");
+                var grid = Ui.Find<RadGridView>(f, "Gv_PishFactor");
+                grid.Rows[0].Selected = true;
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                boxes = new[] { "Txt_TedadJ", "Txt_TedadkolJ", "Txt_DarsadTakhfif" }.Select(n => Ui.Find<Control>(f, n).Text).ToArray();
+                var kol = Ui.Find<Control>(f, "Txt_TedadkolJ");
+                inView = kol.Bottom <= kol.Parent.Height && kol.Parent.Bottom <= Ui.Find<Control>(f, "Txt_Mande").Parent.Top;
+                f.Close();
+                return true;
+            });
+            Assert.Equal(new[] { "2", "2", "5" }, boxes);
+            Assert.True(inView);
+        }
+
+        [Fact]
         public void Pro_formas_are_listed_between_the_two_dates()
         {
             Ui.Sql("insert into Tbl_PishFactor (CodeKala,NameKala,DataAdd,SHfactor) values ('97001',@p0,'1399/02/10','1'),('97001',@p0,'1399/03/10','2')", Mark);
