@@ -219,6 +219,10 @@ namespace WELSATRA
                     dataAdapter1.SelectCommand.Parameters.AddWithValue("@ShomareFactorBargasht", int.Parse(ShomareFactorBargasht).ToString());
                     DataTable dataTable1 = new DataTable();
                     dataAdapter1.Fill(dataTable1);
+                    // The returned lines fill the cells of the columns a new line fills (Avarez, ..., CodeShenasai1).
+                    foreach (string sotoon in new[] { "Avarez", "Maliat", "ArzeshAfzoode", "HazineHaml" })
+                        dataTable1.Columns[sotoon + "M"].ColumnName = sotoon;
+                    dataTable1.Columns["VipCode"].ColumnName = "CodeShenasai1";
                     GV_FactorBargasht.DataSource = dataTable1;
 
                     connection.Close();

@@ -255,7 +255,7 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
-        public void A_saved_return_opens_again_with_its_lines_and_prints_to_a_file()
+        public void A_saved_return_opens_again_with_its_lines_prints_to_a_file_and_saves_again()
         {
             var main = Ui.LogIn("admin", "admin").Item2;
             string factor = Sale(main);
@@ -264,18 +264,28 @@ namespace WELSATRA.Tests
             string file = Path.Combine(Path.GetTempPath(), "welsatra-return.rtf");
             File.Delete(file);
             int lines = -1;
-            string total = null;
+            string total = null, cells = null;
+            var said = new List<string>();
             Ui.Answering(() => Menu(main, "Gv_Bargashti", "مشاهدهفاکتورانتخابیToolStripMenuItem"), DialogResult.OK, f =>
             {
+                if (f is MessageBoxWarning) { Ui.Find<RadButton>(f, "Btn_Bale").PerformClick(); return true; }
+                if (f.GetType().Name == "MessageBoxForm") said.Add(SalesTests.Said(f));
                 if (!(f is FBFroosh)) return PersonsTests.Save(f, file);
-                lines = Ui.Find<RadGridView>(f, "GV_FactorBargasht").Rows.Count;
+                var returned = Ui.Find<RadGridView>(f, "GV_FactorBargasht");
+                lines = returned.Rows.Count;
                 total = Ui.Find<Control>(f, "Txt_MablaghBargasht").Text;
+                cells = string.Join("/", new[] { 15, 17, 19, 21, 24 }.Select(c => Convert.ToString(returned.Rows[0].Cells[c].Value)));
                 Ui.Click(f, "radButton2");
-                f.Close();
+                // Saved again, as it was: the tax cells and the lot are those of a new line.
+                Ui.Click(f, "radButton7");
+                if (f.Visible) f.Close();
                 return true;
             });
             Assert.Equal(1, lines);
             Assert.Equal("3000", total);
+            Assert.Equal("0/0/0/0/R1", cells);
+            Assert.Empty(said);
+            Assert.Equal(9.0, Lot("Mojoodi"));
             string printed = File.ReadAllText(file);
             Assert.Contains("FaktorBargashtAzForoosh.mrt", printed);
             Assert.Contains("Shomarefactor = " + Ui.Scalar("select ShomareFactor from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor), printed);
