@@ -674,8 +674,8 @@ namespace WELSATRA
                 }
 
                 cnn.Open();
-                // Again only the last row returned is kept. An empty table leaves the code 0 and
-                // the name "".
+                // The row of the person's code is kept, else the last row returned. An empty table
+                // leaves the code 0 and the name "".
                 SqlCommand cmd23 = new SqlCommand("Select CodeShakhs,NameShakhs From Tbl_Sath_Dastresi ", cnn);
                 System.Data.IDataReader dr23 = cmd23.ExecuteReader();
                 int tedad23 =0 ;
@@ -687,12 +687,13 @@ namespace WELSATRA
                     // silently.
                     tedad23 = int.Parse(dr23[0].ToString());
                     Exx = dr23[1].ToString();
+                    if (tedad23 == int.Parse(this.Txt_CodePER.Text)) break;
                 }
                 cnn.Close();
 
 
-                // A new row is inserted only when both the code and the name differ from the last
-                // stored row. For example, last row 7/A and input 8/B gives an insert.
+                // A new row is inserted only when both the code and the name differ from the kept
+                // row. For example, kept row 7/A and input 8/B gives an insert.
                 if (tedad23 != int.Parse(this.Txt_CodePER.Text) && Exx != this.Txt_NamePER.Text)
                 {
                     cnn.Open();
@@ -714,8 +715,8 @@ namespace WELSATRA
                     MessageBox.Show("سطح دسترسی برای کاربر مورد نظر ثبت گردید");
                 }
 
-                // The update runs only when both the code and the name match the last row. For a
-                // mixed case, such as last row 7/A and input 7/B, neither branch runs, and nothing
+                // The update runs only when both the code and the name match the kept row. For a
+                // mixed case, such as kept row 7/A and input 7/B, neither branch runs, and nothing
                 // is saved or shown.
                 if (tedad23 == int.Parse(this.Txt_CodePER.Text) && Exx == this.Txt_NamePER.Text)
                 {

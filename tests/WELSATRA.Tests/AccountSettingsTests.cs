@@ -37,7 +37,7 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_MarakezeShenavar where NameHesab=@p0", Mark);
             Ui.Sql("delete from Table_Asnad where Sharh=@p0", Mark);
             Ui.Sql("delete from Tbl_AddSanad where Sharh=@p0", Mark);
-            Ui.Sql("delete from Tbl_Sath_Dastresi where NameShakhs=@p0", Mark);
+            Ui.Sql("delete from Tbl_Sath_Dastresi where NameShakhs like 'acc-settings%'");
             Ui.Sql("delete from Tbl_FaktorKharid where NameShakhs=@p0", Mark);
             if (raseCheck != null)
                 Ui.Sql("update Tbl_RaseCheck set Rasecheck=@p0 where ID=1", raseCheck);
@@ -354,6 +354,8 @@ namespace WELSATRA.Tests
             Ui.Answering(() => Ui.Click(main, "radButton89"));
             Assert.Equal("987654|0|0|1|0|0|0", Ui.Scalar("select concat_ws('|',CodeShakhs,NCHMSAFR,NCHMPAFR,NFFVTAFR,NFKHZPAFR,NFFAMTAGA,BT) from Tbl_Sath_Dastresi where NameShakhs=@p0", Mark));
 
+            // Another person's row read after it: the person's own row is still the one updated.
+            Ui.Sql("insert into Tbl_Sath_Dastresi (CodeShakhs,NameShakhs) values ('987655','acc-settings-2')");
             Ui.Find<RadCheckBox>(main, "CheckBox_NFFVTAFR").Checked = false;
             Ui.Find<RadCheckBox>(main, "CheckBox_NCHMSAFR").Checked = true;
             Ui.Answering(() => Ui.Click(main, "radButton89"));
