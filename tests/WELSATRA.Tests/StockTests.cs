@@ -370,6 +370,17 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_sales_restrictions_goods_code_fills_its_name_group_and_warehouse()
+        {
+            Seed();
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_TahdidForoosh");
+            Ui.Find<RadTextBox>(main, "Txt_CodeKala_Tahdid").Text = Kala1;
+            Assert.Equal(Mark + "-" + Kala1 + "|" + Mark + "|" + Mark, Ui.Find<RadTextBox>(main, "Txt_NameKala_Tahdid").Text + "|"
+                + Ui.Find<RadTextBox>(main, "Txt_GorohKala_Tahdid").Text + "|" + Ui.Find<RadDropDownList>(main, "Txt_Anbar_Tahdid").Text);
+        }
+
+        [Fact]
         public void Goods_added_show_in_the_goods_list_which_filters_by_code_warehouse_and_group_and_opens_a_stock_card()
         {
             Seed();
