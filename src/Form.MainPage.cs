@@ -79,8 +79,9 @@ namespace WELSATRA
 
         }
         /// <summary>
-        /// Runs on every page change of radPageView10 and rebuilds the group and warehouse lists
-        /// and both summary grids from the database each time.
+        /// Runs on every page change of radPageView10, and as the pages that show its lists open
+        /// (Pages_Opened), and rebuilds the group and warehouse lists and both summary grids from
+        /// the database each time.
         /// </summary>
         private void radPageView10_SelectedPageChanged(object sender, EventArgs e)
         {
