@@ -13,6 +13,7 @@ namespace WELSATRA.Tests
         public void Dispose()
         {
             Ui.CloseAll();
+            Ui.Reseed("Table_Sarfasl_Hesab");
         }
 
         /// <summary>A dialog with the login of App.config, as the main window hands it over.</summary>

@@ -15,6 +15,10 @@ namespace WELSATRA.Tests
         public void Dispose()
         {
             Ui.CloseAll();
+            // The manager's seeded access row, which LogInWithAccess replaces, and the seeded headings.
+            Ui.Sql("delete from Tbl_Sath_Dastresi where CodeShakhs='1'");
+            Ui.Reseed("Tbl_Sath_Dastresi");
+            Ui.Reseed("Table_Sarfasl_Hesab");
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -34,6 +35,17 @@ namespace WELSATRA.Tests
                     cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 return cmd.ExecuteScalar();
             }
+        }
+
+        /// <summary>Puts back the rows db/schema.sql seeds into table, by running the schema's own insert of them.</summary>
+        public static void Reseed(string table)
+        {
+            string dir = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "db", "schema.sql")))
+                dir = Path.GetDirectoryName(dir);
+            string schema = File.ReadAllText(Path.Combine(dir, "db", "schema.sql"));
+            int start = schema.LastIndexOf("INSERT", schema.IndexOf("INTO " + table + " ("));
+            Sql(schema.Substring(start, schema.IndexOf(';', start) - start));
         }
 
         public static T Find<T>(Control form, string name) where T : Control
