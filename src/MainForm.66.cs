@@ -436,14 +436,30 @@ namespace WELSATRA
 					{
 						foreach (string AnbarrG1 in AnbarrG)
 						{
+							int CodeAnbarr2 = 0;
+
+							BSconnection.Open();
+							// Tbl_Anbar's numeric CodeAnbar for this name is needed because
+							// Tbl_Mojoodi_Kalaha and the sales lines are keyed by that code; with no
+							// match it stays 0.
+							SqlCommand cmdr42 = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", BSconnection);
+							cmdr42.Parameters.AddWithValue("@NameAnbar", AnbarrG1 ?? "");
+							IDataReader myReaderr42 = cmdr42.ExecuteReader();
+							while (myReaderr42.Read())
+							{
+
+								CodeAnbarr2 = int.Parse(myReaderr42[0].ToString());
+							}
+
+							BSconnection.Close();
 							BSconnection.Open();
 							long Mghdl32 = 0;
-							// Tbl_PishFactor.CodeAnbar is compared with the warehouse name. SUM
+							// Tbl_PishFactor.CodeAnbar is compared with the warehouse code. SUM
 							// over no rows returns NULL, which reads as an empty string; that case
 							// and a result of 0 both leave Mghdl32 at 0. Convert.ToInt64 throws on
 							// a fractional sum.
 							SqlCommand cmdr2 = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeAnbar=@NameAnbar ", BSconnection);
-							cmdr2.Parameters.AddWithValue("@NameAnbar", AnbarrG1 ?? "");
+							cmdr2.Parameters.AddWithValue("@NameAnbar", CodeAnbarr2.ToString());
 							IDataReader myReaderr2 = cmdr2.ExecuteReader();
 							while (myReaderr2.Read())
 							{
@@ -477,7 +493,7 @@ namespace WELSATRA
 							// this warehouse. Together with the amount above, it overwrites the
 							// sales-invoice row of Tbl_GozareshAnbar for this warehouse name.
 							SqlCommand cmdr12 = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where CodeAnbar=@NameAnbar ", BSconnection);
-							cmdr12.Parameters.AddWithValue("@NameAnbar", AnbarrG1 ?? "");
+							cmdr12.Parameters.AddWithValue("@NameAnbar", CodeAnbarr2.ToString());
 							IDataReader myReaderr12 = cmdr12.ExecuteReader();
 							while (myReaderr12.Read())
 							{
@@ -503,29 +519,13 @@ namespace WELSATRA
 							// GROUP BY, a warehouse that has no lines returns no row, so Tedadh4
 							// stays 0.
 							SqlCommand cmdr15 = new SqlCommand("SELECT COUNT(distinct SHfactor)AS CodeAnbar FROM Tbl_PishFactor where CodeAnbar=@NameAnbar GROUP BY CodeAnbar ", BSconnection);
-							cmdr15.Parameters.AddWithValue("@NameAnbar", AnbarrG1 ?? "");
+							cmdr15.Parameters.AddWithValue("@NameAnbar", CodeAnbarr2.ToString());
 							IDataReader myReaderr15 = cmdr15.ExecuteReader();
 							while (myReaderr15.Read())
 							{
 
 								Tedadh4 = int.Parse(myReaderr15[0].ToString());
 							}
-							BSconnection.Close();
-							int CodeAnbarr2 = 0;
-
-							BSconnection.Open();
-							// Tbl_Anbar's numeric CodeAnbar for this name is needed because
-							// Tbl_Mojoodi_Kalaha is keyed by that code, not by the name; with no
-							// match it stays 0.
-							SqlCommand cmdr42 = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", BSconnection);
-							cmdr42.Parameters.AddWithValue("@NameAnbar", AnbarrG1 ?? "");
-							IDataReader myReaderr42 = cmdr42.ExecuteReader();
-							while (myReaderr42.Read())
-							{
-
-								CodeAnbarr2 = int.Parse(myReaderr42[0].ToString());
-							}
-
 							BSconnection.Close();
 
 							long outputo2 = 0;
@@ -604,9 +604,9 @@ namespace WELSATRA
 								BSconnection.Open();
 
 								string GKala = "";
-								// GKala is the group's NameGroup, needed because Tbl_PishFactor
-								// and Tbl_BargashtAzKharid store the group name in their
-								// CodeGrohKala column.
+								// GKala is the group's NameGroup, needed because a dispatch note's
+								// lines in Tbl_PishFactor and Tbl_BargashtAzKharid store the group
+								// name in their CodeGrohKala column (a sales line its code, KalaGro).
 								SqlCommand cmdCodeKalaa3 = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(KalaGro) + "' ", BSconnection);
 								IDataReader myReaderCodeKalaa3 = cmdCodeKalaa3.ExecuteReader();
 								while (myReaderCodeKalaa3.Read())
@@ -639,7 +639,7 @@ namespace WELSATRA
 								// 3 such invoices in one warehouse and 2 in another give CodeK42 =
 								// 5.
 								SqlCommand cmdCodeKala5 = new SqlCommand("SELECT COUNT(distinct SHfactor)AS CodeAnbar FROM Tbl_PishFactor where CodeGrohKala=@NameGroup and ShomareHavale=0 GROUP BY CodeAnbar ", BSconnection);
-								cmdCodeKala5.Parameters.AddWithValue("@NameGroup", GKala);
+								cmdCodeKala5.Parameters.AddWithValue("@NameGroup", KalaGro);
 								IDataReader myReaderCodeKala5 = cmdCodeKala5.ExecuteReader();
 								while (myReaderCodeKala5.Read())
 								{
@@ -707,7 +707,7 @@ namespace WELSATRA
 					// Zeroes the sales-invoice rows of Tbl_GozareshGroupKala. For each group name,
 					// the loop then sums MablaghKhalesForoosh (NULL or 0 kept as 0) and counts
 					// distinct invoices in Tbl_PishFactor through CodeGrohKala, which holds the
-					// name.
+					// group's code.
 					SqlCommand cmdr32 = new SqlCommand("update Tbl_GozareshGroupKala set TedadHavale=0,MablaghHavale=0  where Noe=N'فاکتور فروش' ", BSconnection);
 					cmdr32.ExecuteNonQuery();
 
@@ -717,9 +717,15 @@ namespace WELSATRA
 					{
 
 						BSconnection.Open();
+						// The sales lines keep the group's code, which is looked up by its name.
+						SqlCommand cmdCodeGroupForoosh = new SqlCommand("Select CodeGroup From Tbl_KalaGroup Where Tbl_KalaGroup.NameGroup=@NameGroup", BSconnection);
+						cmdCodeGroupForoosh.Parameters.AddWithValue("@NameGroup", KalaGro ?? "");
+						string CodeGroupForoosh = Convert.ToString(cmdCodeGroupForoosh.ExecuteScalar());
+						BSconnection.Close();
+						BSconnection.Open();
 						long Mghdl32 = 0;
 						SqlCommand cmdr211 = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeGrohKala=@NameGroup ", BSconnection);
-						cmdr211.Parameters.AddWithValue("@NameGroup", KalaGro ?? "");
+						cmdr211.Parameters.AddWithValue("@NameGroup", CodeGroupForoosh);
 						IDataReader myReaderr211 = cmdr211.ExecuteReader();
 						while (myReaderr211.Read())
 						{
@@ -735,7 +741,7 @@ namespace WELSATRA
 						int TedadH = 0;
 						BSconnection.Open();
 						SqlCommand cmdr12 = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where CodeGrohKala=@NameGroup ", BSconnection);
-						cmdr12.Parameters.AddWithValue("@NameGroup", KalaGro ?? "");
+						cmdr12.Parameters.AddWithValue("@NameGroup", CodeGroupForoosh);
 						IDataReader myReaderr12 = cmdr12.ExecuteReader();
 						while (myReaderr12.Read())
 						{

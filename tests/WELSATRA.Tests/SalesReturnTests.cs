@@ -83,7 +83,7 @@ namespace WELSATRA.Tests
         }
 
         /// <summary>A sales invoice of 4 units of the goods from MainForm's radButton49, as SalesTests makes one; its number.</summary>
-        internal static string Sale(MainForm main)
+        internal static string Sale(MainForm main, double left = 6)
         {
             string number = null;
             Ui.Answering(() => Ui.Click(main, "radButton49"), DialogResult.OK, f =>
@@ -96,7 +96,7 @@ namespace WELSATRA.Tests
                 Ui.Find<RadButton>(f, "radButton3").PerformClick();
                 return true;
             });
-            Assert.Equal(6.0, Lot("Mojoodi"));
+            Assert.Equal(left, Lot("Mojoodi"));
             return number;
         }
 

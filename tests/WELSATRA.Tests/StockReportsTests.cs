@@ -118,12 +118,17 @@ namespace WELSATRA.Tests
                         Ui.Sql("insert into Tbl_GozareshKalaha (CodeKala,NameKala,Noe) values (@p0,@p1,@p2)", Kala, R + Kala, noe);
                     }
                     MainForm main = Ui.LogIn("admin", "admin").Item2;
-                    string factor = SalesReturnTests.Sale(main);
+                    string factor = SalesReturnTests.Sale(main), other = SalesReturnTests.Sale(main, 2);
                     SalesReturnTests.Bargasht(main, factor, "کل اقلام", f =>
                     {
                         SalesReturnTests.Menu(f, "Gv_FactorForosh", "برگشتکلفاکتورToolStripMenuItem");
                         Ui.Click(f, "radButton8");
                     }, SalesReturnTests.Elat);
+                    // A second sale, deleted from Gv_FactorForosh's menu, leaves the first's rows.
+                    var sales = Ui.Find<RadGridView>(main, "Gv_FactorForosh");
+                    Select(sales, 3, other);
+                    Ui.Answering(() => sales.ContextMenuStrip.Items["حذففاکتورانتخابشدهToolStripMenuItem1"].PerformClick(), DialogResult.OK,
+                        f => { if (f is MessageBoxWarning) Ui.Click(f, "Btn_Bale"); return f is MessageBoxWarning; });
                     // The sale of 4 units at the lot's 800, the return of its 4000.
                     foreach (var report in new[] { new[] { "Page_Anbarha", "Gv_Anbar", R, "radButton154" }, new[] { "Page_GroupKala", "GV_KalaGroup", R, "radButton155" }, new[] { "Page_Kala", "GV_Kala", R + Kala, "radButton157" } })
                     {
