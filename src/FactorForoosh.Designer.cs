@@ -542,10 +542,20 @@ namespace WELSATRA
             try
             {
                 Gv_PishFactor.Rows.Remove(Gv_PishFactor.SelectedRows[0]);
+                Txt_Mande.Text = "0";
+                for (int i = 0; i < Gv_PishFactor.Rows.Count; i++)
+                {
+                    Txt_Mande.Text = (Convert.ToInt64(Txt_Mande.Text) + Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString())).ToString();
+                }
             }
             catch
             {
             }
+        }
+
+        private void Gv_PishFactor_CellFormatting(object sender, Telerik.WinControls.UI.CellFormattingEventArgs e)
+        {
+            Gv_PishFactor.Rows[e.RowIndex].Cells[0].Value = (e.RowIndex + 1).ToString();
         }
 
         protected override void Dispose(bool disposing)
@@ -1701,6 +1711,7 @@ namespace WELSATRA
             this.Gv_PishFactor.ReadOnly = true;
             this.Gv_PishFactor.Size = new System.Drawing.Size(1180, 220);
             this.Gv_PishFactor.CellClick += new Telerik.WinControls.UI.GridViewCellEventHandler(this.Gv_PishFactor_CellClick_1);
+            this.Gv_PishFactor.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.Gv_PishFactor_CellFormatting);
             // 
             // contextMenuStrip1
             // 

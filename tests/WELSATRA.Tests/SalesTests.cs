@@ -106,7 +106,7 @@ namespace WELSATRA.Tests
         public void Pro_forma_of_two_goods_saves_its_lines_and_total_and_shows_in_the_list()
         {
             var main = Ui.LogIn("admin", "admin").Item2;
-            string number = null;
+            string number = null, lines = null;
             var seen = Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
             {
                 if (Pickers(f)) return true;
@@ -115,12 +115,17 @@ namespace WELSATRA.Tests
                 Parties(f);
                 Line(f, Kala1, "3", "10");
                 Line(f, Kala2, "4", "0", "100");
+                Line(f, Kala1, "1");
+                // A line removed takes its amount off the total; the lines are numbered.
                 var grid = Ui.Find<RadGridView>(f, "Gv_PishFactor");
-                Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal("4600", Ui.Find<RadTextBox>(f, "Txt_Mande").Text);
+                grid.ClearSelection();
+                grid.Rows[2].Selected = true;
+                grid.ContextMenuStrip.Items["حذفکالاازفاکتورToolStripMenuItem"].PerformClick();
+                lines = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)) + "|" + Ui.Find<RadTextBox>(f, "Txt_Mande").Text;
                 Ui.Find<RadButton>(f, "radButton6").PerformClick();
                 return true;
             });
+            Assert.Equal("1,2|4600", lines);
             Assert.Contains(Mark + " buyer", Convert.ToString(Ui.Scalar("select NameMoshtari from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
             Assert.Equal(4600.0, Convert.ToDouble(Ui.Scalar("select MablaghNahaee from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
             Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_PishFactor where SHfactor=@p0", number)));
