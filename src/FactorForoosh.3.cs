@@ -406,6 +406,42 @@ namespace WELSATRA
             }
         }
 
+        /// <summary>
+        /// Reads the chosen buyer's places, phone, address and economic code from its Tbl_USER row,
+        /// which the saves write into every line and the header.
+        /// </summary>
+        private void Txt_CodeShakhs_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                SqlConnection conn = new SqlConnection(@"Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                conn.Open();
+                SqlCommand cmd = new SqlCommand(@"Select KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,MOBILE,ADRESS,EGHTESAD From Tbl_USER Where ID=@ID", conn);
+                cmd.Parameters.AddWithValue("@ID", Txt_CodeShakhs.Text);
+                System.Data.IDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    keshvar = dr[0].ToString();
+                    ostan = dr[1].ToString();
+                    shahr = dr[2].ToString();
+                    Shahrestan = dr[3].ToString();
+                    mantaghe = dr[4].ToString();
+                    makan = dr[5].ToString();
+                    mahale = dr[6].ToString();
+                    froshgah = dr[7].ToString();
+                    noefaaliat = dr[8].ToString();
+                    Mobile = dr[9].ToString();
+                    Adress = dr[10].ToString();
+                    CodeEghtesad = dr[11].ToString();
+                }
+                conn.Close();
+            }
+            catch (Exception bug)
+            {
+                MessageBox.Show(bug.Message);
+            }
+        }
+
         private void radGroupBox2_Click(object sender, EventArgs e)
         {
 

@@ -804,6 +804,7 @@ namespace WELSATRA
             this.Txt_CodeShakhs.Name = "Txt_CodeShakhs";
             this.Txt_CodeShakhs.Size = new System.Drawing.Size(145, 24);
             this.Txt_CodeShakhs.Text = "0";
+            this.Txt_CodeShakhs.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_TextChanged);
             // 
             // radLabel29
             // 

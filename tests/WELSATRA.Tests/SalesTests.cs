@@ -26,7 +26,7 @@ namespace WELSATRA.Tests
             Lot(Kala1, "L1-OLD", "1402/01/05", 10, 1000);
             Lot(Kala1, "L1-NEW", "1402/03/05", 10, 1200);
             Lot(Kala2, "L2", "1402/02/01", 20, 500);
-            Ui.Sql("insert into Tbl_USER (NAME,FAMILY,NoeKarbari) values (@p0,'buyer',N'خریدار')", Mark);
+            Ui.Sql("insert into Tbl_USER (NAME,FAMILY,NoeKarbari,OSTAN,SHAHR,NOEFAALIAT) values (@p0,'buyer',N'خریدار','O-sale','S-sale','F-sale')", Mark);
             Ui.Sql("insert into Tbl_Vizitorha (CodeVizitoor,NameVizitor) values ('973',@p0)", Mark);
             Ui.Sql("insert into Tbl_MasoolPakhsh (CodeMasool,NameMasool) values ('974',@p0)", Mark);
             // The headings the vouchers post to (1 and 4), which other tests may have cleared.
@@ -131,6 +131,9 @@ namespace WELSATRA.Tests
             Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_PishFactor where SHfactor=@p0", number)));
             // FIFO: the older lot is chosen.
             Assert.Equal("L1-OLD", Ui.Scalar("select CodeShenasai1 from Tbl_PishFactor where SHfactor=@p0 and CodeKala=@p1", number, Kala1));
+            // The buyer's places, read from its person row, on each line and the header.
+            Assert.Equal("O-sale|S-sale|F-sale", Ui.Scalar("select group_concat(distinct concat_ws('|',Ostan,Shahr,NoeFaaliat)) from Tbl_PishFactor where SHfactor=@p0", number));
+            Assert.Equal("O-sale", Ui.Scalar("select Ostan from Tbl_ForoshKalaha where ShomareFactor=@p0", number));
             var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
             Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
         }
