@@ -16,7 +16,7 @@ namespace WELSATRA.Tests
         {
             Dispose();
             // A pro-forma of two lines, and its row in the pro-forma list the delete shows again.
-            Ui.Sql("insert into Tbl_ForoshKalaha (Tarikh,ShomareSanad,ShomareFactor,NameMoshtari,NameShakhs,NameVizitor,MablaghNahaee,Vaziat) values ('1402/05/01','97900',@p0,@p1,@p1,@p1,4600,N'پیش فاکتور')", Number, Mark);
+            Ui.Sql("insert into Tbl_ForoshKalaha (Tarikh,ShomareSanad,ShomareFactor,NameMoshtari,NameVizitor,MablaghNahaee,Vaziat) values ('1402/05/01','97900',@p0,@p1,@p1,4600,N'پیش فاکتور')", Number, Mark);
             foreach (string kala in new[] { "97911", "97912" })
                 Ui.Sql("insert into Tbl_PishFactor (SHfactor,CodeKala,NameKala,CodeShakhs,NameShakhs,TedadKhales,MablaghNahaee) values (@p0,@p1,@p2,'979',@p2,2,2300)", Number, kala, Mark);
             Ui.Sql("insert into Tbl_Pfactor (Data,ShomarePishFactor,NameMoshtari,MablaghNahaee,Vaziat) values ('1402/05/01',@p0,@p1,4600,N'پیش فاکتور')", Number, Mark);

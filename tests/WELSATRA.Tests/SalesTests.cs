@@ -134,7 +134,11 @@ namespace WELSATRA.Tests
             // The buyer's places, read from its person row, on each line and the header.
             Assert.Equal("O-sale|S-sale|F-sale", Ui.Scalar("select group_concat(distinct concat_ws('|',Ostan,Shahr,NoeFaaliat)) from Tbl_PishFactor where SHfactor=@p0", number));
             Assert.Equal("O-sale", Ui.Scalar("select Ostan from Tbl_ForoshKalaha where ShomareFactor=@p0", number));
+            // The list finds it by its buyer and by its type.
             var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
+            Ui.Find<RadTextBox>(main, "radTextBox54").Text = Mark + " buyer";
+            Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+            Ui.Find<RadDropDownList>(main, "radDropDownList12").SelectedIndex = 0;
             Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
         }
 
