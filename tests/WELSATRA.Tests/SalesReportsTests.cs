@@ -246,6 +246,28 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_sale_made_in_the_invoice_shows_by_its_buyers_customer_activity_month_and_day()
+        {
+            using (new SalesReturnTests())
+            {
+                Ui.Sql("update Tbl_USER set OSTAN='O-sold',NOEFAALIAT='F-sold' where NAME=@p0", SalesReturnTests.Mark);
+                var main = LogIn();
+                string number = SalesReturnTests.Sale(main);
+                string day = Convert.ToString(Ui.Scalar("select DataAdd from Tbl_PishFactor where SHfactor=@p0", number));
+                string month = Convert.ToString(Ui.Scalar("select fn_Mah(substring(@p0,6,2))", day));
+                foreach (string[] by in new[] { new[] { "Btn_NameShakhs", SalesReturnTests.Mark + " buyer" }, new[] { "Btn_NoeFaaliat", "F-sold" }, new[] { "Btn_Mah", month }, new[] { "Btn_Rooz", day } })
+                    Statistics(main, by[0], form =>
+                    {
+                        Places(form, "Ostan", "O-sold");
+                        foreach (string box in new[] { "Txt_BeginDataKH", "Txt_EndDataKH" }) Choose(form, box, day);
+                        foreach (string box in new[] { "Txt_BeginMonth", "Txt_EndMonth" }) Choose(form, box, month);
+                        Ui.Click(form, "radButton45");
+                        Assert.Equal(new[] { by[1] + "|4000" }, Rows(Ui.Find<RadGridView>(form, "GV_FACTORKHARID"), "Onvan", "Foroosh"));
+                    });
+            }
+        }
+
+        [Fact]
         public void The_sales_reports_window_opens_with_the_pages_the_user_may_see()
         {
             Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('9901',@p0)", Mark);

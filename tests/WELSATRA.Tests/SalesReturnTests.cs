@@ -13,7 +13,7 @@ namespace WELSATRA.Tests
     public class SalesReturnTests : IDisposable
     {
         // Rows of these tests carry this mark (or these codes), so that they are found and removed.
-        private const string Mark = "return-test";
+        internal const string Mark = "return-test";
         private const string Kala = "96101";
 
         public SalesReturnTests()
