@@ -283,15 +283,7 @@ namespace WELSATRA
                         sqlCommandjj.ExecuteNonQuery();
                         SqlConnection1.Close();
 
-                        // The returned amount stands on the sales line of the same lot, which the
-                        // sales reports take off the sale (MablaghNahaeeB).
-                        SqlConnection1.Open();
-                        SqlCommand sqlCommandB = new SqlCommand("update Tbl_PishFactor set MablaghNahaeeB=@MablaghNahaeeB where SHfactor=@SHfactor and CodeShenasai1=@CodeShenasai1", SqlConnection1);
-                        sqlCommandB.Parameters.AddWithValue("@MablaghNahaeeB", GV_FactorBargasht.Rows[j].Cells[23].Value.ToString());
-                        sqlCommandB.Parameters.AddWithValue("@SHfactor", int.Parse(Txt_ShomareFactorKarid.Text).ToString());
-                        sqlCommandB.Parameters.AddWithValue("@CodeShenasai1", GV_FactorBargasht.Rows[j].Cells[24].Value.ToString());
-                        sqlCommandB.ExecuteNonQuery();
-                        SqlConnection1.Close();
+                        MablaghBargashtRoyeForoosh(SqlConnection1, j);
                         //بروزرسانی جدول دریافت
 
                         SqlConnection1.Open();
@@ -548,13 +540,7 @@ namespace WELSATRA
                             SqlConnection1.Close();
 
                             // As in the first save, the edited amount stands on the sales line.
-                            SqlConnection1.Open();
-                            SqlCommand oMSSQLCommandB = new SqlCommand("update Tbl_PishFactor set MablaghNahaeeB=@MablaghNahaeeB where SHfactor=@SHfactor and CodeShenasai1=@CodeShenasai1", SqlConnection1);
-                            oMSSQLCommandB.Parameters.AddWithValue("@MablaghNahaeeB", GV_FactorBargasht.Rows[j].Cells[23].Value.ToString());
-                            oMSSQLCommandB.Parameters.AddWithValue("@SHfactor", int.Parse(Txt_ShomareFactorKarid.Text).ToString());
-                            oMSSQLCommandB.Parameters.AddWithValue("@CodeShenasai1", GV_FactorBargasht.Rows[j].Cells[24].Value.ToString());
-                            oMSSQLCommandB.ExecuteNonQuery();
-                            SqlConnection1.Close();
+                            MablaghBargashtRoyeForoosh(SqlConnection1, j);
 
 
                             SqlConnection1.Open();
@@ -1426,5 +1412,20 @@ namespace WELSATRA
             this.Close();  
 
         }//Radbutton7
+
+        /// <summary>
+        /// Puts the returned amount of the grid's row j (cell 23) on the sales line of the same lot
+        /// (cell 24), which the sales reports take off the sale (MablaghNahaeeB).
+        /// </summary>
+        private void MablaghBargashtRoyeForoosh(SqlConnection SqlConnection1, int j)
+        {
+            SqlConnection1.Open();
+            SqlCommand sqlCommandB = new SqlCommand("update Tbl_PishFactor set MablaghNahaeeB=@MablaghNahaeeB where SHfactor=@SHfactor and CodeShenasai1=@CodeShenasai1", SqlConnection1);
+            sqlCommandB.Parameters.AddWithValue("@MablaghNahaeeB", GV_FactorBargasht.Rows[j].Cells[23].Value.ToString());
+            sqlCommandB.Parameters.AddWithValue("@SHfactor", int.Parse(Txt_ShomareFactorKarid.Text).ToString());
+            sqlCommandB.Parameters.AddWithValue("@CodeShenasai1", GV_FactorBargasht.Rows[j].Cells[24].Value.ToString());
+            sqlCommandB.ExecuteNonQuery();
+            SqlConnection1.Close();
+        }
     }//Form
 }//namespace

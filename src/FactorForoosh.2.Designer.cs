@@ -921,11 +921,7 @@ namespace WELSATRA
 
                     Txt_SiasatForoosh.Text = MatnSiasat;
 
-                    Txt_Mande.Text = "0";
-                    for (int i = 0; i < Gv_PishFactor.Rows.Count; i++)
-                    {
-                        Txt_Mande.Text = (Convert.ToInt64(Txt_Mande.Text) + Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString())).ToString();
-                    }
+                    JameFactor();
                     if (Txt_Darsad.Text != "0")
                     {
                         string darsad;

@@ -525,11 +525,7 @@ namespace WELSATRA
                     Txt_NerkhPaye.Text, Txt_NerkhKol.Text, Txt_MablaghJayeze.Text, Txt_DarsadJayeze.Text, Txt_MablaghTakhfif.Text, Txt_DarsadTakhfif.Text,
                     AvarezM, AvarezD, MaliatM, MaliatD, ArzeshAfzoodeM, ArzeshAfzoodeD, HamlM, HamlD, Txt_MablaghNahaee.Text, Txt_VipCode, "-",
                     CodeGrohKala, CodeAnbar, int.Parse(Txt_TedadKol.Text) * FiKharid, Txt_Fimasraf.Text, FiKharid);
-                Txt_Mande.Text = "0";
-                for (int i = 0; i < Gv_PishFactor.Rows.Count; i++)
-                {
-                    Txt_Mande.Text = (Convert.ToInt64(Txt_Mande.Text) + Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString())).ToString();
-                }
+                JameFactor();
             }
             catch (Exception ex)
             {
@@ -542,14 +538,20 @@ namespace WELSATRA
             try
             {
                 Gv_PishFactor.Rows.Remove(Gv_PishFactor.SelectedRows[0]);
-                Txt_Mande.Text = "0";
-                for (int i = 0; i < Gv_PishFactor.Rows.Count; i++)
-                {
-                    Txt_Mande.Text = (Convert.ToInt64(Txt_Mande.Text) + Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString())).ToString();
-                }
+                JameFactor();
             }
             catch
             {
+            }
+        }
+
+        /// <summary>The invoice total (Txt_Mande) is the sum of the lines' final amounts, cell 22.</summary>
+        private void JameFactor()
+        {
+            Txt_Mande.Text = "0";
+            for (int i = 0; i < Gv_PishFactor.Rows.Count; i++)
+            {
+                Txt_Mande.Text = (Convert.ToInt64(Txt_Mande.Text) + Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString())).ToString();
             }
         }
 
