@@ -439,13 +439,25 @@ namespace WELSATRA
 					string[] array14 = array13;
 					foreach (string text3 in array14)
 					{
+						int num16 = 0;
+						sqlConnection3.Open();
+						// Turns the name into the numeric CodeAnbar, which keys the returned lines,
+						// the Minput sum of Tbl_Mojoodi_Kalaha and the Tbl_Anbar row updated next. An
+						// unknown name leaves num16 at 0.
+						SqlCommand sqlCommand25 = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@Anbar ", sqlConnection3);
+						sqlCommand25.Parameters.AddWithValue("@Anbar", text3);
+						IDataReader dataReader12 = sqlCommand25.ExecuteReader();
+						while (dataReader12.Read())
+						{
+							num16 = int.Parse(dataReader12[0].ToString());
+						}
+						sqlConnection3.Close();
 						sqlConnection3.Open();
 						long num13 = 0L;
-						// The warehouse name is bound as @Anbar and compared with CodeAnbar. SUM
-						// over no rows gives NULL, read back as an empty string, so num13 stays 0;
+						// SUM over no rows gives NULL, read back as an empty string, so num13 stays 0;
 						// a sum of "0" is skipped the same way.
 						SqlCommand sqlCommand21 = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzFroosh where CodeAnbar=@Anbar ", sqlConnection3);
-						sqlCommand21.Parameters.AddWithValue("@Anbar", text3);
+						sqlCommand21.Parameters.AddWithValue("@Anbar", num16.ToString());
 						IDataReader dataReader9 = sqlCommand21.ExecuteReader();
 						while (dataReader9.Read())
 						{
@@ -461,7 +473,7 @@ namespace WELSATRA
 						// in this warehouse counts once. For example, lines from invoices 7, 7 and
 						// 9 give 2.
 						SqlCommand sqlCommand22 = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeAnbar=@Anbar", sqlConnection3);
-						sqlCommand22.Parameters.AddWithValue("@Anbar", text3);
+						sqlCommand22.Parameters.AddWithValue("@Anbar", num16.ToString());
 						IDataReader dataReader10 = sqlCommand22.ExecuteReader();
 						while (dataReader10.Read())
 						{
@@ -485,24 +497,11 @@ namespace WELSATRA
 						// Same count again, grouped by CodeAnbar. With no matching rows, GROUP BY
 						// returns no row at all, so num15 keeps its initial 0.
 						SqlCommand sqlCommand24 = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeAnbar=@Anbar GROUP BY CodeAnbar ", sqlConnection3);
-						sqlCommand24.Parameters.AddWithValue("@Anbar", text3);
+						sqlCommand24.Parameters.AddWithValue("@Anbar", num16.ToString());
 						IDataReader dataReader11 = sqlCommand24.ExecuteReader();
 						while (dataReader11.Read())
 						{
 							num15 = int.Parse(dataReader11[0].ToString());
-						}
-						sqlConnection3.Close();
-						int num16 = 0;
-						sqlConnection3.Open();
-						// Turns the name into the numeric CodeAnbar, which keys both the Minput
-						// sum of Tbl_Mojoodi_Kalaha and the Tbl_Anbar row updated next. An unknown
-						// name leaves num16 at 0.
-						SqlCommand sqlCommand25 = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@Anbar ", sqlConnection3);
-						sqlCommand25.Parameters.AddWithValue("@Anbar", text3);
-						IDataReader dataReader12 = sqlCommand25.ExecuteReader();
-						while (dataReader12.Read())
-						{
-							num16 = int.Parse(dataReader12[0].ToString());
 						}
 						sqlConnection3.Close();
 						long num17 = 0L;
@@ -561,7 +560,7 @@ namespace WELSATRA
 						{
 							// For each group this gathers the summed Minput of its stock rows, its
 							// NameGroup, and the distinct return invoices whose CodeGrohKala
-							// equals that name.
+							// equals its code.
 							long num20 = 0L;
 							sqlConnection3.Open();
 							SqlCommand sqlCommand30 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(text4) + "'  ", sqlConnection3);
@@ -586,7 +585,7 @@ namespace WELSATRA
 							int num21 = 0;
 							sqlConnection3.Open();
 							SqlCommand sqlCommand32 = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeGrohKala=@NameGroup  GROUP BY CodeAnbar ", sqlConnection3);
-							sqlCommand32.Parameters.AddWithValue("@NameGroup", text5);
+							sqlCommand32.Parameters.AddWithValue("@NameGroup", text4);
 							IDataReader dataReader18 = sqlCommand32.ExecuteReader();
 							while (dataReader18.Read())
 							{
@@ -683,7 +682,7 @@ namespace WELSATRA
 					sqlConnection3.Open();
 					// For the group report, Tbl_GozareshGroupKala return rows are zeroed. Each
 					// group name then receives the summed MNBETHKF and the distinct return count
-					// of lines whose CodeGrohKala holds that name.
+					// of lines whose CodeGrohKala holds its code.
 					SqlCommand sqlCommand39 = new SqlCommand("select count(NameGroup) from Tbl_KalaGroup ", sqlConnection3);
 					IDataReader dataReader23 = sqlCommand39.ExecuteReader();
 					while (dataReader23.Read())
@@ -708,10 +707,20 @@ namespace WELSATRA
 					string[] array20 = array19;
 					foreach (string text7 in array20)
 					{
+						string text9 = "";
+						sqlConnection3.Open();
+						SqlCommand sqlCommand51 = new SqlCommand("Select CodeGroup From Tbl_KalaGroup Where Tbl_KalaGroup.NameGroup=@NameGroup", sqlConnection3);
+						sqlCommand51.Parameters.AddWithValue("@NameGroup", text7);
+						IDataReader dataReader31 = sqlCommand51.ExecuteReader();
+						while (dataReader31.Read())
+						{
+							text9 = dataReader31[0].ToString();
+						}
+						sqlConnection3.Close();
 						sqlConnection3.Open();
 						long num28 = 0L;
 						SqlCommand sqlCommand42 = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzFroosh where CodeGrohKala=@NameGroup ", sqlConnection3);
-						sqlCommand42.Parameters.AddWithValue("@NameGroup", text7);
+						sqlCommand42.Parameters.AddWithValue("@NameGroup", text9);
 						IDataReader dataReader25 = sqlCommand42.ExecuteReader();
 						while (dataReader25.Read())
 						{
@@ -724,7 +733,7 @@ namespace WELSATRA
 						int num29 = 0;
 						sqlConnection3.Open();
 						SqlCommand sqlCommand43 = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeGrohKala=@NameGroup ", sqlConnection3);
-						sqlCommand43.Parameters.AddWithValue("@NameGroup", text7);
+						sqlCommand43.Parameters.AddWithValue("@NameGroup", text9);
 						IDataReader dataReader26 = sqlCommand43.ExecuteReader();
 						while (dataReader26.Read())
 						{

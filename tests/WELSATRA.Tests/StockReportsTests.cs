@@ -119,11 +119,17 @@ namespace WELSATRA.Tests
                     }
                     MainForm main = Ui.LogIn("admin", "admin").Item2;
                     string factor = SalesReturnTests.Sale(main), other = SalesReturnTests.Sale(main, 2);
-                    SalesReturnTests.Bargasht(main, factor, "کل اقلام", f =>
+                    Action<Form> whole = f =>
                     {
                         SalesReturnTests.Menu(f, "Gv_FactorForosh", "برگشتکلفاکتورToolStripMenuItem");
                         Ui.Click(f, "radButton8");
-                    }, SalesReturnTests.Elat);
+                    };
+                    SalesReturnTests.Bargasht(main, factor, "کل اقلام", whole, SalesReturnTests.Elat);
+                    // A return of the second sale, deleted from Gv_Bargashti's menu, leaves the first's return totals.
+                    SalesReturnTests.Bargasht(main, other, "کل اقلام", whole, SalesReturnTests.Elat);
+                    Select(Ui.Find<RadGridView>(main, "Gv_Bargashti"), 3, other);
+                    Ui.Answering(() => SalesReturnTests.Menu(main, "Gv_Bargashti", "حذففاکتورانتخابشدهToolStripMenuItem2"), DialogResult.OK,
+                        f => { if (f is MessageBoxWarning) Ui.Click(f, "Btn_Bale"); return f is MessageBoxWarning; });
                     // A second sale, deleted from Gv_FactorForosh's menu, leaves the first's rows.
                     var sales = Ui.Find<RadGridView>(main, "Gv_FactorForosh");
                     Select(sales, 3, other);
