@@ -1253,6 +1253,8 @@ namespace WELSATRA
                                 }
                             }
                         }
+                        if (ShomareSanadHesabdari1 == 0)
+                            break;
                     }
                 }
                 catch (Exception EE)

@@ -288,9 +288,11 @@ namespace WELSATRA.Tests
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Price(Kala1);
             Ui.Open(main, "Page_Havaleha");
-            Ui.Answering(() => Ui.Click(main, "radButton39"), DialogResult.OK, Fill(new[] { Kala1, "4", "400" }, new[] { Kala2, "2", "200" }));
-            // The line's net amount is its count times its own lot's purchase price, not the last lot's chosen.
-            Assert.Equal("2000", Cell("select MablaghKhalesForoosh from Tbl_PishFactor where CodeKala=@p0", Kala1));
+            var said = Ui.Answering(() => Ui.Click(main, "radButton39"), DialogResult.OK, Fill(new[] { Kala2, "2", "200" }, new[] { Kala1, "4", "400" }));
+            // Each line is saved once, its net amount its count times its own lot's purchase price, not the rate typed nor the last lot's chosen.
+            Assert.Equal(Kala1 + ":2000," + Kala2 + ":200", Cell("select group_concat(concat(CodeKala,':',MablaghKhalesForoosh) order by CodeKala) from Tbl_PishFactor where CodeAnbar=@p0", Mark));
+            // The form, the voucher's question and dialog, then two boxes only: the voucher and the note saved.
+            Assert.Equal(new[] { "رسید و حواله انبار", "هشدار", "ثبت سند حسابداری", "", "" }, said);
 
             Assert.Equal(6.0, Stock(Kala1));
             Assert.Equal(8.0, Stock(Kala2));
