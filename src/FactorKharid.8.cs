@@ -374,8 +374,8 @@ namespace WELSATRA
                     Txt_P3.Text = Gv_Anbar.SelectedRows[0].Cells[24].Value.ToString();
                     Txt_P4.Text = Gv_Anbar.SelectedRows[0].Cells[25].Value.ToString();
                     Txt_NerkhPaye2.Text = (double.Parse(Gv_Anbar.SelectedRows[0].Cells[8].Value.ToString().Replace(",", ""))).ToString("#,0");
-                    Txt_MTakhfifH.Text = Gv_Anbar.SelectedRows[0].Cells[13].Value.ToString();
-                    Txt_DarsadTH.Text = Gv_Anbar.SelectedRows[0].Cells[12].Value.ToString();
+                    Txt_MTakhfifH.Text = Gv_Anbar.SelectedRows[0].Cells[12].Value.ToString();
+                    Txt_DarsadTH.Text = Gv_Anbar.SelectedRows[0].Cells[13].Value.ToString();
                     Txt_MablaghKol2.Text = (double.Parse(Gv_Anbar.SelectedRows[0].Cells[9].Value.ToString().Replace(",", ""))).ToString("#,0");
                     Txt_MablaghNahaee2.Text = (double.Parse(Gv_Anbar.SelectedRows[0].Cells[19].Value.ToString().Replace(",", ""))).ToString("#,0");
                     Txt_MTakhfifNA.Text = Gv_Anbar.SelectedRows[0].Cells[17].Value.ToString();

@@ -286,11 +286,17 @@ namespace WELSATRA.Tests
         public void A_saved_invoice_opens_again_with_its_lines_and_prints()
         {
             var main = Ui.LogIn("admin", "admin").Item2;
-            TwoGoods(main);
+            // A 5% volume discount on the first line and 2% off the invoice: 46,800 less 2%.
+            Kharid(main, f =>
+            {
+                Line(f, "99101", "2", "1000", "5");
+                Line(f, "99102", "1", "2000", "0");
+                Type(f, "Txt_DTHKF", "2");
+            });
             string factor = Factor();
             Row(main, "GV_FACTORKHARID", 2, factor);
             int lines = -1;
-            string number = null, masraf = null, printed = null;
+            string number = null, masraf = null, printed = null, darsad = null, takhfif = null;
             var said = Menu(main, "GV_FACTORKHARID", "مشاهدهفاکتورToolStripMenuItem2", f =>
             {
                 if (f.Name == "StiReport")
@@ -306,9 +312,14 @@ namespace WELSATRA.Tests
                 grid.ClearSelection();
                 grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == "99101").Selected = true;
                 masraf = Ui.Find<Control>(f, "Txt_NerkhMasraf").Text;
+                darsad = Ui.Find<Control>(f, "Txt_DarsadTH").Text;
+                takhfif = Ui.Find<Control>(f, "Txt_MTakhfifH").Text;
                 // Printing through the report stand-in counts the print.
                 Ui.Click(f, "radButton1");
-                // Saved again unchanged.
+                // Saved again with the line's count changed to 3 cartons.
+                Type(f, "Txt_Karton", "3");
+                Leave(f, "Txt_DarsadTH");
+                Ui.Click(f, "Btn_AddKala");
                 Ui.Click(f, "Btn_Add");
                 if (f.Visible) f.Close();
                 return true;
@@ -316,10 +327,12 @@ namespace WELSATRA.Tests
             Assert.Equal(2, lines);
             Assert.Equal(factor, number);
             Assert.Equal("9,000", masraf);
-            Assert.Contains("Mande = 48000", printed);
+            Assert.Equal("5", darsad);
+            Assert.Equal("1200", takhfif);
             Assert.DoesNotContain(said, m => m.Contains("Exception") || m.Contains("Cannot Open"));
             Assert.Equal(1, Number("select Chap from Tbl_FaktorKharid where ShomareFactor=@p0", factor));
-            Assert.Equal(24, Number("select TedadKhales from Tbl_KharidKalaha where ShomareFactor=@p0 and CodeKala='99101'", factor));
+            Assert.Equal(36, Number("select TedadKhales from Tbl_KharidKalaha where ShomareFactor=@p0 and CodeKala='99101'", factor));
+            Assert.Equal(34200, Number("select MablaghNahaee from Tbl_KharidKalaha where ShomareFactor=@p0 and CodeKala='99101'", factor));
         }
 
         [Fact]
