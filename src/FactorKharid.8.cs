@@ -358,6 +358,7 @@ namespace WELSATRA
                     Txt_NameShakhs.Text = NameShakhs;
                     Txt_DTHKF.Text = DTHKF;
                     Txt_Mande.Text = Mande;
+                    this.Mande = double.Parse(Mande);
                     Txt_Palet.Text = Gv_Anbar.SelectedRows[0].Cells[3].Value.ToString();
                     Txt_Karton.Text = Gv_Anbar.SelectedRows[0].Cells[4].Value.ToString();
                     Txt_Baste.Text = Gv_Anbar.SelectedRows[0].Cells[5].Value.ToString();

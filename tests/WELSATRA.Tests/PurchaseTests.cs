@@ -329,6 +329,7 @@ namespace WELSATRA.Tests
             Assert.Equal("9,000", masraf);
             Assert.Equal("5", darsad);
             Assert.Equal("1200", takhfif);
+            Assert.Contains("Mande = 45864", printed);
             Assert.DoesNotContain(said, m => m.Contains("Exception") || m.Contains("Cannot Open"));
             Assert.Equal(1, Number("select Chap from Tbl_FaktorKharid where ShomareFactor=@p0", factor));
             Assert.Equal(36, Number("select TedadKhales from Tbl_KharidKalaha where ShomareFactor=@p0 and CodeKala='99101'", factor));
