@@ -181,6 +181,17 @@ namespace WELSATRA.Tests
             // Among the debtors by customer.
             Ui.Find<Control>(main, "radTextBox58").Text = Convert.ToString(Ui.Scalar("select NameMoshtari from Tbl_ForoshKalaha where ShomareFactor=@p0", number));
             Assert.Contains(Ui.Find<RadGridView>(main, "G_7").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+            // Its delete removes the header and the review row.
+            var sales = Ui.Find<RadGridView>(main, "Gv_FactorForosh");
+            Select(sales, number);
+            Ui.Answering(() => sales.ContextMenuStrip.Items["حذففاکتورانتخابشدهToolStripMenuItem1"].PerformClick(), DialogResult.OK, f =>
+            {
+                if (!(f is MessageBoxWarning)) return false;
+                Ui.Find<RadButton>(f, "Btn_Bale").PerformClick();
+                return true;
+            });
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_BaresiFactorForoosh where ShomareFactor=@p0", number)));
         }
 
         [Fact]
