@@ -25,7 +25,7 @@ namespace WELSATRA
             {
                 radPageView10_SelectedPageChanged(sender, e);
             }
-            if (page != Page_Karbaran && page != Page_Dastresi && page != Page_Sefaresh && page != Page_TahdidForoosh && page != Page_Bank && page != Page_Khodroha && page != Page_Sandoogh && page != Page_Vahedha && page != Page_FactorForosh)
+            if (page != Page_Karbaran && page != Page_Dastresi && page != Page_Sefaresh && page != Page_TahdidForoosh && page != Page_Bank && page != Page_Khodroha && page != Page_Sandoogh && page != Page_Vahedha && page != Page_FactorForosh && page != Page_Bedehkaran)
             {
                 return;
             }
@@ -83,6 +83,10 @@ namespace WELSATRA
                 if (page == Page_FactorForosh)
                 {
                     Gv_FactorForosh.DataSource = Rows(conn, "Select Tarikh as 'تاریخ ثبت',ShomareSanad as 'شماره سند',ShomareFactor as 'شماره فاکتور',NameMoshtari as 'نام خریدار',NameVizitor as 'نام ویزیتور',THKFD as 'درصد تخفیف کلی فاکتور',THKFM as 'مبلغ تخفیف کلی فاکتور',DSF as 'درصد سود فاکتور',MSD as 'مبلغ سود فاکتور',MablaghNahaee as 'مبلغ فاکتور',Karbar as 'اقدام کننده',HadeMojazT as 'حد مجاز تسویه',Vaziat as 'اخرین وضعیت',NameMasoolPakhsh as 'نام مسئول پخش',ShomareListPakhsh as 'شماره لیست پخش' from Tbl_ForoshKalaha where Vaziat=N'ثبت شده جهت فروش'");
+                }
+                if (page == Page_Bedehkaran)
+                {
+                    GV_Bedehkaran.DataSource = G_7.DataSource = Rows(conn, "Select ROW_NUMBER() over(order by Tbl_ForoshKalaha.ID) AS ROW,Tarikh,ShomareSanad,ShomareFactor,NameMoshtari,Tbl_ForoshKalaha.NameVizitor,MablaghNahaee,Tbl_ForoshKalaha.Keshvar,Tbl_ForoshKalaha.Ostan,Tbl_ForoshKalaha.Shahr,Tbl_ForoshKalaha.Shahrestan,Tbl_ForoshKalaha.Mantaghe,Tbl_ForoshKalaha.Makan,Tbl_ForoshKalaha.Mahale,FOROOSHGAH,NOEFAALIAT,HadeMojazM,HadeMojazT from Tbl_ForoshKalaha,Tbl_USER WHERE Tbl_ForoshKalaha.CodeMoshtari=Tbl_USER.ID AND Vaziat=N'ثبت شده جهت فروش'");
                 }
             }
             catch (Exception ex)

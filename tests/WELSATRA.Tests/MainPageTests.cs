@@ -33,7 +33,7 @@ namespace WELSATRA.Tests
         }
 
         // Tables whose rows the pages show, each with the columns given the mark; the first finds them.
-        private static readonly string[] Stored = { "Tbl_Anbar (CodeAnbar,NameAnbar)", "Tbl_KalaGroup (CodeGroup,NameGroup)", "Table_User_Login (UserName,NameShakhs,Password)", "Tbl_TahdidForoosh (CodeKala,NameKala)", "Tbl_Bank (NameBank,SahebHesab)", "Tbl_Khodro (CodeKhordo,NameKhodro)", "Table_Sandoogh (CodeSandoogh,NameSandoogh)", "Tbl_Vahedha (CodeVahed,NameVahed)", "Tbl_ForoshKalaha (ShomareFactor,Vaziat)" };
+        private static readonly string[] Stored = { "Tbl_Anbar (CodeAnbar,NameAnbar)", "Tbl_KalaGroup (CodeGroup,NameGroup)", "Table_User_Login (UserName,NameShakhs,Password)", "Tbl_TahdidForoosh (CodeKala,NameKala)", "Tbl_Bank (NameBank,SahebHesab)", "Tbl_Khodro (CodeKhordo,NameKhodro)", "Table_Sandoogh (CodeSandoogh,NameSandoogh)", "Tbl_Vahedha (CodeVahed,NameVahed)", "Tbl_ForoshKalaha (ShomareFactor,Vaziat)", "Tbl_USER (NAME,FAMILY)" };
 
         /// <summary>Answers the yes/no box with the button named, and closes any other box with OK.</summary>
         private static Func<Form, bool> Pressing(string button)
@@ -144,11 +144,11 @@ namespace WELSATRA.Tests
         {
             foreach (string rows in Stored)
                 Ui.Sql("insert into " + rows + " values (@p0" + new string(',', rows.Split(',').Length - 1).Replace(",", ",@p0") + ")", Mark);
-            Ui.Sql("update Tbl_ForoshKalaha set Vaziat=N'ثبت شده جهت فروش' where ShomareFactor=@p0", Mark);
+            Ui.Sql("update Tbl_ForoshKalaha set Vaziat=N'ثبت شده جهت فروش',CodeMoshtari=(select max(ID) from Tbl_USER where NAME=@p0) where ShomareFactor=@p0", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             // The lists filled by a change of the stock page's sub-page are checked before one opens, last.
             foreach (string shown in new[] { "Page_Anbar Gv_Anbar", "Page_Anbar GV_KalaGroup", "Page_Karbaran GV_ShowUser", "Page_TahdidForoosh GV_TahdidForoosh", "Page_TahdidForoosh Txt_Anbar_Tahdid", "Page_Bank GV_TarifBank",
-                "Page_Khodroha GV_Khodroha", "Page_Sandoogh GV_Sandoogh", "Page_FactorForosh Gv_FactorForosh", "Page_Sefaresh Txt_NameAnbar_Sefaresh", "Page_Sefaresh Txt_GroupKala_Sefaresh", "Page_FactorKharid radDropDownList19", "Page_Dastresi Txt_NameShakhs_Dastresi", "Page_Vahedha GV_Vahed" })
+                "Page_Khodroha GV_Khodroha", "Page_Sandoogh GV_Sandoogh", "Page_FactorForosh Gv_FactorForosh", "Page_Sefaresh Txt_NameAnbar_Sefaresh", "Page_Sefaresh Txt_GroupKala_Sefaresh", "Page_FactorKharid radDropDownList19", "Page_Dastresi Txt_NameShakhs_Dastresi", "Page_Vahedha GV_Vahed", "Page_Bedehkaran_Hame GV_Bedehkaran" })
             {
                 Ui.Open(main, shown.Split(' ')[0]);
                 Control c = Ui.Find<Control>(main, shown.Split(' ')[1]);
