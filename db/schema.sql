@@ -853,8 +853,11 @@ ALTER TABLE Tbl_ForoshKalaha ADD COLUMN IF NOT EXISTS Karbar NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS ShomareListPakhsh NVARCHAR(200), ADD COLUMN IF NOT EXISTS VaziatTasvie NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS THKFD NVARCHAR(200), ADD COLUMN IF NOT EXISTS THKFM DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS DSF NVARCHAR(200), ADD COLUMN IF NOT EXISTS MSD DOUBLE DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS ShomareHavale NVARCHAR(200), ADD COLUMN IF NOT EXISTS SHfactor NVARCHAR(200),
-  -- The buyer and the type that the pro-forma list (MainForm.22) filters on follow the header's NameMoshtari and Vaziat.
+  ADD COLUMN IF NOT EXISTS ShomareHavale NVARCHAR(200),
+  -- The buyer, type, number and date that the pro-forma list (MainForm.22, 3, 4) filters on follow the
+  -- header's NameMoshtari, Vaziat, ShomareFactor and Tarikh.
+  ADD COLUMN IF NOT EXISTS SHfactor NVARCHAR(200) AS (ShomareFactor) VIRTUAL,
+  ADD COLUMN IF NOT EXISTS DataAdd NVARCHAR(20) AS (Tarikh) VIRTUAL,
   ADD COLUMN IF NOT EXISTS NameShakhs NVARCHAR(200) AS (NameMoshtari) VIRTUAL,
   ADD COLUMN IF NOT EXISTS NoeFactor NVARCHAR(200) AS (IF(Vaziat = N'پیش فاکتور', Vaziat, N'فاکتور فروش')) VIRTUAL;
 ALTER TABLE Tbl_BaresiFactorForoosh ADD COLUMN IF NOT EXISTS Baste DOUBLE DEFAULT 0,

@@ -140,6 +140,16 @@ namespace WELSATRA.Tests
             Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
             Ui.Find<RadDropDownList>(main, "radDropDownList12").SelectedIndex = 0;
             Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
+            // And by its number and by its month.
+            Ui.Find<RadTextBox>(main, "radTextBox50").Text = number;
+            Assert.Equal(number, Convert.ToString(list.Rows.Cast<DataGridViewRow>().Single().Cells[3].Value));
+            int month = int.Parse(Convert.ToString(Ui.Scalar("select Tarikh from Tbl_ForoshKalaha where ShomareFactor=@p0", number)).Substring(5, 2));
+            foreach (int from in new[] { month % 12, month - 1 })
+            {
+                Ui.Find<RadDropDownList>(main, "radDropDownList11").SelectedIndex = from;
+                Ui.Answering(() => Ui.Find<RadDropDownList>(main, "radDropDownList10").SelectedIndex = from);
+                Assert.Equal(from == month - 1, list.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells[3].Value) == number));
+            }
         }
 
         /// <summary>A pro-forma of one line for the test's parties from MainForm's radButton51; its number.</summary>
