@@ -46,11 +46,33 @@ namespace Telerik.WinControls.UI
         /// <summary>Rows light up under the mouse; the stand-in draws no hover.</summary>
         public bool EnableHotTracking { get; set; }
 
-        /// <summary>Raised when a cell is clicked, with Telerik's arguments.</summary>
+        /// <summary>Raised when a cell is clicked, with Telerik's arguments, once its row is the current, selected one.</summary>
         public new event GridViewCellEventHandler CellClick;
+
+        private bool pressing;
+        private DataGridViewCellEventArgs clicked;
+
+        /// <summary>Mono raises the click while the mouse goes down, before it selects the row; it is told after.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            pressing = true;
+            try { base.OnMouseDown(e); }
+            finally { pressing = false; }
+            if (clicked != null)
+            {
+                DataGridViewCellEventArgs click = clicked;
+                clicked = null;
+                OnCellClick(click);
+            }
+        }
 
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
+            if (pressing)
+            {
+                clicked = e;
+                return;
+            }
             base.OnCellClick(e);
             if (CellClick != null)
                 CellClick(this, new GridViewCellEventArgs(e.RowIndex, e.ColumnIndex));
@@ -119,13 +141,25 @@ namespace Telerik.WinControls.UI
         /// <summary>Telerik raises it when another row becomes the current one; the stand-in never does.</summary>
         public event CurrentRowChangedEventHandler CurrentRowChanged;
 
-        /// <summary>Raised for each cell of a row when its rows are bound or added.</summary>
+        /// <summary>Raised for each cell of the rows shown again when rows are bound, added, removed or sorted.</summary>
         public new event CellFormattingEventHandler CellFormatting;
 
         protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
         {
             base.OnRowsAdded(e);
-            Format(e.RowIndex, e.RowCount);
+            Format(e.RowIndex, Rows.Count - e.RowIndex);
+        }
+
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            base.OnRowsRemoved(e);
+            Format(e.RowIndex, Rows.Count - e.RowIndex);
+        }
+
+        protected override void OnSorted(EventArgs e)
+        {
+            base.OnSorted(e);
+            Format(0, Rows.Count);
         }
 
         private void Format(int first, int count)

@@ -106,7 +106,7 @@ namespace WELSATRA.Tests
         public void Pro_forma_of_two_goods_saves_its_lines_and_total_and_shows_in_the_list()
         {
             var main = Ui.LogIn("admin", "admin").Item2;
-            string number = null, lines = null;
+            string number = null, lines = null, clicked = null;
             var seen = Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
             {
                 if (Pickers(f)) return true;
@@ -116,18 +116,24 @@ namespace WELSATRA.Tests
                 Line(f, Kala1, "3", "10");
                 Line(f, Kala2, "4", "0", "100");
                 Line(f, Kala1, "1");
-                // A line removed takes its amount off the total; the lines are numbered.
+                // A click on a line shows that line's goods.
                 var grid = Ui.Find<RadGridView>(f, "Gv_PishFactor");
+                var cell = grid.GetCellDisplayRectangle(1, 1, false);
+                foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(mouse, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+                clicked = Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text;
+                // A line removed takes its amount off the total; the lines below are numbered again.
                 grid.ClearSelection();
-                grid.Rows[2].Selected = true;
+                grid.Rows[0].Selected = true;
                 grid.ContextMenuStrip.Items["حذفکالاازفاکتورToolStripMenuItem"].PerformClick();
                 lines = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)) + "|" + Ui.Find<RadTextBox>(f, "Txt_Mande").Text;
                 Ui.Find<RadButton>(f, "radButton6").PerformClick();
                 return true;
             });
-            Assert.Equal("1,2|4600", lines);
+            Assert.Equal(Kala2, clicked);
+            Assert.Equal("1,2|2900", lines);
             Assert.Contains(Mark + " buyer", Convert.ToString(Ui.Scalar("select NameMoshtari from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
-            Assert.Equal(4600.0, Convert.ToDouble(Ui.Scalar("select MablaghNahaee from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
+            Assert.Equal(2900.0, Convert.ToDouble(Ui.Scalar("select MablaghNahaee from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
             Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_PishFactor where SHfactor=@p0", number)));
             // FIFO: the older lot is chosen.
             Assert.Equal("L1-OLD", Ui.Scalar("select CodeShenasai1 from Tbl_PishFactor where SHfactor=@p0 and CodeKala=@p1", number, Kala1));
