@@ -119,8 +119,6 @@ namespace WELSATRA
                     Gv_PishFactor.Columns[14].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                     Gv_PishFactor.Columns[15].Width = 100;
                     Gv_PishFactor.Columns[15].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-                    Gv_PishFactor.Columns[16].Width = 100;
-                    Gv_PishFactor.Columns[16].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 }
             }
             catch (Exception ex)

@@ -153,7 +153,7 @@ namespace WELSATRA.Tests
             foreach (int from in new[] { month % 12, month - 1 })
             {
                 Ui.Find<RadDropDownList>(main, "radDropDownList11").SelectedIndex = from;
-                Ui.Answering(() => Ui.Find<RadDropDownList>(main, "radDropDownList10").SelectedIndex = from);
+                Assert.Empty(Ui.Answering(() => Ui.Find<RadDropDownList>(main, "radDropDownList10").SelectedIndex = from));
                 Assert.Equal(from == month - 1, list.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells[3].Value) == number));
             }
         }
