@@ -2199,7 +2199,7 @@
             this.Txt_NameShakhs_Dastresi.Location = new System.Drawing.Point(630, 20);
             this.Txt_NameShakhs_Dastresi.Name = "Txt_NameShakhs_Dastresi";
             this.Txt_NameShakhs_Dastresi.Size = new System.Drawing.Size(160, 24);
-            this.Txt_NameShakhs_Dastresi.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler(this.Txt_NameShakhs_Dastresi_SelectedIndexChanged);
+            this.Txt_NameShakhs_Dastresi.SelectedIndexChanged += new Telerik.WinControls.UI.Data.PositionChangedEventHandler((System.EventHandler)this.Txt_NameShakhs_Dastresi_SelectedIndexChanged);
             this.Txt_NameShakhs_Dastresi.TextChanged += new System.EventHandler(this.Txt_NameShakhs_Dastresi_TextChanged);
             // 
             // Page_HesabPishfarz

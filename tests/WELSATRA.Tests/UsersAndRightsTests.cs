@@ -156,7 +156,7 @@ namespace WELSATRA.Tests
         [Fact]
         public void Saved_rights_read_back_into_the_same_boxes_and_a_forbidden_delete_is_hidden_from_the_user()
         {
-            Ui.Sql("insert into Table_User_Login (NameShakhs,UserName,Password,NoeKarbar) values (@p0,@p1,'pd','0')", Mark + " D", Mark + "-d");
+            Ui.Sql("insert into Table_User_Login (NameShakhs,UserName,Password,NoeKarbar) values (@p0,@p1,'pd','0'), (@p2,@p3,'pe','0')", Mark + " D", Mark + "-d", Mark + " E", Mark + "-e");
             string d = Convert.ToString(Ui.Scalar("select ID from Table_User_Login where UserName=@p0", Mark + "-d"));
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Open(main, "Page_Dastresi");
@@ -172,6 +172,13 @@ namespace WELSATRA.Tests
             Ui.Find<RadTextBox>(main, "Txt_CodeShakhs_Dastresi").Text = "";
             Assert.Empty(Ticked(main));
             Ui.Find<RadTextBox>(main, "Txt_CodeShakhs_Dastresi").Text = d;
+            Assert.Equal(ticked, Ticked(main));
+            // Picking a name selects that user as typing the code does, at each pick.
+            var names = Ui.Find<RadDropDownList>(main, "Txt_NameShakhs_Dastresi");
+            names.SelectedIndex = names.Items.IndexOf(Mark + " E");
+            Assert.Empty(Ticked(main));
+            names.SelectedIndex = names.Items.IndexOf(Mark + " D");
+            Assert.Equal(d, Ui.Find<RadTextBox>(main, "Txt_CodeShakhs_Dastresi").Text);
             Assert.Equal(ticked, Ticked(main));
 
             // A second save updates the same row.
