@@ -18,7 +18,7 @@ namespace WELSATRA
         {
             try
             {
-                if (GV_Shanbe.SelectedRows[0].Cells[10].Value.ToString() == "بر اساس مشتری")
+                if (GV_Shanbe.SelectedRows[0].Cells[10].Value.ToString() == "بر اساس مشتریان")
                 {
                     Txt_CodeVizito_Masir.Text = GV_Shanbe.SelectedRows[0].Cells[2].Value.ToString();
                     Txt_NameVizitor.Text = GV_Shanbe.SelectedRows[0].Cells[3].Value.ToString();

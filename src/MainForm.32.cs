@@ -196,11 +196,11 @@ namespace WELSATRA
                 return;
             }
             this.Txt_Masir1.Text = this.GV_Shanbe.SelectedRows[0].Cells[4].Value.ToString();
-            this.Txt_CodeVizito_Masir.Text = this.GV_Shanbe.SelectedRows[0].Cells[1].Value.ToString();
+            this.Txt_CodeVizito_Masir.Text = this.GV_Shanbe.SelectedRows[0].Cells[2].Value.ToString();
             // This overwrites Txt_NameVizitor, which the list and delete handlers use as their
             // filter, so the next reload uses whatever value this cell holds.
-            this.Txt_NameVizitor.Text = this.GV_Shanbe.SelectedRows[0].Cells[2].Value.ToString();
-            this.Txt_RoozHafte.Text = this.GV_Shanbe.SelectedRows[0].Cells[3].Value.ToString();
+            this.Txt_NameVizitor.Text = this.GV_Shanbe.SelectedRows[0].Cells[3].Value.ToString();
+            this.Txt_RoozHafte.Text = this.GV_Shanbe.SelectedRows[0].Cells[1].Value.ToString();
             this.Txt_Moshtari_Masir.Text = this.GV_Shanbe.SelectedRows[0].Cells[8].Value.ToString();
         }
 

@@ -108,6 +108,14 @@ namespace WELSATRA.Tests
             Ui.Click(main, "radButton56");
             grid.ClearSelection();
             grid.Rows[1].Selected = true;
+            // The selected route fills its own boxes, and a customer route opens for editing: its visitor's routes are listed.
+            Assert.Equal(Code + "|Dist-Vizitor|دوشنبه|Dist-C2", string.Join("|", new[] { "Txt_CodeVizito_Masir", "Txt_NameVizitor", "Txt_RoozHafte", "Txt_Moshtari_Masir" }.Select(n => Ui.Find<Control>(main, n).Text)));
+            vizitor.Text = "";
+            Ui.Answering(() => grid.ContextMenuStrip.Items["ویرایشمسیرموردنظرToolStripMenuItem"].PerformClick());
+            Assert.Equal("Dist-Vizitor", vizitor.Text);
+            Assert.Equal(new[] { "Dist-C1 " + Mark, "Dist-C2" }, Column(grid, 8));
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
             Ui.Answering(() => grid.ContextMenuStrip.Items["حذفمسیرToolStripMenuItem"].PerformClick(), DialogResult.OK, Yes);
             Assert.Equal(1L, Ui.Scalar("select count(*) from Tbl_MasirVizitor where CodeVizitor=@p0", Code));
             Assert.Equal("Dist-C1 " + Mark, Ui.Scalar("select Moshtari from Tbl_MasirVizitor where CodeVizitor=@p0", Code));
