@@ -3444,13 +3444,13 @@
             // 
             // LBL_radDropDownList19
             // 
-            this.LBL_radDropDownList19.Location = new System.Drawing.Point(430, 79);
+            this.LBL_radDropDownList19.Location = new System.Drawing.Point(190, 79);
             this.LBL_radDropDownList19.Name = "LBL_radDropDownList19";
             this.LBL_radDropDownList19.Text = "گروه کالای گزارش خرید";
             // 
             // radDropDownList19
             // 
-            this.radDropDownList19.Location = new System.Drawing.Point(260, 76);
+            this.radDropDownList19.Location = new System.Drawing.Point(20, 76);
             this.radDropDownList19.Name = "radDropDownList19";
             this.radDropDownList19.Size = new System.Drawing.Size(160, 24);
             // 
@@ -3472,9 +3472,9 @@
             this.Menu_Froshande.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.radMenuItem1,
             this.radMenuItem2});
-            this.Menu_Froshande.Location = new System.Drawing.Point(600, 76);
+            this.Menu_Froshande.Location = new System.Drawing.Point(410, 76);
             this.Menu_Froshande.Name = "Menu_Froshande";
-            this.Menu_Froshande.Size = new System.Drawing.Size(170, 24);
+            this.Menu_Froshande.Size = new System.Drawing.Size(355, 28);
             // 
             // radMenuItem1
             // 
@@ -6324,7 +6324,7 @@
             // radButton156
             // 
             this.Page_Payamha.Controls.Add(this.radButton156);
-            this.radButton156.Location = new System.Drawing.Point(660, 8);
+            this.radButton156.Location = new System.Drawing.Point(570, 8);
             this.radButton156.Name = "radButton156";
             this.radButton156.Size = new System.Drawing.Size(160, 28);
             this.radButton156.Text = "ارسال پیغام جدید";

@@ -231,6 +231,8 @@ namespace WELSATRA.Tests
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Open(main, "Page_Payamha");
+            var send = Ui.Find<Control>(main, "radButton156");
+            Assert.DoesNotContain(send.Parent.Controls.Cast<Control>(), c => c != send && c.Bounds.IntersectsWith(send.Bounds));
             Ui.Click(main, "radButton156");
             var np = Application.OpenForms.OfType<NPEYGHAMHA>().Single();
             string admin = Convert.ToString(Ui.Scalar("select NameShakhs from Table_User_Login where ID=1"));

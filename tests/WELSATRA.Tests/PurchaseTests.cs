@@ -375,6 +375,8 @@ namespace WELSATRA.Tests
 
             // The pending list, from its button beside the filters, shows the invoices not yet final only.
             Assert.Same(Ui.Find<Control>(main, "Pnl_GozareshKharid"), Ui.Find<Control>(main, "Txt_NameFroshande").Parent);
+            var menu = Ui.Find<Control>(main, "Menu_Froshande");
+            Assert.DoesNotContain(menu.Parent.Controls.Cast<Control>(), c => c != menu && c.Bounds.IntersectsWith(menu.Bounds));
             Ui.Sql("insert into Tbl_FaktorKharid (ShomareFactor,NameShakhs,MablaghNahaee,Mande,SabtNahaee) values (99901,@p0,10,10,N'ثبت نهایی نشده')", name + "-pending");
             Ui.Click(main, "Btn_NahaeeNashode");
             Assert.Equal(new[] { name + "-pending" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[4].Value)).Where(n => n.Contains(Mark)).ToArray());
