@@ -87,14 +87,15 @@ namespace Telerik.WinControls.UI
             get { return base.DataSource; }
             set
             {
-                for (int i = base.Columns.Count - 1; i >= 0; i--)
-                    if (base.Columns[i] is GridViewDataColumn && ((GridViewDataColumn)base.Columns[i]).Generated)
-                        base.Columns.RemoveAt(i);
                 DataTable table = value is DataView ? ((DataView)value).Table : value as DataTable;
-                // Adding a column rebinds a bound grid; its selection is told once all columns stand.
+                // Removing or adding a column moves the current cell of a bound grid; its selection
+                // is told once all columns stand.
                 binding = true;
                 try
                 {
+                    for (int i = base.Columns.Count - 1; i >= 0; i--)
+                        if (base.Columns[i] is GridViewDataColumn && ((GridViewDataColumn)base.Columns[i]).Generated)
+                            base.Columns.RemoveAt(i);
                     if (table != null)
                         foreach (DataColumn column in table.Columns)
                             if (!Bound(column.ColumnName))

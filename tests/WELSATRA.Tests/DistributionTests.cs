@@ -106,10 +106,15 @@ namespace WELSATRA.Tests
             Assert.Equal(new[] { "دوشنبه" }, Column(grid, 1));
             vizitor.Text = "Dist-Vizitor";
             Ui.Click(main, "radButton56");
+            // A route clicked in its fourth column fills its own boxes; a reload after the click lists the routes whole.
+            Ui.Press(grid, 3, 1);
+            Assert.Equal(Code + "|Dist-Vizitor|دوشنبه|Dist-C2", string.Join("|", new[] { "Txt_CodeVizito_Masir", "Txt_NameVizitor", "Txt_RoozHafte", "Txt_Moshtari_Masir" }.Select(n => Ui.Find<Control>(main, n).Text)));
+            Ui.Click(main, "radButton56");
+            Assert.Equal(11, grid.ColumnCount);
+            Assert.Equal(new[] { "Dist-C1 " + Mark, "Dist-C2" }, Column(grid, 8));
             grid.ClearSelection();
             grid.Rows[1].Selected = true;
-            // The selected route fills its own boxes, and a customer route opens for editing: its visitor's routes are listed.
-            Assert.Equal(Code + "|Dist-Vizitor|دوشنبه|Dist-C2", string.Join("|", new[] { "Txt_CodeVizito_Masir", "Txt_NameVizitor", "Txt_RoozHafte", "Txt_Moshtari_Masir" }.Select(n => Ui.Find<Control>(main, n).Text)));
+            // A customer route opens for editing: its visitor's routes are listed.
             vizitor.Text = "";
             Ui.Answering(() => grid.ContextMenuStrip.Items["ویرایشمسیرموردنظرToolStripMenuItem"].PerformClick());
             Assert.Equal("Dist-Vizitor", vizitor.Text);

@@ -118,9 +118,7 @@ namespace WELSATRA.Tests
                 Line(f, Kala1, "1");
                 // A click on a line shows that line's goods.
                 var grid = Ui.Find<RadGridView>(f, "Gv_PishFactor");
-                var cell = grid.GetCellDisplayRectangle(1, 1, false);
-                foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
-                    typeof(Control).GetMethod(mouse, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+                Ui.Press(grid, 1, 1);
                 clicked = Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text;
                 // A line removed takes its amount off the total; the lines below are numbered again.
                 grid.ClearSelection();

@@ -61,6 +61,14 @@ namespace WELSATRA.Tests
             button.PerformClick();
         }
 
+        /// <summary>Presses and releases the left mouse button on a grid's cell.</summary>
+        public static void Press(DataGridView grid, int column, int row)
+        {
+            var cell = grid.GetCellDisplayRectangle(column, row, false);
+            foreach (string mouse in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(mouse, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
+        }
+
         /// <summary>Opens a page of the form, and each page that holds it.</summary>
         public static void Open(Control form, string page)
         {
