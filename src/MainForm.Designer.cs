@@ -5675,14 +5675,14 @@
             // Lbl_PishFactor_Name
             // 
             this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Name);
-            this.Lbl_PishFactor_Name.Location = new System.Drawing.Point(1185, 9);
+            this.Lbl_PishFactor_Name.Location = new System.Drawing.Point(1135, 9);
             this.Lbl_PishFactor_Name.Name = "Lbl_PishFactor_Name";
             this.Lbl_PishFactor_Name.Text = "نام خریدار";
             // 
             // radTextBox54
             // 
             this.Pnl_Filter_PishFactor.Controls.Add(this.radTextBox54);
-            this.radTextBox54.Location = new System.Drawing.Point(1080, 6);
+            this.radTextBox54.Location = new System.Drawing.Point(1030, 6);
             this.radTextBox54.Name = "radTextBox54";
             this.radTextBox54.Size = new System.Drawing.Size(100, 24);
             this.radTextBox54.TextChanged += new System.EventHandler(this.radTextBox54_TextChanged);
@@ -5736,14 +5736,14 @@
             // Lbl_PishFactor_Tarikh
             // 
             this.Pnl_Filter_PishFactor.Controls.Add(this.Lbl_PishFactor_Tarikh);
-            this.Lbl_PishFactor_Tarikh.Location = new System.Drawing.Point(1185, 41);
+            this.Lbl_PishFactor_Tarikh.Location = new System.Drawing.Point(1135, 41);
             this.Lbl_PishFactor_Tarikh.Name = "Lbl_PishFactor_Tarikh";
             this.Lbl_PishFactor_Tarikh.Text = "تا تاریخ";
             // 
             // bPersianCalenderTextBox9
             // 
             this.Pnl_Filter_PishFactor.Controls.Add(this.bPersianCalenderTextBox9);
-            this.bPersianCalenderTextBox9.Location = new System.Drawing.Point(1080, 38);
+            this.bPersianCalenderTextBox9.Location = new System.Drawing.Point(1030, 38);
             this.bPersianCalenderTextBox9.Name = "bPersianCalenderTextBox9";
             this.bPersianCalenderTextBox9.Size = new System.Drawing.Size(100, 24);
             this.bPersianCalenderTextBox9.TextChanged += new System.EventHandler(this.bPersianCalenderTextBox9_TextChanged);
@@ -7479,7 +7479,7 @@
             // radButton127
             // 
             this.Pnl_Khoroji_Havaleha.Controls.Add(this.radButton127);
-            this.radButton127.Location = new System.Drawing.Point(1030, 6);
+            this.radButton127.Location = new System.Drawing.Point(1000, 6);
             this.radButton127.Name = "radButton127";
             this.radButton127.Size = new System.Drawing.Size(150, 28);
             this.radButton127.Text = "خروجی اکسل";
@@ -7488,7 +7488,7 @@
             // radButton126
             // 
             this.Pnl_Khoroji_Havaleha.Controls.Add(this.radButton126);
-            this.radButton126.Location = new System.Drawing.Point(870, 6);
+            this.radButton126.Location = new System.Drawing.Point(840, 6);
             this.radButton126.Name = "radButton126";
             this.radButton126.Size = new System.Drawing.Size(150, 28);
             this.radButton126.Text = "انتخاب ستون‌ها";
@@ -8985,7 +8985,7 @@
             this.GV_Mojoodi.Location = new System.Drawing.Point(10, 570);
             this.GV_Mojoodi.Name = "GV_Mojoodi";
             this.GV_Mojoodi.ReadOnly = true;
-            this.GV_Mojoodi.Size = new System.Drawing.Size(1160, 150);
+            this.GV_Mojoodi.Size = new System.Drawing.Size(1160, 130);
             this.GV_Mojoodi.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("") { HeaderText = "ردیف", Name = "ROW" });
             this.checkBox_month.CheckedChanged += new System.EventHandler(this.checkBox_month_CheckedChanged);
             // MainForm.37, 38, 56, 57 and MainForm_Dastresi

@@ -25,7 +25,7 @@ namespace WELSATRA
             {
                 radPageView10_SelectedPageChanged(sender, e);
             }
-            if (page != Page_Karbaran && page != Page_Dastresi && page != Page_Sefaresh && page != Page_TahdidForoosh && page != Page_Bank && page != Page_Khodroha && page != Page_Sandoogh && page != Page_Vahedha && page != Page_FactorForosh && page != Page_Bedehkaran)
+            if (page != Page_Karbaran && page != Page_Dastresi && page != Page_Sefaresh && page != Page_TahdidForoosh && page != Page_Bank && page != Page_Khodroha && page != Page_Sandoogh && page != Page_Vahedha && page != Page_FactorForosh && page != Page_Bedehkaran && page != Page_Hamkaran && page != Page_Bargashti && page != Page_FBK && page != Page_ListPakhsh && page != Page_Vizitorha)
             {
                 return;
             }
@@ -87,6 +87,33 @@ namespace WELSATRA
                 if (page == Page_Bedehkaran)
                 {
                     GV_Bedehkaran.DataSource = G_7.DataSource = Rows(conn, "Select ROW_NUMBER() over(order by Tbl_ForoshKalaha.ID) AS ROW,Tarikh,ShomareSanad,ShomareFactor,NameMoshtari,Tbl_ForoshKalaha.NameVizitor,MablaghNahaee,Tbl_ForoshKalaha.Keshvar,Tbl_ForoshKalaha.Ostan,Tbl_ForoshKalaha.Shahr,Tbl_ForoshKalaha.Shahrestan,Tbl_ForoshKalaha.Mantaghe,Tbl_ForoshKalaha.Makan,Tbl_ForoshKalaha.Mahale,FOROOSHGAH,NOEFAALIAT,HadeMojazM,HadeMojazT from Tbl_ForoshKalaha,Tbl_USER WHERE Tbl_ForoshKalaha.CodeMoshtari=Tbl_USER.ID AND Vaziat=N'ثبت شده جهت فروش'");
+                    // The totals of the listed amounts, cell 6, as after MainForm.50's reload.
+                    long sum = 0;
+                    foreach (DataRow row in ((DataTable)GV_Bedehkaran.DataSource).Rows)
+                    {
+                        sum = sum + long.Parse(row[6].ToString().Replace(",", ""));
+                    }
+                    radLabel233.Text = radLabel237.Text = sum.ToString("N0");
+                }
+                if (page == Page_Hamkaran)
+                {
+                    GV_Hamkaran.DataSource = Rows(conn, "Select ROW_NUMBER() over(order by ID) AS ROW,Hamkar,NameHamkar,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime From Tbl_USER where Hamkar !=0   ");
+                }
+                if (page == Page_Bargashti)
+                {
+                    Gv_Bargashti.DataSource = Rows(conn, "Select ROW_NUMBER() over(order by ID) AS row,Tarikh,ShomareSanad,ShomareFactorFroosh,ShomareFactor,NameShakhs,NameVizitor,Keshvar,Ostan,Shahr,Shahrestan,Mantaghe,Makan,Mahale,MablaghKoleFactor,MablagheBargasht,Karbar,NoeBargasht from Tbl_FactorBargashForoosh");
+                }
+                if (page == Page_FBK)
+                {
+                    GV_FBK.DataSource = Rows(conn, @"select Tarikh as 'تاریخ',ShomareSanad as 'شماره سند',ShomareFactorKharid as 'شماره فاکتور خرید',ShomareFactor as 'شماره فاکتور برگشت خرید',NameShakhs as 'نام فروشنده',MablaghKoleFactor as 'مبلغ  نهایی کل',MablagheBargasht as 'مانده کل',Karbar as 'کاربر' from Tbl_FactorBargashKharid ");
+                }
+                if (page == Page_ListPakhsh)
+                {
+                    GV_ListFactorFroosh.DataSource = Rows(conn, "Select ShomareList as 'شماره لیست پخش',Tarikh as 'تاریخ',TedadFactor as 'تعداد فاکتور',NameMasoolPakhsh as 'نام مسئول پخش',MablaghKolList as 'مبلغ کل فاکتور'  from " + "Tbl_ListPakhsh ");
+                }
+                if (page == Page_Vizitorha)
+                {
+                    Gv_Vizitorha.DataSource = Rows(conn, "Select CodeVizitoor as 'کد ویزیتور',NameVizitor as 'نام ویزیتور',Mobile as 'شماره موبایل' From Tbl_Vizitorha");
                 }
             }
             catch (Exception ex)

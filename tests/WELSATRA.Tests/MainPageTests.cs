@@ -33,7 +33,7 @@ namespace WELSATRA.Tests
         }
 
         // Tables whose rows the pages show, each with the columns given the mark; the first finds them.
-        private static readonly string[] Stored = { "Tbl_Anbar (CodeAnbar,NameAnbar)", "Tbl_KalaGroup (CodeGroup,NameGroup)", "Table_User_Login (UserName,NameShakhs,Password)", "Tbl_TahdidForoosh (CodeKala,NameKala)", "Tbl_Bank (NameBank,SahebHesab)", "Tbl_Khodro (CodeKhordo,NameKhodro)", "Table_Sandoogh (CodeSandoogh,NameSandoogh)", "Tbl_Vahedha (CodeVahed,NameVahed)", "Tbl_ForoshKalaha (ShomareFactor,Vaziat)", "Tbl_USER (NAME,FAMILY)" };
+        private static readonly string[] Stored = { "Tbl_Anbar (CodeAnbar,NameAnbar)", "Tbl_KalaGroup (CodeGroup,NameGroup)", "Table_User_Login (UserName,NameShakhs,Password)", "Tbl_TahdidForoosh (CodeKala,NameKala)", "Tbl_Bank (NameBank,SahebHesab)", "Tbl_Khodro (CodeKhordo,NameKhodro)", "Table_Sandoogh (CodeSandoogh,NameSandoogh)", "Tbl_Vahedha (CodeVahed,NameVahed)", "Tbl_ForoshKalaha (ShomareFactor,Vaziat)", "Tbl_USER (NAME,FAMILY)", "Tbl_FactorBargashForoosh (ShomareFactor,NameShakhs)", "Tbl_FactorBargashKharid (ShomareFactor,NameShakhs)", "Tbl_ListPakhsh (NameMasoolPakhsh,Tarikh)", "Tbl_Vizitorha (CodeVizitoor,NameVizitor)" };
 
         /// <summary>Answers the yes/no box with the button named, and closes any other box with OK.</summary>
         private static Func<Form, bool> Pressing(string button)
@@ -144,16 +144,35 @@ namespace WELSATRA.Tests
         {
             foreach (string rows in Stored)
                 Ui.Sql("insert into " + rows + " values (@p0" + new string(',', rows.Split(',').Length - 1).Replace(",", ",@p0") + ")", Mark);
-            Ui.Sql("update Tbl_ForoshKalaha set Vaziat=N'ثبت شده جهت فروش',CodeMoshtari=(select max(ID) from Tbl_USER where NAME=@p0) where ShomareFactor=@p0", Mark);
+            Ui.Sql("update Tbl_ForoshKalaha set Vaziat=N'ثبت شده جهت فروش',MablaghNahaee=1234,CodeMoshtari=(select max(ID) from Tbl_USER where NAME=@p0) where ShomareFactor=@p0", Mark);
+            Ui.Sql("update Tbl_USER set Hamkar='1' where NAME=@p0", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             // The lists filled by a change of the stock page's sub-page are checked before one opens, last.
             foreach (string shown in new[] { "Page_Anbar Gv_Anbar", "Page_Anbar GV_KalaGroup", "Page_Karbaran GV_ShowUser", "Page_TahdidForoosh GV_TahdidForoosh", "Page_TahdidForoosh Txt_Anbar_Tahdid", "Page_Bank GV_TarifBank",
-                "Page_Khodroha GV_Khodroha", "Page_Sandoogh GV_Sandoogh", "Page_FactorForosh Gv_FactorForosh", "Page_Sefaresh Txt_NameAnbar_Sefaresh", "Page_Sefaresh Txt_GroupKala_Sefaresh", "Page_FactorKharid radDropDownList19", "Page_Dastresi Txt_NameShakhs_Dastresi", "Page_Vahedha GV_Vahed", "Page_Bedehkaran_Hame GV_Bedehkaran" })
+                "Page_Khodroha GV_Khodroha", "Page_Sandoogh GV_Sandoogh", "Page_FactorForosh Gv_FactorForosh", "Page_Sefaresh Txt_NameAnbar_Sefaresh", "Page_Sefaresh Txt_GroupKala_Sefaresh", "Page_FactorKharid radDropDownList19", "Page_Dastresi Txt_NameShakhs_Dastresi", "Page_Vahedha GV_Vahed", "Page_Bedehkaran_Hame GV_Bedehkaran",
+                "Page_Hamkaran GV_Hamkaran", "Page_Bargashti Gv_Bargashti", "Page_FBK GV_FBK", "Page_ListPakhsh GV_ListFactorFroosh", "Page_Vizitorha Gv_Vizitorha" })
             {
                 Ui.Open(main, shown.Split(' ')[0]);
                 Control c = Ui.Find<Control>(main, shown.Split(' ')[1]);
                 var values = c is RadGridView ? ((RadGridView)c).Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(v => v.Value) : ((RadDropDownList)c).Items.Cast<object>();
                 Assert.True(values.Any(v => Convert.ToString(v) == Mark), shown);
+            }
+            // The debtors' totals are the sum of the amounts listed.
+            string total = Ui.Find<RadGridView>(main, "GV_Bedehkaran").Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToInt64(r.Cells[6].Value)).ToString("N0");
+            Assert.Equal(total + "|" + total, Ui.Find<Control>(main, "radLabel233").Text + "|" + Ui.Find<Control>(main, "radLabel237").Text);
+            Assert.NotEqual("0", total);
+        }
+
+        [Fact]
+        public void The_pro_forma_filter_labels_the_dispatch_export_and_the_order_stock_list_show_whole_in_their_panel()
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            foreach (string shown in new[] { "Page_PishFactor Lbl_PishFactor_Name", "Page_PishFactor radTextBox54", "Page_PishFactor Lbl_PishFactor_Tarikh", "Page_PishFactor bPersianCalenderTextBox9", "Page_Havaleha radButton127", "Page_Havaleha Pnl_Khoroji_Havaleha", "Page_Sefaresh GV_Mojoodi" })
+            {
+                Ui.Open(main, shown.Split(' ')[0]);
+                Control c = Ui.Find<Control>(main, shown.Split(' ')[1]);
+                Assert.True(c.Parent.ClientRectangle.Contains(c.Bounds), shown);
+                Assert.DoesNotContain(c.Parent.Controls.Cast<Control>(), s => s != c && s.Bounds.IntersectsWith(c.Bounds));
             }
         }
 
