@@ -300,10 +300,10 @@ namespace WELSATRA.Class
                     // The [Value1] and [Value2] tokens and the word "and" are returned exactly as
                     // written; the double space after the first word is part of the text.
                     return "بین  [Value1] and [Value2]";
-                // This key names [Value1] twice, and it only matches an id with that same
-                // spelling; the returned text repeats [Value1] in the same way.
-                case "is not between [Value1] and [Value1]":
-                    return "بین نباشد [Value1] and [Value1]";
+                // This key names [Value1] and [Value2], and it only matches an id with that same
+                // spelling; the returned text keeps both tokens in the same way.
+                case "is not between [Value1] and [Value2]":
+                    return "بین نباشد [Value1] and [Value2]";
                 case RadGridStringId.ConditionalFormattingLblFormat:
                     return "قالب بندی";
                 case RadGridStringId.ConditionalFormattingBtnExpression:
