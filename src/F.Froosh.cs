@@ -177,28 +177,21 @@ namespace WELSATRA
 
             try
             {
-                // The invoice list is only refilled while no invoice number is chosen. Once an
-                // invoice is selected, the list keeps its items for the previous customer.
-                if (Txt_ShomareFactorKarid.Text == "0" || Txt_ShomareFactorKarid.Text == "")
-                {
-                 Txt_ShomareFactorKarid.Items.Clear();
-                }
+                // The invoice list is refilled for every customer code; a chosen invoice number
+                // that is not one of this customer's is cleared below.
+                Txt_ShomareFactorKarid.Items.Clear();
                 SqlConnection con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
-                con.Open();
                 SqlCommand cmd2 = new SqlCommand("select DISTINCT SHfactor,CodeVizitor,NameVizitor,NameShakhs,Keshvar,Ostan,Shahr,Shahrestan,Mantaghe,Makan,NameForoshga,NoeFaaliat,Mahale from Tbl_PishFactor where CodeShakhs=N'" + int.Parse(Txt_CodeMoshtari.Text.ToString()) + "' ", con);
+                con.Open();
 
+                Txt_NameMoshtari.Text = "";
                 SqlDataReader dr2 = cmd2.ExecuteReader();
                 // Several invoice rows can match one customer. The detail fields end up with the
                 // values from the last row read, while every distinct invoice number is added to
                 // the list.
                 while (dr2.Read())
                 {
-                    if (Txt_ShomareFactorKarid.Text == "0" || Txt_ShomareFactorKarid.Text == "")
-                    {
-                       
-                        Txt_ShomareFactorKarid.Items.Add(dr2[0].ToString());
-
-                    }
+                    Txt_ShomareFactorKarid.Items.Add(dr2[0].ToString());
                     Txt_NameMoshtari.Text = dr2[3].ToString();
                     Txt_keshvar.Text = dr2[4].ToString();
                     Txt_mantaghe.Text = dr2[8].ToString();
@@ -210,13 +203,13 @@ namespace WELSATRA
                     Ostan = dr2[5].ToString();
                     Mahale = dr2[12].ToString();
                 }
+                if (Txt_ShomareFactorKarid.FindStringExact(Txt_ShomareFactorKarid.Text) < 0) Txt_ShomareFactorKarid.Text = "";
 
                 con.Close();
                 #region دریافت اطلاعات برای جدول حساب های مشتری
                 con.Open();
                 // The name filter uses the name filled in by the loop above. If that loop found no
-                // invoice rows, the name is whatever was there before, and the account list can
-                // come back empty.
+                // invoice rows, the name is empty and the account list comes back empty.
                 SqlCommand cmd3 = new SqlCommand("Select CodeHesab,NameHesab From Tbl_HesabAshkhas where CodeShakhs='" + int.Parse(Txt_CodeMoshtari.Text.ToString()) + "' and  NameShakhs=@NameShakhs", con);
                 cmd3.Parameters.AddWithValue("@NameShakhs", this.Txt_NameMoshtari.Text.ToString());
 
@@ -321,10 +314,11 @@ namespace WELSATRA
             #region مشخصات فاکتور را در برابر شماره فاکتور به نمایش در می آوریم
 
 
+            SqlConnection con41 = null;
             try
             {
                 #region حذف تمام اطلاعات جدول مربوطه
-                SqlConnection con41 = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                con41 = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 con41.Open();
                 // Every row of Tbl_SabtJayeze is removed, not only rows for this invoice. The
                 // table holds bonus rules for one invoice at a time, so it is emptied before the
@@ -352,9 +346,9 @@ namespace WELSATRA
 
                 #region شناسه ویزیتور و کارمند مسئول
                 con41.Open();
-                // This reads by customer, not by invoice, so the visitor and clerk shown come from
-                // the last row across all of the customer's invoices.
-                SqlCommand cmd4411 = new SqlCommand("select CodeVizitor,NameVizitor,CodeMasool,NameMasool from Tbl_PishFactor where CodeShakhs=N'" + int.Parse(Txt_CodeMoshtari.Text.ToString()) + "' ", con41);
+                // This reads by invoice number, so the visitor and clerk shown come from the
+                // selected invoice.
+                SqlCommand cmd4411 = new SqlCommand("select CodeVizitor,NameVizitor,CodeMasool,NameMasool from Tbl_PishFactor where SHfactor=N'" + int.Parse(Txt_ShomareFactorKarid.Text.ToString()) + "' ", con41);
                 SqlDataReader dr411 = cmd4411.ExecuteReader();
                 while (dr411.Read())
                 {
@@ -370,11 +364,11 @@ namespace WELSATRA
                 con41.Open();
                 SqlCommand cmd44112 = new SqlCommand("select THKFD from Tbl_ForoshKalaha where ShomareFactor=N'" + int.Parse(Txt_ShomareFactorKarid.Text.ToString()) + "' ", con41);
                 SqlDataReader dr4112 = cmd44112.ExecuteReader();
+                this.Txt_DTHKF.Text = "";
                 while (dr4112.Read())
                 {
 
-                    // If the invoice has no row in Tbl_ForoshKalaha, the note from the previously
-                    // shown invoice stays on screen.
+                    // If the invoice has no row in Tbl_ForoshKalaha, the note stays empty.
                     this.Txt_DTHKF.Text = dr4112[0].ToString();
 
                 }
@@ -462,35 +456,35 @@ namespace WELSATRA
                             SqlCommand cmd64 = new SqlCommand("SELECT CodeKala1,CodeKala2,CodeKala3,CodeKala4,CodeKala5,CodeKalaJayeze FROM Tbl_SiasatForosh where CodeSiasat=@CodeSiasat ", con41);
                             cmd64.Parameters.AddWithValue("@CodeSiasat", Codekalakod);
                             SqlDataReader dr64 = cmd64.ExecuteReader();
+                            bool siasatFound = false;
                             while (dr64.Read())
                             {
-                                // If a policy code has no row in Tbl_SiasatForosh, the codes keep
-                                // their values from the previous policy in the loop, or stay zero
-                                // for the first one. A row with those stale values is still
-                                // inserted.
+                                // If a policy code has no row in Tbl_SiasatForosh, no rule is
+                                // inserted for it.
                                 codekala1 = int.Parse(dr64[0].ToString());
                                 codekala2 = int.Parse(dr64[1].ToString());
                                 codekala3 = int.Parse(dr64[2].ToString());
                                 codekala4 = int.Parse(dr64[3].ToString());
                                 codekala5 = int.Parse(dr64[4].ToString());
                                 codekalajayeze = int.Parse(dr64[5].ToString());
+                                siasatFound = true;
                             }
                             con41.Close();
+                            if (!siasatFound) continue;
                             #endregion
 
                             #region محاسبه درصد جایزه برای هر ردیف
                             con41.Open();
-                            // This lookup filters on the policy code only, not on the invoice
-                            // number. JayezeD therefore ends up as the percentage from whichever
-                            // matching row of any invoice the reader returns last.
-                            SqlCommand cmd641 = new SqlCommand("SELECT JayezeD FROM Tbl_PishFactor where CodeSiasat=@CodeSiasat ", con41);
+                            // This lookup filters on the policy code and the invoice number, so
+                            // JayezeD is the percentage from this invoice's matching row.
+                            SqlCommand cmd641 = new SqlCommand("SELECT JayezeD FROM Tbl_PishFactor where CodeSiasat=@CodeSiasat and SHfactor=N'" + int.Parse(Txt_ShomareFactorKarid.Text.ToString()) + "' ", con41);
                             cmd641.Parameters.AddWithValue("@CodeSiasat", Codekalakod);
                             SqlDataReader dr641 = cmd641.ExecuteReader();
                             while (dr641.Read())
                             {
                                 // JayezeD is a field of the form, so its last value stays in place
-                                // after this click finishes. If no row matches, the value left
-                                // from an earlier policy or invoice goes into the insert below.
+                                // after this click finishes. The policy code came from this
+                                // invoice's rows, so a row always matches.
                                 JayezeD =double.Parse(dr641[0].ToString());
                             }
                             con41.Close();
@@ -516,6 +510,10 @@ namespace WELSATRA
             {
                 // The message box shows the full exception text, including the stack trace.
                 System.Windows.Forms.MessageBox.Show(ERR.ToString());
+            }
+            finally
+            {
+                if (con41 != null) con41.Dispose();
             }
             #endregion
         }

@@ -163,6 +163,8 @@ namespace WELSATRA.Tests
         {
             var main = Ui.LogIn("admin", "admin").Item2;
             string factor = Sale(main);
+            // A later invoice of the same customer, by another visitor, leaves this return's visitor as it is.
+            Ui.Sql("insert into Tbl_PishFactor (SHfactor,CodeShakhs,NameShakhs,CodeVizitor,NameVizitor) select SHfactor+1000,CodeShakhs,NameShakhs,'965','other' from Tbl_PishFactor where SHfactor=@p0", factor);
             var said = Bargasht(main, factor, "کل اقلام", f =>
             {
                 Menu(f, "Gv_FactorForosh", "برگشتکلفاکتورToolStripMenuItem");
@@ -170,6 +172,7 @@ namespace WELSATRA.Tests
             }, Elat);
             Assert.Contains("فاکتور مورد نظر با موفقیت برگشت داده شد", said);
             Assert.Equal(Mark + " خراب", Ui.Scalar("select EllatBargasht from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor));
+            Assert.Equal("963", Ui.Scalar("select CodeVizitor from Tbl_BargashtAzFroosh where ShomareFactorFroosh=@p0", factor));
             Assert.Equal(10.0, Lot("Mojoodi"));
             Assert.Equal(0.0, Lot("FTedadKol"));
             string sanad = Convert.ToString(Ui.Scalar("select ShomareSanad from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor));
