@@ -34,9 +34,10 @@ namespace WELSATRA
                     new MessageBoxInfo {MATN = "با توجه به نوع برگشت انتخاب شده شما مجاز به برگشت کل فاکتور نمی باشید"}.ShowDialog();
                     return;
                 }
-                var con =
+                using (var con =
                     new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER +
-                                      ";Password=" + PASSWORD + ";");
+                                      ";Password=" + PASSWORD + ";"))
+                {
                 con.Open();
                 var da =
                     new SqlDataAdapter(
@@ -47,6 +48,7 @@ namespace WELSATRA
                 GV_FactorBargasht.DataSource = dt;
 
                 con.Close();
+                }
                 Txt_MablaghBargasht.Text = "0";
                 // Sums column 23 of every row as an int, so a fractional or non-numeric amount
                 // throws and leaves a partial total.
@@ -54,8 +56,9 @@ namespace WELSATRA
                     Txt_MablaghBargasht.Text = (int.Parse(Txt_MablaghBargasht.Text) +
                                                 int.Parse(GV_FactorBargasht.Rows[i].Cells[23].Value.ToString())).ToString();
             }
-            catch
+            catch (Exception ex)
             {
+                new MessageBoxInfo {MATN = ex.Message}.ShowDialog();
             }
             // Set outside the try, so it is assigned even when loading or totalling failed.
             CodeBargasht = 1;
