@@ -18,9 +18,10 @@ namespace WELSATRA
     {
         private void Txt_ShomareFactorKarid_TextChanged(object sender, EventArgs e)
         {
+            SqlConnection con = null;
             try
             {
-                SqlConnection con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
 
                 con.Open();
 
@@ -50,6 +51,10 @@ namespace WELSATRA
             {
 
             }
+            finally
+            {
+                if (con != null) con.Dispose();
+            }
         }
 
         private void Txt_MablaghBargasht_TextChanged(object sender, EventArgs e)
@@ -59,9 +64,10 @@ namespace WELSATRA
 
         private void مشاهدهفرمبرگشتجزئیToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            SqlConnection con = null;
             try
             {
-                SqlConnection con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 string NOVBARGASHTMOSHAKHAS = "";
 
                 con.Open();
@@ -281,6 +287,7 @@ namespace WELSATRA
                                 Taghir = TEDDFORM.Taghir;
 
                             }
+                            TEDDFORM.Dispose();
                         }
                         if (NoeEmal == 1)
                         {
@@ -404,6 +411,7 @@ namespace WELSATRA
                                 GV_FactorBargasht.SelectedRows[0].Cells[27].Value = "0";
                                 GV_FactorBargasht.SelectedRows[0].Cells[22].Value = Txt_DTHKF.Text;
                             }
+                            TEDDFORM.Dispose();
                         }
 
 
@@ -426,6 +434,10 @@ namespace WELSATRA
             {
                 // The full exception text, including the stack, is shown to the user.
                 MessageBox.Show(a.ToString());
+            }
+            finally
+            {
+                if (con != null) con.Dispose();
             }
 
         }
