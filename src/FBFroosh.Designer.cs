@@ -38,7 +38,7 @@ namespace WELSATRA
 				MessageBox.Show(codeAnbar);
 				try
 				{
-					SqlConnection sqlConnection = new SqlConnection(string.Concat(new string[]
+					using (SqlConnection sqlConnection = new SqlConnection(string.Concat(new string[]
 					{
 						"Data Source=",
 						this.SERVER,
@@ -49,7 +49,10 @@ namespace WELSATRA
 						";Password=",
 						this.PASSWORD,
 						";"
-					}));
+					})))
+					{
+					sqlConnection.Open();
+					SqlTransaction sqlTransaction = sqlConnection.BeginTransaction();
 					for (int i = 0; i <= this.GV_FactorBargasht.Rows.Count - 1; i++)
 					{
 						string mablaghTakhfif = "0";
@@ -108,8 +111,8 @@ namespace WELSATRA
 						string codeAnbarKala = this.GV_FactorBargasht.Rows[i].Cells[25].Value.ToString();
 						int fiKharid = int.Parse(this.GV_FactorBargasht.Rows[i].Cells[27].Value.ToString());
 						int mablaghNahaeeBaTakhfif = int.Parse(mablaghBaTakhfif);
-						sqlConnection.Open();
 						SqlCommand sqlCommand = new SqlCommand("Insert Into Tbl_BargashtAzFroosh (ShomareFactorFroosh,ShomareFactorBargasht,CodeShakhs,NameShakhs,NameVizitor,CodeVizitor,EllatBargasht,CodeKala,NameKala,Palet,Karton,Baste,Tedad,TedadKol,NerkhPaye,MablaghKol,JayezeM,JayezeD,TakhfifM,TakhfifD,MaliatM,MaliatD,AvarezM,AvarezD,ArzeshAfzoodeM,ArzeshAfzoodeD,HazineHamlM,HazineHamlD,MablaghNahaee,DataAdd,Karbar,VipCode,NoeBargasht,Keshvar,Ostan,Shahr,Shahrestan,Mantaghe,Makan,CodeGrohKala,CodeAnbar,FiKharid,MNBETHKF) Values(@Column1,@Column2,@Column3,@Column4,@Column5,@Column6,@Column7,@Column8,@Column9,@Column10,@Column11,@Column12,@Column13,@Column14,@Column15,@Column16,@Column17,@Column18,@Column19,@Column20,@Column21,@Column22,@Column23,@Column24,@Column25,@Column26,@Column27,@Column28,@Column29,@Column30,@Column31,@Column32,@Column33,@Column34,@Column35,@Column36,@Column37,@Column38,@Column39,@Column40,@Column41,@Column42,@Column43)", sqlConnection);
+						sqlCommand.Transaction = sqlTransaction;
 						sqlCommand.Parameters.AddWithValue("@Column1 ", SqlDbType.Int).Value = this.Txt_ShomareFactorKarid.Text;
 						sqlCommand.Parameters.AddWithValue("@Column2 ", SqlDbType.Int).Value = this.Txt_ShomareFactorBargasht.Text;
 						sqlCommand.Parameters.AddWithValue("@Column3 ", SqlDbType.Int).Value = this.Txt_CodeMoshtari.Text;
@@ -154,9 +157,8 @@ namespace WELSATRA
 						sqlCommand.Parameters.AddWithValue("@Column42", SqlDbType.BigInt).Value = int.Parse(this.GV_FactorBargasht.Rows[i].Cells[27].Value.ToString());
 						sqlCommand.Parameters.AddWithValue("@Column43", SqlDbType.BigInt).Value = int.Parse(mablaghBaTakhfif);
 						sqlCommand.ExecuteNonQuery();
-						sqlConnection.Close();
-						sqlConnection.Open();
 						SqlCommand zayeatCommand = new SqlCommand("Insert Into Tbl_Zayeat(CodeKala,NameKala,PALET,KARTON,BASTE,Tedad,TedadKhales,DataAdd,CodeShenasai,MablaghKol,ShomareFactor,CodeAnbar) Values (@CodeKala,@NameKala,@Palet,@Karton,@Baste,@Tedad,@TedadKhales,@DataAdd,@CodeShenasai,@MablaghKol,@ShomareFactor,@CodeAnbar)", sqlConnection);
+						zayeatCommand.Transaction = sqlTransaction;
 						zayeatCommand.Parameters.AddWithValue("@CodeKala", int.Parse(this.GV_FactorBargasht.Rows[i].Cells[1].Value.ToString()).ToString());
 						zayeatCommand.Parameters.AddWithValue("@NameKala", this.GV_FactorBargasht.Rows[i].Cells[2].Value.ToString());
 						zayeatCommand.Parameters.AddWithValue("@Palet", int.Parse(this.GV_FactorBargasht.Rows[i].Cells[3].Value.ToString()).ToString());
@@ -170,18 +172,21 @@ namespace WELSATRA
 						zayeatCommand.Parameters.AddWithValue("@ShomareFactor", int.Parse(this.Txt_ShomareFactorKarid.Text).ToString());
 						zayeatCommand.Parameters.AddWithValue("@CodeAnbar", int.Parse(codeAnbar).ToString());
 						zayeatCommand.ExecuteNonQuery();
-						sqlConnection.Close();
-						sqlConnection.Open();
 						SqlCommand daryaftCommand = new SqlCommand("Update Tbl_Daryaft Set MablaghBargasht=@MablaghBargasht,NoeBargasht=@NoeBargasht where ShomareFactor=@ShomareFactor", sqlConnection);
+						daryaftCommand.Transaction = sqlTransaction;
 						daryaftCommand.Parameters.AddWithValue("@MablaghBargasht", int.Parse(this.Txt_MablaghBargasht.Text).ToString());
 						daryaftCommand.Parameters.AddWithValue("@NoeBargasht", this.Txt_NoeBargasht.Text);
 						daryaftCommand.Parameters.AddWithValue("@ShomareFactor", int.Parse(this.Txt_ShomareFactorKarid.Text).ToString());
 						daryaftCommand.ExecuteNonQuery();
-						sqlConnection.Close();
+					}
+					sqlTransaction.Commit();
+					sqlConnection.Close();
 					}
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.ToString());
+					return;
 				}
 				MessageBoxInfo messageBoxInfo = new MessageBoxInfo();
 				messageBoxInfo.MATN = "فاکتور مورد نظر با موفقیت برگشت داده شد و اقلام به انبار ضایعات منتقل گردیدند";
@@ -193,7 +198,7 @@ namespace WELSATRA
 		{
 			try
 			{
-				SqlConnection sqlConnection = new SqlConnection(string.Concat(new string[]
+				using (SqlConnection sqlConnection = new SqlConnection(string.Concat(new string[]
 				{
 					"Data Source=",
 					this.SERVER,
@@ -204,7 +209,8 @@ namespace WELSATRA
 					";Password=",
 					this.PASSWORD,
 					";"
-				}));
+				})))
+				{
 				sqlConnection.Open();
 				SqlCommand selectCommand = new SqlCommand("select COUNT(CodeShakhs) from Tbl_AsnadeDaryafti where CodeShakhs='" + int.Parse(this.Txt_CodeMoshtari.Text) + "' and Vaziat=N'درجریان وصول'", sqlConnection);
 				IDataReader dataReader = selectCommand.ExecuteReader();
@@ -228,6 +234,7 @@ namespace WELSATRA
 					MessageBoxInfo messageBoxInfo = new MessageBoxInfo();
 					messageBoxInfo.MATN = "شخص مورد نظر دارای  " + vosoolNashode + "  چک وصول نشده و  " + bargashti + "   چک برگشتی می باشد   ";
 					messageBoxInfo.ShowDialog();
+				}
 				}
 			}
 			catch
@@ -298,7 +305,7 @@ namespace WELSATRA
 		{
 			try
 			{
-				SqlConnection sqlConnection = new SqlConnection(string.Concat(new string[]
+				using (SqlConnection sqlConnection = new SqlConnection(string.Concat(new string[]
 				{
 					"Data Source=",
 					this.SERVER,
@@ -309,7 +316,8 @@ namespace WELSATRA
 					";Password=",
 					this.PASSWORD,
 					";"
-				}));
+				})))
+				{
 				SaveFileDialog saveFileDialog = new SaveFileDialog();
 				saveFileDialog.Filter = "save file|*.rtf";
 				bool saved = saveFileDialog.ShowDialog() == DialogResult.OK;
@@ -334,6 +342,7 @@ namespace WELSATRA
 					}
 					stiReport.ExportDocument(Stimulsoft.Report.StiExportFormat.Rtf, filePath);
 					Process.Start(filePath);
+				}
 				}
 			}
 			catch

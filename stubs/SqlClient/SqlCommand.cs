@@ -9,6 +9,7 @@ namespace System.Data.SqlClient
     {
         internal readonly MySqlCommand Inner = new MySqlCommand();
         private SqlConnection connection;
+        private SqlTransaction transaction;
 
         public SqlCommand()
         {
@@ -30,6 +31,12 @@ namespace System.Data.SqlClient
         {
             get { return connection; }
             set { connection = value; Inner.Connection = value == null ? null : value.Inner; }
+        }
+
+        public SqlTransaction Transaction
+        {
+            get { return transaction; }
+            set { transaction = value; Inner.Transaction = value == null ? null : value.Inner; }
         }
 
         internal MySqlCommand Prepared()

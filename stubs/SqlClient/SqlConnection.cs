@@ -42,6 +42,11 @@ namespace System.Data.SqlClient
             }
         }
 
+        public SqlTransaction BeginTransaction()
+        {
+            return new SqlTransaction(Inner.BeginTransaction());
+        }
+
         public void Close()
         {
             Inner.Close();
