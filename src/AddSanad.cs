@@ -147,8 +147,8 @@ namespace WELSATRA
                     cmd.ExecuteNonQuery();
                 }
             }
-            new SqlCommand("update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0", con).ExecuteNonQuery();
-            new SqlCommand("update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0", con).ExecuteNonQuery();
+            new SqlCommand("update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0", con).ExecuteNonQuery();
+            new SqlCommand("update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", con).ExecuteNonQuery();
             return movazene;
         }
 

@@ -28,11 +28,11 @@ namespace WELSATRA
                 int rd_num = 0;
             
                   SqlConnection1.Open();
-                // The sales invoice number is parsed before being placed in the query, so a
+                // The return number is parsed before being placed in the query, so a
                 // non-numeric entry throws and is reported at 645. The count decides the path: 0
-                // means this invoice has no saved return yet and a new one is inserted, while more
+                // means this return number has no saved header yet and a new one is inserted, while more
                 // than 0 means the existing return is edited.
-                SqlCommand sqlCommand = new SqlCommand("select count(ShomareFactor) from Tbl_FactorBargashForoosh where ShomareFactorFroosh=N'" + int.Parse(Txt_ShomareFactorKarid.Text) + "' ", SqlConnection1);
+                SqlCommand sqlCommand = new SqlCommand("select count(ShomareFactor) from Tbl_FactorBargashForoosh where ShomareFactor=N'" + int.Parse(Txt_ShomareFactorBargasht.Text) + "' ", SqlConnection1);
                 IDataReader dataReader = sqlCommand.ExecuteReader();
                 while (dataReader.Read())
                 {
@@ -287,12 +287,13 @@ namespace WELSATRA
                         //بروزرسانی جدول دریافت
 
                         SqlConnection1.Open();
-                        // This runs once per grid row, and each run adds the whole return amount
-                        // to the receipt record of the sales invoice and appends the return type
-                        // text to NoeBargasht.
+                        // This is built for each grid row but runs only on the last one, adding the
+                        // whole return amount once to the receipt record of the sales invoice and
+                        // appending the return type text to NoeBargasht.
                         SqlCommand oMSSQLCommandhh = new SqlCommand("Update Tbl_Daryaft Set MablaghBargasht=MablaghBargasht+N'" + int.Parse(Txt_MablaghBargasht.Text) + "',NoeBargasht=NoeBargasht+@NoeBargasht where ShomareFactor=N'" + int.Parse(Txt_ShomareFactorKarid.Text) + "'", SqlConnection1);
                         oMSSQLCommandhh.Parameters.AddWithValue("@NoeBargasht", Txt_NoeBargasht.Text);
-                        oMSSQLCommandhh.ExecuteNonQuery();
+                        if (j == GV_FactorBargasht.Rows.Count - 1)
+                            oMSSQLCommandhh.ExecuteNonQuery();
                         SqlConnection1.Close();					  
                     }
 
@@ -348,12 +349,12 @@ namespace WELSATRA
                    for (int d = 0; d <= GV_FactorBargasht.RowCount - 1; d++)
                     {
                         //جمع تخفیف سطری یا واحد کالا در فاکتور فروش
-                        JAM = long.Parse(GV_FactorBargasht.Rows[d].Cells[27].Value.ToString());
+                        JAM = JAM + long.Parse(GV_FactorBargasht.Rows[d].Cells[27].Value.ToString());
                         }
                         }
 
 
-                    // For a whole-invoice return, JAM is taken from Cells[23] times the volume
+                    // For a whole-invoice return, JAM sums, over the rows, Cells[23] times the volume
                     // discount percentage, with integer division. For example, 4000 at 5 percent
                     // gives 200.
                     if (NoeBargasht == "کل فاکتور")
@@ -362,7 +363,7 @@ namespace WELSATRA
                         //جمع تخفیف سطری یا واحد کالا در فاکتور فروش
                     for (int d = 0; d <= GV_FactorBargasht.RowCount - 1; d++)
                         {
-                        JAM = int.Parse(GV_FactorBargasht.Rows[d].Cells[23].Value.ToString()) * int.Parse(Txt_DTHKF.Text) / 100;
+                        JAM = JAM + int.Parse(GV_FactorBargasht.Rows[d].Cells[23].Value.ToString()) * int.Parse(Txt_DTHKF.Text) / 100;
                             
                         }
                     
@@ -444,8 +445,12 @@ namespace WELSATRA
                             // In edit mode, the quantities saved for this product on this return
                             // are read first, so their earlier stock effect can be reversed at 381
                             // before the new grid quantities are applied at 444. If the product
-                            // has no saved row, the Check fields keep whatever they held from the
-                            // previous product or call, and that value is what gets reversed.
+                            // has no saved row, the Check fields stay at zero and nothing is reversed.
+                            PALETCheck = 0;
+                            KARTONCheck = 0;
+                            BASTECheck = 0;
+                            TedadCheck = 0;
+                            TedadKhalesCheck = 0;
                             SqlCommand oMSSQLCommand6 = new SqlCommand("select Palet,Karton,Baste,Tedad,TedadKol from Tbl_BargashtAzFroosh where ShomareFactorBargasht=N'" + int.Parse(Txt_ShomareFactorBargasht.Text) + "' and CodeKala=N'" + int.Parse(GV_FactorBargasht.Rows[j].Cells[1].Value.ToString()) + "' ", SqlConnection1);
                             IDataReader dr6 = oMSSQLCommand6.ExecuteReader();
                             while (dr6.Read())
@@ -544,11 +549,14 @@ namespace WELSATRA
 
 
                             SqlConnection1.Open();
-                            // As in the first save, this runs once per grid row, and each run adds
-                            // the full return amount and appends the return type text.
-                            SqlCommand oMSSQLCommand5 = new SqlCommand("Update Tbl_Daryaft Set MablaghBargasht=MablaghBargasht+N'" + int.Parse(Txt_MablaghBargasht.Text) + "',NoeBargasht=NoeBargasht+@NoeBargasht where ShomareFactor=N'" + int.Parse(Txt_ShomareFactorKarid.Text) + "'", SqlConnection1);
+                            // As in the first save, this runs only on the last grid row. It adds the
+                            // new return amount less the amount still saved on the header from before
+                            // this edit, and appends the return type text.
+                            SqlCommand oMSSQLCommand5 = new SqlCommand("Update Tbl_Daryaft Set MablaghBargasht=MablaghBargasht+N'" + int.Parse(Txt_MablaghBargasht.Text) + "'-coalesce((select max(MablagheBargasht) from Tbl_FactorBargashForoosh where ShomareFactor=@ShomareFactorBargasht),0),NoeBargasht=NoeBargasht+@NoeBargasht where ShomareFactor=N'" + int.Parse(Txt_ShomareFactorKarid.Text) + "'", SqlConnection1);
+                            oMSSQLCommand5.Parameters.AddWithValue("@ShomareFactorBargasht", int.Parse(Txt_ShomareFactorBargasht.Text).ToString());
                             oMSSQLCommand5.Parameters.AddWithValue("@NoeBargasht", Txt_NoeBargasht.Text);
-                            oMSSQLCommand5.ExecuteNonQuery();
+                            if (j == GV_FactorBargasht.Rows.Count - 1)
+                                oMSSQLCommand5.ExecuteNonQuery();
                             SqlConnection1.Close();
 
 
@@ -571,7 +579,7 @@ namespace WELSATRA
                     for (int d = 0; d <= GV_FactorBargasht.RowCount - 1; d++)
                     {
 
-                        JAM = int.Parse(GV_FactorBargasht.Rows[d].Cells[27].Value.ToString());
+                        JAM = JAM + int.Parse(GV_FactorBargasht.Rows[d].Cells[27].Value.ToString());
                         
                         }
                    
@@ -589,7 +597,7 @@ namespace WELSATRA
 
                         for (int d = 0; d <= GV_FactorBargasht.RowCount - 1; d++)
                             {
-                                JAM = int.Parse(GV_FactorBargasht.Rows[d].Cells[22].Value.ToString()) * int.Parse(Txt_DTHKF.Text) / 100;
+                                JAM = JAM + int.Parse(GV_FactorBargasht.Rows[d].Cells[22].Value.ToString()) * int.Parse(Txt_DTHKF.Text) / 100;
 
                             }
 
@@ -765,7 +773,7 @@ namespace WELSATRA
                                       // head with a positive difference is recomputed on each
                                       // pass. A head whose debit equals its credit keeps both
                                       // remaining balances at zero from the reset at 570.
-                                      SqlCommand MSSQLCommand126ap = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + (Bedehihh) + "'+Bedehi,Bedtankar=N'" + (Bestankarihh) + "'+Bedtankar,BedehiSarfasl=N'" + (Bedehihh) + "'+BedehiSarfasl,BestankariSarfasl=N'" + (Bestankarihh) + "'+BestankariSarfasl where ID=" + int32tgk + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0", SqlConnection1);
+                                      SqlCommand MSSQLCommand126ap = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + (Bedehihh) + "'+Bedehi,Bedtankar=N'" + (Bestankarihh) + "'+Bedtankar,BedehiSarfasl=N'" + (Bedehihh) + "'+BedehiSarfasl,BestankariSarfasl=N'" + (Bestankarihh) + "'+BestankariSarfasl where ID=" + int32tgk + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", SqlConnection1);
                                       MSSQLCommand126ap.ExecuteNonQuery();
 
                                       SqlConnection1.Close();
@@ -781,10 +789,11 @@ namespace WELSATRA
         }
             catch (Exception ex)
             {
-                // Any failure while saving shows the full exception text. Execution then carries
-                // on to the confirmation flag and the report refresh, so those run even after a
-                // partial save.
+                // Any failure while saving shows the full exception text and ends the click, so
+                // the confirmation flag, the report refresh and the closing message do not run
+                // after a partial save.
                 MessageBox.Show(ex.ToString()); 
+                return;
             }
 
 

@@ -744,11 +744,12 @@ namespace WELSATRA
                                 Baankh.Open();
                                 // This is one batch of three statements. The first adds the line's
                                 // amounts to the account; SQL Server converts the N'…' literal to
-                                // the column's numeric type before adding. The next two set only
-                                // the positive side of the balance over the whole table. For
-                                // example, Bedehi 500 and Bedtankar 800 give MandeBestankari 300,
-                                // while equal sides set neither balance.
-                                SkSatrMoshtari = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + BedehiAsnadMoshtari + "'+Bedehi,Bedtankar=N'" + BestankariAsnadMoshtari + "'+Bedtankar,BedehiSarfasl=N'" + BedehiAsnadMoshtari + "'+BedehiSarfasl,BestankariSarfasl=N'" + BestankariAsnadMoshtari + "'+BestankariSarfasl where ID=" + Selectshomaresanad + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0", Baankh);
+                                // the column's numeric type before adding. The next two set the
+                                // positive side of the balance over the whole table and the other
+                                // side to 0. For example, Bedehi 500 and Bedtankar 800 give
+                                // MandeBestankari 300 and MandeBedehi 0, while equal sides set
+                                // neither balance.
+                                SkSatrMoshtari = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + BedehiAsnadMoshtari + "'+Bedehi,Bedtankar=N'" + BestankariAsnadMoshtari + "'+Bedtankar,BedehiSarfasl=N'" + BedehiAsnadMoshtari + "'+BedehiSarfasl,BestankariSarfasl=N'" + BestankariAsnadMoshtari + "'+BestankariSarfasl where ID=" + Selectshomaresanad + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", Baankh);
                                 SkSatrMoshtari.ExecuteNonQuery();
                                 Baankh.Close();
                             }

@@ -227,7 +227,7 @@ namespace WELSATRA
 								// totals. In the same batch it recomputes MandeBestankari and
 								// MandeBedehi over all accounts, writing only the positive side.
 								// For example, Bedehi 300 and Bedtankar 100 set MandeBedehi to 200
-								// and leave MandeBestankari as it was, which after the reset is 0.
+								// and MandeBestankari to 0.
 								// The doubles are turned into text with the current culture's
 								// number format.
 								new SqlCommand(string.Concat(new object[]
@@ -242,7 +242,7 @@ namespace WELSATRA
 									bestankari,
 									"'+BestankariSarfasl where ID=",
 									sarfaslId.ToString(),
-									" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0"
+									" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0"
 								}), sqlConnection).ExecuteNonQuery();
 								sqlConnection.Close();
 							}

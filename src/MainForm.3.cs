@@ -276,11 +276,11 @@ namespace WELSATRA
                             // to heading v1, so every heading on the path receives the full
                             // amount. For example, d=1500, D2=0 and v1=17 give SET
                             // Bedehi=N'1500'+Bedehi ... where ID=17. The other two recompute
-                            // MandeBestankari and MandeBedehi across all rows, each written only
-                            // where its difference is above zero.
+                            // MandeBestankari and MandeBedehi across all rows: where a difference is
+                            // above zero, that side gets it and the other side 0.
                             SqlCommand CMM2 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + d + "'" + "+Bedehi," + "Bedtankar=N'" + D2 + "'" + "+Bedtankar,"
                                 + "BedehiSarfasl=N'" + d + "'" + "+BedehiSarfasl," +
-                                "BestankariSarfasl=N'" + D2 + "'" + "+BestankariSarfasl where ID=" + v1 + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0", CON);
+                                "BestankariSarfasl=N'" + D2 + "'" + "+BestankariSarfasl where ID=" + v1 + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", CON);
                             CMM2.ExecuteNonQuery();
                             CON.Close();
 

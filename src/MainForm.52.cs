@@ -170,9 +170,9 @@ namespace WELSATRA
                                 // Bedtankar and BestankariSarfasl for this account, then
                                 // recomputes the balance columns across the whole table. For
                                 // example, Bedehi 500 and Bedtankar 200 set MandeBedehi to 300 and
-                                // leave MandeBestankari at the 0 written earlier. Equal sides
+                                // MandeBestankari to 0. Equal sides
                                 // leave both balances at 0.
-                                conn.Open(); SqlCommand cmdsardasl = new SqlCommand(@"Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bed + "'+Bedehi,Bedtankar=N'" + Best + "'+Bedtankar,BedehiSarfasl=N'" + Bed + "'+BedehiSarfasl,BestankariSarfasl=N'" + Best + "'+BestankariSarfasl where ID=" + mystringg + @" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0", conn);
+                                conn.Open(); SqlCommand cmdsardasl = new SqlCommand(@"Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bed + "'+Bedehi,Bedtankar=N'" + Best + "'+Bedtankar,BedehiSarfasl=N'" + Bed + "'+BedehiSarfasl,BestankariSarfasl=N'" + Best + "'+BestankariSarfasl where ID=" + mystringg + @" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", conn);
                                 cmdsardasl.ExecuteNonQuery(); conn.Close();
                             }
                         }

@@ -326,10 +326,9 @@ namespace WELSATRA
 										// debit and credit to both column pairs of that heading.
 										// The next two recompute the remaining balances across all
 										// headings: a debit of 300 and credit of 500 gives
-										// MandeBestankari 200, and MandeBedehi keeps the 0 from
-										// the reset.
+										// MandeBestankari 200 and MandeBedehi 0.
 										SqlCommand cmdUpdateBedeSanadShenavar = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bedehi + "'+Bedehi,Bedtankar=N'" + Bestankari + "'+Bedtankar,BedehiSarfasl=N'" + Bedehi + "'+BedehiSarfasl,BestankariSarfasl=N'"
-																								 + Bestankari + "'+BestankariSarfasl where ID=" + CodeSarafsl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0", bidx);
+																								 + Bestankari + "'+BestankariSarfasl where ID=" + CodeSarafsl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", bidx);
 										cmdUpdateBedeSanadShenavar.ExecuteNonQuery();
 										bidx.Close();
 									}

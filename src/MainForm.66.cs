@@ -292,8 +292,8 @@ namespace WELSATRA
 								// statements that follow in the same batch run over every row and
 								// set MandeBestankari or MandeBedehi wherever the matching
 								// difference is positive. Example: Bedtankar 900 and Bedehi 400
-								// give MandeBestankari 500, and MandeBedehi is left as it was.
-								SqlCommand cmd15 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bstan + "'+Bedehi,Bedtankar=N'" + Bdehkar + "'+Bedtankar,BedehiSarfasl=N'" + Bstan + "'+BedehiSarfasl,BestankariSarfasl=N'" + Bdehkar + "'+BestankariSarfasl where ID=" + IdSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0", BSconnection);
+								// give MandeBestankari 500 and MandeBedehi 0.
+								SqlCommand cmd15 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bstan + "'+Bedehi,Bedtankar=N'" + Bdehkar + "'+Bedtankar,BedehiSarfasl=N'" + Bstan + "'+BedehiSarfasl,BestankariSarfasl=N'" + Bdehkar + "'+BestankariSarfasl where ID=" + IdSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", BSconnection);
 								cmd15.ExecuteNonQuery();
 								BSconnection.Close();
 							}

@@ -245,8 +245,8 @@ namespace WELSATRA
 							// its children's lines. The same batch then recomputes the balances
 							// across the whole table: MandeBestankari where Bedtankar-Bedehi is
 							// positive, and MandeBedehi where Bedehi-Bedtankar is positive. For
-							// example, Bedehi 700 and Bedtankar 200 give MandeBedehi 500 and leave
-							// MandeBestankari at its reset 0.
+							// example, Bedehi 700 and Bedtankar 200 give MandeBedehi 500 and
+							// MandeBestankari 0.
 							SqlCommand sqlCommand17 = new SqlCommand(string.Concat(new object[]
 							{
 								"Update Table_Sarfasl_Hesab SET Bedehi=N'",
@@ -259,7 +259,7 @@ namespace WELSATRA
 								num6,
 								"'+BestankariSarfasl where ID=",
 								num7,
-								" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0"
+								" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0"
 							}), sqlConnection);
 							sqlCommand17.ExecuteNonQuery();
 							sqlConnection.Close();

@@ -204,8 +204,8 @@ namespace WELSATRA
                                 // BestankariSarfasl for this account. The other two recompute the
                                 // remaining balances over the whole table, writing only a positive
                                 // difference: Bedehi 500 and Bedtankar 200 set MandeBedehi to 300
-                                // and leave MandeBestankari untouched.
-                                new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + bedehi + "'+Bedehi,Bedtankar=N'" + bestankari + "'+Bedtankar,BedehiSarfasl=N'" + bedehi + "'+BedehiSarfasl,BestankariSarfasl=N'" + bestankari + "'+BestankariSarfasl where ID=" + id + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0", connect).ExecuteNonQuery();
+                                // and MandeBestankari to 0.
+                                new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + bedehi + "'+Bedehi,Bedtankar=N'" + bestankari + "'+Bedtankar,BedehiSarfasl=N'" + bedehi + "'+BedehiSarfasl,BestankariSarfasl=N'" + bestankari + "'+BestankariSarfasl where ID=" + id + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", connect).ExecuteNonQuery();
                                 connect.Close();
                             }
                         }

@@ -246,8 +246,8 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                                     // the whole table. MandeBestankari is set only where credit
                                     // exceeds debit, and MandeBedehi only where debit exceeds
                                     // credit. Example: Bedehi 1200 with Bedtankar 1000 gives
-                                    // MandeBedehi 200 and leaves MandeBestankari as it was.
-                                    SqlCommand CMD61 = new SqlCommand("" + "Update Table_Sarfasl_Hesab SET Bedehi=@Bedehi+Bedehi,Bedtankar=@Bestankari+Bedtankar,BedehiSarfasl=@Bedehi+BedehiSarfasl,BestankariSarfasl=@Bestankari+BestankariSarfasl where ID=@ID" + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0", cnn);
+                                    // MandeBedehi 200 and MandeBestankari 0.
+                                    SqlCommand CMD61 = new SqlCommand("" + "Update Table_Sarfasl_Hesab SET Bedehi=@Bedehi+Bedehi,Bedtankar=@Bestankari+Bedtankar,BedehiSarfasl=@Bedehi+BedehiSarfasl,BestankariSarfasl=@Bestankari+BestankariSarfasl where ID=@ID" + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", cnn);
                                     CMD61.Parameters.AddWithValue("@Bedehi", BEDEHI);
                                     CMD61.Parameters.AddWithValue("@Bestankari", BESTANKARI);
                                     CMD61.Parameters.AddWithValue("@ID", YY);

@@ -422,7 +422,7 @@ namespace WELSATRA
                                 // positive, and MandeBedehi = Bedehi - Bedtankar where that is
                                 // positive. For example, Bedehi 700 and Bedtankar 500 give
                                 // MandeBedehi 200.
-                                SqlCommand command86 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + DARMojood_Fanni + "'+Bedehi,Bedtankar=N'" + TedadSanadDARMojoodBAZ + "'+Bedtankar,BedehiSarfasl=N'" + DARMojood_Fanni + "'+BedehiSarfasl,BestankariSarfasl=N'" + TedadSanadDARMojoodBAZ + "'+BestankariSarfasl where ID=" + CodeSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0"
+                                SqlCommand command86 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + DARMojood_Fanni + "'+Bedehi,Bedtankar=N'" + TedadSanadDARMojoodBAZ + "'+Bedtankar,BedehiSarfasl=N'" + DARMojood_Fanni + "'+BedehiSarfasl,BestankariSarfasl=N'" + TedadSanadDARMojoodBAZ + "'+BestankariSarfasl where ID=" + CodeSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0"
 
                                   , connection);
                                 command86.ExecuteNonQuery();
@@ -1246,7 +1246,7 @@ namespace WELSATRA
                                     int CodeSarfasl = int.Parse(value);
 
                                     connection.Open();
-                                    SqlCommand command86 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + DARMojood_Fanni + "'+Bedehi,Bedtankar=N'" + TedadSanadDARMojoodBAZ + "'+Bedtankar,BedehiSarfasl=N'" + DARMojood_Fanni + "'+BedehiSarfasl,BestankariSarfasl=N'" + TedadSanadDARMojoodBAZ + "'+BestankariSarfasl where ID=" + CodeSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar where Bedehi-Bedtankar>0"
+                                    SqlCommand command86 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + DARMojood_Fanni + "'+Bedehi,Bedtankar=N'" + TedadSanadDARMojoodBAZ + "'+Bedtankar,BedehiSarfasl=N'" + DARMojood_Fanni + "'+BedehiSarfasl,BestankariSarfasl=N'" + TedadSanadDARMojoodBAZ + "'+BestankariSarfasl where ID=" + CodeSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0"
                                       , connection);
                                     command86.ExecuteNonQuery();
                                     connection.Close();

@@ -236,6 +236,10 @@ namespace WELSATRA.Tests
             var row = Row(main, factor);
             Assert.Equal("برگشت جزئی", Convert.ToString(row.Cells[17].Value));
             Assert.Equal(3000.0, Convert.ToDouble(row.Cells[15].Value));
+            // A second return of the same invoice is a new return of its own, not an edit of the first.
+            Bargasht(main, factor, "برگشت جزئی", Part, f => Tedd(f, "1"));
+            Assert.Equal(10.0, Lot("Mojoodi"));
+            Assert.Equal(2L, Ui.Scalar("select count(*) from Tbl_FactorBargashForoosh where ShomareFactorFroosh=@p0", factor));
         }
 
         [Fact]
