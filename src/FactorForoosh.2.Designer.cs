@@ -11,7 +11,8 @@ namespace WELSATRA
             {
                 if (Gv_PishFactor.Rows.Count > 0)
                 {
-                    var Con = new System.Data.SqlClient.SqlConnection("Data Source="+SERVER+";Initial Catalog="+BANK+";User ID="+USER+";Password="+PASSWORD+";");
+                    using (var Con = new System.Data.SqlClient.SqlConnection("Data Source="+SERVER+";Initial Catalog="+BANK+";User ID="+USER+";Password="+PASSWORD+";"))
+                    {
                 
                     Txt_CodeKala.Text = Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString();
                     Txt_Kala.Items.Clear();
@@ -62,6 +63,7 @@ namespace WELSATRA
                         Txt_NoeBastebandi.Text = Reader2[0].ToString();
                     }
                     Con.Close();
+                    }
                 }
 
                 if (Gv_PishFactor.SelectedRows[0].Cells[24].Value.ToString() == "-")
@@ -72,7 +74,8 @@ namespace WELSATRA
                     {
                         MatnSiasat = ""; TakfifeHajmee = "0"; TakfifeHajmeeKol = "0";
                         Txt_SiasatForoosh.Text = "0";
-                        var Con = new System.Data.SqlClient.SqlConnection("Data Source="+SERVER+";Initial Catalog="+BANK+";User ID="+USER+";Password="+PASSWORD+";");
+                        using (var Con = new System.Data.SqlClient.SqlConnection("Data Source="+SERVER+";Initial Catalog="+BANK+";User ID="+USER+";Password="+PASSWORD+";"))
+                        {
                 
                    
                         int index1 = 0;
@@ -190,7 +193,7 @@ namespace WELSATRA
                                                 var Cmd23 = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_BaresiSiasat(CodeKala1,MablaghNahaee1,CodeSiasat1,CodeKala2,MablaghNahaee2,CodeSiasat2,CodeKala3,MablaghNahaee3,CodeSiasat3,CodeKala4,MablaghNahaee4,CodeSiasat4,CodeKala5,MablaghNahaee5,CodeSiasat5)" +
                                                 " Values(@CodeKala,@MablaghNahaee,@CodeSiasat,N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-')", Con);
                                                 Cmd23.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd23.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd23.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd23.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd23.ExecuteNonQuery();
                                                 Con.Close();
@@ -200,7 +203,7 @@ namespace WELSATRA
                                                 Con.Open();
                                                 var Cmd24 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala1=@CodeKala,MablaghNahaee1=@MablaghNahaee,CodeSiasat1=@CodeSiasat WHERE CodeSiasat5=@CodeSiasat", Con);
                                                 Cmd24.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd24.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd24.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd24.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd24.ExecuteNonQuery();
                                                 Con.Close();
@@ -213,7 +216,7 @@ namespace WELSATRA
                                             Con.Open();
                                             var Cmd25 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala1=@CodeKala,MablaghNahaee1=@MablaghNahaee,CodeSiasat1=@CodeSiasat WHERE CodeSiasat4=@CodeSiasat", Con);
                                             Cmd25.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                            Cmd25.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                            Cmd25.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                             Cmd25.Parameters.AddWithValue("@CodeSiasat", post);
                                             Cmd25.ExecuteNonQuery();
                                             Con.Close();
@@ -226,7 +229,7 @@ namespace WELSATRA
                                         Con.Open();
                                         var Cmd25 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala1=@CodeKala,MablaghNahaee1=@MablaghNahaee,CodeSiasat1=@CodeSiasat WHERE CodeSiasat3=@CodeSiasat", Con);
                                         Cmd25.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                        Cmd25.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                        Cmd25.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                         Cmd25.Parameters.AddWithValue("@CodeSiasat", post);
                                         Cmd25.ExecuteNonQuery();
                                         Con.Close();
@@ -239,7 +242,7 @@ namespace WELSATRA
                                     Con.Open();
                                     var Cmd26 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala1=@CodeKala,MablaghNahaee1=@MablaghNahaee,CodeSiasat1=@CodeSiasat WHERE CodeSiasat2=@CodeSiasat", Con);
                                     Cmd26.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                    Cmd26.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                    Cmd26.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                     Cmd26.Parameters.AddWithValue("@CodeSiasat", post);
                                     Cmd26.ExecuteNonQuery();
                                     Con.Close();
@@ -329,7 +332,7 @@ namespace WELSATRA
                                                 var Cmd27 = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_BaresiSiasat(CodeKala1,MablaghNahaee1,CodeSiasat1,CodeKala2,MablaghNahaee2,CodeSiasat2,CodeKala3,MablaghNahaee3,CodeSiasat3,CodeKala4,MablaghNahaee4,CodeSiasat4,CodeKala5,MablaghNahaee5,CodeSiasat5)" +
                                                 " Values(N'0',N'0',N'-',@CodeKala,@MablaghNahaee,@CodeSiasat,N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-')", Con);
                                                 Cmd27.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd27.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd27.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd27.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd27.ExecuteNonQuery();
                                                 Con.Close();
@@ -339,7 +342,7 @@ namespace WELSATRA
                                                 Con.Open();
                                                 var Cmd28 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala2=@CodeKala,MablaghNahaee2=@MablaghNahaee,CodeSiasat2=@CodeSiasat WHERE CodeSiasat5=@CodeSiasat", Con);
                                                 Cmd28.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd28.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd28.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd28.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd28.ExecuteNonQuery();
                                                 Con.Close();
@@ -351,7 +354,7 @@ namespace WELSATRA
                                             Con.Open();
                                             var Cmd29 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala2=@CodeKala,MablaghNahaee2=@MablaghNahaee,CodeSiasat2=@CodeSiasat WHERE CodeSiasat4=@CodeSiasat", Con);
                                             Cmd29.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                            Cmd29.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                            Cmd29.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                             Cmd29.Parameters.AddWithValue("@CodeSiasat", post);
                                             Cmd29.ExecuteNonQuery();
                                             Con.Close();
@@ -363,7 +366,7 @@ namespace WELSATRA
                                         Con.Open();
                                         var Cmd30 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala2=@CodeKala,MablaghNahaee2=@MablaghNahaee,CodeSiasat2=@CodeSiasat WHERE CodeSiasat3=@CodeSiasat", Con);
                                         Cmd30.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                        Cmd30.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                        Cmd30.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                         Cmd30.Parameters.AddWithValue("@CodeSiasat", post);
                                         Cmd30.ExecuteNonQuery();
                                         Con.Close();
@@ -375,7 +378,7 @@ namespace WELSATRA
                                     Con.Open();
                                     var Cmd31 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala2=@CodeKala,MablaghNahaee2=@MablaghNahaee,CodeSiasat2=@CodeSiasat WHERE CodeSiasat1=@CodeSiasat", Con);
                                     Cmd31.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                    Cmd31.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                    Cmd31.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                     Cmd31.Parameters.AddWithValue("@CodeSiasat", post);
                                     Cmd31.ExecuteNonQuery();
                                     Con.Close();
@@ -467,7 +470,7 @@ namespace WELSATRA
                                                 var Cmd32 = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_BaresiSiasat(CodeKala1,MablaghNahaee1,CodeSiasat1,CodeKala2,MablaghNahaee2,CodeSiasat2,CodeKala3,MablaghNahaee3,CodeSiasat3,CodeKala4,MablaghNahaee4,CodeSiasat4,CodeKala5,MablaghNahaee5,CodeSiasat5)" +
                                                 " Values(N'0',N'0',N'-',N'0',N'0',N'-',@CodeKala,@MablaghNahaee,@CodeSiasat,N'0',N'0',N'-',N'0',N'0',N'-')", Con);
                                                 Cmd32.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd32.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd32.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd32.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd32.ExecuteNonQuery();
                                                 Con.Close();
@@ -477,7 +480,7 @@ namespace WELSATRA
                                                 Con.Open();
                                                 var Cmd33 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala3=@CodeKala,MablaghNahaee3=@MablaghNahaee,CodeSiasat3=@CodeSiasat WHERE CodeSiasat5=@CodeSiasat", Con);
                                                 Cmd33.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd33.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd33.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd33.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd33.ExecuteNonQuery();
                                                 Con.Close();
@@ -489,7 +492,7 @@ namespace WELSATRA
                                             Con.Open();
                                             var Cmd34 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala3=@CodeKala,MablaghNahaee3=@MablaghNahaee,CodeSiasat3=@CodeSiasat WHERE CodeSiasat4=@CodeSiasat", Con);
                                             Cmd34.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                            Cmd34.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                            Cmd34.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                             Cmd34.Parameters.AddWithValue("@CodeSiasat", post);
                                             Cmd34.ExecuteNonQuery();
                                             Con.Close();
@@ -501,7 +504,7 @@ namespace WELSATRA
                                         Con.Open();
                                         var Cmd35 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala3=@CodeKala,MablaghNahaee3=@MablaghNahaee,CodeSiasat3=@CodeSiasat WHERE CodeSiasat1=@CodeSiasat", Con);
                                         Cmd35.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                        Cmd35.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                        Cmd35.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                         Cmd35.Parameters.AddWithValue("@CodeSiasat", post);
                                         Cmd35.ExecuteNonQuery();
                                         Con.Close();
@@ -513,7 +516,7 @@ namespace WELSATRA
                                     Con.Open();
                                     var Cmd36 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala3=@CodeKala,MablaghNahaee3=@MablaghNahaee,CodeSiasat3=@CodeSiasat WHERE CodeSiasat2=@CodeSiasat", Con);
                                     Cmd36.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                    Cmd36.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                    Cmd36.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                     Cmd36.Parameters.AddWithValue("@CodeSiasat", post);
                                     Cmd36.ExecuteNonQuery();
                                     Con.Close();
@@ -603,7 +606,7 @@ namespace WELSATRA
                                                 var Cmd37 = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_BaresiSiasat(CodeKala1,MablaghNahaee1,CodeSiasat1,CodeKala2,MablaghNahaee2,CodeSiasat2,CodeKala3,MablaghNahaee3,CodeSiasat3,CodeKala4,MablaghNahaee4,CodeSiasat4,CodeKala5,MablaghNahaee5,CodeSiasat5)" +
                                                 " Values(N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-',@CodeKala,@MablaghNahaee,@CodeSiasat,N'0',N'0',N'-')", Con);
                                                 Cmd37.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd37.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd37.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd37.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd37.ExecuteNonQuery();
                                                 Con.Close();
@@ -613,7 +616,7 @@ namespace WELSATRA
                                                 Con.Open();
                                                 var Cmd38 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala4=@CodeKala,MablaghNahaee4=@MablaghNahaee,CodeSiasat4=@CodeSiasat WHERE CodeSiasat5=@CodeSiasat", Con);
                                                 Cmd38.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd38.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd38.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd38.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd38.ExecuteNonQuery();
                                                 Con.Close();
@@ -625,7 +628,7 @@ namespace WELSATRA
                                             Con.Open();
                                             var Cmd39 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala4=@CodeKala,MablaghNahaee4=@MablaghNahaee,CodeSiasat4=@CodeSiasat WHERE CodeSiasat3=@CodeSiasat", Con);
                                             Cmd39.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                            Cmd39.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                            Cmd39.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                             Cmd39.Parameters.AddWithValue("@CodeSiasat", post);
                                             Cmd39.ExecuteNonQuery();
                                             Con.Close();
@@ -637,7 +640,7 @@ namespace WELSATRA
                                         Con.Open();
                                         var Cmd40 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala4=@CodeKala,MablaghNahaee4=@MablaghNahaee,CodeSiasat4=@CodeSiasat WHERE CodeSiasat1=@CodeSiasat", Con);
                                         Cmd40.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                        Cmd40.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                        Cmd40.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                         Cmd40.Parameters.AddWithValue("@CodeSiasat", post);
                                         Cmd40.ExecuteNonQuery();
                                         Con.Close();
@@ -649,7 +652,7 @@ namespace WELSATRA
                                     Con.Open();
                                     var Cmd41 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala4=@CodeKala,MablaghNahaee4=@MablaghNahaee,CodeSiasat4=@CodeSiasat WHERE CodeSiasat2=@CodeSiasat", Con);
                                     Cmd41.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                    Cmd41.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                    Cmd41.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                     Cmd41.Parameters.AddWithValue("@CodeSiasat", post);
                                     Cmd41.ExecuteNonQuery();
                                     Con.Close();
@@ -738,7 +741,7 @@ namespace WELSATRA
                                                 var Cmd42 = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_BaresiSiasat(CodeKala1,MablaghNahaee1,CodeSiasat1,CodeKala2,MablaghNahaee2,CodeSiasat2,CodeKala3,MablaghNahaee3,CodeSiasat3,CodeKala4,MablaghNahaee4,CodeSiasat4,CodeKala5,MablaghNahaee5,CodeSiasat5)" +
                                                 " Values(N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-',@CodeKala,@MablaghNahaee,@CodeSiasat)", Con);
                                                 Cmd42.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd42.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd42.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd42.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd42.ExecuteNonQuery();
                                                 Con.Close();
@@ -748,7 +751,7 @@ namespace WELSATRA
                                                 Con.Open();
                                                 var Cmd43 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala5=@CodeKala,MablaghNahaee5=@MablaghNahaee,CodeSiasat5=@CodeSiasat WHERE CodeSiasat4=@CodeSiasat", Con);
                                                 Cmd43.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                                Cmd43.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                                Cmd43.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                                 Cmd43.Parameters.AddWithValue("@CodeSiasat", post);
                                                 Cmd43.ExecuteNonQuery();
                                                 Con.Close();
@@ -760,7 +763,7 @@ namespace WELSATRA
                                             Con.Open();
                                             var Cmd44 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala5=@CodeKala,MablaghNahaee5=@MablaghNahaee,CodeSiasat5=@CodeSiasat WHERE CodeSiasat3=@CodeSiasat", Con);
                                             Cmd44.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                            Cmd44.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                            Cmd44.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                             Cmd44.Parameters.AddWithValue("@CodeSiasat", post);
                                             Cmd44.ExecuteNonQuery();
                                             Con.Close();
@@ -772,7 +775,7 @@ namespace WELSATRA
                                         Con.Open();
                                         var Cmd45 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala5=@CodeKala,MablaghNahaee5=@MablaghNahaee,CodeSiasat5=@CodeSiasat WHERE CodeSiasat1=@CodeSiasat", Con);
                                         Cmd45.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                        Cmd45.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                        Cmd45.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                         Cmd45.Parameters.AddWithValue("@CodeSiasat", post);
                                         Cmd45.ExecuteNonQuery();
                                         Con.Close();
@@ -784,7 +787,7 @@ namespace WELSATRA
                                     Con.Open();
                                     var Cmd46 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala5=@CodeKala,MablaghNahaee5=@MablaghNahaee,CodeSiasat5=@CodeSiasat WHERE CodeSiasat2=@CodeSiasat", Con);
                                     Cmd46.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
-                                    Cmd46.Parameters.AddWithValue("@MablaghNahaee", int.Parse(Txt_MablaghNahaee.Text).ToString());
+                                    Cmd46.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
                                     Cmd46.Parameters.AddWithValue("@CodeSiasat", post);
                                     Cmd46.ExecuteNonQuery();
                                     Con.Close();
@@ -795,6 +798,7 @@ namespace WELSATRA
                         }
 
                 
+                        }
                     }
                     catch { }
                 
@@ -864,10 +868,6 @@ namespace WELSATRA
                             }
                             index++;
                         }
-                        Con1.Open();
-                        var Cmd3 = new System.Data.SqlClient.SqlCommand("delete Tbl_BaresiSiasat ", Con1);
-                        Cmd3.ExecuteNonQuery();
-                        Con1.Close();
 
                     }
                     catch
@@ -886,6 +886,7 @@ namespace WELSATRA
                     string NameKalaC = "0";
                     try
                     {
+                        Con1.Close();
                         Con1.Open();
                         var Cmd2 = new System.Data.SqlClient.SqlCommand("select Palet1,Karton1,Baste1,Tedad1,TedadKol1,Jkarton,Jbaste,Jtedad,Jtedadkol,CodeSiasat,NoeSiasat,DTH,NameKalaJayeze from Tbl_SiasatForosh,Tbl_BaresiSiasat where Tbl_SiasatForosh.CodeKala1=Tbl_BaresiSiasat.CodeKala1 and Tbl_SiasatForosh.CodeKala2=Tbl_BaresiSiasat.CodeKala2 and Tbl_SiasatForosh.CodeKala3=Tbl_BaresiSiasat.CodeKala3 and Tbl_SiasatForosh.CodeKala4=Tbl_BaresiSiasat.CodeKala4 and Tbl_SiasatForosh.CodeKala5=Tbl_BaresiSiasat.CodeKala5 and Tbl_SiasatForosh.CodeSiasat=Tbl_BaresiSiasat.CodeSiasat1 and NoeSiasat=N'چند کالایی'  ", Con1);
                         var Reader2 = Cmd2.ExecuteReader();
@@ -911,12 +912,16 @@ namespace WELSATRA
 
                         }
 
+                    }
+                    catch { }
+                    finally
+                    {
+                        Con1.Close();
                         Con1.Open();
                         var Cmd3 = new System.Data.SqlClient.SqlCommand("delete Tbl_BaresiSiasat ", Con1);
                         Cmd3.ExecuteNonQuery();
                         Con1.Close();
                     }
-                    catch { }
                     #endregion
 
                     Txt_SiasatForoosh.Text = MatnSiasat;
@@ -931,7 +936,7 @@ namespace WELSATRA
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message); }
 
 
 
