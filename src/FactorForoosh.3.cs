@@ -42,7 +42,7 @@ namespace WELSATRA
             else
             {
                 // The ratio pattern selects a block, and the box contents select a sub-case. If no
-                // sub-case matches, for example when the pallet box is "0" here, Txt_TedadKol
+                // sub-case matches, for example when pallets and packs are entered without cartons, Txt_TedadKol
                 // keeps its previous value and is not cleared.
                 if (palet != 0 && karton != 0 && baste != 0 && tedad != 0) //A + PALET + KARTON + BASTE + TEDAD
                 {
@@ -57,6 +57,10 @@ namespace WELSATRA
                         // With the same ratios, 1 pallet and 2 cartons give 120 + 2*(4*5)=160
                         // units.
                         Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad)).ToString();
+                    }
+                    if (Txt_Palet.Text == "0")
+                    {
+                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
                     }
                     // This case reads the pack box but never the unit box, so loose units are not
                     // added while pallets are entered.
@@ -242,6 +246,10 @@ namespace WELSATRA
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text == "0") //*26
                     {
                         Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad)).ToString();
+                    }
+                    if (Txt_Palet.Text == "0")
+                    {
+                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text != "0")//*27
                     {

@@ -228,8 +228,7 @@ namespace WELSATRA
                 // pallet and 1 carton entered, gives 1*2*3*4*5 + 1*4*5 = 140.
                 if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
                 {
-                    // These branches need a non-zero pallet count. With the pallet box at "0", the
-                    // total is not updated from cartons or packs alone.
+                    // With the pallet box at "0", the total comes from cartons and packs alone.
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text == "0" && Txt_Baste.Text == "0")
                     {
                         Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad).ToString();
@@ -237,6 +236,10 @@ namespace WELSATRA
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
                     {
                         Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad)).ToString();
+                    }
+                    if (Txt_Palet.Text == "0")
+                    {
+                        Txt_TedadKol.Text = ((int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
                     {
