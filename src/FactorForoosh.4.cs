@@ -199,7 +199,7 @@ namespace WELSATRA
             {
                 // Integer division truncates. For example, 10 percent of 25005 gives 2500, not
                 // 2500.5.
-                Txt_MablaghTakhfif.Text = ((int.Parse(Txt_DarsadTakhfif.Text) * int.Parse(Txt_NerkhKol.Text)) / 100).ToString();
+                Txt_MablaghTakhfif.Text = (((long)int.Parse(Txt_DarsadTakhfif.Text) * int.Parse(Txt_NerkhKol.Text)) / 100).ToString();
                 // Final amount = total + tax + levy + value added + carriage - discount - bonus.
                 // Every term must parse as an int, or both fields keep their previous values.
                 Txt_MablaghNahaee.Text = (int.Parse(Txt_NerkhKol.Text)+int.Parse(MaliatM)+ int.Parse(AvarezM) + int.Parse(ArzeshAfzoodeM) + int.Parse(HamlM) - int.Parse(Txt_MablaghTakhfif.Text) - int.Parse(Txt_MablaghJayeze.Text)).ToString();
@@ -244,10 +244,10 @@ namespace WELSATRA
                 if (checkBox_mojodi.Checked == false)
                 {
                     Txt_Kala.Items.Clear();
-                    m_conn.Open();
                     SqlCommand m_Command2 = new SqlCommand("select DataAdd,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,NameKala,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,MandeKol,CodeShenasai,MablaghKhales from " +
                         "Tbl_Mojoodi_Kalaha where  CodeKala=@CodeKala and MandeKol>0 order by DataAdd DESC", m_conn);
                     m_Command2.Parameters.AddWithValue("@CodeKala", int.Parse(Txt_CodeKala.Text).ToString());
+                    m_conn.Open();
                     IDataReader dr = m_Command2.ExecuteReader();
                     while (dr.Read())
                     {
@@ -267,10 +267,10 @@ namespace WELSATRA
                 if (checkBox_mojodi.Checked == true)
                 {
                     Txt_Kala.Items.Clear();
-                    m_conn.Open();
                     SqlCommand m_Command3 = new SqlCommand("select DataAdd,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,NameKala,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,MandeKol,CodeShenasai,MablaghKhales from " +
                         "Tbl_Mojoodi_Kalaha where  CodeKala=@CodeKala order by DataAdd DESC", m_conn);
                     m_Command3.Parameters.AddWithValue("@CodeKala", int.Parse(Txt_CodeKala.Text).ToString());
+                    m_conn.Open();
                     IDataReader d = m_Command3.ExecuteReader();
                     while (d.Read())
                     {
@@ -315,10 +315,10 @@ namespace WELSATRA
                 if (checkBox_mojodi.Checked == false)
                 {
                     Txt_Kala.Items.Clear();
-                    m_conn.Open();
                     SqlCommand m_Command2 = new SqlCommand("select DataAdd,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,NameKala,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,MandeKol,CodeShenasai,MablaghKhales from " +
                         "Tbl_Mojoodi_Kalaha where  CodeKala=@CodeKala and MandeKol>0 order by DataAdd ", m_conn);
                     m_Command2.Parameters.AddWithValue("@CodeKala", int.Parse(Txt_CodeKala.Text).ToString());
+                    m_conn.Open();
                     IDataReader dr = m_Command2.ExecuteReader();
                     while (dr.Read())
                     {
@@ -335,10 +335,10 @@ namespace WELSATRA
                 if (checkBox_mojodi.Checked == true)
                 {
                     Txt_Kala.Items.Clear();
-                    m_conn.Open();
                     SqlCommand m_Command3 = new SqlCommand("select DataAdd,FiKharid,Fimasraf,NerkhPaye,PayeForosh1,NameKala,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,MandeKol,CodeShenasai,MablaghKhales from " +
                         "Tbl_Mojoodi_Kalaha where  CodeKala=@CodeKala order by DataAdd ", m_conn);
                     m_Command3.Parameters.AddWithValue("@CodeKala", int.Parse(Txt_CodeKala.Text).ToString());
+                    m_conn.Open();
                     IDataReader d = m_Command3.ExecuteReader();
                     while (d.Read())
                     {
