@@ -380,9 +380,9 @@ namespace WELSATRA
                         int kko = 0;
                         int ppnn = 0;
                         conn.Open();
-                        // Finds whether this product already has a line on the invoice. kko is
-                        // reset for every row, so a miss leaves 0.
-                        SqlCommand cmd7 = new SqlCommand("Select CodeKala From Tbl_PishFactor Where SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "'", conn);
+                        // Finds whether this product already has a line, not a prize, on the
+                        // invoice. kko is reset for every row, so a miss leaves 0.
+                        SqlCommand cmd7 = new SqlCommand("Select CodeKala From Tbl_PishFactor Where SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "' and Jayeze=N'-'", conn);
                         var dr7 = cmd7.ExecuteReader();
                         while (dr7.Read())
                         {
@@ -411,10 +411,9 @@ namespace WELSATRA
                             {
                                 // The invoice-level discount percent is applied to the line's
                                 // final amount. For example, 20000 at 5% gives 1000, and the net
-                                // amount is 19000. Convert.ToInt64 on a fractional result such as
-                                // "1000.5" would throw.
+                                // amount is 19000. A fractional result such as "1000.5" is rounded.
                                 tkhptttak = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * Convert.ToDouble(Txt_Darsad.Text)) / 100).ToString();
-                                drrrs = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(tkhptttak))).ToString();
+                                drrrs = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(Convert.ToDouble(tkhptttak)))).ToString();
                             }
                             if (Txt_Darsad.Text == "0")
                             {
@@ -461,7 +460,7 @@ namespace WELSATRA
                             if (Txt_Darsad.Text != "0")
                             {
                                 tkhptttak = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * Convert.ToDouble(Txt_Darsad.Text)) / 100).ToString();
-                                drrrs = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(tkhptttak))).ToString();
+                                drrrs = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(Convert.ToDouble(tkhptttak)))).ToString();
                             }
                             if (Txt_Darsad.Text == "0")
                             {

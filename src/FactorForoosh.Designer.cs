@@ -9,6 +9,7 @@ namespace WELSATRA
     {
         private void radButton6_Click_1(object sender, EventArgs e)
         {
+            SqlConnection ConAnbar = null;
             try
             {
                 #region
@@ -22,7 +23,7 @@ namespace WELSATRA
                     MessageBox.Show("لطفا نام خریدار را وارد نمایید");
                     return;
                 }
-                SqlConnection ConAnbar = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                ConAnbar = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
 
                 string StrAnbar;
                 int JameKho = 0;
@@ -81,7 +82,7 @@ namespace WELSATRA
                     int CodeKala11 = 0;
 
                     ConAnbar.Open();
-                    SqlCommand CmdKala1 = new SqlCommand(@"Select CodeKala From Tbl_PishFactor Where SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "'", ConAnbar);
+                    SqlCommand CmdKala1 = new SqlCommand(@"Select CodeKala From Tbl_PishFactor Where SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "' and Jayeze=N'-'", ConAnbar);
                     IDataReader DrKala1 = CmdKala1.ExecuteReader();
                     while (DrKala1.Read())
                     {
@@ -110,7 +111,7 @@ namespace WELSATRA
                             {
                                 double MablaghDarsd = Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * (Convert.ToDouble(Txt_Darsad.Text)) / 100;
                                 DarsadMande = MablaghDarsd.ToString();
-                                long MablaghDarsadNahai = (Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(DarsadMande));
+                                long MablaghDarsadNahai = (Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(MablaghDarsd));
                                 DarsadNahai = MablaghDarsadNahai.ToString();
 
                             }
@@ -147,6 +148,7 @@ namespace WELSATRA
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.ToString());
+                            throw;
                         }
 
 
@@ -160,7 +162,7 @@ namespace WELSATRA
                         {
                             double MablaghDarsd = Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * (Convert.ToDouble(Txt_Darsad.Text)) / 100;
                             DarsadMande = MablaghDarsd.ToString();
-                            long MablaghDarsadNahai = (Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(DarsadMande));
+                            long MablaghDarsadNahai = (Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(MablaghDarsd));
                             DarsadNahai = MablaghDarsadNahai.ToString();
 
                         }
@@ -318,6 +320,7 @@ namespace WELSATRA
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.ToString());
+                            throw;
                         }
 
 
@@ -495,6 +498,10 @@ namespace WELSATRA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                if (ConAnbar != null) ConAnbar.Dispose();
             }
             this.Close();
         }

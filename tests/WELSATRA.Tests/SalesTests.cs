@@ -209,6 +209,33 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Pro_forma_line_of_cartons_without_pallets_is_counted_and_saved_net_of_the_invoice_discount()
+        {
+            // A carton of goods packed on pallets holds 4 packs of 5 units.
+            Ui.Sql("update Tbl_TarifKala set NoeBasteBandi=N'پالت',palet=2,karton=3,baste=4,tedad=5 where CodeKala=@p0", Kala1);
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string number = null, count = null;
+            Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
+            {
+                if (Pickers(f)) return true;
+                if (!(f is FactorForoosh)) return false;
+                number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
+                Parties(f);
+                Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text = Kala1;
+                Ui.Find<RadTextBox>(f, "Txt_Karton").Text = "1";
+                count = Ui.Find<RadTextBox>(f, "Txt_TedadKol").Text;
+                Ui.Find<RadTextBox>(f, "Txt_MablaghJayeze").Text = "33";
+                Ui.Find<RadButton>(f, "radButton1").PerformClick();
+                Ui.Find<RadTextBox>(f, "Txt_Darsad").Text = "10";
+                Ui.Find<RadButton>(f, "radButton6").PerformClick();
+                return true;
+            });
+            Assert.Equal("20", count);
+            // 20 x 1000 less the 33 prize is 19967; its 10% of 1996.7 is rounded off.
+            Assert.Equal(17970.0, Convert.ToDouble(Ui.Scalar("select MNBETHKF from Tbl_PishFactor where SHfactor=@p0", number)));
+        }
+
+        [Fact]
         public void Goods_costed_LIFO_take_the_newest_lot()
         {
             Ui.Sql("update Tbl_TarifKala set RaveshGheimatGozari='LIFO' where CodeKala=@p0", Kala1);
