@@ -235,8 +235,8 @@ namespace WELSATRA
         /// <summary>
         /// Prepares the form: fills the autocomplete lists, loads the stored invoice when
         /// ShomareFactor is not 0, otherwise proposes the next invoice number. Any exception inside
-        /// either try block is swallowed, so a failed query leaves the remaining fields at their
-        /// designer or previous values without telling the user.
+        /// either try block is shown to the user, and the remaining fields keep their designer or
+        /// previous values.
         /// </summary>
         private void FactorForoosh_Load(object sender, EventArgs e)
         {
@@ -263,9 +263,10 @@ namespace WELSATRA
                 // A single SqlConnection is reopened for each query. Each reader is left unclosed,
                 // so the connection must be closed before the next ExecuteReader on it; closing it
                 // also ends the pending reader.
-                var sqlCon =
+                using (var sqlCon =
                     new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER +
-                                      ";Password=" + PASSWORD + ";");
+                                      ";Password=" + PASSWORD + ";"))
+                {
                 sqlCon.Open();
 
                 var cmd_user = new SqlCommand(
@@ -375,8 +376,8 @@ namespace WELSATRA
                 {
                     // The stored THKFD is shown as its absolute value, so a negative stored figure
                     // appears positive. double.Parse uses the current culture, and a value it
-                    // cannot read throws into the empty catch, leaving the later boxes in this
-                    // loop unfilled.
+                    // cannot read throws into the catch, which shows the error, leaving the later
+                    // boxes in this loop unfilled.
                     Txt_Darsad.Text = Math.Abs(double.Parse(drmloadHesabdaricmd_Factor1[0].ToString())).ToString();
                     Txt_Mande.Text = drmloadHesabdaricmd_Factor1[1].ToString();
                     Txt_DSF.Text = drmloadHesabdaricmd_Factor1[2].ToString();
@@ -388,9 +389,11 @@ namespace WELSATRA
                 }
 
                 sqlCon.Close();
+                }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
 
@@ -401,9 +404,10 @@ namespace WELSATRA
 
             try
             {
-                var sqlCon =
+                using (var sqlCon =
                     new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER +
-                                      ";Password=" + PASSWORD + ";");
+                                      ";Password=" + PASSWORD + ";"))
+                {
                 // Only a new invoice (ShomareFactor 0) gets a proposed number. It is the SHfactor
                 // of the row with the highest id plus one, so if the last row holds 41 the box
                 // shows 42. When the table is empty, or that value is 0 or less, the "1" set above
@@ -416,8 +420,8 @@ namespace WELSATRA
                             "SELECT top 1 SHfactor FROM Tbl_PishFactor ORDER BY id DESC ",
                             sqlCon);
                     var drmloadHesabdari = cmd.ExecuteReader();
-                    // int.Parse throws on a non-numeric SHfactor, which jumps to the empty catch
-                    // and skips the product list load below as well.
+                    // int.Parse throws on a non-numeric SHfactor, which jumps to the catch, shows
+                    // the error and skips the product list load below as well.
                     while (drmloadHesabdari.Read())
                         if (int.Parse(drmloadHesabdari[0].ToString()) > 0)
                             Txt_ShomareFactor.Text = (int.Parse(drmloadHesabdari[0].ToString()) + 1).ToString();
@@ -435,9 +439,11 @@ namespace WELSATRA
                 while (drmloadkala.Read()) myTColkala.Add(drmloadkala[0].ToString());
                 Txt_NameKala.AutoCompleteCustomSource = myTColkala;
                 sqlCon.Close();
+                }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
