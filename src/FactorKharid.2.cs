@@ -110,11 +110,15 @@ namespace WELSATRA
                     {
                       MessageBox.Show(ex.ToString());
                     }
+                    finally
+                    {
+                      con.Dispose();
+                    }
             }
 
             if (code == "1")
             {
-                SqlConnection con;
+                SqlConnection con = null;
                 SqlCommand com;
                 IDataReader dr;
                 AutoCompleteStringCollection val;
@@ -196,6 +200,11 @@ namespace WELSATRA
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
+                }
+                finally
+                {
+                    if (con != null)
+                        con.Dispose();
                 }
 
 
