@@ -38,6 +38,8 @@ namespace WELSATRA
                 String HashiyeKhatr = "";
                 String HashiyeBohran = "";
                 Sqlcon.Open();
+                try
+                {
                 // If the code matches several rows, the last row read wins. If it matches none,
                 // all four settings stay "" and none of the date or margin checks below applies.
                 SqlCommand SqlcomKala = new SqlCommand(@"Select TarikhTolid,TarikhEngheza,HasheyeKhatar,HashiyeBohran From Tbl_TarifKala where CodeKala=@CodeKala ", Sqlcon);
@@ -53,7 +55,11 @@ namespace WELSATRA
                     HashiyeKhatr = RedKala[2].ToString();
                     HashiyeBohran = RedKala[3].ToString();
                 }
+                }
+                finally
+                {
                 Sqlcon.Close();
+                }
 
                 // A product setting equal to the required marker makes the field mandatory, and
                 // "-" in the text box counts as not entered. The first failed check shows its
@@ -142,8 +148,8 @@ namespace WELSATRA
                                 Gv_Anbar.Rows[i].Cells[29].Value = Dsm.Text;
                                 Gv_Anbar.Rows[i].Cells[30].Value = Txt_HazineHamlM.Text;
                                 Gv_Anbar.Rows[i].Cells[31].Value = Txt_HazineHamlD.Text;
-                                // The update branch never writes cell 32 or cell 43, so those keep
-                                // the values from when the row was added.
+                                // The update branch never writes cell 32, so it keeps
+                                // the value from when the row was added. Cell 43 is recomputed below.
                                 Gv_Anbar.Rows[i].Cells[33].Value = Txt_TarikhToolid.Text;
                                 Gv_Anbar.Rows[i].Cells[34].Value = Txt_TarikhMasraf1.Text;
                                 Gv_Anbar.Rows[i].Cells[35].Value = Txt_BazeMasraf.Text;
@@ -154,6 +160,7 @@ namespace WELSATRA
                                 Gv_Anbar.Rows[i].Cells[40].Value = CodeAnbar;
                                 Gv_Anbar.Rows[i].Cells[41].Value = NameAnbar;
                                 Gv_Anbar.Rows[i].Cells[42].Value = ravesh;
+                                Gv_Anbar.Rows[i].Cells[43].Value = (int.Parse(Txt_NerkhKharid2.Text.Replace(",", "")) - (int)(((long)(int.Parse(Txt_DarsadJayeze.Text) + int.Parse(Txt_DarsadTH.Text) + int.Parse(Txt_DarsadTN.Text) + int.Parse(Txt_DarsadTNA.Text)) * int.Parse(Txt_NerkhKharid2.Text.Replace(",", ""))) / 100)).ToString();
                             }
                             catch
                             {
@@ -168,10 +175,15 @@ namespace WELSATRA
                             }
 
                             
+                            int darsad;
+                            if (int.TryParse(Txt_DTHKF.Text, out darsad) && darsad != 0)
+                            {
+                                Txt_Mande.Text = (double.Parse(Txt_Mande.Text.Replace(",", "")) - darsad * double.Parse(Txt_Mande.Text.Replace(",", "")) / 100).ToString("#,0");
+                            }
                             new MessageBoxInfo { MATN = "ردیف کالایی مورد نظر ویرایش گردید" }.ShowDialog();
-                            // Returning here also skips the column layout and the invoice discount
-                            // after the try, so after an edit Txt_Mande holds the undiscounted
-                            // sum.
+                            // Returning here also skips the column layout after the try; the
+                            // invoice discount is applied above, so after an edit Txt_Mande holds
+                            // the discounted sum.
                             return;
                         }
                     }
@@ -181,9 +193,9 @@ namespace WELSATRA
                 // The four percentages are summed, applied to the purchase rate and divided by 100
                 // in int arithmetic, so the remainder is dropped. For example, 5+10+0+0 = 15
                 // percent at a rate of 12,000 gives 180,000 / 100 = 1,800, and S3 = 10,200. All
-                // five fields must be whole numbers or int.Parse throws. The product is unchecked,
-                // so 20 percent on a rate of 120,000,000 wraps past int.MaxValue.
-                S2 = (((int.Parse(Txt_DarsadJayeze.Text) + int.Parse(Txt_DarsadTH.Text) + int.Parse(Txt_DarsadTN.Text) + int.Parse(Txt_DarsadTNA.Text)) * int.Parse(Txt_NerkhKharid2.Text.Replace(",", "")))) / 100;
+                // five fields must be whole numbers or int.Parse throws. The product is computed
+                // in long, so 20 percent on a rate of 120,000,000 does not wrap past int.MaxValue.
+                S2 = (int)(((long)(int.Parse(Txt_DarsadJayeze.Text) + int.Parse(Txt_DarsadTH.Text) + int.Parse(Txt_DarsadTN.Text) + int.Parse(Txt_DarsadTNA.Text)) * int.Parse(Txt_NerkhKharid2.Text.Replace(",", ""))) / 100);
                 S3 = int.Parse(Txt_NerkhKharid2.Text.Replace(",", "")) - S2;
 
                 // The values are positional and must match the cell indexes used in the update
@@ -203,8 +215,8 @@ namespace WELSATRA
                     // Column 19 is stored without commas, so it parses here without Replace.
                     Txt_Mande.Text = (double.Parse(Txt_Mande.Text.Replace(",", "")) + double.Parse(Gv_Anbar.Rows[i].Cells[19].Value.ToString())).ToString("#,0");
                 }
-                // The inputs are reset so the next product starts from zero. The dates and risk
-                // margins are cleared to "" rather than "-".
+                // The inputs are reset so the next product starts from zero. The checked date and
+                // risk margins are reset to "-", which counts as not entered.
                 Txt_Palet.Text =  "0";
                 Txt_Karton.Text = "0";
                 Txt_Baste.Text = "0";
@@ -219,9 +231,9 @@ namespace WELSATRA
                 Txt_MTakhfifN.Text = "0";
                 Txt_TarikhMasraf1.Text = "0";
                 Txt_TarikhTolid.Text = "";
-                Txt_TarikhToolid.Text = "";
-                Txt_HashieBohran.Text = "";
-                Txt_HashieKhatar.Text = "";
+                Txt_TarikhToolid.Text = "-";
+                Txt_HashieBohran.Text = "-";
+                Txt_HashieKhatar.Text = "-";
                 Txt_NerkhKharid2.Text = "0";
                 Txt_NerkhPaye2.Text = "0";
                 Txt_HazineHamlD.Text = "0";

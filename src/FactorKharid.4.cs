@@ -246,8 +246,9 @@ namespace WELSATRA
             try
             {
                 // The fields are cleared before the lookup, so an unknown or non-numeric code
-                // leaves zeros. Each assignment raises that box's own handler, and resetting
-                // Txt_P1 reruns the margin calculation.
+                // leaves zeros, and the checked dates and margins "-", which counts as not entered.
+                // Each assignment raises that box's own handler, and resetting Txt_P1 reruns the
+                // margin calculation.
                 Txt_Palet.Text = "0";
                 Txt_Karton.Text = "0";
                 Txt_Baste.Text = "0";
@@ -262,9 +263,9 @@ namespace WELSATRA
                 Txt_MTakhfifN.Text = "0";
                 Txt_TarikhMasraf1.Text = "";
                 Txt_TarikhTolid.Text = "";
-                Txt_TarikhToolid.Text = "";
-                Txt_HashieBohran.Text = "";
-                Txt_HashieKhatar.Text = "";
+                Txt_TarikhToolid.Text = "-";
+                Txt_HashieBohran.Text = "-";
+                Txt_HashieKhatar.Text = "-";
                 Txt_NerkhKharid2.Text = "0";
                 Txt_NerkhPaye2.Text = "0";
                 Txt_HazineHamlD.Text = "0";

@@ -252,6 +252,26 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void The_invoice_discount_is_taken_once_after_a_retyped_percent_and_after_an_edit()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            var mande = new List<string>();
+            var said = Kharid(main, f =>
+            {
+                Line(f, "99101", "2", "1000", "10");
+                // 5% off the invoice: 20,520.
+                Type(f, "Txt_DTHKF", "5");
+                mande.Add(Ui.Find<Control>(f, "Txt_Mande").Text);
+                // The line again at 1,500 less 20%: 28,800, and 27,360 after the invoice's 5%.
+                Line(f, "99101", "2", "1500", "20");
+                mande.Add(Ui.Find<Control>(f, "Txt_Mande").Text);
+            });
+            Assert.Equal(new[] { "20,520", "27,360" }, mande);
+            Assert.Contains(said, m => m.Contains("ردیف کالایی مورد نظر ویرایش گردید"));
+            Assert.Equal(1200, Number("select FikharidAsli from Tbl_KharidKalaha where ShomareFactor=@p0", Factor()));
+        }
+
+        [Fact]
         public void The_final_amount_dialog_sets_the_unit_rate_from_what_the_line_cost()
         {
             var main = Ui.LogIn("admin", "admin").Item2;
@@ -274,11 +294,17 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
-        public void A_line_needs_a_seller_first()
+        public void A_line_needs_a_seller_first_and_the_margin_its_goods_require()
         {
+            Ui.Sql("update Tbl_TarifKala set HashiyeBohran=N'اجباری' where CodeKala='99102'");
             var main = Ui.LogIn("admin", "admin").Item2;
-            var said = Kharid(main, f => Line(f, "99101", "2", "1000", "0"), pickSeller: false);
+            var said = Kharid(main, f =>
+            {
+                Line(f, "99101", "2", "1000", "0");
+                Line(f, "99102", "1", "2000", "0");
+            }, pickSeller: false);
             Assert.Contains(said, m => m.Contains("لطفا نام فروشنده را وارد نمایید"));
+            Assert.Contains(said, m => m.Contains("لطفا حاشیه بحران را وارد نمایید"));
             Assert.Equal(0L, Ui.Scalar("select count(*) from Tbl_KharidKalaha where NameKala like @p0", "%" + Mark));
         }
 
