@@ -8,15 +8,14 @@ namespace WELSATRA
     {
         private void Txt_NameShakhs_TextChanged(object sender, EventArgs e)
         {
-            // Every run of digits in the name is parsed, and the last one wins. "Ali-12 (34)"
+            // Every run of digits in the name that fits an int is parsed, and the last one wins. "Ali-12 (34)"
             // leaves the code "34". Each assignment raises Txt_CodeShakhs_TextChanged.
             string[] numbers = System.Text.RegularExpressions.Regex.Split(Txt_NameShakhs.Text, @"\D+");
             int Gtak;
             foreach (string value in numbers)
             {
-                if (!string.IsNullOrEmpty(value))
+                if (!string.IsNullOrEmpty(value) && int.TryParse(value, out Gtak))
                 {
-                    Gtak = int.Parse(value);
                     Txt_CodeShakhs.Text = Gtak.ToString();
                 }
             }
@@ -27,7 +26,8 @@ namespace WELSATRA
 
             try
             {
-                SqlConnection conn = new SqlConnection(@"Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                using (SqlConnection conn = new SqlConnection(@"Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";"))
+                {
                 conn.Open();
                 SqlCommand cmd = new SqlCommand(@"Select NAME,FAMILY,CODESHAKHS,Ostan,ADRESS,MOBILE,EGHTESAD,NameSherkat,FOROOSHGAH,NoeKarbari,Hamkar,NameHamkar From Tbl_USER Where Tbl_USER.ID=@ID", conn);
                 cmd.Parameters.AddWithValue("@ID", Txt_CodeShakhs.Text);
@@ -109,6 +109,7 @@ namespace WELSATRA
                 // when no row matched. A null value is sent as an empty string.
                 cmdname.Parameters.AddWithValue("@NameShakhs", MahiatShakhs ?? "");
                 System.Data.IDataReader drrrr = cmdname.ExecuteReader();
+                Txt_Namehesab.Items.Clear();
                 while (drrrr.Read())
                 {
                     Txt_Namehesab.Items.Add(drrrr[1].ToString());
@@ -117,8 +118,9 @@ namespace WELSATRA
                 }
                 conn.Close();
                 conn.Open();
+                Txt_MandeBedehi.Text = "";
                 // With no rows, sum returns NULL, which reads as an empty string. int.Parse then
-                // throws into the catch, and the balance box is left unchanged.
+                // throws into the catch, and the balance box is left empty.
                 SqlCommand cmdmande = new SqlCommand(@"Select sum(Bedehi),sum(Bestankari) From Tbl_HesabMoshtari Where CodeShakhs=N'" + int.Parse(Txt_CodeShakhs.Text) + "'", conn);
                 System.Data.IDataReader drr = cmdmande.ExecuteReader();
                 int meghdar, mande, bed, bes;
@@ -131,7 +133,7 @@ namespace WELSATRA
                 conn.Close();
 
                 // Only the positive side is shown. Debits of 500 and credits of 200 give "بدهکاری
-                // : 300" in blue. Equal sums show neither, so the previous text stays.
+                // : 300" in blue. Equal sums show neither, so the box stays empty.
                 bed = meghdar - mande;
                 bes = mande - meghdar;
 
@@ -144,6 +146,7 @@ namespace WELSATRA
                 {
                     Txt_MandeBedehi.Text = "بستانکاری :  " + bes.ToString();
                     Txt_MandeBedehi.ForeColor = System.Drawing.Color.Red;
+                }
                 }
 
             }
@@ -288,7 +291,8 @@ namespace WELSATRA
                 Guid VipCode = Guid.NewGuid();
                 Txt_VipCode.Text = VipCode.ToString();
 
-                SqlConnection conn = new SqlConnection(@"Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                using (SqlConnection conn = new SqlConnection(@"Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";"))
+                {
                 conn.Open();
                 SqlCommand cmd = new SqlCommand(@"Select NameAnbar,NameGorohKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,NoeBasteBandi,CodeAnbar,CodeGrohKala,RaveshGheimatGozari From Tbl_TarifKala Where CodeKala=N'" + int.Parse(Txt_CodeKala.Text) + "'", conn);
                 System.Data.IDataReader dr = cmd.ExecuteReader();
@@ -312,6 +316,7 @@ namespace WELSATRA
                     ravesh = dr[12].ToString();
                 }
                 conn.Close();
+                }
             }
             catch
             {
@@ -328,7 +333,8 @@ namespace WELSATRA
         {
             try
             {
-                SqlConnection conn = new SqlConnection(@"Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                using (SqlConnection conn = new SqlConnection(@"Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";"))
+                {
                 conn.Open();
                 // COUNT always returns one row, so asn is always set when this query succeeds.
                 SqlCommand cmd = new SqlCommand(@"select COUNT(CodeShakhs) from Tbl_AsnadeDaryafti where CodeShakhs='" + int.Parse(Txt_CodeShakhs.Text) + "' and Vaziat=N'درجریان وصول'", conn);
@@ -354,6 +360,7 @@ namespace WELSATRA
                     MessageBoxInfo Frm = new MessageBoxInfo();
                     Frm.MATN = "شخص مورد نظر دارای  " + asn + "  چک وصول نشده و  " + asn2 + "   چک برگشتی می باشد   ";
                     Frm.ShowDialog();
+                }
                 }
             }
             catch
