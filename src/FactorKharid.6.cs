@@ -14,9 +14,8 @@ namespace WELSATRA
         /// <summary>
         /// Recomputes the total quantity whenever the carton count changes. Txt_Palet_TextChanged
         /// holds the same table, so edit both together or the total will depend on which box was
-        /// changed last. The boxes must hold integer text, because int.Parse throws on anything
-        /// else and nothing here catches it. Products use unchecked int arithmetic, so very large
-        /// counts wrap.
+        /// changed last. Text that is not a whole number leaves the total as it was. Products use
+        /// unchecked int arithmetic, so very large counts wrap.
         /// </summary>
         private void Txt_Karton_TextChanged(object sender, EventArgs e)
         {
@@ -43,6 +42,8 @@ namespace WELSATRA
 
 
 
+            try
+            {
             if (Txt_Karton.Text == "")
             {
                 // Assigning Text raises TextChanged again, so the handler runs once nested with
@@ -54,22 +55,22 @@ namespace WELSATRA
             // are 0, nothing is computed and the box keeps its old value.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                // When Txt_Palet is "0", no branch in this group matches, so cartons and packs
-                // entered alone leave Txt_TedadKol unchanged.
+                // When Txt_Palet is "0", the pallet term adds nothing, so cartons, with or without
+                // packs, still set Txt_TedadKol.
                 if (Txt_Palet.Text != "0" && Txt_Karton.Text == "0" && Txt_Baste.Text == "0")
                 {
                     Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text)) * (palet * karton * baste * tedad)).ToString();
                 }
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
+                if (Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
                 {
                     Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text)) * (palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text)) * (baste * tedad)).ToString();
                 }
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
                 {
                     // With palet=2, karton=3, baste=4 and tedad=5, and boxes of 1 pallet, 2
-                    // cartons and 3 packs, the total is 1*120 + 2*20 + 3*5 = 175. Txt_Tedad is not
-                    // read in this group.
-                    Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text)) * (palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text)) * (baste * tedad) + (int.Parse(Txt_Baste.Text)) * (tedad)).ToString();
+                    // cartons and 3 packs, the total is 1*120 + 2*20 + 3*5 = 175. Loose units in
+                    // Txt_Tedad are added as they are.
+                    Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text)) * (palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text)) * (baste * tedad) + (int.Parse(Txt_Baste.Text)) * (tedad) + (int.Parse(Txt_Tedad.Text))).ToString();
                 }
             }
 
@@ -222,6 +223,9 @@ namespace WELSATRA
                 }
             }
 
+            }
+            catch (FormatException) { }
+
             #endregion
 
         }
@@ -259,6 +263,8 @@ namespace WELSATRA
 
 
 
+            try
+            {
             if (Txt_Palet.Text == "")
             {
                 Txt_Palet.Text = "0";
@@ -270,13 +276,13 @@ namespace WELSATRA
                 {
                     Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text)) * (palet * karton * baste * tedad)).ToString();
                 }
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
+                if (Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
                 {
                     Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text)) * (palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text)) * (baste * tedad)).ToString();
                 }
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
                 {
-                    Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text)) * (palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text)) * (baste * tedad) + (int.Parse(Txt_Baste.Text)) * (tedad)).ToString();
+                    Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text)) * (palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text)) * (baste * tedad) + (int.Parse(Txt_Baste.Text)) * (tedad) + (int.Parse(Txt_Tedad.Text))).ToString();
                 }
             }
 
@@ -424,6 +430,9 @@ namespace WELSATRA
                 }
             }
 
+            }
+            catch (FormatException) { }
+
             #endregion
         }
         private void Txt_NerkhKharid_CalculatorValueChanged(object sender, EventArgs e)
@@ -434,9 +443,9 @@ namespace WELSATRA
             Txt_NerkhKharid2.Text = double.Parse(Txt_NerkhKharid.Value.ToString().Replace(",", "")).ToString("#,0");
         }
         /// <summary>
-        /// Applies the settlement discount percentage to the balance. Only a value of 0 rebuilds
-        /// Txt_Mande from the grid. Any other value is taken off whatever Txt_Mande currently
-        /// shows, so typing 1 and then 10 removes 1% and then 10% of that result.
+        /// Applies the settlement discount percentage to the balance. Every whole-number value
+        /// first rebuilds Txt_Mande from the grid and is then taken off that sum, so typing 1 and
+        /// then 10 removes only 10%.
         /// </summary>
         private void Txt_DTHKF_TextChanged(object sender, EventArgs e)
         {
@@ -446,14 +455,15 @@ namespace WELSATRA
                 // and takes off 0%, so repeating the work here gives the same result.
                 Txt_DTHKF.Text = "0";
             }
-            if (Txt_DTHKF.Text == "0")
+            int darsad;
+            if (int.TryParse(Txt_DTHKF.Text, out darsad))
             {
                 Txt_Mande.Text = "0";
                 for (int i = 0; i < Gv_Anbar.Rows.Count; i++)
                 {
                     // Cell 19 is read by position, so a change to the grid's column order changes
-                    // what is summed. Each value must parse as int.
-                    Txt_Mande.Text = (double.Parse(Txt_Mande.Text.Replace(",", "")) + (int.Parse(Gv_Anbar.Rows[i].Cells[19].Value.ToString()))).ToString("#,0");
+                    // what is summed. Each value must parse as a number.
+                    Txt_Mande.Text = (double.Parse(Txt_Mande.Text.Replace(",", "")) + (double.Parse(Gv_Anbar.Rows[i].Cells[19].Value.ToString()))).ToString("#,0");
 
                 }
             }
@@ -482,13 +492,13 @@ namespace WELSATRA
 
         /// <summary>
         /// Loads the lines of the invoice number in Txt_ShomareFactor into Gv_Anbar. Any failure,
-        /// including a non-integer invoice number, is swallowed and the grid is left as it was.
+        /// including a non-integer invoice number, is reported and the grid is cleared.
         /// </summary>
         private void Btn_ShowFactor_Click(object sender, EventArgs e)
         {
+            SqlConnection conn = new SqlConnection();
             try
             {
-                SqlConnection conn = new SqlConnection();
                 conn = new System.Data.SqlClient.SqlConnection(
                 "Data Source=" + SERVER +
                 ";Initial Catalog=" + BANK +
@@ -510,7 +520,17 @@ namespace WELSATRA
                 conn.Close();
             }
 
-            catch { }
+            catch (Exception ex)
+            {
+                Gv_Anbar.DataSource = null;
+                MessageBoxInfo mg = new MessageBoxInfo();
+                mg.MATN = ex.Message;
+                mg.ShowDialog();
+            }
+            finally
+            {
+                conn.Dispose();
+            }
         }
 
         private void ویرایشکالاToolStripMenuItem_Click(object sender, EventArgs e)
@@ -524,8 +544,8 @@ namespace WELSATRA
 
         /// <summary>
         /// Recalculates the unit price after all discount percentages, and the resulting line
-        /// total, when the amount box loses focus. The empty catch leaves every field that was
-        /// assigned before a failure already changed.
+        /// total, when the amount box loses focus. A failure is reported, and every field that
+        /// was assigned before it stays changed.
         /// </summary>
         private void Txt_MTakhfifN_Leave(object sender, EventArgs e)
         {
@@ -552,12 +572,17 @@ namespace WELSATRA
                 // A price of 10,000 with 12% in total gives DKM 1,200 and a base price of 8,800.
                 // "#,0" rounds the result to a whole number.
                 Txt_NerkhPaye2.Text = ((int.Parse(Txt_NerkhKharid2.Text.Replace(",", ""))) - (DKM)).ToString("#,0");
-                // The total is written without grouping. The product is int, so totals above
-                // 2,147,483,647 wrap, for example 8,800 * 300,000.
-                Txt_MablaghNahaee2.Text = ((int.Parse(Txt_NerkhPaye2.Text.Replace(",", "")) * (int.Parse(Txt_TedadKol.Text)))).ToString();
+                // The total is written without grouping. The product is long, so totals such as
+                // 8,800 * 300,000 do not wrap.
+                Txt_MablaghNahaee2.Text = ((long.Parse(Txt_NerkhPaye2.Text.Replace(",", "")) * (long.Parse(Txt_TedadKol.Text)))).ToString();
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBoxInfo mg = new MessageBoxInfo();
+                mg.MATN = ex.Message;
+                mg.ShowDialog();
+            }
         }
         #endregion
         #endregion

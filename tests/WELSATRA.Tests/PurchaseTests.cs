@@ -259,7 +259,8 @@ namespace WELSATRA.Tests
             var said = Kharid(main, f =>
             {
                 Line(f, "99101", "2", "1000", "10");
-                // 5% off the invoice: 20,520.
+                // 5% typed over a 1: 21,600 less 5% only.
+                Type(f, "Txt_DTHKF", "1");
                 Type(f, "Txt_DTHKF", "5");
                 mande.Add(Ui.Find<Control>(f, "Txt_Mande").Text);
                 // The line again at 1,500 less 20%: 28,800, and 27,360 after the invoice's 5%.
