@@ -47,7 +47,7 @@ namespace WELSATRA
                 this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
                 // The line total is written without separators. The amount-to-percentage handlers
                 // still strip commas before dividing by it.
-                this.Txt_MablaghNahaee2.Text = (int.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
+                this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
             {
@@ -70,7 +70,7 @@ namespace WELSATRA
                 double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
                 double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
                 this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
-                this.Txt_MablaghNahaee2.Text = (int.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
+                this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
             {
@@ -93,7 +93,7 @@ namespace WELSATRA
                 double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
                 double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
                 this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
-                this.Txt_MablaghNahaee2.Text = (int.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
+                this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
             {
@@ -116,7 +116,7 @@ namespace WELSATRA
                 double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
                 double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
                 this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
-                this.Txt_MablaghNahaee2.Text = (int.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
+                this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
             {
@@ -160,7 +160,7 @@ namespace WELSATRA
                 double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
                 double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
                 this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
-                this.Txt_MablaghNahaee2.Text = (int.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
+                this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
             {
@@ -183,7 +183,7 @@ namespace WELSATRA
                 double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
                 double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
                 this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
-                this.Txt_MablaghNahaee2.Text = (int.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
+                this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
             {
@@ -206,7 +206,7 @@ namespace WELSATRA
                 double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
                 double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
                 this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
-                this.Txt_MablaghNahaee2.Text = (int.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
+                this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
             {
@@ -229,7 +229,7 @@ namespace WELSATRA
                 double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
                 double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
                 this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
-                this.Txt_MablaghNahaee2.Text = (int.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
+                this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
             {
@@ -252,7 +252,7 @@ namespace WELSATRA
                 double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
                 double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
                 this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
-                this.Txt_MablaghNahaee2.Text = (int.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
+                this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
             {
@@ -352,7 +352,8 @@ namespace WELSATRA
 
         /// <summary>
         /// Looks up the account code by the chosen name. With several matches the last row read
-        /// wins. With none, the code field keeps its old value.
+        /// wins. With none, the code field keeps its old value. A failed lookup clears it, so the
+        /// earlier account's code is not saved under the new name.
         /// </summary>
         private void Txt_Namehesab_SelectedIndexChanged(object sender, PositionChangedEventArgs e)
         {
@@ -371,6 +372,7 @@ namespace WELSATRA
             }
             catch
             {
+                this.Txt_CodeHesab.Text = "";
             }
         }
 
