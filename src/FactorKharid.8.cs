@@ -66,8 +66,14 @@ namespace WELSATRA
                 // "1,200,000" and count "300" give "4,000". "#,0" rounds to a whole number, so
                 // 1,000,000 / 3 shows "333,333". A count of "0" gives infinity rather than an
                 // exception, because a double is divided by the int.
-                Txt_NerkhKharid2.Text = (double.Parse(Txt_Mande.Text.Replace(",", "")) / int.Parse(Txt_TedadKol.Text)).ToString("#,0");
-                Txt_NerkhPaye2.Text = (double.Parse(Txt_Mande.Text.Replace(",", "")) / int.Parse(Txt_TedadKol.Text)).ToString("#,0");
+                try
+                {
+                    Txt_NerkhKharid2.Text = (double.Parse(Txt_Mande.Text.Replace(",", "")) / int.Parse(Txt_TedadKol.Text)).ToString("#,0");
+                    Txt_NerkhPaye2.Text = (double.Parse(Txt_Mande.Text.Replace(",", "")) / int.Parse(Txt_TedadKol.Text)).ToString("#,0");
+                }
+                catch
+                {
+                }
 
             }
         }
@@ -77,9 +83,10 @@ namespace WELSATRA
         private void radButton2_Click_2(object sender, EventArgs e)
         {
             // All of this is one try block, so a database failure also skips every reset below.
+            SqlConnection connection = null;
             try
             {
-                SqlConnection connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 connection.Open();
                 // The next invoice number is the number on the row with the highest ID, plus one.
                 // On an empty table the loop never runs, and the box keeps its previous text.
@@ -141,6 +148,11 @@ namespace WELSATRA
             }
             catch
             {
+                if (connection != null)
+                {
+                    connection.Close();
+                }
+                ((Form)new MessageBoxInfo { MATN = "خطا در ایجاد فاکتور جدید" }).ShowDialog();
             }
         }
         private void radMenuItem9_Click(object sender, EventArgs e)
@@ -294,9 +306,10 @@ namespace WELSATRA
         private void Gv_Anbar_SelectionChanged_1(object sender, EventArgs e)
         {
 
+            SqlConnection connection = null;
             try
             {
-                SqlConnection connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 connection.Open();
                 // Header and party fields are loaded only when the invoice number already has
                 // saved rows.
@@ -410,6 +423,10 @@ namespace WELSATRA
             }
             catch
             {
+                if (connection != null)
+                {
+                    connection.Close();
+                }
             }
 
         }
@@ -458,25 +475,30 @@ namespace WELSATRA
         }
 
         /// <summary>
-        /// Same fixed-position comparison as Txt_HashieKhatar_Leave, but without a try, so
-        /// malformed text throws out of the handler.
+        /// Same fixed-position comparison as Txt_HashieKhatar_Leave, run when the calendar box is
+        /// left.
         /// </summary>
         private void Txt_HashieKhatar1_Leave(object sender, EventArgs e)
         {
-
-            string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
-            string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
-            string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
-
-            string Ary2 = Txt_HashieKhatar.Text.Substring(0, 4);
-            string Arm2 = Txt_HashieKhatar.Text.Substring(5, 2);
-            string Ard2 = Txt_HashieKhatar.Text.Substring(8, 2);
-
-            int tmk = int.Parse(Ary1 + Arm1 + Ard1);
-            int TK = int.Parse(Ary2 + Arm2 + Ard2);
-            if (tmk < TK)
+            try
             {
-                ((Form)new MessageBoxInfo { MATN = " حاشیه خطر نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
+                string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
+                string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
+                string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
+
+                string Ary2 = Txt_HashieKhatar.Text.Substring(0, 4);
+                string Arm2 = Txt_HashieKhatar.Text.Substring(5, 2);
+                string Ard2 = Txt_HashieKhatar.Text.Substring(8, 2);
+
+                int tmk = int.Parse(Ary1 + Arm1 + Ard1);
+                int TK = int.Parse(Ary2 + Arm2 + Ard2);
+                if (tmk < TK)
+                {
+                    ((Form)new MessageBoxInfo { MATN = " حاشیه خطر نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
+                }
+            }
+            catch
+            {
             }
         }
 
@@ -486,37 +508,49 @@ namespace WELSATRA
         private void Txt_HashieBohran_Leave(object sender, EventArgs e)
         {
 
-            string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
-            string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
-            string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
-
-            string Ary2 = Txt_HashieBohran.Text.Substring(0, 4);
-            string Arm2 = Txt_HashieBohran.Text.Substring(5, 2);
-            string Ard2 = Txt_HashieBohran.Text.Substring(8, 2);
-
-            int tmk = int.Parse(Ary1 + Arm1 + Ard1);
-            int TK = int.Parse(Ary2 + Arm2 + Ard2);
-            if (tmk < TK)
+            try
             {
-                ((Form)new MessageBoxInfo { MATN = " حاشیه بحران نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
+                string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
+                string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
+                string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
+
+                string Ary2 = Txt_HashieBohran.Text.Substring(0, 4);
+                string Arm2 = Txt_HashieBohran.Text.Substring(5, 2);
+                string Ard2 = Txt_HashieBohran.Text.Substring(8, 2);
+
+                int tmk = int.Parse(Ary1 + Arm1 + Ard1);
+                int TK = int.Parse(Ary2 + Arm2 + Ard2);
+                if (tmk < TK)
+                {
+                    ((Form)new MessageBoxInfo { MATN = " حاشیه بحران نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
+                }
+            }
+            catch
+            {
             }
         }
 
         private void Txt_HashieBohran1_Leave(object sender, EventArgs e)
         {
-            string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
-            string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
-            string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
-
-            string Ary2 = Txt_HashieBohran.Text.Substring(0, 4);
-            string Arm2 = Txt_HashieBohran.Text.Substring(5, 2);
-            string Ard2 = Txt_HashieBohran.Text.Substring(8, 2);
-
-            int tmk = int.Parse(Ary1 + Arm1 + Ard1);
-            int TK = int.Parse(Ary2 + Arm2 + Ard2);
-            if (tmk < TK)
+            try
             {
-                ((Form)new MessageBoxInfo { MATN = " حاشیه بحران نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
+                string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
+                string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
+                string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
+
+                string Ary2 = Txt_HashieBohran.Text.Substring(0, 4);
+                string Arm2 = Txt_HashieBohran.Text.Substring(5, 2);
+                string Ard2 = Txt_HashieBohran.Text.Substring(8, 2);
+
+                int tmk = int.Parse(Ary1 + Arm1 + Ard1);
+                int TK = int.Parse(Ary2 + Arm2 + Ard2);
+                if (tmk < TK)
+                {
+                    ((Form)new MessageBoxInfo { MATN = " حاشیه بحران نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
+                }
+            }
+            catch
+            {
             }
         }
 
