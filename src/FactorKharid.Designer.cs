@@ -5,10 +5,11 @@ namespace WELSATRA
     {
         private void radButton1_Click(object sender, EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection MyConnection = null;
             try
             {
 
-                System.Data.SqlClient.SqlConnection MyConnection = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                MyConnection = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 MyConnection.Open();
                 Stimulsoft.Report.StiReport stiReport1 = new Stimulsoft.Report.StiReport();
 
@@ -34,6 +35,7 @@ namespace WELSATRA
             }
             catch (Exception aa)
             {
+                if (MyConnection != null) MyConnection.Close();
                 System.Windows.Forms.MessageBox.Show(aa.ToString());
             }
         }
@@ -98,9 +100,10 @@ namespace WELSATRA
         }
         private void Txt_CodeHesab_TextChanged(object sender, EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection MyConnection = null;
             try
             {
-                System.Data.SqlClient.SqlConnection MyConnection = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                MyConnection = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 MyConnection.Open();
                 System.Data.SqlClient.SqlCommand cmnd2 = new System.Data.SqlClient.SqlCommand("Select Name From Table_Sarfasl_Hesab Where ID=N'" + int.Parse(Txt_CodeHesab.Text) + "' ", MyConnection);
                 System.Data.IDataReader dr2 = cmnd2.ExecuteReader();
@@ -112,10 +115,16 @@ namespace WELSATRA
                 MyConnection.Close();
                 Txt_Namehesab.Text = Name_Sarfasl;
             }
-            catch { }
+            catch
+            {
+                if (MyConnection != null) MyConnection.Close();
+                Txt_Namehesab.Text = "";
+            }
         }
         private void Txt_Tedad_TextChanged(object sender, EventArgs e)
         {
+            try
+            {
             if (Txt_Tedad.Text == "")
             {
                 Txt_Tedad.Text = "0";
@@ -126,13 +135,13 @@ namespace WELSATRA
                 {
                     Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad)).ToString();
                 }
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
+                if (Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
                 {
                     Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad)).ToString();
                 }
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
                 {
-                    Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad)).ToString();
+                    Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                 }
             }
               if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
@@ -258,6 +267,8 @@ namespace WELSATRA
                     Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste) + (int.Parse(Txt_Karton.Text) * baste) + (int.Parse(Txt_Baste.Text))).ToString();
                 }
             }
+            }
+            catch (FormatException) { }
 
         }
         private void Txt_Baste_TextChanged(object sender, EventArgs e)
@@ -269,6 +280,8 @@ namespace WELSATRA
                 Mf.ShowDialog();
                 return;
             }
+            try
+            {
             if (Txt_Baste.Text == "")
             {
                 Txt_Baste.Text = "0";
@@ -279,13 +292,13 @@ namespace WELSATRA
                 {
                     Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad)).ToString();
                 }
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
+                if (Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
                 {
                     Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad)).ToString();
                 }
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
                 {
-                    Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad)).ToString();
+                    Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                 }
             }
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
@@ -411,6 +424,8 @@ namespace WELSATRA
                     Txt_TedadKol.Text =( (int.Parse(Txt_Palet.Text) * palet * karton * baste) + (int.Parse(Txt_Karton.Text) * baste) + (int.Parse(Txt_Baste.Text))).ToString();
                 }
             }
+            }
+            catch (FormatException) { }
         }
     }
 

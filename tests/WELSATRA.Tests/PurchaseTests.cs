@@ -275,10 +275,18 @@ namespace WELSATRA.Tests
         [Fact]
         public void The_final_amount_dialog_sets_the_unit_rate_from_what_the_line_cost()
         {
+            // A good of pallets of 3 cartons of 4 packs of 5 units.
+            Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol) values ('99103',@p0,'پالت',2,3,4,5,120)", "کالای 99103 " + Mark);
             var main = Ui.LogIn("admin", "admin").Item2;
-            string rate = null;
+            string rate = null, count = null;
             Kharid(main, f =>
             {
+                // No pallet, 2 cartons, a pack and 3 units: 2*20 + 5 + 3.
+                Type(f, "Txt_CodeKala", "99103");
+                Type(f, "Txt_Karton", "2");
+                Type(f, "Txt_Baste", "1");
+                Type(f, "Txt_Tedad", "3");
+                count = Ui.Find<Control>(f, "Txt_TedadKol").Text;
                 Type(f, "Txt_CodeKala", "99101");
                 Type(f, "Txt_Karton", "2");
                 ((ToolStripItem)typeof(FactorKharid).GetField("radMenuItem9", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
@@ -291,6 +299,7 @@ namespace WELSATRA.Tests
                 Ui.Click(h, "Btn_Sabt");
                 return true;
             });
+            Assert.Equal("48", count);
             Assert.Equal("1,500", rate);
         }
 
