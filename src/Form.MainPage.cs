@@ -49,11 +49,15 @@ namespace WELSATRA
         }
         /// <summary>
         /// Opens the ledger non-modally for the first selected row of GV_Sarfasl, passing cell 1 as
-        /// the account code and cell 2 as the title. It expects a selected row, since
-        /// SelectedRows[0] is read with no guard and no try block.
+        /// the account code and cell 2 as the title. It returns at once when no row is
+        /// selected.
         /// </summary>
         private void مشاهدهدفترحسابToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (GV_Sarfasl.SelectedRows.Count == 0)
+            {
+                return;
+            }
             DaftarHesab d = new DaftarHesab();
             // The two tests are complementary, so exactly one credential set is copied; the code
             // and title lines are the same in both branches.
@@ -193,13 +197,18 @@ namespace WELSATRA
                     // sum back as text; for example "0" plus a cell value of 12 gives "12". The
                     // surrounding catch ends the loop at the first exception and keeps any totals
                     // already written.
-                    for (int i = 0; i <= GV_KalaGroup.RowCount; i++)
+                    Txt_MajmooeResidG.Text = "0";
+                    Txt_MajmooeMResidG.Text = "0";
+                    Txt_MajmooeHavaleG.Text = "0";
+                    Txt_MajmooeMHavaleG.Text = "0";
+                    Txt_MandeAnbarKolG.Text = "0";
+                    for (int i = 0; i < GV_KalaGroup.RowCount; i++)
                     {
-                        Txt_MajmooeResidG.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse(GV_KalaGroup.SelectedRows[i].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResidG.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse(GV_KalaGroup.SelectedRows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_MajmooeHavaleG.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse(GV_KalaGroup.SelectedRows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavaleG.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse(GV_KalaGroup.SelectedRows[i].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKolG.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse(GV_KalaGroup.SelectedRows[i].Cells[7].Value.ToString())).ToString();
+                        Txt_MajmooeResidG.Text = (int.Parse(Txt_MajmooeResidG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[3].Value.ToString())).ToString();
+                        Txt_MajmooeMResidG.Text = (int.Parse(Txt_MajmooeMResidG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[4].Value.ToString())).ToString();
+                        Txt_MajmooeHavaleG.Text = (int.Parse(Txt_MajmooeHavaleG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[5].Value.ToString())).ToString();
+                        Txt_MajmooeMHavaleG.Text = (int.Parse(Txt_MajmooeMHavaleG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[6].Value.ToString())).ToString();
+                        Txt_MandeAnbarKolG.Text = (int.Parse(Txt_MandeAnbarKolG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[7].Value.ToString())).ToString();
                     }
                 }
                 catch
@@ -232,17 +241,20 @@ namespace WELSATRA
                 Gv_Anbar.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
                 try
                 {
-                    // These totals add onto whatever the boxes already hold and are never reset
-                    // here, so each page change builds on the previous result. The group loop
-                    // above reads these same boxes before this loop runs, so it sees the values
-                    // left by the previous refresh.
-                    for (int q = 0; q <= Gv_Anbar.RowCount; q++)
+                    // These totals start from zero on each page change and add every row of
+                    // the grid. The group loop above writes only its own boxes.
+                    Txt_MajmooeResid.Text = "0";
+                    Txt_MajmooeMResid.Text = "0";
+                    Txt_MajmooeHavale.Text = "0";
+                    Txt_MajmooeMHavale.Text = "0";
+                    Txt_MandeAnbarKol.Text = "0";
+                    for (int q = 0; q < Gv_Anbar.RowCount; q++)
                     {
-                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse(Gv_Anbar.SelectedRows[q].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse(Gv_Anbar.SelectedRows[q].Cells[4].Value.ToString())).ToString();
-                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse(Gv_Anbar.SelectedRows[q].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse(Gv_Anbar.SelectedRows[q].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse(Gv_Anbar.SelectedRows[q].Cells[7].Value.ToString())).ToString();
+                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[3].Value.ToString())).ToString();
+                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[4].Value.ToString())).ToString();
+                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[5].Value.ToString())).ToString();
+                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[6].Value.ToString())).ToString();
+                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[7].Value.ToString())).ToString();
                     }
                 }
                 catch
@@ -256,9 +268,9 @@ namespace WELSATRA
                 Gv_Anbar.Columns[4].FormatString = "{0:#,###} ";
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString());
             }
         }
 

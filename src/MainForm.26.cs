@@ -192,18 +192,21 @@ namespace WELSATRA
                 // formatting after it still runs.
                 try
                 {
-                    // Each pass adds one row's receipt, transfer and balance figures onto the
-                    // current value of the total text boxes. The boxes are not reset here, so they
-                    // must already hold an integer such as 0 or int.Parse throws. For example, a
-                    // box holding 0 with row values 300 and 200 ends at 500. The first parse or
-                    // index error ends the loop and leaves the totals as far as they got.
-                    for (int i = 0; i <= Gv_Anbar.RowCount; i++)
+                    // The total boxes start from 0 and each pass adds one row's receipt, transfer
+                    // and balance figures. For example, row values 300 and 200 end at 500. The
+                    // first parse error ends the loop and leaves the totals as far as they got.
+                    Txt_MajmooeResid.Text = "0";
+                    Txt_MajmooeMResid.Text = "0";
+                    Txt_MajmooeHavale.Text = "0";
+                    Txt_MajmooeMHavale.Text = "0";
+                    Txt_MandeAnbarKol.Text = "0";
+                    for (int i = 0; i < Gv_Anbar.RowCount; i++)
                     {
-                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse((Gv_Anbar.SelectedRows[i].Cells[3].Value).ToString())).ToString();
-                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse((Gv_Anbar.SelectedRows[i].Cells[4].Value).ToString())).ToString();
-                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse((Gv_Anbar.SelectedRows[i].Cells[5].Value).ToString())).ToString();
-                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse((Gv_Anbar.SelectedRows[i].Cells[6].Value).ToString())).ToString();
-                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse((Gv_Anbar.SelectedRows[i].Cells[7].Value).ToString())).ToString();
+                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[3].Value).ToString())).ToString();
+                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[4].Value).ToString())).ToString();
+                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[5].Value).ToString())).ToString();
+                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[6].Value).ToString())).ToString();
+                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[7].Value).ToString())).ToString();
                     }
                 }
                 catch (Exception)

@@ -137,6 +137,9 @@ namespace WELSATRA.Tests
             // A second change rebuilds the lists instead of adding the names again.
             Ui.Open(main, "Page_Anbarha");
             Assert.Single(Ui.Find<RadDropDownList>(main, "T_Anbar").Items.Cast<object>(), o => o.ToString() == "MP-Anbar");
+            // The totals add every row's own column, once, however often the page changes.
+            Assert.Equal(Ui.Scalar("select sum(MablaghResid) from Tbl_Anbar").ToString(), Ui.Find<RadTextBox>(main, "Txt_MajmooeMResid").Text);
+            Assert.Equal(Ui.Scalar("select sum(MablaghResid) from Tbl_KalaGroup").ToString(), Ui.Find<RadTextBox>(main, "Txt_MajmooeMResidG").Text);
         }
 
         [Fact]
