@@ -192,11 +192,11 @@ namespace WELSATRA
 
                 // A closed SqlConnection may be reopened, so the same object serves the second
                 // query.
-                con.Open();
                 System.Data.SqlClient.SqlCommand cmd3 = new System.Data.SqlClient.SqlCommand("SELECT CodeDastgah,NameDastgah FROM Tbl_Dastgah_Poz where CodeMasool=@CodeMasool ", con);
                 // int.Parse throws on empty or non-numeric text, for example when no invoice row
                 // was found. The round trip also normalises the code, so " 007" is sent as "7".
                 cmd3.Parameters.AddWithValue("@CodeMasool", int.Parse(Tct_CodeAmel.Text).ToString());
+                con.Open();
                 System.Data.IDataReader dr3;
                 dr3 = cmd3.ExecuteReader();
                 while (dr3.Read())
@@ -408,7 +408,6 @@ namespace WELSATRA
 
 
                 #region Add To DataBase
-                con.Open();
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_Kartkhan (CodeDastgah,NameDastgah,Mablagh,ShomarePeygiri,Tarikh,ShomareResid) " +
                     "Values(@CodeDastgah,@NameDastgah,@Mablagh,@ShomarePeygiri,@Tarikh,@ShomareResid)", con);
                 // A non-integer code, amount or receipt number throws here and nothing is
@@ -421,6 +420,7 @@ namespace WELSATRA
                 cmd.Parameters.AddWithValue("@Tarikh", TarikhPass);
                 cmd.Parameters.AddWithValue("@ShomareResid", int.Parse(Txt_ShomareResid.Text).ToString());
 
+                con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
                 MessageBox.Show("اطلاعات کارتخوان با موفقیت ثبت گردید");
@@ -452,22 +452,22 @@ namespace WELSATRA
                 GV_Kartkhan.Columns[3].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
             // A separate try, so the total is refreshed even if the insert or grid step failed.
             try
             {
                 System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
-                con.Open();
 
                 #region Sum Mablagh
                 // SUM over no rows is NULL, which becomes an empty string here. That empty text
                 // then makes the balance calculation fail to parse.
                 System.Data.SqlClient.SqlCommand cmdqq = new System.Data.SqlClient.SqlCommand("Select sum(Mablagh) From Tbl_Kartkhan where ShomareResid=@ShomareResid ", con);
                 cmdqq.Parameters.AddWithValue("@ShomareResid", int.Parse(Txt_ShomareResid.Text).ToString());
+                con.Open();
                 System.Data.IDataReader drr;
                 drr = cmdqq.ExecuteReader();
                 while (drr.Read())
@@ -540,13 +540,12 @@ namespace WELSATRA
 
 
                 #region Add To DataBase
-                con.Open();
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_Check (CodeCheck,SeriCheck,SerialChek,NameSahebCheck,MablaghCheck,CodeBank,NameBank,ShomareHesab,Shahrestan,TarikhCheck,MaxTarikhPass,TarikhPass,Ekhtelaf,ShomareResid,Tarikh) " +
                     "Values(@CodeCheck,@SeriCheck,@SerialChek,@NameSahebCheck,@MablaghCheck,@CodeBank,@NameBank,@ShomareHesab,@Shahrestan,@TarikhCheck,@MaxTarikhPass,@TarikhPass,@Ekhtelaf,@ShomareResid,@Tarikh)", con);
                 cmd.Parameters.AddWithValue("@CodeCheck", Txt_ShomareCheck.Text);
                 cmd.Parameters.AddWithValue("@SeriCheck", Txt_SeriCheck.Text);
                 cmd.Parameters.AddWithValue("@SerialChek", Txt_SerialCheck.Text);
-                cmd.Parameters.AddWithValue("@NameSahebCheck", Txt_NameHesab.Text);
+                cmd.Parameters.AddWithValue("@NameSahebCheck", Txt_SahebCheck.Text);
                 // Unlike the card amount, the cheque amount and codes are sent as typed, without
                 // int parsing.
                 cmd.Parameters.AddWithValue("@MablaghCheck", Txt_MablsghCheck.Text);
@@ -563,6 +562,7 @@ namespace WELSATRA
                 cmd.Parameters.AddWithValue("@ShomareResid", int.Parse(Txt_ShomareResid.Text).ToString());
                 cmd.Parameters.AddWithValue("@Tarikh", TarikhPass);
 
+                con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
                 MessageBox.Show("اطلاعات چک با موفقیت ثبت گردید");
@@ -589,9 +589,9 @@ namespace WELSATRA
                 Gv_Check.Columns[3].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
             // Runs even when the insert failed, so the shown total always reflects what is stored
@@ -599,13 +599,13 @@ namespace WELSATRA
             try
             {
                 System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
-                con.Open();
 
 
 
                 #region Sum Mablagh
                 System.Data.SqlClient.SqlCommand cmdqq = new System.Data.SqlClient.SqlCommand("Select sum(MablaghCheck) From Tbl_Check where ShomareResid=@ShomareResid ", con);
                 cmdqq.Parameters.AddWithValue("@ShomareResid", int.Parse(Txt_ShomareResid.Text).ToString());
+                con.Open();
                 System.Data.IDataReader drr;
                 drr = cmdqq.ExecuteReader();
                 while (drr.Read())
@@ -654,7 +654,6 @@ namespace WELSATRA
             try
             {
                 System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
-                con.Open();
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_Daryaft (Tarikh,ShomareResid,NameShakhs,NameHesabVariz,Karbar,MablaghFactor,MablaghNaghdi,MablaghKartKhan,MablaghCheck,MablaghTakhfif,DarsadTakhfif,ShomareFactor) " +
                     "Values(@Tarikh,@ShomareResid,@NameShakhs,@NameHesabVariz,@Karbar,@MablaghFactor,@MablaghNaghdi,@MablaghKartKhan,@MablaghCheck,@MablaghTakhfif,@DarsadTakhfif,@ShomareFactor)", con);
                 cmd.Parameters.AddWithValue("@Tarikh", PC.GetYear(DateTime.Now).ToString("0000") + "/" + PC.GetMonth(DateTime.Now).ToString("00") + "/" + PC.GetDayOfMonth(DateTime.Now).ToString("00"));
@@ -671,6 +670,7 @@ namespace WELSATRA
                 cmd.Parameters.AddWithValue("@MablaghTakhfif", adad(Txt_MablaghTakhfif));
                 cmd.Parameters.AddWithValue("@DarsadTakhfif", adad(Txt_DarsadTakhfif));
                 cmd.Parameters.AddWithValue("@ShomareFactor", Txt_ShomareFactor.Text);
+                con.Open();
                 cmd.ExecuteNonQuery();
                 con.Close();
                 MessageBox.Show("دریافت شماره " + Txt_ShomareResid.Text + " با موفقیت ثبت گردید");

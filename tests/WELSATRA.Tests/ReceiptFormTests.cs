@@ -110,10 +110,11 @@ namespace WELSATRA.Tests
             Type(form, "Txt_MablsghCheck", "200000");
             Type(form, "Txt_NameBank", "ملت");
             Type(form, "Txt_TarikhCheck", "1405/06/01");
+            Type(form, "Txt_SahebCheck", "علی رضایی");
 
             PostVoucher(form, "Btn_Check", "9804");
 
-            Assert.Equal(200000, Number("select MablaghCheck from Tbl_Check where SeriCheck=@p0 and CodeCheck='5566' and ShomareResid='987654'", Mark));
+            Assert.Equal(200000, Number("select MablaghCheck from Tbl_Check where SeriCheck=@p0 and CodeCheck='5566' and ShomareResid='987654' and NameSahebCheck=N'علی رضایی'", Mark));
             Assert.Equal("200000", Ui.Find<Control>(form, "Txt_MablaghkolCheck").Text);
             Assert.Equal(200000, Number("select Bedehi from Table_Sarfasl_Hesab where ID=9804"));
             Assert.Equal(200000, Number("select Bedtankar from Table_Sarfasl_Hesab where ID=9802"));
