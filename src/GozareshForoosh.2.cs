@@ -39,13 +39,11 @@ namespace WELSATRA
                     DateTime D2 = PC.ToDateTime(d5, d6, d7, 0, 0, 0, 0);
                     TimeSpan D;
                     D = D2 - D1;
-                    // TedadRooz is the whole number of days from the start date to the end date,
-                    // and the end day is not counted. For example, 1402/01/01 to 1402/01/31 gives
-                    // 30. The same date on both ends gives 0, and an end date before the start
-                    // gives a negative count. If either date box is empty, it stays 0. Every
-                    // average column below divides by this value, so the queries need it to be
-                    // nonzero.
-                    TedadRooz = D.Days;
+                    // TedadRooz is the number of days from the start date to the end date, both
+                    // counted. For example, 1402/01/01 to 1402/01/31 gives 31 and the same date on
+                    // both ends gives 1. If either date box is empty, it stays 0. Every average
+                    // column below divides by this value.
+                    TedadRooz = D.Days + 1;
                 }
 
                 // checkBox6 turns on grouped mode. Both date boxes and both month boxes are

@@ -297,8 +297,8 @@ namespace WELSATRA.Tests
                 Ui.Find<CheckBox>(form, "checkBox6").Checked = true;
                 Choose(form, "Txt_Serch", "استان");
                 Ui.Click(form, "Btn_Serch_2");
-                // Ten days; the net takes the returns, prizes and discounts off.
-                Assert.Equal(new[] { "O-else|500|50|0|500", "O-test|4000|400|200|3650" },
+                // Eleven days, both ends counted; the net takes the returns, prizes and discounts off.
+                Assert.Equal(new[] { "O-else|500|45.45|0|500", "O-test|4000|363.64|200|3650" },
                     Rows(Ui.Find<RadGridView>(form, "GV_Serch_2"), "NameShakhs", "foroosh", "MianginForoosh", "BargashtFroosh", "ForooshKhales").OrderBy(r => r).ToArray());
             });
         }
@@ -355,7 +355,7 @@ namespace WELSATRA.Tests
                 Choose(form, "Txt_EndData", "1391/02/03");
                 Choose(form, "Txt_Keshvar", "K-test");
                 Ui.Click(form, "Btn_Serch_4");
-                Assert.Equal(new[] { "1|G-test|4000|2000|2" },
+                Assert.Equal(new[] { "1|G-test|4000|1333.33|2" },
                     Rows(Ui.Find<RadGridView>(form, "GV_Serch_4"), "Radif", "CodeGrohKala", "MablaghNahaee", "MablaghNahaeeM", "Factor"));
             });
         }
@@ -367,6 +367,7 @@ namespace WELSATRA.Tests
             Line("991", "Ali", "F1", "1391/02/01", 300, kala: "Kala-B");
             Line("992", "Ali", "F1", "1391/02/05", 2000, kala: "Kala-A");
             Line("993", "Reza", "F1", "1391/02/05", 7000, kala: "Kala-A");
+            Ui.Sql("update Tbl_PishFactor set KARTON=2,Jayeze=N'جایزه' where CodeShakhs=@p0 and (NameKala='Kala-B' or NameShakhs='Reza')", Mark);
             Permit();
             Reports(LogIn(), form =>
             {
@@ -374,8 +375,9 @@ namespace WELSATRA.Tests
                 Choose(form, "Txt_EndData", "1391/02/05");
                 Choose(form, "Txt_NameMoshtari", "Ali");
                 Ui.Click(form, "Btn_Serch_5");
-                Assert.Equal(new[] { "Kala-A|3000|750", "Kala-B|300|75" },
-                    Rows(Ui.Find<RadGridView>(form, "GV_Serch_5"), "NameKala", "MablaghNahaee", "MablaghNahaeeM").OrderBy(r => r).ToArray());
+                // Five days, both ends counted; the prize cartons are each goods' own.
+                Assert.Equal(new[] { "Kala-A|3000|600|0", "Kala-B|300|60|2" },
+                    Rows(Ui.Find<RadGridView>(form, "GV_Serch_5"), "NameKala", "MablaghNahaee", "MablaghNahaeeM", "KARTONJ").OrderBy(r => r).ToArray());
             });
         }
 
