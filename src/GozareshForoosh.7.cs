@@ -22,13 +22,13 @@ namespace WELSATRA
                 {
                     SqlConnection SC1 = new SqlConnection(@"Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     SC1.Open();
-                    // Produces one row per distinct DataAdd value for the rep, so several dates in
-                    // the same month give several rows with the same MAH. SUBSTRING is 1-based and
+                    // Produces one row per month code for the rep, so several dates in the same
+                    // month are added into one row. SUBSTRING is 1-based and
                     // takes characters 6 and 7, the two-digit month code that fn_Mah receives.
-                    SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) AS MAH,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,(select sum(TedadKhales) from Tbl_PishFactor where NoeFactor=N'برگشت از فروش') as TedadKhalesB from Tbl_PishFactor where NameVizitor=@NameVizitor GROUP BY DataAdd ", SC1);
+                    SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) AS MAH,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where NameVizitor=@NameVizitor GROUP BY SUBSTRING(DataAdd,6,2) ", SC1);
                     SD1.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_NameVizitor.Text);
                     DataTable dt = new DataTable();
-                    SD1.Fill(dt);
+                    try { SD1.Fill(dt); } finally { SC1.Close(); }
                     this.GV_Serch_6.DataSource = dt;
                     SC1.Close();
                 }
@@ -42,9 +42,9 @@ namespace WELSATRA
                     // to float before dividing, so fractions survive: a reward of 50,000 on sales
                     // of 2,000,000 gives jayezed = 2.5. A rep whose MablaghNahaee sums to 0 makes
                     // SQL Server raise a divide-by-zero error.
-                    SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,(select sum(TedadKhales) from Tbl_PishFactor where NoeFactor=N'برگشت از فروش') as TedadKhalesB from Tbl_PishFactor  GROUP BY NameVizitor ", SC1);
+                    SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor  GROUP BY NameVizitor ", SC1);
                     DataTable dt = new DataTable();
-                    SD1.Fill(dt);
+                    try { SD1.Fill(dt); } finally { SC1.Close(); }
                     this.GV_Serch_7.DataSource = dt;
                     SC1.Close();
                 }
@@ -92,11 +92,11 @@ namespace WELSATRA
                 SC1.Open();
                 // Both bounds are inclusive. Unlike radButton11_Click, this handler has no
                 // try/catch, so a failed query surfaces as an unhandled exception.
-                SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,(select sum(TedadKhales) from Tbl_PishFactor where NoeFactor=N'برگشت از فروش') as TedadKhalesB from Tbl_PishFactor where DataAdd>=@BeginData AND DataAdd<=@EndData GROUP BY NameVizitor ", SC1);
+                SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where DataAdd>=@BeginData AND DataAdd<=@EndData GROUP BY NameVizitor ", SC1);
                 SD1.SelectCommand.Parameters.AddWithValue("@BeginData", Txt_BeginData.Text);
                 SD1.SelectCommand.Parameters.AddWithValue("@EndData", Txt_EndData.Text);
                 DataTable dt = new DataTable();
-                SD1.Fill(dt);
+                try { SD1.Fill(dt); } finally { SC1.Close(); }
                 this.GV_Serch_8.DataSource = dt;
                 SC1.Close();
             }
@@ -136,9 +136,9 @@ namespace WELSATRA
                 // because both sides are zero-padded. The range does not wrap: a Begin later than
                 // End, such as بهمن to تیر, matches no rows. The same months of every year are
                 // added together.
-                SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,(select sum(TedadKhales) from Tbl_PishFactor where NoeFactor=N'برگشت از فروش') as TedadKhalesB from Tbl_PishFactor where SUBSTRING(DataAdd,6,2)>=N'" + Begin + "' AND SUBSTRING(DataAdd,6,2)<=N'" + End + "' GROUP BY NameVizitor ", SC);
+                SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where SUBSTRING(DataAdd,6,2)>=N'" + Begin + "' AND SUBSTRING(DataAdd,6,2)<=N'" + End + "' GROUP BY NameVizitor ", SC);
                 DataTable dt = new DataTable();
-                SD1.Fill(dt);
+                try { SD1.Fill(dt); } finally { SC.Close(); }
                 this.GV_Serch_8.DataSource = dt;
                 SC.Close();
             }
@@ -168,12 +168,12 @@ namespace WELSATRA
                 // The reader has to be closed before the adapter can use the same connection.
                 // Closing SC also closes dr2, so the connection is reopened here.
                 SC.Open();
-                // DARSAD is each date's share of the rep's total within the chosen group. For
+                // DARSAD is each month's share of the rep's total within the chosen group. For
                 // example, 300,000 out of 1,200,000 gives 25.
-                SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) as MAH,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor and CodeGrohKala='" + CodeGroup + "')),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor and CodeGrohKala='" + CodeGroup + "' group by DataAdd ", SC);
+                SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) as MAH,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor and CodeGrohKala='" + CodeGroup + "')),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor and CodeGrohKala='" + CodeGroup + "' group by SUBSTRING(DataAdd,6,2) ", SC);
                 SD1.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_VizitorName.Text);
                 DataTable dt = new DataTable();
-                SD1.Fill(dt);
+                try { SD1.Fill(dt); } finally { SC.Close(); }
                 this.GV_Serch_9.DataSource = dt;
                 SC.Close();
                 // Column 0 is headed as the row number, which the CellFormatting handler fills in.
@@ -193,10 +193,10 @@ namespace WELSATRA
                 if (checkBox3.Checked)
                 {
                     SC.Open();
-                    SqlDataAdapter SD2 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) as MAH,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor )),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor  group by DataAdd ", SC);
+                    SqlDataAdapter SD2 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) as MAH,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor )),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor  group by SUBSTRING(DataAdd,6,2) ", SC);
                     SD2.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_VizitorName.Text);
                     DataTable dt2 = new DataTable();
-                    SD2.Fill(dt2);
+                    try { SD2.Fill(dt2); } finally { SC.Close(); }
                     this.GV_Serch_9.DataSource = dt2;
                     SC.Close();
                     // Rebinding DataSource replaces the grid's columns, so headers and widths are
@@ -242,7 +242,7 @@ namespace WELSATRA
             SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor and SUBSTRING(DataAdd,6,2)='" + Mah + "')),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor and SUBSTRING(DataAdd,6,2)='" + Mah + "' group by CodeGrohKala ", SC);
             SD1.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_VizitorName2.Text);
             DataTable dt = new DataTable();
-            SD1.Fill(dt);
+            try { SD1.Fill(dt); } finally { SC.Close(); }
             this.GV_Serch_10.DataSource = dt;
             SC.Close();
             this.GV_Serch_10.Columns[0].HeaderText = "ردیف";
@@ -262,7 +262,7 @@ namespace WELSATRA
                 SqlDataAdapter SD2 = new SqlDataAdapter("select dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor )),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor  group by CodeGrohKala ", SC);
                 SD2.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_VizitorName2.Text);
                 DataTable dt2 = new DataTable();
-                SD2.Fill(dt2);
+                try { SD2.Fill(dt2); } finally { SC.Close(); }
                 this.GV_Serch_10.DataSource = dt2;
                 SC.Close();
                 this.GV_Serch_10.Columns[0].HeaderText = "ردیف";

@@ -388,12 +388,12 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,NameAnbar) values ('9902','G-other',@p0)", Mark);
             Line("991", "Ali", "F1", "1391/01/10", 600, vizitor: "V-test", group: "9901");
             Line("992", "Ali", "F1", "1391/02/10", 1800, vizitor: "V-test", group: "9901");
-            Line("993", "Ali", "F1", "1391/02/10", 600, vizitor: "V-test", group: "9902");
+            Line("993", "Ali", "F1", "1391/02/20", 600, vizitor: "V-test", group: "9902");
             Permit();
             Reports(LogIn(), form =>
             {
 
-                // One visitor's months.
+                // One visitor's months, a row a month.
                 Choose(form, "Txt_NameVizitor", "V-test");
                 Ui.Click(form, "radButton11");
                 Assert.Equal(new[] { "1|فروردین|600|20", "2|اردیبهشت|2400|80" },
