@@ -206,6 +206,8 @@ namespace WELSATRA
 
             #region Get_Access
             SqlConnection cn = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+            try
+            {
             cn.Open();
             SqlCommand cmd_Access = new SqlCommand("select GKBM,GDBM,GDBTM,GDBGK,GDFK,GFV,GDFVBMM,GDFBVM,GDVBGK,GDVBK,GGK,GKHAS from Tbl_Sath_Dastresi WHERE CodeShakhs=@CodeShakhs AND NameShakhs=@NameShakhs ", cn);
             // The round trip through int parses and re-prints the code, so " 007 " is sent as "7".
@@ -348,6 +350,11 @@ namespace WELSATRA
             }
             cn.Close();
             #endregion
+            }
+            finally
+            {
+                cn.Dispose();
+            }
         }
 
         #endregion
