@@ -6,7 +6,7 @@
  * geographic filter whose text box is not "-", passing the filter text, the period and a day count
  * named @MianginRozane. All results are filled into one shared DataTable, so several active
  * filters stack their rows in the same grid, and any exception in the report stage is caught and
- * ignored.
+ * shown to the user in a message box.
  */
 using System;
 using System.Data;
@@ -29,8 +29,8 @@ namespace WELSATRA
     /// <summary>
     /// The whole report runs here on the UI thread, in sequence, before the handler returns:
     /// connection setup, month mapping, the seed insert and every query. Its only inputs are the
-    /// form's text boxes and the NoeGozaresh member. Its only visible outputs are the grid's data
-    /// source and the header text of the grid's second column.
+    /// form's text boxes and the NoeGozaresh member. Its visible outputs are the grid's data
+    /// source, the header text of the grid's second column and a message if the report fails.
     /// </summary>
     private void radButton45_Click(object sender, EventArgs e)
         {
@@ -157,6 +157,10 @@ namespace WELSATRA
             }
             catch
             { }
+            finally
+            {
+                Connection.Close();
+            }
 
 
 
@@ -1379,7 +1383,14 @@ namespace WELSATRA
                 }
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                Connection.Dispose();
+            }
         }
 
 
