@@ -115,7 +115,8 @@ namespace WELSATRA
                 }
                 // Built from the four public connection fields. If the server cannot be reached,
                 // Open throws, and none of the lists get filled.
-                SqlConnection cnn2 = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                using (SqlConnection cnn2 = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";"))
+                {
                 cnn2.Open();
                 SqlCommand cmd2 = new SqlCommand("select DISTINCT KESHVAR from Tbl_USER where Hamkar=0", cnn2);
                 SqlDataReader dr2 = cmd2.ExecuteReader();
@@ -187,6 +188,7 @@ namespace WELSATRA
                 // This is the last of the seven round trips. If an earlier step throws, the later
                 // lists stay empty because control goes straight to the catch.
                 cnn2.Close();
+                }
 
             }
             catch
