@@ -194,6 +194,7 @@ namespace WELSATRA
                     // A failure in the queries, the rebinding or the colouring shows the full
                     // exception text, and the grid keeps whatever state it had reached.
                     MessageBox.Show(ex.ToString());
+                    con.Close();
                 }
             }
         }
@@ -372,6 +373,7 @@ namespace WELSATRA
                     // As in radButton25, any failure after the guard shows the full exception text
                     // and leaves the grid as far as it got.
                     MessageBox.Show(ex.ToString());
+                    con.Close();
                 }
             }
         }
