@@ -10,6 +10,7 @@ namespace WELSATRA
 
         private void اضافهکردنتضامینToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
+            if (GV_USER.SelectedRows.Count == 0) return;
             AddZamen frm = new AddZamen();
 
             if (NoeKarbar != "1")
@@ -104,9 +105,9 @@ namespace WELSATRA
                     GV_Tazamin.Rows[i].Cells[3].Style.ForeColor = System.Drawing.Color.Blue;
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             try
             {
@@ -173,8 +174,9 @@ namespace WELSATRA
                     this.GV_AllSanad.Rows[i].Cells[8].Style.ForeColor = System.Drawing.Color.Red;
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
             try
@@ -224,9 +226,9 @@ namespace WELSATRA
                     GV_Tazamin2.Rows[i].Cells[3].Style.ForeColor = System.Drawing.Color.Red;
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             try
             {

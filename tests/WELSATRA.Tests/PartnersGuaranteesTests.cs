@@ -214,6 +214,10 @@ namespace WELSATRA.Tests
                 Ui.Find<RadButton>(f, "Btn_Sabt").PerformClick();
             });
             Assert.Equal("2,000,000", Ui.Find<RadGridView>(main, "GV_Tazamin").Rows[0].Cells[16].Value);
+
+            // With no person selected the menu item opens nothing.
+            Ui.Find<RadGridView>(main, "GV_USER").ClearSelection();
+            Assert.Empty(Ui.Answering(() => Menu(main, "GV_USER", "اضافهکردنتضامینToolStripMenuItem")));
         }
 
         [Fact]
