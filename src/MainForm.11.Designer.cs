@@ -7,9 +7,9 @@ namespace WELSATRA
     {
         private void مشاهدهتضامینToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection ConnectionString = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection ConnectionString = new System.Data.SqlClient.SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -194,8 +194,9 @@ namespace WELSATRA
                         GV_Tazamin.Rows[x].Cells[3].Style.ForeColor = System.Drawing.Color.Blue;
                     }
                 }
-                catch
+                catch (System.Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
 
 
@@ -380,8 +381,13 @@ namespace WELSATRA
 
 
             }
-            catch
+            catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                ConnectionString.Dispose();
             }
 
 
