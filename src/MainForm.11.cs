@@ -223,9 +223,16 @@ namespace WELSATRA
                 // with the typed string and nothing is parsed on the client first.
                 sda.SelectCommand.Parameters.AddWithValue("@mablagh", Txt_MablaghDaryafti.Text);
                 DataTable ns = new DataTable();
-                // Because the connection is already open, Fill leaves it open, and it is closed
-                // explicitly after binding.
-                sda.Fill(ns);
+                // Because the connection is already open, Fill leaves it open, so it is closed
+                // explicitly once Fill returns or throws.
+                try
+                {
+                    sda.Fill(ns);
+                }
+                finally
+                {
+                    Con.Close();
+                }
                 GV_Serch_AsnadNaghd.DataSource = ns;
                 Con.Close();
                 // Headers are assigned by position, so the order of the SELECT list decides which
