@@ -38,13 +38,16 @@ namespace WELSATRA
 				if (NoeKarbar == "1"){
 					source = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
 				}
-				source.Open();
-				SqlCommand command = new SqlCommand("Update Tbl_TitrVaOnvan Set Titr=@Titr where id='4'", source);
-				command.Parameters.AddWithValue("@Titr", Txt_PaneveshtListPakhsh.Text);
-				command.ExecuteNonQuery();
-				source.Close();
+				using (source) {
+					source.Open();
+					SqlCommand command = new SqlCommand("Update Tbl_TitrVaOnvan Set Titr=@Titr where id='4'", source);
+					command.Parameters.AddWithValue("@Titr", Txt_PaneveshtListPakhsh.Text);
+					command.ExecuteNonQuery();
+					source.Close();
+				}
 				MessageBox.Show("پانوشت با موفقیت بروزرسانی گردید");
-			} catch {
+			} catch (Exception ex) {
+				MessageBox.Show(ex.Message);
 			}
 		}
 		private void radPageView1_SelectedPageChanged(Object sender, EventArgs e)
@@ -84,6 +87,7 @@ namespace WELSATRA
 		}
 		private void radButton154_Click(object sender, System.EventArgs e)
 		{
+			if (Gv_Anbar.SelectedRows.Count == 0) return;
 			ShowGozareshAnbar ShowGozareshAnbar = new ShowGozareshAnbar();
             if (NoeKarbar != "1")
             {
@@ -107,6 +111,7 @@ namespace WELSATRA
 		}
 		private void radButton155_Click(object sender, System.EventArgs e)
 		{
+			if (GV_KalaGroup.SelectedRows.Count == 0) return;
 			ShowGozareshAnbar ShowGozareshAnbar = new ShowGozareshAnbar();
             if (NoeKarbar != "1")
             {
@@ -130,6 +135,7 @@ namespace WELSATRA
 		}
 		private void radButton157_Click(object sender, System.EventArgs e)
 		{
+			if (GV_Kala.SelectedRows.Count == 0) return;
 			ShowGozareshAnbar ShowGozareshAnbar = new ShowGozareshAnbar();
             if (NoeKarbar != "1")
             {
@@ -153,6 +159,7 @@ namespace WELSATRA
 		}
 		private void radButton158_Click(object sender, System.EventArgs e)
 		{
+			if (GV_Kala.SelectedRows.Count == 0) return;
 			GozaresheSathDovomKalaha GozaresheSathDovomKalaha = new GozaresheSathDovomKalaha();
             if (NoeKarbar != "1")
             {
@@ -200,14 +207,17 @@ namespace WELSATRA
                     Sarfadlha.ShowDialog();
                     Txt_CodeHesabAsli.Text = Sarfadlha.CodeHesan;
                     Txt_NameHesabAsli.Text = Sarfadlha.NameHesan;
-                    source.Open();
-                    SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesabAsli.Text) + "'", source);
-                    System.Data.IDataReader reader = command.ExecuteReader();
-                    while (reader.Read())
+                    using (source)
                     {
-                        masir = reader[0].ToString();
+                        source.Open();
+                        SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesabAsli.Text) + "'", source);
+                        System.Data.IDataReader reader = command.ExecuteReader();
+                        while (reader.Read())
+                        {
+                            masir = reader[0].ToString();
+                        }
+                        source.Close();
                     }
-                    source.Close();
                 }
             }	
 			catch {
@@ -238,14 +248,16 @@ namespace WELSATRA
 					Sarfadlha.ShowDialog();
 					Txt_CodeHesab_Resid.Text = Sarfadlha.CodeHesan;
 					Txt_NameHesab_Resid.Text = Sarfadlha.NameHesan;
-					source.Open();
-					SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesab_Resid.Text) + "'", source);
-					System.Data.IDataReader reader = command.ExecuteReader();
-					while (reader.Read())
-					{
-						masir1 = reader[0].ToString();
+					using (source) {
+						source.Open();
+						SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesab_Resid.Text) + "'", source);
+						System.Data.IDataReader reader = command.ExecuteReader();
+						while (reader.Read())
+						{
+							masir1 = reader[0].ToString();
+						}
+						source.Close();
 					}
-					source.Close();
 				}
 			}	
 			catch {
@@ -279,14 +291,17 @@ namespace WELSATRA
                     Sarfadlha.ShowDialog();
                     Txt_CodeHesab_Resid1.Text = Sarfadlha.CodeHesan;
                     Txt_NameHesab_Resid1.Text = Sarfadlha.NameHesan;
-                    source.Open();
-                    SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesab_Resid1.Text) + "'", source);
-                    System.Data.IDataReader reader = command.ExecuteReader();
-                    while (reader.Read())
+                    using (source)
                     {
-                        masir2 = reader[0].ToString();
+                        source.Open();
+                        SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesab_Resid1.Text) + "'", source);
+                        System.Data.IDataReader reader = command.ExecuteReader();
+                        while (reader.Read())
+                        {
+                            masir2 = reader[0].ToString();
+                        }
+                        source.Close();
                     }
-                    source.Close();
                 }
             }	
 			catch {
@@ -317,13 +332,15 @@ namespace WELSATRA
 					Sarfadlha.ShowDialog();
 					Txt_CodeHesab_Havale.Text = Sarfadlha.CodeHesan;
 					Txt_NameHesab_Havale.Text = Sarfadlha.NameHesan;
-					source.Open();
-					SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesab_Havale.Text) + "'", source);
-					System.Data.IDataReader reader = command.ExecuteReader();
-					while (reader.Read()) {
-						masir1 = reader[0].ToString();
+					using (source) {
+						source.Open();
+						SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesab_Havale.Text) + "'", source);
+						System.Data.IDataReader reader = command.ExecuteReader();
+						while (reader.Read()) {
+							masir1 = reader[0].ToString();
+						}
+						source.Close();
 					}
-					source.Close();
 				}
 			} catch {
 			}
@@ -356,13 +373,16 @@ namespace WELSATRA
                     Sarfadlha.ShowDialog();
                     Txt_CodeHesab_Havale1.Text = Sarfadlha.CodeHesan;
                     Txt_NameHesab_Havale1.Text = Sarfadlha.NameHesan;
-                    source.Open();
-                    SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesab_Havale1.Text) + "'", source);
-                    System.Data.IDataReader reader = command.ExecuteReader();
-                    while (reader.Read()) {
-                        masir2 = reader[0].ToString();
+                    using (source)
+                    {
+                        source.Open();
+                        SqlCommand command = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + int.Parse(Txt_CodeHesab_Havale1.Text) + "'", source);
+                        System.Data.IDataReader reader = command.ExecuteReader();
+                        while (reader.Read()) {
+                            masir2 = reader[0].ToString();
+                        }
+                        source.Close();
                     }
-                    source.Close();
                 }
             }	
 			catch {
@@ -424,7 +444,8 @@ namespace WELSATRA
                 GV_Resid.Columns[6].Width = 150;
                 GV_Resid.Columns[6].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             }
-			catch {
+			catch (Exception ex) {
+				MessageBox.Show(ex.Message);
 			}
 		}
     }

@@ -161,6 +161,9 @@ namespace WELSATRA.Tests
             Select(Ui.Find<RadGridView>(main, "GV_Kala"), 2, Mark + "-" + Kala1);
             Assert.Equal(new[] { "lot" + Kala1 + "|1405/01/01|" + Mark + "|15|15|100|1500", "lot2|1405/02/01|" + Mark + "|20|20|50|1000",
                 "جمع موجودی: 35", "جمع ارزش موجودی: 2,500", "گزارش سطح دوم کالای " + Mark + "-" + Kala1 }, Report(main, "radButton158"));
+            // With no goods item selected the button opens nothing.
+            Ui.Find<RadGridView>(main, "GV_Kala").ClearSelection();
+            Assert.Null(Report(main, "radButton158"));
         }
 
         [Fact]
