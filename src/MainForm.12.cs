@@ -41,6 +41,7 @@ public partial class MainForm : RadForm
                                         MANAGEPASSWORD + ";");
 
 
+            using var conScope = con;
             con.Open();
 
             // ROW_NUMBER numbers the matches 1..n in ID order, so the ROW column counts only the
