@@ -137,7 +137,7 @@ namespace WELSATRA
 
                 var myAdapterw =
                     new SqlDataAdapter(
-                        "select ROW_NUMBER() over(order by ID) AS 'ردیف',RozeHafte as 'روز هفته',CodeVizitor as 'کد ویزیتور',NameVizitor as 'نام ویزیتور',RozeHafte as 'روز هفته',Masir1 as 'مسیر 1',Masir2 as 'مسیر 2',Masir3 as 'مسیر 3',Masir4 as 'مسیر 4',Moshtari as 'نام مشتری',DATA as 'تاریخ ثبت',NoeSabt as 'ثبت بر اساس' from Tbl_MasirVizitor where CodeMoshtari=N'" +
+                        "select ROW_NUMBER() over(order by ID) AS 'ردیف',RozeHafte as 'روز هفته',CodeVizitor as 'کد ویزیتور',NameVizitor as 'نام ویزیتور',Masir1 as 'مسیر 1',Masir2 as 'مسیر 2',Masir3 as 'مسیر 3',Masir4 as 'مسیر 4',Moshtari as 'نام مشتری',DATA as 'تاریخ ثبت',NoeSabt as 'ثبت بر اساس' from Tbl_MasirVizitor where CodeMoshtari=N'" +
                         int.Parse(Txt_CodeShakhs_Masir.Text) + "' ORDER BY CodeRozeHafte ", conn);
                 var dtbl = new DataTable();
                 myAdapterw.Fill(dtbl);
@@ -292,16 +292,27 @@ namespace WELSATRA
             var frm = new SHOWPAYAMHA();
 
 
-            conn.Open();
-
-            var cmd = new SqlCommand(
-                "SELECT count(ShomareSefaresh) FROM Tbl_SefareshKala where TaeedModirBazargani=N'ندارد' AND TaeedModirMali=N'ندارد' ",
-                conn);
-
             var obj1 = 0;
-            var dr = cmd.ExecuteReader();
-            while (dr.Read()) obj1 = int.Parse(dr[0].ToString());
-            conn.Close();
+            try
+            {
+                conn.Open();
+
+                var cmd = new SqlCommand(
+                    "SELECT count(ShomareSefaresh) FROM Tbl_SefareshKala where TaeedModirBazargani=N'ندارد' AND TaeedModirMali=N'ندارد' ",
+                    conn);
+
+                var dr = cmd.ExecuteReader();
+                while (dr.Read()) obj1 = int.Parse(dr[0].ToString());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+                return;
+            }
+            finally
+            {
+                conn.Close();
+            }
 
             if (obj1 > 0)
             {

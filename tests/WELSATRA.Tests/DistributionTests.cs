@@ -104,6 +104,7 @@ namespace WELSATRA.Tests
             Ui.Find<RadTextBox>(main, "Txt_CodeShakhs_Masir").Text = second.ToString();
             Ui.Click(main, "radButton165");
             Assert.Equal(new[] { "دوشنبه" }, Column(grid, 1));
+            Assert.Equal(new[] { "Dist-C2" }, Column(grid, 8));
             vizitor.Text = "Dist-Vizitor";
             Ui.Click(main, "radButton56");
             // A route clicked in its fourth column fills its own boxes; a reload after the click lists the routes whole.
