@@ -26,9 +26,9 @@ namespace WELSATRA
         /// </summary>
         private void Txt_Fish_TextChanged(object sender, EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection();
 
                 // The two tests are complementary, so exactly one assignment runs; a null
                 // NoeKarbar is not "1" and therefore gets the regular credentials.
@@ -146,6 +146,7 @@ namespace WELSATRA
             }
             catch
             {
+                conn.Close();
             }
         }
         /// <summary>
@@ -274,9 +275,9 @@ namespace WELSATRA
         /// </summary>
         private void Txt_CodeShakhs_P_TextChanged(object sender, EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection();
                 
                 if (this.NoeKarbar != "1")
                 {
@@ -340,6 +341,7 @@ namespace WELSATRA
             }
             catch
             {
+                conn.Close();
             }
         }
         /// <summary>
@@ -359,11 +361,10 @@ namespace WELSATRA
                 // nothing and ends the back-and-forth between the two handlers.
                 if (!string.IsNullOrEmpty(i))
                 {
-                    // Parsing drops leading zeros, so "007" becomes "7". A run too long for int
-                    // throws OverflowException. Non-ASCII digits that \D still counts as digits
-                    // make int.Parse throw FormatException. This handler has no catch, so either
-                    // exception leaves it.
-                    tt = int.Parse(i);
+                    // Parsing drops leading zeros, so "007" becomes "7". A run too long for int,
+                    // or non-ASCII digits that \D still counts as digits, does not parse and is
+                    // skipped.
+                    if (!int.TryParse(i, out tt)) continue;
                     // Each digit run overwrites the code box in turn, so the last run wins: "12
                     // and 34" leaves "34".
                     this.Txt_CodeShakhs_P.Text = tt.ToString();
@@ -482,9 +483,9 @@ namespace WELSATRA
         /// </summary>
         private void Txt_CodeShakhs_M_TextChanged(object sender, EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection();
                 
                 if (this.NoeKarbar != "1")
                 {
@@ -542,11 +543,12 @@ namespace WELSATRA
             }
             catch
             {
+                conn.Close();
             }
         }
         /// <summary>
         /// Digits in the M name box are copied into Txt_CodeShakhs_M, with the last digit run
-        /// winning and the same parse exceptions for oversized or non-ASCII digit runs.
+        /// winning and oversized or non-ASCII digit runs skipped in the same way.
         /// </summary>
         private void Txt_NameShakhs_M_TextChanged(object sender, EventArgs e)
         {
@@ -558,7 +560,7 @@ namespace WELSATRA
                 {
                     // Setting the code box here starts the M code lookup, which rewrites this name
                     // box with the found person's name and category.
-                    tt = int.Parse(i);
+                    if (!int.TryParse(i, out tt)) continue;
                     this.Txt_CodeShakhs_M.Text = tt.ToString();
                 }
             }

@@ -379,7 +379,8 @@ namespace WELSATRA
             {
                 if (!string.IsNullOrEmpty(value))
                 {
-                    int i = int.Parse(value);
+                    int i;
+                    if (!int.TryParse(value, out i)) continue;
                     Txt_CodePER.Text = i.ToString();
                 }
             }

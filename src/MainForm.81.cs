@@ -27,7 +27,7 @@ namespace WELSATRA
         /// Splits the text on runs of non-digits and writes each digit run, parsed as int, into
         /// Txt_CodeShakhs_Mali, so the last run wins and leading zeros drop: "ab 007 x 34" splits
         /// into "", "007", "34" and the code box ends up "34". Text with no digits at all leaves
-        /// the code box unchanged.
+        /// the code box unchanged, and a run past int's range is passed over.
         /// </summary>
         private void Txt_NameShakhs1_Mali_TextChanged(object sender, EventArgs e)
         {
@@ -39,7 +39,8 @@ namespace WELSATRA
                 // and an empty last element when it ends with one; both are skipped here.
                 if (!string.IsNullOrEmpty(value))
                 {
-                    int i = int.Parse(value);
+                    int i;
+                    if (!int.TryParse(value, out i)) continue;
                     this.Txt_CodeShakhs_Mali.Text = i.ToString();
                 }
             }
@@ -61,7 +62,8 @@ namespace WELSATRA
             {
                 if (!string.IsNullOrEmpty(value))
                 {
-                    int i = int.Parse(value);
+                    int i;
+                    if (!int.TryParse(value, out i)) continue;
 
                     this.Txt_CodeShakhs_Bazargani.Text = i.ToString();
 

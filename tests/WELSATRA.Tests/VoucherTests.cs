@@ -291,6 +291,9 @@ namespace WELSATRA.Tests
 
             Ui.Find<RadTextBox>(main, "Txt_CodeShakhs_P").Text = id;
             Assert.Equal("vt person-بستانکار تجاری", Ui.Find<RadTextBox>(main, "Txt_NameShakhs_P").Text);
+            // A digit run past int's range, such as a phone number, is passed over.
+            Ui.Find<RadTextBox>(main, "Txt_NameShakhs_P").Text = "tel 09121234567";
+            Assert.Equal(id, Ui.Find<RadTextBox>(main, "Txt_CodeShakhs_P").Text);
 
             Ui.Find<RadTextBox>(main, "Txt_NameShakhs_M").Text = "code " + id;
             Assert.Equal(id, Ui.Find<RadTextBox>(main, "Txt_CodeShakhs_M").Text);
