@@ -92,7 +92,7 @@ namespace WELSATRA
                 {
                     MABLAGH = (G_7.Rows[i].Cells[6].Value).ToString();
                     MABLAGH = MABLAGH.Replace(",", "");
-                    MABLAGH_s = long.Parse(MABLAGH);
+                    MABLAGH_s = string.IsNullOrWhiteSpace(MABLAGH) ? 0 : long.Parse(MABLAGH);
                     totalmablagh += MABLAGH_s;
                 }
 
@@ -150,8 +150,9 @@ namespace WELSATRA
                           @"Data Source=" + MANAGESERVER +
                          ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
+                int codeKala = int.Parse(Txt_CodeKala_Sefaresh.Text);
                 conn.Open();
-                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar from Tbl_Mojoodi_Kalaha where  CodeKala=N'" + int.Parse(Txt_CodeKala_Sefaresh.Text) + "' order by DataAdd DESC", conn);
+                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar from Tbl_Mojoodi_Kalaha where  CodeKala=N'" + codeKala + "' order by DataAdd DESC", conn);
                 System.Data.SqlClient.SqlDataReader dr = cmd.ExecuteReader();
 
                 while (dr.Read())
@@ -200,8 +201,10 @@ namespace WELSATRA
                 conn.Close();
                 System.Windows.Forms.MessageBox.Show("وضعیت با موفقیت تنظیم گردید");
             }
-            catch
+            catch (Exception ex)
             {
+                conn.Close();
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
             }
         }
 
@@ -231,7 +234,7 @@ namespace WELSATRA
                 {
                     MABLAGH = Row.Cells[6].Value.ToString();
                     MABLAGH = MABLAGH.Replace(",", "");
-                    if (long.Parse(MABLAGH) > 0)
+                    if (!string.IsNullOrWhiteSpace(MABLAGH) && long.Parse(MABLAGH) > 0)
                     {
                         KARTON += long.Parse(MABLAGH);
                     }
@@ -250,7 +253,7 @@ namespace WELSATRA
                 {
                     MABLAGH = Row.Cells[6].Value.ToString();
                     MABLAGH = MABLAGH.Replace(",", "");
-                    if (long.Parse(MABLAGH) > 0)
+                    if (!string.IsNullOrWhiteSpace(MABLAGH) && long.Parse(MABLAGH) > 0)
                     {
                         KARTON += long.Parse(MABLAGH);
                     }
@@ -282,12 +285,20 @@ namespace WELSATRA
                          ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
                 //Tbl_HesabAshkhas
-                conn.Open();
-                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("update Tbl_HesabAshkhas set CodeShakhs=N'0',CodeHesab=N'0',NameHesab=N'-',Masir=N'-',Mahiat=N'-' where NameShakhs=@NameShakhs ", conn);
-                cmd.Parameters.AddWithValue("@NameShakhs", Txt_mahiat.Text);
-                cmd.ExecuteNonQuery();
-                conn.Close();
-                System.Windows.Forms.MessageBox.Show("حساب با موفقیت برای شخص موردنظر حذف گردید");
+                try
+                {
+                    conn.Open();
+                    System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("update Tbl_HesabAshkhas set CodeShakhs=N'0',CodeHesab=N'0',NameHesab=N'-',Masir=N'-',Mahiat=N'-' where NameShakhs=@NameShakhs ", conn);
+                    cmd.Parameters.AddWithValue("@NameShakhs", Txt_mahiat.Text);
+                    cmd.ExecuteNonQuery();
+                    conn.Close();
+                    System.Windows.Forms.MessageBox.Show("حساب با موفقیت برای شخص موردنظر حذف گردید");
+                }
+                catch (Exception ex)
+                {
+                    conn.Close();
+                    System.Windows.Forms.MessageBox.Show(ex.ToString());
+                }
             }
         }
 
@@ -352,19 +363,25 @@ namespace WELSATRA
                 }
                 conn.Close();
                 conn.Open();
-                Stimulsoft.Report.StiReport report = new Stimulsoft.Report.StiReport();
-                report.Load("PishFactor.mrt");
-                report.Dictionary.Databases.Add(new Stimulsoft.Report.Dictionary.StiSqlDatabase("Connection1",
-                    @"Integrated Security=False;Data Source=" + SERVER +
-                         ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD));
-                report.Compile();
-                report["ShomareFactor"] = int.Parse(Gv_FactorForosh.SelectedRows[0].Cells[3].Value.ToString());
-                report["AdressKharidar"] = ADRESS;
-                report["TelephoneKharidar"] = TELL1;
-                report["CodeEghtesadiKharidar"] = TYPEPER;
-                report.Render();
-                report.Print(true);
-                conn.Close();
+                try
+                {
+                    Stimulsoft.Report.StiReport report = new Stimulsoft.Report.StiReport();
+                    report.Load("PishFactor.mrt");
+                    report.Dictionary.Databases.Add(new Stimulsoft.Report.Dictionary.StiSqlDatabase("Connection1",
+                        @"Integrated Security=False;Data Source=" + SERVER +
+                             ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD));
+                    report.Compile();
+                    report["ShomareFactor"] = int.Parse(Gv_FactorForosh.SelectedRows[0].Cells[3].Value.ToString());
+                    report["AdressKharidar"] = ADRESS;
+                    report["TelephoneKharidar"] = TELL1;
+                    report["CodeEghtesadiKharidar"] = TYPEPER;
+                    report.Render();
+                    report.Print(true);
+                }
+                finally
+                {
+                    conn.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -404,8 +421,9 @@ namespace WELSATRA
                     DTHF = dr[1].ToString();
                 }
                 conn.Close();
+                int codeShakhsId = int.Parse(CodeShakhs);
                 conn.Open();
-                System.Data.SqlClient.SqlCommand cmd1 = new System.Data.SqlClient.SqlCommand("select EGHTESAD,ADRESS,MOBILE from Tbl_USER WHERE ID=N'" + int.Parse(CodeShakhs) + "' ", conn);
+                System.Data.SqlClient.SqlCommand cmd1 = new System.Data.SqlClient.SqlCommand("select EGHTESAD,ADRESS,MOBILE from Tbl_USER WHERE ID=N'" + codeShakhsId + "' ", conn);
                 System.Data.IDataReader dr1 = cmd1.ExecuteReader();
                 while (dr1.Read())
                 {
@@ -415,21 +433,27 @@ namespace WELSATRA
                 }
                 conn.Close();
                 conn.Open();
-                Stimulsoft.Report.StiReport report = new Stimulsoft.Report.StiReport();
-                report.Load("FaktorKharid.mrt");
-                report.Dictionary.Databases.Add(new Stimulsoft.Report.Dictionary.StiSqlDatabase("Connection1",
-                    @"Integrated Security=False;Data Source=" + SERVER +
-                         ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD));
-                report.Compile();
-                report["ShomareFactor"] = int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString());
-                report["AdressForoshande"] = ADRESS;
-                report["TelephoneForoshande"] = TELL1;
-                report["CodeEghtesadiForooshande"] = CodeEghtesadi;
-                report["Mande"] = GV_FACTORKHARID.SelectedRows[0].Cells[5].Value.ToString();
-                report["DTHKF"] = DTHF;
-                report.Render();
-                report.Print(true);
-                conn.Close();
+                try
+                {
+                    Stimulsoft.Report.StiReport report = new Stimulsoft.Report.StiReport();
+                    report.Load("FaktorKharid.mrt");
+                    report.Dictionary.Databases.Add(new Stimulsoft.Report.Dictionary.StiSqlDatabase("Connection1",
+                        @"Integrated Security=False;Data Source=" + SERVER +
+                             ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD));
+                    report.Compile();
+                    report["ShomareFactor"] = int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString());
+                    report["AdressForoshande"] = ADRESS;
+                    report["TelephoneForoshande"] = TELL1;
+                    report["CodeEghtesadiForooshande"] = CodeEghtesadi;
+                    report["Mande"] = GV_FACTORKHARID.SelectedRows[0].Cells[5].Value.ToString();
+                    report["DTHKF"] = DTHF;
+                    report.Render();
+                    report.Print(true);
+                }
+                finally
+                {
+                    conn.Close();
+                }
                 conn.Open();
                 System.Data.SqlClient.SqlCommand cmd4 = new System.Data.SqlClient.SqlCommand("UPDATE Tbl_FaktorKharid SET Chap+=N'" + 1 + "' where ShomareFactor=N'" + int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString()) + "' ", conn);
                 cmd4.ExecuteNonQuery();

@@ -240,12 +240,12 @@ namespace WELSATRA
                     for (int f = 0; f < GV_Bedehkaran.RowCount; f++)
                     {
                         // Value.ToString throws on a null cell. Commas are removed before parsing,
-                        // for example "1,250,000" becomes 1250000. long.Parse rejects decimal
-                        // points and empty text, and any such failure ends the handler through the
-                        // catch.
+                        // for example "1,250,000" becomes 1250000. Empty text counts as 0;
+                        // long.Parse rejects decimal points, and such a failure ends the handler
+                        // through the catch.
                         string Mbalagh_7 = GV_Bedehkaran.Rows[f].Cells[6].Value.ToString();
                         Mbalagh_7 = Mbalagh_7.Replace(",", "");
-                        h = h + long.Parse(Mbalagh_7);
+                        h = h + (string.IsNullOrWhiteSpace(Mbalagh_7) ? 0 : long.Parse(Mbalagh_7));
                     }
                     // "N0" prints the total with group separators and no decimals, for example
                     // 3500000 as "3,500,000" in a culture that uses commas. An empty grid leaves h
@@ -258,7 +258,7 @@ namespace WELSATRA
                     {
                         string Mbalagh_7 = G_7.Rows[f].Cells[6].Value.ToString();
                         Mbalagh_7 = Mbalagh_7.Replace(",", "");
-                        TotalMablagh_7 = TotalMablagh_7 + long.Parse(Mbalagh_7);
+                        TotalMablagh_7 = TotalMablagh_7 + (string.IsNullOrWhiteSpace(Mbalagh_7) ? 0 : long.Parse(Mbalagh_7));
                     }
                     // Written only if every earlier step succeeded; otherwise both labels keep
                     // their previous text.

@@ -1080,14 +1080,14 @@ namespace WELSATRA
 
 
 					// Sums MablaghNahaee over every row. Commas are removed from the text before
-					// long.Parse, which throws on an empty or fractional value. Example: 1,200,000
+					// long.Parse, which throws on a fractional value; an empty one counts as 0. Example: 1,200,000
 					// and 350,000 add to 1550000, which N0 shows as 1,550,000 with the current
 					// culture's separator.
 					for (int n = 0; n < GV_Bedehkaran.RowCount; n++)
 					{
 						string Rcount = GV_Bedehkaran.Rows[n].Cells[6].Value.ToString();
 						Rcount = Rcount.Replace(",", "");
-						MablaghBedo = (long)(MablaghBedo + long.Parse(Rcount));
+						MablaghBedo = (long)(MablaghBedo + (string.IsNullOrWhiteSpace(Rcount) ? 0 : long.Parse(Rcount)));
 
 					}
 					radLabel233.Text = MablaghBedo.ToString("N0");
@@ -1099,7 +1099,7 @@ namespace WELSATRA
 					{
 						string Rcount = G_7.Rows[n].Cells[6].Value.ToString();
 						Rcount = Rcount.Replace(",", "");
-						MablaghBedo2 = (long)(MablaghBedo2 + long.Parse(Rcount));
+						MablaghBedo2 = (long)(MablaghBedo2 + (string.IsNullOrWhiteSpace(Rcount) ? 0 : long.Parse(Rcount)));
 
 					}
 					radLabel237.Text = MablaghBedo2.ToString("N0");

@@ -868,8 +868,8 @@ namespace WELSATRA
                 myConnection.Close();
                 // Sums column 6 of every row now in G_7, removing thousands commas first:
                 // "1,250,000" becomes 1250000. An Int64 holds the total, and N0 formats it back
-                // with group separators and no decimals. A value with a decimal point, or a
-                // missing cell value, makes the sum throw, and the label keeps its old text.
+                // with group separators and no decimals. A missing cell value counts as 0; a value
+                // with a decimal point makes the sum throw, and the label keeps its old text.
                 Int64 jam = 0;
 
                 for (int l = 0; l < G_7.RowCount; l++)
@@ -878,7 +878,7 @@ namespace WELSATRA
                     string val = G_7.Rows[l].Cells[6].Value.ToString();
                     val = val.Replace(",", "");
 
-                    jam += Int64.Parse(val);
+                    jam += string.IsNullOrWhiteSpace(val) ? 0 : Int64.Parse(val);
                 }
                 radLabel237.Text = jam.ToString("N0");
             }

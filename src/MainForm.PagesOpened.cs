@@ -91,7 +91,7 @@ namespace WELSATRA
                     long sum = 0;
                     foreach (DataRow row in ((DataTable)GV_Bedehkaran.DataSource).Rows)
                     {
-                        sum = sum + long.Parse(row[6].ToString().Replace(",", ""));
+                        sum = sum + (row[6] == DBNull.Value ? 0 : long.Parse(row[6].ToString().Replace(",", "")));
                     }
                     radLabel233.Text = radLabel237.Text = sum.ToString("N0");
                 }

@@ -205,7 +205,7 @@ namespace WELSATRA
                 {
                     string bedidMoshtari = GV_Bedehkaran.Rows[i].Cells[6].Value.ToString();
                     bedidMoshtari = bedidMoshtari.Replace(",", "");
-                    TotalBedidebed += long.Parse(bedidMoshtari);
+                    TotalBedidebed += string.IsNullOrWhiteSpace(bedidMoshtari) ? 0 : long.Parse(bedidMoshtari);
                 }
                 radLabel233.Text = TotalBedidebed.ToString("N0");
 
@@ -215,7 +215,7 @@ namespace WELSATRA
 
                     string bedidMoshtari = G_7.Rows[i].Cells[6].Value.ToString();
                     bedidMoshtari = bedidMoshtari.Replace(",", "");
-                    chekkk += long.Parse(bedidMoshtari);
+                    chekkk += string.IsNullOrWhiteSpace(bedidMoshtari) ? 0 : long.Parse(bedidMoshtari);
                 }
                 radLabel237.Text = chekkk.ToString("N0");
 
