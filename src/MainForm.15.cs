@@ -105,31 +105,36 @@ namespace WELSATRA
                 {
                     // Each pass parses the current text box value and adds one cell to it.
                     // Example: Txt_MajmooeResid holds "10" and the cell holds "5", so the box
-                    // becomes "15". The totals are never reset first, so they build on whatever
-                    // text the boxes already contain. Any parse or index exception ends the loop
-                    // quietly through the empty catch, which keeps the amounts added so far and
-                    // lets the rest of the handler run.
-                    for (i = 0; i <= Gv_Anbar.RowCount; i++)
+                    // becomes "15". The totals are reset to "0" first, so each reload sums the
+                    // grid rows from scratch. Any exception ends the loop and is reported by the
+                    // catch, after which the rest of the handler runs.
+                    Txt_MajmooeResid.Text = "0";
+                    Txt_MajmooeMResid.Text = "0";
+                    Txt_MajmooeHavale.Text = "0";
+                    Txt_MajmooeMHavale.Text = "0";
+                    Txt_MandeAnbarKol.Text = "0";
+                    for (i = 0; i < Gv_Anbar.RowCount; i++)
                     {
                         Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) +
-                                                 int.Parse(Gv_Anbar.SelectedRows[i].Cells[3].Value.ToString()))
+                                                 int.Parse(Gv_Anbar.Rows[i].Cells[3].Value.ToString()))
                             .ToString();
                         Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) +
-                                                  int.Parse(Gv_Anbar.SelectedRows[i].Cells[4].Value.ToString()))
+                                                  int.Parse(Gv_Anbar.Rows[i].Cells[4].Value.ToString()))
                             .ToString();
                         Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) +
-                                                  int.Parse(Gv_Anbar.SelectedRows[i].Cells[5].Value.ToString()))
+                                                  int.Parse(Gv_Anbar.Rows[i].Cells[5].Value.ToString()))
                             .ToString();
                         Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) +
-                                                   int.Parse(Gv_Anbar.SelectedRows[i].Cells[6].Value.ToString()))
+                                                   int.Parse(Gv_Anbar.Rows[i].Cells[6].Value.ToString()))
                             .ToString();
                         Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) +
-                                                  int.Parse(Gv_Anbar.SelectedRows[i].Cells[7].Value.ToString()))
+                                                  int.Parse(Gv_Anbar.Rows[i].Cells[7].Value.ToString()))
                             .ToString();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.ToString());
                 }
 
                 // The custom format "#,###" adds group separators and a trailing space. For
@@ -171,9 +176,9 @@ namespace WELSATRA
         /// </summary>
         private void حذفانبارموردنظرToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            SqlConnection conn = new SqlConnection();
             try
             {
-                SqlConnection conn = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     conn = new SqlConnection(
@@ -317,29 +322,35 @@ namespace WELSATRA
                 int i;
                 try
                 {
-                    // Same accumulation as in the add handler. The totals add onto the current
-                    // text box contents, and any exception stops the loop silently.
-                    for (i = 0; i <= Gv_Anbar.RowCount; i++)
+                    // Same accumulation as in the add handler. The totals start from "0", and
+                    // any exception stops the loop and is reported.
+                    Txt_MajmooeResid.Text = "0";
+                    Txt_MajmooeMResid.Text = "0";
+                    Txt_MajmooeHavale.Text = "0";
+                    Txt_MajmooeMHavale.Text = "0";
+                    Txt_MandeAnbarKol.Text = "0";
+                    for (i = 0; i < Gv_Anbar.RowCount; i++)
                     {
                         Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) +
-                                                 int.Parse(Gv_Anbar.SelectedRows[i].Cells[3].Value.ToString()))
+                                                 int.Parse(Gv_Anbar.Rows[i].Cells[3].Value.ToString()))
                             .ToString();
                         Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) +
-                                                  int.Parse(Gv_Anbar.SelectedRows[i].Cells[4].Value.ToString()))
+                                                  int.Parse(Gv_Anbar.Rows[i].Cells[4].Value.ToString()))
                             .ToString();
                         Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) +
-                                                  int.Parse(Gv_Anbar.SelectedRows[i].Cells[5].Value.ToString()))
+                                                  int.Parse(Gv_Anbar.Rows[i].Cells[5].Value.ToString()))
                             .ToString();
                         Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) +
-                                                   int.Parse(Gv_Anbar.SelectedRows[i].Cells[6].Value.ToString()))
+                                                   int.Parse(Gv_Anbar.Rows[i].Cells[6].Value.ToString()))
                             .ToString();
                         Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) +
-                                                  int.Parse(Gv_Anbar.SelectedRows[i].Cells[7].Value.ToString()))
+                                                  int.Parse(Gv_Anbar.Rows[i].Cells[7].Value.ToString()))
                             .ToString();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.ToString());
                 }
 
                 // Only columns 4, 6 and 7 get the grouped-number format; the other columns keep
@@ -351,6 +362,10 @@ namespace WELSATRA
             catch (Exception h)
             {
                 MessageBox.Show(h.ToString());
+            }
+            finally
+            {
+                conn.Dispose();
             }
         }
 

@@ -174,13 +174,17 @@ namespace WELSATRA
                 this.Gv_Anbar.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
 
 
-                // The running total for each sum is the text box's own current text, and nothing
-                // in this method resets it first. With a box at "0" and rows of 5 and 7, the box
-                // ends at "12". Int32.Parse rejects decimals and values beyond about 2.1 billion.
+                // Each total box is set to "0" first and then adds every row: rows of 5 and 7
+                // end at "12". Int32.Parse rejects decimals and values beyond about 2.1 billion.
                 // The empty catch then stops the loop, leaving the totals from the rows already
                 // added.
                 try
                 {
+                    Txt_MajmooeResid.Text = "0";
+                    Txt_MajmooeMResid.Text = "0";
+                    Txt_MajmooeHavale.Text = "0";
+                    Txt_MajmooeMHavale.Text = "0";
+                    Txt_MandeAnbarKol.Text = "0";
                     for (int k = 0; k < Gv_Anbar.RowCount; k++)
                     {
                         Txt_MajmooeResid.Text = (Int32.Parse(Txt_MajmooeResid.Text) + Int32.Parse(Gv_Anbar.Rows[k].Cells[3].Value.ToString())).ToString();
