@@ -175,6 +175,9 @@ namespace WELSATRA.Tests
         [Fact]
         public void Warehouses_and_groups_are_added_and_edited_through_their_dialogs()
         {
+            // Two warehouses and two groups with receipts: the totals add every row, afresh at each reload.
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar,TedadResid) values ('990957',@p0,3),('990958',@p1,4)", Mark + "-a", Mark + "-b");
+            Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,TedadResid) values ('990957',@p0,3),('990958',@p1,4)", Mark + "-a", Mark + "-b");
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Answering(() => Ui.Click(main, "Btn_AddAnbar"), DialogResult.OK, f =>
             {
@@ -187,6 +190,7 @@ namespace WELSATRA.Tests
             var anbar = Ui.Find<RadGridView>(main, "Gv_Anbar");
             Assert.Contains(Table(anbar).Rows.Cast<DataRow>(), r => r[1].ToString() == Mark);
             Assert.Equal(6L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_GozareshAnbar where CodeAnbar=@p0", Anbar)));
+            Assert.Equal(Total(anbar), Ui.Find<RadTextBox>(main, "Txt_MajmooeResid").Text);
 
             Select(anbar, "نام انبار", Mark);
             Ui.Answering(() => Ui.Click(main, "radButton35"), DialogResult.OK, f =>
@@ -198,6 +202,7 @@ namespace WELSATRA.Tests
                 return true;
             });
             Assert.Equal(Mark + "-2", Cell("select NameAnbar from Tbl_Anbar where CodeAnbar=@p0", Anbar));
+            Assert.Equal(Total(anbar), Ui.Find<RadTextBox>(main, "Txt_MajmooeResid").Text);
 
             Ui.Answering(() => Ui.Click(main, "Btn_AddGoroh"), DialogResult.OK, f =>
             {
@@ -211,6 +216,13 @@ namespace WELSATRA.Tests
             var groups = Ui.Find<RadGridView>(main, "GV_KalaGroup");
             Assert.Contains(Table(groups).Rows.Cast<DataRow>(), r => r[0].ToString() == Group && r[1].ToString() == Mark);
             Assert.Equal(Mark + "-2", Cell("select NameAnbar from Tbl_KalaGroup where CodeGroup=@p0", Group));
+            Assert.Equal(Total(groups), Ui.Find<RadTextBox>(main, "Txt_MajmooeResidG").Text);
+        }
+
+        /// <summary>The receipts' count of every row, column 2 of the grid's table.</summary>
+        private static string Total(RadGridView grid)
+        {
+            return Table(grid).Rows.Cast<DataRow>().Sum(r => Convert.ToInt64(r[2])).ToString();
         }
 
         [Fact]
