@@ -193,23 +193,7 @@ namespace WELSATRA
                 GV_KalaGroup.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
                 try
                 {
-                    // Each pass parses a total textbox and one cell value as int and writes the
-                    // sum back as text; for example "0" plus a cell value of 12 gives "12". The
-                    // surrounding catch ends the loop at the first exception and keeps any totals
-                    // already written.
-                    Txt_MajmooeResidG.Text = "0";
-                    Txt_MajmooeMResidG.Text = "0";
-                    Txt_MajmooeHavaleG.Text = "0";
-                    Txt_MajmooeMHavaleG.Text = "0";
-                    Txt_MandeAnbarKolG.Text = "0";
-                    for (int i = 0; i < GV_KalaGroup.RowCount; i++)
-                    {
-                        Txt_MajmooeResidG.Text = (int.Parse(Txt_MajmooeResidG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResidG.Text = (int.Parse(Txt_MajmooeMResidG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_MajmooeHavaleG.Text = (int.Parse(Txt_MajmooeHavaleG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavaleG.Text = (int.Parse(Txt_MajmooeMHavaleG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKolG.Text = (int.Parse(Txt_MandeAnbarKolG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[7].Value.ToString())).ToString();
-                    }
+                    Majmooe_GV_KalaGroup();
                 }
                 catch
                 {
@@ -241,21 +225,7 @@ namespace WELSATRA
                 Gv_Anbar.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
                 try
                 {
-                    // These totals start from zero on each page change and add every row of
-                    // the grid. The group loop above writes only its own boxes.
-                    Txt_MajmooeResid.Text = "0";
-                    Txt_MajmooeMResid.Text = "0";
-                    Txt_MajmooeHavale.Text = "0";
-                    Txt_MajmooeMHavale.Text = "0";
-                    Txt_MandeAnbarKol.Text = "0";
-                    for (int q = 0; q < Gv_Anbar.RowCount; q++)
-                    {
-                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[4].Value.ToString())).ToString();
-                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse(Gv_Anbar.Rows[q].Cells[7].Value.ToString())).ToString();
-                    }
+                    Majmooe_Gv_Anbar();
                 }
                 catch
                 {

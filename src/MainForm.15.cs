@@ -100,37 +100,9 @@ namespace WELSATRA
                 Gv_Anbar.Columns[6].TextAlignment = ContentAlignment.MiddleCenter;
                 Gv_Anbar.Columns[7].Width = 195;
                 Gv_Anbar.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
-                int i;
                 try
                 {
-                    // Each pass parses the current text box value and adds one cell to it.
-                    // Example: Txt_MajmooeResid holds "10" and the cell holds "5", so the box
-                    // becomes "15". The totals are reset to "0" first, so each reload sums the
-                    // grid rows from scratch. Any exception ends the loop and is reported by the
-                    // catch, after which the rest of the handler runs.
-                    Txt_MajmooeResid.Text = "0";
-                    Txt_MajmooeMResid.Text = "0";
-                    Txt_MajmooeHavale.Text = "0";
-                    Txt_MajmooeMHavale.Text = "0";
-                    Txt_MandeAnbarKol.Text = "0";
-                    for (i = 0; i < Gv_Anbar.RowCount; i++)
-                    {
-                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) +
-                                                 int.Parse(Gv_Anbar.Rows[i].Cells[3].Value.ToString()))
-                            .ToString();
-                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) +
-                                                  int.Parse(Gv_Anbar.Rows[i].Cells[4].Value.ToString()))
-                            .ToString();
-                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) +
-                                                  int.Parse(Gv_Anbar.Rows[i].Cells[5].Value.ToString()))
-                            .ToString();
-                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) +
-                                                   int.Parse(Gv_Anbar.Rows[i].Cells[6].Value.ToString()))
-                            .ToString();
-                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) +
-                                                  int.Parse(Gv_Anbar.Rows[i].Cells[7].Value.ToString()))
-                            .ToString();
-                    }
+                    Majmooe_Gv_Anbar();
                 }
                 catch (Exception ex)
                 {
@@ -319,34 +291,9 @@ namespace WELSATRA
                 Gv_Anbar.Columns[6].TextAlignment = ContentAlignment.MiddleCenter;
                 Gv_Anbar.Columns[7].Width = 195;
                 Gv_Anbar.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
-                int i;
                 try
                 {
-                    // Same accumulation as in the add handler. The totals start from "0", and
-                    // any exception stops the loop and is reported.
-                    Txt_MajmooeResid.Text = "0";
-                    Txt_MajmooeMResid.Text = "0";
-                    Txt_MajmooeHavale.Text = "0";
-                    Txt_MajmooeMHavale.Text = "0";
-                    Txt_MandeAnbarKol.Text = "0";
-                    for (i = 0; i < Gv_Anbar.RowCount; i++)
-                    {
-                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) +
-                                                 int.Parse(Gv_Anbar.Rows[i].Cells[3].Value.ToString()))
-                            .ToString();
-                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) +
-                                                  int.Parse(Gv_Anbar.Rows[i].Cells[4].Value.ToString()))
-                            .ToString();
-                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) +
-                                                  int.Parse(Gv_Anbar.Rows[i].Cells[5].Value.ToString()))
-                            .ToString();
-                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) +
-                                                   int.Parse(Gv_Anbar.Rows[i].Cells[6].Value.ToString()))
-                            .ToString();
-                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) +
-                                                  int.Parse(Gv_Anbar.Rows[i].Cells[7].Value.ToString()))
-                            .ToString();
-                    }
+                    Majmooe_Gv_Anbar();
                 }
                 catch (Exception ex)
                 {
@@ -450,6 +397,32 @@ namespace WELSATRA
                 // in full, and the grid keeps its previous contents.
                 MessageBox.Show(a1.ToString());
             }
+        }
+
+        /// <summary>
+        /// Sets the five warehouse total boxes to "0", then adds cells 3 to 7 of every Gv_Anbar
+        /// row to them: for example, cell 3 values 5 and 7 make Txt_MajmooeResid "5", then "12".
+        /// A cell that is not a whole number throws to the caller's catch, and the totals stay as
+        /// far as they got.
+        /// </summary>
+        private void Majmooe_Gv_Anbar()
+        {
+            Majmooe(Gv_Anbar, Txt_MajmooeResid, Txt_MajmooeMResid, Txt_MajmooeHavale, Txt_MajmooeMHavale, Txt_MandeAnbarKol);
+        }
+
+        /// <summary>The same totals for the goods groups, into the five boxes ending in G.</summary>
+        private void Majmooe_GV_KalaGroup()
+        {
+            Majmooe(GV_KalaGroup, Txt_MajmooeResidG, Txt_MajmooeMResidG, Txt_MajmooeHavaleG, Txt_MajmooeMHavaleG, Txt_MandeAnbarKolG);
+        }
+
+        private void Majmooe(RadGridView grid, params RadTextBox[] boxes)
+        {
+            foreach (RadTextBox box in boxes)
+                box.Text = "0";
+            for (int i = 0; i < grid.RowCount; i++)
+                for (int k = 0; k < boxes.Length; k++)
+                    boxes[k].Text = (int.Parse(boxes[k].Text) + int.Parse(grid.Rows[i].Cells[k + 3].Value.ToString())).ToString();
         }
     }
 }

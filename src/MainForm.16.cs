@@ -109,24 +109,7 @@ namespace WELSATRA
              
                 try
                 {
-                    // The total boxes start from "0" and each pass adds one row's cell to them.
-                    // For example, cell 3 values 5 and 7 make the box "5", then "12". The empty
-                    // catch stops at the first parse failure and keeps the sums added so far.
-                    Txt_MajmooeResid.Text = "0";
-                    Txt_MajmooeMResid.Text = "0";
-                    Txt_MajmooeHavale.Text = "0";
-                    Txt_MajmooeMHavale.Text = "0";
-                    Txt_MandeAnbarKol.Text = "0";
-                    for (int i = 0; i < Gv_Anbar.RowCount; i++)
-                    {
-                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[4].Value.ToString())).ToString();
-
-                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[7].Value.ToString())).ToString();
-
-                    }
+                    Majmooe_Gv_Anbar();
                 }
                 catch { }
                         // Formats are applied after the totals loop and only change how cells are
@@ -232,22 +215,7 @@ namespace WELSATRA
                 GV_KalaGroup.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
                 try
                 {
-                   
-                    Txt_MajmooeResidG.Text = "0";
-                    Txt_MajmooeMResidG.Text = "0";
-                    Txt_MajmooeHavaleG.Text = "0";
-                    Txt_MajmooeMHavaleG.Text = "0";
-                    Txt_MandeAnbarKolG.Text = "0";
-                    for (int i = 0; i < GV_KalaGroup.RowCount; i++)
-                    {
-                        Txt_MajmooeResidG.Text = (int.Parse(Txt_MajmooeResidG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResidG.Text = (int.Parse(Txt_MajmooeMResidG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[4].Value.ToString())).ToString();
-
-                        Txt_MajmooeHavaleG.Text = (int.Parse(Txt_MajmooeHavaleG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavaleG.Text = (int.Parse(Txt_MajmooeMHavaleG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKolG.Text = (int.Parse(Txt_MandeAnbarKolG.Text) + int.Parse(GV_KalaGroup.Rows[i].Cells[7].Value.ToString())).ToString();
-
-                    }
+                    Majmooe_GV_KalaGroup();
                 }
                 catch { }
 

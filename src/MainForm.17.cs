@@ -196,22 +196,7 @@ namespace WELSATRA
                 this.GV_KalaGroup.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
                 try
                 {
-                    // The total textboxes ending in G start from "0" and each pass adds cells 3 to
-                    // 7 of a row to them. The first exception from parsing ends the loop, and the
-                    // empty catch hides it.
-                    this.Txt_MajmooeResidG.Text = "0";
-                    this.Txt_MajmooeMResidG.Text = "0";
-                    this.Txt_MajmooeHavaleG.Text = "0";
-                    this.Txt_MajmooeMHavaleG.Text = "0";
-                    this.Txt_MandeAnbarKolG.Text = "0";
-                    for (int i = 0; i < this.GV_KalaGroup.RowCount; i++)
-                    {
-                        this.Txt_MajmooeResidG.Text = (int.Parse(this.Txt_MajmooeResidG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[3].Value.ToString())).ToString();
-                        this.Txt_MajmooeMResidG.Text = (int.Parse(this.Txt_MajmooeMResidG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[4].Value.ToString())).ToString();
-                        this.Txt_MajmooeHavaleG.Text = (int.Parse(this.Txt_MajmooeHavaleG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[5].Value.ToString())).ToString();
-                        this.Txt_MajmooeMHavaleG.Text = (int.Parse(this.Txt_MajmooeMHavaleG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[6].Value.ToString())).ToString();
-                        this.Txt_MandeAnbarKolG.Text = (int.Parse(this.Txt_MandeAnbarKolG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[7].Value.ToString())).ToString();
-                    }
+                    Majmooe_GV_KalaGroup();
                 }
                 catch
                 {
@@ -326,21 +311,7 @@ namespace WELSATRA
                 this.GV_KalaGroup.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
                 try
                 {
-                    // This totals pass works the same way as in the delete handler, and its errors
-                    // are likewise hidden by the empty catch.
-                    this.Txt_MajmooeResidG.Text = "0";
-                    this.Txt_MajmooeMResidG.Text = "0";
-                    this.Txt_MajmooeHavaleG.Text = "0";
-                    this.Txt_MajmooeMHavaleG.Text = "0";
-                    this.Txt_MandeAnbarKolG.Text = "0";
-                    for (int i = 0; i < this.GV_KalaGroup.RowCount; i++)
-                    {
-                        this.Txt_MajmooeResidG.Text = (int.Parse(this.Txt_MajmooeResidG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[3].Value.ToString())).ToString();
-                        this.Txt_MajmooeMResidG.Text = (int.Parse(this.Txt_MajmooeMResidG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[4].Value.ToString())).ToString();
-                        this.Txt_MajmooeHavaleG.Text = (int.Parse(this.Txt_MajmooeHavaleG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[5].Value.ToString())).ToString();
-                        this.Txt_MajmooeMHavaleG.Text = (int.Parse(this.Txt_MajmooeMHavaleG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[6].Value.ToString())).ToString();
-                        this.Txt_MandeAnbarKolG.Text = (int.Parse(this.Txt_MandeAnbarKolG.Text) + int.Parse(this.GV_KalaGroup.Rows[i].Cells[7].Value.ToString())).ToString();
-                    }
+                    Majmooe_GV_KalaGroup();
                 }
                 catch
                 {

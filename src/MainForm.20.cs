@@ -180,19 +180,7 @@ namespace WELSATRA
                 // added.
                 try
                 {
-                    Txt_MajmooeResid.Text = "0";
-                    Txt_MajmooeMResid.Text = "0";
-                    Txt_MajmooeHavale.Text = "0";
-                    Txt_MajmooeMHavale.Text = "0";
-                    Txt_MandeAnbarKol.Text = "0";
-                    for (int k = 0; k < Gv_Anbar.RowCount; k++)
-                    {
-                        Txt_MajmooeResid.Text = (Int32.Parse(Txt_MajmooeResid.Text) + Int32.Parse(Gv_Anbar.Rows[k].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResid.Text = (Int32.Parse(Txt_MajmooeMResid.Text) + Int32.Parse(Gv_Anbar.Rows[k].Cells[4].Value.ToString())).ToString();
-                        Txt_MajmooeHavale.Text = (Int32.Parse(Txt_MajmooeHavale.Text) + Int32.Parse(Gv_Anbar.Rows[k].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavale.Text = (Int32.Parse(Txt_MajmooeMHavale.Text) + Int32.Parse(Gv_Anbar.Rows[k].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKol.Text = (Int32.Parse(Txt_MandeAnbarKol.Text) + Int32.Parse(Gv_Anbar.Rows[k].Cells[7].Value.ToString())).ToString();
-                    }
+                    Majmooe_Gv_Anbar();
                 }
                 catch
                 { }

@@ -192,22 +192,7 @@ namespace WELSATRA
                 // formatting after it still runs.
                 try
                 {
-                    // The total boxes start from 0 and each pass adds one row's receipt, transfer
-                    // and balance figures. For example, row values 300 and 200 end at 500. The
-                    // first parse error ends the loop and leaves the totals as far as they got.
-                    Txt_MajmooeResid.Text = "0";
-                    Txt_MajmooeMResid.Text = "0";
-                    Txt_MajmooeHavale.Text = "0";
-                    Txt_MajmooeMHavale.Text = "0";
-                    Txt_MandeAnbarKol.Text = "0";
-                    for (int i = 0; i < Gv_Anbar.RowCount; i++)
-                    {
-                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[3].Value).ToString())).ToString();
-                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[4].Value).ToString())).ToString();
-                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[5].Value).ToString())).ToString();
-                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[6].Value).ToString())).ToString();
-                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse((Gv_Anbar.Rows[i].Cells[7].Value).ToString())).ToString();
-                    }
+                    Majmooe_Gv_Anbar();
                 }
                 catch (Exception)
                 { }

@@ -157,23 +157,7 @@ namespace WELSATRA
                 this.Gv_Anbar.Columns[7].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 try
                 {
-                    // Each total box starts from 0 and acts as a running sum: its current text is
-                    // parsed and the matching cell of row i is added to it. If a cell is not
-                    // numeric, the code throws. The empty catch then ends the loop silently and
-                    // keeps the totals reached so far.
-                    Txt_MajmooeResid.Text = "0";
-                    Txt_MajmooeMResid.Text = "0";
-                    Txt_MajmooeHavale.Text = "0";
-                    Txt_MajmooeMHavale.Text = "0";
-                    Txt_MandeAnbarKol.Text = "0";
-                    for (int i = 0; i < Gv_Anbar.RowCount; i++)
-                    {
-                        Txt_MajmooeResid.Text = (Int32.Parse(Txt_MajmooeResid.Text) + Int32.Parse(Gv_Anbar.Rows[i].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResid.Text = (Int32.Parse(Txt_MajmooeMResid.Text) + Int32.Parse(Gv_Anbar.Rows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_MajmooeHavale.Text = (Int32.Parse(Txt_MajmooeHavale.Text) + Int32.Parse(Gv_Anbar.Rows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavale.Text = (Int32.Parse(Txt_MajmooeMHavale.Text) + Int32.Parse(Gv_Anbar.Rows[i].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKol.Text = (Int32.Parse(Txt_MandeAnbarKol.Text) + Int32.Parse(Gv_Anbar.Rows[i].Cells[7].Value.ToString())).ToString();
-                    }
+                    Majmooe_Gv_Anbar();
                 }
                 catch { }
                 // These formats are set after the totals loop. They change only how values are

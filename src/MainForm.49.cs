@@ -252,23 +252,7 @@ namespace WELSATRA
                 // Sum warehouse amounts in the text boxes
                 try
                 {
-                    Txt_MajmooeResid.Text = "0";
-                    Txt_MajmooeMResid.Text = "0";
-                    Txt_MajmooeHavale.Text = "0";
-                    Txt_MajmooeMHavale.Text = "0";
-                    Txt_MandeAnbarKol.Text = "0";
-                    for (int i = 0; i < Gv_Anbar.RowCount; i++)
-                    {
-                        // Each box's text is parsed as an int, the cell value is added and the sum
-                        // is written back. For example, a box holding "100" and a cell of 250
-                        // leave "350". Cells 3 to 7 feed the five boxes in order. The boxes are
-                        // cleared to 0 before the first row.
-                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[7].Value.ToString())).ToString();
-                    }
+                    Majmooe_Gv_Anbar();
                 }
                 catch
                 {

@@ -274,21 +274,7 @@ namespace WELSATRA
                 // boxes, and the format lines after the loop still run.
                 try
                 {
-                    Txt_MajmooeResid.Text = "0";
-                    Txt_MajmooeMResid.Text = "0";
-                    Txt_MajmooeHavale.Text = "0";
-                    Txt_MajmooeMHavale.Text = "0";
-                    Txt_MandeAnbarKol.Text = "0";
-                    for (int i = 0; i < Gv_Anbar.RowCount; i++)
-                    {
-                        // Each total starts from "0" and adds that row's cell to it. Rows of 2
-                        // and 3 end at 5.
-                        Txt_MajmooeResid.Text = (int.Parse(Txt_MajmooeResid.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[3].Value.ToString())).ToString();
-                        Txt_MajmooeMResid.Text = (int.Parse(Txt_MajmooeMResid.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_MajmooeHavale.Text = (int.Parse(Txt_MajmooeHavale.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MajmooeMHavale.Text = (int.Parse(Txt_MajmooeMHavale.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[6].Value.ToString())).ToString();
-                        Txt_MandeAnbarKol.Text = (int.Parse(Txt_MandeAnbarKol.Text) + int.Parse(Gv_Anbar.Rows[i].Cells[7].Value.ToString())).ToString();
-                    }
+                    Majmooe_Gv_Anbar();
                 }
                 catch
                 {
