@@ -475,31 +475,11 @@ namespace WELSATRA
         }
 
         /// <summary>
-        /// Same fixed-position comparison as Txt_HashieKhatar_Leave, run when the calendar box is
-        /// left.
+        /// The calendar box runs the same comparison as Txt_HashieKhatar_Leave when it is left.
         /// </summary>
         private void Txt_HashieKhatar1_Leave(object sender, EventArgs e)
         {
-            try
-            {
-                string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
-                string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
-                string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
-
-                string Ary2 = Txt_HashieKhatar.Text.Substring(0, 4);
-                string Arm2 = Txt_HashieKhatar.Text.Substring(5, 2);
-                string Ard2 = Txt_HashieKhatar.Text.Substring(8, 2);
-
-                int tmk = int.Parse(Ary1 + Arm1 + Ard1);
-                int TK = int.Parse(Ary2 + Arm2 + Ard2);
-                if (tmk < TK)
-                {
-                    ((Form)new MessageBoxInfo { MATN = " حاشیه خطر نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
-                }
-            }
-            catch
-            {
-            }
+            Txt_HashieKhatar_Leave(sender, e);
         }
 
         /// <summary>
@@ -532,26 +512,7 @@ namespace WELSATRA
 
         private void Txt_HashieBohran1_Leave(object sender, EventArgs e)
         {
-            try
-            {
-                string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
-                string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
-                string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
-
-                string Ary2 = Txt_HashieBohran.Text.Substring(0, 4);
-                string Arm2 = Txt_HashieBohran.Text.Substring(5, 2);
-                string Ard2 = Txt_HashieBohran.Text.Substring(8, 2);
-
-                int tmk = int.Parse(Ary1 + Arm1 + Ard1);
-                int TK = int.Parse(Ary2 + Arm2 + Ard2);
-                if (tmk < TK)
-                {
-                    ((Form)new MessageBoxInfo { MATN = " حاشیه بحران نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
-                }
-            }
-            catch
-            {
-            }
+            Txt_HashieBohran_Leave(sender, e);
         }
 
         /// <summary>
