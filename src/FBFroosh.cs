@@ -284,17 +284,19 @@ namespace WELSATRA
                         SqlConnection1.Close();
 
                         MablaghBargashtRoyeForoosh(SqlConnection1, j);
-                        //بروزرسانی جدول دریافت
+                    }
 
+                    //بروزرسانی جدول دریافت
+                    if (GV_FactorBargasht.Rows.Count > 0)
+                    {
                         SqlConnection1.Open();
-                        // This is built for each grid row but runs only on the last one, adding the
-                        // whole return amount once to the receipt record of the sales invoice and
-                        // appending the return type text to NoeBargasht.
+                        // After the last grid row, this adds the whole return amount once to the
+                        // receipt record of the sales invoice and appends the return type text to
+                        // NoeBargasht.
                         SqlCommand oMSSQLCommandhh = new SqlCommand("Update Tbl_Daryaft Set MablaghBargasht=MablaghBargasht+N'" + int.Parse(Txt_MablaghBargasht.Text) + "',NoeBargasht=NoeBargasht+@NoeBargasht where ShomareFactor=N'" + int.Parse(Txt_ShomareFactorKarid.Text) + "'", SqlConnection1);
                         oMSSQLCommandhh.Parameters.AddWithValue("@NoeBargasht", Txt_NoeBargasht.Text);
-                        if (j == GV_FactorBargasht.Rows.Count - 1)
-                            oMSSQLCommandhh.ExecuteNonQuery();
-                        SqlConnection1.Close();					  
+                        oMSSQLCommandhh.ExecuteNonQuery();
+                        SqlConnection1.Close();
                     }
 
                     for(int hh=0;hh<=GV_FactorBargasht.RowCount-1;hh++)
@@ -546,20 +548,19 @@ namespace WELSATRA
 
                             // As in the first save, the edited amount stands on the sales line.
                             MablaghBargashtRoyeForoosh(SqlConnection1, j);
+                        }
 
-
+                        if (GV_FactorBargasht.Rows.Count > 0)
+                        {
                             SqlConnection1.Open();
-                            // As in the first save, this runs only on the last grid row. It adds the
-                            // new return amount less the amount still saved on the header from before
-                            // this edit, and appends the return type text.
+                            // As in the first save, this runs once after the last grid row. It adds
+                            // the new return amount less the amount still saved on the header from
+                            // before this edit, and appends the return type text.
                             SqlCommand oMSSQLCommand5 = new SqlCommand("Update Tbl_Daryaft Set MablaghBargasht=MablaghBargasht+N'" + int.Parse(Txt_MablaghBargasht.Text) + "'-coalesce((select max(MablagheBargasht) from Tbl_FactorBargashForoosh where ShomareFactor=@ShomareFactorBargasht),0),NoeBargasht=NoeBargasht+@NoeBargasht where ShomareFactor=N'" + int.Parse(Txt_ShomareFactorKarid.Text) + "'", SqlConnection1);
                             oMSSQLCommand5.Parameters.AddWithValue("@ShomareFactorBargasht", int.Parse(Txt_ShomareFactorBargasht.Text).ToString());
                             oMSSQLCommand5.Parameters.AddWithValue("@NoeBargasht", Txt_NoeBargasht.Text);
-                            if (j == GV_FactorBargasht.Rows.Count - 1)
-                                oMSSQLCommand5.ExecuteNonQuery();
+                            oMSSQLCommand5.ExecuteNonQuery();
                             SqlConnection1.Close();
-
-
                         }
 
                         
