@@ -28,7 +28,7 @@ namespace WELSATRA
                     SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) AS MAH,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where NameVizitor=@NameVizitor GROUP BY SUBSTRING(DataAdd,6,2) ", SC1);
                     SD1.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_NameVizitor.Text);
                     DataTable dt = new DataTable();
-                    try { SD1.Fill(dt); } finally { SC1.Close(); }
+                    try { SD1.Fill(dt); } catch { SC1.Close(); throw; }
                     this.GV_Serch_6.DataSource = dt;
                     SC1.Close();
                 }
@@ -44,7 +44,7 @@ namespace WELSATRA
                     // SQL Server raise a divide-by-zero error.
                     SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor  GROUP BY NameVizitor ", SC1);
                     DataTable dt = new DataTable();
-                    try { SD1.Fill(dt); } finally { SC1.Close(); }
+                    try { SD1.Fill(dt); } catch { SC1.Close(); throw; }
                     this.GV_Serch_7.DataSource = dt;
                     SC1.Close();
                 }
@@ -96,7 +96,7 @@ namespace WELSATRA
                 SD1.SelectCommand.Parameters.AddWithValue("@BeginData", Txt_BeginData.Text);
                 SD1.SelectCommand.Parameters.AddWithValue("@EndData", Txt_EndData.Text);
                 DataTable dt = new DataTable();
-                try { SD1.Fill(dt); } finally { SC1.Close(); }
+                try { SD1.Fill(dt); } catch { SC1.Close(); throw; }
                 this.GV_Serch_8.DataSource = dt;
                 SC1.Close();
             }
@@ -138,7 +138,7 @@ namespace WELSATRA
                 // added together.
                 SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where SUBSTRING(DataAdd,6,2)>=N'" + Begin + "' AND SUBSTRING(DataAdd,6,2)<=N'" + End + "' GROUP BY NameVizitor ", SC);
                 DataTable dt = new DataTable();
-                try { SD1.Fill(dt); } finally { SC.Close(); }
+                try { SD1.Fill(dt); } catch { SC.Close(); throw; }
                 this.GV_Serch_8.DataSource = dt;
                 SC.Close();
             }
@@ -173,7 +173,7 @@ namespace WELSATRA
                 SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) as MAH,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor and CodeGrohKala='" + CodeGroup + "')),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor and CodeGrohKala='" + CodeGroup + "' group by SUBSTRING(DataAdd,6,2) ", SC);
                 SD1.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_VizitorName.Text);
                 DataTable dt = new DataTable();
-                try { SD1.Fill(dt); } finally { SC.Close(); }
+                try { SD1.Fill(dt); } catch { SC.Close(); throw; }
                 this.GV_Serch_9.DataSource = dt;
                 SC.Close();
                 // Column 0 is headed as the row number, which the CellFormatting handler fills in.
@@ -196,7 +196,7 @@ namespace WELSATRA
                     SqlDataAdapter SD2 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) as MAH,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor )),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor  group by SUBSTRING(DataAdd,6,2) ", SC);
                     SD2.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_VizitorName.Text);
                     DataTable dt2 = new DataTable();
-                    try { SD2.Fill(dt2); } finally { SC.Close(); }
+                    try { SD2.Fill(dt2); } catch { SC.Close(); throw; }
                     this.GV_Serch_9.DataSource = dt2;
                     SC.Close();
                     // Rebinding DataSource replaces the grid's columns, so headers and widths are
@@ -242,7 +242,7 @@ namespace WELSATRA
             SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor and SUBSTRING(DataAdd,6,2)='" + Mah + "')),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor and SUBSTRING(DataAdd,6,2)='" + Mah + "' group by CodeGrohKala ", SC);
             SD1.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_VizitorName2.Text);
             DataTable dt = new DataTable();
-            try { SD1.Fill(dt); } finally { SC.Close(); }
+            try { SD1.Fill(dt); } catch { SC.Close(); throw; }
             this.GV_Serch_10.DataSource = dt;
             SC.Close();
             this.GV_Serch_10.Columns[0].HeaderText = "ردیف";
@@ -262,7 +262,7 @@ namespace WELSATRA
                 SqlDataAdapter SD2 = new SqlDataAdapter("select dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,sum(MablaghNahaee) AS MABLAGH,round((convert(float,(sum(MablaghNahaee)*100),2)/(select sum(MablaghNahaee)from Tbl_PishFactor where NameVizitor=@NameVizitor )),2) AS DARSAD from Tbl_PishFactor  where NameVizitor=@NameVizitor  group by CodeGrohKala ", SC);
                 SD2.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_VizitorName2.Text);
                 DataTable dt2 = new DataTable();
-                try { SD2.Fill(dt2); } finally { SC.Close(); }
+                try { SD2.Fill(dt2); } catch { SC.Close(); throw; }
                 this.GV_Serch_10.DataSource = dt2;
                 SC.Close();
                 this.GV_Serch_10.Columns[0].HeaderText = "ردیف";
