@@ -464,10 +464,11 @@ namespace WELSATRA
                     count = int.Parse(dr[0].ToString());
                 }
                 strconnec.Close();
+                int shomareResid = int.Parse(Txt_ShomareResid.Text);
                 strconnec.Open();
                 // The typed number is parsed before it is placed in the query, so "007" becomes 7
                 // and matches ShomareResid N'7'. Receipts numbered 0 are still excluded.
-                SqlDataAdapter da1 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',DataAdd AS 'تاریخ ثبت',ShomareResid as 'شماره رسید',NoeResid as 'نوع رسید',CodeAnbar AS 'نام انبار',CodeGrohKala as 'نام گروه کالایی',MablaghNahaee as 'مبلغ نهایی' From Tbl_KharidKalaha where ShomareResid!='0' AND ShomareResid=N'" + int.Parse(Txt_ShomareResid.Text) + "'", strconnec);
+                SqlDataAdapter da1 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',DataAdd AS 'تاریخ ثبت',ShomareResid as 'شماره رسید',NoeResid as 'نوع رسید',CodeAnbar AS 'نام انبار',CodeGrohKala as 'نام گروه کالایی',MablaghNahaee as 'مبلغ نهایی' From Tbl_KharidKalaha where ShomareResid!='0' AND ShomareResid=N'" + shomareResid + "'", strconnec);
                 DataTable dt1 = new DataTable();
                 da1.Fill(dt1);
                 GV_Resid.DataSource = dt1;
