@@ -29,9 +29,9 @@ namespace WELSATRA
 
 		private void حذفکاربرToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			SqlConnection con = new SqlConnection();
 			try
 			{
-				SqlConnection con = new SqlConnection();
 				// The two tests are exact complements, so exactly one connection string replaces
 				// the empty connection created above.
 				if (NoeKarbar != "1")
@@ -45,7 +45,7 @@ namespace WELSATRA
 				}
 				// Column order matters here: ROW is index 0 and ID is index 1, which is why the
 				// delete loop reads cell 1.
-				SqlDataAdapter da = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS From Tbl_USER where Hamkar='0' ", con);
+				SqlDataAdapter da = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat From Tbl_USER where Hamkar='0' ", con);
 				con.Open();
 				// Nothing is deleted unless the user answers Yes; a No shows a message and
 				// returns.
@@ -82,6 +82,10 @@ namespace WELSATRA
 			{
 				// Any failure, including a failed connection, is shown as the full exception text.
 				MessageBox.Show(ex.ToString());
+			}
+			finally
+			{
+				con.Close();
 			}
 		}
 
@@ -283,11 +287,12 @@ namespace WELSATRA
 				_with8.ExecuteNonQuery();
 				con.Close();
 				// The success message appears only if both updates ran; any exception skips it,
-				// and the empty catch shows nothing.
+				// and the catch shows the exception text.
 				MessageBox.Show("شیفت اسناد مورد نظر با موفقیت انجام شد");
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.ToString());
 			}
 		}
 
@@ -310,6 +315,7 @@ namespace WELSATRA
 				// is opened here, an unreachable server ends the handler in the empty catch before
 				// the form appears.
 				con.Open();
+				con.Close();
 				Add_SanadDaryafti frm = new Add_SanadDaryafti();
 				if (NoeKarbar != "1")
 				{

@@ -119,6 +119,22 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void The_list_reloaded_after_a_delete_hands_the_edit_every_column_it_reads()
+        {
+            Ui.Sql("delete from Tbl_USER");
+            Ui.Sql("insert into Tbl_USER (NAME,FAMILY,Hamkar) values ('a1','f1','0'), ('a2','f2','0')");
+            MainForm main = LogInWithAccess();
+            var grid = Ui.Find<RadGridView>(main, "GV_USER");
+            Ui.Find<RadTextBox>(main, "Txt_name").Text = "a1";
+            grid.Rows[0].Selected = true;
+            Ui.Answering(() => grid.ContextMenuStrip.Items["حذفکاربرToolStripMenuItem"].PerformClick(), DialogResult.Yes);
+
+            grid.Rows[0].Selected = true;
+            Ui.Answering(() => grid.ContextMenuStrip.Items["ویرایشاطلاعاتکاربرToolStripMenuItem"].PerformClick(), DialogResult.Yes, f => SaveCard(f, null, "0936"));
+            Assert.Equal("0936", Ui.Scalar("select MOBILE from Tbl_USER where FAMILY='f2'"));
+        }
+
+        [Fact]
         public void Persons_go_out_to_an_ExcelML_file_and_come_in_from_a_workbook()
         {
             Ui.Sql("delete from Tbl_USER");
