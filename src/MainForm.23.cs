@@ -23,11 +23,11 @@ namespace WELSATRA
         /// </summary>
         private void اضافهبهحوالهانبارToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            SqlConnection sqlConnection = new SqlConnection();
             try
             {
                 // The empty connection is always replaced by exactly one of the two branches
                 // below, because they test NoeKarbar for "1" and for not "1".
-                SqlConnection sqlConnection = new SqlConnection();
                 // Any value other than "1", including null or an empty string, falls to the
                 // normal-user credentials.
                 if (NoeKarbar != "1")
@@ -64,10 +64,14 @@ namespace WELSATRA
                         addToHavale.BANK = MANAGEBANK;
                     }
 
-                    // ShowDialog blocks until the dialog closes. Its return value is not checked,
-                    // so the loop below runs with whatever ShomareHavale holds at that point.
+                    // ShowDialog blocks until the dialog closes. When no dispatch number comes
+                    // back, nothing is changed.
                     addToHavale.ShowDialog();
                     shomareHavale = addToHavale.ShomareHavale;
+                    if (string.IsNullOrEmpty(shomareHavale))
+                    {
+                        return;
+                    }
                     // The array only collects the invoice numbers that are passed to the commands.
                     // With no rows selected, it is empty, the loop is skipped, and the grids are
                     // still reloaded.
@@ -160,7 +164,7 @@ namespace WELSATRA
                     ((GridViewColumn)Gv_FactorForosh.Columns[15]).Width = 200;
                     ((GridViewColumn)Gv_FactorForosh.Columns[15]).TextAlignment = ContentAlignment.MiddleCenter;
                     // The connection is closed only after both grids are bound and formatted. An
-                    // exception before this point skips the close.
+                    // exception before this point skips the close; the finally block disposes it.
                     sqlConnection.Close();
                 }
                 else
@@ -174,6 +178,10 @@ namespace WELSATRA
                 // Nothing is logged, and no changes already made are undone.
                 MessageBox.Show(ex.ToString());
             }
+            finally
+            {
+                sqlConnection.Dispose();
+            }
         }
 
         /// <summary>
@@ -182,11 +190,11 @@ namespace WELSATRA
         /// </summary>
         private void حذففاکتورانتخابشدهToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            SqlConnection sqlConnection = new SqlConnection();
             try
             {
                 // Connection selection matches the dispatch handler: "1" in NoeKarbar uses the
                 // MANAGE* values, and anything else uses the normal ones.
-                SqlConnection sqlConnection = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     sqlConnection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -281,6 +289,10 @@ namespace WELSATRA
                 // Any failure, whether connecting, deleting, or formatting columns, is shown as
                 // full exception text. Rows deleted before the failure stay deleted.
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                sqlConnection.Dispose();
             }
         }
     }

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.24: the pro-forma list's menu (opened again, shown, deleted), the purchase return button (the sales reports button: SalesReportsTests).</summary>
+    /// <summary>MainForm.23, 24: the pro-forma list's menu (sent to a dispatch note, opened again, shown, deleted), the purchase return button (the sales reports button: SalesReportsTests).</summary>
     public class PishFactorMenuTests : IDisposable
     {
         private const string Mark = "pishfactor-menu-test";
@@ -78,6 +78,24 @@ namespace WELSATRA.Tests
             Assert.Equal(new[] { "هشدار", "" }, seen);
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_PishFactor where SHfactor=@p0", Number)));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_Pfactor where ShomarePishFactor=@p0", Number)));
+        }
+
+        [Fact]
+        public void A_pro_forma_goes_to_a_dispatch_note_only_with_the_number_its_dialog_saves()
+        {
+            var main = Listed();
+            string vaziat = "select concat(Vaziat,'|',coalesce(ShomareHavale,'')) from Tbl_ForoshKalaha where ShomareFactor=@p0";
+            // The dispatch number dialog closed without saving changes nothing.
+            Ui.Answering(() => Menu(main, "اضافهبهحوالهانبارToolStripMenuItem"), DialogResult.Yes);
+            Assert.Equal("پیش فاکتور|", Convert.ToString(Ui.Scalar(vaziat, Number)));
+            Ui.Answering(() => Menu(main, "اضافهبهحوالهانبارToolStripMenuItem"), DialogResult.Yes, f =>
+            {
+                if (!(f is AddToHavale)) return false;
+                Ui.Find<RadTextBox>(f, "Txt_ShomareHavale").Text = "97950";
+                Ui.Click(f, "Btn_Sabt");
+                return true;
+            });
+            Assert.Equal("حواله شده به انبار|97950 ", Convert.ToString(Ui.Scalar(vaziat, Number)));
         }
 
         [Fact]
