@@ -83,6 +83,8 @@ namespace WELSATRA
                 Baseconnection = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
             Baseconnection.Open();
+            try
+            {
             // Reloads only the rows whose Vaziat equals the draft literal and gives each column a
             // display header. The grid's columns follow this select-list order, so the width
             // settings below depend on it by index.
@@ -124,7 +126,11 @@ namespace WELSATRA
             this.Gv_PishFactor.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
             this.Gv_PishFactor.Columns[15].Width = 200;
             this.Gv_PishFactor.Columns[15].TextAlignment = ContentAlignment.MiddleCenter;
+            }
+            finally
+            {
             Baseconnection.Close();
+            }
         }
 
         /// <summary>
