@@ -32,6 +32,7 @@ namespace WELSATRA
 
             // Any exception in the sequence ends the method with no message; grids already rebound
             // keep their new data, and later ones keep their old data.
+            SqlConnection conn = null;
             try
             {
                 // The dialog takes its server, user, password and database from this form's
@@ -64,10 +65,11 @@ namespace WELSATRA
                 // ShowDialog blocks until the dialog closes, so the reload below always sees
                 // whatever the dialog saved.
                 fbkh.ShowDialog();
+                fbkh.Dispose();
 
                 // The empty connection is always replaced by one of the two branches below,
                 // because their conditions are opposite.
-                SqlConnection conn = new SqlConnection();
+                conn = new SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -192,6 +194,11 @@ namespace WELSATRA
             catch
             {
 
+            }
+            finally
+            {
+                if (conn != null)
+                    conn.Dispose();
             }
 
 
