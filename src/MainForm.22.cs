@@ -80,7 +80,7 @@ namespace WELSATRA
                 da.SelectCommand.Parameters.AddWithValue("@NameShakhs", radTextBox54.Text ?? "");
                 DataTable dt = new DataTable();
                 // Fill adds one DataTable column per selected alias, in select-list order.
-                da.Fill(dt);
+                try { da.Fill(dt); } finally { con.Close(); }
                 // Binding auto-generates the grid columns from the table, which the index-based
                 // formatting below relies on.
                 this.Gv_PishFactor.DataSource = dt;
@@ -124,8 +124,6 @@ namespace WELSATRA
                 this.Gv_PishFactor.Columns[14].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 this.Gv_PishFactor.Columns[15].Width = 100;
                 this.Gv_PishFactor.Columns[15].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-                this.Gv_PishFactor.Columns[16].Width = 100;
-                this.Gv_PishFactor.Columns[16].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             
 
             }
@@ -173,7 +171,7 @@ namespace WELSATRA
                 // must match the stored NoeFactor strings exactly.
                 da.SelectCommand.Parameters.AddWithValue("@NoeFactor", radDropDownList12.Text ?? "");
                 DataTable dt = new DataTable();
-                da.Fill(dt);
+                try { da.Fill(dt); } finally { con.Close(); }
                 // Replaces any name-filtered rows; the two filters never combine.
                 this.Gv_PishFactor.DataSource = dt;
                 con.Close();
@@ -214,8 +212,6 @@ namespace WELSATRA
                 this.Gv_PishFactor.Columns[14].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 this.Gv_PishFactor.Columns[15].Width = 100;
                 this.Gv_PishFactor.Columns[15].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-                this.Gv_PishFactor.Columns[16].Width = 100;
-                this.Gv_PishFactor.Columns[16].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
               
 
             }

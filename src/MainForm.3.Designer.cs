@@ -14,9 +14,9 @@ namespace WELSATRA
 
         private void radTextBox50_TextChanged(object sender, System.EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection objcon = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection objcon = new System.Data.SqlClient.SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -67,18 +67,20 @@ namespace WELSATRA
                 Gv_PishFactor.Columns[14].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 Gv_PishFactor.Columns[15].Width = 100;
                 Gv_PishFactor.Columns[15].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-                Gv_PishFactor.Columns[16].Width = 100;
-                Gv_PishFactor.Columns[16].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 
             }
             catch 
             { }
+            finally
+            {
+                objcon.Dispose();
+            }
         }
         private void radTextBox51_TextChanged(object sender, System.EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection objcon = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection objcon = new System.Data.SqlClient.SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -129,11 +131,15 @@ namespace WELSATRA
                 Gv_PishFactor.Columns[14].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 Gv_PishFactor.Columns[15].Width = 100;
                 Gv_PishFactor.Columns[15].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-                Gv_PishFactor.Columns[16].Width = 100;
-                Gv_PishFactor.Columns[16].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             }
-            catch
-            { }
+            catch (System.Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                objcon.Dispose();
+            }
 
 
 

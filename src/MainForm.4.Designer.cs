@@ -82,7 +82,7 @@ namespace WELSATRA
                     var dataadapter = new SqlDataAdapter("Select Tarikh as 'تاریخ ثبت',ShomareSanad as 'شماره سند',ShomareFactor as 'شماره فاکتور',NameMoshtari as 'نام خریدار',NameVizitor as 'نام ویزیتور',THKFD as 'درصد تخفیف کلی فاکتور',THKFM as 'مبلغ تخفیف کلی فاکتور',DSF as 'درصد سود فاکتور',MSD as 'مبلغ سود فاکتور',MablaghNahaee as 'مبلغ فاکتور',Karbar as 'اقدام کننده',HadeMojazT as 'حد مجاز تسویه',Vaziat as 'اخرین وضعیت',NameMasoolPakhsh as 'نام مسئول پخش',ShomareListPakhsh as 'شماره لیست پخش' from Tbl_ForoshKalaha where Vaziat=N'پیش فاکتور' and SUBSTRING(DataAdd,6,2)>=N'" + Mahe1 + "' and SUBSTRING(DataAdd,6,2)<=N'" + Mahe2 + "'", Cnn);
 
                     var table = new global::System.Data.DataTable();
-                    dataadapter.Fill(table);
+                    try { dataadapter.Fill(table); } finally { Cnn.Close(); }
                     this.Gv_PishFactor.DataSource = table;
 
                     Cnn.Close();
@@ -129,9 +129,9 @@ namespace WELSATRA
 
         private void radTextBox53_TextChanged(object sender, global::System.EventArgs e)
         {
+            SqlConnection Cnn = new SqlConnection();
             try
             {
-                SqlConnection Cnn = new SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -185,11 +185,13 @@ namespace WELSATRA
                 Gv_PishFactor.Columns[14].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 Gv_PishFactor.Columns[15].Width = 100;
                 Gv_PishFactor.Columns[15].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
-                Gv_PishFactor.Columns[16].Width = 100;
-                Gv_PishFactor.Columns[16].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             }
             catch
             {
+            }
+            finally
+            {
+                Cnn.Dispose();
             }
         }
     }
