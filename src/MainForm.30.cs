@@ -25,12 +25,12 @@ namespace WELSATRA
         {
             // Any failure here, such as a non-numeric invoice cell rejected by int.Parse, is shown
             // to the user as the full exception text.
+            SqlConnection con = new SqlConnection();
             try
             {
                 String factorha = "";
                 // The empty connection is always replaced, because exactly one of the two
                 // NoeKarbar tests below is true.
-                SqlConnection con = new SqlConnection();
                 if (NoeKarbar != "1") { con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";"); }
                 if (NoeKarbar == "1") { con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";"); }
                 con.Open();
@@ -57,6 +57,7 @@ namespace WELSATRA
                     // invoices therefore gives one row per invoice in this table.
                     Sda_GetFactorDetail.Fill(DT_GetFactorDetail); 
                 }
+                con.Close();
                 GozareshTajmiee OJ_Gozaresh = new GozareshTajmiee();
                 // The report window gets the same credentials this method used, along with the
                 // user name and the invoice list.
@@ -72,6 +73,7 @@ namespace WELSATRA
              }
              catch (Exception ex)
              {
+                 con.Close();
                  MessageBox.Show(ex.ToString());
               
              } 
@@ -150,11 +152,11 @@ namespace WELSATRA
 
         private void حذفویزیتورToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Any failure is swallowed silently, including the case where no row is selected and
-            // SelectedRows[0] throws.
+            // Any failure is shown to the user as the full exception text, including the case where
+            // no row is selected and SelectedRows[0] throws.
+            SqlConnection Cnn = new SqlConnection();
             try
             {
-                SqlConnection Cnn = new SqlConnection();
                 if (NoeKarbar != "1") { Cnn = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";"); }
                 if (NoeKarbar == "1") { Cnn = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";"); }
                 Cnn.Open();
@@ -182,9 +184,13 @@ namespace WELSATRA
                 this.Gv_Vizitorha.Columns[3].Width = 300;
                 this.Gv_Vizitorha.Columns[3].TextAlignment = ContentAlignment.MiddleCenter;
             }
-            catch
+            catch (Exception ex)
             {
- 
+                MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                Cnn.Close();
             }
         }
 
