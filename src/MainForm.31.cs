@@ -26,6 +26,7 @@ namespace WELSATRA
 		/// </summary>
 		private void radButton57_Click(object sender, EventArgs e)
 		{
+			SqlConnection sqlConnection = null;
 			try
 			{
 				// num becomes CodeRozeHafte, which the final grid query sorts by, so the six
@@ -57,9 +58,10 @@ namespace WELSATRA
 					num = 6;
 				}
 				// The checks run in this order and only the first failure is reported; the
-				// customer-name check applies only when the per-customer mode is ticked. Both
-				// modes may be ticked at once, and then both branches below run in turn on the
-				// same connection.
+				// customer-name check applies only when the per-customer mode is ticked, and an
+				// empty unit or route counts as unchosen only in the per-unit mode, which stores
+				// them. Both modes may be ticked at once, and then both branches below run in
+				// turn on the same connection.
 				if (!this.radCheckBox18.Checked && !this.radCheckBox17.Checked)
 				{
 					MessageBox.Show("لطفا یکی حالات ثبت را تیک بزنید را انتخاب نمایید");
@@ -70,29 +72,29 @@ namespace WELSATRA
 					MessageBox.Show("لطفا ویزیتور مورد نظر را انتخاب نمایید");
 					return;
 				}
-				else if (this.Txt_Vahed.Text == "-")
+				else if (this.Txt_Vahed.Text == "-" || (this.radCheckBox18.Checked && this.Txt_Vahed.Text == ""))
 				{
 					MessageBox.Show("لطفا واحد نظر را انتخاب نمایید");
 					return;
 				}
-				else if (this.Txt_Masir1.Text == "-")
+				else if (this.Txt_Masir1.Text == "-" || (this.radCheckBox18.Checked && this.Txt_Masir1.Text == ""))
 				{
 					MessageBox.Show("لطفا یک مسیر را برای ویزیتور مورد نظر را انتخاب نمایید");
 					return;
 				}
-				else if (this.radCheckBox17.Checked && this.Txt_Moshtari_Masir.Text == "-")
+				else if (this.radCheckBox17.Checked && (this.Txt_Moshtari_Masir.Text == "-" || this.Txt_Moshtari_Masir.Text == ""))
 				{
 					MessageBox.Show("لطفا نام مشتری مورد نظر را انتخاب نمایید");
 					return;
 				}
-				else if (this.Txt_RoozHafte.Text == "-")
+				else if (this.Txt_RoozHafte.Text == "-" || this.Txt_RoozHafte.Text == "")
 				{
 					MessageBox.Show("لطفا روز هفته را انتخاب نمایید");
 					return;
 				}
 				else
 				{
-					SqlConnection sqlConnection = new SqlConnection();
+					sqlConnection = new SqlConnection();
 					// NoeKarbar "1" selects the MANAGE* server, catalog and credentials, and any
 					// other value uses the regular ones. The two tests are complementary, so
 					// exactly one string is built and the empty connection from the line above is
@@ -248,25 +250,25 @@ namespace WELSATRA
 								num5 = int.Parse(sqlDataReader[0].ToString());
 							}
 							sqlConnection.Close();
-							// A count of exactly 1 in any column means the route already has a
+							// A count of 1 or more in any column means the route already has a
 							// visitor, and the method stops without writing. The row insert and
 							// region update happen only when all four counts are 0.
-							if (num2 == 1)
+							if (num2 >= 1)
 							{
 								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 								return;
 							}
-							else if (num3 == 1)
+							else if (num3 >= 1)
 							{
 								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 								return;
 							}
-							else if (num4 == 1)
+							else if (num4 >= 1)
 							{
 								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 								return;
 							}
-							else if (num5 == 1)
+							else if (num5 >= 1)
 							{
 								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 								return;
@@ -373,22 +375,22 @@ namespace WELSATRA
 							MessageBox.Show("قبلا برای این شخص ویزیتور مشخص شده است");
 							return;
 						}
-						else if (num7 == 1)
+						else if (num7 >= 1)
 						{
 							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 							return;
 						}
-						else if (num8 == 1)
+						else if (num8 >= 1)
 						{
 							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 							return;
 						}
-						else if (num9 == 1)
+						else if (num9 >= 1)
 						{
 							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 							return;
 						}
-						else if (num10 == 1)
+						else if (num10 >= 1)
 						{
 							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 							return;
@@ -467,6 +469,10 @@ namespace WELSATRA
 				// Shows the full exception text, stack trace included, and then falls through to
 				// the field reset below.
 				MessageBox.Show(ex.ToString());
+				if (sqlConnection != null)
+				{
+					sqlConnection.Dispose();
+				}
 			}
 			// Reached after success or a caught exception, but not after an early return. Clearing
 			// the visitor name and code means the next save needs a fresh selection.
