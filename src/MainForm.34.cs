@@ -43,8 +43,8 @@ namespace WELSATRA
                 }
 
                 // Fill would open and close a closed connection itself, but opening here means
-                // Fill leaves it open, so the Close below must run; if Fill throws, the catch
-                // skips it.
+                // Fill leaves it open, so the Close below must run; the finally around Fill and
+                // the bind makes sure it does.
                 cnn.Open();
 
                 // The SELECT's column order fixes the indexes used below: 7 cash, 8 card-reader, 9
@@ -59,11 +59,17 @@ namespace WELSATRA
 
                 DataTable dt = new DataTable();
 
-                da.Fill(dt);
-                // Binding replaces the previous result completely. The column and row indexes used
-                // below refer to this new table.
-                GV_GozareshListPakhsh.DataSource = dt;
-                cnn.Close();
+                try
+                {
+                    da.Fill(dt);
+                    // Binding replaces the previous result completely. The column and row indexes used
+                    // below refer to this new table.
+                    GV_GozareshListPakhsh.DataSource = dt;
+                }
+                finally
+                {
+                    cnn.Close();
+                }
 
                 // Widths and centring are reapplied after every bind because rebinding regenerates
                 // the columns.
@@ -111,13 +117,12 @@ namespace WELSATRA
                 // Txt_MablaghNaghdi at "8000". An empty result leaves every total at "0".
                 for (int i = 0; i < GV_GozareshListPakhsh.Rows.Count; i++)
                 {
-                    // int.Parse throws on a cell whose text is not a whole number, and DBNull's
-                    // text is empty. It also throws once a sum passes Int32.MaxValue. In either
-                    // case the loop stops and the totals keep the values reached so far.
-                    Txt_MabalghBargasht.Text = (int.Parse(Txt_MabalghBargasht.Text) + (int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[12].Value.ToString()))).ToString();
-                    Txt_MablaghNaghdi.Text = (int.Parse(Txt_MablaghNaghdi.Text) + (int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[7].Value.ToString()))).ToString();
-                    Txt_MablaghKartKhan.Text = (int.Parse(Txt_MablaghKartKhan.Text) + (int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[8].Value.ToString()))).ToString();
-                    Txt_MabalghCheck.Text = (int.Parse(Txt_MabalghCheck.Text) + (int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[9].Value.ToString()))).ToString();
+                    // An empty or DBNull cell counts as zero, and amounts are added as decimal, so
+                    // fractional values and sums beyond Int32 range are totalled like any other.
+                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[12].Value)).ToString();
+                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[7].Value)).ToString();
+                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[8].Value)).ToString();
+                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[9].Value)).ToString();
                     // The return type is matched by exact string equality, so a label with any
                     // other spelling or spacing is counted in neither the partial-return nor the
                     // full-return total.
@@ -138,6 +143,15 @@ namespace WELSATRA
 
             }
 
+        }
+
+        private static decimal CellAmount(object value)
+        {
+            if (value == null || value == DBNull.Value || value.ToString() == "")
+            {
+                return 0;
+            }
+            return Convert.ToDecimal(value);
         }
 
         /// <summary>
@@ -173,9 +187,15 @@ namespace WELSATRA
 
                 DataTable dt = new DataTable();
 
-                da.Fill(dt);
-                GV_GozareshListPakhsh.DataSource = dt;
-                cnn.Close();
+                try
+                {
+                    da.Fill(dt);
+                    GV_GozareshListPakhsh.DataSource = dt;
+                }
+                finally
+                {
+                    cnn.Close();
+                }
 
                 // Only columns 0 to 12 are sized here, so column 13, the return type, keeps
                 // whatever width the grid gives it after binding.
@@ -217,13 +237,13 @@ namespace WELSATRA
                 Txt_BarghashtKamel.Text = "0";
 
                 // The sums and the partial and full return counts are built the same way as in the
-                // date handler, with the same exposure to non-numeric cells and Int32 overflow.
+                // date handler, with the same handling of empty, fractional and large amounts.
                 for (int i = 0; i < GV_GozareshListPakhsh.Rows.Count; i++)
                 {
-                    Txt_MabalghBargasht.Text = (int.Parse(Txt_MabalghBargasht.Text) + (int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[12].Value.ToString()))).ToString();
-                    Txt_MablaghNaghdi.Text = (int.Parse(Txt_MablaghNaghdi.Text) + (int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[7].Value.ToString()))).ToString();
-                    Txt_MablaghKartKhan.Text = (int.Parse(Txt_MablaghKartKhan.Text) + (int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[8].Value.ToString()))).ToString();
-                    Txt_MabalghCheck.Text = (int.Parse(Txt_MabalghCheck.Text) + (int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[9].Value.ToString()))).ToString();
+                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[12].Value)).ToString();
+                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[7].Value)).ToString();
+                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[8].Value)).ToString();
+                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[9].Value)).ToString();
                     if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "برگشت جزئی")
                     {
                         Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();

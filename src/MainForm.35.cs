@@ -81,12 +81,12 @@ namespace WELSATRA
                 // cash cells of 1000 and 2500 take Txt_MablaghNaghdi from "0" to "1000" to "3500".
                 for (int j = 0; j < GV_GozareshListPakhsh.Rows.Count; j++)
                 {
-                    // A DBNull cell turns into an empty string and a value outside int range fails
-                    // to parse; either exception leaves the earlier rows' totals in place.
-                    Txt_MabalghBargasht.Text = (int.Parse(Txt_MabalghBargasht.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[12].Value.ToString())).ToString();
-                    Txt_MablaghNaghdi.Text = (int.Parse(Txt_MablaghNaghdi.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[7].Value.ToString())).ToString();
-                    Txt_MablaghKartKhan.Text = (int.Parse(Txt_MablaghKartKhan.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[8].Value.ToString())).ToString();
-                    Txt_MabalghCheck.Text = (int.Parse(Txt_MabalghCheck.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[9].Value.ToString())).ToString();
+                    // An empty or DBNull cell counts as zero, and amounts are added as decimal, so
+                    // sums beyond Int32 range are totalled like any other.
+                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[12].Value)).ToString();
+                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[7].Value)).ToString();
+                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[8].Value)).ToString();
+                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[9].Value)).ToString();
                     // Both tests read the same cell against different labels, so a row can raise
                     // at most one of the two counts.
                     if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "برگشت جزئی")
@@ -180,10 +180,10 @@ namespace WELSATRA
                 // change to the column order must be made in both places.
                 for (int j = 0; j < GV_GozareshListPakhsh.Rows.Count; j++)
                 {
-                    Txt_MabalghBargasht.Text = (int.Parse(Txt_MabalghBargasht.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[12].Value.ToString())).ToString();
-                    Txt_MablaghNaghdi.Text = (int.Parse(Txt_MablaghNaghdi.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[7].Value.ToString())).ToString();
-                    Txt_MablaghKartKhan.Text = (int.Parse(Txt_MablaghKartKhan.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[8].Value.ToString())).ToString();
-                    Txt_MabalghCheck.Text = (int.Parse(Txt_MabalghCheck.Text) + int.Parse(GV_GozareshListPakhsh.Rows[j].Cells[9].Value.ToString())).ToString();
+                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[12].Value)).ToString();
+                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[7].Value)).ToString();
+                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[8].Value)).ToString();
+                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[9].Value)).ToString();
                     if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "برگشت جزئی")
                     {
                         Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();

@@ -127,10 +127,10 @@ namespace WELSATRA
                 // label text matches.
                 for (int i = 0; i < GV_GozareshListPakhsh.Rows.Count; i++)
                 {
-                    Txt_MabalghBargasht.Text = (int.Parse(Txt_MabalghBargasht.Text) + int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[12].Value.ToString())).ToString();
-                    Txt_MablaghNaghdi.Text = (int.Parse(Txt_MablaghNaghdi.Text) + int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[7].Value.ToString())).ToString();
-                    Txt_MablaghKartKhan.Text = (int.Parse(Txt_MablaghKartKhan.Text) + int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[8].Value.ToString())).ToString();
-                    Txt_MabalghCheck.Text = (int.Parse(Txt_MabalghCheck.Text) + int.Parse(GV_GozareshListPakhsh.Rows[i].Cells[9].Value.ToString())).ToString();
+                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[12].Value)).ToString();
+                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[7].Value)).ToString();
+                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[8].Value)).ToString();
+                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[9].Value)).ToString();
 
                     if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "برگشت جزئی")
                     {

@@ -262,6 +262,10 @@ namespace WELSATRA.Tests
             Assert.Equal("50", Ui.Find<RadTextBox>(main, "Txt_MabalghBargasht").Text);
             Assert.Equal("1", Ui.Find<RadTextBox>(main, "Txt_BargashtJoz").Text);
             Assert.Equal("1", Ui.Find<RadTextBox>(main, "Txt_BarghashtKamel").Text);
+            // Amounts past Int32's range are summed whole.
+            Ui.Sql("update Tbl_Daryaft set MablaghNaghdi=3000000000 where ShomareResid='94401' and Karbar=@p0", Mark);
+            Ui.Find<BPersianCalender.BPersianCalenderTextBox>(main, "bPersianCalenderTextBox11").Text = "1398/07/29";
+            Assert.Equal("3000000200", Ui.Find<RadTextBox>(main, "Txt_MablaghNaghdi").Text);
         }
 
         [Fact]
