@@ -25,11 +25,11 @@ namespace WELSATRA
         private void radTextBox67_TextChanged_1(object sender, EventArgs e)
         {
 
+            // This placeholder is always replaced, because exactly one of the two NoeKarbar
+            // tests below is true.
+            SqlConnection Connection = new SqlConnection();
             try
             {
-                // This placeholder is always replaced, because exactly one of the two NoeKarbar
-                // tests below is true.
-                SqlConnection Connection = new SqlConnection();
 
                 // A NoeKarbar of "1" selects the MANAGE* server, database and credentials; any
                 // other value, including null, selects the other set.
@@ -107,6 +107,10 @@ namespace WELSATRA
             catch
             {
             }
+            finally
+            {
+                Connection.Dispose();
+            }
         }
 
         /// <summary>
@@ -115,9 +119,9 @@ namespace WELSATRA
         /// </summary>
         private void Txt_ShomarePeygiri_TextChanged(object sender, EventArgs e)
         {
+            SqlConnection Connection = new SqlConnection();
             try
             {
-                SqlConnection Connection = new SqlConnection();
 
                 // Connection choice follows the same NoeKarbar rule as the receipt-number lookup.
                 if (NoeKarbar != "1")
@@ -201,6 +205,10 @@ namespace WELSATRA
             }
             catch
             {
+            }
+            finally
+            {
+                Connection.Dispose();
             }
         }
     }
