@@ -5,8 +5,8 @@
  * Tbl_TahdidForoosh for a row that matches every field, inserts only when none does, and reloads
  * GV_TahdidForoosh. Typing a product code or a person code pulls the matching details into the
  * neighbouring fields, and picking a grid row copies its cells back into them, which fires those
- * lookups again. In every handler, any exception ends the work in an empty catch and leaves the
- * controls as they were at that point.
+ * lookups again. In every handler, any exception ends the work in a catch that leaves the controls
+ * as they were at that point, except that the two menus' catches hide their permission items.
  */
 using Telerik.WinControls.UI;
 using System;
@@ -25,13 +25,13 @@ namespace WELSATRA
         /// </summary>
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // This empty connection is always replaced by one of the two branches below.
+            // NoeKarbar "1" selects the MANAGE* server, database and login, and any other
+            // value selects SERVER, BANK, USER and PASSWORD. Every handler here makes the same
+            // choice.
+            System.Data.SqlClient.SqlConnection SqlConnection1 = new System.Data.SqlClient.SqlConnection();
             try
             {
-                // This empty connection is always replaced by one of the two branches below.
-                // NoeKarbar "1" selects the MANAGE* server, database and login, and any other
-                // value selects SERVER, BANK, USER and PASSWORD. Every handler here makes the same
-                // choice.
-                System.Data.SqlClient.SqlConnection SqlConnection1 = new System.Data.SqlClient.SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -44,8 +44,8 @@ namespace WELSATRA
                 }
                 SqlConnection1.Open();
                 // The user is matched on both CodeKarbar and the name shown in Namekarbar.
-                // CodeKarbar must parse as an int, or the handler ends in the catch with no item
-                // hidden.
+                // CodeKarbar must parse as an int, or the handler ends in the catch, which hides
+                // both items.
                 System.Data.SqlClient.SqlCommand Command = new System.Data.SqlClient.SqlCommand("select BTDELET,BTEDIT,BGTDELET,BGTEDIT,BESTDELET,BESTEDIT,BESGTDELET,BESGTEDIT from Tbl_Sath_Dastresi WHERE CodeShakhs=N'" + int.Parse(CodeKarbar) + "' AND NameShakhs=@NameShakhs ", SqlConnection1);
                 Command.Parameters.AddWithValue("@NameShakhs", Namekarbar.Text);
                 IDataReader Reader = Command.ExecuteReader();
@@ -62,7 +62,8 @@ namespace WELSATRA
                 int BESGTEDIT = 0;
 
                 // If several rows match, the values from the last row read win. A null or
-                // non-numeric flag makes int.Parse throw, which skips all the hiding below.
+                // non-numeric flag makes int.Parse throw, which skips the checks below, and the
+                // catch then hides both items.
                 while (Reader.Read())
                 {
                     BTDELET = int.Parse(Reader[0].ToString());
@@ -94,7 +95,12 @@ namespace WELSATRA
             }
             catch
             {
-
+                contextMenuStrip1.Items[1].Visible = false;
+                contextMenuStrip1.Items[2].Visible = false;
+            }
+            finally
+            {
+                SqlConnection1.Close();
             }
         }
         private void GV_USER_SelectionChanged(object sender, System.EventArgs e)
@@ -107,9 +113,9 @@ namespace WELSATRA
         /// </summary>
         private void contextMenuStrip8_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            System.Data.SqlClient.SqlConnection SqlConnection1 = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection SqlConnection1 = new System.Data.SqlClient.SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -142,7 +148,11 @@ namespace WELSATRA
             }
             catch
             {
-
+                contextMenuStrip8.Items[3].Visible = false;
+            }
+            finally
+            {
+                SqlConnection1.Close();
             }
         }
 
@@ -153,9 +163,9 @@ namespace WELSATRA
         /// </summary>
         private void radButton84_Click(object sender, System.EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection SqlConnection1 = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection SqlConnection1 = new System.Data.SqlClient.SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -280,7 +290,7 @@ namespace WELSATRA
                 // GV_TahdidForoosh_SelectionChanging rely on. Column 0 is ID, 1 the product code,
                 // 2 the product name, 3 the group, 4 the warehouse, 5 to 11 the location fields,
                 // and 12 and 13 the person code and name.
-                System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("Select ID AS 'کد',CodeKala as 'کد کالا',NameKala as 'نام کالا',GrohKala as 'نام گروه کالایی',Anbar as 'نام انبار',Keshvar as 'کشور',Ostan as 'استان',Shahr as 'شهر',Shahrestan as 'شهرستان',Mantaghe as 'منطقه',Makan as 'مکان',Mahale as 'محله',CodeShakhs as 'کد شخص',NameShakhs as 'نام شخص'  from Tbl_TahdidForoosh  ", SqlConnection1);
+                System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("Select ID AS 'کد',CodeKala as 'کد کالا',NameKala as 'نام کالا',dbo.fn_GroupKala(GrohKala) as 'نام گروه کالایی',dbo.fn_Anbar(Anbar) as 'نام انبار',Keshvar as 'کشور',Ostan as 'استان',Shahr as 'شهر',Shahrestan as 'شهرستان',Mantaghe as 'منطقه',Makan as 'مکان',Mahale as 'محله',CodeShakhs as 'کد شخص',NameShakhs as 'نام شخص'  from Tbl_TahdidForoosh  ", SqlConnection1);
                 System.Data.DataTable dt = new System.Data.DataTable();
                 da.Fill(dt);
                 GV_TahdidForoosh.DataSource = dt;
@@ -306,6 +316,10 @@ namespace WELSATRA
             {
 
             }
+            finally
+            {
+                SqlConnection1.Close();
+            }
         }
 
         /// <summary>
@@ -315,9 +329,9 @@ namespace WELSATRA
         /// </summary>
         private void Txt_CodeKala_Tahdid_TextChanged(object sender, System.EventArgs e)
         {
+            SqlConnection SqlConnection1 = new SqlConnection();
             try
             {
-                SqlConnection SqlConnection1 = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     SqlConnection1 = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -345,6 +359,10 @@ namespace WELSATRA
             catch
             {
 
+            }
+            finally
+            {
+                SqlConnection1.Close();
             }
         }
 
@@ -437,8 +455,8 @@ namespace WELSATRA
             {
                 // The product code is set first, and its lookup fills the name, group and
                 // warehouse from Tbl_Kalaha. The next three lines then overwrite those with the
-                // grid's stored values, so group and warehouse end up as the codes kept in the
-                // row.
+                // grid's values, so group and warehouse end up as the names the grid shows for
+                // the row's codes.
                 Txt_CodeKala_Tahdid.Text = GV_TahdidForoosh.SelectedRows[0].Cells[1].Value.ToString();
                 Txt_NameKala_Tahdid.Text = GV_TahdidForoosh.SelectedRows[0].Cells[2].Value.ToString();
                 Txt_GorohKala_Tahdid.Text = GV_TahdidForoosh.SelectedRows[0].Cells[3].Value.ToString();

@@ -80,7 +80,7 @@ namespace WELSATRA
 
                 con.Open();
 
-                System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("Select ID AS 'کد',CodeKala as 'کد کالا',NameKala as 'نام کالا',GrohKala as 'نام گروه کالایی',Anbar as 'نام انبار',Keshvar as 'کشور',Ostan as 'استان',Shahr as 'شهر',Shahrestan as 'شهرستان',Mantaghe as 'منطقه',Makan as 'مکان',Mahale as 'محله',CodeShakhs as 'کد شخص',NameShakhs as 'نام شخص'  from Tbl_TahdidForoosh  ", con);
+                System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("Select ID AS 'کد',CodeKala as 'کد کالا',NameKala as 'نام کالا',dbo.fn_GroupKala(GrohKala) as 'نام گروه کالایی',dbo.fn_Anbar(Anbar) as 'نام انبار',Keshvar as 'کشور',Ostan as 'استان',Shahr as 'شهر',Shahrestan as 'شهرستان',Mantaghe as 'منطقه',Makan as 'مکان',Mahale as 'محله',CodeShakhs as 'کد شخص',NameShakhs as 'نام شخص'  from Tbl_TahdidForoosh  ", con);
                 System.Data.DataTable dt = new System.Data.DataTable();
                 da.Fill(dt);
                 this.GV_TahdidForoosh.DataSource = dt;
@@ -147,7 +147,7 @@ namespace WELSATRA
 
                 con.Open();
 
-                System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("Select ID AS 'کد',CodeKala as 'کد کالا',NameKala as 'نام کالا',GrohKala as 'نام گروه کالایی',Anbar as 'نام انبار',Keshvar as 'کشور',Ostan as 'استان',Shahr as 'شهر',Shahrestan as 'شهرستان',Mantaghe as 'منطقه',Makan as 'مکان',Mahale as 'محله',CodeShakhs as 'کد شخص',NameShakhs as 'نام شخص'  from Tbl_TahdidForoosh  ", con);
+                System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("Select ID AS 'کد',CodeKala as 'کد کالا',NameKala as 'نام کالا',dbo.fn_GroupKala(GrohKala) as 'نام گروه کالایی',dbo.fn_Anbar(Anbar) as 'نام انبار',Keshvar as 'کشور',Ostan as 'استان',Shahr as 'شهر',Shahrestan as 'شهرستان',Mantaghe as 'منطقه',Makan as 'مکان',Mahale as 'محله',CodeShakhs as 'کد شخص',NameShakhs as 'نام شخص'  from Tbl_TahdidForoosh  ", con);
                 System.Data.DataTable dt = new System.Data.DataTable();
                 da.Fill(dt);
                 this.GV_TahdidForoosh.DataSource = dt;

@@ -62,7 +62,7 @@ namespace WELSATRA
                 }
                 if (page == Page_TahdidForoosh)
                 {
-                    GV_TahdidForoosh.DataSource = Rows(conn, "Select ID AS 'کد',CodeKala as 'کد کالا',NameKala as 'نام کالا',GrohKala as 'نام گروه کالایی',Anbar as 'نام انبار',Keshvar as 'کشور',Ostan as 'استان',Shahr as 'شهر',Shahrestan as 'شهرستان',Mantaghe as 'منطقه',Makan as 'مکان',Mahale as 'محله',CodeShakhs as 'کد شخص',NameShakhs as 'نام شخص'  from Tbl_TahdidForoosh  ");
+                    GV_TahdidForoosh.DataSource = Rows(conn, "Select ID AS 'کد',CodeKala as 'کد کالا',NameKala as 'نام کالا',dbo.fn_GroupKala(GrohKala) as 'نام گروه کالایی',dbo.fn_Anbar(Anbar) as 'نام انبار',Keshvar as 'کشور',Ostan as 'استان',Shahr as 'شهر',Shahrestan as 'شهرستان',Mantaghe as 'منطقه',Makan as 'مکان',Mahale as 'محله',CodeShakhs as 'کد شخص',NameShakhs as 'نام شخص'  from Tbl_TahdidForoosh  ");
                 }
                 if (page == Page_Bank)
                 {

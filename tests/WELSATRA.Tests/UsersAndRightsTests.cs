@@ -222,6 +222,15 @@ namespace WELSATRA.Tests
             Ui.Find<RadTextBox>(main, "Txt_Shahr_Tahdid").Text = "تهران";
             Ui.Answering(() => Ui.Click(main, "radButton84"));
             Assert.Equal(2L, Ui.Scalar("select count(*) from Tbl_TahdidForoosh where NameKala=@p0", Mark));
+
+            // A restriction picked in the list fills the form with its group and warehouse names, and is saved again for another city.
+            var grid = Ui.Find<RadGridView>(main, "GV_TahdidForoosh");
+            grid.ClearSelection();
+            foreach (string city in new[] { "تبریز", "تهران" })
+                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == Mark && Convert.ToString(r.Cells[7].Value) == city).Selected = true;
+            Ui.Find<RadTextBox>(main, "Txt_Shahr_Tahdid").Text = "شیراز";
+            Ui.Answering(() => Ui.Click(main, "radButton84"));
+            Assert.Equal("67|78", Ui.Scalar("select concat_ws('|',GrohKala,Anbar) from Tbl_TahdidForoosh where NameKala=@p0 and Shahr=@p1", Mark, "شیراز"));
         }
 
         [Fact]
