@@ -24,12 +24,12 @@ namespace WELSATRA
         /// </summary>
         private void radButton11_Click_1(object sender, EventArgs e)
         {
+            // This empty connection only gives con1 a value. Exactly one of the two ifs below
+            // always replaces it, because they test NoeKarbar == "1" and its negation.
+            SqlConnection con1 = new SqlConnection();
             try
 
             {
-                // This empty connection only gives con1 a value. Exactly one of the two ifs below
-                // always replaces it, because they test NoeKarbar == "1" and its negation.
-                SqlConnection con1 = new SqlConnection();
             // A null NoeKarbar, or a value such as "2", fails the equality with "1" and takes this
             // branch. Only the exact string "1" selects the MANAGE* connection.
             if (NoeKarbar != "1")
@@ -70,12 +70,14 @@ namespace WELSATRA
                 con1.Close();
                 // This line is reached only when both updates ran without an exception. It shows
                 // even when neither table had a matching row. Any exception from opening or
-                // executing falls into the empty catch below, which discards it and shows nothing.
+                // executing falls into the catch below, which releases the connection and shows
+                // the error message.
                 MessageBox.Show("سند مورد نظر قفل شد");
             }
-            catch
+            catch (Exception ex)
             {
-
+                con1.Dispose();
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -85,12 +87,12 @@ namespace WELSATRA
         /// </summary>
         private void radButton13_Click_1(object sender, EventArgs e)
         {
+            // Same connection choice as in the other handlers: exactly one of the two
+            // complementary NoeKarbar tests below replaces this empty connection.
+            SqlConnection con1 = new SqlConnection();
             try
 
             {
-                // Same connection choice as in the other handlers: exactly one of the two
-                // complementary NoeKarbar tests below replaces this empty connection.
-                SqlConnection con1 = new SqlConnection();
             if (NoeKarbar != "1")
             {
                 con1 = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -122,7 +124,7 @@ namespace WELSATRA
             }
             catch
             {
-
+                con1.Dispose();
             }
         }
 
@@ -163,9 +165,9 @@ namespace WELSATRA
                     FINANCEda.SelectCommand.Parameters.AddWithValue("@NAME", Txt_name.Text);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    // The connection was opened above, so Fill leaves it open, and the Close below
-                    // is what ends it.
-                    FINANCEda.Fill(dt);
+                    // The connection was opened above, so Fill leaves it open, and the finally
+                    // below closes it even when Fill throws.
+                    try { FINANCEda.Fill(dt); } finally { FINANCEcon.Close(); }
 
                     // Assigning a fresh DataTable replaces whatever the grid was showing,
                     // including the results of any other search box.
@@ -196,7 +198,7 @@ namespace WELSATRA
                     SqlDataAdapter FINANCEda = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat From Tbl_USER  where Hamkar='0'", FINANCEcon);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { FINANCEcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -242,7 +244,7 @@ namespace WELSATRA
                     FINANCEda.SelectCommand.Parameters.AddWithValue("@FAMILY", Txt_family.Text);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -270,7 +272,7 @@ namespace WELSATRA
                     SqlDataAdapter FINANCEda = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat From Tbl_USER  where Hamkar='0'", personcon);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -314,7 +316,7 @@ namespace WELSATRA
                     FINaCEda.SelectCommand.Parameters.AddWithValue("@CODEMELLI", Txt_codemelli.Text);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINaCEda.Fill(dt);
+                    try { FINaCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -324,11 +326,14 @@ namespace WELSATRA
                 {
                     SqlConnection personcon;
 
-                    // This branch always connects with SERVER, BANK, USER and PASSWORD and has no
-                    // NoeKarbar test. When NoeKarbar is "1", the cleared list therefore comes from
-                    // that database instead of the MANAGE* one that the filtered branch above
-                    // uses.
+                    // This branch connects with SERVER, BANK, USER and PASSWORD unless NoeKarbar
+                    // is "1", in which case it uses the same MANAGE* fields as the filtered branch
+                    // above.
                     personcon = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                    if (NoeKarbar == "1")
+                    {
+                        personcon = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                    }
                     personcon.Open();
 
                     // Reloads all Hamkar='0' rows, numbered by ID, just like the other empty-box
@@ -336,7 +341,7 @@ namespace WELSATRA
                     SqlDataAdapter FINaCEda = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat From Tbl_USER  where Hamkar='0'", personcon);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINaCEda.Fill(dt);
+                    try { FINaCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -379,7 +384,7 @@ namespace WELSATRA
                     FINANCEda.SelectCommand.Parameters.AddWithValue("@KESHVAR", Txt_keshvar.Text);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -404,7 +409,7 @@ namespace WELSATRA
                     SqlDataAdapter FINANCEda = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat From Tbl_USER  where Hamkar='0'", personcon);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -446,7 +451,7 @@ namespace WELSATRA
                     FINANCEda.SelectCommand.Parameters.AddWithValue("@SHAHR", Txt_shahr.Text);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -470,7 +475,7 @@ namespace WELSATRA
                     SqlDataAdapter FINANCEda = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat From Tbl_USER  where Hamkar='0'", personcon);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -511,7 +516,7 @@ namespace WELSATRA
                     FINANCEda.SelectCommand.Parameters.AddWithValue("@MAKAN", Txt_makan.Text);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -536,7 +541,7 @@ namespace WELSATRA
                     SqlDataAdapter FINANCEda = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat From Tbl_USER  where Hamkar='0'", personcon);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -577,7 +582,7 @@ namespace WELSATRA
                     personda.SelectCommand.Parameters.AddWithValue("@FOROOSHGAH", Txt_froshgah.Text);
                     System.Data.DataTable person = new System.Data.DataTable();
 
-                    personda.Fill(person);
+                    try { personda.Fill(person); } finally { personcon.Close(); }
 
                     // The grid is bound to this handler's own new table, replacing any earlier
                     // search result.
@@ -603,7 +608,7 @@ namespace WELSATRA
                     SqlDataAdapter FINANCEda = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat From Tbl_USER  where Hamkar='0'", personcon);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -644,7 +649,7 @@ namespace WELSATRA
                     FINANCEda.SelectCommand.Parameters.AddWithValue("@NOEFAALIAT", Txt_noefaaliat.Text);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
@@ -670,7 +675,7 @@ namespace WELSATRA
                     SqlDataAdapter FINANCEda = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW,ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat From Tbl_USER  where Hamkar='0'", personcon);
                     System.Data.DataTable dt = new System.Data.DataTable();
 
-                    FINANCEda.Fill(dt);
+                    try { FINANCEda.Fill(dt); } finally { personcon.Close(); }
 
                     GV_USER.DataSource = dt;
 
