@@ -196,9 +196,9 @@ namespace WELSATRA
         /// </summary>
         private void radButton14_Click_1(object sender, EventArgs e)
         {
+            SqlConnection sqlConnection = new SqlConnection();
             try
             {
-                SqlConnection sqlConnection = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     sqlConnection = new SqlConnection(string.Concat(new string[]
@@ -245,8 +245,10 @@ namespace WELSATRA
                 // Reached only when Open and ExecuteNonQuery both return without throwing.
                 MessageBox.Show("تیتر و پانوشت با موفقیت بروزرسانی گردید");
             }
-            catch
+            catch (Exception ex)
             {
+                sqlConnection.Close();
+                MessageBox.Show(ex.Message, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -344,6 +346,7 @@ namespace WELSATRA
         /// </summary>
         private void radButton21_Click(object sender, EventArgs e)
         {
+            SqlConnection sqlConnection = new SqlConnection();
             try
             {
                 if (this.Txt_NameHesab_Add2.Text == "")
@@ -370,7 +373,7 @@ namespace WELSATRA
                             }
                             else
                             {
-                                SqlConnection sqlConnection = new SqlConnection();
+                                sqlConnection = new SqlConnection();
                                 if (NoeKarbar != "1")
                                 {
                                     sqlConnection = new SqlConnection(string.Concat(new string[]
@@ -404,7 +407,7 @@ namespace WELSATRA
                                 sqlConnection.Open();
                                 // The three numbers go into the SQL text through int.Parse, so a
                                 // non-numeric value throws FormatException, which the catch
-                                // swallows before any command is sent. Example: Tedad "5", Baze
+                                // reports before any command is sent. Example: Tedad "5", Baze
                                 // "30" and code "0101" give set TedadSabt=N'5',Baze=N'30' where
                                 // ID=N'101', because int.Parse drops the leading zero.
                                 SqlCommand sqlCommand = new SqlCommand(string.Concat(new object[]
@@ -429,8 +432,10 @@ namespace WELSATRA
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                sqlConnection.Close();
+                MessageBox.Show(ex.Message, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -444,6 +449,7 @@ namespace WELSATRA
         /// </summary>
         private void radButton19_Click(object sender, EventArgs e)
         {
+            SqlConnection sqlConnection = new SqlConnection();
             try
             {
                 if (this.Txt_RaseCheck.Text == "")
@@ -452,7 +458,7 @@ namespace WELSATRA
                 }
                 else
                 {
-                    SqlConnection sqlConnection = new SqlConnection();
+                    sqlConnection = new SqlConnection();
                     if (NoeKarbar != "1")
                     {
                         sqlConnection = new SqlConnection(string.Concat(new string[]
@@ -500,6 +506,7 @@ namespace WELSATRA
             }
             catch
             {
+                sqlConnection.Close();
             }
         }
 
@@ -519,9 +526,9 @@ namespace WELSATRA
         /// </summary>
         private void radTextBox1_TextChanged(object sender, EventArgs e)
         {
+            SqlConnection sqlConnection = new SqlConnection();
             try
             {
-                SqlConnection sqlConnection = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     sqlConnection = new SqlConnection(string.Concat(new string[]
@@ -579,6 +586,7 @@ namespace WELSATRA
             }
             catch
             {
+                sqlConnection.Close();
             }
         }
 
@@ -663,6 +671,7 @@ namespace WELSATRA
         /// </summary>
         private void radButton31_Click_1(object sender, EventArgs e)
         {
+            SqlConnection sqlConnection = new SqlConnection();
             try
             {
                 // The four checkboxes become 0/1 ints, each 0 unless its box is checked when the
@@ -687,7 +696,6 @@ namespace WELSATRA
                 {
                     faghatBestankari = 1;
                 }
-                SqlConnection sqlConnection = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     sqlConnection = new SqlConnection(string.Concat(new string[]
@@ -724,7 +732,7 @@ namespace WELSATRA
                 // in FaghatBedehkari and CheckBox_Bestankar's in FaghatBestankari. Example: code
                 // "1101" with only CheckBox_Bedehkari checked writes N'1101' first and then
                 // N'0',N'0',N'1',N'0' for those four columns. A non-numeric code throws in
-                // int.Parse and nothing is inserted.
+                // int.Parse, nothing is inserted and the catch shows the error.
                 SqlCommand sqlCommand = new SqlCommand(string.Concat(new object[]
 				{
 					"Insert Into Tbl_MarakezeShenavar (CodeHesab,NameHesab,OnvaneMarkaz,OnvanBedehi,OnvaneBestankari,VabasteBeBedehkari,VabasteBeBestankari,FaghatBedehkari,FaghatBestankari) Values(N'",
@@ -750,49 +758,55 @@ namespace WELSATRA
                 // Shown only when the INSERT returned without throwing.
                 MessageBox.Show("مرکز شناور با موفقیت ثبت گردید");
             }
-            catch
+            catch (Exception ex)
             {
+                sqlConnection.Close();
+                MessageBox.Show(ex.Message, "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
         /// <summary>
-        /// Any state change of CheckBox_FB, checking or unchecking, sets the other three boxes to
-        /// unchecked. When one of those boxes actually changes from checked to unchecked, its own
-        /// handler below runs in turn and clears the rest, CheckBox_FB included.
+        /// Checking CheckBox_FB sets the other three boxes to unchecked; unchecking it changes
+        /// nothing. When one of those boxes changes from checked to unchecked, its own handler
+        /// below runs but, finding its box unchecked, leaves the rest alone.
         /// </summary>
         private void CheckBox_FB_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
+            if (!this.CheckBox_FB.Checked) return;
             this.CheckBox_FBE.Checked = false;
             this.CheckBox_Bestankar.Checked = false;
             this.CheckBox_Bedehkari.Checked = false;
         }
 
         /// <summary>
-        /// Same rule for CheckBox_FBE: any change of its state unchecks CheckBox_FB,
+        /// Same rule for CheckBox_FBE: checking it unchecks CheckBox_FB,
         /// CheckBox_Bestankar and CheckBox_Bedehkari.
         /// </summary>
         private void CheckBox_FBE_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
+            if (!this.CheckBox_FBE.Checked) return;
             this.CheckBox_FB.Checked = false;
             this.CheckBox_Bestankar.Checked = false;
             this.CheckBox_Bedehkari.Checked = false;
         }
 
         /// <summary>
-        /// Same rule for CheckBox_Bestankar: any change of its state unchecks the other three.
+        /// Same rule for CheckBox_Bestankar: checking it unchecks the other three.
         /// </summary>
         private void CheckBox_Bestankar_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
+            if (!this.CheckBox_Bestankar.Checked) return;
             this.CheckBox_FB.Checked = false;
             this.CheckBox_FBE.Checked = false;
             this.CheckBox_Bedehkari.Checked = false;
         }
 
         /// <summary>
-        /// Same rule for CheckBox_Bedehkari: any change of its state unchecks the other three.
+        /// Same rule for CheckBox_Bedehkari: checking it unchecks the other three.
         /// </summary>
         private void CheckBox_Bedehkari_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
+            if (!this.CheckBox_Bedehkari.Checked) return;
             this.CheckBox_FB.Checked = false;
             this.CheckBox_FBE.Checked = false;
             this.CheckBox_Bestankar.Checked = false;

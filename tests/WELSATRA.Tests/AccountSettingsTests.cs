@@ -326,7 +326,7 @@ namespace WELSATRA.Tests
             Ui.Find<RadCheckBox>(main, "CheckBox_Bedehkari").Checked = true;
             Ui.Find<RadCheckBox>(main, "CheckBox_FB").Checked = true;
             Assert.False(Ui.Find<RadCheckBox>(main, "CheckBox_Bedehkari").Checked);
-            Ui.Find<RadCheckBox>(main, "CheckBox_FB").Checked = true;
+            Assert.True(Ui.Find<RadCheckBox>(main, "CheckBox_FB").Checked);
             Ui.Answering(() => Ui.Click(main, "radButton31"));
             Assert.Equal(account + "|acc-settings-centre|acc-settings-bed|acc-settings-bes|1|0|0|0", Ui.Scalar(
                 "select concat_ws('|',CodeHesab,OnvaneMarkaz,OnvanBedehi,OnvaneBestankari,VabasteBeBedehkari,VabasteBeBestankari,FaghatBedehkari,FaghatBestankari) from Tbl_MarakezeShenavar where NameHesab=@p0", Mark));
