@@ -34,12 +34,13 @@ namespace WELSATRA
         {
 
 
+            SqlConnection conn = null;
             try
             {
                 // The two conditions below are complementary, so this empty connection is always
                 // replaced. NoeKarbar "1" uses the MANAGE* settings and any other value uses
                 // SERVER, BANK, USER and PASSWORD.
-                SqlConnection conn = new SqlConnection();
+                conn = new SqlConnection();
                 if(NoeKarbar!="1")
                 {
                     conn =
@@ -153,9 +154,9 @@ namespace WELSATRA
                 if (FaghatB == 1)
                 {
                     conn.Open();
-                    // Filters on credit lines like the branch above, but matches Bestan instead of
+                    // Filters on debit lines like the Vabastes branch, matching Bestan instead of
                     // Bedeh.
-                    SqlDataAdapter da = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID as 'سطر',Code as 'کد حساب',Name as 'نام حساب',Sharh as 'شرح',Bedehi as 'بدهی',Bestankari as 'بستانکاری' From Tbl_AddSanad WHERE Bestankari>0 AND Name=@Name ", conn);
+                    SqlDataAdapter da = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID as 'سطر',Code as 'کد حساب',Name as 'نام حساب',Sharh as 'شرح',Bedehi as 'بدهی',Bestankari as 'بستانکاری' From Tbl_AddSanad WHERE Bedehi>0 AND Name=@Name ", conn);
                     da.SelectCommand.Parameters.AddWithValue("@Name", Bestan);
                     DataTable dt = new DataTable();
                     da.Fill(dt);
@@ -220,6 +221,10 @@ namespace WELSATRA
                 // Shows the full exception text, stack trace included, for connection, query and
                 // parse failures alike. GV_MSH keeps whatever was bound last.
                 MessageBox.Show(Exception.ToString());
+            }
+            finally
+            {
+                if (conn != null) conn.Dispose();
             }
         }
 
@@ -288,11 +293,20 @@ namespace WELSATRA
                 this.exporter.HiddenColumnOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 this.exporter.HiddenRowOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 this.exporter.SheetName = "Sheet1";
-                // Set before the export and reset only in the finally block below.
+                // Set before the export and reset in the finally block below, or when the export fails.
                 Cursor = Cursors.WaitCursor;
                 // Writes the file from the grid's current contents, filtering and sorting
                 // included. Each handler replaces the exporter field with a new instance.
-                this.exporter.RunExport(saveFileDialog1.FileName);
+                try
+                {
+                    this.exporter.RunExport(saveFileDialog1.FileName);
+                }
+                catch (Exception ex)
+                {
+                    Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try
@@ -336,7 +350,16 @@ namespace WELSATRA
                 this.exporter.SheetName = "Sheet1";
                 Cursor = Cursors.WaitCursor;
                 // The success message follows unconditionally once RunExport returns.
-                this.exporter.RunExport(saveFileDialog1.FileName);
+                try
+                {
+                    this.exporter.RunExport(saveFileDialog1.FileName);
+                }
+                catch (Exception ex)
+                {
+                    Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try
@@ -400,7 +423,16 @@ namespace WELSATRA
                 Cursor = Cursors.WaitCursor;
                 // Overwrites an existing file of the same name if the user confirmed it in the
                 // dialog.
-                this.exporter.RunExport(saveFileDialog1.FileName);
+                try
+                {
+                    this.exporter.RunExport(saveFileDialog1.FileName);
+                }
+                catch (Exception ex)
+                {
+                    Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try
@@ -545,7 +577,16 @@ namespace WELSATRA
                 this.exporter.SheetName = "Sheet1";
                 Cursor = Cursors.WaitCursor;
                 // Hidden columns and rows are skipped, as configured just above.
-                this.exporter.RunExport(saveFileDialog1.FileName);
+                try
+                {
+                    this.exporter.RunExport(saveFileDialog1.FileName);
+                }
+                catch (Exception ex)
+                {
+                    Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try
@@ -592,7 +633,16 @@ namespace WELSATRA
                 this.exporter.SheetName = "Sheet1";
                 Cursor = Cursors.WaitCursor;
                 // The wait cursor stays up while the file is written.
-                this.exporter.RunExport(saveFileDialog1.FileName);
+                try
+                {
+                    this.exporter.RunExport(saveFileDialog1.FileName);
+                }
+                catch (Exception ex)
+                {
+                    Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try

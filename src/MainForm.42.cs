@@ -69,8 +69,10 @@ namespace WELSATRA
                 // the only sign of progress during a long export.
                 this.Cursor = Cursors.WaitCursor;
                 // Writes the whole file before returning, so the message and the launch below
-                // always see a finished file.
-                exporter.RunExport(DLG.FileName);
+                // always see a finished file. A file that cannot be written is reported instead,
+                // with the cursor reset, and nothing follows.
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 // The message box is modal, so the exported file opens only after the user closes
                 // it. The wait cursor stays set until the finally block further down.
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -119,7 +121,8 @@ namespace WELSATRA
                 // never adds a sheet to an earlier workbook.
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -163,7 +166,8 @@ namespace WELSATRA
                 // The cursor is set just before the export, so it is not in the wait state while
                 // the save dialog is open.
                 this.Cursor = Cursors.WaitCursor;
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -203,7 +207,8 @@ namespace WELSATRA
                 exporter.HiddenRowOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -243,7 +248,8 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // The file path is passed on exactly as the dialog returned it, and it is used
                 // again below to open the file.
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -281,7 +287,8 @@ namespace WELSATRA
                 exporter.HiddenRowOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 // The same confirmation text is used in every export handler. Changing the wording
                 // means editing each copy.
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -323,7 +330,8 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // The exporter field now refers to an exporter for Gv_Havaleha until another
                 // export handler replaces it.
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -363,7 +371,8 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // Produces the same ExcelML format as the other handlers, so all exported files
                 // open the same way.
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -401,7 +410,8 @@ namespace WELSATRA
                 exporter.HiddenRowOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -443,7 +453,8 @@ namespace WELSATRA
                 // The cursor is set on the form, so it applies wherever the pointer is over this
                 // window during the export.
                 this.Cursor = Cursors.WaitCursor;
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -483,7 +494,8 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // The export uses the grid's current column order and visibility, so rearranging
                 // columns on screen changes the layout of the file.
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -521,7 +533,8 @@ namespace WELSATRA
                 exporter.HiddenRowOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -563,7 +576,8 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // Exports the rows in the grid at the time of the click. The grid's data is not
                 // reloaded first.
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -603,7 +617,8 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // The write finishes before the message appears, so the user can open the file as
                 // soon as the message shows.
-                exporter.RunExport(DLG.FileName);
+                try { exporter.RunExport(DLG.FileName); }
+                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 

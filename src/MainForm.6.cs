@@ -299,7 +299,16 @@ namespace WELSATRA
                 exporter.SheetName = "Sheet1";
 
                 this.Cursor = Cursors.WaitCursor;
-                exporter.RunExport(save.FileName);
+                try
+                {
+                    exporter.RunExport(save.FileName);
+                }
+                catch (Exception ex)
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 try
                 {

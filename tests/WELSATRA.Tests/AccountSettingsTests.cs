@@ -331,6 +331,10 @@ namespace WELSATRA.Tests
             Assert.Equal(account + "|acc-settings-centre|acc-settings-bed|acc-settings-bes|1|0|0|0", Ui.Scalar(
                 "select concat_ws('|',CodeHesab,OnvaneMarkaz,OnvanBedehi,OnvaneBestankari,VabasteBeBedehkari,VabasteBeBestankari,FaghatBedehkari,FaghatBestankari) from Tbl_MarakezeShenavar where NameHesab=@p0", Mark));
 
+            // A debtor-only centre over the same titles.
+            Ui.Sql("insert into Tbl_MarakezeShenavar (NameHesab,OnvaneMarkaz,OnvanBedehi,OnvaneBestankari,VabasteBeBedehkari,VabasteBeBestankari,FaghatBedehkari,FaghatBestankari) values (@p0,'acc-settings-only','acc-settings-bed','acc-settings-bes','0','0','1','0')", Mark);
+            Ui.Sql("insert into Tbl_AddSanad (Code,Name,Bedehi,Bestankari,Sharh) values ('1','acc-settings-bes',0,400,@p0),('1','acc-settings-bes',300,0,@p0)", Mark);
+
             Ui.Open(main, "Page_Ashkhas");
             Ui.Open(main, "Page_MarakezShenavar");
             var centres = Ui.Find<RadDropDownList>(main, "radDropDownList14");
@@ -339,6 +343,10 @@ namespace WELSATRA.Tests
             var lines = Ui.Find<RadGridView>(main, "GV_MSH");
             Assert.Equal(1, lines.Rows.Count);
             Assert.Equal("acc-settings-bed|2500", Convert.ToString(lines.Rows[0].Cells[3].Value) + "|" + Convert.ToString(lines.Rows[0].Cells[6].Value));
+            // Debtor only: the debit lines, under the creditor title.
+            centres.SelectedItem = "acc-settings-only";
+            Assert.Equal(1, lines.Rows.Count);
+            Assert.Equal("acc-settings-bes|300", Convert.ToString(lines.Rows[0].Cells[3].Value) + "|" + Convert.ToString(lines.Rows[0].Cells[5].Value));
         }
 
         [Fact]
