@@ -647,8 +647,8 @@ namespace WELSATRA
         /// </summary>
         private void radButton15_Click_1(object sender, EventArgs e)
         {
-            // Starts empty. A checkbox combination not matched below, including all four
-            // unchecked, leaves it empty, and that empty value is what the update writes.
+            // Starts empty. With all four boxes unchecked no condition below matches, and that
+            // empty value is what the update writes.
             string Noe = "";
 
             // Each listed code equals the sum of a value for each checked box: 16 gives 1, 11
@@ -719,6 +719,16 @@ namespace WELSATRA
             if (radCheckBox16.Checked == false && radCheckBox11.Checked == true && radCheckBox14.Checked == false && radCheckBox15.Checked == false)
             {
                 Noe = "4";
+            }
+            // Boxes 16, 11 and 15 checked: 1 + 4 + 12 = 17.
+            if (radCheckBox16.Checked == true && radCheckBox11.Checked == true && radCheckBox14.Checked == false && radCheckBox15.Checked == true)
+            {
+                Noe = "17";
+            }
+            // Boxes 16, 14 and 15 checked: 1 + 6 + 12 = 19.
+            if (radCheckBox16.Checked == true && radCheckBox11.Checked == false && radCheckBox14.Checked == true && radCheckBox15.Checked == true)
+            {
+                Noe = "19";
             }
             // This connection has no connection string. One of the two branches below always
             // replaces it, because NoeKarbar either equals "1" or does not.

@@ -177,7 +177,7 @@ namespace WELSATRA.Tests
             {
                 var boxes = new[] { "radCheckBox16", "radCheckBox11", "radCheckBox14", "radCheckBox15" }.Select(n => Ui.Find<RadCheckBox>(main, n)).ToArray();
                 // (16, 11, 14, 15) count 1, 4, 6 and 12.
-                foreach (var c in new[] { Tuple.Create("1010", "7"), Tuple.Create("0101", "16"), Tuple.Create("1111", "23"), Tuple.Create("0000", "") })
+                foreach (var c in new[] { Tuple.Create("1010", "7"), Tuple.Create("0101", "16"), Tuple.Create("1111", "23"), Tuple.Create("1101", "17"), Tuple.Create("0000", "") })
                 {
                     for (int i = 0; i < 4; i++) boxes[i].Checked = c.Item1[i] == '1';
                     Ui.Click(main, "radButton15");
