@@ -192,6 +192,7 @@ namespace WELSATRA
                     // exception text. The steps after the failing one do not run, so the grid can
                     // be rebound without being fully formatted.
                     System.Windows.Forms.MessageBox.Show(ex.ToString());
+                    Con.Close();
                 }
             }
         }

@@ -217,6 +217,10 @@ namespace WELSATRA
                     // it had reached at that point.
                     MessageBox.Show(ex.ToString());
                 }
+                finally
+                {
+                    sql.Dispose();
+                }
             }
 
         }
@@ -433,6 +437,10 @@ namespace WELSATRA
                 // or the colouring, are shown here in full. The grid keeps the last DataTable
                 // bound before the failure, so it may show a partly expanded level.
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                sql.Dispose();
             }
 
         }

@@ -234,6 +234,10 @@ namespace WELSATRA
                 // full. Grid changes made before the exception stay in place.
                 MessageBox.Show(ex.ToString());
             }
+            finally
+            {
+                scon.Close();
+            }
         }
 
         /// <summary>
@@ -407,6 +411,10 @@ namespace WELSATRA
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
+                }
+                finally
+                {
+                    scon.Close();
                 }
             }
         }

@@ -201,6 +201,7 @@ namespace WELSATRA
 			catch (System.Exception ex)
 			{
 				System.Windows.Forms.MessageBox.Show(ex.ToString());
+				cn.Close();
 			}
 		}
 	}
