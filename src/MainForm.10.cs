@@ -44,15 +44,17 @@ namespace WELSATRA
                 con = new SqlConnection("Data Source=" + this.MANAGESERVER + ";Initial Catalog=" + this.MANAGEBANK + ";User ID=" + this.MANAGEUSER + ";Password=" + this.MANAGEPASSWORD + ";");
             }
 
+            string dr8Str = "";
+            try
+            {
             con.Open();
             // Compares the first column of every sath '1' account with the code in grid column 1,
             // which is the ID column the queries below produce. This check assumes the table's
             // first column holds those same codes and that every grid row has a non-null value in
-            // column 1, since Value.ToString() is called on it. It runs outside the try below, so
-            // its errors are not caught here.
+            // column 1, since Value.ToString() is called on it. Its errors are shown by its own
+            // catch, and no expansion follows.
             SqlCommand cmd8 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='1' ", con);
             IDataReader dr8 = cmd8.ExecuteReader();
-            string dr8Str = "";
             while (dr8.Read())
             {
                 for (int i12 = 0; i12 < GV_Taraz.Rows.Count; i12++)
@@ -68,6 +70,13 @@ namespace WELSATRA
             // Closing here also ends the open reader, and it is needed because the try block opens
             // the connection again, and Open on an already open connection throws.
             con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+                return;
+            }
             if (dr8Str != "1")
             {
                 try
@@ -219,13 +228,15 @@ namespace WELSATRA
                 con = new SqlConnection("Data Source=" + this.MANAGESERVER + ";Initial Catalog=" + this.MANAGEBANK + ";User ID=" + this.MANAGEUSER + ";Password=" + this.MANAGEPASSWORD + ";");
             }
 
+            string dr8Str2 = "";
+            try
+            {
             con.Open();
             // Same guard as radButton25, now on sath '2'. One sath '2' account already in grid
             // column 1 skips the expansion, and it needs a non-null value in column 1 of every
             // row.
             SqlCommand cmd82 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='2' ", con);
             IDataReader dr82 = cmd82.ExecuteReader();
-            string dr8Str2 = "";
             while (dr82.Read())
             {
                 for (int i12 = 0; i12 < GV_Taraz.Rows.Count; i12++)
@@ -238,6 +249,13 @@ namespace WELSATRA
 
             }
             con.Close();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show(ex.ToString());
+                return;
+            }
             if (dr8Str2 != "1")
             {
                 try

@@ -39,6 +39,9 @@ namespace WELSATRA
             {
                 Con = new System.Data.SqlClient.SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
+            string ss = "";
+            try
+            {
             Con.Open();
             // This scan compares every sath 3 account with the code column of every grid row, and
             // ss becomes "1" if any of them is already shown. After an expansion the grid holds
@@ -46,7 +49,6 @@ namespace WELSATRA
             // The work grows with the number of sath 3 accounts times the number of grid rows.
             System.Data.SqlClient.SqlCommand cmd3 = new System.Data.SqlClient.SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='3' ", Con);
             System.Data.SqlClient.SqlDataReader rd3 = cmd3.ExecuteReader();
-            string ss = "";
             while (rd3.Read())
             {
                 for (int i = 0; i < GV_Taraz.Rows.Count; i++)
@@ -58,6 +60,13 @@ namespace WELSATRA
                 }
             }
             Con.Close();
+            }
+            catch (Exception ex)
+            {
+                Con.Close();
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
+                return;
+            }
             if (ss != "1")
             {
                 try

@@ -35,12 +35,14 @@ namespace WELSATRA
             {
                 sql = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
+            string flag1 = "";
+            try
+            {
             sql.Open();
             // Reads every level-4 account so the loop below can tell whether the grid already
             // lists any of them.
             SqlCommand com = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='4' ", sql);
             IDataReader red1 = com.ExecuteReader();
-            string flag1 = "";
             while (red1.Read())
             {
                 for (int i = 0; i < GV_Taraz.Rows.Count; i++)
@@ -58,6 +60,13 @@ namespace WELSATRA
 
             }
             sql.Close();
+            }
+            catch (Exception ex)
+            {
+                sql.Close();
+                MessageBox.Show(ex.ToString());
+                return;
+            }
            // Expansion runs only when no level-4 account is in the grid; an empty grid also passes
            // this check.
            if (flag1 != "1"){
@@ -251,8 +260,8 @@ namespace WELSATRA
                 try
                 {
                     // Seeds the grid with the accounts marked PerimeryKey '1', laid out as parent
-                    // rows. The empty catch swallows any failure and leaves the grid as it was, so
-                    // the passes below then expand whatever rows it already held.
+                    // rows. A failure is passed on to the outer handler, so no pass below runs on
+                    // the rows the grid held before.
                     sql.Open();
                     dap00 = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW ,ID ,Name ,Bedehi ,Bedtankar,'',0,0,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.PerimeryKey='1'", sql);
                     dt00 = new DataTable();
@@ -260,7 +269,7 @@ namespace WELSATRA
                     GV_Taraz.DataSource = dt00;
                     sql.Close();
                 }
-                catch { }
+                catch { throw; }
 
                 // sql stays open through the first two passes; Fill leaves an already open
                 // connection open.

@@ -43,8 +43,8 @@ namespace WELSATRA
             }
             try
             {
-                // A failure in this first load is swallowed, so the grid keeps whatever it was
-                // bound to before and the expansion below runs on those rows.
+                // A failure in this first load closes the connection and is passed on to the
+                // outer handler, so no expansion runs on the rows the grid held before.
                 try
                 {
                     scon.Open();
@@ -60,7 +60,10 @@ namespace WELSATRA
                     scon.Close();
                 }
                 catch
-                { }
+                {
+                    scon.Close();
+                    throw;
+                }
 
                 scon.Open();
                 SqlDataAdapter cmd1 = new SqlDataAdapter();
@@ -256,14 +259,16 @@ namespace WELSATRA
             {
                 scon = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
-            // This check runs outside the try below, so a failure while opening the connection or
-            // reading here is not caught by that handler.
+            // A failure while opening the connection or reading here is reported by its own
+            // handler, and no expansion follows.
+            string variz = "";
+            try
+            {
             scon.Open();
             SqlCommand cmd5 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='5' ", scon);
             IDataReader RD5 = cmd5.ExecuteReader();
             // Set to "1" when any grid row's ID matches a sath '5' record. In that case no
             // expansion follows.
-            string variz = "";
             while (RD5.Read())
             {
                 for (int i = 0; i < this.GV_Taraz.Rows.Count; i++)
@@ -275,6 +280,13 @@ namespace WELSATRA
                 }
             }
             scon.Close();
+            }
+            catch (Exception ex)
+            {
+                scon.Close();
+                MessageBox.Show(ex.ToString());
+                return;
+            }
 
             // An empty grid never sets the flag, so expansion proceeds with no seed rows. dt1 then
             // gets no columns, and the column setup below throws into the catch.

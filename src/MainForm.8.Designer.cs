@@ -27,7 +27,8 @@ namespace WELSATRA
                 }
                 catch
                 {
-
+                    cn.Close();
+                    throw;
                 }
 
 
