@@ -86,7 +86,8 @@ namespace WELSATRA
 
                     SqlDataAdapter ds = new SqlDataAdapter();
                     // Every grid code is read before the grid is rebound, and all results go into
-                    // the single table r, so a grid with no rows leaves r with no columns at all.
+                    // the single table r, so a grid with no rows leaves r with no columns at all,
+                    // and the handler ends with the grid as it is.
                     string[] id = new string[GV_Taraz.Rows.Count];
                     DataTable r = new DataTable();
 
@@ -110,6 +111,11 @@ namespace WELSATRA
                         con.Close();
                         ds.Fill(r);
 
+                    }
+                    if (r.Columns.Count == 0)
+                    {
+                        con.Close();
+                        return;
                     }
                     // Detaching the old source and clearing its rows makes the grid rebuild its
                     // rows and columns from r alone.
@@ -279,6 +285,11 @@ namespace WELSATRA
                         con.Close();
                         ds.Fill(r);
 
+                    }
+                    if (r.Columns.Count == 0)
+                    {
+                        con.Close();
+                        return;
                     }
                     // Unlike radButton25, the grid is bound to the new table without first being
                     // set to null and cleared.

@@ -96,8 +96,13 @@ namespace WELSATRA
                         Con.Close();
                         sda.Fill(ns);
                     }
-                    // If GV_Taraz had no rows, nothing was filled and ns has no columns. The
-                    // header setup below then throws into the catch.
+                    // If GV_Taraz had no rows, nothing was filled and ns has no columns, so the
+                    // handler ends with the grid as it is.
+                    if (ns.Columns.Count == 0)
+                    {
+                        Con.Close();
+                        return;
+                    }
                     GV_Taraz.DataSource = ns;
                     // Indexes follow the SELECT above: 0 is ROW, 1 is ID, 2 to 4 are the parent's
                     // name and totals, 5 to 7 are the sub-account's name and totals, and 8 and 9

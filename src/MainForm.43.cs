@@ -68,7 +68,7 @@ namespace WELSATRA
                 return;
             }
            // Expansion runs only when no level-4 account is in the grid; an empty grid also passes
-           // this check.
+           // this check, and gives no rows to expand.
            if (flag1 != "1"){
                 try
                 {
@@ -98,6 +98,8 @@ namespace WELSATRA
                         dap.Fill(dt);
 
                     }
+                    if (dt.Columns.Count == 0)
+                        return;
 
                     // Rebinding replaces the previous rows with the expanded list, and the
                     // colouring passes below walk these new rows.

@@ -289,7 +289,7 @@ namespace WELSATRA
             }
 
             // An empty grid never sets the flag, so expansion proceeds with no seed rows. dt1 then
-            // gets no columns, and the column setup below throws into the catch.
+            // gets no columns, and the handler ends with the grid as it is.
             if (variz != "1")
             {
                 try
@@ -316,6 +316,8 @@ namespace WELSATRA
                         scon.Close();
                         cmd1.Fill(dt1);
                     }
+                    if (dt1.Columns.Count == 0)
+                        return;
                     // The rebind happens after the loop for the same reason as in
                     // radButton141_Click: the loop reads the codes from the grid rows that are
                     // still bound.

@@ -41,8 +41,11 @@ namespace WELSATRA
                 connection = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
 
-            // This check runs outside the try below, so an exception from opening the connection
-            // or reading here is not caught by the handler's MessageBox.
+            // This check has its own try, so an exception from opening the connection or reading
+            // here is shown and ends the handler.
+            string bool1 = "";
+            try
+            {
             connection.Open();
             SqlCommand command = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='" + "6" + "' ", connection);
 
@@ -52,7 +55,6 @@ namespace WELSATRA
             // match, so its cost is records times rows. If the grid already shows a sath 6 ID, the
             // handler ends without touching the grid.
             IDataReader re = command.ExecuteReader();
-            string bool1 = "";
             while (re.Read())
             {
                 for (int a1 = 0; a1 < GV_Taraz.Rows.Count; a1++)
@@ -63,7 +65,16 @@ namespace WELSATRA
                     }
                 }
             }
-            connection.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+                return;
+            }
+            finally
+            {
+                connection.Close();
+            }
 
             if (bool1 != "1")
             {
@@ -82,8 +93,8 @@ namespace WELSATRA
                     DataTable dt = new DataTable();
 
                     // All per-row results go into the same dt: the first Fill sets its columns and
-                    // later Fills append rows. With an empty grid no query runs, and dt ends up
-                    // with no columns at all.
+                    // later Fills append rows. With an empty grid no query runs, dt ends up with
+                    // no columns at all, and the handler ends with the grid as it is.
                     for (int i = 0; i < GV_Taraz.Rows.Count; i++)
                     {
                         sum[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
@@ -100,6 +111,8 @@ namespace WELSATRA
                         da.Fill(dt);
 
                     }
+                    if (dt.Columns.Count == 0)
+                        return;
                     // Binding replaces the old rows, so from here on the ID column holds only
                     // these sath 5 and sath 6 IDs, which the next drill-down reads.
                     GV_Taraz.DataSource = dt;
@@ -218,6 +231,10 @@ namespace WELSATRA
                     // styled. The full exception text, stack trace included, is shown to the user.
                     MessageBox.Show(ex.ToString());
                 }
+                finally
+                {
+                    connection.Close();
+                }
             }
         }
 
@@ -242,6 +259,9 @@ namespace WELSATRA
                 connection = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
 
+            string bool1 = "";
+            try
+            {
             connection.Open();
             SqlCommand command = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='" + "7" + "' ", connection);
 
@@ -249,7 +269,6 @@ namespace WELSATRA
             // Here the check looks for sath 7 IDs already in the grid, and finding one ends the
             // handler before any further query.
             IDataReader re = command.ExecuteReader();
-            string bool1 = "";
             while (re.Read())
             {
                 for (int a1 = 0; a1 < GV_Taraz.Rows.Count; a1++)
@@ -260,7 +279,16 @@ namespace WELSATRA
                     }
                 }
             }
-            connection.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+                return;
+            }
+            finally
+            {
+                connection.Close();
+            }
 
             if (bool1 != "1")
             {
@@ -287,6 +315,8 @@ namespace WELSATRA
                         da.Fill(dt);
 
                     }
+                    if (dt.Columns.Count == 0)
+                        return;
                     // As before, dt replaces the grid's old rows wholesale.
                     GV_Taraz.DataSource = dt;
 
@@ -395,9 +425,12 @@ namespace WELSATRA
                 }
                 catch (Exception ex)
                 {
-                    // As in the first handler, only failures inside the try reach this message.
-                    // The level check above runs outside it.
+                    // As in the first handler, failures here show their full text.
                     MessageBox.Show(ex.ToString());
+                }
+                finally
+                {
+                    connection.Close();
                 }
             }
         }

@@ -51,6 +51,8 @@ namespace WELSATRA
                         p.Close();
                         da.Fill(dt);
                     }
+                    if (dt.Columns.Count == 0)
+                        return;
                     GV_Taraz.DataSource = dt;
                     GV_Taraz.Columns[0].HeaderText = "ردیف";
                     GV_Taraz.Columns[0].Width = 80;

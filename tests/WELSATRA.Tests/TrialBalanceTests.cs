@@ -143,6 +143,14 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Opening_a_level_on_an_empty_grid_shows_no_error()
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Assert.Equal(0, Ui.Find<RadGridView>(main, "GV_Taraz").Rows.Count);
+            Assert.Empty(Click(main, "radButton144"));
+        }
+
+        [Fact]
         public void Cash_vouchers_are_found_by_their_amount()
         {
             Ui.Sql("insert into Table_Asnsd (Code,Name,JameBedehi,JameBestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,Shakhs,Vaziat,Movazene,ShomareSanad,Mablagh,Sharh) values ('71','TB-Sandogh',7654321,0,7654321,0,N'سند نقدی','1403/02/05','TB','admin',N'سند باز است',N'سند موازنه است','8801',7654321,@p0)", Mark);
