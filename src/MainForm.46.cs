@@ -46,8 +46,8 @@ namespace WELSATRA
 
             try
             {
-                // If this initial load throws, the empty catch leaves the grid bound to whatever
-                // it showed before, and the expansion passes below start from those rows.
+                // If this initial load throws, the error goes to the outer catch and the expansion
+                // passes below do not run.
                 try
                 {
 
@@ -62,7 +62,7 @@ namespace WELSATRA
                     GV_Taraz.DataSource = dt;
                     Connection.Close();
                 }
-                catch { }
+                catch { throw; }
 
 
                 Connection.Open();
@@ -144,6 +144,7 @@ namespace WELSATRA
                     Connection.Close();
                     dataAdapter3.Fill(dt3);
                 }
+                Connection.Close();
 
 
                 // The grid now holds sath '2' parents and sath '3' children, and that becomes the
@@ -168,6 +169,7 @@ namespace WELSATRA
                     Connection.Close();
                     dataAdapter4.Fill(dt4);
                 }
+                Connection.Close();
 
 
                 // This is the final data source, so the column settings below apply to the ten
@@ -305,6 +307,10 @@ namespace WELSATRA
                 // Any failure after the initial load stops the remaining steps and shows the full
                 // exception text. Passes already completed stay bound to the grid.
                 MessageBox.Show(f.ToString());
+            }
+            finally
+            {
+                Connection.Close();
             }
 
         }
