@@ -38,11 +38,10 @@ namespace WELSATRA
             try
             {
                 // The seed query uses the same ten-column layout as the later passes, with '' and
-                // two zeros filling the child-name and child-total slots. Its empty catch swallows
-                // any failure, which leaves the grid bound to whatever it showed before, and the
-                // passes below then expand those rows instead.
+                // two zeros filling the child-name and child-total slots. Its catch closes the
+                // connection and passes any failure on to the outer handler.
                 try { CON.Open(); SqlDataAdapter Nsat = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW ,ID ,Name ,Bedehi ,Bedtankar,'',0,0,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.PerimeryKey='1'", CON); DataTable T10 = new DataTable(); Nsat.Fill(T10); GV_Taraz.DataSource = T10; CON.Close(); }
-                catch { }
+                catch { CON.Close(); throw; }
                 CON.Open();
                 SqlDataAdapter pSat1 = new SqlDataAdapter();
                 SqlDataAdapter pSat2 = new SqlDataAdapter();
@@ -92,6 +91,7 @@ namespace WELSATRA
                     pSat2.SelectCommand.Parameters.AddWithValue("@PerID", PerID2[I]);
                     pSat2.Fill(T33);
                 }
+                CON.Close();
                 GV_Taraz.DataSource = T33;
                 CON.Open();
                 string[] PerID3 = new string[GV_Taraz.Rows.Count];
@@ -103,6 +103,7 @@ namespace WELSATRA
                     pSat3.SelectCommand.Parameters.AddWithValue("@PerID", PerID3[I]);
                     CON.Close(); pSat3.Fill(T44);
                 }
+                CON.Close();
                 GV_Taraz.DataSource = T44;
                 CON.Open();
                 string[] PerID4 = new string[GV_Taraz.Rows.Count];
@@ -112,6 +113,7 @@ namespace WELSATRA
                     pSat4.SelectCommand.Parameters.AddWithValue("@PerID", PerID4[I]);
                     CON.Close(); pSat4.Fill(T55);
                 }
+                CON.Close();
                 GV_Taraz.DataSource = T55;
                 CON.Open();
                 string[] PerID5 = new string[GV_Taraz.Rows.Count];
@@ -123,6 +125,7 @@ namespace WELSATRA
                     CON.Close(); pSat4.Fill(T66);
                 }
                 // T66 holds the final data; the code below only labels, formats and colours it.
+                CON.Close();
                 GV_Taraz.DataSource = T66;
                 // Headers, widths and formats are set by column index, so they depend on the order
                 // of the ten items in the select lists. Adding or reordering a selected column
@@ -205,6 +208,7 @@ namespace WELSATRA
                 // ee.ToString() shows the exception type, message and stack trace. After an error
                 // the grid keeps the last table bound to it, which may be only partly formatted or
                 // coloured.
+                CON.Close();
                 MessageBox.Show(ee.ToString());
             }
                 }
