@@ -27,7 +27,7 @@ namespace WELSATRA
         {
             // The outer try covers validation and connection setup. An exception raised while
             // building the connection, such as ArgumentException for a connection string the
-            // provider cannot parse, ends the handler here with no message shown.
+            // provider cannot parse, ends the handler here with its message shown.
             try
             {
                 // The checks run in the order name, code, category, and each one returns at the
@@ -111,9 +111,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب  بدهکاری اسناد دریافتنی تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -146,9 +147,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب اسناد پرداختی تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -179,9 +181,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب اسناد درجریان وصول تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -214,9 +217,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب  فرم دریافت تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -243,9 +247,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب نقدی فرم دریافت تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -270,9 +275,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب  کارتخوان فرم دریافت تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -295,9 +301,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب  چکهای فرم دریافت تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -322,9 +329,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب  تخفیف نقدی فرم دریافت تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -348,9 +356,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب  بالانس فرم دریافت تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -375,9 +384,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب فاکتور فروش تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -402,9 +412,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب تخفیف حجمی تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -416,8 +427,8 @@ namespace WELSATRA
                         conn.Open();
 
                         SqlCommand comm = new SqlCommand();
-                        // This branch writes row 17 and is the only one whose catch reports a
-                        // failure to the user.
+                        // This branch writes row 17 and its catch reports the full exception
+                        // text to the user.
                         comm.CommandText = "update Tbl_CodeAsande_Hesabdari set Name=@Name" +
                                           ",Code=@Code,CodeSanad=N'1',Masir=@Masir,Mahiat='1' where Tbl_CodeAsande_Hesabdari.ID='17'";
                         comm.Parameters.AddWithValue("@Name", Txt_NameHesabAsli.Text);
@@ -433,7 +444,8 @@ namespace WELSATRA
                     {
                         // This shows the whole exception text, including type, message and stack
                         // trace, for any failure in Open, int.Parse or ExecuteNonQuery. Every
-                        // other branch ends without a message.
+                        // other branch shows only the exception message.
+                        conn.Close();
                         MessageBox.Show(ex.ToString());
                     }
 
@@ -458,9 +470,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب فاکتور برگشت از خرید تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -484,9 +497,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب فاکتور برگشت از فروش تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -511,9 +525,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب تخفیف سطری فاکتور فروش تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -551,9 +566,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب دریافت تضامین تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -590,17 +606,18 @@ namespace WELSATRA
                         MessageBox.Show("حساب عودت تضامین تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        conn.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -100,9 +100,10 @@ namespace WELSATRA
 
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -128,9 +129,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب اسناد پرداختی تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
                 }
                 if (Txt_NameHesabSarfasl.Text == "حساب اسناد درجریان وصول")
@@ -152,9 +154,10 @@ namespace WELSATRA
                         MessageBox.Show("حساب اسناد درجریان وصول تنظیم گردید");
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -169,7 +172,7 @@ namespace WELSATRA
                         // From row 25 on, the code goes through Int32.Parse and back to text,
                         // which drops leading zeros: "0042" is stored as "42". Text that is not a
                         // whole number in Int32 range throws FormatException or OverflowException.
-                        // The catch then ends the branch with no update and no message.
+                        // The catch then ends the branch with no update and shows the message.
                         SqlCommand myCommand610a = new SqlCommand("update Tbl_CodeAsande_Hesabdari set Name=@Name,Code=@Code,CodeSanad=N'1',Masir=@Masir,Mahiat='1' where Tbl_CodeAsande_Hesabdari.ID='25'", myConnection);
                         myCommand610a.Parameters.AddWithValue("@Name", this.Txt_NameHesabAsli2.Text);
                         myCommand610a.Parameters.AddWithValue("@Code", Int32.Parse(this.Txt_CodeHesabAsli2.Text).ToString());
@@ -181,8 +184,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب  فرم دریافت تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -207,8 +212,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب نقدی فرم دریافت تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -232,8 +239,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب  کارتخوان فرم دریافت تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -256,8 +265,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب  چکهای فرم دریافت تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -279,8 +290,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب  تخفیف نقدی فرم دریافت تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -302,8 +315,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب  بالانس فرم دریافت تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -327,8 +342,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب فاکتور فروش تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -350,8 +367,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب تخفیف حجمی تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -376,9 +395,9 @@ namespace WELSATRA
                     }
                     catch (Exception ex)
                     {
-                        // Only this branch reports a failure. It shows the full exception text,
-                        // including the parse error for a non-numeric code, while the other
-                        // branches show nothing.
+                        // This branch shows the full exception text, including the parse error
+                        // for a non-numeric code; the other branches show only the message.
+                        myConnection.Close();
                         MessageBox.Show(ex.ToString());
                     }
 
@@ -401,8 +420,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب فاکتور برگشت از خرید تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -424,8 +445,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب فاکتور برگشت از فروش تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -447,8 +470,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب تخفیف سطری فاکتور فروش تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -481,8 +506,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب دریافت تضامین تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -511,8 +538,10 @@ namespace WELSATRA
 
                         MessageBox.Show("حساب عودت تضامین تنظیم گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        myConnection.Close();
+                        MessageBox.Show(ex.Message);
                     }
 
                 }
@@ -522,9 +551,9 @@ namespace WELSATRA
 
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }

@@ -239,6 +239,12 @@ namespace WELSATRA.Tests
             Choose(heading, "حساب فاکتور خرید");
             Assert.Equal("acc-settings-asande", Ui.Find<RadTextBox>(main, "Txt_NameHesabAsli").Text);
             Assert.Equal(account.ToString(), Ui.Find<RadTextBox>(main, "Txt_CodeHesabAsli").Text);
+
+            // A code that is not a number is not saved, and the failure is shown.
+            Choose(heading, "حساب فاکتور فروش");
+            Ui.Find<RadTextBox>(main, "Txt_NameHesabAsli").Text = "acc-settings-asande";
+            Ui.Find<RadTextBox>(main, "Txt_CodeHesabAsli").Text = "12A";
+            Assert.Equal(new[] { "" }, Ui.Answering(() => Ui.Click(main, "radButton99")));
         }
 
         [Fact]
