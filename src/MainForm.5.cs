@@ -57,6 +57,8 @@ namespace WELSATRA
                        "Initial Catalog=" + MANAGEBANK + ";" +
                        "User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
+                    using (Connection)
+                    {
                     Connection.Open();
                     // ROW is numbered in SQL by ID order within the filtered result, so it
                     // restarts at 1 for each search rather than showing a record's position in the
@@ -69,6 +71,7 @@ namespace WELSATRA
                     MyCommand.Fill(DTBL_showuser);
                     GV_USER.DataSource = DTBL_showuser;
                     Connection.Close();
+                    }
 
                 }
                 // Text is not changed between the two tests, so only one of the two blocks runs
@@ -90,6 +93,8 @@ namespace WELSATRA
                        "Initial Catalog=" + MANAGEBANK + ";" +
                        "User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
+                    using (Connection)
+                    {
                     Connection.Open();
                     // This query takes no parameters, so the list shown for an empty box is always
                     // the same Hamkar '0' filter.
@@ -99,6 +104,7 @@ namespace WELSATRA
                     MyCommand.Fill(DTBL_showuser);
                     GV_USER.DataSource = DTBL_showuser;
                     Connection.Close();
+                    }
 
                 }
             }
