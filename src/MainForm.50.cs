@@ -25,6 +25,7 @@ namespace WELSATRA
         /// </summary>
         private void مشاهدهفاکتورانتخابیToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection Connection24 = null;
             // Any exception (no selected row, a non-numeric cell, a connection or query error, a
             // missing column) jumps to the empty catch, so the steps after it never run and no
             // error is shown.
@@ -69,7 +70,7 @@ namespace WELSATRA
 
                 // The empty connection is only a placeholder; one of the two branches below always
                 // replaces it with a real connection string.
-                System.Data.SqlClient.SqlConnection Connection24 = new System.Data.SqlClient.SqlConnection();
+                Connection24 = new System.Data.SqlClient.SqlConnection();
 
                     if (NoeKarbar != "1")
                     {
@@ -267,6 +268,10 @@ namespace WELSATRA
             catch
             {
 
+            }
+            finally
+            {
+                if (Connection24 != null) Connection24.Dispose();
             }
         }
 
