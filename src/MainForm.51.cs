@@ -28,8 +28,8 @@ namespace WELSATRA {
 			Txt_KalaGroup.Text = "";
 			Txt_AnarCode.Text = "";
 			Txt_CodeKala.Text = "";
+			SqlConnection MyConnection = new SqlConnection();
 			try {
-				SqlConnection MyConnection = new SqlConnection();
 				// The two tests exclude each other, so exactly one replaces the empty connection:
 				// "1" selects the MANAGE* server, database and login, and any other value selects
 				// the regular ones.
@@ -73,16 +73,22 @@ namespace WELSATRA {
 			}
 			catch {
 			}
+			finally {
+				MyConnection.Close();
+			}
 		}
 
 
 		/// <summary>
-		/// Needs a selected row in GV_USER whose second cell holds an integer ID, and the row
-		/// access sits outside the try block. The user dialog is opened with login "3" and the
+		/// Needs a selected row in GV_USER whose second cell holds an integer ID; with none it
+		/// returns at once. The user dialog is opened with login "3" and the
 		/// selected person as its Sharik. Its name is built from the third and fourth cells joined
 		/// by two spaces, e.g. "A" and "B" give "A  B".
 		/// </summary>
 		private void اضافهکردنهمکاربهشخصموردنظرToolStripMenuItem_Click(object sender, EventArgs e) {
+			if (GV_USER.SelectedRows.Count == 0) {
+				return;
+			}
 			SqlConnection MyConnection = new SqlConnection();
 			if (NoeKarbar != "1") {
 				MyConnection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -178,9 +184,10 @@ namespace WELSATRA {
 		/// box below.
 		/// </summary>
 		private void radTextBox4_TextChanged(object sender, EventArgs e) {
+			SqlConnection MyConnection = new SqlConnection();
 			try {
 				if (Txt_FamilyHamkar.Text != "") {
-					SqlConnection MyConnection = new SqlConnection();
+					MyConnection = new SqlConnection();
 					if (NoeKarbar != "1") {
 						MyConnection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
 					}
@@ -228,7 +235,7 @@ namespace WELSATRA {
 				// empties the colleague name box.
 				if (Txt_FamilyHamkar.Text == "") {
 					Txt_NameHamkar.Text = "";
-					SqlConnection MyConnection = new SqlConnection();
+					MyConnection = new SqlConnection();
 					if (NoeKarbar != "1") {
 						MyConnection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
 					}
@@ -245,6 +252,9 @@ namespace WELSATRA {
 			}
 			catch {
 				MessageBox.Show("مشکلی در جست و جو پیش امده است  دوباره وارد این بخش شوید");
+			}
+			finally {
+				MyConnection.Close();
 			}
 		}
 

@@ -125,6 +125,10 @@ namespace WELSATRA.Tests
             Assert.Equal(owner, cells[1].Value);
             Assert.Equal("پیمان  PG-Owner", cells[2].Value);
             Assert.Equal("رضا", cells[4].Value);
+
+            // With no person picked, the menu item does nothing.
+            Ui.Find<RadGridView>(main, "GV_USER").ClearSelection();
+            Menu(main, "GV_USER", "اضافهکردنهمکاربهشخصموردنظرToolStripMenuItem");
         }
 
         [Fact]
