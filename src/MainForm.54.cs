@@ -23,7 +23,7 @@ namespace WELSATRA
         /// <summary>
         /// Marks the invoice keyed by cell 2 of the first selected row as finalized, then reloads
         /// and totals only the invoices whose SabtNahaee still holds the unfinalized text. Any
-        /// failure lands in the empty catch and ends the handler with the grid and totals as far as
+        /// failure is shown in a message and ends the handler with the grid and totals as far as
         /// they got, including no selected row, a non-integer cell or an empty amount.
         /// </summary>
         private void ثبتنهاییفاکتورثبتشدهToolStripMenuItem_Click(object sender, EventArgs e)
@@ -44,6 +44,8 @@ namespace WELSATRA
                     connection = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
 
+                using (connection)
+                {
                 connection.Open();
 
                 SqlCommand cmd = new SqlCommand("UPDATE Tbl_FaktorKharid  SET SabtNahaee=N'ثبت نهایی شده' WHERE ShomareFactor =@ShomareFactor", connection);
@@ -106,10 +108,11 @@ namespace WELSATRA
                 }
                 Txt_JameMN.Text = double.Parse(SUMMN).ToString("N0");
                 Txt_JameMK.Text = double.Parse(SUMMK).ToString("N0");
+                }
 
             }
-            catch
-            { }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); }
         }
 
         /// <summary>
@@ -132,6 +135,8 @@ namespace WELSATRA
                     connection = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
 
+                using (connection)
+                {
                 connection.Open();
 
                 SqlCommand cmd = new SqlCommand("UPDATE Tbl_FaktorKharid  SET Taeed=N'تایید شده' WHERE ShomareFactor =@ShomareFactor", connection);
@@ -182,9 +187,10 @@ namespace WELSATRA
                 }
                 Txt_JameMN.Text = double.Parse(SUMMN).ToString("N0");
                 Txt_JameMK.Text = double.Parse(SUMMK).ToString("N0");
+                }
             }
-            catch
-            { }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); }
         }
 
         /// <summary>
@@ -199,7 +205,8 @@ namespace WELSATRA
         /// <summary>
         /// Asks for confirmation, deletes the heading whose ID is in cell 1 of the selected
         /// GV_Sarfasl row, then rebuilds the heading grid with sub-account counts. Only the reload
-        /// is inside a try, so a missing selection or a failed delete raises out of the handler.
+        /// and the delete are inside a try, so a missing selection raises out of the handler and a
+        /// failed delete is shown in a message.
         /// </summary>
         private void حذفسرفصلموردنظرToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -227,11 +234,21 @@ namespace WELSATRA
                 // throws OverflowException.
                 cmd.Parameters.AddWithValue("@ID", Convert.ToInt16(GV_Sarfasl.SelectedRows[0].Cells[1].Value).ToString());
 
-                connection.Open();
+                try
+                {
+                    connection.Open();
 
-                cmd.ExecuteNonQuery();
-
-                connection.Close();
+                    cmd.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
+                finally
+                {
+                    connection.Close();
+                }
 
                 MessageBox.Show("سر فصل مورد نظر با موفقیت حذف گردید");
 
