@@ -55,7 +55,8 @@ namespace WELSATRA
 
 
                 System.Data.DataTable dt = new System.Data.DataTable();
-                da.Fill(dt);
+                try { da.Fill(dt); }
+                finally { Cn.Close(); }
                 // Binding the DataTable creates the grid's columns, so the index-based styling
                 // below only works after this line has run.
                 Gv_PishFactor.DataSource = dt;
@@ -274,11 +275,12 @@ namespace WELSATRA
         /// <summary>
         /// The rule code comes from cell 3 of the selected row, which is the CodeSiasat value
         /// placed fourth by the lookup handler. The window always gets the single-product title,
-        /// and NoeSiasat is left unset. No try block surrounds this, so with no selected row
-        /// SelectedRows[0] throws out of the handler.
+        /// and NoeSiasat is left unset. With no selected row the handler returns without opening
+        /// the window.
         /// </summary>
         private void Gv_SiasatForoosh_DoubleClick(object sender, EventArgs e)
         {
+            if (Gv_SiasatForoosh.SelectedRows.Count == 0) return;
 
             SiasatForoosh NewSiasat = new SiasatForoosh();
 
@@ -335,11 +337,11 @@ namespace WELSATRA
                 }
                 Cn.Open();
 
-                // The selected product code is read from cell 1 and passed through int.Parse
-                // before it is placed in each N'' literal, so a code such as "0042" is searched as
-                // 42. With no selected row, or with a non-numeric code, this line throws and the
-                // catch shows its message.
-                System.Data.SqlClient.SqlCommand Cmd1 = new System.Data.SqlClient.SqlCommand("select CodeSiasat from Tbl_SiasatForosh where CodeKala1=N'"+int.Parse (Gv_Siasat.SelectedRows [0].Cells[1].Value.ToString())+"' or CodeKala2=N'" + int.Parse(Gv_Siasat.SelectedRows[0].Cells[1].Value.ToString()) + "' or CodeKala3=N'" + int.Parse(Gv_Siasat.SelectedRows[0].Cells[1].Value.ToString()) + "' or CodeKala4=N'" + int.Parse(Gv_Siasat.SelectedRows[0].Cells[1].Value.ToString()) + "' or CodeKala5=N'" + int.Parse(Gv_Siasat.SelectedRows[0].Cells[1].Value.ToString()) + "'", Cn);
+                // The selected product code is read from cell 1 and bound as a parameter as it
+                // stands, so a code such as "0042" is searched as "0042". With no selected row
+                // this throws and the catch shows its message.
+                System.Data.SqlClient.SqlCommand Cmd1 = new System.Data.SqlClient.SqlCommand("select CodeSiasat from Tbl_SiasatForosh where CodeKala1=@CodeKala or CodeKala2=@CodeKala or CodeKala3=@CodeKala or CodeKala4=@CodeKala or CodeKala5=@CodeKala", Cn);
+                Cmd1.Parameters.AddWithValue("@CodeKala", Gv_Siasat.SelectedRows[0].Cells[1].Value.ToString());
 
                
                 IDataReader MyDr = Cmd1.ExecuteReader();

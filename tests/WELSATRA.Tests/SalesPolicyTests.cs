@@ -127,6 +127,8 @@ namespace WELSATRA.Tests
             });
             Assert.Equal("97001|3", shown);
             Assert.Equal(4.0, Convert.ToDouble(Ui.Scalar("select DTH from Tbl_SiasatForosh where CodeSiasat=@p0", code)));
+            // The list is emptied once the window closes; a double-click on it then opens nothing.
+            Raise(policies, "OnDoubleClick");
         }
 
         [Fact]
