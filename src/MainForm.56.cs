@@ -30,6 +30,7 @@ namespace WELSATRA
         /// </summary>
         private void radButton12_Click_1(object sender, EventArgs e)
         {
+            SqlConnection conMedia = new SqlConnection();
             // Parsing the person code and opening the connection both sit inside this try, so a
             // bad code or an unreachable server ends in the generic failure message rather than an
             // unhandled exception.
@@ -657,7 +658,7 @@ namespace WELSATRA
                 // Starts as an unconfigured connection so the variable is definitely assigned. The
                 // two complementary checks below always replace it, because NoeKarbar either
                 // equals "1" or it does not.
-                SqlConnection conMedia = new SqlConnection();
+                conMedia = new SqlConnection();
                 // Any NoeKarbar other than "1", null included, uses SERVER, BANK, USER and
                 // PASSWORD. C# string inequality treats null as simply not equal.
                 if (NoeKarbar != "1")
@@ -880,6 +881,8 @@ namespace WELSATRA
                     + ",hoghoogh=N'" + YYYYYY + "'"
                     + ",peygham=N'" + XXXXXX + "'"
                     + ",NCHMSAFR=N'0',NCHMPAFR=N'0',NFFVTAFR=N'0',NFKHZPAFR=N'0',NFFAMTAGA=N'0'"
+                    + ",DeleteSanad=N'" + ZZZZZZ + "'"
+                    + ",EditSanad=N'" + AAAAAA + "'"
                     + " where CodeShakhs=N'" + int.Parse(Txt_CodeShakhs_Dastresi.Text) + "' ", conMedia);
                     // The name is bound the same way as in the insert, so whatever is in
                     // Txt_NameShakhs_Dastresi replaces the stored name on each save.
@@ -898,6 +901,7 @@ namespace WELSATRA
                 // Any exception from parsing, connecting, counting or writing ends here. The
                 // exception object is discarded, so this generic text is the only trace of the
                 // failure.
+                conMedia.Close();
                 MessageBox.Show(@"مشکلی در ثبت اطلاعات بوجود امده");
             }
         }

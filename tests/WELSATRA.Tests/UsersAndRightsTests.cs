@@ -183,9 +183,11 @@ namespace WELSATRA.Tests
 
             // A second save updates the same row.
             Ui.Find<CheckBox>(main, "checkBox_btadd").Checked = false;
+            Ui.Find<CheckBox>(main, "checkBox_Deletsanad").Checked = false;
             Ui.Answering(() => Ui.Click(main, "radButton12"));
             Assert.Equal(1L, Ui.Scalar("select count(*) from Tbl_Sath_Dastresi where CodeShakhs=@p0", d));
             Assert.Equal("0", Ui.Scalar("select BTADD from Tbl_Sath_Dastresi where CodeShakhs=@p0", d));
+            Assert.Equal("0", Ui.Scalar("select DeleteSanad from Tbl_Sath_Dastresi where CodeShakhs=@p0", d));
 
             Ui.CloseAll();
             MainForm user = Ui.LogIn(Mark + "-d", "pd").Item2;
