@@ -72,10 +72,12 @@ namespace WELSATRA
                 SqlDataAdapter adapter = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) as row,ID,NameShakhs,UserName from Table_User_Login where NoeKarbar!='1' ", connection);
                 DataTable users = new DataTable();
                 adapter.Fill(users);
+                connection.Close();
                 GV_ShowUser.DataSource = users;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -121,6 +123,7 @@ namespace WELSATRA
                 SqlDataAdapter adapter = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) as row,ID,NameShakhs,UserName from Table_User_Login where NoeKarbar!='1' ", connection);
                 DataTable users = new DataTable();
                 adapter.Fill(users);
+                connection.Close();
                 GV_ShowUser.DataSource = users;
             }
             catch
@@ -173,6 +176,7 @@ namespace WELSATRA
                 SqlDataAdapter adapter = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) as row,ID,NameShakhs,UserName from Table_User_Login where NoeKarbar!='1' ", connection);
                 DataTable users = new DataTable();
                 adapter.Fill(users);
+                connection.Close();
                 GV_ShowUser.DataSource = users;
             }
             catch (Exception ex)
@@ -389,7 +393,6 @@ namespace WELSATRA
                 GV_FACTORKHARID.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
                 GV_FACTORKHARID.Columns[3].Width = 350;
                 GV_FACTORKHARID.Columns[3].TextAlignment = ContentAlignment.MiddleCenter;
-                GV_FACTORKHARID.Columns[4].IsVisible = false;
                 connection.Close();
             }
             catch
