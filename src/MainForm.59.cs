@@ -287,18 +287,20 @@ namespace WELSATRA
             {
                 myconnection7 = new System.Data.SqlClient.SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
+            try
+            {
             // Pallet branch: radTextBox19 is the pallet amount, with radTextBox40 as cartons,
             // radTextBox41 as packs and radTextBox38 as units. Every Int32.Parse throws on empty
             // or non-numeric text before the command is built.
             if (Txt_NoeBastebandi.Text == "پالت")
             {
                 myconnection7.Open();
-                // Each column becomes ABS(column - entered amount), so the stored count can never
-                // be negative. For example, PALET 10 with 4 entered stores 6.
-                System.Data.SqlClient.SqlCommand mycommand77 = new System.Data.SqlClient.SqlCommand("update Tbl_Mojoodi_Kalaha set PALET=ABS(PALET-N'" + Int32.Parse(this.radTextBox19.Text) + "')" +
-                    ",KARTON=ABS(KARTON-N'" + Int32.Parse(this.radTextBox40.Text) + "')" +
-                    ",BASTE=ABS(BASTE-N'" + Int32.Parse(this.radTextBox41.Text) + "')" +
-                    ",Tedad=ABS(Tedad-N'" + Int32.Parse(this.radTextBox38.Text) + "') where CodeShenasai=@CodeShenasai", myconnection7);
+                // Each column becomes (column - entered amount), so a shortfall is stored as a
+                // negative count. For example, PALET 10 with 4 entered stores 6.
+                System.Data.SqlClient.SqlCommand mycommand77 = new System.Data.SqlClient.SqlCommand("update Tbl_Mojoodi_Kalaha set PALET=(PALET-N'" + Int32.Parse(this.radTextBox19.Text) + "')" +
+                    ",KARTON=(KARTON-N'" + Int32.Parse(this.radTextBox40.Text) + "')" +
+                    ",BASTE=(BASTE-N'" + Int32.Parse(this.radTextBox41.Text) + "')" +
+                    ",Tedad=(Tedad-N'" + Int32.Parse(this.radTextBox38.Text) + "') where CodeShenasai=@CodeShenasai", myconnection7);
                 // A null shenasekala is sent as an empty string, because AddWithValue with a null
                 // value leaves the parameter unsupplied and the command fails.
                 mycommand77.Parameters.AddWithValue("@CodeShenasai", shenasekala ?? "");
@@ -310,9 +312,9 @@ namespace WELSATRA
             if (Txt_NoeBastebandi.Text == "کارتن")
             {
                 myconnection7.Open();
-                System.Data.SqlClient.SqlCommand mycommand77 = new System.Data.SqlClient.SqlCommand("update Tbl_Mojoodi_Kalaha set KARTON=ABS(KARTON-N'" + Int32.Parse(this.radTextBox19.Text) + "')" +
-                    ",BASTE=ABS(BASTE-N'" + Int32.Parse(this.radTextBox41.Text) + "')" +
-                              ",Tedad=ABS(Tedad-N'" + Int32.Parse(this.radTextBox38.Text) + "') where CodeShenasai=@CodeShenasai", myconnection7);
+                System.Data.SqlClient.SqlCommand mycommand77 = new System.Data.SqlClient.SqlCommand("update Tbl_Mojoodi_Kalaha set KARTON=(KARTON-N'" + Int32.Parse(this.radTextBox19.Text) + "')" +
+                    ",BASTE=(BASTE-N'" + Int32.Parse(this.radTextBox41.Text) + "')" +
+                              ",Tedad=(Tedad-N'" + Int32.Parse(this.radTextBox38.Text) + "') where CodeShenasai=@CodeShenasai", myconnection7);
                 mycommand77.Parameters.AddWithValue("@CodeShenasai", shenasekala ?? "");
                 mycommand77.ExecuteNonQuery();
                 myconnection7.Close();
@@ -322,8 +324,8 @@ namespace WELSATRA
             if (Txt_NoeBastebandi.Text == "بسته")
             {
                 myconnection7.Open();
-                System.Data.SqlClient.SqlCommand mycommand77 = new System.Data.SqlClient.SqlCommand("update Tbl_Mojoodi_Kalaha set BASTE=ABS(BASTE-N'" + Int32.Parse(this.radTextBox19.Text) + "')" +
-                              ",Tedad=ABS(Tedad-N'" + Int32.Parse(this.radTextBox38.Text) + "') where CodeShenasai=@CodeShenasai", myconnection7);
+                System.Data.SqlClient.SqlCommand mycommand77 = new System.Data.SqlClient.SqlCommand("update Tbl_Mojoodi_Kalaha set BASTE=(BASTE-N'" + Int32.Parse(this.radTextBox19.Text) + "')" +
+                              ",Tedad=(Tedad-N'" + Int32.Parse(this.radTextBox38.Text) + "') where CodeShenasai=@CodeShenasai", myconnection7);
                 mycommand77.Parameters.AddWithValue("@CodeShenasai", shenasekala ?? "");
                 mycommand77.ExecuteNonQuery();
                 myconnection7.Close();
@@ -350,6 +352,15 @@ namespace WELSATRA
             }
 
             myconnection7.Close();
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                myconnection7.Close();
+            }
         }
         #endregion
 
@@ -476,7 +487,7 @@ namespace WELSATRA
 
         /// <summary>
         /// After a Yes/No confirmation, deletes from Tbl_USER the ID taken from the second cell of
-        /// each selected GV_Tazamin row, then rebinds GV_Tazamin to the Tbl_USER query built below.
+        /// each selected GV_Tazamin row, then rebinds GV_Tazamin to the guarantee query built below.
         /// </summary>
         private void حذفاطلاعاتفردموردنظرToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -493,12 +504,29 @@ namespace WELSATRA
                 }
                 // This adapter only runs after the deletes, and its result replaces GV_Tazamin's
                 // contents.
-                System.Data.SqlClient.SqlDataAdapter mydataadapter8 = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS ROW," +
-                    "ID, NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH," +
-                    "NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,NameSherkat,Bime,BeginJob,EndJob,Tahsilat" +
-                    " From Tbl_USER  WHERE CODESHAKHS=N'123' ", myconection);
+                System.Data.SqlClient.SqlDataAdapter mydataadapter8 = new System.Data.SqlClient.SqlDataAdapter("Select " +
+                    "ROW_NUMBER() over(order by Tbl_Tazamin.id) AS 'ردیف'" +
+                    ",CodeShakhs as 'کد شخص ضمانت شونده'"
+                    + ",NameShakhs  as 'نام شخص ضمانت شونده'"
+                    + ",Tbl_Tazamin.CodeZamen as 'کد ضامن'"
+                    + ",NameZamen as 'نام ضامن'"
+                    + ",Family as 'نشان ضامن'"
+                    + ",NamePedar as 'نام پدر'"
+                    + ",CodeMeli as 'کد ملی'"
+                    + ",ShomareShenasname as 'شماره شناسنامه'"
+                    + ",Sadere as 'صادره از'"
+                    + ",TarikhTavalod as 'تاریخ تولد'"
+                    + ",Nesbat as 'نسبت'"
+                    + ",Mobile as 'موبایل'"
+                    + ",Telephon  as 'تلفن'"
+                    + ",AderssHome as 'آدرس'"
+                    + ",AdressJob as 'آدرس محل کار'"
+                    + ",LEFT(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1),LEN(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1)) - 3) as 'مبلغ تضمین'" +
+                    " From Tbl_Tazamin,Tbl_EtelaatTazmin" +
+                    " where Tbl_Tazamin.CodeZamen=Tbl_EtelaatTazmin.CodeZamen" +
+                    "  and Tbl_Tazamin.SabtEtelaat=1 " +
+                    " group by CodeShakhs,NameShakhs,Tbl_Tazamin.CodeZamen,NameZamen,Family,NamePedar,CodeMeli,ShomareShenasname,TarikhTavalod,Nesbat,Mobile,Telephon,AderssHome,AdressJob,Tbl_Tazamin.id,Sadere", myconection);
                 
-                myconection.Open();
                 // The answer is stored in the form's DialogResult property and then tested. Any
                 // answer other than Yes shows the "nothing deleted" message and returns.
                 this.DialogResult = System.Windows.Forms.MessageBox.Show("ایا از حذف اطلاعات مورد نظر اطمینان دارید؟",
@@ -508,6 +536,9 @@ namespace WELSATRA
 
                     // Code collects one key per selected row. With no rows selected the loop does
                     // nothing, but the grid is still refilled and the success message still shows.
+                    myconection.Open();
+                    try
+                    {
                     string[] Code = new string[GV_Tazamin.SelectedRows.Count];
                     for (int i = 0; i < GV_Tazamin.SelectedRows.Count; i++)
                     {
@@ -518,6 +549,11 @@ namespace WELSATRA
                         // partway keeps the rows already deleted and jumps to the outer catch.
                         mycommand13.Parameters.AddWithValue("@ID", Code[i]);
                         mycommand13.ExecuteNonQuery();
+                    }
+                    }
+                    finally
+                    {
+                        myconection.Close();
                     }
                     System.Data.DataTable mytable9 = new System.Data.DataTable();
                     myconection.Close();
@@ -558,10 +594,10 @@ namespace WELSATRA
                 myconnection7 = new System.Data.SqlClient.SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
             myconnection7.Open();
-            // The code is parsed to an integer and written into the SQL text, so "007" is looked
-            // up as 7. Empty or non-numeric text throws, and this handler catches nothing.
-            System.Data.SqlClient.SqlCommand mycommand7 = new System.Data.SqlClient.SqlCommand("Select NoeBasteBandi,karton,baste,tedad From Tbl_TarifKala Where CodeKala=N'" +
-                Int32.Parse(this.Txt_CodekalaT.Text) + "'", myconnection7);
+            // The code text is passed as a parameter and compared as typed, so "007" is looked
+            // up as "007". Empty or unmatched text simply finds no row.
+            System.Data.SqlClient.SqlCommand mycommand7 = new System.Data.SqlClient.SqlCommand("Select NoeBasteBandi,karton,baste,tedad From Tbl_TarifKala Where CodeKala=@CodeKala", myconnection7);
+            mycommand7.Parameters.AddWithValue("@CodeKala", this.Txt_CodekalaT.Text);
             System.Data.IDataReader dataread7 = mycommand7.ExecuteReader();
             // With no matching goods, the packaging type and counts keep the values from the
             // previous code. That old type then still drives the branch in radButton40_Click.
@@ -595,6 +631,8 @@ namespace WELSATRA
                     myconnection7 = new System.Data.SqlClient.SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
                 myconnection7.Open();
+                try
+                {
                 System.Data.SqlClient.SqlCommand mycommand7 = new System.Data.SqlClient.SqlCommand("Select CodeKala From Tbl_TarifKala Where NameKala=@NameKala", myconnection7);
                 mycommand7.Parameters.AddWithValue("@NameKala", Txt_NameKala.Text);
                 System.Data.IDataReader dataread7 = mycommand7.ExecuteReader();
@@ -605,9 +643,16 @@ namespace WELSATRA
 
                 }
                 myconnection7.Close();
+                }
+                finally
+                {
+                    myconnection7.Close();
+                }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
+            }
         }
         #endregion
     }

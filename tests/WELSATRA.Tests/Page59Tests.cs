@@ -86,6 +86,13 @@ namespace WELSATRA.Tests
             Assert.Equal(5d, Convert.ToDouble(Ui.Scalar("select BASTE from Tbl_Mojoodi_Kalaha where CodeShenasai='P59-Lot'")));
             Assert.Equal(16d, Convert.ToDouble(Ui.Scalar("select Tedad from Tbl_Mojoodi_Kalaha where CodeShenasai='P59-Lot'")));
             Assert.Equal("4", Ui.Find<RadTextBox>(main, "radTextBox46").Text);
+            // Booking out more than the lot holds leaves it short.
+            Ui.Find<RadTextBox>(main, "radTextBox19").Text = "7";
+            Ui.Click(main, "radButton40");
+            Assert.Equal(-2d, Convert.ToDouble(Ui.Scalar("select KARTON from Tbl_Mojoodi_Kalaha where CodeShenasai='P59-Lot'")));
+            // A cleared code box finds no goods and keeps the packaging type.
+            Ui.Find<RadTextBox>(main, "Txt_CodekalaT").Text = "";
+            Assert.Equal("کارتن", Ui.Find<RadTextBox>(main, "Txt_NoeBastebandi").Text);
         }
     }
 }
