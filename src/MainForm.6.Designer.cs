@@ -6,9 +6,9 @@ namespace WELSATRA
     {
         private void radButton85_Click(object sender, System.EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -114,18 +114,22 @@ namespace WELSATRA
                 this.GV_TahdidForoosh.Columns[13].Width = 300;
                 this.GV_TahdidForoosh.Columns[13].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                con.Dispose();
             }
 
         }
 
         private void حذفتحدیدToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -181,9 +185,13 @@ namespace WELSATRA
                 this.GV_TahdidForoosh.Columns[13].Width = 300;
                 this.GV_TahdidForoosh.Columns[13].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                con.Dispose();
             }
         }
 
@@ -388,9 +396,9 @@ namespace WELSATRA
 
         private void Txt_CodePER_TextChanged(object sender, System.EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
             try
             {
-                System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -445,6 +453,10 @@ namespace WELSATRA
             }
             catch
             {
+            }
+            finally
+            {
+                con.Dispose();
             }
         }
 
