@@ -281,6 +281,7 @@ namespace WELSATRA
 
                     catch (System.Exception ex)
                     {
+                        con.Close();
                         System.Windows.Forms.MessageBox.Show(ex.ToString());
                     }
 

@@ -103,8 +103,8 @@ namespace WELSATRA
             try
             {
                 // Page 0 of radPageView5 is enabled before the query runs. If anything below
-                // throws, the catch ends the method silently and the grids keep whatever was bound
-                // last.
+                // throws, the catch closes the connection and shows a message, and the grids keep
+                // whatever was bound last.
                 radPageView5.Pages[0].Enabled = true;
                 Conn_Server.Open();
                 SqlDataAdapter Table_Sarfasl_Hesab;
@@ -170,6 +170,8 @@ namespace WELSATRA
             }
             catch
             {
+                Conn_Server.Close();
+                MessageBox.Show("مشکلی در بارگذاری سرفصل ها پیش امده است");
             }
         }
 
