@@ -177,11 +177,13 @@ namespace WELSATRA
 
                 radTextBox38.Text = (int.Parse(radTextBox19.Text) * tedad).ToString();
             }
-            catch (Exception ex)
+            catch (FormatException)
             {
                 // Text that int.Parse rejects, such as an empty box, letters or a decimal, jumps
-                // here before any of the three boxes is assigned. The full exception text is
-                // shown.
+                // here before any of the three boxes is assigned. The boxes keep their values.
+            }
+            catch (Exception ex)
+            {
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -322,12 +324,12 @@ namespace WELSATRA
                         SqlCon = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
                     
-                    SqlCon.Open();
-
                     // The code cell goes through int.Parse before it is placed in the statement,
                     // so "007" becomes where CodeVizitoor=N'7'. A non-numeric code, or no selected
-                    // row, throws here; nothing is deleted and no message appears.
+                    // row, throws here, before the connection opens; nothing is deleted and the
+                    // error text is shown.
                     SqlCommand SC = new SqlCommand("delete Tbl_Vizitorha where CodeVizitoor=N'" + int.Parse(Gv_Vizitorha.SelectedRows[0].Cells[1].Value.ToString()) + "'", SqlCon);
+                    SqlCon.Open();
                     SC.ExecuteNonQuery();
 
                     SqlCon.Close();
@@ -336,8 +338,9 @@ namespace WELSATRA
                     // exception.
                     MessageBox.Show("ویزیتور مورد نظر با موفقیت حذف گردید");
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
 
                 // The grid is reloaded whether or not the delete above succeeded.
@@ -497,7 +500,7 @@ namespace WELSATRA
                     SqlCon.Open();
 
                     // As with visitors, the code is parsed to an int first, so leading zeros are
-                    // dropped and a non-numeric cell aborts the delete without any message.
+                    // dropped and a non-numeric cell aborts the delete and shows the error text.
                     SqlCommand SC = new SqlCommand("delete Tbl_MasoolPakhsh where CodeMasool=N'" + int.Parse(Gv_MasoolPakhsh.SelectedRows[0].Cells[1].Value.ToString()) + "'", SqlCon);
                     SC.ExecuteNonQuery();
 
@@ -505,8 +508,9 @@ namespace WELSATRA
 
                     MessageBox.Show("مسئول پخش مورد نظر با موفقیت حذف گردید");
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
 
                 // The reload always follows a confirmed delete attempt, even one that failed.
@@ -625,8 +629,9 @@ namespace WELSATRA
 
                 MessageBox.Show("تیتر با موفقیت بروزرسانی گردید");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
 
             }
         }
