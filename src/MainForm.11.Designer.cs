@@ -242,7 +242,7 @@ namespace WELSATRA
 
 
 
-                System.Data.SqlClient.SqlDataAdapter DataAdapterGrouAsnad = new System.Data.SqlClient.SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", ConnectionString);
+                System.Data.SqlClient.SqlDataAdapter DataAdapterGrouAsnad = new System.Data.SqlClient.SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", ConnectionString);
 
                 System.Data.DataTable DataTableGrouAsnad = new System.Data.DataTable();
                 ConnectionString.Close();

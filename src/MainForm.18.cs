@@ -243,10 +243,9 @@ namespace WELSATRA
                 this.GV_Kala.Columns[21].FormatString = "{0:#,###} ";
                 strconnec.Open();
                 // Loads all vouchers with a row number. The CASE puts a short label in Name for
-                // the two NoeSanad values it lists and keeps the stored Name for everything else.
-                // Its literals begin with a space, so they match only values stored with that
-                // leading space.
-                SqlDataAdapter da5 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", strconnec);
+                // the two invoice types in NoeSanad, leading spaces aside, and keeps the stored
+                // Name for everything else.
+                SqlDataAdapter da5 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", strconnec);
                 DataTable table = new DataTable();
                 // The connection is already closed at this point. Fill opens a closed connection
                 // itself and closes it again afterward.

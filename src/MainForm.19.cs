@@ -320,9 +320,9 @@ namespace WELSATRA
                 #endregion
                 conn.Open();
                 // Reads every Table_Asnad row numbered by ID; the CASE replaces Name with a fixed
-                // label when NoeSanad equals either of two specific values (both begin with a
-                // space), and keeps Name otherwise.
-                SqlDataAdapter sqlda3 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", conn);
+                // label when NoeSanad, leading spaces aside, equals either invoice type, and keeps
+                // Name otherwise.
+                SqlDataAdapter sqlda3 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", conn);
                 DataTable dt3 = new DataTable();
                 // Closing before Fill is harmless here, because Fill reopens the closed connection
                 // for the query and closes it afterwards.

@@ -247,10 +247,10 @@ namespace WELSATRA
 
 
                 // ROW_NUMBER numbers the vouchers in ID order. The CASE replaces the name with a
-                // short sale or purchase label only when NoeSanad matches those literal strings,
-                // including their leading space. Every other voucher keeps its own Name.
+                // short sale or purchase label only when NoeSanad, leading spaces aside, is one of
+                // the two invoice types. Every other voucher keeps its own Name.
                 SqlDataAdapter adapter1Mahiat =
-               new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", saturnDB);
+               new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", saturnDB);
                 DataTable CustomerMahiat = new DataTable();
                 saturnDB.Close();
 

@@ -149,10 +149,9 @@ namespace WELSATRA
                 this.Gv_Bargashti.Columns[17].HeaderText = "نوع برگشت";
                 this.Gv_Bargashti.Columns[17].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 conn.Open();
-                // The CASE turns the two NoeSanad values, each with its leading space, into short
-                // labels. Any other value, including one saved without that space, shows the row's
-                // Name instead.
-                SqlDataAdapter ad2 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", conn);
+                // The CASE turns the two invoice types in NoeSanad, leading spaces aside, into
+                // short labels. Any other value shows the row's Name instead.
+                SqlDataAdapter ad2 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", conn);
                 DataTable dt2 = new DataTable();
                 // The connection is closed before Fill. SqlDataAdapter.Fill opens a closed
                 // connection itself and closes it again afterwards, so the vouchers still load.

@@ -122,10 +122,9 @@ namespace WELSATRA
                 conn.Open();
 
                 // Numbers the document rows by ID and shows sales and purchase invoice types as
-                // short labels; any other type shows the stored Name. The compared literals begin
-                // with a space, so only values with that leading space match.
+                // short labels, leading spaces aside; any other type shows the stored Name.
                 SqlDataAdapter da2 = new SqlDataAdapter(
-                    "SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad",
+                    "SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad",
                     conn);
                 DataTable dt2 = new DataTable();
                 // Fill opens a closed connection itself and closes it again, so closing here does

@@ -111,9 +111,8 @@ namespace WELSATRA
                 con.Open();
                 SqlDataAdapter adapter25;
                 // ROW_NUMBER ordered by ID numbers the rows. The CASE puts a short label in place
-                // of Name for two NoeSanad values, and those values must match the stored text
-                // exactly, including the leading space.
-                adapter25 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", con);
+                // of Name for the two invoice types in NoeSanad, leading spaces aside.
+                adapter25 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", con);
                 DataTable dt25 = new DataTable();
                 // SqlDataAdapter.Fill opens a closed connection itself and closes it again
                 // afterwards, so the Fill below still works after this Close.

@@ -298,9 +298,9 @@ namespace WELSATRA
                         //ثبت سند ها در گردش اسناد
                         CON.Open();
                         // ROW_NUMBER numbers the rows by ID for the first column. The CASE matches
-                        // two NoeSanad values, each with a leading space, and puts a short label
-                        // in Name for them; all other rows keep their own Name.
-                        SqlDataAdapter Ad2 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad"
+                        // the two invoice types in NoeSanad, leading spaces aside, and puts a
+                        // short label in Name for them; all other rows keep their own Name.
+                        SqlDataAdapter Ad2 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad"
                                 , CON);
                         DataTable DT2 = new DataTable();
                         CON.Close();

@@ -160,13 +160,13 @@ namespace WELSATRA
                 using (var adapter = new SqlDataAdapter(
                     "SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, " +
                     "Data, ShomareSanad, Code, " +
-                    "CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' " +
-                    "WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, " +
+                    "CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' " +
+                    "WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, " +
                     "Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar " +
                     "FROM Table_Asnad", connection))
                 {
-                    // The CASE compares NoeSanad with two literals that each begin with a space.
-                    // Only exact matches get the short replacement label, and every other row
+                    // The CASE compares NoeSanad, leading spaces aside, with the two invoice
+                    // types. Only those get the short replacement label, and every other row
                     // keeps its own Name.
                     DataTable allDocsTable = new DataTable();
                     connection.Open();

@@ -264,10 +264,10 @@ namespace WELSATRA
                     }
                     Connection.Open();
                     // The CASE replaces Name with a short label for two specific NoeSanad values
-                    // and keeps Name for everything else. Both literals begin with a space, so a
-                    // stored value without that leading space falls through to ELSE.
+                    // (the two invoice types, leading spaces aside) and keeps Name for everything
+                    // else.
                     SqlDataAdapter MyCommand = new SqlDataAdapter(
-                    "SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", Connection);
+                    "SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", Connection);
                     DataTable DTBL_showuser = new DataTable();
                     // SqlDataAdapter.Fill opens a closed connection itself and closes it again
                     // when done, so the fill below still runs after this Close.

@@ -135,10 +135,9 @@ namespace WELSATRA
                     //2
 
                     Connection24.Open();
-                    // ROW_NUMBER numbers the documents by ID. The CASE maps the two NoeSanad
-                    // values, both written with a leading space, to short labels and otherwise
-                    // keeps Name, so a NoeSanad stored without that space falls through to Name.
-                    SqlDataAdapter TblList3 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", Connection24);
+                    // ROW_NUMBER numbers the documents by ID. The CASE maps the two invoice types
+                    // in NoeSanad, leading spaces aside, to short labels and otherwise keeps Name.
+                    SqlDataAdapter TblList3 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", Connection24);
                     DataTable TableList3 = new DataTable();
                     // Closing before Fill does no harm because SqlDataAdapter.Fill opens a closed
                     // connection itself and closes it again afterwards.

@@ -574,10 +574,10 @@ namespace WELSATRA
                 
                 SqlCon.Open();
 
-                // ROW is numbered by ID. Name is replaced by a short label only when NoeSanad
-                // exactly equals one of the two invoice texts, and both of those start with a
-                // space. A NoeSanad value without that leading space keeps its own Name.
-                SqlDataAdapter SqlDA = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", SqlCon);
+                // ROW is numbered by ID. Name is replaced by a short label only when NoeSanad,
+                // leading spaces aside, equals one of the two invoice texts; any other keeps its
+                // own Name.
+                SqlDataAdapter SqlDA = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", SqlCon);
                 DataTable SqlDT = new DataTable();
                 SqlDA.Fill(SqlDT);
                 GV_AllSanad.DataSource = SqlDT;

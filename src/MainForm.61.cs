@@ -4,8 +4,9 @@
  * it copies the distributor onto the sales header, changes both status fields, posts a balanced
  * pair of voucher lines and a customer ledger debit, rebuilds every account heading balance from
  * all voucher lines, writes a review summary row, and adds the sold quantities to the stock and
- * warehouse totals. After the loop it reloads both invoice grids and recolours two columns of the
- * voucher grid. Nothing runs inside a transaction, so each command commits on its own.
+ * warehouse totals. After the loop it reloads both invoice grids and the voucher grid, and recolours
+ * two of the voucher grid's columns. Nothing runs inside a transaction, so each command commits on
+ * its own.
  */
 using BPersianCalender;
 
@@ -27,7 +28,7 @@ namespace WELSATRA
 
 		/// <summary>
 		/// Menu handler that runs the whole conversion. It reads the selection from Gv_PishFactor
-		/// and rebinds Gv_PishFactor and Gv_FactorForosh when it finishes.
+		/// and rebinds Gv_PishFactor, Gv_FactorForosh and GV_AllSanad when it finishes.
 		/// </summary>
 		private void تبدیلپیشفاکتوربهفاکتورToolStripMenuItem_Click(object sender, EventArgs e)
 		{
@@ -55,6 +56,8 @@ namespace WELSATRA
 					SHFActor[ii] = Gv_PishFactor.SelectedRows[ii].Cells[3].Value.ToString();
 
 
+					try
+					{
 					#region code Masoool Pakhsh
 					// Every step opens the connection, runs one command and closes it again.
 					// Readers are never disposed, and closing the connection is what releases the
@@ -113,9 +116,10 @@ namespace WELSATRA
 					#endregion
 					#region MahiatShakhs
 					bidx.Open();
-					// MahiatShakhs is a form-level field, not a local variable. If no Tbl_USER row
-					// matches, it keeps the value from the previous invoice or from earlier use.
+					// MahiatShakhs is a form-level field, not a local variable. It is cleared first,
+					// so if no Tbl_USER row matches, it stays empty.
 					// It is then passed as the NameShakhs value in every lookup and insert below.
+					MahiatShakhs = "";
 					SqlCommand cmdx3 = new SqlCommand("Select CODESHAKHS From Tbl_USER Where Tbl_USER.ID=@ID", bidx);
 					cmdx3.Parameters.AddWithValue("@ID", CodMoshtari);
 					IDataReader drx3 = cmdx3.ExecuteReader();
@@ -128,8 +132,6 @@ namespace WELSATRA
 					#region CodeAsnad
 					// The voucher number is one that no voucher holds (AddSanad.ShomareJadid).
 					string aa = "0";
-					try
-					{
 						try
 						{
 							bidx.Open();
@@ -178,6 +180,7 @@ namespace WELSATRA
 							while (drHesabAshkhas.Read())
 							{
 								MasirHesabMoshtari = drHesabAshkhas[0].ToString();
+								Mahiat = drHesabAshkhas[2].ToString();
 							}
 							bidx.Close();
 							#endregion
@@ -338,7 +341,7 @@ namespace WELSATRA
 							#endregion
 							#region Sanad By ALL
 
-							SqlConnection bidy = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+							SqlConnection bidy = bidx;
 							bidy.Open();
 							SqlCommand cmdD = new SqlCommand(
 								"Insert Into Table_Asnad (Code,Name,Bedehi,Bestankari,NoeSanad,Data," +
@@ -347,7 +350,7 @@ namespace WELSATRA
 								"N'" + int.Parse(CodeHesabForosh) + "',@Name,@Bedehi,@Bestankari," +
 								"N'فاکتور فروش',@Data,N'فاکتورها',N'-',@ShomareSanad" +
 								",N'" + int.Parse(CodeHesab) + "',@NameShakhs,@Karbar,N'-',N'-'," +
-								"N'-',N'-',N'سند موازنه است',N'0',N'-',N'-',N'0')", bidy);
+								"N'-',N'-',N'سند موازنه است',N'0',N'-',N'-',N'" + int.Parse(SHFActor[ii]) + "')", bidy);
 							cmdD.Parameters.AddWithValue("@Name", NameHesabForosh);
 							cmdD.Parameters.AddWithValue("@Bedehi", MablaghNahaee);
 							cmdD.Parameters.AddWithValue("@Bestankari", MablaghNahaee);
@@ -362,6 +365,7 @@ namespace WELSATRA
 						}
 						catch (Exception A)
 						{
+							bidx.Close();
 							MessageBox.Show(A.ToString(), "10");
 						}
 						#region CodeSanad
@@ -391,10 +395,9 @@ namespace WELSATRA
 						int radif = 0;
 
 						bidx.Open();
-						// Grouping includes CodeKala, which gives one row per item. The loop keeps
-						// only the last row read, so the summary values come from a single item
-						// group, and count(CodeKala) counts that group's lines.
-						SqlCommand cmdText22 = new SqlCommand("select sum(PALET),sum(KARTON),sum(BASTE),sum(Tedad),sum(TedadKhales),sum(MablaghNahaee),CodeShakhs,NameShakhs,DataAdd,CodeVizitor,NameVizitor,count(CodeKala) from Tbl_PishFactor where SHfactor=N'" + int.Parse(SHFActor[ii]) + "' GROUP BY CodeShakhs,NameShakhs,DataAdd,CodeVizitor,NameVizitor,CodeKala  ", bidx);
+						// Grouping is by customer, date and visitor, so the summary values cover
+						// all items of the invoice, and count(CodeKala) counts its lines.
+						SqlCommand cmdText22 = new SqlCommand("select sum(PALET),sum(KARTON),sum(BASTE),sum(Tedad),sum(TedadKhales),sum(MablaghNahaee),CodeShakhs,NameShakhs,DataAdd,CodeVizitor,NameVizitor,count(CodeKala) from Tbl_PishFactor where SHfactor=N'" + int.Parse(SHFActor[ii]) + "' GROUP BY CodeShakhs,NameShakhs,DataAdd,CodeVizitor,NameVizitor  ", bidx);
 						IDataReader ede = cmdText22.ExecuteReader();
 						while (ede.Read())
 						{
@@ -509,6 +512,7 @@ namespace WELSATRA
 					}
 					catch (Exception a)
 					{
+						bidx.Close();
 						MessageBox.Show(a.ToString());
 					}
 					#endregion
@@ -599,7 +603,7 @@ namespace WELSATRA
 				// Numbers the voucher rows by ID and maps the two invoice types to short labels.
 				// Any other type shows the account name instead.
 				SqlDataAdapter da444 = new SqlDataAdapter(
-					"SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", bidx);
+					"SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", bidx);
 
 
 
@@ -608,7 +612,8 @@ namespace WELSATRA
 				// The connection is already closed here, and Fill opens and closes a closed
 				// connection itself.
 				da444.Fill(dt444);
-				// Recolours the rows already in GV_AllSanad: column 7 blue and column 8 red.
+				GV_AllSanad.DataSource = dt444;
+				// Recolours the rows in GV_AllSanad: column 7 blue and column 8 red.
 				for (int U = 0; U <= GV_AllSanad.Rows.Count - 1; U++)
 				{
 					GV_AllSanad.Rows[U].Cells[7].Style.ForeColor = Color.Blue;
@@ -619,8 +624,9 @@ namespace WELSATRA
 				}
 
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.ToString());
 
 			}
 		}

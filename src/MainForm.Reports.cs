@@ -295,9 +295,9 @@ namespace WELSATRA
                     SqlConnection conn = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     conn.Open();
                     // ROW_NUMBER numbers the result in ID order. The CASE replaces Name with a
-                    // short label only when NoeSanad equals one of the two literals exactly,
-                    // leading space included; every other row keeps its own Name.
-                    SqlDataAdapter adapter = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad where  Data >=@FromDate and Data<=@ToDate", conn);
+                    // short label only when NoeSanad, leading spaces aside, equals one of the two
+                    // invoice types; every other row keeps its own Name.
+                    SqlDataAdapter adapter = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad where  Data >=@FromDate and Data<=@ToDate", conn);
                     // The dates go in as text, so the inclusive bounds on Data are string
                     // comparisons. They follow calendar order only when both inputs use the same
                     // zero-padded layout as the stored values.
@@ -430,7 +430,7 @@ namespace WELSATRA
                     // compares the month substring as a number. For example, begin 04 and end 06
                     // keeps months 04, 05 and 06 of any year. If either value is empty the
                     // statement cannot run, and the catch keeps the grid as it was.
-                    SqlDataAdapter adapter = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad where SUBSTRING(Data,6,2) >=" + newdate1 + " and SUBSTRING(Data,6,2)<=" + newdate2 + "", conn);
+                    SqlDataAdapter adapter = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad where SUBSTRING(Data,6,2) >=" + newdate1 + " and SUBSTRING(Data,6,2)<=" + newdate2 + "", conn);
                     DataTable dt = new DataTable();
                     adapter.Fill(dt);
                     GV_AllSanad.DataSource = dt;
@@ -455,7 +455,7 @@ namespace WELSATRA
                     // int.Parse throws on non-numeric text, and the catch then keeps the grid. It
                     // also drops leading zeros, so typing 007 searches for voucher number 7,
                     // compared as text.
-                    SqlDataAdapter adapter = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad where ShomareSanad=N'" + int.Parse(Txt_ShomareSanad.Text) + "'", conn);
+                    SqlDataAdapter adapter = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad where ShomareSanad=N'" + int.Parse(Txt_ShomareSanad.Text) + "'", conn);
                     DataTable dt = new DataTable();
                     adapter.Fill(dt);
                     GV_AllSanad.DataSource = dt;
@@ -479,7 +479,7 @@ namespace WELSATRA
                     conn.Open();
                     // The cycle text is passed as an nvarchar parameter and must equal Gardesh
                     // exactly.
-                    SqlDataAdapter adapter = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN NoeSanad = N' فاکتور فروش' THEN N'فروش' WHEN NoeSanad = N' فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad where Gardesh=@Gardesh", conn);
+                    SqlDataAdapter adapter = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad where Gardesh=@Gardesh", conn);
                     adapter.SelectCommand.Parameters.AddWithValue("@Gardesh", Txt_Gardesh.Text);
                     DataTable dt = new DataTable();
                     adapter.Fill(dt);

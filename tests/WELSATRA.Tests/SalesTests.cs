@@ -156,8 +156,8 @@ namespace WELSATRA.Tests
             }
         }
 
-        /// <summary>A pro-forma of one line for the test's parties from MainForm's radButton51; its number.</summary>
-        private static string PishFactor(MainForm main, string kala, string count)
+        /// <summary>A pro-forma of the lines given as goods code and count for the test's parties from MainForm's radButton51; its number.</summary>
+        private static string PishFactor(MainForm main, params string[] lines)
         {
             string number = null;
             Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
@@ -166,7 +166,8 @@ namespace WELSATRA.Tests
                 if (!(f is FactorForoosh)) return false;
                 number = Ui.Find<RadTextBox>(f, "Txt_ShomareFactor").Text;
                 Parties(f);
-                Line(f, kala, count);
+                for (int i = 0; i < lines.Length; i += 2)
+                    Line(f, lines[i], lines[i + 1]);
                 Ui.Find<RadButton>(f, "radButton6").PerformClick();
                 return true;
             });
@@ -206,6 +207,21 @@ namespace WELSATRA.Tests
             });
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_BaresiFactorForoosh where ShomareFactor=@p0", number)));
+        }
+
+        [Fact]
+        public void Pro_forma_of_two_goods_converts_with_a_review_row_of_both_and_a_balancing_voucher_of_its_number()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string number = PishFactor(main, Kala1, "2", Kala2, "5");
+            var list = Ui.Find<RadGridView>(main, "Gv_PishFactor");
+            Select(list, number);
+            Ui.Answering(() => list.ContextMenuStrip.Items["تبدیلپیشفاکتوربهفاکتورToolStripMenuItem"].PerformClick());
+            // Both lines: 7 units for 2000 + 2500.
+            Assert.Equal("2|7|4500", Ui.Scalar("select concat(Radif,'|',TedadKhales,'|',Mablagh) from Tbl_BaresiFactorForoosh where ShomareFactor=@p0", number));
+            string sanad = Convert.ToString(Ui.Scalar("select ShomareSanad from Tbl_ForoshKalaha where ShomareFactor=@p0", number));
+            Assert.Equal(number, Ui.Scalar("select ShomareFactor from Table_Asnad where ShomareSanad=@p0", sanad));
+            Assert.Contains(Ui.Find<RadGridView>(main, "GV_AllSanad").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[2].Value) == sanad);
         }
 
         [Fact]
