@@ -106,6 +106,7 @@ namespace WELSATRA
                 // ShowDialog blocks until the dialog closes, so the reload below reads whatever
                 // the dialog left in the database.
                 Pardakht.ShowDialog();
+                Pardakht.Dispose();
             }
             catch
             { }
