@@ -42,12 +42,13 @@ namespace WELSATRA
             // Any failure in opening the connection, running a query or reading a column jumps to
             // the single catch below, so the blocks after it are skipped. Boxes filled before the
             // failure keep their new values.
+            SqlConnection cn = null;
             try
             {
                 // Starts as an empty connection so cn is definitely assigned. One of the two
                 // branches below always replaces it, because NoeKarbar either equals "1" or does
                 // not.
-                SqlConnection cn = new SqlConnection();
+                cn = new SqlConnection();
                 // Any NoeKarbar other than "1", null included, connects with the SERVER, BANK,
                 // USER and PASSWORD fields, which must already hold values when the drop-down
                 // first fires. The connection is only built here; each block opens it.
@@ -589,6 +590,13 @@ namespace WELSATRA
                 // Nothing is rethrown, so the handler always returns normally and the user can
                 // pick another category.
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                if (cn != null)
+                {
+                    cn.Dispose();
+                }
             }
 
         }
