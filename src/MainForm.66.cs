@@ -38,12 +38,12 @@ namespace WELSATRA
 		void حذففاکتورانتخابشدهToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
 
+			SqlConnection BSconnection = new SqlConnection();
 			try
 			{
 
 
 
-				SqlConnection BSconnection = new SqlConnection();
 				// A NoeKarbar equal to "1" selects the MANAGE* server, database and login; any
 				// other value uses SERVER, BANK, USER and PASSWORD, so the empty connection
 				// created first is always replaced by one of the two branches.
@@ -620,7 +620,7 @@ namespace WELSATRA
 								BSconnection.Open();
 								// Counts distinct nonzero ShomareHavale values among the group's
 								// invoice lines, giving one result row per warehouse. CodeK41
-								// keeps the count from the last row read and stays 0 when there is
+								// adds up the per-warehouse counts and stays 0 when there is
 								// none.
 								SqlCommand cmdCodeKala4 = new SqlCommand("SELECT COUNT(distinct ShomareHavale)AS CodeAnbar FROM Tbl_PishFactor where CodeGrohKala=@NameGroup and ShomareHavale!=0 GROUP BY CodeAnbar ", BSconnection);
 								cmdCodeKala4.Parameters.AddWithValue("@NameGroup", GKala);
@@ -628,7 +628,7 @@ namespace WELSATRA
 								while (myReaderCodeKala4.Read())
 								{
 
-									CodeK41 = int.Parse(myReaderCodeKala4[0].ToString());
+									CodeK41 = CodeK41 + int.Parse(myReaderCodeKala4[0].ToString());
 								}
 
 								BSconnection.Close();
@@ -1111,6 +1111,10 @@ namespace WELSATRA
 				// here; the full exception text is shown.
 				MessageBox.Show(ex.ToString());
 
+			}
+			finally
+			{
+				BSconnection.Dispose();
 			}
 
 

@@ -338,6 +338,9 @@ namespace WELSATRA.Tests
             // Its delete, after the yes of the warning, restores the lot and removes the invoice and its voucher,
             // with no error box for the warehouse's group (whose code is not a count), and off the debtors.
             Ui.Sql("update Tbl_KalaGroup set NameAnbar=@p0 where CodeGroup='972'", Mark);
+            // A dispatch note of the group (its lines keep the group's name) from each of two warehouses.
+            foreach (string anbar in new[] { "971", "970" })
+                Ui.Sql("insert into Tbl_PishFactor (CodeAnbar,CodeGrohKala,ShomareHavale,NameShakhs) values (@p0,@p1,@p0,@p1)", anbar, Mark);
             var sales = Ui.Find<RadGridView>(main, "Gv_FactorForosh");
             Select(sales, number);
             var seen = Ui.Answering(() => sales.ContextMenuStrip.Items["حذففاکتورانتخابشدهToolStripMenuItem1"].PerformClick(), DialogResult.OK, f =>
@@ -351,6 +354,8 @@ namespace WELSATRA.Tests
             Assert.Equal(10.0, Convert.ToDouble(Ui.Scalar("select Mojoodi from Tbl_Mojoodi_Kalaha where CodeShenasai='L1-OLD'")));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_ForoshKalaha where ShomareFactor=@p0", number)));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_AddSanad where ShomareSanad=@p0", sanad)));
+            // The group's recount counts both dispatch notes.
+            Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("select TedadHavale from Tbl_KalaGroup where CodeGroup='972'")));
         }
     }
 }
