@@ -20,21 +20,33 @@ namespace WELSATRA
             {
                 p = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
-            p.Open();
-            SqlCommand c1 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='8' ", p);
-            IDataReader b1 = c1.ExecuteReader();
             string pr = "";
-            while (b1.Read())
+            try
             {
-                for (int j = 0; j < GV_Taraz.Rows.Count; j++)
+                p.Open();
+                SqlCommand c1 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='8' ", p);
+                IDataReader b1 = c1.ExecuteReader();
+                while (b1.Read())
                 {
-                    if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == b1[0].ToString())
+                    for (int j = 0; j < GV_Taraz.Rows.Count; j++)
                     {
-                        pr = "1";
+                        if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == b1[0].ToString())
+                        {
+                            pr = "1";
+                        }
                     }
                 }
+                p.Close();
             }
-            p.Close();
+            catch (Exception r)
+            {
+                MessageBox.Show(r.ToString());
+                return;
+            }
+            finally
+            {
+                p.Close();
+            }
             if (pr != "1")
             {
                 try
@@ -151,6 +163,10 @@ namespace WELSATRA
                 {
                     MessageBox.Show(r.ToString());
                 }
+                finally
+                {
+                    p.Close();
+                }
             }
         }
 
@@ -177,7 +193,7 @@ namespace WELSATRA
                     p.Close();
                 }catch
                 {
-
+                    throw;
                 }
                 p.Open();
                 SqlDataAdapter da1 = new SqlDataAdapter();
@@ -267,6 +283,10 @@ namespace WELSATRA
             catch (Exception r)
             {
                 MessageBox.Show(r.ToString());
+            }
+            finally
+            {
+                p.Close();
             }
         }
     }
