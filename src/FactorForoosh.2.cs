@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.UI;
@@ -369,7 +370,7 @@ namespace WELSATRA
                                 // SQL Server converts the text implicitly. The two trailing
                                 // updates recompute the signed balances over the whole table after
                                 // each posting.
-                                SqlCommand cmdd444444m = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + ssss3 + "'+Bedehi,Bedtankar=N'" + ssss4 + "'+Bedtankar,BedehiSarfasl=N'" + ssss3 + "'+BedehiSarfasl,BestankariSarfasl=N'" + ssss4 + "'+BestankariSarfasl where ID=" + i + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", conn);
+                                SqlCommand cmdd444444m = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + ssss3.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + ssss4.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + ssss3.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + ssss4.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + i + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", conn);
                                 cmdd444444m.ExecuteNonQuery();
                                 conn.Close();
                             }

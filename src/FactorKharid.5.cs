@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using System.Data.SqlClient;
@@ -749,7 +750,7 @@ namespace WELSATRA
                                 // side to 0. For example, Bedehi 500 and Bedtankar 800 give
                                 // MandeBestankari 300 and MandeBedehi 0, while equal sides set
                                 // neither balance.
-                                SkSatrMoshtari = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + BedehiAsnadMoshtari + "'+Bedehi,Bedtankar=N'" + BestankariAsnadMoshtari + "'+Bedtankar,BedehiSarfasl=N'" + BedehiAsnadMoshtari + "'+BedehiSarfasl,BestankariSarfasl=N'" + BestankariAsnadMoshtari + "'+BestankariSarfasl where ID=" + Selectshomaresanad + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", Baankh);
+                                SkSatrMoshtari = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + BedehiAsnadMoshtari.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + BestankariAsnadMoshtari.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + BedehiAsnadMoshtari.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + BestankariAsnadMoshtari.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + Selectshomaresanad + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", Baankh);
                                 SkSatrMoshtari.ExecuteNonQuery();
                                 Baankh.Close();
                             }

@@ -12,6 +12,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -228,18 +229,18 @@ namespace WELSATRA
 								// MandeBedehi over all accounts, writing only the positive side.
 								// For example, Bedehi 300 and Bedtankar 100 set MandeBedehi to 200
 								// and MandeBestankari to 0.
-								// The doubles are turned into text with the current culture's
+								// The doubles are turned into text with the invariant culture's
 								// number format.
 								new SqlCommand(string.Concat(new object[]
 								{
 									"Update Table_Sarfasl_Hesab SET Bedehi=N'",
-									bedehi,
+									bedehi.ToString(CultureInfo.InvariantCulture),
 									"'+Bedehi,Bedtankar=N'",
-									bestankari,
+									bestankari.ToString(CultureInfo.InvariantCulture),
 									"'+Bedtankar,BedehiSarfasl=N'",
-									bedehi,
+									bedehi.ToString(CultureInfo.InvariantCulture),
 									"'+BedehiSarfasl,BestankariSarfasl=N'",
-									bestankari,
+									bestankari.ToString(CultureInfo.InvariantCulture),
 									"'+BestankariSarfasl where ID=",
 									sarfaslId.ToString(),
 									" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0"

@@ -13,7 +13,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-
+using System.Globalization;
 using System.Linq;
 using System.Security.Cryptography;
 
@@ -36,17 +36,17 @@ namespace WELSATRA
         /// <summary>
         /// Runs in a fixed order: delete and unlink, refresh the heading grid, zero all heading
         /// totals, re-add every remaining Tbl_AddSanad row, then reload the voucher grid. Only the
-        /// deletion step depends on NoeKarbar and the dialog answer; everything after it runs in
-        /// every case. Errors outside the two inner try blocks reach the outer catch, which shows
-        /// them with caption "2".
+        /// deletion step and its success message depend on NoeKarbar and the dialog answer;
+        /// everything else runs in every case. Errors outside the two inner try blocks reach the
+        /// outer catch, which shows them with caption "2"; the finally closes the connection.
         /// </summary>
         private void حذفسندموردنظرToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // Empty placeholder; exactly one of the two branches below replaces it, since
+            // NoeKarbar either equals "1" or does not.
+            SqlConnection CON = new SqlConnection();
             try
             {
-                // Empty placeholder; exactly one of the two branches below replaces it, since
-                // NoeKarbar either equals "1" or does not.
-                SqlConnection CON = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     CON = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -124,8 +124,8 @@ namespace WELSATRA
                         }
                     }
                 }
-                // Any failure in this grid refresh is swallowed by the empty catch, and the
-                // handler carries on to the success message.
+                // Any failure in this grid refresh is shown by the catch, and the handler carries
+                // on.
                 try
                 {
                     CON.Open();
@@ -180,13 +180,13 @@ namespace WELSATRA
                         GV_Sarfasl.Rows[i].Cells[7].Style.ForeColor = Color.Blue;
                     }
                 }
-                catch
+                catch (Exception ER)
                 {
-
+                    MessageBox.Show(ER.ToString());
                 }
-                // Reached whenever control gets here, including when NoeKarbar is not "1" or the
-                // answer was No.
-                MessageBox.Show("سند مورد نظر با موفقیت حذف شد");
+                // Shown only when NoeKarbar is "1" and the answer was Yes.
+                if (NoeKarbar == "1" && DialogResult == DialogResult.Yes)
+                    MessageBox.Show("سند مورد نظر با موفقیت حذف شد");
 
 
                 // Shared by the rebuild loop: d, D2 and Masir hold the last voucher row read, and
@@ -278,9 +278,9 @@ namespace WELSATRA
                             // Bedehi=N'1500'+Bedehi ... where ID=17. The other two recompute
                             // MandeBestankari and MandeBedehi across all rows: where a difference is
                             // above zero, that side gets it and the other side 0.
-                            SqlCommand CMM2 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + d + "'" + "+Bedehi," + "Bedtankar=N'" + D2 + "'" + "+Bedtankar,"
-                                + "BedehiSarfasl=N'" + d + "'" + "+BedehiSarfasl," +
-                                "BestankariSarfasl=N'" + D2 + "'" + "+BestankariSarfasl where ID=" + v1 + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", CON);
+                            SqlCommand CMM2 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + d.ToString(CultureInfo.InvariantCulture) + "'" + "+Bedehi," + "Bedtankar=N'" + D2.ToString(CultureInfo.InvariantCulture) + "'" + "+Bedtankar,"
+                                + "BedehiSarfasl=N'" + d.ToString(CultureInfo.InvariantCulture) + "'" + "+BedehiSarfasl," +
+                                "BestankariSarfasl=N'" + D2.ToString(CultureInfo.InvariantCulture) + "'" + "+BestankariSarfasl where ID=" + v1 + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", CON);
                             CMM2.ExecuteNonQuery();
                             CON.Close();
 
@@ -382,6 +382,10 @@ namespace WELSATRA
             catch (Exception ER)
             {
                 MessageBox.Show(ER.ToString(), "2");
+            }
+            finally
+            {
+                CON.Close();
             }
 
         }
@@ -505,9 +509,9 @@ namespace WELSATRA
             {
 
             }
+            bool Khata = false;
             // Renames the first voucher's rows to the second number, limited to ID2 and ID1. Each
-            // block's catch is empty, so a failed step is skipped silently and the later steps
-            // still run.
+            // block's catch shows the error, and the later steps still run.
             try
             {
                 SqlConnection CON = new SqlConnection();
@@ -535,9 +539,10 @@ namespace WELSATRA
                 CMD3.ExecuteNonQuery();
                 CON.Close();
             }
-            catch
+            catch (Exception ER)
             {
-
+                Khata = true;
+                MessageBox.Show(ER.ToString());
             }
             // Moves the second voucher's rows to the first number. The ID4 and ID3 filters leave
             // out the rows renamed in the block above.
@@ -569,13 +574,15 @@ namespace WELSATRA
                 CMD3.ExecuteNonQuery();
                 CON.Close();
             }
-            catch
+            catch (Exception ER)
             {
-
+                Khata = true;
+                MessageBox.Show(ER.ToString());
             }
             #endregion[Tabdil1]
-            // Shown even if any of the four blocks failed, since their catches are empty.
-            MessageBox.Show("جابه جایی شماره سند ها با موفقت انجام شد");
+            // Shown only when both update blocks succeeded.
+            if (!Khata)
+                MessageBox.Show("جابه جایی شماره سند ها با موفقت انجام شد");
         }
         /// <summary>
         /// Renumbers without ID filters, so every row holding the old number gets the new one. If
@@ -603,7 +610,7 @@ namespace WELSATRA
                 CMD.ExecuteNonQuery();
                 CON.Close();
                 // The second update is separate from the first. If it throws, the first stays
-                // applied, and the empty catch means no message appears.
+                // applied, and the catch shows the error.
                 CON.Open();
                 SqlCommand CMD2 = new SqlCommand("update Table_Asnsd set ShomareSanad=@NewSanad where Table_Asnsd.ShomareSanad=@OldSanad", CON);
                 CMD2.Parameters.AddWithValue("@NewSanad", Txt_TaghireSanad2.Text);
@@ -612,9 +619,9 @@ namespace WELSATRA
                 CON.Close();
                 MessageBox.Show("شیفت اسناد مورد نظر با موفقیت انجام شد");
             }
-            catch
+            catch (Exception ER)
             {
-
+                MessageBox.Show(ER.ToString());
             }
         }
     }

@@ -10,6 +10,7 @@
  */
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Telerik.WinControls.UI;
@@ -172,7 +173,7 @@ namespace WELSATRA
                                 // example, Bedehi 500 and Bedtankar 200 set MandeBedehi to 300 and
                                 // MandeBestankari to 0. Equal sides
                                 // leave both balances at 0.
-                                conn.Open(); SqlCommand cmdsardasl = new SqlCommand(@"Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bed + "'+Bedehi,Bedtankar=N'" + Best + "'+Bedtankar,BedehiSarfasl=N'" + Bed + "'+BedehiSarfasl,BestankariSarfasl=N'" + Best + "'+BestankariSarfasl where ID=" + mystringg + @" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", conn);
+                                conn.Open(); SqlCommand cmdsardasl = new SqlCommand(@"Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bed.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + Best.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + Bed.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + Best.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + mystringg + @" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", conn);
                                 cmdsardasl.ExecuteNonQuery(); conn.Close();
                             }
                         }

@@ -12,6 +12,7 @@ using BPersianCalender;
 
 using System;
 using System.Data;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Drawing;
 
@@ -330,8 +331,8 @@ namespace WELSATRA
 										// The next two recompute the remaining balances across all
 										// headings: a debit of 300 and credit of 500 gives
 										// MandeBestankari 200 and MandeBedehi 0.
-										SqlCommand cmdUpdateBedeSanadShenavar = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bedehi + "'+Bedehi,Bedtankar=N'" + Bestankari + "'+Bedtankar,BedehiSarfasl=N'" + Bedehi + "'+BedehiSarfasl,BestankariSarfasl=N'"
-																								 + Bestankari + "'+BestankariSarfasl where ID=" + CodeSarafsl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", bidx);
+										SqlCommand cmdUpdateBedeSanadShenavar = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bedehi.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + Bestankari.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + Bedehi.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'"
+																								 + Bestankari.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + CodeSarafsl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", bidx);
 										cmdUpdateBedeSanadShenavar.ExecuteNonQuery();
 										bidx.Close();
 									}

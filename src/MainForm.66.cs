@@ -20,6 +20,7 @@ using System.Security.Principal;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 
@@ -293,7 +294,7 @@ namespace WELSATRA
 								// set MandeBestankari or MandeBedehi wherever the matching
 								// difference is positive. Example: Bedtankar 900 and Bedehi 400
 								// give MandeBestankari 500 and MandeBedehi 0.
-								SqlCommand cmd15 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bstan + "'+Bedehi,Bedtankar=N'" + Bdehkar + "'+Bedtankar,BedehiSarfasl=N'" + Bstan + "'+BedehiSarfasl,BestankariSarfasl=N'" + Bdehkar + "'+BestankariSarfasl where ID=" + IdSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", BSconnection);
+								SqlCommand cmd15 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bstan.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + Bdehkar.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + Bstan.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + Bdehkar.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + IdSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", BSconnection);
 								cmd15.ExecuteNonQuery();
 								BSconnection.Close();
 							}

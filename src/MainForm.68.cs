@@ -14,6 +14,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -250,13 +251,13 @@ namespace WELSATRA
 							SqlCommand sqlCommand17 = new SqlCommand(string.Concat(new object[]
 							{
 								"Update Table_Sarfasl_Hesab SET Bedehi=N'",
-								num5,
+								num5.ToString(CultureInfo.InvariantCulture),
 								"'+Bedehi,Bedtankar=N'",
-								num6,
+								num6.ToString(CultureInfo.InvariantCulture),
 								"'+Bedtankar,BedehiSarfasl=N'",
-								num5,
+								num5.ToString(CultureInfo.InvariantCulture),
 								"'+BedehiSarfasl,BestankariSarfasl=N'",
-								num6,
+								num6.ToString(CultureInfo.InvariantCulture),
 								"'+BestankariSarfasl where ID=",
 								num7,
 								" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0"

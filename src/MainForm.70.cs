@@ -11,6 +11,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
@@ -205,7 +206,7 @@ namespace WELSATRA
                                 // remaining balances over the whole table, writing only a positive
                                 // difference: Bedehi 500 and Bedtankar 200 set MandeBedehi to 300
                                 // and MandeBestankari to 0.
-                                new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + bedehi + "'+Bedehi,Bedtankar=N'" + bestankari + "'+Bedtankar,BedehiSarfasl=N'" + bedehi + "'+BedehiSarfasl,BestankariSarfasl=N'" + bestankari + "'+BestankariSarfasl where ID=" + id + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", connect).ExecuteNonQuery();
+                                new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + bedehi.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + bestankari.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + bedehi.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + bestankari.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + id + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", connect).ExecuteNonQuery();
                                 connect.Close();
                             }
                         }

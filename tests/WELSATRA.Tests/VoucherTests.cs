@@ -118,14 +118,19 @@ namespace WELSATRA.Tests
         [Fact]
         public void Deleting_a_voucher_rebuilds_every_balance_from_the_voucher_lines_left()
         {
-            // A line written elsewhere, its path with separators at both ends; a stale balance.
-            Ui.Sql("insert into Tbl_AddSanad (ShomareSanad,Code,Bedehi,Bestankari,MasirSarfasl,Sharh) values ('97020','9202',700,0,'/9201/9202/',@p0)", Mark);
+            // Lines written elsewhere, a path with separators at both ends; a stale balance.
+            Ui.Sql("insert into Tbl_AddSanad (ShomareSanad,Code,Bedehi,Bestankari,MasirSarfasl,Sharh) values ('97020','9202',700,0,'/9201/9202/',@p0), ('97020','9205',2.5,0,'/9205/',@p0)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             string n = Enter(main, new[] { "9203", "300", "" }, new[] { "9202", "", "300" });
             Ui.Sql("update Table_Sarfasl_Hesab set Bedehi=99999 where ID=9204");
 
-            Delete(Ui.Find<RadGridView>(main, "GV_AllSanad"), n);
+            // On a machine whose culture writes a decimal comma.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try { Delete(Ui.Find<RadGridView>(main, "GV_AllSanad"), n); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
 
+            Assert.Equal(2.5, Number("Bedehi", 9205));
             Assert.Equal(700, Number("Bedehi", 9201));
             Assert.Equal(700, Number("MandeBedehi", 9202));
             Assert.Equal(0, Number("Bedtankar", 9202));
