@@ -5,8 +5,8 @@
  * USER and PASSWORD fields otherwise. It then either builds a SqlClient connection string from
  * that set or copies the set into a child dialog. After a dialog closes or rows are deleted, the
  * handler requeries Tbl_KalaGroup into GV_KalaGroup, or the grouped Tbl_Mojoodi_Kalaha totals into
- * GV_Kala, and sets the column layout again after rebinding. Most handlers swallow every exception
- * silently; only the code filter shows its errors.
+ * GV_Kala, and sets the column layout again after rebinding. The add-goods handler swallows every
+ * exception silently; the group handlers and the code filter show their errors.
  */
 using System;
 using System.Data;
@@ -25,16 +25,16 @@ namespace WELSATRA
         /// are all zero. It then confirms the delete, reloads the group grid and refreshes the
         /// total textboxes. Cell 2 of the selected row is the value matched against CodeGrohKala in
         /// the four referencing tables, and cell 1 is the CodeGroup used for the delete. With no
-        /// selected row, SelectedRows[0] throws, the outer catch swallows it, and nothing is
+        /// selected row, SelectedRows[0] throws, the outer catch shows it, and nothing is
         /// queried or deleted.
         /// </summary>
         private void حذفگروهکالاییموردنظرToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // This empty connection is only a placeholder. The two complementary NoeKarbar
+            // tests below mean exactly one of them always replaces it before Open is called.
+            SqlConnection sqlConnection = new SqlConnection();
             try
             {
-                // This empty connection is only a placeholder. The two complementary NoeKarbar
-                // tests below mean exactly one of them always replaces it before Open is called.
-                SqlConnection sqlConnection = new SqlConnection();
                 // Any NoeKarbar other than "1", including null, takes the plain credential set.
                 if (this.NoeKarbar != "1")
                 {
@@ -202,14 +202,19 @@ namespace WELSATRA
                 {
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                sqlConnection.Dispose();
             }
         }
         /// <summary>
         /// Opens AddGroupKala in edit mode for the selected group, then reloads the group grid so
         /// the edited values show. As in the delete handler, any error, such as having no selected
-        /// row, is swallowed by the outer catch.
+        /// row, is shown by the outer catch.
         /// </summary>
         private void Btn_EditGoroh_Click(object sender, EventArgs e)
         {
@@ -317,8 +322,9 @@ namespace WELSATRA
                 {
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
         /// <summary>
@@ -399,12 +405,15 @@ namespace WELSATRA
         }
         /// <summary>
         /// Opens the Kartext stock-card dialog for the goods row selected in GV_Kala, passing cell
-        /// 1 as CodeKala along with the chosen credential set. There is no try/catch here, so an
-        /// exception from reading the selected row, for example when no row is selected, leaves
-        /// this click handler unhandled.
+        /// 1 as CodeKala along with the chosen credential set. When no row is selected it returns
+        /// without opening the dialog.
         /// </summary>
         private void radButton36_Click(object sender, EventArgs e)
         {
+            if (this.GV_Kala.SelectedRows.Count == 0)
+            {
+                return;
+            }
             Kartext kartext = new Kartext();
             if (this.NoeKarbar != "1")
             {
@@ -475,7 +484,6 @@ namespace WELSATRA
                 // complementary block below, so exactly one query runs.
                 if (this.Txt_CodeKala.Text != "")
                 {
-                    sqlConnection.Open();
                     // int.Parse accepts surrounding whitespace and leading zeros, so "007" becomes
                     // 7 and the filter becomes CodeKala=N'7'. Text such as "12a" throws
                     // FormatException, and a value above int.MaxValue throws OverflowException.
@@ -486,6 +494,7 @@ namespace WELSATRA
                         int.Parse(this.Txt_CodeKala.Text),
                         "' group by CodeKala,NameKala,CodeAnbar,CodeGrohKala,NoeGheimatGozari order by CodeKala "
                     }), sqlConnection);
+                    sqlConnection.Open();
                     DataTable dataTable = new DataTable();
                     sqlDataAdapter.Fill(dataTable);
                     // The grid's binding is cleared before the new table is attached, and again in
@@ -513,7 +522,7 @@ namespace WELSATRA
             }
             catch (Exception ex)
             {
-                // Unlike the other handlers, this one shows the whole exception, with its type and
+                // Like the group handlers, this one shows the whole exception, with its type and
                 // stack trace, in a message box instead of hiding it.
                 MessageBox.Show(ex.ToString());
             }

@@ -439,6 +439,9 @@ namespace WELSATRA.Tests
                 return true;
             });
             Assert.Equal(Kala2, card);
+            // A code with no goods leaves no row to open a card for.
+            Ui.Find<TextBox>(main, "Txt_CodeKala").Text = "990959";
+            Assert.Empty(Ui.Answering(() => Ui.Click(main, "radButton36")));
         }
 
         [Fact]
