@@ -31,6 +31,7 @@ namespace WELSATRA
         /// </summary>
         private void radButton47_Click(object sender, EventArgs e)
         {
+            SqlConnection saturnDB = null;
             try
             {
 
@@ -57,10 +58,11 @@ namespace WELSATRA
                 // Namekarbar label.
                 frm1.karbar = Namekarbar.Text;
                 frm1.ShowDialog();
+                frm1.Dispose();
 
                 // The connection string repeats the choice made above, so the reload reads from
                 // the same database the invoice form wrote to.
-                SqlConnection saturnDB = new SqlConnection();
+                saturnDB = new SqlConnection();
 
                 if (NoeKarbar != "1")
                 {
@@ -228,7 +230,8 @@ namespace WELSATRA
                     GV_Sarfasl.DataSource = Customer4;
 
                     // Centers columns 0 to 7. Any failure from here back to the first query is
-                    // swallowed by the empty catch, leaving the account grid as far as it got.
+                    // swallowed by the catch, which only closes the connection, leaving the account
+                    // grid as far as it got.
                     for (int k = 0; k <= 7; k++)
                     { GV_Sarfasl.Columns[k].TextAlignment = ContentAlignment.MiddleCenter; }
                     for (int k = 0; k <= GV_Sarfasl.Rows.Count - 1; k++)
@@ -241,7 +244,7 @@ namespace WELSATRA
                     }
                 }
                 catch
-                { }
+                { saturnDB.Close(); }
 
                 saturnDB.Open();
 
@@ -313,6 +316,11 @@ namespace WELSATRA
                 // The full exception text, including the stack trace, is shown to the user.
                 MessageBox.Show(Eror.ToString());
 
+            }
+            finally
+            {
+                if (saturnDB != null)
+                    saturnDB.Dispose();
             }
         }
 
