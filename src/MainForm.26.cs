@@ -4,8 +4,8 @@
  * the connection details for the user's role and waits until it closes. It then reloads four grids
  * one after another on a single SqlConnection: returned invoices, accounting vouchers, grouped
  * item stock and warehouse totals. It finally adds the warehouse figures into running total text
- * boxes. Any exception in the handler is swallowed, so a failure in one step leaves that grid and
- * every later grid as they were.
+ * boxes. Any exception in the handler is shown in a message box, and a failure in one step leaves
+ * that grid and every later grid as they were.
  */
 using System;
 using System.ComponentModel;
@@ -40,7 +40,7 @@ namespace WELSATRA
         }
         /// <summary>
         /// Runs the return dialog and then refreshes the grids that a return can change. Every step
-        /// sits inside one try block with an empty catch, so the first failure silently stops the
+        /// sits inside one try block whose catch shows the error, so the first failure stops the
         /// remaining refreshes.
         /// </summary>
         private void radButton46_Click(object sender, EventArgs e)
@@ -69,6 +69,7 @@ namespace WELSATRA
                 // ShowDialog blocks until the user closes the return form, so the queries below
                 // see whatever it saved.
                 FB.ShowDialog();
+                FB.Dispose();
                 // The empty connection is replaced by one of the two branches. The same role test
                 // is used so the grids read from the same database the dialog wrote to.
                 SqlConnection conn = new SqlConnection();
@@ -130,7 +131,7 @@ namespace WELSATRA
                 this.Gv_Bargashti.Columns[12].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 this.Gv_Bargashti.Columns[13].Width = 150;
                 this.Gv_Bargashti.Columns[13].HeaderText = "محله";
-                this.Gv_Bargashti.Columns[14].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+                this.Gv_Bargashti.Columns[13].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 // "#,###" groups thousands and adds a trailing space, so 1234567 shows as
                 // "1,234,567 ". A zero amount shows as an empty cell because the pattern has no
                 // required digit.
@@ -201,8 +202,8 @@ namespace WELSATRA
                 Gv_Anbar.Columns[6].FormatString = "{0:#,###} ";
                 Gv_Anbar.Columns[4].FormatString = "{0:#,###} ";
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); }
         }
         private void contextMenuStrip9_Opening(object sender, CancelEventArgs e)
         {

@@ -30,8 +30,8 @@ namespace WELSATRA
 
         {
 
-            // Any exception in the sequence ends the method with no message; grids already rebound
-            // keep their new data, and later ones keep their old data.
+            // Any exception in the sequence ends the method with its message shown; grids already
+            // rebound keep their new data, and later ones keep their old data.
             SqlConnection conn = null;
             try
             {
@@ -190,9 +190,9 @@ namespace WELSATRA
                 Gv_Anbar.Columns[6].FormatString = "{0:#,###} ";
                 Gv_Anbar.Columns[4].FormatString = "{0:#,###} ";
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {

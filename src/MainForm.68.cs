@@ -337,7 +337,7 @@ namespace WELSATRA
 				this.Gv_Bargashti.Columns[12].TextAlignment = ContentAlignment.MiddleCenter;
 				this.Gv_Bargashti.Columns[13].Width = 150;
 				this.Gv_Bargashti.Columns[13].HeaderText = "محله";
-				this.Gv_Bargashti.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
+				this.Gv_Bargashti.Columns[13].TextAlignment = ContentAlignment.MiddleCenter;
 				// "#,###" groups thousands, so 1250000 shows as 1,250,000. A zero amount shows as
 				// an empty cell, because every digit placeholder is optional.
 				this.Gv_Bargashti.Columns[14].FormatString = "{0:#,###} ";
