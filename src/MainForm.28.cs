@@ -283,6 +283,7 @@ namespace WELSATRA
                     // the loop never runs and dt has no columns.
                     adapter.Fill(dt);
                 }
+                con.Close();
                 // The report form gets the same connection values that were chosen for the queries
                 // above.
                 GozareshTajmiee And = new GozareshTajmiee();
