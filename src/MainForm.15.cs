@@ -422,7 +422,7 @@ namespace WELSATRA
                 box.Text = "0";
             for (int i = 0; i < grid.RowCount; i++)
                 for (int k = 0; k < boxes.Length; k++)
-                    boxes[k].Text = (int.Parse(boxes[k].Text) + int.Parse(grid.Rows[i].Cells[k + 3].Value.ToString())).ToString();
+                    boxes[k].Text = (long.Parse(boxes[k].Text) + long.Parse(grid.Rows[i].Cells[k + 3].Value.ToString())).ToString();
         }
     }
 }

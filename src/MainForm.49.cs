@@ -21,7 +21,7 @@ namespace WELSATRA
         /// </summary>
         private void مشاهدهفاکتورانتخابیToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The outer catch is empty, so any exception ends the handler with no message and
+            // The outer catch shows the exception's message, and any exception ends the handler and
             // leaves the later grids unrefreshed. Causes include no selected row, a non-numeric
             // document number in cell 2, or a failed connection.
             try
@@ -265,8 +265,9 @@ namespace WELSATRA
                 Gv_Anbar.Columns[6].FormatString = "{0:#,###} ";
                 Gv_Anbar.Columns[4].FormatString = "{0:#,###} ";
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
     }

@@ -122,7 +122,7 @@ namespace WELSATRA.Tests
         [Fact]
         public void Changing_the_warehouse_tab_fills_the_lists_and_grids()
         {
-            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar,TedadResid,MablaghResid,TedadHavale,MablaghHavale,MandeAnbar) values (@p0,'MP-Anbar',5,1234567,2,400,3)", Mark);
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar,TedadResid,MablaghResid,TedadHavale,MablaghHavale,MandeAnbar) values (@p0,'MP-Anbar',5,3000001234,2,400,3)", Mark);
             Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,TedadResid,MablaghResid,TedadHavale,MablaghHavale,Mande) values (@p0,'MP-Group',5,100,2,40,3)", Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Open(main, "Page_Anbar");
@@ -137,7 +137,7 @@ namespace WELSATRA.Tests
             // A second change rebuilds the lists instead of adding the names again.
             Ui.Open(main, "Page_Anbarha");
             Assert.Single(Ui.Find<RadDropDownList>(main, "T_Anbar").Items.Cast<object>(), o => o.ToString() == "MP-Anbar");
-            // The totals add every row's own column, once, however often the page changes.
+            // The totals add every row's own column, once, however often the page changes, past the int range too.
             Assert.Equal(Ui.Scalar("select sum(MablaghResid) from Tbl_Anbar").ToString(), Ui.Find<RadTextBox>(main, "Txt_MajmooeMResid").Text);
             Assert.Equal(Ui.Scalar("select sum(MablaghResid) from Tbl_KalaGroup").ToString(), Ui.Find<RadTextBox>(main, "Txt_MajmooeMResidG").Text);
         }
