@@ -30,6 +30,7 @@ namespace WELSATRA
             // Any exception in the deletion or ledger steps lands in the outer catch, which shows
             // it. Statements already executed stay committed, because nothing here wraps them in a
             // transaction.
+            SqlConnection conn = null;
             try
             {
 
@@ -46,7 +47,7 @@ namespace WELSATRA
                 {
                     // This parameterless connection is always replaced, because the two NoeKarbar
                     // tests below are exact complements and one of them always matches.
-                    SqlConnection conn = new SqlConnection();
+                    conn = new SqlConnection();
                     // For any NoeKarbar other than "1", the SERVER, BANK, USER and PASSWORD values
                     // build the connection string. For "1", the MANAGE-prefixed values are used
                     // instead.
@@ -58,11 +59,13 @@ namespace WELSATRA
                     {
                         conn = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
+                    // Both cells go through int.Parse before any SQL runs, the voucher number in
+                    // cell 3 first, so a non-numeric or empty cell throws here and no row is
+                    // deleted. An empty selection throws on SelectedRows[0] in the same way. The
+                    // invoice header goes first, while the item rows it owns are still present
+                    // for the queries below.
+                    int sanad = int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[3].Value.ToString());
                     conn.Open();
-                    // The cell text goes through int.Parse before the SQL string is built, so a
-                    // non-numeric or empty cell throws here and no row is deleted. An empty
-                    // selection throws on SelectedRows[0] in the same way. The invoice header goes
-                    // first, while the item rows it owns are still present for the queries below.
                     SqlCommand cmd = new SqlCommand("DELETE Tbl_FaktorKharid WHERE ShomareFactor=N'" + int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString()) + "'", conn);
                     cmd.ExecuteNonQuery();
                     conn.Close();
@@ -109,15 +112,15 @@ namespace WELSATRA
                     // Tbl_AddSanad rows removed here are what the ledger rebuild below replays.
                     // This deletion must therefore come first, or the invoice's amounts would be
                     // added back into the balances.
-                    SqlCommand cmd4 = new SqlCommand("DELETE Tbl_AddSanad WHERE ShomareSanad =N'" + int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[3].Value.ToString()) + "' ", conn);
+                    SqlCommand cmd4 = new SqlCommand("DELETE Tbl_AddSanad WHERE ShomareSanad =N'" + sanad + "' ", conn);
                     cmd4.ExecuteNonQuery();
                     conn.Close();
                     conn.Open();
-                    SqlCommand cmd5 = new SqlCommand("DELETE Tbl_HesabMoshtari WHERE ShomareSanad=N'" + int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[3].Value.ToString()) + "'", conn);
+                    SqlCommand cmd5 = new SqlCommand("DELETE Tbl_HesabMoshtari WHERE ShomareSanad=N'" + sanad + "'", conn);
                     cmd5.ExecuteNonQuery();
                     conn.Close();
                     conn.Open();
-                    SqlCommand cmd7 = new SqlCommand("DELETE Table_Asnad WHERE ShomareSanad =N'" + int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[3].Value.ToString()) + "' ", conn);
+                    SqlCommand cmd7 = new SqlCommand("DELETE Table_Asnad WHERE ShomareSanad =N'" + sanad + "' ", conn);
                     cmd7.ExecuteNonQuery();
                     conn.Close(); int a3 = 0;
                     int i2 = 0;
@@ -585,6 +588,10 @@ namespace WELSATRA
                 // The full exception text, including its stack trace, is shown in a standard
                 // MessageBox.
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                if (conn != null) conn.Dispose();
             }
 
 
