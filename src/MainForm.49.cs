@@ -52,6 +52,7 @@ namespace WELSATRA
                 // because row number is column 0 and Tarikh is column 1. ShowDialog blocks, so the
                 // reloads below run only after the dialog closes.
                 factorForm.ShowDialog();
+                factorForm.Dispose();
 
                 // Reload returns list from database
                 string connectionString = $"Data Source={serverToUse};Initial Catalog={bankToUse};User ID={userToUse};Password={passwordToUse};";

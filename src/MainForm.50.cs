@@ -66,6 +66,7 @@ namespace WELSATRA
                 // ShowDialog blocks until the invoice form closes, so the queries below read the
                 // data as it stands after any change made in that form.
                 InvoiceOfSale.ShowDialog();
+                InvoiceOfSale.Dispose();
 
 
                 // The empty connection is only a placeholder; one of the two branches below always

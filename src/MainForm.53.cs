@@ -26,6 +26,7 @@ namespace WELSATRA
         private void مشاهدهفاکتورToolStripMenuItem2_Click(object sender, EventArgs e)
         {
 
+            SqlConnection conn = null;
             try
             {
                 // The dialog gets the same connection settings that this form uses for its
@@ -59,11 +60,12 @@ namespace WELSATRA
                 // ShowDialog blocks until the invoice window closes, so every reload below sees
                 // the changes made in it.
                 q.ShowDialog();
+                q.Dispose();
 
 
 
                 // This empty connection is always replaced by one of the two branches below.
-                SqlConnection conn = new SqlConnection();
+                conn = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     conn = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password="
@@ -269,16 +271,16 @@ namespace WELSATRA
 
 
 
-                // This inner try stops the loop at the first cell that int.Parse rejects, such as
-                // a decimal, null or overlarge amount. Totals reached up to that row stay in the
-                // boxes, and the format lines after the loop still run.
+                // This inner try stops the loop at the first cell that long.Parse rejects, such as
+                // a decimal or null amount, and shows the exception text. Totals reached up to that
+                // row stay in the boxes, and the format lines after the loop still run.
                 try
                 {
                     Majmooe_Gv_Anbar();
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.ToString());
                 }
                 // Indices 7, 6 and 4 get the money format; under the offset these are the balance,
                 // the issue amount and the receipt amount.
@@ -288,6 +290,7 @@ namespace WELSATRA
             }
             catch (Exception hhe)
             {
+                if (conn != null) conn.Close();
                 // The whole exception text, stack trace included, is shown to the user.
                 MessageBox.Show(hhe.ToString());
             }
@@ -299,12 +302,13 @@ namespace WELSATRA
         /// </summary>
         private void radButton114_Click_1(object sender, EventArgs e)
         {
-            // The catch at the end is empty, so any failure here leaves the grid and totals as
-            // they were at the failing step, with no message shown.
+            // The catch at the end only closes the connection, so any failure here leaves the
+            // grid and totals as they were at the failing step, with no message shown.
+            SqlConnection conn = null;
             try
             {
                 //رسیدگی به فاکتور های نهایی نشده خرید
-                SqlConnection conn = new SqlConnection();
+                conn = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     conn = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password="
@@ -368,7 +372,7 @@ namespace WELSATRA
             }
             catch
             {
-
+                if (conn != null) conn.Close();
             }
         }
     }
