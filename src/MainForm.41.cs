@@ -26,6 +26,25 @@ namespace WELSATRA
     {
 
         /// <summary>
+        /// Writes the grid of the exporter field into fileName. A file that cannot be written
+        /// resets the cursor, shows the message and gives false, and the export handler stops.
+        /// </summary>
+        private bool ExportGrid(string fileName)
+        {
+            try
+            {
+                this.exporter.RunExport(fileName);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Runs on every selection change of radDropDownList14. It makes one query for the centre's
         /// settings, then runs one grid query for each flag equal to 1, each on a fresh open and
         /// close of the same connection.
@@ -297,16 +316,8 @@ namespace WELSATRA
                 Cursor = Cursors.WaitCursor;
                 // Writes the file from the grid's current contents, filtering and sorting
                 // included. Each handler replaces the exporter field with a new instance.
-                try
-                {
-                    this.exporter.RunExport(saveFileDialog1.FileName);
-                }
-                catch (Exception ex)
-                {
-                    Cursor = Cursors.Default;
-                    MessageBox.Show(ex.Message);
+                if (!ExportGrid(saveFileDialog1.FileName))
                     return;
-                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try
@@ -350,16 +361,8 @@ namespace WELSATRA
                 this.exporter.SheetName = "Sheet1";
                 Cursor = Cursors.WaitCursor;
                 // The success message follows unconditionally once RunExport returns.
-                try
-                {
-                    this.exporter.RunExport(saveFileDialog1.FileName);
-                }
-                catch (Exception ex)
-                {
-                    Cursor = Cursors.Default;
-                    MessageBox.Show(ex.Message);
+                if (!ExportGrid(saveFileDialog1.FileName))
                     return;
-                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try
@@ -423,16 +426,8 @@ namespace WELSATRA
                 Cursor = Cursors.WaitCursor;
                 // Overwrites an existing file of the same name if the user confirmed it in the
                 // dialog.
-                try
-                {
-                    this.exporter.RunExport(saveFileDialog1.FileName);
-                }
-                catch (Exception ex)
-                {
-                    Cursor = Cursors.Default;
-                    MessageBox.Show(ex.Message);
+                if (!ExportGrid(saveFileDialog1.FileName))
                     return;
-                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try
@@ -577,16 +572,8 @@ namespace WELSATRA
                 this.exporter.SheetName = "Sheet1";
                 Cursor = Cursors.WaitCursor;
                 // Hidden columns and rows are skipped, as configured just above.
-                try
-                {
-                    this.exporter.RunExport(saveFileDialog1.FileName);
-                }
-                catch (Exception ex)
-                {
-                    Cursor = Cursors.Default;
-                    MessageBox.Show(ex.Message);
+                if (!ExportGrid(saveFileDialog1.FileName))
                     return;
-                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try
@@ -633,16 +620,8 @@ namespace WELSATRA
                 this.exporter.SheetName = "Sheet1";
                 Cursor = Cursors.WaitCursor;
                 // The wait cursor stays up while the file is written.
-                try
-                {
-                    this.exporter.RunExport(saveFileDialog1.FileName);
-                }
-                catch (Exception ex)
-                {
-                    Cursor = Cursors.Default;
-                    MessageBox.Show(ex.Message);
+                if (!ExportGrid(saveFileDialog1.FileName))
                     return;
-                }
                 //---------------------Export Excel---------------------------//
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 try

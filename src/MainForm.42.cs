@@ -71,8 +71,7 @@ namespace WELSATRA
                 // Writes the whole file before returning, so the message and the launch below
                 // always see a finished file. A file that cannot be written is reported instead,
                 // with the cursor reset, and nothing follows.
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 // The message box is modal, so the exported file opens only after the user closes
                 // it. The wait cursor stays set until the finally block further down.
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -121,8 +120,7 @@ namespace WELSATRA
                 // never adds a sheet to an earlier workbook.
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -166,8 +164,7 @@ namespace WELSATRA
                 // The cursor is set just before the export, so it is not in the wait state while
                 // the save dialog is open.
                 this.Cursor = Cursors.WaitCursor;
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -207,8 +204,7 @@ namespace WELSATRA
                 exporter.HiddenRowOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -248,8 +244,7 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // The file path is passed on exactly as the dialog returned it, and it is used
                 // again below to open the file.
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -287,8 +282,7 @@ namespace WELSATRA
                 exporter.HiddenRowOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 // The same confirmation text is used in every export handler. Changing the wording
                 // means editing each copy.
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -330,8 +324,7 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // The exporter field now refers to an exporter for Gv_Havaleha until another
                 // export handler replaces it.
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -371,8 +364,7 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // Produces the same ExcelML format as the other handlers, so all exported files
                 // open the same way.
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -410,8 +402,7 @@ namespace WELSATRA
                 exporter.HiddenRowOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -453,8 +444,7 @@ namespace WELSATRA
                 // The cursor is set on the form, so it applies wherever the pointer is over this
                 // window during the export.
                 this.Cursor = Cursors.WaitCursor;
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -494,8 +484,7 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // The export uses the grid's current column order and visibility, so rearranging
                 // columns on screen changes the layout of the file.
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -533,8 +522,7 @@ namespace WELSATRA
                 exporter.HiddenRowOption = Telerik.WinControls.UI.Export.HiddenOption.DoNotExport;
                 exporter.SheetName = "Sheet1";
                 this.Cursor = Cursors.WaitCursor;
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -576,8 +564,7 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // Exports the rows in the grid at the time of the click. The grid's data is not
                 // reloaded first.
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
@@ -617,8 +604,7 @@ namespace WELSATRA
                 this.Cursor = Cursors.WaitCursor;
                 // The write finishes before the message appears, so the user can open the file as
                 // soon as the message shows.
-                try { exporter.RunExport(DLG.FileName); }
-                catch (Exception ex) { this.Cursor = Cursors.Default; MessageBox.Show(ex.Message); return; }
+                if (!ExportGrid(DLG.FileName)) return;
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 

@@ -301,16 +301,8 @@ namespace WELSATRA
                 exporter.SheetName = "Sheet1";
 
                 this.Cursor = Cursors.WaitCursor;
-                try
-                {
-                    exporter.RunExport(save.FileName);
-                }
-                catch (Exception ex)
-                {
-                    this.Cursor = Cursors.Default;
-                    MessageBox.Show(ex.Message);
+                if (!ExportGrid(save.FileName))
                     return;
-                }
                 MessageBox.Show("ذخیره سازی با موفقیت انجام شد و در فایل مربوطه ذخیره شد ", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 try
                 {
