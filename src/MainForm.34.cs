@@ -105,36 +105,7 @@ namespace WELSATRA
 
                 // The totals are reset only after a successful fill, so a failed query leaves the
                 // earlier totals on screen.
-                Txt_MabalghBargasht.Text = "0";
-                Txt_MablaghNaghdi.Text = "0";
-                Txt_MablaghKartKhan.Text = "0";
-                Txt_MabalghCheck.Text = "0";
-                Txt_BargashtJoz.Text = "0";
-                Txt_BarghashtKamel.Text = "0";
-
-                // Each pass parses the running total back out of its text box, adds the row's
-                // value and writes it back. For example, cash values of 5000 and 3000 leave
-                // Txt_MablaghNaghdi at "8000". An empty result leaves every total at "0".
-                for (int i = 0; i < GV_GozareshListPakhsh.Rows.Count; i++)
-                {
-                    // An empty or DBNull cell counts as zero, and amounts are added as decimal, so
-                    // fractional values and sums beyond Int32 range are totalled like any other.
-                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[12].Value)).ToString();
-                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[7].Value)).ToString();
-                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[8].Value)).ToString();
-                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[9].Value)).ToString();
-                    // The return type is matched by exact string equality, so a label with any
-                    // other spelling or spacing is counted in neither the partial-return nor the
-                    // full-return total.
-                    if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "برگشت جزئی")
-                    {
-                        Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();
-                    }
-                    if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "کل اقلام")
-                    {
-                        Txt_BarghashtKamel.Text = (int.Parse(Txt_BarghashtKamel.Text) + 1).ToString();
-                    }
-                }
+                Majmooe_ListPakhsh();
 
 
             }
@@ -143,6 +114,41 @@ namespace WELSATRA
 
             }
 
+        }
+
+        /// <summary>
+        /// Totals the rows of GV_GozareshListPakhsh from "0": cells 12, 7, 8 and 9 are the return,
+        /// cash, card-reader and cheque amounts, and cell 13 is counted as a partial or a full
+        /// return. Each pass parses the running total back out of its text box, adds the row's
+        /// value and writes it back; for example, cash values of 5000 and 3000 leave
+        /// Txt_MablaghNaghdi at "8000". An empty or DBNull cell counts as zero, and amounts are
+        /// added as decimal, so fractional values and sums beyond Int32 range are totalled like
+        /// any other. The return type is matched by exact string equality, so a label with any
+        /// other spelling or spacing is counted in neither return total.
+        /// </summary>
+        private void Majmooe_ListPakhsh()
+        {
+            Txt_MabalghBargasht.Text = "0";
+            Txt_MablaghNaghdi.Text = "0";
+            Txt_MablaghKartKhan.Text = "0";
+            Txt_MabalghCheck.Text = "0";
+            Txt_BargashtJoz.Text = "0";
+            Txt_BarghashtKamel.Text = "0";
+            for (int i = 0; i < GV_GozareshListPakhsh.Rows.Count; i++)
+            {
+                Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[12].Value)).ToString();
+                Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[7].Value)).ToString();
+                Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[8].Value)).ToString();
+                Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[9].Value)).ToString();
+                if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "برگشت جزئی")
+                {
+                    Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();
+                }
+                if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "کل اقلام")
+                {
+                    Txt_BarghashtKamel.Text = (int.Parse(Txt_BarghashtKamel.Text) + 1).ToString();
+                }
+            }
         }
 
         private static decimal CellAmount(object value)
@@ -229,30 +235,7 @@ namespace WELSATRA
 
                 // The totals are reset after the bind, exactly as in the date handler, so they
                 // always describe the rows currently shown whenever the loop finishes.
-                Txt_MabalghBargasht.Text = "0";
-                Txt_MablaghNaghdi.Text = "0";
-                Txt_MablaghKartKhan.Text = "0";
-                Txt_MabalghCheck.Text = "0";
-                Txt_BargashtJoz.Text = "0";
-                Txt_BarghashtKamel.Text = "0";
-
-                // The sums and the partial and full return counts are built the same way as in the
-                // date handler, with the same handling of empty, fractional and large amounts.
-                for (int i = 0; i < GV_GozareshListPakhsh.Rows.Count; i++)
-                {
-                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[12].Value)).ToString();
-                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[7].Value)).ToString();
-                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[8].Value)).ToString();
-                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[9].Value)).ToString();
-                    if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "برگشت جزئی")
-                    {
-                        Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();
-                    }
-                    if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "کل اقلام")
-                    {
-                        Txt_BarghashtKamel.Text = (int.Parse(Txt_BarghashtKamel.Text) + 1).ToString();
-                    }
-                }
+                Majmooe_ListPakhsh();
             }
             catch
             {

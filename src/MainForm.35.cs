@@ -69,35 +69,8 @@ namespace WELSATRA
                 GV_GozareshListPakhsh.Columns[10].Width = 145; GV_GozareshListPakhsh.Columns[10].TextAlignment = ContentAlignment.MiddleCenter;
                 GV_GozareshListPakhsh.Columns[11].Width = 150; GV_GozareshListPakhsh.Columns[11].TextAlignment = ContentAlignment.MiddleCenter;
                 GV_GozareshListPakhsh.Columns[12].Width = 200; GV_GozareshListPakhsh.Columns[12].TextAlignment = ContentAlignment.MiddleCenter;
-                // Resetting to "0" is required because the loop parses each box's current text as
-                // its starting value; without it, totals would pile up across lookups.
-                Txt_MabalghBargasht.Text = "0";
-                Txt_MablaghNaghdi.Text = "0";
-                Txt_MablaghKartKhan.Text = "0";
-                Txt_MabalghCheck.Text = "0";
-                Txt_BargashtJoz.Text = "0";
-                Txt_BarghashtKamel.Text = "0";
-                // Each pass parses the box, adds the cell and writes the sum back. For example,
-                // cash cells of 1000 and 2500 take Txt_MablaghNaghdi from "0" to "1000" to "3500".
-                for (int j = 0; j < GV_GozareshListPakhsh.Rows.Count; j++)
-                {
-                    // An empty or DBNull cell counts as zero, and amounts are added as decimal, so
-                    // sums beyond Int32 range are totalled like any other.
-                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[12].Value)).ToString();
-                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[7].Value)).ToString();
-                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[8].Value)).ToString();
-                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[9].Value)).ToString();
-                    // Both tests read the same cell against different labels, so a row can raise
-                    // at most one of the two counts.
-                    if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "برگشت جزئی")
-                    {
-                        Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();
-                    }
-                    if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "کل اقلام")
-                    {
-                        Txt_BarghashtKamel.Text = (int.Parse(Txt_BarghashtKamel.Text) + 1).ToString();
-                    }
-                }
+                // The totals start again from "0", so they don't pile up across lookups.
+                Majmooe_ListPakhsh();
 
 
 
@@ -151,7 +124,7 @@ namespace WELSATRA
 
                 Connection.Open();
                 // The query is identical to the receipt-number handler apart from the filter, so
-                // column indices 7, 8, 9 and 12 have the same meaning in the loop below.
+                // column indices 7, 8, 9 and 12 have the same meaning in Majmooe_ListPakhsh.
                 SqlDataAdapter ADAgozareshpakhsh = new SqlDataAdapter("select  ROW_NUMBER() over(order by ID) AS 'ردیف',Tarikh as 'تاریخ',ShomareResid as 'شماره سند',NameShakhs as 'نام مشتری',NameHesabVariz as 'دریافت کننده',Karbar as 'کاربر',MablaghFactor as 'مبلغ فاکتور',MablaghNaghdi as 'مبلغ نقدی',MablaghKartKhan as 'مبلغ کارتخوان',MablaghCheck as 'مبلغ چک',MablaghTakhfif as 'مبلغ تخفیف',DarsadTakhfif as 'درصد تخفیف',MablaghBargasht as 'مبلغ برگشت از فروش' from Tbl_Daryaft where ShomareResid=N'" + aaa + "' ", Connection);
                 DataTable dt8 = new DataTable();
                 ADAgozareshpakhsh.Fill(dt8);
@@ -172,31 +145,7 @@ namespace WELSATRA
                 GV_GozareshListPakhsh.Columns[10].Width = 145; GV_GozareshListPakhsh.Columns[10].TextAlignment = ContentAlignment.MiddleCenter;
                 GV_GozareshListPakhsh.Columns[11].Width = 150; GV_GozareshListPakhsh.Columns[11].TextAlignment = ContentAlignment.MiddleCenter;
                 GV_GozareshListPakhsh.Columns[12].Width = 200; GV_GozareshListPakhsh.Columns[12].TextAlignment = ContentAlignment.MiddleCenter;
-                // The same reset-before-sum rule applies: the loop reads each box's text as its
-                // running total.
-                Txt_MabalghBargasht.Text = "0";
-                Txt_MablaghNaghdi.Text = "0";
-                Txt_MablaghKartKhan.Text = "0";
-                Txt_MabalghCheck.Text = "0";
-                Txt_BargashtJoz.Text = "0";
-                Txt_BarghashtKamel.Text = "0";
-                // The summation and counting repeat the receipt-number handler exactly, so any
-                // change to the column order must be made in both places.
-                for (int j = 0; j < GV_GozareshListPakhsh.Rows.Count; j++)
-                {
-                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[12].Value)).ToString();
-                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[7].Value)).ToString();
-                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[8].Value)).ToString();
-                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[j].Cells[9].Value)).ToString();
-                    if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "برگشت جزئی")
-                    {
-                        Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();
-                    }
-                    if (GV_GozareshListPakhsh.Rows[j].Cells[13].Value.ToString() == "کل اقلام")
-                    {
-                        Txt_BarghashtKamel.Text = (int.Parse(Txt_BarghashtKamel.Text) + 1).ToString();
-                    }
-                }
+                Majmooe_ListPakhsh();
 
 
 

@@ -114,33 +114,7 @@ namespace WELSATRA
 
                 // The totals are reset to "0" before summing so that figures from an earlier
                 // lookup are not carried into this one.
-                Txt_MabalghBargasht.Text = "0";
-                Txt_MablaghNaghdi.Text = "0";
-                Txt_MablaghKartKhan.Text = "0";
-                Txt_MabalghCheck.Text = "0";
-                Txt_BargashtJoz.Text = "0";
-                Txt_BarghashtKamel.Text = "0";
-                // Each total text box doubles as its accumulator and is parsed and rewritten on
-                // every row. For example, cash cells of 200 and 300 leave Txt_MablaghNaghdi at
-                // "500". Cells 12, 7, 8 and 9 are the return, cash, card reader and cheque amounts
-                // in the SELECT order; the two counters are incremented by one for each row whose
-                // label text matches.
-                for (int i = 0; i < GV_GozareshListPakhsh.Rows.Count; i++)
-                {
-                    Txt_MabalghBargasht.Text = (decimal.Parse(Txt_MabalghBargasht.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[12].Value)).ToString();
-                    Txt_MablaghNaghdi.Text = (decimal.Parse(Txt_MablaghNaghdi.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[7].Value)).ToString();
-                    Txt_MablaghKartKhan.Text = (decimal.Parse(Txt_MablaghKartKhan.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[8].Value)).ToString();
-                    Txt_MabalghCheck.Text = (decimal.Parse(Txt_MabalghCheck.Text) + CellAmount(GV_GozareshListPakhsh.Rows[i].Cells[9].Value)).ToString();
-
-                    if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "برگشت جزئی")
-                    {
-                        Txt_BargashtJoz.Text = (int.Parse(Txt_BargashtJoz.Text) + 1).ToString();
-                    }
-                    if (GV_GozareshListPakhsh.Rows[i].Cells[13].Value.ToString() == "کل اقلام")
-                    {
-                        Txt_BarghashtKamel.Text = (int.Parse(Txt_BarghashtKamel.Text) + 1).ToString();
-                    }
-                }
+                Majmooe_ListPakhsh();
             }
             catch
             {
