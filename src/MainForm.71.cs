@@ -32,8 +32,8 @@ namespace WELSATRA
         /// </summary>
         private void radButton130_Click_1(object sender, EventArgs e)
         {
-            // Any exception, from building the dialog or from showing it, is swallowed here, and
-            // the user sees no message.
+            // Any exception, from building the dialog or from showing it, is caught here, and
+            // its message is shown to the user.
             try
             {
                 ShowLevelFactor F = new ShowLevelFactor();
@@ -63,11 +63,13 @@ namespace WELSATRA
                     F.amalgar = 0;
                     F.ShowDialog();
                 }
+                F.Dispose();
           
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -100,7 +102,7 @@ namespace WELSATRA
                     F.karbar = Namekarbar.Text;
                     // int.Parse throws on an empty or non-numeric CodeKarbar, on a null value, or
                     // on a number outside the Int32 range. That throw comes before ShowDialog, so
-                    // the dialog is not shown. The catch below swallows it, and the grid is still
+                    // the dialog is not shown. The catch below shows it, and the grid is still
                     // loaded. For example, "42" passes 42, while "abc" shows no dialog.
                     F.CodeKarbar = int.Parse(CodeKarbar);
                     F.ShowDialog();
@@ -116,18 +118,19 @@ namespace WELSATRA
                     F.CodeKarbar = int.Parse(CodeKarbar);
                     F.ShowDialog();
                 }
-               
+                F.Dispose();
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
+            // The empty connection made here is always replaced, because the two tests below
+            // are complementary and only one of them matches.
+            SqlConnection conn = new SqlConnection();
             try
             {
-                // The empty connection made here is always replaced, because the two tests below
-                // are complementary and only one of them matches.
-                SqlConnection conn = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     // Uses SQL Server authentication with the same credential choice as the dialog
@@ -177,8 +180,13 @@ namespace WELSATRA
                 GV_ListFactorFroosh.Columns[4].FormatString = "{0:#,###} ";
                 GV_ListFactorFroosh.Columns[4].TextAlignment = ContentAlignment.MiddleCenter;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                conn.Dispose();
             }
         }
 
