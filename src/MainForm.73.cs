@@ -20,8 +20,8 @@ namespace WELSATRA
     {
         /// <summary>
         /// Reloads receipts for the product group shown in C_GroupKala. The whole body sits in a
-        /// try whose empty catch means any connection, SQL or indexing failure leaves the grid as
-        /// it was and shows no message.
+        /// try, so any connection, SQL or indexing failure leaves the grid as it was and shows its
+        /// message.
         /// </summary>
         private void radDropDownList8_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
@@ -81,7 +81,7 @@ namespace WELSATRA
                 GV_Resid.Columns[5].Width = 100;
                 GV_Resid.Columns[5].TextAlignment = ContentAlignment.MiddleCenter;
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
         /// <summary>
         /// Follows the same flow as the group handler, but filters receipts by the product code
@@ -89,9 +89,9 @@ namespace WELSATRA
         /// </summary>
         private void C_CodeKala_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
+            SqlConnection sqlcon = new SqlConnection();
             try
             {
-                SqlConnection sqlcon = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     sqlcon = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -133,7 +133,7 @@ namespace WELSATRA
                 GV_Resid.Columns[5].Width = 100;
                 GV_Resid.Columns[5].TextAlignment = ContentAlignment.MiddleCenter;
             }
-            catch { }
+            catch { sqlcon.Close(); }
         }
  
         /// <summary>
@@ -240,7 +240,14 @@ namespace WELSATRA
             SqlDataAdapter sqlda = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',DataAdd as 'تاریخ ثبت',ShomareHavale as 'شماره حواله',NoeFactor as 'نوع حواله',CodeAnbar as 'نام انبار',MablaghNahaee as 'قیمت نهایی' From Tbl_PishFactor where CodeAnbar =@CodeAnbar ", sqlcon);
             sqlda.SelectCommand.Parameters.AddWithValue("@CodeAnbar", T_Anbar.Text);
             DataTable dt = new DataTable();
-            sqlda.Fill(dt);
+            try
+            {
+                sqlda.Fill(dt);
+            }
+            finally
+            {
+                sqlcon.Close();
+            }
             Gv_Havaleha.DataSource = dt;
             Gv_Havaleha.Columns[0].Width = 100;
             Gv_Havaleha.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
