@@ -353,12 +353,12 @@ namespace WELSATRA
                         Cn = new SqlConnection("Data Source=" + MANAGESERVER + ";" + "Initial Catalog=" + MANAGEBANK + ";" + "User ID=" + MANAGEUSER + ";" + "Password=" + MANAGEPASSWORD + ";");
                     }
 
-                    Cn.Open();
                     SqlCommand Cmd = new SqlCommand("delete Tbl_Dastgah_Poz where CodeDastgah=@CodeDastgah", Cn);
                     // The cell is parsed to int and back to string, so a missing selection or
-                    // non-numeric code throws before ExecuteNonQuery. The empty catch below hides
-                    // that failure, with no message.
+                    // non-numeric code throws before the connection opens, and the catch below
+                    // shows the error.
                     Cmd.Parameters.AddWithValue("@CodeDastgah", int.Parse(Gv_DastgahPoz.SelectedRows[0].Cells[1].Value.ToString()).ToString());
+                    Cn.Open();
                     Cmd.ExecuteNonQuery();
                     Cn.Close();
                     // The success message is shown whenever the command completes, because the
@@ -374,7 +374,7 @@ namespace WELSATRA
                     #region More
                     // Indexes 0 to 11 match the SELECT list above in order. Adding, removing or
                     // reordering a selected column shifts every header here. With fewer than
-                    // twelve columns the indexing throws, and the empty catch hides it.
+                    // twelve columns the indexing throws, and the catch shows it.
                     Gv_DastgahPoz.Columns[0].HeaderText = "ردیف"; Gv_DastgahPoz.Columns[0].Width = 80; Gv_DastgahPoz.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
                     Gv_DastgahPoz.Columns[1].HeaderText = "کد دستگاه"; Gv_DastgahPoz.Columns[1].Width = 100; Gv_DastgahPoz.Columns[1].TextAlignment = ContentAlignment.MiddleCenter;
                     Gv_DastgahPoz.Columns[2].HeaderText = "نام دستگاه"; Gv_DastgahPoz.Columns[2].Width = 150; Gv_DastgahPoz.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
@@ -389,9 +389,9 @@ namespace WELSATRA
                     Gv_DastgahPoz.Columns[11].HeaderText = "نام مسئول پخش"; Gv_DastgahPoz.Columns[11].Width = 250; Gv_DastgahPoz.Columns[11].TextAlignment = ContentAlignment.MiddleCenter;
                     #endregion
                 }
-                catch
+                catch (Exception Ex)
                 {
-
+                    MessageBox.Show(Ex.ToString());
                 }
             }
         }
@@ -408,8 +408,8 @@ namespace WELSATRA
         #region Daftar
         /// <summary>
         /// Looks up CodeEtesalHesab for the selected bank's CodeBank, then opens DaftarHesab with
-        /// that value as CodeHesab under the current credential set. Any failure is swallowed, and
-        /// no ledger opens.
+        /// that value as CodeHesab under the current credential set. Any failure is shown, and no
+        /// ledger opens.
         /// </summary>
         private void مشاهدهدفترحسابToolStripMenuItem1_Click(object sender, EventArgs e)
         {
@@ -431,9 +431,9 @@ namespace WELSATRA
                 // CodeHesab "0". With several matching rows, the last one read wins. A NULL value
                 // reads as an empty string, int.Parse throws and no ledger opens.
                 int khat = 0;
-                Cn.Open();
                 SqlCommand Cmd = new SqlCommand("select CodeEtesalHesab from Tbl_Bank where CodeBank=@CodeBank", Cn);
                 Cmd.Parameters.AddWithValue("@CodeBank", int.Parse(GV_TarifBank.SelectedRows[0].Cells[1].Value.ToString()).ToString());
+                Cn.Open();
                 IDataReader dr = Cmd.ExecuteReader();
                 while (dr.Read())
                 {
@@ -466,7 +466,10 @@ namespace WELSATRA
                 Daftar_Hesab.Show();
 
             }
-            catch { }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.ToString());
+            }
         }
         #endregion
 
@@ -522,11 +525,14 @@ namespace WELSATRA
                 Cn.Close();
                 try
                 {
-                    for (int i = 0; i <= GV_Sandoogh.RowCount; i++)
+                    Txt_DaryaftSandoogh.Text = "0";
+                    Txt_PardakhtSandoogh.Text = "0";
+                    Txt_MandeSandoogh.Text = "0";
+                    for (int i = 0; i < GV_Sandoogh.RowCount; i++)
                     {
-                        Txt_JameDaryafti.Text = (int.Parse(Txt_DaryaftSandoogh.Text) + int.Parse(GV_Sandoogh.SelectedRows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_jamepardakhtiha.Text = (int.Parse(Txt_PardakhtSandoogh.Text) + int.Parse(GV_Sandoogh.SelectedRows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MandeBank.Text = (int.Parse(Txt_MandeSandoogh.Text) + int.Parse(GV_Sandoogh.SelectedRows[i].Cells[6].Value.ToString())).ToString();
+                        Txt_DaryaftSandoogh.Text = (int.Parse(Txt_DaryaftSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[4].Value.ToString())).ToString();
+                        Txt_PardakhtSandoogh.Text = (int.Parse(Txt_PardakhtSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[5].Value.ToString())).ToString();
+                        Txt_MandeSandoogh.Text = (int.Parse(Txt_MandeSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[6].Value.ToString())).ToString();
                     }
                 }
                 catch { }

@@ -88,10 +88,14 @@ namespace WELSATRA.Tests
         [Fact]
         public void A_cash_box_is_added_edited_and_deleted_in_its_grid()
         {
+            Ui.Sql("insert into Table_Sandoogh (NameSandoogh,Daryaft,Pardakht,Mande) values (@p0,1500,500,1000)", Mark + "-sum");
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Save<Tarif_Sandoogh>(() => Ui.Click(main, "radButton66"), "Txt_NameSandoogh", Mark);
             var grid = Ui.Find<RadGridView>(main, "GV_Sandoogh");
             Assert.Contains(Mark, Names(grid));
+            // The cash boxes' totals, not the bank's boxes, add up every row.
+            Assert.Equal(Ui.Scalar("select concat(sum(Daryaft),'|',sum(Pardakht),'|',sum(Mande)) from Table_Sandoogh").ToString(),
+                string.Join("|", new[] { "Txt_DaryaftSandoogh", "Txt_PardakhtSandoogh", "Txt_MandeSandoogh" }.Select(n => Ui.Find<RadTextBox>(main, n).Text)));
             EditAndDelete<Tarif_Sandoogh>(grid, "ویرایشصندوقToolStripMenuItem", "حذفصندوقToolStripMenuItem", "Txt_NameSandoogh", Mark);
         }
 
