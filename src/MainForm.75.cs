@@ -94,11 +94,14 @@ namespace WELSATRA
 
                 try
                 {
-                    for (int i = 0; i <= GV_Sandoogh.RowCount; i++)
+                    Txt_DaryaftSandoogh.Text = "0";
+                    Txt_PardakhtSandoogh.Text = "0";
+                    Txt_MandeSandoogh.Text = "0";
+                    for (int i = 0; i < GV_Sandoogh.RowCount; i++)
                     {
-                        Txt_JameDaryafti.Text = (int.Parse(Txt_DaryaftSandoogh.Text) + int.Parse(GV_Sandoogh.SelectedRows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_jamepardakhtiha.Text = (int.Parse(Txt_PardakhtSandoogh.Text) + int.Parse(GV_Sandoogh.SelectedRows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MandeBank.Text = (int.Parse(Txt_MandeSandoogh.Text) + int.Parse(GV_Sandoogh.SelectedRows[i].Cells[6].Value.ToString())).ToString();
+                        Txt_DaryaftSandoogh.Text = (int.Parse(Txt_DaryaftSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[4].Value.ToString())).ToString();
+                        Txt_PardakhtSandoogh.Text = (int.Parse(Txt_PardakhtSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[5].Value.ToString())).ToString();
+                        Txt_MandeSandoogh.Text = (int.Parse(Txt_MandeSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[6].Value.ToString())).ToString();
                     }
                 }
                 catch
@@ -167,13 +170,12 @@ namespace WELSATRA
                         delet = new SqlCommand(" delete Table_Sandoogh where CodeSandoogh=N'" + int.Parse(GV_Sandoogh.SelectedRows[0].Cells[1].Value.ToString()) + "' ", cona);
                         delet.ExecuteNonQuery();
                         cona.Close();
+                        MessageBox.Show("صندوق مورد نظر با موفقیت حذف گردید");
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        MessageBox.Show(ex.ToString());
                     }
-
-                    MessageBox.Show("صندوق مورد نظر با موفقیت حذف گردید");
                 }
 
                 // If the delete branch did not run, cona was never opened; SqlDataAdapter.Fill
@@ -188,11 +190,14 @@ namespace WELSATRA
 
                 try
                 {
-                    for (int i = 0; i <= GV_Sandoogh.RowCount; i++)
+                    Txt_DaryaftSandoogh.Text = "0";
+                    Txt_PardakhtSandoogh.Text = "0";
+                    Txt_MandeSandoogh.Text = "0";
+                    for (int i = 0; i < GV_Sandoogh.RowCount; i++)
                     {
-                        Txt_JameDaryafti.Text = (int.Parse(Txt_DaryaftSandoogh.Text) + int.Parse(GV_Sandoogh.SelectedRows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_jamepardakhtiha.Text = (int.Parse(Txt_PardakhtSandoogh.Text) + int.Parse(GV_Sandoogh.SelectedRows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MandeBank.Text = (int.Parse(Txt_MandeSandoogh.Text) + int.Parse(GV_Sandoogh.SelectedRows[i].Cells[6].Value.ToString())).ToString();
+                        Txt_DaryaftSandoogh.Text = (int.Parse(Txt_DaryaftSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[4].Value.ToString())).ToString();
+                        Txt_PardakhtSandoogh.Text = (int.Parse(Txt_PardakhtSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[5].Value.ToString())).ToString();
+                        Txt_MandeSandoogh.Text = (int.Parse(Txt_MandeSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[6].Value.ToString())).ToString();
                     }
                 }
                 catch
@@ -205,8 +210,9 @@ namespace WELSATRA
                 GV_Sandoogh.Columns[6].FormatString = "{0:#,###} ";
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
 
         }
@@ -329,7 +335,6 @@ namespace WELSATRA
                 // button only refreshes the list.
                 if (radCheckBox17.Checked == true)
                 {
-                    cona.Open();
                     SqlCommand insert;
                     // The UPDATE matches on CodeVizitor alone, so every existing row of that
                     // visitor gets the same weekday and customer; it changes existing rows and
@@ -342,6 +347,7 @@ namespace WELSATRA
                     // is saved.
                     insert.Parameters.AddWithValue("@CodeMoshtari", int.Parse(Txt_CodeShakhs_Masir.Text).ToString());
                     insert.Parameters.AddWithValue("@CodeVizitor", int.Parse(Txt_CodeVizito_Masir.Text).ToString());
+                    cona.Open();
                     insert.ExecuteNonQuery();
                     cona.Close();
                     MessageBox.Show("مسیر ویزیتور با موفقیت ثبت گردید");
@@ -397,8 +403,9 @@ namespace WELSATRA
 
                 cona.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 

@@ -96,7 +96,10 @@ namespace WELSATRA.Tests
             // The cash boxes' totals, not the bank's boxes, add up every row.
             Assert.Equal(Ui.Scalar("select concat(sum(Daryaft),'|',sum(Pardakht),'|',sum(Mande)) from Table_Sandoogh").ToString(),
                 string.Join("|", new[] { "Txt_DaryaftSandoogh", "Txt_PardakhtSandoogh", "Txt_MandeSandoogh" }.Select(n => Ui.Find<RadTextBox>(main, n).Text)));
+            // A box with a receipt, saved after the grid's load, counts in the cash-box totals of the reloads.
+            Ui.Sql("insert into Table_Sandoogh (NameSandoogh,Daryaft) values (@p0,500)", Mark + "-b");
             EditAndDelete<Tarif_Sandoogh>(grid, "ویرایشصندوقToolStripMenuItem", "حذفصندوقToolStripMenuItem", "Txt_NameSandoogh", Mark);
+            Assert.Equal(Convert.ToString(Ui.Scalar("select sum(Daryaft) from Table_Sandoogh")), Ui.Find<RadTextBox>(main, "Txt_DaryaftSandoogh").Text);
         }
 
         [Fact]
