@@ -5,7 +5,7 @@
  * resulting DataTable and sizes and centers those columns. The unit lookup first requires
  * Txt_Vahed to hold a specific literal, then asks a MessageBoxWarning dialog which of two queries
  * to run. The two checkbox handlers are mirror images over the same five inputs, and an exception
- * in any query path ends that path without a message.
+ * in any query path closes that path's connection and shows the error message.
  */
 #pragma warning disable 1591
 
@@ -20,9 +20,9 @@ namespace WELSATRA
 		/// </summary>
 		private void radButton56_Click_1(object sender, System.EventArgs e)
 		{
+            System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection();
 			try
             {
-                System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection();
 
 			    // Exactly one of these two complementary tests reassigns cn. NoeKarbar equal to
 			    // "1" selects the MANAGESERVER and MANAGEBANK credentials, and any other value,
@@ -95,12 +95,13 @@ namespace WELSATRA
                 GV_Shanbe.Columns[10].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
 
                 // Reached only when every step above succeeds; an exception skips it and the
-                // handler returns silently.
+                // catch closes the connection and shows the error.
                 cn.Close();
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                cn.Close();
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 		}
 
@@ -124,12 +125,12 @@ namespace WELSATRA
                 // to Masir4 are not searched.
                 if (YESNO == "خیر")
                 {
+                    System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection();
                     try
                     {
                         // A fresh DataTable is bound on every run, so no rows from an earlier
                         // lookup carry over into the grid.
                         System.Data.DataTable dt_vizitorMasir = new System.Data.DataTable();
-                        System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection();
 
                         if (NoeKarbar != "1")
                         {
@@ -209,8 +210,10 @@ namespace WELSATRA
 
                         cn.Close();
                     }
-                    catch
+                    catch (System.Exception ex)
                     {
+                        cn.Close();
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
                     }
                 }
 
@@ -219,9 +222,9 @@ namespace WELSATRA
                 // Txt_Vahed above, and no parameters are added.
                 if (YESNO == "بله")
                 {
+                    System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection();
                     try
                     {
-                        System.Data.SqlClient.SqlConnection cn = new System.Data.SqlClient.SqlConnection();
 
                         if (NoeKarbar != "1")
                         {
@@ -299,8 +302,10 @@ namespace WELSATRA
                         // As in the other paths, this is skipped when any earlier step throws.
                         cn.Close();
                     }
-                    catch
+                    catch (System.Exception ex)
                     {
+                        cn.Close();
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
                     }
                 }
 
@@ -318,13 +323,14 @@ namespace WELSATRA
 		}
 
 		/// <summary>
-		/// Runs on every toggle of radCheckBox17, whether it became checked or unchecked, so the
-		/// resulting control state never depends on the new value. It clears radCheckBox18 and
+		/// Acts only when radCheckBox17 becomes checked; unchecking it leaves every control as it
+		/// is. It clears radCheckBox18 and
 		/// enables Txt_CodeShakhs_Masir, Txt_Moshtari_Masir and radDropDownButton3. It disables
 		/// Txt_Masir1 and Txt_Vahed, the inputs radButton166_Click reads.
 		/// </summary>
 		private void radCheckBox17_ToggleStateChanged(object sender, Telerik.WinControls.UI.StateChangedEventArgs args)
 		{
+			if (!radCheckBox17.Checked) return;
 			radCheckBox18.Checked=false;
 			Txt_CodeShakhs_Masir.Enabled=true;
 			Txt_Moshtari_Masir.Enabled=true;
@@ -340,6 +346,7 @@ namespace WELSATRA
 		/// </summary>
 		private void radCheckBox18_ToggleStateChanged(object sender, Telerik.WinControls.UI.StateChangedEventArgs args)
 		{
+			if (!radCheckBox18.Checked) return;
 			radCheckBox17.Checked=false;
 			Txt_CodeShakhs_Masir.Enabled=false;
 			Txt_Moshtari_Masir.Enabled=false;
