@@ -21,17 +21,18 @@ namespace WELSATRA
         /// </summary>
         private void Txt_Palet_s_TextChanged(object sender, EventArgs e)
         {
-            // Any exception is swallowed by the empty catch below, including Convert.ToInt32
+            // Any exception is caught below and its message is shown, including Convert.ToInt32
             // failing on text that is not a whole number or is outside the Int32 range. In that
-            // case Txt_TedadKol_s keeps its previous value and no message appears.
+            // case Txt_TedadKol_s keeps its previous value.
             try
             {
                 if (Txt_Palet_s.Text == "")
                 {
                     // Assigning "0" raises TextChanged again, so a nested call runs this whole
-                    // handler with "0" before this call continues. The "0" also lets every later
+                    // handler with "0" and this call then returns. The "0" also lets every later
                     // test compare against "0" rather than against empty text.
                     Txt_Palet_s.Text = "0";
+                    return;
                 }
 
                 // Each of the three packaging values tested here ends the handler after the dialog
@@ -62,9 +63,9 @@ namespace WELSATRA
                 if (palet1 != 0 && karton1 != 0 && baste1 != 0 && tedad1 != 0)
                 {
                     
-                    // Combinations not listed leave the total unchanged, for example Txt_Karton_s
-                    // at "0" with Txt_Baste_s non-zero, or Txt_Palet_s at "0". Txt_Tedad_s is
-                    // never read in this block.
+                    // The last assignment covers every combination, including Txt_Karton_s
+                    // at "0" with Txt_Baste_s non-zero, or Txt_Palet_s at "0", and adds
+                    // Txt_Tedad_s as plain units.
                     if (Txt_Palet_s.Text != "0" && Txt_Karton_s.Text == "0" && Txt_Baste_s.Text == "0")
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * baste1 * tedad1) ).ToString();
@@ -85,6 +86,7 @@ namespace WELSATRA
 (Convert.ToInt32(Txt_Karton_s.Text) * baste1 * tedad1)+(Convert.ToInt32(Txt_Baste_s.Text) * tedad1)).ToString();
 
                     }
+                    Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * baste1 * tedad1) + (Convert.ToInt32(Txt_Karton_s.Text) * baste1 * tedad1) + (Convert.ToInt32(Txt_Baste_s.Text) * tedad1) + Convert.ToInt32(Txt_Tedad_s.Text)).ToString();
                 }
 
                 // With palet1 zero the pallet box is not read, and Txt_Karton_s drives the total.
@@ -97,9 +99,9 @@ namespace WELSATRA
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Karton_s.Text) * karton1 * baste1 * tedad1)).ToString();
                     }
-                    if (Txt_Karton_s.Text != "0" && Txt_Baste_s.Text != "0")
+                    if (Txt_Karton_s.Text != "0" || Txt_Baste_s.Text != "0" || Txt_Tedad_s.Text != "0")
                     {
-                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Karton_s.Text) * karton1 * baste1 * tedad1)+ (Convert.ToInt32(Txt_Baste_s.Text) * tedad1)).ToString();
+                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Karton_s.Text) * karton1 * baste1 * tedad1)+ (Convert.ToInt32(Txt_Baste_s.Text) * tedad1) + Convert.ToInt32(Txt_Tedad_s.Text)).ToString();
 
                     }
                 }
@@ -190,11 +192,15 @@ namespace WELSATRA
                     }
                 }
 
-                // This pattern handles only Txt_Baste_s at "0". A non-zero pack count leaves the
-                // total at its previous value.
+                // The first case handles Txt_Baste_s at "0". A non-zero pack count is added as
+                // is by the second case.
                 if (palet1 != 0 && karton1 == 0 && baste1 != 0 && tedad1 == 0 && Txt_Palet_s.Text != "0" && Txt_Baste_s.Text == "0")
                 {
                     Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1)).ToString();
+                }
+                if (palet1 != 0 && karton1 == 0 && baste1 != 0 && tedad1 == 0 && Txt_Baste_s.Text != "0")
+                {
+                    Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1) + (Convert.ToInt32(Txt_Baste_s.Text))).ToString();
                 }
 
                 if (palet1 != 0 && karton1 == 0 && baste1 != 0 && tedad1 != 0)
@@ -203,11 +209,11 @@ namespace WELSATRA
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1 * tedad1)).ToString();
                     }
-                    if (Txt_Palet_s.Text != "0" && Txt_Baste_s.Text != "0")
+                    if (Txt_Palet_s.Text != "0" || Txt_Baste_s.Text != "0" || Txt_Tedad_s.Text != "0")
                     {
                         // The pack count is scaled by tedad1 but not by baste1. Example: palet1=2,
                         // baste1=4, tedad1=5 with boxes 1 and 3 gives 40 + 15 = 55.
-                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1 * tedad1)+ (Convert.ToInt32(Txt_Baste_s.Text)*tedad1)).ToString();
+                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1 * tedad1)+ (Convert.ToInt32(Txt_Baste_s.Text)*tedad1) + Convert.ToInt32(Txt_Tedad_s.Text)).ToString();
 
                     }
                 }
@@ -235,9 +241,9 @@ namespace WELSATRA
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * tedad1 )).ToString();
                     }
-                    if (Txt_Palet_s.Text != "0" && Txt_Karton_s.Text != "0")
+                    if (Txt_Palet_s.Text != "0" || Txt_Karton_s.Text != "0" || Txt_Tedad_s.Text != "0")
                     {
-                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * tedad1) + (Convert.ToInt32(Txt_Karton_s.Text)*tedad1)).ToString();
+                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * tedad1) + (Convert.ToInt32(Txt_Karton_s.Text)*tedad1) + Convert.ToInt32(Txt_Tedad_s.Text)).ToString();
 
                     }
                 }
@@ -268,8 +274,9 @@ namespace WELSATRA
 
 
             }
-            catch
+            catch (Exception t)
             {
+                System.Windows.Forms.MessageBox.Show(t.Message);
 
             }
         }
@@ -282,16 +289,17 @@ namespace WELSATRA
         /// </summary>
         private void Txt_Karton_s_TextChanged(object sender, EventArgs e)
         {
-            // Unlike the pallet handler, an exception here is shown in full through
+            // As in the pallet handler, an exception here is shown, in full, through
             // MessageBox.Show, and the total keeps its previous value.
             try
             {
 
-                // As in the pallet handler, this assignment re-enters the handler once with "0"
-                // before the rest of this call runs.
+                // As in the pallet handler, this assignment re-enters the handler once with "0",
+                // and this call then returns.
                 if (Txt_Karton_s.Text == "")
                 {
                     Txt_Karton_s.Text = "0";
+                    return;
                 }
 
                 // A rejected edit returns without restoring the box, so the typed carton count
@@ -307,12 +315,10 @@ namespace WELSATRA
                     new MessageBoxInfo() { MATN = "نوع بسته بندی انتخاب شده برای فروش کالای مورد نظر بصورت بسته می باشد و شما نمیتوانید بصورت کارتن آن را به فروش برسانید" }.ShowDialog();
                     return;
                 }
-                // Every case in this block needs Txt_Palet_s to be non-zero. With the pallet box
-                // at "0", a carton edit computes nothing here, even though the carton box is what
-                // changed.
+                // The last assignment in this block covers every combination, including the pallet
+                // box at "0", and adds the unit box as plain units.
                 if (palet1 != 0 && karton1 != 0 && baste1 != 0 && tedad1 != 0)
                 {
-
                     if (Txt_Palet_s.Text != "0" && Txt_Karton_s.Text == "0" && Txt_Baste_s.Text == "0")
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * baste1 * tedad1)).ToString();
@@ -331,10 +337,11 @@ namespace WELSATRA
 (Convert.ToInt32(Txt_Karton_s.Text) * baste1 * tedad1) + (Convert.ToInt32(Txt_Baste_s.Text) * tedad1)).ToString();
 
                     }
+                    Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * baste1 * tedad1) + (Convert.ToInt32(Txt_Karton_s.Text) * baste1 * tedad1) + (Convert.ToInt32(Txt_Baste_s.Text) * tedad1) + Convert.ToInt32(Txt_Tedad_s.Text)).ToString();
                 }
 
-                // This is the only pattern where a carton edit updates the total without a pallet
-                // count. Each carton is karton1*baste1*tedad1 units, and each pack is tedad1
+                // Here a carton edit updates the total without a pallet multiplier.
+                // Each carton is karton1*baste1*tedad1 units, and each pack is tedad1
                 // units.
                 if (palet1 == 0 && karton1 != 0 && baste1 != 0 && tedad1 != 0)
                 {
@@ -343,9 +350,9 @@ namespace WELSATRA
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Karton_s.Text) * karton1 * baste1 * tedad1)).ToString();
                     }
-                    if (Txt_Karton_s.Text != "0" && Txt_Baste_s.Text != "0")
+                    if (Txt_Karton_s.Text != "0" || Txt_Baste_s.Text != "0" || Txt_Tedad_s.Text != "0")
                     {
-                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Karton_s.Text) * karton1 * baste1 * tedad1) + (Convert.ToInt32(Txt_Baste_s.Text)*tedad1)).ToString();
+                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Karton_s.Text) * karton1 * baste1 * tedad1) + (Convert.ToInt32(Txt_Baste_s.Text)*tedad1) + Convert.ToInt32(Txt_Tedad_s.Text)).ToString();
 
                     }
                 }
@@ -436,11 +443,15 @@ namespace WELSATRA
                     }
                 }
 
-                // As in the pallet handler, a non-zero pack count with this pattern leaves the
-                // total unchanged.
+                // As in the pallet handler, a non-zero pack count with this pattern is added as
+                // is.
                 if (palet1 != 0 && karton1 == 0 && baste1 != 0 && tedad1 == 0 && Txt_Palet_s.Text != "0" && Txt_Baste_s.Text == "0")
                 {
                     Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1 )).ToString();
+                }
+                if (palet1 != 0 && karton1 == 0 && baste1 != 0 && tedad1 == 0 && Txt_Baste_s.Text != "0")
+                {
+                    Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1) + (Convert.ToInt32(Txt_Baste_s.Text))).ToString();
                 }
 
                 if (palet1 != 0 && karton1 == 0 && baste1 != 0 && tedad1 != 0)
@@ -449,11 +460,11 @@ namespace WELSATRA
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1 * tedad1 )).ToString();
                     }
-                    if (Txt_Palet_s.Text != "0" && Txt_Baste_s.Text != "0")
+                    if (Txt_Palet_s.Text != "0" || Txt_Baste_s.Text != "0" || Txt_Tedad_s.Text != "0")
                     {
                         // Because of the brackets, tedad1 multiplies only the parsed pack count.
                         // This gives the same value as the pallet handler's formula.
-                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1 * tedad1)+ (Convert.ToInt32(Txt_Baste_s.Text))*tedad1).ToString();
+                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * baste1 * tedad1)+ (Convert.ToInt32(Txt_Baste_s.Text))*tedad1 + Convert.ToInt32(Txt_Tedad_s.Text)).ToString();
 
                     }
                 }
@@ -465,7 +476,7 @@ namespace WELSATRA
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1)).ToString();
                     }
-                    if (Txt_Palet_s.Text != "0" && Txt_Karton_s.Text != "0")
+                    if (Txt_Karton_s.Text != "0")
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 ) + (Convert.ToInt32(Txt_Karton_s.Text))).ToString();
 
@@ -479,14 +490,14 @@ namespace WELSATRA
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * tedad1 )).ToString();
                     }
-                    if (Txt_Palet_s.Text != "0" && Txt_Karton_s.Text != "0")
+                    if (Txt_Palet_s.Text != "0" || Txt_Karton_s.Text != "0" || Txt_Tedad_s.Text != "0")
                     {
-                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * tedad1) + (Convert.ToInt32(Txt_Karton_s.Text)*tedad1)).ToString();
+                        Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * tedad1) + (Convert.ToInt32(Txt_Karton_s.Text)*tedad1) + Convert.ToInt32(Txt_Tedad_s.Text)).ToString();
 
                     }
                 }
                 // With tedad1 zero, cartons count baste1 each and packs count one each. A pallet
-                // box at "0" skips all three cases.
+                // box at "0" still counts the cartons and packs.
                 if (palet1 != 0 && karton1 != 0 && baste1 != 0 && tedad1 == 0)
                 {
                     if (Txt_Palet_s.Text != "0" && Txt_Karton_s.Text == "0" && Txt_Baste_s.Text == "0")
@@ -495,13 +506,13 @@ namespace WELSATRA
 
 
                     }
-                    if (Txt_Palet_s.Text != "0" && Txt_Karton_s.Text != "0" && Txt_Baste_s.Text == "0")
+                    if (Txt_Karton_s.Text != "0" && Txt_Baste_s.Text == "0")
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * baste1) +
                             (Convert.ToInt32(Txt_Karton_s.Text) * baste1)).ToString();
 
                     }
-                    if (Txt_Palet_s.Text != "0" && Txt_Karton_s.Text != "0" && Txt_Baste_s.Text != "0")
+                    if (Txt_Karton_s.Text != "0" && Txt_Baste_s.Text != "0")
                     {
                         Txt_TedadKol_s.Text = ((Convert.ToInt32(Txt_Palet_s.Text) * palet1 * karton1 * baste1) +
 (Convert.ToInt32(Txt_Karton_s.Text) * baste1)+(Convert.ToInt32(Txt_Baste_s.Text))).ToString();

@@ -205,6 +205,8 @@ namespace WELSATRA.Tests
             Ui.Find<RadTextBox>(main, "Txt_Karton_s").Text = "2";
             Assert.Equal("160", Ui.Find<RadTextBox>(main, "Txt_TedadKol_s").Text);
             Ui.Find<RadTextBox>(main, "Txt_Palet_s").Text = "0";
+            // With the pallet box back at 0, the two cartons and three units make the total.
+            Assert.Equal("43", Ui.Find<RadTextBox>(main, "Txt_TedadKol_s").Text);
             Ui.Find<RadTextBox>(main, "Txt_Karton_s").Text = "0";
             Ui.Find<RadTextBox>(main, "Txt_CodeKala_Sefaresh").Text = "94202";
             Ui.Find<RadTextBox>(main, "Txt_TedadKol_s").Text = "0";
