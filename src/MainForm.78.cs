@@ -4,9 +4,9 @@
  * vehicle grid. The pack and single handlers run the same cascade: they look at which of the
  * packing sizes palet1, karton1, baste1 and tedad1 are nonzero and which input boxes are not "0",
  * then write Txt_TedadKol_s. The pricing handler reads that total and the product code, picks the
- * manager or the ordinary connection fields by NoeKarbar, and writes Txt_MablaghSefaresh. Each
- * parse and database step sits in a try with an empty catch, so a failure leaves the target box as
- * it was.
+ * manager or the ordinary connection fields by NoeKarbar, and writes Txt_MablaghSefaresh. A parse
+ * failure in the count handlers leaves the total as it was; a pricing failure clears the price box,
+ * and a failed delete shows the error.
  */
 using System;
 using System.CodeDom.Compiler;
@@ -39,12 +39,13 @@ namespace WELSATRA
 		{
 			try
 			{
-				// An empty box is set to "0" so the checks below, which compare text against "0",
-				// treat it as zero and int.Parse gets a number.
+				// An empty box is set to "0", which re-runs this handler with "0" for the checks
+				// below, which compare text against "0"; this call then returns.
 				bool isBasteEmpty = this.Txt_Baste_s.Text == "";
 				if (isBasteEmpty)
 				{
 					this.Txt_Baste_s.Text = "0";
+					return;
 				}
 				// When BasteBandi holds the literal checked here, only the information dialog is
 				// shown and the total is not recomputed for this edit.
@@ -65,9 +66,8 @@ namespace WELSATRA
 					bool hasAllUnits = this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0;
 					if (hasAllUnits)
 					{
-						// Every case in this block needs a nonzero pallet box, so entering only
-						// cartons or packs leaves the total unchanged. Only the pallet, carton and
-						// pack boxes enter the total here; the single box is not read. A box
+						// The last case also covers a zero pallet box, so entering only cartons,
+						// packs or singles sets the total; the single box is added raw. A box
 						// holding "00" counts as nonzero because the test is on the text.
 						bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0" && this.Txt_Baste_s.Text == "0";
 						if (paletOnly)
@@ -83,17 +83,16 @@ namespace WELSATRA
 							// sizes above, 1 pallet and 2 cartons give 120 + 2*4*5 = 160.
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 * this.tedad1).ToString();
 						}
-						bool paletKartonBaste = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0";
+						bool paletKartonBaste = this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
 						if (paletKartonBaste)
 						{
 							// With sizes 2, 3, 4, 5 and boxes 1, 2, 3 the total is 120 + 40 + 3*5
 							// = 175. int.Parse throws on non-numeric text, which the empty catch
 							// swallows.
-							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1).ToString();
+							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
-					// With no pallet size the pallet box is ignored, and the carton box must be
-					// nonzero for any case to write.
+					// With no pallet size the pallet box is ignored; singles are added raw.
 					bool hasKartonBasteTedad = this.palet1 == 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0;
 					if (hasKartonBasteTedad)
 					{
@@ -104,10 +103,10 @@ namespace WELSATRA
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1).ToString();
 						}
-						bool kartonBaste = this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0";
+						bool kartonBaste = this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
 						if (kartonBaste)
 						{
-							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1).ToString();
+							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
 					// Here the single box is added as a raw count: 3 packs with baste1=4, tedad1=5
@@ -202,12 +201,12 @@ namespace WELSATRA
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
-					// This pattern writes only when the pack box is "0"; a nonzero pack box leaves
-					// the total as it was. For example, 2 pallets with palet1=3, baste1=4 give 24.
-					bool hasPaletBaste = this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && this.Txt_Palet_s.Text != "0" && this.Txt_Baste_s.Text == "0";
+					// Packs are the last unit here and are added raw. For example, 2 pallets with
+					// palet1=3, baste1=4 give 24, and 1 more pack gives 25.
+					bool hasPaletBaste = this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && (this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0");
 					if (hasPaletBaste)
 					{
-						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1).ToString();
+						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 + int.Parse(this.Txt_Baste_s.Text)).ToString();
 					}
 					// Packs are converted through tedad1: 1 pallet with palet1=2, baste1=4,
 					// tedad1=5 and 3 packs give 40 + 15 = 55.
@@ -219,10 +218,10 @@ namespace WELSATRA
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1).ToString();
 						}
-						bool paletBaste = this.Txt_Palet_s.Text != "0" && this.Txt_Baste_s.Text != "0";
+						bool paletBaste = this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
 						if (paletBaste)
 						{
-							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1).ToString();
+							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
 					// Cartons are the last unit and are added raw: 1 pallet with palet1=2,
@@ -251,10 +250,10 @@ namespace WELSATRA
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1).ToString();
 						}
-						bool paletKarton = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0";
+						bool paletKarton = this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
 						if (paletKarton)
 						{
-							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.tedad1).ToString();
+							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
 					// Packs are the last unit here and are added raw, while cartons are multiplied
@@ -299,8 +298,7 @@ namespace WELSATRA
 				{
 					this.Txt_Tedad_s.Text = "0";
 				}
-				// The single box is not read in this block, so changing only the singles leaves a
-				// total from this pattern unchanged.
+				// The last case also covers a zero pallet box, and the single box is added raw.
 				bool hasAllUnits = this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0;
 				if (hasAllUnits)
 				{
@@ -314,10 +312,10 @@ namespace WELSATRA
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 * this.tedad1).ToString();
 					}
-					bool paletKartonBaste = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0";
+					bool paletKartonBaste = this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
 					if (paletKartonBaste)
 					{
-						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1).ToString();
+						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
 				// No pallet size: the pallet box is ignored and cartons lead, as in the pack
@@ -330,14 +328,13 @@ namespace WELSATRA
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1).ToString();
 					}
-					bool kartonBaste = this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0";
+					bool kartonBaste = this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
 					if (kartonBaste)
 					{
-						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1).ToString();
+						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
-				// The only patterns that add the single box are pack+single, carton+single and
-				// pallet+single. In each, the single count is added raw.
+				// Wherever the single size is set, the single count is added raw.
 				bool hasBasteTedad = this.palet1 == 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0;
 				if (hasBasteTedad)
 				{
@@ -417,11 +414,11 @@ namespace WELSATRA
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
-				// Writes only while the pack box is "0"; otherwise the total is left unchanged.
-				bool hasPaletBaste = this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && this.Txt_Palet_s.Text != "0" && this.Txt_Baste_s.Text == "0";
+				// Packs are added raw as the smallest unit in this pattern.
+				bool hasPaletBaste = this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && (this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0");
 				if (hasPaletBaste)
 				{
-					this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1).ToString();
+					this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 + int.Parse(this.Txt_Baste_s.Text)).ToString();
 				}
 				bool hasPaletBasteTedad = this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0;
 				if (hasPaletBasteTedad)
@@ -431,10 +428,10 @@ namespace WELSATRA
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1).ToString();
 					}
-					bool paletBaste = this.Txt_Palet_s.Text != "0" && this.Txt_Baste_s.Text != "0";
+					bool paletBaste = this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
 					if (paletBaste)
 					{
-						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1).ToString();
+						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
 				bool hasPaletKarton = this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 == 0;
@@ -451,8 +448,8 @@ namespace WELSATRA
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 + int.Parse(this.Txt_Karton_s.Text)).ToString();
 					}
 				}
-				// Same pallet+carton+single formula as in the pack handler; the single box is not
-				// added in this pattern.
+				// Same pallet+carton+single formula as in the pack handler; the single box is
+				// added raw in this pattern.
 				bool hasPaletKartonTedad = this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 != 0;
 				if (hasPaletKartonTedad)
 				{
@@ -461,10 +458,10 @@ namespace WELSATRA
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1).ToString();
 					}
-					bool paletKarton = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0";
+					bool paletKarton = this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
 					if (paletKarton)
 					{
-						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.tedad1).ToString();
+						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
 				// Packs are added raw as the smallest unit because tedad1 is zero in this pattern.
@@ -498,12 +495,12 @@ namespace WELSATRA
 		/// </summary>
 		private void Txt_TedadKol_s_TextChanged(object sender, EventArgs e)
 		{
+			SqlConnection sqlConnection = new SqlConnection();
 			try
 			{
 				// Stays 0 when no stock row matches, so a product with no positive price is priced
 				// at 0.
 				int mablagh = 0;
-				SqlConnection sqlConnection = new SqlConnection();
 				// These two checks together cover every NoeKarbar value, so the empty connection
 				// created above is always replaced before Open.
 				bool isNotManager = this.NoeKarbar != "1";
@@ -544,7 +541,7 @@ namespace WELSATRA
 				// the price.
 				SqlCommand sqlCommand = new SqlCommand("select MablaghKhales from Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala and MablaghKhales>0 ", sqlConnection);
 				// The code is parsed and reprinted as an integer; a non-numeric product code
-				// throws, and the empty catch leaves the price box unchanged.
+				// throws, and the catch clears the price box.
 				sqlCommand.Parameters.AddWithValue("@CodeKala", int.Parse(this.Txt_CodeKala_Sefaresh.Text).ToString());
 				IDataReader dataReader = sqlCommand.ExecuteReader();
 				// When several stock rows match, each overwrites the last, so the price comes from
@@ -552,7 +549,7 @@ namespace WELSATRA
 				while (dataReader.Read())
 				{
 					// The column text must parse as a whole number; any other text makes int.Parse
-					// throw, and the price is not written.
+					// throw, and the price box is cleared.
 					mablagh = int.Parse(dataReader[0].ToString());
 				}
 				sqlConnection.Close();
@@ -561,6 +558,11 @@ namespace WELSATRA
 			}
 			catch
 			{
+				this.Txt_MablaghSefaresh.Text = "";
+			}
+			finally
+			{
+				sqlConnection.Close();
 			}
 		}
 		/// <summary>
@@ -603,9 +605,9 @@ namespace WELSATRA
 				// Only the yes literal runs the delete and its message.
 				if (isYes)
 				{
+					SqlConnection sqlConnection = new SqlConnection();
 					try
 					{
-						SqlConnection sqlConnection = new SqlConnection();
 						// Same connection choice as in pricing: NoeKarbar "1" uses the MANAGE
 						// fields, and every other value uses the ordinary ones.
 						bool isNotManager = this.NoeKarbar != "1";
@@ -643,16 +645,21 @@ namespace WELSATRA
 						sqlConnection.Open();
 						SqlCommand sqlCommand = new SqlCommand(" delete Tbl_Khodro  where CodeKhordo=@CodeKhordo ", sqlConnection);
 						// The vehicle code is read from the cell at index 1 of the first selected
-						// row. With no row selected, SelectedRows[0] throws and the empty catch
-						// skips the delete.
+						// row. With no row selected, SelectedRows[0] throws and the catch shows
+						// the error without deleting.
 						sqlCommand.Parameters.AddWithValue("@CodeKhordo", int.Parse(this.GV_Khodroha.SelectedRows[0].Cells[1].Value.ToString()).ToString());
 						sqlCommand.ExecuteNonQuery();
 						sqlConnection.Close();
+						MessageBox.Show("خودرو مورد نظر حذف گردید");
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(ex.Message);
 					}
-					MessageBox.Show("خودرو مورد نظر حذف گردید");
+					finally
+					{
+						sqlConnection.Close();
+					}
 				}
 				// Reloading runs after the yes branch and also for any answer other than the no
 				// literal, so the grid shows the table as it stands in the database.

@@ -204,6 +204,8 @@ namespace WELSATRA.Tests
             Assert.Equal("120", Ui.Find<RadTextBox>(main, "Txt_TedadKol_s").Text);
             Ui.Find<RadTextBox>(main, "Txt_Karton_s").Text = "2";
             Assert.Equal("160", Ui.Find<RadTextBox>(main, "Txt_TedadKol_s").Text);
+            Ui.Find<RadTextBox>(main, "Txt_Tedad_s").Text = "3";
+            Assert.Equal("163", Ui.Find<RadTextBox>(main, "Txt_TedadKol_s").Text);
             Ui.Find<RadTextBox>(main, "Txt_Palet_s").Text = "0";
             // With the pallet box back at 0, the two cartons and three units make the total.
             Assert.Equal("43", Ui.Find<RadTextBox>(main, "Txt_TedadKol_s").Text);
