@@ -155,7 +155,10 @@ namespace WELSATRA
                     }
                
             }
-            catch { }
+            catch (Exception eR)
+            {
+                MessageBox.Show(eR.Message);
+            }
         }
         /// <summary>
         /// Opens the order viewer on the chosen connection and passes the date text shown in
@@ -208,19 +211,21 @@ namespace WELSATRA
         }
 
         /// <summary>
-        /// Clears radCheckBox19 whenever this box changes state, in either direction.
+        /// Clears radCheckBox19 whenever this box becomes checked.
         /// </summary>
         private void radCheckBox20_ToggleStateChanged(object sender, Telerik.WinControls.UI.StateChangedEventArgs args)
         {
-            radCheckBox19.Checked = false;
+            if (radCheckBox20.Checked)
+                radCheckBox19.Checked = false;
         }
 
         /// <summary>
-        /// Clears radCheckBox20 whenever this box changes state, in either direction.
+        /// Clears radCheckBox20 whenever this box becomes checked.
         /// </summary>
         private void radCheckBox19_ToggleStateChanged(object sender, Telerik.WinControls.UI.StateChangedEventArgs args)
         {
-            radCheckBox20.Checked = false;
+            if (radCheckBox19.Checked)
+                radCheckBox20.Checked = false;
         }
 
         /// <summary>
@@ -261,7 +266,11 @@ namespace WELSATRA
                 conn2.Close();
                 MessageBox.Show("وضعیت با موفقیت تنظیم گردید");
             }
-            catch { }
+            catch (Exception eR)
+            {
+                conn2.Close();
+                MessageBox.Show(eR.Message);
+            }
 
             // Dastre keeps 0 when the table is empty. When the table has several rows, the loop
             // keeps the last value read.
@@ -369,9 +378,14 @@ namespace WELSATRA
                     cmdInvoice.Parameters.AddWithValue("@SEMAT", Txt_SematShakhs.Text);
                     conn.Open();
                   
-                    cmdInvoice.ExecuteNonQuery();
-
-                    conn.Close();
+                    try
+                    {
+                        cmdInvoice.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     MessageBox.Show("پیغام با موفقیت در تاریخ  (" + radLabel14.Text + ")  برای کاربر (" + Txt_Karbaran.Text + ")  ثبت گردید");
                 }
                 else
@@ -417,18 +431,27 @@ namespace WELSATRA
 
 
                 }
-                conn01.Open();
                 // ROW numbers the result 1, 2, 3 in ID order, and ID is also shown next to it.
                 SqlDataAdapter QTC = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Message,Name,Begindata,BeginTime,EndData,EndTime,NameFerestande from Table_Message where CodeFerestande=N'" + int.Parse(CodeKarbar) + "' ", conn01);
 
                 DataTable Datatable1 = new DataTable();
-                QTC.Fill(Datatable1);
+                try
+                {
+                    conn01.Open();
+                    QTC.Fill(Datatable1);
+                }
+                finally
+                {
+                    conn01.Close();
+                }
 
                 GV_Payamha.DataSource = Datatable1;
-                conn01.Close();
             }
-            catch
-            { }
+            catch (Exception eR)
+            {
+                GV_Payamha.DataSource = null;
+                MessageBox.Show(eR.Message);
+            }
         }
 
         /// <summary>
@@ -454,19 +477,28 @@ namespace WELSATRA
 
 
                 }
-                conn01.Open();
                 // The recipient code was stored after int.Parse, so the parsed CodeKarbar here
                 // compares like with like.
                 SqlDataAdapter QTC = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Message,Name,Begindata,BeginTime,EndData,EndTime,NameFerestande from Table_Message where Code=N'" + int.Parse(CodeKarbar) + "' ", conn01);
 
                 DataTable Datatable1 = new DataTable();
-                QTC.Fill(Datatable1);
+                try
+                {
+                    conn01.Open();
+                    QTC.Fill(Datatable1);
+                }
+                finally
+                {
+                    conn01.Close();
+                }
 
                 GV_Payamha.DataSource = Datatable1;
-                conn01.Close();
             }
-            catch
-            { }
+            catch (Exception eR)
+            {
+                GV_Payamha.DataSource = null;
+                MessageBox.Show(eR.Message);
+            }
         }
 
         #region  Tarif Kala Char Choob
