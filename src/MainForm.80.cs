@@ -272,7 +272,7 @@ namespace WELSATRA
                                 // gives as1 8, as2 8, as3 10, as4 10.
                                 as1 = Takhfif1;
                             }
-                            if (Takhfif1 < Takhfif2)
+                            if (Takhfif1 <= Takhfif2)
                             {
                                 as1 = Takhfif2;
                             }
@@ -280,7 +280,7 @@ namespace WELSATRA
                             {
                                 as2 = as1;
                             }
-                            if (as1 < Takhfif3)
+                            if (as1 <= Takhfif3)
                             {
                                 as2 = Takhfif3;
                             }
@@ -288,7 +288,7 @@ namespace WELSATRA
                             {
                                 as3 = as2;
                             }
-                            if (as2 < Takhfif4)
+                            if (as2 <= Takhfif4)
                             {
                                 as3 = Takhfif4;
                             }
@@ -296,7 +296,7 @@ namespace WELSATRA
                             {
                                 as4 = as3;
                             }
-                            if (as3 < Takhfif5)
+                            if (as3 <= Takhfif5)
                             {
                                 as4 = Takhfif5;
                             }
@@ -405,7 +405,7 @@ namespace WELSATRA
                                 // dt7 6, dt8 6, dt9 6.
                                 dt6 = dt1;
                             }
-                            if (dt1 < dt2)
+                            if (dt1 <= dt2)
                             {
                                 dt6 = dt2;
                             }
@@ -413,7 +413,7 @@ namespace WELSATRA
                             {
                                 dt7 = dt6;
                             }
-                            if (dt6 < dt3)
+                            if (dt6 <= dt3)
                             {
                                 dt7 = dt3;
                             }
@@ -421,7 +421,7 @@ namespace WELSATRA
                             {
                                 dt8 = dt7;
                             }
-                            if (dt7 < dt4)
+                            if (dt7 <= dt4)
                             {
                                 dt8 = dt4;
                             }
@@ -429,7 +429,7 @@ namespace WELSATRA
                             {
                                 dt9 = dt8;
                             }
-                            if (dt8 < dt5)
+                            if (dt8 <= dt5)
                             {
                                 dt9 = dt5;
                             }
@@ -532,7 +532,7 @@ namespace WELSATRA
                                 // 7, dths9 7.
                                 dths6 = dths1;
                             }
-                            if (dths1 < dths2)
+                            if (dths1 <= dths2)
                             {
                                 dths6 = dths2;
                             }
@@ -540,7 +540,7 @@ namespace WELSATRA
                             {
                                 dths7 = dths6;
                             }
-                            if (dths6 < dths3)
+                            if (dths6 <= dths3)
                             {
                                 dths7 = dths3;
                             }
@@ -548,7 +548,7 @@ namespace WELSATRA
                             {
                                 dths8 = dths7;
                             }
-                            if (dths7 < dths4)
+                            if (dths7 <= dths4)
                             {
                                 dths8 = dths4;
                             }
@@ -556,7 +556,7 @@ namespace WELSATRA
                             {
                                 dths9 = dths8;
                             }
-                            if (dths8 < dths5)
+                            if (dths8 <= dths5)
                             {
                                 dths9 = dths5;
                             }
@@ -856,7 +856,7 @@ namespace WELSATRA
                                 // give as1 12, as2 12, as3 12, as4 12.
                                 as1 = Takhfif1;
                             }
-                            if (Takhfif1 < Takhfif2)
+                            if (Takhfif1 <= Takhfif2)
                             {
                                 as1 = Takhfif2;
                             }
@@ -864,7 +864,7 @@ namespace WELSATRA
                             {
                                 as2 = as1;
                             }
-                            if (as1 < Takhfif3)
+                            if (as1 <= Takhfif3)
                             {
                                 as2 = Takhfif3;
                             }
@@ -872,7 +872,7 @@ namespace WELSATRA
                             {
                                 as3 = as2;
                             }
-                            if (as2 < Takhfif4)
+                            if (as2 <= Takhfif4)
                             {
                                 as3 = Takhfif4;
                             }
@@ -880,7 +880,7 @@ namespace WELSATRA
                             {
                                 as4 = as3;
                             }
-                            if (as3 < Takhfif5)
+                            if (as3 <= Takhfif5)
                             {
                                 as4 = Takhfif5;
                             }
@@ -978,7 +978,7 @@ namespace WELSATRA
                                 // dt9 9.
                                 dt6 = dt1;
                             }
-                            if (dt1 < dt2)
+                            if (dt1 <= dt2)
                             {
                                 dt6 = dt2;
                             }
@@ -986,7 +986,7 @@ namespace WELSATRA
                             {
                                 dt7 = dt6;
                             }
-                            if (dt6 < dt3)
+                            if (dt6 <= dt3)
                             {
                                 dt7 = dt3;
                             }
@@ -994,7 +994,7 @@ namespace WELSATRA
                             {
                                 dt8 = dt7;
                             }
-                            if (dt7 < dt4)
+                            if (dt7 <= dt4)
                             {
                                 dt8 = dt4;
                             }
@@ -1002,7 +1002,7 @@ namespace WELSATRA
                             {
                                 dt9 = dt8;
                             }
-                            if (dt8 < dt5)
+                            if (dt8 <= dt5)
                             {
                                 dt9 = dt5;
                             }
@@ -1099,7 +1099,7 @@ namespace WELSATRA
                                 // Chain over dths1 to dths5 into dths9, the value stored as Dths.
                                 dths6 = dths1;
                             }
-                            if (dths1 < dths2)
+                            if (dths1 <= dths2)
                             {
                                 dths6 = dths2;
                             }
@@ -1107,7 +1107,7 @@ namespace WELSATRA
                             {
                                 dths7 = dths6;
                             }
-                            if (dths6 < dths3)
+                            if (dths6 <= dths3)
                             {
                                 dths7 = dths3;
                             }
@@ -1115,7 +1115,7 @@ namespace WELSATRA
                             {
                                 dths8 = dths7;
                             }
-                            if (dths7 < dths4)
+                            if (dths7 <= dths4)
                             {
                                 dths8 = dths4;
                             }
@@ -1123,7 +1123,7 @@ namespace WELSATRA
                             {
                                 dths9 = dths8;
                             }
-                            if (dths8 < dths5)
+                            if (dths8 <= dths5)
                             {
                                 dths9 = dths5;
                             }
@@ -1371,7 +1371,7 @@ namespace WELSATRA
                                 // as1 2, as2 3, as3 4, as4 6.
                                 as1 = Takhfif1;
                             }
-                            if (Takhfif1 < Takhfif2)
+                            if (Takhfif1 <= Takhfif2)
                             {
                                 as1 = Takhfif2;
                             }
@@ -1379,7 +1379,7 @@ namespace WELSATRA
                             {
                                 as2 = as1;
                             }
-                            if (as1 < Takhfif3)
+                            if (as1 <= Takhfif3)
                             {
                                 as2 = Takhfif3;
                             }
@@ -1387,7 +1387,7 @@ namespace WELSATRA
                             {
                                 as3 = as2;
                             }
-                            if (as2 < Takhfif4)
+                            if (as2 <= Takhfif4)
                             {
                                 as3 = Takhfif4;
                             }
@@ -1395,7 +1395,7 @@ namespace WELSATRA
                             {
                                 as4 = as3;
                             }
-                            if (as3 < Takhfif5)
+                            if (as3 <= Takhfif5)
                             {
                                 as4 = Takhfif5;
                             }
@@ -1492,7 +1492,7 @@ namespace WELSATRA
                                 // Chain over dt1 to dt5 into dt9, the value stored as Dts.
                                 dt6 = dt1;
                             }
-                            if (dt1 < dt2)
+                            if (dt1 <= dt2)
                             {
                                 dt6 = dt2;
                             }
@@ -1500,7 +1500,7 @@ namespace WELSATRA
                             {
                                 dt7 = dt6;
                             }
-                            if (dt6 < dt3)
+                            if (dt6 <= dt3)
                             {
                                 dt7 = dt3;
                             }
@@ -1508,7 +1508,7 @@ namespace WELSATRA
                             {
                                 dt8 = dt7;
                             }
-                            if (dt7 < dt4)
+                            if (dt7 <= dt4)
                             {
                                 dt8 = dt4;
                             }
@@ -1516,7 +1516,7 @@ namespace WELSATRA
                             {
                                 dt9 = dt8;
                             }
-                            if (dt8 < dt5)
+                            if (dt8 <= dt5)
                             {
                                 dt9 = dt5;
                             }
@@ -1612,7 +1612,7 @@ namespace WELSATRA
                             {
                                 dths6 = dths1;
                             }
-                            if (dths1 < dths2)
+                            if (dths1 <= dths2)
                             {
                                 dths6 = dths2;
                             }
@@ -1620,7 +1620,7 @@ namespace WELSATRA
                             {
                                 dths7 = dths6;
                             }
-                            if (dths6 < dths3)
+                            if (dths6 <= dths3)
                             {
                                 dths7 = dths3;
                             }
@@ -1628,7 +1628,7 @@ namespace WELSATRA
                             {
                                 dths8 = dths7;
                             }
-                            if (dths7 < dths4)
+                            if (dths7 <= dths4)
                             {
                                 dths8 = dths4;
                             }
@@ -1636,7 +1636,7 @@ namespace WELSATRA
                             {
                                 dths9 = dths8;
                             }
-                            if (dths8 < dths5)
+                            if (dths8 <= dths5)
                             {
                                 dths9 = dths5;
                             }

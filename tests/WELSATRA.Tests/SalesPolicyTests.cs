@@ -276,6 +276,15 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Price_table_keeps_the_discounts_that_two_policies_give_alike()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 80000, 150000, 120000);
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala1,VipKala1,VipKala2,DarsadJayeze,DTH,DTHKF) values (97001,'S97001',null,10,3,2),(97001,null,'S97001',10,3,2)");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Assert.Equal("15|102,000", Row(Table(main, "97001", "", "", "0", "20"), "S97001", 10, 13));
+        }
+
+        [Fact]
         public void Price_table_takes_the_last_filter_given_and_paints_a_negative_margin_red()
         {
             Groups();
