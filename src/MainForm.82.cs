@@ -38,6 +38,7 @@ namespace WELSATRA
         /// </summary>
         private void بروزرسانیقیمتهاToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            SqlConnection cn = new SqlConnection();
 
             try
             {
@@ -76,12 +77,13 @@ namespace WELSATRA
 				// whatever the dialog saved by then. It runs however the dialog was closed, since
 				// the dialog result is not checked.
 				_saf.ShowDialog();
+				_saf.Dispose();
 
 
 
 				// This empty connection is always replaced by exactly one of the two branches,
 				// because NoeKarbar either equals "1" or does not.
-				SqlConnection cn = new SqlConnection();
+				cn = new SqlConnection();
 
 				if (NoeKarbar != "1")
 				{
@@ -283,7 +285,7 @@ namespace WELSATRA
 						{
 							MaxVip1 = Vip1;
 						}
-						if (Vip1 < Vip2)
+						if (Vip1 <= Vip2)
 						{
 							MaxVip1 = Vip2;
 						}
@@ -291,7 +293,7 @@ namespace WELSATRA
 						{
 							MaxVip2 = MaxVip1;
 						}
-						if (MaxVip1 < Vip3)
+						if (MaxVip1 <= Vip3)
 						{
 							MaxVip2 = Vip3;
 						}
@@ -299,7 +301,7 @@ namespace WELSATRA
 						{
 							MaxVip3 = MaxVip2;
 						}
-						if (MaxVip2 < Vip4)
+						if (MaxVip2 <= Vip4)
 						{
 							MaxVip3 = Vip4;
 						}
@@ -307,7 +309,7 @@ namespace WELSATRA
 						{
 							MaxVip = MaxVip3;
 						}
-						if (MaxVip3 < Vip5)
+						if (MaxVip3 <= Vip5)
 						{
 							MaxVip = Vip5;
 						}
@@ -403,7 +405,7 @@ namespace WELSATRA
 						{
 							MaxTakhfif1 = Takhfif1;
 						}
-						if (Takhfif1 < Takhfif2)
+						if (Takhfif1 <= Takhfif2)
 						{
 							MaxTakhfif1 = Takhfif2;
 						}
@@ -411,7 +413,7 @@ namespace WELSATRA
 						{
 							MaxTakhfif2 = MaxTakhfif1;
 						}
-						if (MaxTakhfif1 < Takhfif3)
+						if (MaxTakhfif1 <= Takhfif3)
 						{
 							MaxTakhfif2 = Takhfif3;
 						}
@@ -419,7 +421,7 @@ namespace WELSATRA
 						{
 							MaxTakhfif3 = MaxTakhfif2;
 						}
-						if (MaxTakhfif2 < Takhfif4)
+						if (MaxTakhfif2 <= Takhfif4)
 						{
 							MaxTakhfif3 = Takhfif4;
 						}
@@ -427,7 +429,7 @@ namespace WELSATRA
 						{
 							MaxTakhfif = MaxTakhfif3;
 						}
-						if (MaxTakhfif3 < Takhfif5)
+						if (MaxTakhfif3 <= Takhfif5)
 						{
 							MaxTakhfif = Takhfif5;
 						}
@@ -512,7 +514,7 @@ namespace WELSATRA
 						{
 							SMatlabKhalesF = SMatlabKhalesA;
 						}
-						if (SMatlabKhalesA < SMatlabKhalesB)
+						if (SMatlabKhalesA <= SMatlabKhalesB)
 						{
 							SMatlabKhalesF = SMatlabKhalesB;
 						}
@@ -520,7 +522,7 @@ namespace WELSATRA
 						{
 							SMatlabKhales = SMatlabKhalesF;
 						}
-						if (SMatlabKhalesF < SMatlabKhalesC)
+						if (SMatlabKhalesF <= SMatlabKhalesC)
 						{
 							SMatlabKhales = SMatlabKhalesC;
 						}
@@ -528,7 +530,7 @@ namespace WELSATRA
 						{
 							SumTakhfif = SMatlabKhales;
 						}
-						if (SMatlabKhales < SMatlabKhalesD)
+						if (SMatlabKhales <= SMatlabKhalesD)
 						{
 							SumTakhfif = SMatlabKhalesD;
 						}
@@ -536,7 +538,7 @@ namespace WELSATRA
 						{
 							SumTakhfifA = SumTakhfif;
 						}
-						if (SumTakhfif < SMatlabKhalesE)
+						if (SumTakhfif <= SMatlabKhalesE)
 						{
 							SumTakhfifA = SMatlabKhalesE;
 						}
@@ -721,6 +723,10 @@ namespace WELSATRA
 				// Rows inserted before the failure remain in Tbl_CharchoobForoosh, but the grid is
 				// not rebound.
 				MessageBox.Show(f.ToString());
+            }
+            finally
+            {
+                cn.Dispose();
             }
 		}
 
