@@ -6,7 +6,8 @@
  * together with grouped totals from Tbl_PishFactor. It does this for the one selected row, or for
  * every row in the grid when more than one is selected. It then picks the largest packaging unit
  * with a nonzero count and hands everything to TahlilSood. Exceptions in either action are caught
- * and produce no message.
+ * and produce no message, except that a failure while gathering profit data shows one and opens no
+ * dialog.
  */
 using System;
 using System.Linq;
@@ -119,8 +120,7 @@ namespace WELSATRA
                                 #region tahlil npalet and spalet and mablagh takhfif naghdi
                                 // Collects column 22 of each row as the lookup code and sums
                                 // columns 11 and 9 in the same pass. A null cell throws here, so
-                                // no query runs, the database totals stay zero, and the column
-                                // sums keep only the rows read so far.
+                                // no query runs and no dialog opens.
                                 string[] barcode = new string[GV_Charchoob.Rows.Count];
                                 for (int j = 0; j < GV_Charchoob.Rows.Count; j++)
                                 {
@@ -128,10 +128,9 @@ namespace WELSATRA
                                     HazinehaHKHC = HazinehaHKHC + double.Parse(GV_Charchoob.Rows[j].Cells[11].Value.ToString());
                                     HazinehaMNBETHKF = HazinehaMNBETHKF + double.Parse(GV_Charchoob.Rows[j].Cells[9].Value.ToString());
                                 }
-                                // Opens one connection and runs one query per collected code. A
-                                // code that appears in two grid rows is queried and added twice:
-                                // if the table holds 5 pallets for that code, PPalet ends at 10.
-                                foreach (string code in barcode)
+                                // Opens one connection and runs one query per distinct collected
+                                // code, so a code that appears in two grid rows is added once.
+                                foreach (string code in barcode.Distinct())
                                 {
                                     SqlConnection con = new SqlConnection();
                                     if (NoeKarbar != "1")
@@ -143,6 +142,8 @@ namespace WELSATRA
                                         con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                                     }
 
+                                    using (con)
+                                    {
                                     con.Open();
                                     // Grouping by item group and warehouse lets one code return
                                     // several rows. When there are no matching records, no rows
@@ -156,8 +157,7 @@ namespace WELSATRA
                                         // Each returned row adds to the running totals, while
                                         // CodeGorohKala and CodeAnbar keep only the last row read.
                                         // A NULL sum turns into an empty string, int.Parse throws,
-                                        // and the inner catch keeps whatever had been summed so
-                                        // far.
+                                        // and the inner catch reports the failure.
                                         PPalet = PPalet + int.Parse(ss[1].ToString());
                                         PKarton = PKarton + int.Parse(ss[2].ToString());
                                         PBaste = PBaste + int.Parse(ss[3].ToString());
@@ -168,18 +168,19 @@ namespace WELSATRA
                                         TakhfifNaghdi = TakhfifNaghdi + double.Parse(ss[7].ToString());
                                     }
                                     con.Close();
+                                    }
                                 }
                                 #endregion
                             }
-                            catch
+                            catch (Exception ex)
                             {
-
+                                MessageBox.Show(ex.Message);
+                                return;
                             }
 
                             {
 
-                                // Reached even when the queries failed, so the dialog still opens
-                                // with partial or zero totals.
+                                // Reached only when the data was gathered without error.
                                 TahlilSood tahloo = new TahlilSood();
                                 {
                                     // Chooses the unit by priority: pallet, then carton, then
@@ -299,8 +300,7 @@ namespace WELSATRA
                             {
                                 #region tahlil npalet and spalet and mablagh takhfif naghdi
                                 // All three cells are read before any connection opens. A null
-                                // cell throws here, and the dialog then opens with every value
-                                // still zero or empty.
+                                // cell throws here, and no dialog opens.
                                 code = ((GV_Charchoob.SelectedRows[0].Cells[22].Value.ToString()));
                                 HazinehaHKHC = double.Parse(GV_Charchoob.SelectedRows[0].Cells[11].Value.ToString());
                                 HazinehaMNBETHKF = double.Parse(GV_Charchoob.SelectedRows[0].Cells[9].Value.ToString());
@@ -314,6 +314,8 @@ namespace WELSATRA
                                     con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                                 }
 
+                                using (con)
+                                {
                                 con.Open();
                                 // Same grouped query as the multi-row path, run once for this
                                 // row's code.
@@ -321,32 +323,31 @@ namespace WELSATRA
                                 cmd.Parameters.AddWithValue("@code", code);
 
                                 SqlDataReader ss = cmd.ExecuteReader();
-                                // Unlike the multi-row path, these lines replace the values rather
-                                // than add to them. When the code spans several item-group and
-                                // warehouse pairs, only the last row read reaches the dialog: rows
-                                // with 4 and 6 pallets give PPalet 6 or 4, depending on read
-                                // order.
+                                // As in the multi-row path, counts and amounts are added across
+                                // all returned rows, while CodeGorohKala and CodeAnbar keep only
+                                // the last row read.
                                 while (ss.Read())
                                 {
-                                    PPalet = int.Parse(ss[1].ToString());
-                                    PKarton = int.Parse(ss[2].ToString());
-                                    PBaste = int.Parse(ss[3].ToString());
-                                    PTedad = int.Parse(ss[0].ToString());
+                                    PPalet = PPalet + int.Parse(ss[1].ToString());
+                                    PKarton = PKarton + int.Parse(ss[2].ToString());
+                                    PBaste = PBaste + int.Parse(ss[3].ToString());
+                                    PTedad = PTedad + int.Parse(ss[0].ToString());
                                     CodeGorohKala = ss[4].ToString();
                                     CodeAnbar = ss[5].ToString();
-                                    HazinehaTakhfifNaghdi = double.Parse(ss[6].ToString());
-                                    TakhfifNaghdi = double.Parse(ss[7].ToString());
+                                    HazinehaTakhfifNaghdi = HazinehaTakhfifNaghdi + double.Parse(ss[6].ToString());
+                                    TakhfifNaghdi = TakhfifNaghdi + double.Parse(ss[7].ToString());
                                 }
                                 con.Close();
+                                }
                                 #endregion
                             }
-                            catch
+                            catch (Exception ex)
                             {
-
+                                MessageBox.Show(ex.Message);
+                                return;
                             }
 
-                                // Created even if the query failed, so the analysis opens with
-                                // whatever values were set before the exception.
+                                // Created only when the data was gathered without error.
                                 TahlilSood tahloo = new TahlilSood();
                                 // Same unit priority and same empty-vazi case for negative counts
                                 // as the multi-row path.
