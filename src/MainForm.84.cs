@@ -33,8 +33,8 @@ namespace WELSATRA
 
         /// <summary>
         /// Looks up the login ID for the chosen name in Table_User_Login and writes it to
-        /// Txt_CodeShakhs_Dastresi. Any exception is swallowed, so a failed connection or query
-        /// leaves the code box as it was.
+        /// Txt_CodeShakhs_Dastresi. Any exception is shown to the user, and a failed connection or
+        /// query leaves the code box as it was.
         /// </summary>
         private void Txt_NameShakhs_Dastresi_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -62,6 +62,8 @@ namespace WELSATRA
                     con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
 
+                using (con)
+                {
                 con.Open();
                 SqlCommand com = new SqlCommand("Select ID From Table_User_Login where NameShakhs =@NameShakhs", con);
                 com.Parameters.AddWithValue("@NameShakhs", Txt_NameShakhs_Dastresi.Text);
@@ -73,10 +75,12 @@ namespace WELSATRA
                     Txt_CodeShakhs_Dastresi.Text = dr[0].ToString();
                 }
                 con.Close();
+                }
 
             }
-            catch
+            catch (Exception z)
             {
+                MessageBox.Show(z.ToString());
             }
 
         }
@@ -136,6 +140,8 @@ namespace WELSATRA
 
 
 
+                    using (con)
+                    {
                     con.Open();
                     // Only partner rows (Hamkar not '0') whose NAME matches exactly are shown. ROW
                     // numbers them from 1 in ID order.
@@ -181,6 +187,7 @@ namespace WELSATRA
                     }
                     con.Close();
                     Txt_MasoolAsli.Text = q;
+                    }
                     #endregion
                 }
                 // Empty name: the responsible and family boxes are cleared and the grid returns to
@@ -360,8 +367,14 @@ namespace WELSATRA
                     // parse failure jumps to the catch, so nothing is deleted.
                     com2.Parameters.AddWithValue("@ID", int.Parse(GV_Hamkaran.SelectedRows[0].Cells[3].Value.ToString()));
                     con.Open();
-                    com2.ExecuteNonQuery();
-                    con.Close();
+                    try
+                    {
+                        com2.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        con.Close();
+                    }
                     MessageBox.Show("اطلاعات فرد مورد نظر با موفقیت حذف گردید");
                 }
                 else
