@@ -4,8 +4,8 @@
  * the guarantor only when that count is zero, then rebuilds GV_Tazamin from a fresh grouped query.
  * The account-code key handler opens the Sarfadlha picker over top-level chart rows, copies the
  * chosen code and name into two text boxes, then looks up that account's ValueCode into masir5.
- * Both handlers build connection strings from form fields, and each discards any exception in an
- * empty catch.
+ * Both handlers build connection strings from form fields, and each reports any exception in a
+ * message box.
  */
 using System;
 using System.Data;
@@ -23,16 +23,15 @@ namespace WELSATRA
         /// <summary>
         /// The guarantor code comes from column 3 of the first selected row, which must stay in
         /// step with the reload query below, where column 3 is Tbl_Tazamin.CodeZamen. With no
-        /// selected row, SelectedRows[0] throws, the catch swallows it and the grid is not
+        /// selected row, SelectedRows[0] throws, the catch shows the error and the grid is not
         /// reloaded.
         /// </summary>
         private void حذفضامنموردنظرToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
+            SqlConnection Sconection = new SqlConnection();
             try
             {
-
-                SqlConnection Sconection = new SqlConnection();
                 // The empty connection above is replaced at once, and this one is opened and
                 // closed around each command rather than held open.
                 Sconection = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";" + "Initial Catalog=" + BANK + ";" + "User ID=" + USER + ";" + "Password=" + PASSWORD + ";");
@@ -184,10 +183,10 @@ namespace WELSATRA
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
-
+                Sconection.Close();
+                MessageBox.Show(ex.Message);
             }
 
 
@@ -206,11 +205,11 @@ namespace WELSATRA
         /// </summary>
         private void Txt_CodeHesabAsli2_KeyDown(object sender, KeyEventArgs e)
         {
+            SqlConnection Sconection = new SqlConnection();
             try
             {
                 if (e.KeyData == Keys.Space)
                 {
-                    SqlConnection Sconection = new SqlConnection();
                     // NoeKarbar "1" selects the MANAGE connection for both queries in this
                     // handler. The picker below, however, always receives the ordinary SERVER,
                     // USER, PASSWORD and BANK.
@@ -250,10 +249,16 @@ namespace WELSATRA
                     FrmTafziliSarfasl1.ShowDialog();
                     Txt_CodeHesabAsli2.Text = FrmTafziliSarfasl1.CodeHesan;
                     Txt_NameHesabAsli2.Text = FrmTafziliSarfasl1.NameHesan;
+                    // The path goes with the account shown: none when the picker was closed
+                    // without a choice.
+                    masir5 = "";
+                    if (Txt_CodeHesabAsli2.Text == "")
+                    {
+                        return;
+                    }
                     Sconection.Open();
-                    // The code text must parse as an int. If the picker leaves it empty or
-                    // non-numeric, this throws, the catch swallows it and masir5 keeps its
-                    // previous value.
+                    // The code text must parse as an int. If it doesn't, this throws and the
+                    // catch shows the error.
                     SqlCommand cmd55 = new SqlCommand("select ValueCode from Table_Sarfasl_Hesab  where ID=N'" + Int32.Parse(Txt_CodeHesabAsli2.Text) + "'", Sconection);
 
                     IDataReader reader5 = cmd55.ExecuteReader();
@@ -270,10 +275,10 @@ namespace WELSATRA
 
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
-
+                Sconection.Close();
+                MessageBox.Show(ex.Message);
             }
 
 
