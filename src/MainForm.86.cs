@@ -665,7 +665,8 @@ namespace WELSATRA
         {
             try
             {
-                SqlConnection myConnection8 = new SqlConnection("Data Source=" + this.SERVER + ";Initial Catalog=" + this.BANK + ";User ID=" + this.USER + ";Password=" + this.PASSWORD + ";");
+                using (SqlConnection myConnection8 = new SqlConnection("Data Source=" + this.SERVER + ";Initial Catalog=" + this.BANK + ";User ID=" + this.USER + ";Password=" + this.PASSWORD + ";"))
+                {
 
                 myConnection8.Open();
 
@@ -680,6 +681,7 @@ namespace WELSATRA
                     Txt_NameHesab_T.Text = myReader8[0].ToString();
                 }
                 myConnection8.Close();
+                }
 
             }
             catch (Exception ex)
@@ -767,7 +769,8 @@ namespace WELSATRA
 
 
                 myConnection.Open();
-
+                try
+                {
                 // Joins each invoice to Tbl_USER through CodeMoshtari, so invoices whose customer
                 // ID has no user row are left out. Only rows with the registered-for-sale Vaziat
                 // are kept. ROW_NUMBER is computed over all these rows before the weekday filter
@@ -892,9 +895,13 @@ namespace WELSATRA
                     }
 
                 }
+                }
+                finally
+                {
                 // The total is computed from G_7 rather than from the reader, so the connection
                 // can be closed first.
                 myConnection.Close();
+                }
                 // Sums column 6 of every row now in G_7, removing thousands commas first:
                 // "1,250,000" becomes 1250000. An Int64 holds the total, and N0 formats it back
                 // with group separators and no decimals. A missing cell value counts as 0; a value
