@@ -2,9 +2,9 @@
  * Refreshes the window's data each time it is activated: it picks one of two SQL Server connection
  * settings, runs one query per grid, binds each resulting DataTable to a Telerik grid, then styles
  * the grid's columns by position. All queries share one SqlConnection, which is opened and closed
- * around each fill. The work is split into two try blocks with empty catch handlers. A failure in
+ * around each fill. The work is split into two try blocks whose catch handlers show the error. A failure in
  * the terminal query therefore leaves the other grids unaffected. A failure anywhere in the second
- * block silently skips every step after it in that block, including all cheque grids.
+ * block skips every step after it in that block, including all cheque grids.
  */
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -20,6 +20,9 @@ namespace WELSATRA
 {
 	public partial class MainForm : RadForm
 	{
+		// Closing a message box activates the form again, so each refresh error is shown once.
+		private string ActivatedError;
+
 		/// <summary>
 		/// Runs on every activation, so every query is re-run and every grid is rebound each time
 		/// the form regains focus.
@@ -66,7 +69,7 @@ namespace WELSATRA
 					";"
 				}));
 			}
-			// Loads the terminal grid. If any step throws, the exception is discarded and the grid
+			// Loads the terminal grid. If any step throws, the exception is shown and the grid
 			// keeps whatever it showed before.
 			try
 			{
@@ -123,9 +126,11 @@ namespace WELSATRA
 			}
 			catch (Exception ex)
 			{
+				if (ex.Message != ActivatedError)
+					MessageBox.Show(ActivatedError = ex.Message);
 			}
 			// Covers the voucher grid and all four cheque grids. An exception at any point, such
-			// as a bad query or a missing column index, silently skips everything after it in this
+			// as a bad query or a missing column index, is shown and skips everything after it in this
 			// block.
 			try
 			{
@@ -166,10 +171,10 @@ namespace WELSATRA
 				this.GV_SanadGheireMovazene.Columns[6].Width = 120;
 				this.GV_SanadGheireMovazene.Columns[6].FormatString = "{0:#,###} ";
 				this.GV_SanadGheireMovazene.Columns[6].TextAlignment = ContentAlignment.MiddleCenter;
-				this.GV_SanadGheireMovazene.Columns[7].HeaderText = "تاریخ ثبت";
+				this.GV_SanadGheireMovazene.Columns[7].HeaderText = "نوع سند";
 				this.GV_SanadGheireMovazene.Columns[7].Width = 100;
 				this.GV_SanadGheireMovazene.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
-				this.GV_SanadGheireMovazene.Columns[8].HeaderText = "نوع سند";
+				this.GV_SanadGheireMovazene.Columns[8].HeaderText = "تاریخ ثبت";
 				this.GV_SanadGheireMovazene.Columns[8].Width = 120;
 				this.GV_SanadGheireMovazene.Columns[8].TextAlignment = ContentAlignment.MiddleCenter;
 				this.GV_SanadGheireMovazene.Columns[9].HeaderText = "دسته بندی";
@@ -370,14 +375,17 @@ namespace WELSATRA
 				this.GV_AsnadPardakhti.Columns[12].TextAlignment = ContentAlignment.MiddleCenter;
 				this.GV_AsnadPardakhti.Columns[13].Width = 150;
 				this.GV_AsnadPardakhti.Columns[13].TextAlignment = ContentAlignment.MiddleCenter;
-				// This is the last step of the second block. An exception here is discarded like
+				// This is the last step of the second block. An exception here is shown like
 				// the others, after the earlier grids have already been filled.
 				this.GV_AsnadPardakhti.Columns[14].Width = 150;
 				this.GV_AsnadPardakhti.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
 			}
 			catch (Exception ex2)
 			{
+				if (ex2.Message != ActivatedError)
+					MessageBox.Show(ActivatedError = ex2.Message);
 			}
+			sqlConnection.Dispose();
 		}
 	}
 }

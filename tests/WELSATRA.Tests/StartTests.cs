@@ -87,6 +87,7 @@ namespace WELSATRA.Tests
             Assert.Equal("10", unbalanced.Rows[0].Cells[1].Value);
             Assert.Equal("1,234,567 ", unbalanced.Rows[0].Cells[3].FormattedValue);
             Assert.Equal(System.Drawing.Color.Red, unbalanced.Rows[0].Cells[6].Style.ForeColor);
+            Assert.Equal("نوع سند", unbalanced.Columns[7].HeaderText);
 
             Assert.Equal(2, Ui.Find<RadGridView>(main, "GV_AsnadDaryafti").Rows.Count);
             Assert.Equal("1405/01/10", Ui.Find<RadGridView>(main, "GV_VosooCheck").Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single().Cells[2].Value);
