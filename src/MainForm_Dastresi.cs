@@ -4,8 +4,9 @@
  * person's name from Table_User_Login, and a second connection to read that person's row of
  * numeric flags from Tbl_Sath_Dastresi. Both lookups pick the server and credentials the same way,
  * from the form's NoeKarbar value. Each flag is taken by column position, parsed as an integer and
- * mapped to one checkbox: 1 ticks it and 0 clears it. Each lookup has its own try block with an
- * empty catch, so a failure stops that lookup and leaves the screen as far as it had got.
+ * mapped to one checkbox: 1 ticks it and 0 clears it. Each lookup has its own try block, so a
+ * failure stops that lookup; the name lookup then shows the dash, and the permission lookup leaves
+ * the screen as far as it had got.
  */
 using System;
 using System.Data;
@@ -161,10 +162,11 @@ namespace WELSATRA
             // pair handled in both mapping regions below.
             checkBox_Deletsanad.Checked = false;
             checkBox_EditSanad.Checked = false;
-            // Everything in this block is skipped from the first exception on, and the empty catch
+            // Everything in this block is skipped from the first exception on, and the catch
             // hides that exception. A non-numeric code, a server that cannot be reached or a
-            // failed query therefore leaves the name box as it was. Control then goes on to the
+            // failed query therefore leaves the dash in the name box. Control then goes on to the
             // permission lookup, which parses the same text again.
+            SqlConnection cn = null;
             try
             {
                 // An empty code box is turned into the code 0 before any parsing. Without this,
@@ -182,8 +184,6 @@ namespace WELSATRA
                 // One connection variable is used for the name lookup. Exactly one of the two
                 // branches below assigns the real connection, because they test NoeKarbar == "1"
                 // and its negation.
-                SqlConnection cn;
-
                 cn = new SqlConnection();
 
 
@@ -214,8 +214,7 @@ namespace WELSATRA
                 }
 
                 // Opening fails with a SqlException when the server, database or login is wrong.
-                // The catch below absorbs that exception, and the name box keeps its previous
-                // text.
+                // The catch below absorbs that exception, and the name box shows the dash.
                 cn.Open();
 
 
@@ -247,17 +246,20 @@ namespace WELSATRA
             }
             catch
             {
-
+                Txt_NameShakhs_Dastresi.Text = "-";
+            }
+            finally
+            {
+                if (cn != null) cn.Close();
             }
             // The permission lookup does not depend on the name lookup having succeeded. It reads
             // the code box again, which by now holds "0" if it was empty on entry.
+            SqlConnection cn9 = null;
             try
             {
                 // A separate connection is used for the permission lookup, chosen by exactly the
                 // same NoeKarbar rule as above. If that rule changes, both copies must change
                 // together, or the name and the flags could come from different databases.
-                SqlConnection cn9;
-
                 cn9 = new SqlConnection();
 
 
@@ -2022,6 +2024,10 @@ namespace WELSATRA
             {
 
 
+            }
+            finally
+            {
+                if (cn9 != null) cn9.Close();
             }
         }
     }
