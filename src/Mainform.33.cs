@@ -53,9 +53,9 @@ namespace WELSATRA
             {
                 MessageBox.Show(ess.ToString());
             }
+            SqlConnection con = new SqlConnection();
             try
             {
-                SqlConnection con = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     // The connection string is built by plain concatenation of the stored
@@ -89,8 +89,13 @@ namespace WELSATRA
 
 
             }
-            catch
+            catch (Exception es)
             {
+                MessageBox.Show(es.ToString());
+            }
+            finally
+            {
+                con.Close();
             }
 
         }
@@ -101,9 +106,9 @@ namespace WELSATRA
         /// </summary>
         private void حذفمسئولپخشToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            SqlConnection con = new SqlConnection();
             try
             {
-                SqlConnection con = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -114,8 +119,8 @@ namespace WELSATRA
                 }
                 con.Open();
                 // The code cell goes through int.Parse before being put back into the SQL text.
-                // With no selected row or a non-numeric code, this line throws, the catch swallows
-                // it, nothing is deleted and no message appears.
+                // With no selected row or a non-numeric code, this line throws, nothing is deleted
+                // and the catch shows the exception text.
                 SqlCommand cmd = new SqlCommand("Delete Tbl_MasoolPakhsh where CodeMasool=N'" + int.Parse(Gv_MasoolPakhsh.SelectedRows[0].Cells[1].Value.ToString()) + "'", con);
                 cmd.ExecuteNonQuery();
                 con.Close();
@@ -143,14 +148,19 @@ namespace WELSATRA
 
 
             }
-            catch
+            catch (Exception es)
             {
+                MessageBox.Show(es.ToString());
+            }
+            finally
+            {
+                con.Close();
             }
         }
 
         /// <summary>
-        /// Refresh button: runs the same staff query as the add and delete handlers, but unlike
-        /// them it shows the full exception text when the load fails.
+        /// Refresh button: runs the same staff query as the add and delete handlers and, like
+        /// them, shows the full exception text when the load fails.
         /// </summary>
         private void radButton62_Click(object sender, EventArgs e)
         {
@@ -233,13 +243,13 @@ namespace WELSATRA
                 Txt_CodeKala_CharChoob.Text = "0";
                 Txt_NameKala_CharChoob.Text ="-";
             }
+            SqlConnection con = new SqlConnection();
             try
             {
                 // The group and warehouse boxes are cleared before the query, so they end up empty
                 // even when the lookup fails.
                 Txt_Groupkala_Charchob.Text = "";
                 Txt_NamAnbarCharchob.Text = "";
-                SqlConnection con = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -265,6 +275,10 @@ namespace WELSATRA
             }
             catch 
             {
+            }
+            finally
+            {
+                con.Close();
             }
         }
 
@@ -447,8 +461,9 @@ namespace WELSATRA
                 
 
             }
-            catch
+            catch (Exception es)
             {
+                MessageBox.Show(es.ToString());
             }
 
         }
@@ -594,10 +609,17 @@ namespace WELSATRA
                 frm.PASSWORD = MANAGEPASSWORD;
                 frm.BANK = MANAGEBANK;
             }
-            // There is no try block here, so a double-click with no selected row throws out of
-            // this handler.
-            frm.ShomareResid = GV_GozareshListPakhsh.SelectedRows[0].Cells[2].Value.ToString();
-            frm.ShowDialog();
+            // A double-click with no selected row or an empty cell shows the exception text
+            // instead of opening the form.
+            try
+            {
+                frm.ShomareResid = GV_GozareshListPakhsh.SelectedRows[0].Cells[2].Value.ToString();
+                frm.ShowDialog();
+            }
+            catch (Exception es)
+            {
+                MessageBox.Show(es.ToString());
+            }
         }
     }
 }
