@@ -22,9 +22,10 @@ namespace WELSATRA
                 this.radLabel16.Text = "شماره حواله :";
                 this.radLabel17.Text = "نوع حواله :";
             }
+            SqlConnection baseSqlConnection = null;
             try
             {
-                SqlConnection baseSqlConnection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                baseSqlConnection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 // The date is built as yyyy/MM/dd with zero padding. For example, month 7 and day
                 // 5 become "07" and "05".
                 Txt_Tarikh.Text = PC.GetYear(DateTime.Now).ToString("0000") + "/" + PC.GetMonth(DateTime.Now).ToString("00") + "/" + PC.GetDayOfMonth(DateTime.Now).ToString("00");
@@ -123,6 +124,8 @@ namespace WELSATRA
             }
             catch (Exception ex)
             {
+                if (baseSqlConnection != null)
+                    baseSqlConnection.Close();
                 // The full exception text, including the stack trace, is shown to the user.
                 MessageBox.Show(ex.ToString());
             }
@@ -130,20 +133,23 @@ namespace WELSATRA
 
         private void Txt_CodeKala_TextChanged(object sender, EventArgs e)
         {
+            SqlConnection baseSqlConnection = null;
             try
             {
-                SqlConnection baseSqlConnection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                baseSqlConnection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 baseSqlConnection.Open();
                 SqlCommand cmd2 = new SqlCommand("Select NameAnbar,NameGorohKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,NoeBasteBandi,CodeAnbar,CodeGrohKala,RaveshGheimatGozari From Tbl_TarifKala Where CodeKala=@CodeKala", baseSqlConnection);
-                // int.Parse rejects empty or non-numeric text, and the empty catch then leaves
+                // int.Parse rejects empty or non-numeric text, and the catch then leaves
                 // every field as it was. Round-tripping through int also normalises the code, so
                 // "007" is sent as "7".
                 cmd2.Parameters.AddWithValue("@CodeKala", int.Parse(Txt_CodeKala.Text).ToString());
                 IDataReader IDataReader1 = cmd2.ExecuteReader();
-                // When no item matches, the fields keep the previous item's values. When several
-                // match, the last row wins.
+                // When no item matches, the item fields are cleared. When several match, the last
+                // row wins.
+                bool found = false;
                 while (IDataReader1.Read())
                 {
+                    found = true;
                     Txt_NameAnbar.Text = IDataReader1[0].ToString();
                     Txt_GroupKala.Text = IDataReader1[1].ToString();
                     Txt_NameKala.Text = IDataReader1[2].ToString();
@@ -163,6 +169,22 @@ namespace WELSATRA
 
                 }
                 baseSqlConnection.Close();
+                if (!found)
+                {
+                    Txt_NameAnbar.Text = "";
+                    Txt_GroupKala.Text = "";
+                    Txt_NameKala.Text = "";
+                    NoeBasteBandi = "";
+                    palet = 0;
+                    karton = 0;
+                    baste = 0;
+                    tedad = 0;
+                    tedadkol = 0;
+                    Txt_NoeBastebandi.Text = "";
+                    CodeAnbar = 0;
+                    groupcode = 0;
+                    ravesh = "";
+                }
                 Txt_EtelaatKala.Items.Clear();
                 baseSqlConnection.Open();
                 // Only batches with stock above zero are offered.
@@ -174,8 +196,13 @@ namespace WELSATRA
                 baseSqlConnection.Close();
 
             }
-            catch
+            catch (Exception ex)
             {
+                if (baseSqlConnection != null)
+                    baseSqlConnection.Close();
+                int codeValue;
+                if (int.TryParse(Txt_CodeKala.Text, out codeValue))
+                    MessageBox.Show(ex.ToString());
             }
             
         }
@@ -214,8 +241,8 @@ namespace WELSATRA
             if (Txt_Tedad.Text == "")
                 Txt_Tedad.Text = "0";
 
-            // The fifteen blocks below each match one distinct pattern of zero and non-zero
-            // factors, so at most one of them runs. When all four factors are 0, or the required
+            // The blocks below cover the fifteen patterns of zero and non-zero factors, and at
+            // most one of them runs. When all four factors are 0, or the required
             // entry box is "0", Txt_TedadKol keeps its old value.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
@@ -283,10 +310,12 @@ namespace WELSATRA
                 if (Txt_Palet.Text != "0" && Txt_Tedad.Text != "0")
                     Txt_TedadKol.Text = (((int.Parse(Txt_Palet.Text)) * palet * tedad) + (int.Parse(Txt_Tedad.Text))).ToString();
             }
-            // This case applies only while Txt_Baste is "0". A non-zero Txt_Baste matches no case
-            // and leaves the total unchanged.
+            // The first case applies while Txt_Baste is "0". The second adds a non-zero Txt_Baste
+            // as loose units.
             if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Palet.Text != "0" && Txt_Baste.Text == "0")
                 Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text)) * palet * baste).ToString();
+            if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Palet.Text != "0" && Txt_Baste.Text != "0")
+                Txt_TedadKol.Text = (((int.Parse(Txt_Palet.Text)) * palet * baste) + (int.Parse(Txt_Baste.Text))).ToString();
             if (palet != 0 && karton == 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_Palet.Text != "0" && Txt_Baste.Text == "0")
@@ -369,8 +398,9 @@ namespace WELSATRA
                     Txt_NameBestan.Text = Name2;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
 
