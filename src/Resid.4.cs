@@ -41,24 +41,24 @@ namespace WELSATRA
                 }
             }
 
-            // A rejected packaging type leaves the typed value in the box and only skips the
-            // recalculation. This differs from the purchase-info check above, which resets the box
-            // to "0".
-            if (Txt_NoeBastebandi.Text == "عدد")
+            // A rejected packaging type resets the box to "0", as the purchase-info check above does.
+            if (Txt_NoeBastebandi.Text == "عدد" && Txt_Karton.Text != "0")
             {
 
                 var Msg = new MessageBoxInfo();
                 Msg.MATN = "نوع بسته بندی انتخاب شده برای فروش کالای مورد نظر بصورت عددی می باشد و شما نمیتوانید بصورت کارتن آن را خرید نمایید";
                 Msg.ShowDialog();
+                Txt_Karton.Text = "0";
                 return;
             }
 
 
-            if (Txt_NoeBastebandi.Text == "بسته")
+            if (Txt_NoeBastebandi.Text == "بسته" && Txt_Karton.Text != "0")
             {
                 var Msg = new MessageBoxInfo();
                 Msg.MATN = "نوع بسته بندی انتخاب شده برای فروش کالای مورد نظر بصورت بسته می باشد و شما نمیتوانید بصورت کارتن آن را خرید نمایید";
                 Msg.ShowDialog();
+                Txt_Karton.Text = "0";
                 return;
             }
 
@@ -322,14 +322,15 @@ namespace WELSATRA
                 }
             }
 
-            // Only the unit packaging type is rejected here. A pack type is accepted for pack
-            // entry.
-            if (Txt_NoeBastebandi.Text == "عدد")
+            // Only the unit packaging type is rejected here, and the box is reset to "0". A pack
+            // type is accepted for pack entry.
+            if (Txt_NoeBastebandi.Text == "عدد" && Txt_Baste.Text != "0")
             {
 
                 var Msg = new MessageBoxInfo();
                 Msg.MATN = "نوع بسته بندی انتخاب شده برای فروش کالای مورد نظر بصورت عددی می باشد و شما نمیتوانید بصورت بسته آن را خرید نمایید";
                 Msg.ShowDialog();
+                Txt_Baste.Text = "0";
                 return;
             }
 

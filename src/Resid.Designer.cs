@@ -23,24 +23,25 @@ namespace WELSATRA
             {
                 for (int j = 0; j <= GV_Resid.Rows.Count - 1; j++)
                 {
-                    if (int.Parse(GV_Resid.Rows[j].Cells[1].Value.ToString()) == int.Parse(Txt_CodeKala.Text))
+                    int codeKala;
+                    if (int.TryParse(Txt_CodeKala.Text, out codeKala) && int.Parse(GV_Resid.Rows[j].Cells[1].Value.ToString()) == codeKala)
                     {
                         try
                         {
-                            GV_Resid.SelectedRows[0].Cells[1].Value = Txt_CodeKala.Text;
-                            GV_Resid.SelectedRows[0].Cells[2].Value = Txt_NameKala.Text;
-                            GV_Resid.SelectedRows[0].Cells[3].Value = CodeAnbar;
-                            GV_Resid.SelectedRows[0].Cells[4].Value = Txt_NameAnbar.Text;
-                            GV_Resid.SelectedRows[0].Cells[5].Value = groupcode;
-                            GV_Resid.SelectedRows[0].Cells[6].Value = Txt_GroupKala.Text;
-                            GV_Resid.SelectedRows[0].Cells[7].Value = Txt_Palet.Text;
-                            GV_Resid.SelectedRows[0].Cells[8].Value = Txt_Karton.Text;
-                            GV_Resid.SelectedRows[0].Cells[9].Value = Txt_Baste.Text;
-                            GV_Resid.SelectedRows[0].Cells[10].Value = Txt_Tedad.Text;
-                            GV_Resid.SelectedRows[0].Cells[11].Value = Txt_TedadKol.Text;
-                            GV_Resid.SelectedRows[0].Cells[12].Value = Txt_NerkhPaye.Text;
-                            GV_Resid.SelectedRows[0].Cells[13].Value = Txt_NerkhKol.Text;
-                            GV_Resid.SelectedRows[0].Cells[15].Value =Txt_NoeResid.Text;
+                            GV_Resid.Rows[j].Cells[1].Value = Txt_CodeKala.Text;
+                            GV_Resid.Rows[j].Cells[2].Value = Txt_NameKala.Text;
+                            GV_Resid.Rows[j].Cells[3].Value = CodeAnbar;
+                            GV_Resid.Rows[j].Cells[4].Value = Txt_NameAnbar.Text;
+                            GV_Resid.Rows[j].Cells[5].Value = groupcode;
+                            GV_Resid.Rows[j].Cells[6].Value = Txt_GroupKala.Text;
+                            GV_Resid.Rows[j].Cells[7].Value = Txt_Palet.Text;
+                            GV_Resid.Rows[j].Cells[8].Value = Txt_Karton.Text;
+                            GV_Resid.Rows[j].Cells[9].Value = Txt_Baste.Text;
+                            GV_Resid.Rows[j].Cells[10].Value = Txt_Tedad.Text;
+                            GV_Resid.Rows[j].Cells[11].Value = Txt_TedadKol.Text;
+                            GV_Resid.Rows[j].Cells[12].Value = Txt_NerkhPaye.Text;
+                            GV_Resid.Rows[j].Cells[13].Value = Txt_NerkhKol.Text;
+                            GV_Resid.Rows[j].Cells[15].Value =Txt_NoeResid.Text;
                           
                         }
                         catch
@@ -148,7 +149,7 @@ namespace WELSATRA
                 }
             }
 
-            if(Txt_NoeBastebandi.Text == "عدد")
+            if(Txt_NoeBastebandi.Text == "عدد" && Txt_Palet.Text != "0")
             {
                 MessageBoxInfo messs = new MessageBoxInfo();
                 messs.MATN = "نوع بسته بندی انتخاب شده برای فروش کالای مورد نظر بصورت عددی می باشد و شما نمیتوانید بصورت پالت آن را خرید نمایید";
@@ -157,19 +158,21 @@ namespace WELSATRA
                 return;
             }
 
-            if (Txt_NoeBastebandi.Text == "بسته")
+            if (Txt_NoeBastebandi.Text == "بسته" && Txt_Palet.Text != "0")
             {
                 MessageBoxInfo messs = new MessageBoxInfo();
                 messs.MATN = "نوع بسته بندی انتخاب شده برای فروش کالای مورد نظر بصورت بسته می باشد و شما نمیتوانید بصورت پالت آن را خرید نمایید";
                 messs.ShowDialog();
+                Txt_Palet.Text = "0";
                 return;
             }
 
-            if(Txt_NoeBastebandi.Text == "کارتن")
+            if(Txt_NoeBastebandi.Text == "کارتن" && Txt_Palet.Text != "0")
                         {
                             MessageBoxInfo messs = new MessageBoxInfo();
                             messs.MATN = "نوع بسته بندی انتخاب شده برای فروش کالای مورد نظر بصورت کارتن می باشد و شما نمیتوانید بصورت پالت آن را خرید نمایید";
                             messs.ShowDialog();
+                            Txt_Palet.Text = "0";
                             return; 
                         }
 
