@@ -18,7 +18,8 @@ namespace WELSATRA
                 // slashes, so single-digit months and days get a leading zero.
                 Tarikh = PC.GetYear(DateTime.Now).ToString("0000") + "/" + PC.GetMonth(DateTime.Now).ToString("00") + "/" + PC.GetDayOfMonth(DateTime.Now).ToString("00");
                 
-                SqlConnection CON = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                using (SqlConnection CON = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";"))
+                {
                 CON.Open();
                 SqlCommand CMD2 = new SqlCommand("Select NameKala From Tbl_TarifKala ", CON);
                 IDataReader drr = CMD2.ExecuteReader();
@@ -117,6 +118,7 @@ namespace WELSATRA
                         }
                     }
                     CON.Close();
+                }
                 }
             }
             catch (Exception ex)
