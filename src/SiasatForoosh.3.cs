@@ -21,11 +21,12 @@ namespace WELSATRA
             // form simply closes at the end.
             if (CodeSiasat == null)
             {
+                SqlConnection SqlCon = null;
                 try
                 {
-                    // One connection serves every insert below. Each insert opens it just before
-                    // executing and closes it right after.
-                    SqlConnection SqlCon = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                    // One connection serves every insert below and is disposed when the save
+                    // ends. The single-product rows share one transaction on it.
+                    SqlCon = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     // This literal is the same text written to the NoeSiasat column below. The
                     // comparison and the stored value must stay identical, or this branch will
                     // never match policies read back from the database.
@@ -57,13 +58,16 @@ namespace WELSATRA
                             vip1 = "تخفیف حجمی کل فاکتور";
                         }
                         // Each grid row becomes its own database row. Only slot 1 (CodeKala1 to
-                        // MablaghKol1) carries product data, and slots 2 to 5 get 0 or "-".
+                        // MablaghKol1) carries product data, and slots 2 to 5 get 0 or "-". All
+                        // rows are written in one transaction, so they are saved together or not at all.
+                        SqlCon.Open();
+                        SqlTransaction SqlTran = SqlCon.BeginTransaction();
                         for (int i = 0; i <= Gv_SiasatForoosh.Rows.Count - 1; i++)
                         {
 
                             // Int32.Parse throws on an empty or non-numeric cell, and a null cell
                             // Value throws on ToString. Either exception reaches the outer catch.
-                            // Rows inserted before the failing one stay in the table.
+                            // Rows inserted before the failing one are rolled back when the connection is disposed.
                             int CodeKala1 = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[1].Value.ToString());
                             string NameKala1 = Gv_SiasatForoosh.Rows[i].Cells[2].Value.ToString();
                             int Palet1 = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[3].Value.ToString());
@@ -84,7 +88,6 @@ namespace WELSATRA
                             string ID2 = Gv_SiasatForoosh.Rows[i].Cells[9].Value.ToString();
                             string SpecialDiscount = Gv_SiasatForoosh.Rows[i].Cells[17].Value.ToString();
 
-                            SqlCon.Open();
                             // Parameters @Column1 to @Column62 match the column list strictly by
                             // position. Adding, removing or reordering a column means renumbering
                             // every parameter in all five inserts of this method.
@@ -162,15 +165,16 @@ namespace WELSATRA
                             SqlCom.Parameters.AddWithValue("@Column60", SqlDbType.NVarChar).Value = "-";
                             SqlCom.Parameters.AddWithValue("@Column61", SqlDbType.Int).Value = MablaghJayeze;
                             SqlCom.Parameters.AddWithValue("@Column62", SqlDbType.NVarChar).Value = DarsadJayeze;
+                            SqlCom.Transaction = SqlTran;
                             SqlCom.ExecuteNonQuery();
-                            SqlCon.Close();
                         }
+                        SqlTran.Commit();
+                        SqlCon.Close();
                     }
 
                     // In a multi-product policy the whole grid becomes one database row, with grid
                     // row k filling product slot k + 1. Only grid sizes 2, 3, 4 and 5 are handled.
-                    // Any other row count inserts nothing, but the success message below still
-                    // appears.
+                    // Any other row count inserts nothing and is refused with a message.
                     if (NoeSiasat == "چند کالایی")
                     {
                         // One GUID is created even though only one row is inserted. It still
@@ -178,12 +182,18 @@ namespace WELSATRA
                         Guid guid = Guid.NewGuid();
                         VipCode = guid.ToString();
                         string vip2 = "";
+                        if (Gv_SiasatForoosh.RowCount < 2 || Gv_SiasatForoosh.RowCount > 5)
+                        {
+                            MessageBox.Show("سیاست چند کالایی باید ۲ تا ۵ کالا داشته باشد");
+                            this.Close();
+                            return;
+                        }
                         // Each size branch checks RowCount exactly, so at most one of the four
                         // branches runs.
                         if (Gv_SiasatForoosh.RowCount == 2)
                         {
-                            // Exceptions in this branch are shown and swallowed here. Execution
-                            // then continues to the success message and the form close.
+                            // Exceptions in this branch are shown here, and the form then closes
+                            // without the success message.
                             try
                             {
                                 // The reward type is taken from the last grid row (index RowCount
@@ -277,7 +287,7 @@ namespace WELSATRA
                                 SqlCom.ExecuteNonQuery();
                                 SqlCon.Close();
                             }
-                            catch (Exception exe) { MessageBox.Show(exe.ToString()); }
+                            catch (Exception exe) { MessageBox.Show(exe.ToString()); this.Close(); return; }
 
                         }
 
@@ -369,7 +379,7 @@ namespace WELSATRA
                                 SqlCom.ExecuteNonQuery();
                                 SqlCon.Close();
                             }
-                            catch (Exception exe) { MessageBox.Show(exe.ToString()); }
+                            catch (Exception exe) { MessageBox.Show(exe.ToString()); this.Close(); return; }
 
                         }
                         // Four products fill slots 1 to 4. Reward data and the reward type come
@@ -457,7 +467,7 @@ namespace WELSATRA
                                 SqlCom.ExecuteNonQuery();
                                 SqlCon.Close();
                             }
-                            catch (Exception exe) { MessageBox.Show(exe.ToString()); }
+                            catch (Exception exe) { MessageBox.Show(exe.ToString()); this.Close(); return; }
 
                         }
 
@@ -546,18 +556,21 @@ namespace WELSATRA
                                 SqlCom.ExecuteNonQuery();
                                 SqlCon.Close();
                             }
-                            catch (Exception exe) { MessageBox.Show(exe.ToString()); }
+                            catch (Exception exe) { MessageBox.Show(exe.ToString()); this.Close(); return; }
 
                         }
                     }
-                    // This is reached whenever the outer try does not throw. That includes a
-                    // multi-product save whose inner catch has already shown an error, and a grid
-                    // size outside 2 to 5.
+                    // This is reached whenever the outer try does not throw and no multi-product
+                    // branch has already shown an error.
                     new MessageBoxInfo() { MATN = "سیاست های مورد نظر با موفقیت ثبت گردیدند" }.ShowDialog();
                 }
                 catch (Exception exe)
                 {
                     MessageBox.Show(exe.ToString());
+                }
+                finally
+                {
+                    if (SqlCon != null) SqlCon.Dispose();
                 }
             }
             // The form closes in every case: after saving, after an error message, or when
