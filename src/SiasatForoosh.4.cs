@@ -106,39 +106,22 @@ namespace WELSATRA
             // (4*5=20) gives 140.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                // Inputs are compared as text, so "00" or " 0" count as non-zero, and int.Parse
-                // throws on non-numeric text. Nothing catches that exception in this handler.
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0" && Txt_BasteS.Text == "0")
-                {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * baste * tedad).ToString();
-                }
-
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
-                {
-
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_KartonS.Text) * baste * tedad)).ToString();
-                }
-                // This branch adds every level, so it also applies when cartons are "0" but packs
-                // are not. In that case the packs are added and the earlier result is overwritten.
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
-                {
-
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_KartonS.Text) * baste * tedad) + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
-                }
+                // Every box is counted, and ParseCount reads an empty box as 0.
+                Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
             }
- // With no pallet size, only the carton and pack inputs count here. Txt_Palets1 is ignored.
+ // With no pallet size, only the carton, pack and unit inputs count here. Txt_Palets1 is ignored.
  if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 if ( Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_KartonS.Text) * karton * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * baste * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
 
-                if (Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
 
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * baste * tedad) + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
             }
 
@@ -149,14 +132,14 @@ namespace WELSATRA
             {
                 if (Txt_BasteS.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_BasteS.Text) * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_BasteS.Text) * baste * tedad).ToString();
                 }
 
 
                 if (Txt_BasteS.Text != "0" &&Txt_TedadS.Text != "0")
                 {
 
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_BasteS.Text) * baste * tedad) + (int.Parse(Txt_TedadS.Text))).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_BasteS.Text) * baste * tedad) + (ParseCount(Txt_TedadS.Text))).ToString();
                 }
             }
 
@@ -185,24 +168,24 @@ namespace WELSATRA
 
                 if (Txt_KartonS.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_KartonS.Text) * karton * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_KartonS.Text) * karton * tedad).ToString();
                 }
 
                 if (Txt_KartonS.Text != "0" && Txt_TedadS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * tedad) + (int.Parse(Txt_TedadS.Text))).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * tedad) + (ParseCount(Txt_TedadS.Text))).ToString();
                 }
             }
             if (palet == 0 && karton != 0 && baste != 0 && tedad == 0)
             {
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_KartonS.Text) * karton * baste).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_KartonS.Text) * karton * baste).ToString();
                 }
 
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * baste) + (int.Parse(Txt_BasteS.Text))).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * baste) + (ParseCount(Txt_BasteS.Text))).ToString();
                 }
             }
             // Example: palet=10 with the other sizes zero and 3 pallets entered gives a total of
@@ -218,32 +201,34 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet  * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet  * tedad).ToString();
                 }
                 if (Txt_Palets1.Text != "0" && Txt_TedadS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * tedad ) + (int.Parse(Txt_TedadS.Text))).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * tedad ) + (ParseCount(Txt_TedadS.Text))).ToString();
                 }
 
             }
 
-            // Unlike the neighbouring blocks, this one has no follow-up case for a non-zero pack
-            // count, so the total does not change in that case.
             if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Palets1.Text != "0" && Txt_BasteS.Text == "0")
             {
 
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * baste).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste).ToString();
+            }
+            if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_BasteS.Text != "0")
+            {
+                Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste + ParseCount(Txt_BasteS.Text)).ToString();
             }
             if (palet != 0 && karton == 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_Palets1.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * baste * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
-                if (Txt_Palets1.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * baste * tedad) + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
             }
 
@@ -251,25 +236,25 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton ).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton ).ToString();
                 }
 
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0")
+                if (Txt_KartonS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton) + (int.Parse(Txt_KartonS.Text) )).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton) + (ParseCount(Txt_KartonS.Text) )).ToString();
                 }
             }
             if (palet != 0 && karton != 0 && baste == 0 && tedad != 0)
             {
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * tedad).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
 
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0")
+                if (Txt_KartonS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * tedad) + (int.Parse(Txt_KartonS.Text)  * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * tedad) + (ParseCount(Txt_KartonS.Text)  * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
             }
 
@@ -278,18 +263,18 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton  * baste ).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton  * baste ).ToString();
                 }
 
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
+                if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
 
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton  * baste ) + (int.Parse(Txt_KartonS.Text)* baste )).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton  * baste ) + (ParseCount(Txt_KartonS.Text)* baste )).ToString();
                 }
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
 
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton  * baste ) + (int.Parse(Txt_KartonS.Text)  * baste ) + (int.Parse(Txt_BasteS.Text))).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton  * baste ) + (ParseCount(Txt_KartonS.Text)  * baste ) + (ParseCount(Txt_BasteS.Text))).ToString();
                 }
             }
         }

@@ -27,43 +27,41 @@ namespace WELSATRA
                     // The pallet count is multiplied by every ratio down to single items. For
                     // example, with palet=2, karton=3, baste=4 and tedad=5, one pallet gives
                     // 2*3*4*5 = 120 items, so 3 pallets give 360.
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet) * karton * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet) * karton * baste * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
                 // پالت از قبل وارد شده بود و در این فیلد هم مقدار کارتن وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
+                if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
 
                     // Each carton contributes baste*tedad items, which is one level less than a
                     // pallet. With baste=4 and tedad=5, 2 pallets and 1 carton give 240 + 20 =
                     // 260.
-                    Txt_TedadkolS.Text = (((int.Parse(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (int.Parse(Txt_KartonS.Text) * baste * tedad)).ToString();
+                    Txt_TedadkolS.Text = (((ParseCount(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
                 // پالت و کارتن از قبل وارد شده بود و در این فیلد هم مقدار باستی  وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
 
-                    // Packs contribute tedad items each. Txt_TedadS is never added in this
-                    // four-level block, so units typed there do not reach the total when all four
-                    // ratios are set.
-                    Txt_TedadkolS.Text = (((int.Parse(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (int.Parse(Txt_KartonS.Text) * baste * tedad) + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
+                    // Packs contribute tedad items each, and loose units from Txt_TedadS are
+                    // added as single items without scaling.
+                    Txt_TedadkolS.Text = (((ParseCount(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
             }
             // With no pallet level, cartons become the top unit and Txt_Palets1 is ignored. If
-            // Txt_KartonS is "0", nothing here assigns the total, so the previous value stays.
+            // Txt_KartonS and Txt_BasteS are both "0", nothing here assigns the total, so the previous value stays.
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    // All of these int.Parse calls throw FormatException on empty or non-numeric
-                    // text, such as a cleared box. The products are unchecked int arithmetic, so
-                    // large counts times large ratios can wrap around to wrong or negative totals.
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton) * baste * tedad).ToString();
+                    // The products are unchecked int arithmetic, so large counts times large
+                    // ratios can wrap around to wrong or negative totals.
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton) * baste * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
-                if (Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton) * baste * tedad + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton) * baste * tedad + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
             }
@@ -74,14 +72,14 @@ namespace WELSATRA
 
                 if (Txt_BasteS.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_BasteS.Text) * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_BasteS.Text) * baste * tedad).ToString();
                 }
                 // بسته و عدد 
                 if (Txt_BasteS.Text != "0" && Txt_TedadS.Text != "0")
                 {
                     // For example, with baste=6 and tedad=10, 2 packs and 7 units give 2*6*10 + 7
                     // = 127.
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_BasteS.Text) * baste * tedad) + int.Parse(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_BasteS.Text) * baste * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
             }
             //. فقط عدد واحد
@@ -114,12 +112,12 @@ namespace WELSATRA
                 //کارتن و عدد از قبل وارد شده و قبلا وارد گردیده
                 if (Txt_KartonS.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_KartonS.Text) * karton * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_KartonS.Text) * karton * tedad).ToString();
                 }
                 //کارتن و عدد از قبل وارد شده و در این بخش هم وارد گردیده
                 if (Txt_KartonS.Text != "0" && Txt_TedadS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * tedad) + int.Parse(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
             }
@@ -131,12 +129,12 @@ namespace WELSATRA
                 // کارتن وباستی از قبل وارد شده و در این بخش بسته وارد نگردیده
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_KartonS.Text) * karton * baste).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_KartonS.Text) * karton * baste).ToString();
                 }
                 //کارتن و باستی از قبل وارد شده و در این بخش هم وارد گردیده
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * baste) + int.Parse(Txt_BasteS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * baste) + ParseCount(Txt_BasteS.Text)).ToString();
                 }
             }
             // With only the pallet ratio set, the pallet count is shown directly as the total.
@@ -151,22 +149,26 @@ namespace WELSATRA
                 //پالت و عدد از قبل 
                 if (Txt_Palets1.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * tedad).ToString();
                 }
                 //پالت و عدد از قبل وارد شده و در این فیلد هم وارد گردیده
                 if (Txt_Palets1.Text != "0" && Txt_TedadS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * tedad + int.Parse(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
             }
 
             // This standalone check covers pallets with packs and no units only when no packs are
-            // typed. When Txt_BasteS is not "0" in this configuration, no branch updates the
-            // total.
+            // typed. When Txt_BasteS is not "0" in this configuration, the next check adds the
+            // typed packs to the total.
             if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Palets1.Text != "0" && Txt_BasteS.Text == "0")
             {
-                Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * baste).ToString();
+                Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste).ToString();
+            }
+            if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_BasteS.Text != "0")
+            {
+                Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste + ParseCount(Txt_BasteS.Text)).ToString();
             }
 
             // ....... پالت و بسته 
@@ -174,12 +176,12 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
                 //پالت و بسته وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * baste * tedad + int.Parse(Txt_BasteS.Text) * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste * tedad + ParseCount(Txt_BasteS.Text) * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
             }
 
@@ -189,12 +191,12 @@ namespace WELSATRA
                 //پالت و کارتن از قبل وارد شده و در این فیلد هم وارد نگردیده است
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton).ToString();
                 }
                 // پالت و کارتن از قبل وارد شده و در این فیلد هم وارد گردیده است
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0")
+                if (Txt_KartonS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton + int.Parse(Txt_KartonS.Text)).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton + ParseCount(Txt_KartonS.Text)).ToString();
                 }
             }
 
@@ -204,35 +206,33 @@ namespace WELSATRA
                 //پالت و کارتن و عدد از قبل وارد شده و در این فیلد هم وارد نگردیده است
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
                 // پالت و کارتن و عدد از قبل وارد شده و در این فیلد هم وارد گردیده است
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0")
+                if (Txt_KartonS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * tedad + int.Parse(Txt_KartonS.Text) * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * tedad + ParseCount(Txt_KartonS.Text) * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
             }
             // ................................پالت و کارتن و بسته
             if (palet != 0 && karton != 0 && baste != 0 && tedad == 0)
             {
-                // Each of the three branches needs Txt_Palets1 to be nonzero. Cartons or packs
-                // typed with zero pallets leave the total unchanged in this configuration.
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * baste).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * baste).ToString();
                 }
 
                 // پالت و کارتن و بسته وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
+                if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
                     // For example, with palet=2, karton=3 and baste=4, 1 pallet and 2 cartons give
                     // 24 + 8 = 32 packs.
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * baste + int.Parse(Txt_KartonS.Text) * baste).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * baste + ParseCount(Txt_KartonS.Text) * baste).ToString();
                 }
                 //پالت و کارتن و بسته وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * baste + int.Parse(Txt_KartonS.Text) * baste + int.Parse(Txt_BasteS.Text)).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * baste + ParseCount(Txt_KartonS.Text) * baste + ParseCount(Txt_BasteS.Text)).ToString();
                 }
             }
 
@@ -253,19 +253,19 @@ namespace WELSATRA
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0" && Txt_BasteS.Text == "0")
                 {
 
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet) * karton * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet) * karton * baste * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
                 // پالت از قبل وارد شده بود و در این فیلد هم مقدار کارتن وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
+                if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
 
-                    Txt_TedadkolS.Text = (((int.Parse(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (int.Parse(Txt_KartonS.Text) * baste * tedad)).ToString();
+                    Txt_TedadkolS.Text = (((ParseCount(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
                 // پالت و کارتن از قبل وارد شده بود و در این فیلد هم مقدار باستی  وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
 
-                    Txt_TedadkolS.Text = (((int.Parse(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (int.Parse(Txt_KartonS.Text) * baste * tedad) + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
+                    Txt_TedadkolS.Text = (((ParseCount(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
             }
@@ -273,12 +273,12 @@ namespace WELSATRA
             {
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton) * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton) * baste * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
-                if (Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton) * baste * tedad + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton) * baste * tedad + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
             }
@@ -287,12 +287,12 @@ namespace WELSATRA
 
                 if (Txt_BasteS.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_BasteS.Text) * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_BasteS.Text) * baste * tedad).ToString();
                 }
                 // بسته و عدد 
                 if (Txt_BasteS.Text != "0" && Txt_TedadS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_BasteS.Text) * baste * tedad) + int.Parse(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_BasteS.Text) * baste * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
             }
             //. فقط عدد واحد
@@ -317,12 +317,12 @@ namespace WELSATRA
                 //کارتن و عدد از قبل وارد شده و قبلا وارد گردیده
                 if (Txt_KartonS.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_KartonS.Text) * karton * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_KartonS.Text) * karton * tedad).ToString();
                 }
                 //کارتن و عدد از قبل وارد شده و در این بخش هم وارد گردیده
                 if (Txt_KartonS.Text != "0" && Txt_TedadS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * tedad) + int.Parse(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
             }
@@ -331,12 +331,12 @@ namespace WELSATRA
                 // کارتن وباستی از قبل وارد شده و در این بخش بسته وارد نگردیده
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_KartonS.Text) * karton * baste).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_KartonS.Text) * karton * baste).ToString();
                 }
                 //کارتن و باستی از قبل وارد شده و در این بخش هم وارد گردیده
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * baste) + int.Parse(Txt_BasteS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * baste) + ParseCount(Txt_BasteS.Text)).ToString();
                 }
             }
             if (palet != 0 && karton == 0 && baste == 0 && tedad == 0 && Txt_Palets1.Text != "0")
@@ -348,19 +348,23 @@ namespace WELSATRA
                 //پالت و عدد از قبل 
                 if (Txt_Palets1.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * tedad).ToString();
                 }
                 //پالت و عدد از قبل وارد شده و در این فیلد هم وارد گردیده
                 if (Txt_Palets1.Text != "0" && Txt_TedadS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * tedad + int.Parse(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
 
             }
 
             if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Palets1.Text != "0" && Txt_BasteS.Text == "0")
             {
-                Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * baste).ToString();
+                Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste).ToString();
+            }
+            if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_BasteS.Text != "0")
+            {
+                Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste + ParseCount(Txt_BasteS.Text)).ToString();
             }
 
             // ....... پالت و بسته 
@@ -368,12 +372,12 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * baste * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
                 //پالت و بسته وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * baste * tedad + int.Parse(Txt_BasteS.Text) * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * baste * tedad + ParseCount(Txt_BasteS.Text) * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
             }
 
@@ -383,12 +387,12 @@ namespace WELSATRA
                 //پالت و کارتن از قبل وارد شده و در این فیلد هم وارد نگردیده است
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton).ToString();
                 }
                 // پالت و کارتن از قبل وارد شده و در این فیلد هم وارد گردیده است
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0")
+                if (Txt_KartonS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton + int.Parse(Txt_KartonS.Text)).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton + ParseCount(Txt_KartonS.Text)).ToString();
                 }
             }
 
@@ -398,12 +402,12 @@ namespace WELSATRA
                 //پالت و کارتن و عدد از قبل وارد شده و در این فیلد هم وارد نگردیده است
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
                 // پالت و کارتن و عدد از قبل وارد شده و در این فیلد هم وارد گردیده است
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0")
+                if (Txt_KartonS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * tedad + int.Parse(Txt_KartonS.Text) * tedad).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * tedad + ParseCount(Txt_KartonS.Text) * tedad + ParseCount(Txt_TedadS.Text)).ToString();
                 }
             }
             // ................................پالت و کارتن و بسته
@@ -411,20 +415,26 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * baste).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * baste).ToString();
                 }
 
                 // پالت و کارتن و بسته وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
+                if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * baste + int.Parse(Txt_KartonS.Text) * baste).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * baste + ParseCount(Txt_KartonS.Text) * baste).ToString();
                 }
                 //پالت و کارتن و بسته وارد گردیده
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = (int.Parse(Txt_Palets1.Text) * palet * karton * baste + int.Parse(Txt_KartonS.Text) * baste + int.Parse(Txt_BasteS.Text)).ToString();
+                    Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * baste + ParseCount(Txt_KartonS.Text) * baste + ParseCount(Txt_BasteS.Text)).ToString();
                 }
             }
+        }
+
+        private static int ParseCount(string text)
+        {
+            int value;
+            return int.TryParse(text, out value) ? value : 0;
         }
     }
 }

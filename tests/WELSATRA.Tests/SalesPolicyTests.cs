@@ -203,6 +203,32 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Cartons_and_packs_typed_with_or_without_pallets_make_the_total_count()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
+            Ui.Sql("update Tbl_TarifKala set palet=2,karton=3,baste=4,tedad=5 where CodeKala='97001'");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            var totals = new System.Collections.Generic.List<string>();
+            Ui.Answering(() => Ui.Click(main, "Btn_SabtSiasat"), DialogResult.OK, f =>
+            {
+                if (!(f is SiasatForoosh)) return false;
+                Type(f, "Txt_CodeKalaS1", "97001");
+                // One carton is 4 packs of 5, a pallet 120; an emptied box counts as none.
+                try
+                {
+                    foreach (var entry in new[] { "Txt_KartonS:2", "Txt_BasteS:1", "Txt_BasteS:", "Txt_TedadS:3", "Txt_Palets1:1", "Txt_Palets1:" })
+                    {
+                        Type(f, entry.Split(':')[0], entry.Split(':')[1]);
+                        totals.Add(Ui.Find<Control>(f, "Txt_TedadkolS").Text);
+                    }
+                }
+                finally { f.Close(); }
+                return true;
+            });
+            Assert.Equal(new[] { "40", "45", "40", "43", "163", "43" }, totals);
+        }
+
+        [Fact]
         public void A_line_that_meets_a_policy_shows_its_prize_and_discount_on_its_first_click()
         {
             Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
