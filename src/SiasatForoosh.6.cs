@@ -18,8 +18,8 @@ namespace WELSATRA
         /// karton, baste and tedad are the product's packing sizes. A size of 0 means that level is
         /// left out of the sum. Each outer if matches one exact zero/non-zero pattern of those four
         /// sizes, so at most one outer block runs per call. If no inner branch matches, the total
-        /// keeps its previous text. For example, with Txt_Palets1 at "0" under the all-non-zero
-        /// pattern, nothing is written.
+        /// keeps its previous text. Under the all-non-zero pattern the full sum is always
+        /// written, even with Txt_Palets1 at "0".
         /// </summary>
         private void Txt_TedadS_TextChanged(object sender, EventArgs e)
         {
@@ -27,42 +27,22 @@ namespace WELSATRA
             // 1*2*3*4*5 = 120.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                // Emptiness is tested by comparing the text with the literal "0". Text such as
-                // "00", " 0" or an empty box counts as non-zero. If int.Parse then meets empty or
-                // non-numeric text, it throws FormatException out of the event handler.
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0" && Txt_BasteS.Text == "0")
-                {
-                    // The products are int arithmetic in the default unchecked context. A large
-                    // count times the packing sizes wraps around past int.MaxValue without an
-                    // exception.
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * baste * tedad)).ToString();
-
-                }
-                // The three inner conditions differ in which entry boxes are "0", so at most one
-                // of them assigns the total.
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
-                {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_KartonS.Text) * baste * tedad)).ToString();
-
-                }
-                if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
-                {
-                    // With the sizes 2, 3, 4, 5 and the entries 1, 2, 3, the total is 1*120 +
-                    // 2*(4*5) + 3*5 = 120 + 40 + 15 = 175. Txt_TedadS is not part of this sum.
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_KartonS.Text) * baste * tedad) + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
-
-                }
+                // Every box is counted, weighted by the sizes below its level, and ParseCount
+                // reads an empty or non-numeric box as 0. With the sizes 2, 3, 4, 5 and the
+                // entries 1, 2, 3, 4, the total is 1*120 + 2*(4*5) + 3*5 + 4 = 179. The products
+                // are int arithmetic, unchecked, so a very large count wraps past int.MaxValue.
+                Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
             }
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * baste * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * baste * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
 
                 }
-                if (Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
+                if (Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * baste * tedad) + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
 
                 }
             }
@@ -72,13 +52,13 @@ namespace WELSATRA
             {
                 if (Txt_BasteS.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_BasteS.Text) * baste * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_BasteS.Text) * baste * tedad)).ToString();
                 }
                 if (Txt_BasteS.Text != "0" && Txt_TedadS.Text != "0")
                 {
                     // Example with baste=4 and tedad=5: 2 entered plus 3 single units gives 2*4*5
                     // + 3 = 43.
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_BasteS.Text) * baste * tedad) + int.Parse(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_BasteS.Text) * baste * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
 
                 }
             }
@@ -115,11 +95,11 @@ namespace WELSATRA
             {
                 if (Txt_KartonS.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * tedad)).ToString();
                 }
                 if (Txt_KartonS.Text != "0" && Txt_TedadS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * tedad) + int.Parse(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
 
                 }
             }
@@ -127,11 +107,11 @@ namespace WELSATRA
             {
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * baste)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * baste)).ToString();
                 }
                 if (Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_KartonS.Text) * karton * baste) + int.Parse(Txt_BasteS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_KartonS.Text) * karton * baste) + ParseCount(Txt_BasteS.Text)).ToString();
 
                 }
             }
@@ -149,32 +129,35 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_TedadS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * tedad)).ToString();
                 }
                 if (Txt_Palets1.Text != "0" && Txt_TedadS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * tedad) + int.Parse(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
 
                 }
             }
-            // In this pattern the only branch requires Txt_BasteS to be "0". If a pack count is
-            // entered, no branch matches and the total keeps its previous text.
+            // In this pattern an entered pack count is added to the pallets as a raw count.
             if (palet != 0 && karton == 0 && baste != 0 && tedad == 0)
             {
                 if (Txt_Palets1.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * baste)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * baste)).ToString();
+                }
+                if (Txt_Palets1.Text != "0" && Txt_BasteS.Text != "0")
+                {
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * baste) + ParseCount(Txt_BasteS.Text)).ToString();
                 }
             }
             if (palet != 0 && karton == 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_Palets1.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * baste * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * baste * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
                 }
                 if (Txt_Palets1.Text != "0" && Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * baste * tedad) + (int.Parse(Txt_BasteS.Text) * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
 
                 }
             }
@@ -182,11 +165,11 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton)).ToString();
                 }
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton) + int.Parse(Txt_KartonS.Text)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton) + ParseCount(Txt_KartonS.Text)).ToString();
 
                 }
 
@@ -195,13 +178,13 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
 
 
                 }
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * tedad) + (int.Parse(Txt_KartonS.Text) * tedad)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * tedad) + (ParseCount(Txt_KartonS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
 
                 }
             }
@@ -211,17 +194,17 @@ namespace WELSATRA
             {
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text == "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * baste)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * baste)).ToString();
 
                 }
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text == "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * baste) + (int.Parse(Txt_KartonS.Text) * baste)).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * baste) + (ParseCount(Txt_KartonS.Text) * baste)).ToString();
 
                 }
                 if (Txt_Palets1.Text != "0" && Txt_KartonS.Text != "0" && Txt_BasteS.Text != "0")
                 {
-                    Txt_TedadkolS.Text = ((int.Parse(Txt_Palets1.Text) * palet * karton * baste) + (int.Parse(Txt_KartonS.Text) * baste) + (int.Parse(Txt_BasteS.Text))).ToString();
+                    Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * baste) + (ParseCount(Txt_KartonS.Text) * baste) + (ParseCount(Txt_BasteS.Text))).ToString();
 
                 }
             }
@@ -238,36 +221,20 @@ namespace WELSATRA
             // packs gives 175, as in the first group.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                // The literal "0" comparison and the int.Parse behaviour on empty or non-numeric
-                // text work the same way here as in the first group.
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0" && Txt_Bastej.Text == "0")
-                {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad)).ToString();
-
-
-                }
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
-                {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Kartonj.Text) * baste * tedad)).ToString();
-
-                }
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
-                {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Kartonj.Text) * baste * tedad) + (int.Parse(Txt_Bastej.Text) * tedad)).ToString();
-
-                }
+                // The same full sum as in the first group, with the units of Txt_Tedadj.
+                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_Kartonj.Text) * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
             }
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * baste * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * baste * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
 
 
                 }
-                if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
+                if (Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * baste * tedad) + (int.Parse(Txt_Bastej.Text) * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
 
                 }
             }
@@ -275,11 +242,11 @@ namespace WELSATRA
             {
                 if (Txt_Bastej.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Bastej.Text) * baste * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Bastej.Text) * baste * tedad)).ToString();
                 }
                 if (Txt_Bastej.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Bastej.Text) * baste * tedad) + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Bastej.Text) * baste * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
 
                 }
             }
@@ -313,11 +280,11 @@ namespace WELSATRA
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * tedad)).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * tedad) + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
 
                 }
             }
@@ -325,11 +292,11 @@ namespace WELSATRA
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * baste)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * baste)).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * baste) + int.Parse(Txt_Bastej.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * baste) + ParseCount(Txt_Bastej.Text)).ToString();
 
                 }
             }
@@ -345,32 +312,35 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * tedad)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * tedad) + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
 
                 }
             }
-            // In this pattern the only branch requires Txt_Bastej to be "0". Any pack count leaves
-            // Txt_Tedakolj unchanged.
+            // In this pattern an entered pack count is added to the pallets as a raw count.
             if (palet != 0 && karton == 0 && baste != 0 && tedad == 0)
             {
                 if (Txt_Paletj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * baste)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * baste)).ToString();
+                }
+                if (Txt_Paletj.Text != "0" && Txt_Bastej.Text != "0")
+                {
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * baste) + ParseCount(Txt_Bastej.Text)).ToString();
                 }
             }
             if (palet != 0 && karton == 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_Paletj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * baste * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * baste * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * baste * tedad) + (int.Parse(Txt_Bastej.Text) * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
 
                 }
             }
@@ -378,11 +348,11 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton) + int.Parse(Txt_Kartonj.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton) + ParseCount(Txt_Kartonj.Text)).ToString();
 
                 }
 
@@ -391,13 +361,13 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
 
 
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * tedad) + (int.Parse(Txt_Kartonj.Text) * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * tedad) + (ParseCount(Txt_Kartonj.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
 
                 }
             }
@@ -407,17 +377,17 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste)).ToString();
 
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste) + (int.Parse(Txt_Kartonj.Text) * baste)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste) + (ParseCount(Txt_Kartonj.Text) * baste)).ToString();
 
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste) + (int.Parse(Txt_Kartonj.Text) * baste) + (int.Parse(Txt_Bastej.Text))).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste) + (ParseCount(Txt_Kartonj.Text) * baste) + (ParseCount(Txt_Bastej.Text))).ToString();
 
                 }
             }

@@ -171,6 +171,35 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_packed_goods_total_counts_the_units_typed_and_an_emptied_box_as_zero()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
+            Ui.Sql("update Tbl_TarifKala set palet=2,karton=3,baste=4,tedad=5 where CodeKala='97001'");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            var totals = new string[3];
+            Ui.Answering(() => Ui.Click(main, "Btn_SabtSiasat"), DialogResult.OK, f =>
+            {
+                if (!(f is SiasatForoosh)) return false;
+                try
+                {
+                    Type(f, "Txt_CodeKalaS1", "97001");
+                    Type(f, "Txt_Palets1", "1");
+                    Type(f, "Txt_TedadS", "4");
+                    totals[0] = Ui.Find<Control>(f, "Txt_TedadkolS").Text;
+                    Type(f, "Txt_Paletj", "1");
+                    Type(f, "Txt_Tedadj", "3");
+                    totals[1] = Ui.Find<Control>(f, "Txt_Tedakolj").Text;
+                    Type(f, "Txt_Paletj", "");
+                    totals[2] = Ui.Find<Control>(f, "Txt_Tedakolj").Text;
+                }
+                finally { f.Close(); }
+                return true;
+            });
+            // A pallet holds 2*3*4*5 = 120 units.
+            Assert.Equal(new[] { "124", "123", "3" }, totals);
+        }
+
+        [Fact]
         public void A_good_whose_lot_is_in_a_policy_gets_the_warning_and_no_row_unless_confirmed()
         {
             Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
