@@ -20,30 +20,9 @@ namespace WELSATRA
             // 2, 3: 1*2*3*4*5=120, plus 2*4*5=40, plus 3*5=15, for a total of 175.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                // The box tests compare text against the literal "0". Text such as "00", " 0" or
-                // an empty box counts as non-zero and is passed to int.Parse. int.Parse throws a
-                // FormatException on empty or non-numeric text, so these handlers assume every box
-                // holds digits.
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0" && Txt_Bastej.Text == "0")
-                {
-                    // The product is computed in int, which is unchecked by default in C#. Large
-                    // counts wrap around silently instead of raising an error.
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad).ToString();
-                }
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
-                {
-
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad + int.Parse(Txt_Kartonj.Text) * baste * tedad).ToString();
-                }
-                // The three inner tests are independent ifs, but their box conditions never
-                // overlap, so only one of them assigns the total. The pallet box must be non-zero
-                // for any of them to apply. If it is "0", the total is left unchanged even when
-                // cartons or bundles are entered.
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
-                {
-
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad + int.Parse(Txt_Kartonj.Text) * baste * tedad +int.Parse(Txt_Bastej.Text) * tedad).ToString();
-                }
+                // Every box is counted, the Tedadj box as single units. ParseCount reads an empty
+                // or non-numeric box as 0.
+                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_Kartonj.Text) * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
             }
 
             // With no pallet factor, the carton box becomes the top level and is multiplied by
@@ -52,12 +31,12 @@ namespace WELSATRA
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * baste * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * baste * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
 
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * baste * tedad + int.Parse(Txt_Bastej.Text) * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * baste * tedad + ParseCount(Txt_Bastej.Text) * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
@@ -69,11 +48,11 @@ namespace WELSATRA
             {
                 if (Txt_Bastej.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Bastej.Text) * baste * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Bastej.Text) * baste * tedad).ToString();
                 }
                 if (Txt_Bastej.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Bastej.Text) * baste * tedad + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Bastej.Text) * baste * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
@@ -101,11 +80,11 @@ namespace WELSATRA
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton  * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton  * tedad).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton  *  tedad + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton  *  tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
            }
 
@@ -115,11 +94,11 @@ namespace WELSATRA
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * baste ).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * baste ).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0" )
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * baste + int.Parse(Txt_Bastej.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * baste + ParseCount(Txt_Bastej.Text)).ToString();
                 }
             }
 
@@ -135,20 +114,19 @@ namespace WELSATRA
             {
                 if ( Txt_Paletj.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * tedad).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * tedad + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
-            // This pattern has only a single branch. It assigns a total only while the bundle box
-            // is "0", so after a non-zero bundle count is entered, the previous total stays
-            // displayed.
-            if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Paletj.Text != "0" && Txt_Bastej.Text == "0")
+            // With no carton or unit factor, a pallet is weighted by palet*baste and the bundle
+            // box is added unweighted, so the total is counted in bundles.
+            if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Paletj.Text != "0")
             {
-                Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * baste ).ToString();
+                Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * baste + ParseCount(Txt_Bastej.Text)).ToString();
             }
 
             // With no carton factor, a pallet is weighted by palet*baste*tedad and each bundle by
@@ -158,11 +136,11 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * baste * tedad ).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * baste * tedad  + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Bastej.Text != "0" )
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * baste * tedad + int.Parse(Txt_Bastej.Text) * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * baste * tedad + ParseCount(Txt_Bastej.Text) * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
@@ -172,11 +150,11 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton ).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton ).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" )
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton + int.Parse(Txt_Kartonj.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton + ParseCount(Txt_Kartonj.Text)).ToString();
                 }
             }
 
@@ -186,11 +164,11 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * tedad ).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * tedad  + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" )
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * tedad + int.Parse(Txt_Kartonj.Text) * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * tedad + ParseCount(Txt_Kartonj.Text) * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
@@ -201,17 +179,17 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste ).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * baste ).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
 
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste + int.Parse(Txt_Kartonj.Text) * baste ).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * baste + ParseCount(Txt_Kartonj.Text) * baste ).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
 
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste + int.Parse(Txt_Kartonj.Text) * baste +  int.Parse(Txt_Bastej.Text) ).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * baste + ParseCount(Txt_Kartonj.Text) * baste +  ParseCount(Txt_Bastej.Text) ).ToString();
                 }
             }
         }
@@ -225,32 +203,20 @@ namespace WELSATRA
         {
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0" && Txt_Bastej.Text == "0")
-                {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad).ToString();
-                }
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
-                {
-
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad + int.Parse(Txt_Kartonj.Text) * baste * tedad).ToString();
-                }
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
-                {
-
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad + int.Parse(Txt_Kartonj.Text) * baste * tedad + int.Parse(Txt_Bastej.Text) * tedad).ToString();
-                }
+                // The same full sum as in Txt_Kartonj_TextChanged.
+                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_Kartonj.Text) * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
             }
 
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * baste * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * baste * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
 
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * baste * tedad + int.Parse(Txt_Bastej.Text) * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * baste * tedad + ParseCount(Txt_Bastej.Text) * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
@@ -260,11 +226,11 @@ namespace WELSATRA
             {
                 if (Txt_Bastej.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Bastej.Text) * baste * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Bastej.Text) * baste * tedad).ToString();
                 }
                 if (Txt_Bastej.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Bastej.Text) * baste * tedad + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Bastej.Text) * baste * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
@@ -287,11 +253,11 @@ namespace WELSATRA
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * tedad).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * tedad + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
@@ -299,11 +265,11 @@ namespace WELSATRA
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * baste).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * baste).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Kartonj.Text) * karton * baste + int.Parse(Txt_Bastej.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Kartonj.Text) * karton * baste + ParseCount(Txt_Bastej.Text)).ToString();
                 }
             }
 
@@ -318,30 +284,30 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * tedad).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * tedad + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
-            // This is the same single-branch pattern as in the carton handler. It writes only
-            // while the bundle box reads "0".
-            if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Paletj.Text != "0" && Txt_Bastej.Text == "0")
+            // This is the same pattern as in the carton handler, with the bundle box added
+            // unweighted.
+            if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Paletj.Text != "0")
             {
-                Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * baste).ToString();
+                Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * baste + ParseCount(Txt_Bastej.Text)).ToString();
             }
 
             if (palet != 0 && karton == 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_Paletj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * baste * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * baste * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * baste * tedad + int.Parse(Txt_Bastej.Text) * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * baste * tedad + ParseCount(Txt_Bastej.Text) * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
@@ -349,11 +315,11 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton + int.Parse(Txt_Kartonj.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton + ParseCount(Txt_Kartonj.Text)).ToString();
                 }
             }
 
@@ -361,11 +327,11 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * tedad + int.Parse(Txt_Kartonj.Text) * tedad).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * tedad + ParseCount(Txt_Kartonj.Text) * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
 
@@ -374,17 +340,17 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * baste).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
 
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste + int.Parse(Txt_Kartonj.Text) * baste).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * baste + ParseCount(Txt_Kartonj.Text) * baste).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
 
-                    Txt_Tedakolj.Text = (int.Parse(Txt_Paletj.Text) * palet * karton * baste + int.Parse(Txt_Kartonj.Text) * baste + int.Parse(Txt_Bastej.Text)).ToString();
+                    Txt_Tedakolj.Text = (ParseCount(Txt_Paletj.Text) * palet * karton * baste + ParseCount(Txt_Kartonj.Text) * baste + ParseCount(Txt_Bastej.Text)).ToString();
                 }
             }
         }
