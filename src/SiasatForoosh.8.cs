@@ -17,27 +17,13 @@ namespace WELSATRA
         private void Txt_Tedadj_TextChanged(object sender, EventArgs e)
         {
             // Entries are compared to "0" as text, so "00" or an empty box does not count as zero.
-            // int.Parse throws on empty or non-numeric text.
+            // ParseCount reads empty or non-numeric text as 0.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0" && Txt_Bastej.Text == "0")
-                {
-                    // Only the pallet entry is used here. For example, 2 pallets with palet=5,
-                    // karton=6, baste=7 and tedad=8 gives 2*5*6*7*8 = 3360.
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad)).ToString();
-                }
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
-                {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Kartonj.Text) * baste * tedad)).ToString();
-                }
-                if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
-                {
-                    // With the sizes 5, 6, 7 and 8 and entries of 2 pallets, 3 cartons and 4
-                    // packs, the total is 3360 + 3*7*8 + 4*8 = 3360 + 168 + 32 = 3560.
-                    // Txt_Tedadj's own value is not added in this block.
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste * tedad)
-                        + (int.Parse(Txt_Kartonj.Text) * baste * tedad) + (int.Parse(Txt_Bastej.Text) * tedad)).ToString();
-                }
+                // Every box is counted, Txt_Tedadj's units included. For example, 2 pallets, 3
+                // cartons, 4 packs and 5 units with the sizes 5, 6, 7 and 8 give
+                // 3360 + 168 + 32 + 5 = 3565.
+                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_Kartonj.Text) * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
             }
             // From here on, a zero size drops its factor from the product instead of zeroing the
             // total.
@@ -45,24 +31,24 @@ namespace WELSATRA
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * baste * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * baste * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * baste * tedad) + (int.Parse(Txt_Bastej.Text) * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
             if (palet == 0 && karton == 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_Bastej.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Bastej.Text) * baste * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Bastej.Text) * baste * tedad)).ToString();
                 }
                 if (Txt_Bastej.Text != "0" && Txt_Tedadj.Text != "0")
                 {
                     // Loose units from Txt_Tedadj are added as they are, with no multiplier. For
                     // example, 2 packs with baste=3 and tedad=4 plus 5 units gives 2*3*4 + 5 = 29.
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Bastej.Text) * baste * tedad) + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Bastej.Text) * baste * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
             // When only one size is non-zero, the matching entry is copied through unchanged.
@@ -82,22 +68,22 @@ namespace WELSATRA
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * tedad)).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * tedad) + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
             if (palet == 0 && karton != 0 && baste != 0 && tedad == 0)
             {
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * baste)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * baste)).ToString();
                 }
                 if (Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Kartonj.Text) * karton * baste) + int.Parse(Txt_Bastej.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Kartonj.Text) * karton * baste) + ParseCount(Txt_Bastej.Text)).ToString();
                 }
             }
             if (palet != 0 && karton == 0 && baste == 0 && tedad == 0 && Txt_Paletj.Text != "0")
@@ -108,66 +94,70 @@ namespace WELSATRA
             {
                 if (Txt_Paletj.Text != "0" && Txt_Tedadj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * tedad)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Tedadj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * tedad) + int.Parse(Txt_Tedadj.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
-            // This branch applies only when Txt_Bastej is "0". With a non-zero pack entry, no
-            // branch of this pattern matches.
+            // This branch applies only when Txt_Bastej is "0". With a non-zero pack entry, the
+            // next branch of this pattern adds the packs.
             if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Paletj.Text != "0" && Txt_Bastej.Text == "0")
             {
-                Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * baste)).ToString();
+                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * baste)).ToString();
+            }
+            if (palet != 0 && karton == 0 && baste != 0 && tedad == 0 && Txt_Paletj.Text != "0" && Txt_Bastej.Text != "0")
+            {
+                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * baste) + ParseCount(Txt_Bastej.Text)).ToString();
             }
             if (palet != 0 && karton == 0 && baste != 0 && tedad != 0)
             {
                 if (Txt_Paletj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * baste * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * baste * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * baste * tedad) + int.Parse(Txt_Bastej.Text) * tedad).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * baste * tedad) + ParseCount(Txt_Bastej.Text) * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
             if (palet != 0 && karton != 0 && baste == 0 && tedad == 0)
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton) + int.Parse(Txt_Kartonj.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton) + ParseCount(Txt_Kartonj.Text)).ToString();
                 }
             }
             if (palet != 0 && karton != 0 && baste == 0 && tedad != 0)
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * tedad)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * tedad) + int.Parse(Txt_Kartonj.Text) * tedad).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * tedad) + ParseCount(Txt_Kartonj.Text) * tedad + ParseCount(Txt_Tedadj.Text)).ToString();
                 }
             }
             if (palet != 0 && karton != 0 && baste != 0 && tedad == 0)
             {
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text == "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text == "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste) + (int.Parse(Txt_Kartonj.Text) * baste)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste) + (ParseCount(Txt_Kartonj.Text) * baste)).ToString();
                 }
                 if (Txt_Paletj.Text != "0" && Txt_Kartonj.Text != "0" && Txt_Bastej.Text != "0")
                 {
-                    Txt_Tedakolj.Text = ((int.Parse(Txt_Paletj.Text) * palet * karton * baste)
-                        + (int.Parse(Txt_Kartonj.Text) * baste) + int.Parse(Txt_Bastej.Text)).ToString();
+                    Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste)
+                        + (ParseCount(Txt_Kartonj.Text) * baste) + ParseCount(Txt_Bastej.Text)).ToString();
                 }
             }
         }
