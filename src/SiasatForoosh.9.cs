@@ -15,7 +15,8 @@ namespace WELSATRA
                 // The same connection object is reopened and closed around every statement below.
                 // Each block must close it before the next Open, because Open on a connection that
                 // is already open throws.
-                SqlConnection connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";" + "User ID=" + USER + ";Password=" + PASSWORD + ";");
+                using (SqlConnection connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";" + "User ID=" + USER + ";Password=" + PASSWORD + ";"))
+                {
                 connection.Open();
                 SqlCommand command = new SqlCommand("Select NoeSiasat From Tbl_SiasatForosh WHERE  CodeSiasat=@CodeSiasat", connection);
                 command.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
@@ -83,9 +84,10 @@ namespace WELSATRA
                     }
                     catch (Exception exception)
                     {
-                        // The message below sits outside this try. It is shown after a failed
-                        // update as well as after a successful one.
+                        // The message below sits outside this try. It is shown only after a
+                        // successful update, because this catch returns first.
                         MessageBox.Show(exception.ToString());
+                        return;
                     }
                     new MessageBoxInfo { MATN = "ردیف کالایی مورد نظر با موفقیت ویرایش گردید" }.ShowDialog();
                 }
@@ -93,6 +95,7 @@ namespace WELSATRA
                 // label can never also match here, so at most one branch runs.
                 if (str == "چند کالایی")
                 {
+                    bool saved = true;
                     try
                     {
                         int num = 0;
@@ -229,11 +232,13 @@ namespace WELSATRA
                         }
                         catch (Exception exception2)
                         {
+                            connection.Close();
+                            saved = false;
                             MessageBox.Show(exception2.ToString());
                         }
                         // Slot 1 is always written from grid row 0, whatever the row count. This
                         // statement does not touch the prize columns or DTH/DTHKF. With a
-                        // single-row grid those columns therefore stay at the reset values.
+                        // single-row grid those columns are written by a separate statement below.
                         try
                         {
                             // Both the inner and the outer catch show a message. Only the inner
@@ -250,16 +255,46 @@ namespace WELSATRA
                             }
                             catch (Exception exception3)
                             {
+                                connection.Close();
+                                saved = false;
                                 MessageBox.Show(exception3.ToString());
                             }
                         }
                         catch (Exception exception4)
                         {
+                            saved = false;
                             MessageBox.Show(exception4.ToString());
                         }
                         // The row-count checks test for exact equality. Exactly one of the blocks
-                        // below runs for 2 to 5 rows. With 1 row, or more than 5, none of them
-                        // runs, and slots 2 to 5 plus the prize fields keep their reset values.
+                        // below runs for 1 to 5 rows. With 1 row only the prize and date fields
+                        // are written from Rows[0]. With more than 5 rows none of them runs, and
+                        // slots 2 to 5 plus the prize fields keep their reset values.
+                        if (this.Gv_SiasatForoosh.RowCount == 1)
+                        {
+                            try
+                            {
+                                connection.Open();
+                                SqlCommand command9 = new SqlCommand("update Tbl_SiasatForosh set CodeKalaJayeze=@CodeKalaJayeze,NameKalaJayeze=@NameKalaJayeze,Jpalet=@Jpalet,Jkarton=@Jkarton,Jbaste=@Jbaste,Jtedad=@Jtedad,Jtedadkol=@Jtedadkol,DTH=@DTH,DTHKF=@DTHKF where CodeSiasat=@CodeSiasat", connection);
+                                command9.Parameters.AddWithValue("@CodeKalaJayeze", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[10].Value.ToString()));
+                                command9.Parameters.AddWithValue("@Jpalet", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[12].Value.ToString()));
+                                command9.Parameters.AddWithValue("@Jkarton", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[13].Value.ToString()));
+                                command9.Parameters.AddWithValue("@Jbaste", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[14].Value.ToString()));
+                                command9.Parameters.AddWithValue("@Jtedad", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[15].Value.ToString()));
+                                command9.Parameters.AddWithValue("@Jtedadkol", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[0x10].Value.ToString()));
+                                command9.Parameters.AddWithValue("@NameKalaJayeze", this.Gv_SiasatForoosh.Rows[0].Cells[11].Value.ToString());
+                                command9.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[0].Cells[9].Value.ToString());
+                                command9.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[0].Cells[0x11].Value.ToString());
+                                command9.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
+                                command9.ExecuteNonQuery();
+                                connection.Close();
+                            }
+                            catch (Exception exception11)
+                            {
+                                connection.Close();
+                                saved = false;
+                                MessageBox.Show(exception11.ToString());
+                            }
+                        }
                         if (this.Gv_SiasatForoosh.RowCount == 2)
                         {
                             try
@@ -279,6 +314,8 @@ namespace WELSATRA
                             }
                             catch (Exception exception5)
                             {
+                                connection.Close();
+                                saved = false;
                                 MessageBox.Show(exception5.ToString());
                             }
                         }
@@ -288,8 +325,8 @@ namespace WELSATRA
                             {
                                 connection.Open();
                                 // With three rows, slots 2 and 3 come from Rows[1] and Rows[2].
-                                // The prize columns and DTH come from the last row, Rows[2], while
-                                // DTHKF is read from Rows[1]. Because one policy record has only
+                                // The prize columns, DTH and DTHKF come from the last row,
+                                // Rows[2]. Because one policy record has only
                                 // one set of prize fields, only one row's prize values can be
                                 // stored. The cells of the other rows are left out.
                                 SqlCommand command6 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKala3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[1].Value.ToString()) + "',NameKala3=@NameKala3,Palet3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[3].Value.ToString()) + "',Karton3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[4].Value.ToString()) + "',Baste3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[5].Value.ToString()) + "',Tedad3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[6].Value.ToString()) + "',TedadKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[7].Value.ToString()) + "',MablaghKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[0x10].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2,VipKala3=@VipKala3 where CodeSiasat=@CodeSiasat", connection);
@@ -297,7 +334,7 @@ namespace WELSATRA
                                 command6.Parameters.AddWithValue("@NameKala3", this.Gv_SiasatForoosh.Rows[2].Cells[2].Value.ToString());
                                 command6.Parameters.AddWithValue("@NameKalaJayeze", this.Gv_SiasatForoosh.Rows[2].Cells[11].Value.ToString());
                                 command6.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[2].Cells[9].Value.ToString());
-                                command6.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[1].Cells[0x11].Value.ToString());
+                                command6.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[2].Cells[0x11].Value.ToString());
                                 command6.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value.ToString());
                                 command6.Parameters.AddWithValue("@VipKala3", this.Gv_SiasatForoosh.Rows[2].Cells[0x12].Value.ToString());
                                 command6.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
@@ -306,6 +343,8 @@ namespace WELSATRA
                             }
                             catch (Exception exception6)
                             {
+                                connection.Close();
+                                saved = false;
                                 MessageBox.Show(exception6.ToString());
                             }
                         }
@@ -315,17 +354,17 @@ namespace WELSATRA
                             {
                                 connection.Open();
                                 // With four rows, the same pattern holds: slots 2 to 4 come from
-                                // Rows[1] to Rows[3], the prize fields and DTH come from Rows[3],
-                                // and DTHKF comes from Rows[1].
+                                // Rows[1] to Rows[3], and the prize fields, DTH and DTHKF come
+                                // from Rows[3].
                                 SqlCommand command7 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKala3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[1].Value.ToString()) + "',NameKala3=@NameKala3,Palet3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[3].Value.ToString()) + "',Karton3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[4].Value.ToString()) + "',Baste3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[5].Value.ToString()) + "',Tedad3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[6].Value.ToString()) + "',TedadKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[7].Value.ToString()) + "',MablaghKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[8].Value.ToString()) + "',CodeKala4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[1].Value.ToString()) + "',NameKala4=@NameKala4,Palet4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[3].Value.ToString()) + "',Karton4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[4].Value.ToString()) + "',Baste4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[5].Value.ToString()) + "',Tedad4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[6].Value.ToString()) + "',TedadKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[7].Value.ToString()) + "',MablaghKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[0x10].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2,VipKala3=@VipKala3,VipKala4=@VipKala4 where CodeSiasat=@CodeSiasat", connection);
                                 command7.Parameters.AddWithValue("@NameKala2", this.Gv_SiasatForoosh.Rows[1].Cells[2].Value.ToString());
                                 command7.Parameters.AddWithValue("@NameKala3", this.Gv_SiasatForoosh.Rows[2].Cells[2].Value.ToString());
                                 command7.Parameters.AddWithValue("@NameKala4", this.Gv_SiasatForoosh.Rows[3].Cells[2].Value.ToString());
                                 command7.Parameters.AddWithValue("@NameKalaJayeze", this.Gv_SiasatForoosh.Rows[3].Cells[11].Value.ToString());
                                 command7.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[3].Cells[9].Value.ToString());
-                                // DTHKF is taken from grid row 1 in every multi-row statement, so
-                                // the date-like fields may come from different rows of the grid.
-                                command7.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[1].Cells[0x11].Value.ToString());
+                                // DTHKF is taken from the same last grid row as DTH, so the
+                                // date-like fields come from one row of the grid.
+                                command7.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[3].Cells[0x11].Value.ToString());
                                 command7.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value.ToString());
                                 command7.Parameters.AddWithValue("@VipKala3", this.Gv_SiasatForoosh.Rows[2].Cells[0x12].Value.ToString());
                                 command7.Parameters.AddWithValue("@VipKala4", this.Gv_SiasatForoosh.Rows[3].Cells[0x12].Value.ToString());
@@ -335,6 +374,8 @@ namespace WELSATRA
                             }
                             catch (Exception exception7)
                             {
+                                connection.Close();
+                                saved = false;
                                 MessageBox.Show(exception7.ToString());
                             }
                         }
@@ -344,8 +385,8 @@ namespace WELSATRA
                             {
                                 connection.Open();
                                 // With five rows, which is the upper limit, slots 2 to 5 come from
-                                // Rows[1] to Rows[4]. The prize fields and DTH come from Rows[4],
-                                // and DTHKF comes from Rows[1]. Any int.Parse failure in this long
+                                // Rows[1] to Rows[4]. The prize fields, DTH and DTHKF come from
+                                // Rows[4]. Any int.Parse failure in this long
                                 // concatenation cancels the whole statement, so none of slots 2 to
                                 // 5 is written.
                                 SqlCommand command8 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKala3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[1].Value.ToString()) + "',NameKala3=@NameKala3,Palet3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[3].Value.ToString()) + "',Karton3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[4].Value.ToString()) + "',Baste3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[5].Value.ToString()) + "',Tedad3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[6].Value.ToString()) + "',TedadKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[7].Value.ToString()) + "',MablaghKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[8].Value.ToString()) + "',CodeKala4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[1].Value.ToString()) + "',NameKala4=@NameKala4,Palet4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[3].Value.ToString()) + "',Karton4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[4].Value.ToString()) + "',Baste4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[5].Value.ToString()) + "',Tedad4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[6].Value.ToString()) + "',TedadKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[7].Value.ToString()) + "',MablaghKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[8].Value.ToString()) + "',CodeKala5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[1].Value.ToString()) + "',NameKala5=@NameKala5,Palet5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[3].Value.ToString()) + "',Karton5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[4].Value.ToString()) + "',Baste5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[5].Value.ToString()) + "',Tedad5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[6].Value.ToString()) + "',TedadKol5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[7].Value.ToString()) + "',MablaghKol5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[0x10].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2,VipKala3=@VipKala3,VipKala4=@VipKala4,VipKala5=@VipKala5 where CodeSiasat=@CodeSiasat", connection);
@@ -355,7 +396,7 @@ namespace WELSATRA
                                 command8.Parameters.AddWithValue("@NameKala5", this.Gv_SiasatForoosh.Rows[4].Cells[2].Value.ToString());
                                 command8.Parameters.AddWithValue("@NameKalaJayeze", this.Gv_SiasatForoosh.Rows[4].Cells[11].Value.ToString());
                                 command8.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[4].Cells[9].Value.ToString());
-                                command8.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[1].Cells[0x11].Value.ToString());
+                                command8.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[4].Cells[0x11].Value.ToString());
                                 command8.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value.ToString());
                                 command8.Parameters.AddWithValue("@VipKala3", this.Gv_SiasatForoosh.Rows[2].Cells[0x12].Value.ToString());
                                 command8.Parameters.AddWithValue("@VipKala4", this.Gv_SiasatForoosh.Rows[3].Cells[0x12].Value.ToString());
@@ -366,6 +407,8 @@ namespace WELSATRA
                             }
                             catch (Exception exception8)
                             {
+                                connection.Close();
+                                saved = false;
                                 MessageBox.Show(exception8.ToString());
                             }
                         }
@@ -375,15 +418,19 @@ namespace WELSATRA
                         // This catch mainly receives failures from line 78 and from the
                         // row-filling blocks, because each database step above has its own
                         // handler.
+                        saved = false;
                         MessageBox.Show(exception9.ToString());
                     }
-                    // Like the single-product message, this one is shown whether or not the
-                    // database steps above succeeded.
-                    new MessageBoxInfo { MATN = "تغییرات با موفقیت ثبت گردید" }.ShowDialog();
+                    // Like the single-product message, this one is shown only when every
+                    // database step above succeeded.
+                    if (saved)
+                        new MessageBoxInfo { MATN = "تغییرات با موفقیت ثبت گردید" }.ShowDialog();
+                }
                 }
             }
-            catch
+            catch (Exception exception10)
             {
+                MessageBox.Show(exception10.ToString());
             }
         }
     }

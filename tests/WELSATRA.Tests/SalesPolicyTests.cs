@@ -171,6 +171,35 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_three_item_policy_keeps_its_whole_invoice_discount_through_an_edit()
+        {
+            foreach (string code in new[] { "97001", "97002", "97003" })
+                Good(code, "کالای " + code, 800, 1500, 1000);
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala1,NameKala1,CodeKala2,NameKala2,CodeKala3,NameKala3,NameKala4,NameKala5,DTH,DTHKF,CodeSiasat,NoeSiasat) values (97001,'a',97002,'b',97003,'c','-','-',5,7,'p3',N'چند کالایی')");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Click(main, "radButton95");
+            var goods = Ui.Find<RadGridView>(main, "Gv_Siasat");
+            goods.ClearSelection();
+            goods.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == "97003").Selected = true;
+            Ui.Click(main, "radButton96");
+            var policies = Ui.Find<RadGridView>(main, "Gv_SiasatForoosh");
+            policies.Rows[0].Selected = true;
+            Ui.Answering(() => Raise(policies, "OnDoubleClick"), DialogResult.OK, f =>
+            {
+                if (!(f is SiasatForoosh)) return false;
+                var grid = Ui.Find<RadGridView>(f, "Gv_SiasatForoosh");
+                grid.ClearSelection();
+                grid.Rows[2].Selected = true;
+                Type(f, "Txt_DTH", "6");
+                Ui.Find<RadButton>(f, "radButton1").PerformClick();
+                f.Close();
+                return true;
+            });
+            // Only the last row shows the discount; the rows before it hold 0 in its cell.
+            Assert.Equal("6|7", Ui.Scalar("select concat(DTH,'|',DTHKF) from Tbl_SiasatForosh where CodeSiasat='p3'"));
+        }
+
+        [Fact]
         public void A_packed_goods_total_counts_the_units_typed_and_an_emptied_box_as_zero()
         {
             Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
