@@ -41,7 +41,7 @@ namespace WELSATRA
 		public int tedadkol = 0;
 		public string NoeSiasat;
 		public string CodeSiasat;
-		public int MablaghJayeze = 0;
+		public long MablaghJayeze = 0;
 
 		private System.ComponentModel.IContainer components;
 		private RadGroupBox radGroupBox34;
@@ -121,6 +121,7 @@ namespace WELSATRA
 		/// </summary>
 		private void Btn_SabtSiasat_Click(object sender, System.EventArgs e)
 		{
+			System.Data.SqlClient.SqlConnection cnn = null;
 			try
 			{
 				//CODE KALA DAR SIASAT FOROOSH
@@ -132,9 +133,10 @@ namespace WELSATRA
 				string NameKala5 = "";
 				string Answer = "";
 				string Peyagham = "";
+				CODEKALA1 = 0; CODEKALA2 = 0; CODEKALA3 = 0; CODEKALA4 = 0; CODEKALA5 = 0;
 				// One connection object is opened and closed around each query and reused across
 				// all of them.
-				System.Data.SqlClient.SqlConnection cnn = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+				cnn = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
 				cnn.Open();
 				//SELECT CODE KALA ASLI BARAYE MOGHAISE BA KALA DAR SIASAT FROOSH
 				System.Data.SqlClient.SqlCommand cmd0 = new System.Data.SqlClient.SqlCommand("Select count(CodeKala1) From Tbl_SiasatForosh Where CodeKala1=@CodeKala or CodeKala2=@CodeKala or CodeKala3=@CodeKala or CodeKala4=@CodeKala or CodeKala5=@CodeKala", cnn);
@@ -170,9 +172,9 @@ namespace WELSATRA
 						SHENASEKALA1 = rd1[3].ToString();
 					}
 					cnn.Close();
-					// Each lookup that finds a match asks the user. A yes adds the row and clears
-					// the inputs. Any other answer returns at once, so neither the row nor the
-					// totals are updated.
+					// Each lookup that finds a match asks the user, unless an earlier lookup
+					// already added the row. A yes adds the row and clears the inputs. Any other
+					// answer returns at once, so neither the row nor the totals are updated.
 					if (CODEKALA1 > 0)
 					{
 						var MSGBOX = new MessageBoxWarning();
@@ -233,7 +235,7 @@ namespace WELSATRA
 					}
 					cnn.Close();
 
-					if (CODEKALA2 > 0)
+					if (CODEKALA2 > 0 && CODEKALA1 <= 0)
 					{
 						var MSGBOX = new MessageBoxWarning();
 						MSGBOX.MATN = Peyagham + "\r\n شما قبلا برای " + NameKala2 + " سیاست فروش تعریف نموده اید آیا میخواهید سیاست فروش جدید تعریف نمایید ؟ ";
@@ -283,7 +285,7 @@ namespace WELSATRA
 						SHENASEKALA3 = rd3[3].ToString();
 					}
 					cnn.Close();
-					if (CODEKALA3 > 0)
+					if (CODEKALA3 > 0 && CODEKALA1 <= 0 && CODEKALA2 <= 0)
 					{
 						var MSGBOX = new MessageBoxWarning();
 						MSGBOX.MATN = Peyagham + "\r\n شما قبلا برای " + NameKala3 + " سیاست فروش تعریف نموده اید آیا میخواهید سیاست فروش جدید تعریف نمایید ؟ ";
@@ -319,9 +321,9 @@ namespace WELSATRA
 					cnn.Open();
 					//POOSTI
 					System.Data.SqlClient.SqlCommand cmd4 = new System.Data.SqlClient.SqlCommand(@"Select CodeKala4,NoeSiasat,NameKala4,VipKala4 From Tbl_SiasatForosh Where VipKala4=@CodeKala", cnn);
-					// This lookup and the next one filter on the code typed in Txt_CodeKalaS1, not
-					// on SHENASE1. If an earlier yes already reset the box, they search for 0.
-					cmd4.Parameters.AddWithValue("@CodeKala", int.Parse(Txt_CodeKalaS1.Text).ToString());
+					// This lookup and the next one filter on SHENASE1, like the earlier ones, so
+					// an earlier yes that reset the box does not change what they search for.
+					cmd4.Parameters.AddWithValue("@CodeKala", SHENASE1 ?? "");
 					IDataReader rd4 = cmd4.ExecuteReader();
 					while (rd4.Read())
 					{
@@ -335,7 +337,7 @@ namespace WELSATRA
 						SHENASEKALA4 = rd4[3].ToString();
 					}
 					cnn.Close();
-					if (CODEKALA4 > 0)
+					if (CODEKALA4 > 0 && CODEKALA1 <= 0 && CODEKALA2 <= 0 && CODEKALA3 <= 0)
 					{
 						var MSGBOX = new MessageBoxWarning();
 						MSGBOX.MATN = Peyagham + "\r\n شما قبلا برای " + NameKala4 + " سیاست فروش تعریف نموده اید آیا میخواهید سیاست فروش جدید تعریف نمایید ؟ ";
@@ -373,7 +375,7 @@ namespace WELSATRA
 					cnn.Open();
 					//CHEZAR GHESMAT
 					System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand(@"Select CodeKala5,NoeSiasat,NameKala5,VipKala5 From Tbl_SiasatForosh Where VipKala5=@CodeKala", cnn);
-					cmd5.Parameters.AddWithValue("@CodeKala", int.Parse(Txt_CodeKalaS1.Text).ToString());
+					cmd5.Parameters.AddWithValue("@CodeKala", SHENASE1 ?? "");
 					IDataReader rd5 = cmd5.ExecuteReader();
 					while (rd5.Read())
 					{
@@ -387,7 +389,7 @@ namespace WELSATRA
 						SHENASEKALA5 = rd5[3].ToString();
 					}
 					cnn.Close();
-					if (CODEKALA5 > 0)
+					if (CODEKALA5 > 0 && CODEKALA1 <= 0 && CODEKALA2 <= 0 && CODEKALA3 <= 0 && CODEKALA4 <= 0)
 					{
 						var MSGBOX = new MessageBoxWarning();
 						MSGBOX.MATN = Peyagham + "\r\n شما قبلا برای " + NameKala5 + " سیاست فروش تعریف نموده اید آیا میخواهید سیاست فروش جدید تعریف نمایید ؟ ";
@@ -421,8 +423,8 @@ namespace WELSATRA
 						}
 					}
 				}
-				// A product not found in any policy column is added without asking.
-				if (CodeKalaInSiyasat == 0)
+				// A product not found in any policy column, or matched by none of the lookups, is added without asking.
+				if (CodeKalaInSiyasat == 0 || (CODEKALA1 <= 0 && CODEKALA2 <= 0 && CODEKALA3 <= 0 && CODEKALA4 <= 0 && CODEKALA5 <= 0))
 				{
 					Gv_SiasatForoosh.Rows.Add(0, Txt_CodeKalaS1.Text, Txt_NameKalas1.Text, Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text, Txt_TedadkolS.Text, Txt_Mablagh.Text, Txt_DTH.Text, Txt_CodeKalaSJayeze.Text, Txt_NameKalasJayeze.Text, Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text, Txt_Tedakolj.Text, Txt_DTHKF.Text, SHENASE1);
 					Txt_CodeKalaS1.Text = "0";
@@ -451,7 +453,7 @@ namespace WELSATRA
 					//JAYZE * KALA
 					int mojodi = 0;
 					int mojodij = 0;
-					int mablagh = 0;
+					long mablagh = 0;
 					MablaghJayeze = 0;
 					// All grid rows are repriced on every click, not just the new one, so the
 					// totals always cover the whole list.
@@ -461,6 +463,7 @@ namespace WELSATRA
 						//CHEZAR ANBAR
 						System.Data.SqlClient.SqlCommand cmdji = new System.Data.SqlClient.SqlCommand(@"Select PayeForosh1 From Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala and MandeKol>0 ", cnn);
 						cmdji.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_SiasatForoosh.Rows[i].Cells[1].Value.ToString()).ToString());
+						mojodi = 0;
 						IDataReader rdji = cmdji.ExecuteReader();
 						while (rdji.Read())
 						{
@@ -469,12 +472,13 @@ namespace WELSATRA
 						cnn.Close();
 						// Cell 7 holds the main product's total quantity (Txt_TedadkolS), so this
 						// adds unit price times total count.
-						mablagh = mablagh + (mojodi * int.Parse(Gv_SiasatForoosh.Rows[i].Cells[7].Value.ToString()));
+						mablagh = mablagh + ((long)mojodi * int.Parse(Gv_SiasatForoosh.Rows[i].Cells[7].Value.ToString()));
 						cnn.Open();
 						//CHEZAR ANBAR
 						System.Data.SqlClient.SqlCommand cmdjj = new System.Data.SqlClient.SqlCommand(@"Select PayeForosh1 From Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala and MandeKol>0 ", cnn);
 						// Cell 10 holds the prize product's code (Txt_CodeKalaSJayeze).
 						cmdjj.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_SiasatForoosh.Rows[i].Cells[10].Value.ToString()).ToString());
+						mojodij = 0;
 						IDataReader rdjj = cmdjj.ExecuteReader();
 						while (rdjj.Read())
 						{
@@ -482,14 +486,14 @@ namespace WELSATRA
 						}
 						cnn.Close();
 						// Cell 16 holds the prize total quantity (Txt_Tedakolj).
-						MablaghJayeze = MablaghJayeze + (int.Parse(Gv_SiasatForoosh.Rows[i].Cells[16].Value.ToString()) * mojodij);
+						MablaghJayeze = MablaghJayeze + ((long)int.Parse(Gv_SiasatForoosh.Rows[i].Cells[16].Value.ToString()) * mojodij);
 					}
 					// Prize share as a percentage of main goods plus prize, rounded to 2 places.
 					// Example: mablagh 9000, MablaghJayeze 1000 gives 1000*100/10000 = 10.
-					// MablaghJayeze*100 is int arithmetic and is done before the conversion to
-					// double. With both totals at 0 the double division gives NaN, and that is the
+					// MablaghJayeze is converted to double before it is multiplied by 100. With
+					// both totals at 0 the double division gives NaN, and that is the
 					// text shown.
-					DarsadJayeze = Math.Round(Convert.ToDouble(MablaghJayeze * 100) / (mablagh + MablaghJayeze), 2).ToString();
+					DarsadJayeze = Math.Round(Convert.ToDouble(MablaghJayeze) * 100 / (mablagh + MablaghJayeze), 2).ToString();
 					TXT_MJ.Text = MablaghJayeze.ToString();
 					TXT_DJ.Text = DarsadJayeze;
 				}
@@ -501,6 +505,10 @@ namespace WELSATRA
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.ToString());
+			}
+			finally
+			{
+				if (cnn != null) cnn.Dispose();
 			}
 		}
 

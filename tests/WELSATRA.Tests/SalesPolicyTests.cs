@@ -261,6 +261,36 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_policy_on_another_lot_asks_nothing_and_one_on_the_fourth_good_warns()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
+            Good("97002", "کالای ۹۷۰۰۲", 800, 1500, 1000);
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala1,NameKala1,VipKala1,CodeSiasat,NoeSiasat) values (97001,N'کالای ۹۷۰۰۱','S97009','p1',N'تک کالایی')");
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala1,CodeKala4,NameKala4,VipKala4,CodeSiasat,NoeSiasat) values (97003,97002,N'کالای ۹۷۰۰۲','S97002','p2',N'چند کالایی')");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            var warnings = new System.Collections.Generic.List<string>();
+            int[] rows = new int[2];
+            Ui.Answering(() => Ui.Click(main, "Btn_SabtSiasat"), DialogResult.OK, f =>
+            {
+                if (f is MessageBoxWarning)
+                {
+                    warnings.Add(Ui.Find<Control>(f, "Lbl_Matn").Text);
+                    return false;
+                }
+                if (!(f is SiasatForoosh)) return false;
+                var grid = Ui.Find<RadGridView>(f, "Gv_SiasatForoosh");
+                AddRow(f, "97001", "1", "1000", "0", "0", "0");
+                rows[0] = grid.Rows.Count;
+                AddRow(f, "97002", "1", "1000", "0", "0", "0");
+                rows[1] = grid.Rows.Count;
+                f.Close();
+                return true;
+            });
+            Assert.Equal(new[] { 1, 1 }, rows);
+            Assert.Contains("کالای ۹۷۰۰۲", Assert.Single(warnings));
+        }
+
+        [Fact]
         public void Cartons_and_packs_typed_with_or_without_pallets_make_the_total_count()
         {
             Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
