@@ -25,9 +25,8 @@ namespace WELSATRA
                 radButton1.Visible = false;
                 radButton2.Visible = true;
             }
-            // Everything below shares one try with an empty catch. The first failure (connection,
-            // query, null card number or short card number) silently skips all later lists and
-            // field copies, with no message.
+            // Everything below shares one try. The first failure (connection or query) skips all
+            // later lists and field copies and shows the error in a message.
             try
                 {
                     System.Data.SqlClient.SqlConnection Conn = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER+ ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -57,6 +56,7 @@ namespace WELSATRA
             Conn.Close();
 
             Conn.Open();
+                    Txt_shahrestan.Items.Clear();
                     System.Data.SqlClient.SqlCommand Command_function3 = new System.Data.SqlClient.SqlCommand("select DISTINCT SHAHRESTAN from Tbl_USER ", Conn);
                     System.Data.SqlClient.SqlDataReader Reader_function4 = Command_function3.ExecuteReader();
                     while (Reader_function4.Read())
@@ -170,21 +170,17 @@ namespace WELSATRA
                     Txt_bank.Text = BANKE;
                     Txt_hesab.Text = HESAB;
 
-                    // The card number is split on the assumption that it holds four groups of four
-                    // digits with one separator character between groups, so it is at least 19
-                    // characters. For example, "1234-5678-9012-3456" gives 1234, 5678, 9012 and
-                    // 3456. A length from 5 to 18 makes Substring throw, and SHABA and every field
-                    // after it stay unset. A null card number already throws at Length.
-                    string tya = SHOMAREKART;
-                    int lentya = tya.Length;
-                    // A card number of four characters or fewer leaves the four card boxes as they
-                    // were.
-                    if (lentya > 4)
+                    // The card number is stored as the four card boxes joined with '-', so it
+                    // splits into four parts even when some boxes were left empty, for example
+                    // "1234-5678--". A number in any other form, or none when a person is added,
+                    // leaves the four card boxes as they were.
+                    string[] kart = (SHOMAREKART ?? "").Split('-');
+                    if (kart.Length == 4)
                     {
-                        Txt_shomarekart1.Text = SHOMAREKART.Substring(0, 4);
-                        Txt_shomarekart2.Text = SHOMAREKART.Substring(5, 4);
-                        Txt_shomarekart3.Text = SHOMAREKART.Substring(10, 4);
-                        Txt_shomarekart4.Text = SHOMAREKART.Substring(15, 4);
+                        Txt_shomarekart1.Text = kart[0];
+                        Txt_shomarekart2.Text = kart[1];
+                        Txt_shomarekart3.Text = kart[2];
+                        Txt_shomarekart4.Text = kart[3];
                     }
             
             Txt_shaba.Text = SHABA;
@@ -199,8 +195,9 @@ namespace WELSATRA
                     Txt_EndJob.Text = EndJob;
                     Txt_Tahsilat.Text = Tahsilat;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
 
             // Adding a new person runs last, so the proposed code replaces the CODE value copied
@@ -215,7 +212,7 @@ namespace WELSATRA
                     Conn.Open();
                     // The proposed code is the highest ID plus one. For example, a top ID of 57
                     // gives 58. If the table is empty, no row is read and Txt_code keeps CODE. A
-                    // non-numeric ID makes int.Parse throw, which is swallowed.
+                    // non-numeric ID makes int.Parse throw; the error is shown and Txt_code is cleared.
                     System.Data.SqlClient.SqlCommand Command_function = new System.Data.SqlClient.SqlCommand("SELECT top 1 ID FROM Tbl_USER ORDER BY ID DESC ", Conn);
                     System.Data.IDataReader Reader_function = Command_function.ExecuteReader();
                     while (Reader_function.Read())
@@ -224,8 +221,10 @@ namespace WELSATRA
                     }
                     Conn.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Txt_code.Text = "";
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
             }
         }

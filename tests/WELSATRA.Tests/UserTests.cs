@@ -131,6 +131,16 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_card_number_with_empty_boxes_loads_with_the_fields_after_it()
+        {
+            var f = new user { SERVER = Ui.Setting("SERVER"), BANK = Ui.Setting("BANK"), USER = Ui.Setting("USER"), PASSWORD = Ui.Setting("PASSWORD"), login = "4",
+                CODE = "77", SHOMAREKART = "1234-5678--", SHABA = "IR55" };
+            f.Show();
+            Assert.Equal("5678", Ui.Find<RadTextBox>(f, "Txt_shomarekart2").Text);
+            Assert.Equal("IR55", f.Controls.Find("Txt_shaba", true).Single().Text);
+        }
+
+        [Fact]
         public void A_partner_is_saved_under_the_person_it_works_for()
         {
             var f = Open("3");
