@@ -30,9 +30,9 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
         /// </summary>
         private void حذفرسیدموردنظرToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            SqlConnection cnn = new SqlConnection();
             try
             {
-                SqlConnection cnn = new SqlConnection();
                 // NoeKarbar equal to "1" selects the MANAGE* connection settings, and any other
                 // value selects SERVER, BANK, USER and PASSWORD. The two tests are complements, so
                 // the empty connection created above is always replaced by exactly one of the two
@@ -291,7 +291,7 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                     try
                     {
                         // Exceptions from here to the end of the recomputation are caught by the
-                        // empty catch at its end, so they never reach the outer message box.
+                        // catch at its end, which shows them; they never reach the outer message box.
                         // Tables updated before such a failure keep their new values, and later
                         // ones keep their old values.
                         int COUNTNameAnbar = 0;
@@ -345,7 +345,7 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                                 // SUM returns NULL when no line matches, which reads as an empty
                                 // string and leaves the total at 0; a "0" result gives the same
                                 // outcome. Convert.ToInt64 parses the text, so a sum returned with
-                                // a fractional part throws into the empty catch.
+                                // a fractional part throws into the catch at the end.
                                 if (MyReader31x[0].ToString() != "0" && MyReader31x[0].ToString() != "")
                                 {
                                     SUMMablaghKhalesKharid = Convert.ToInt64((MyReader31x[0].ToString()));
@@ -416,7 +416,7 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                             // When no receipt line carries this warehouse name, the query returns
                             // nothing and CODEANBAR stays 0, so the sum and update below work on
                             // code 0. When rows do come back, the last value read is kept.
-                            SqlCommand CMD21xy1 = new SqlCommand("select Tbl_Anbar.CodeAnbar from Tbl_Anbar,Tbl_KharidKalaha where Tbl_KharidKalaha.CodeAnbar=@NameAnbar ", cnn);
+                            SqlCommand CMD21xy1 = new SqlCommand("select Tbl_Anbar.CodeAnbar from Tbl_Anbar,Tbl_KharidKalaha where Tbl_KharidKalaha.CodeAnbar=@NameAnbar and Tbl_Anbar.NameAnbar=@NameAnbar ", cnn);
                             CMD21xy1.Parameters.AddWithValue("@NameAnbar", NameAnbarx);
                             IDataReader MyReader21xy1 = CMD21xy1.ExecuteReader();
                             while (MyReader21xy1.Read())
@@ -734,8 +734,9 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
 
 
                     }
-                    catch
+                    catch (Exception EX2)
                     {
+                        MessageBox.Show(EX2.ToString());
                     }
             }
             catch (Exception EX)
@@ -744,6 +745,10 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                 // failures from connection setup, the deletion steps and the grid refresh, while
                 // errors in the recomputation never reach it.
                 MessageBox.Show(EX.ToString());
+            }
+            finally
+            {
+                cnn.Dispose();
             }
         }
     }
