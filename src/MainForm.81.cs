@@ -96,6 +96,7 @@ namespace WELSATRA
         /// </summary>
         private void radButton175_Click(object sender, EventArgs e)
         {
+            System.Data.SqlClient.SqlConnection cnnS = null;
             try
             {
                 // MarzDJ, MarzDTH and MarzDTHD hold the three chosen discount percentages; MELT1
@@ -135,7 +136,7 @@ namespace WELSATRA
 
                 // The empty connection is replaced by one of the two branches below, which
                 // together cover every NoeKarbar value.
-                System.Data.SqlClient.SqlConnection cnnS = new System.Data.SqlClient.SqlConnection();
+                cnnS = new System.Data.SqlClient.SqlConnection();
                 if (NoeKarbar != "1")
                 {
                     cnnS = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
@@ -313,7 +314,7 @@ namespace WELSATRA
                         // Builds a running maximum over the five slot values, two at a time. For
                         // example, slots 5, 8, 3, 0, 0 give DTHM1 = 8, DTHM2 = 8, DTHM3 = 8 and
                         // DTHM4 = 8, so MarzDJ becomes 8.
-                        if (DTH1 > DTH2)
+                        if (DTH1 >= DTH2)
                         {
                             DTHM1 = DTH1;
                         }
@@ -322,7 +323,7 @@ namespace WELSATRA
                             DTHM1 = DTH2;
                         }
 
-                        if (DTHM1 > DTH3)
+                        if (DTHM1 >= DTH3)
                         {
                             DTHM2 = DTHM1;
                         }
@@ -330,7 +331,7 @@ namespace WELSATRA
                         {
                             DTHM2 = DTH3;
                         }
-                        if (DTHM2 > DTH4)
+                        if (DTHM2 >= DTH4)
                         {
                             DTHM3 = DTHM2;
                         }
@@ -338,7 +339,7 @@ namespace WELSATRA
                         {
                             DTHM3 = DTH4;
                         }
-                        if (DTHM3 > DTH5)
+                        if (DTHM3 >= DTH5)
                         {
                             DTHM4 = DTHM3;
                         }
@@ -428,7 +429,7 @@ namespace WELSATRA
 
                         // Same pairwise running maximum as the DarsadJayeze block, here over
                         // DTHKF1 to DTHKF5.
-                        if (DTHKF1 > DTHKF2)
+                        if (DTHKF1 >= DTHKF2)
                         {
                             DTHKFM1 = DTHKF1;
                         }
@@ -437,7 +438,7 @@ namespace WELSATRA
                             DTHKFM1 = DTHKF2;
                         }
 
-                        if (DTHKFM1 > DTHKF3)
+                        if (DTHKFM1 >= DTHKF3)
                         {
                             DTHKFM2 = DTHKFM1;
                         }
@@ -445,7 +446,7 @@ namespace WELSATRA
                         {
                             DTHKFM2 = DTHKF3;
                         }
-                        if (DTHKFM2 > DTHKF4)
+                        if (DTHKFM2 >= DTHKF4)
                         {
                             DTHKFM3 = DTHKFM2;
                         }
@@ -453,7 +454,7 @@ namespace WELSATRA
                         {
                             DTHKFM3 = DTHKF4;
                         }
-                        if (DTHKFM3 > DTHKF5)
+                        if (DTHKFM3 >= DTHKF5)
                         {
                             DTHKFM4 = DTHKFM3;
                         }
@@ -542,7 +543,7 @@ namespace WELSATRA
                         cnnS.Close();
 
                         // Same pairwise running maximum as above, over DTHD1 to DTHD5.
-                        if (DTHD1 > DTHD2)
+                        if (DTHD1 >= DTHD2)
                         {
                             DTHKFM1 = DTHD1;
                         }
@@ -551,7 +552,7 @@ namespace WELSATRA
                             DTHKFM1 = DTHD2;
                         }
 
-                        if (DTHKFM1 > DTHD3)
+                        if (DTHKFM1 >= DTHD3)
                         {
                             DTHKFM2 = DTHKFM1;
                         }
@@ -559,7 +560,7 @@ namespace WELSATRA
                         {
                             DTHKFM2 = DTHD3;
                         }
-                        if (DTHKFM2 > DTHD4)
+                        if (DTHKFM2 >= DTHD4)
                         {
                             DTHKFM3 = DTHKFM2;
                         }
@@ -567,7 +568,7 @@ namespace WELSATRA
                         {
                             DTHKFM3 = DTHD4;
                         }
-                        if (DTHKFM3 > DTHD5)
+                        if (DTHKFM3 >= DTHD5)
                         {
                             DTHKFM4 = DTHKFM3;
                         }
@@ -751,6 +752,13 @@ namespace WELSATRA
                 // insert are separate commands with no transaction around them.
                 System.Windows.Forms.MessageBox.Show(ex.ToString());
 
+            }
+            finally
+            {
+                if (cnnS != null)
+                {
+                    cnnS.Close();
+                }
             }
 
 

@@ -455,6 +455,30 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_purchase_invoice_table_takes_a_discount_that_two_policies_give_its_lot_alike()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 80000, 150000, 120000);
+            Ui.Sql("insert into Tbl_FaktorKharid (ShomareFactor,Tarikh,NameShakhs,MablaghNahaee) values ('97901','1399/02/01',@p0,0)", Mark);
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala1,VipKala1,DTH) values (97001,'S97001',5)");
+            Ui.Sql("insert into Tbl_SiasatForosh (CodeKala2,VipKala2,DTH) values (97001,'S97001',5)");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Open(main, "Page_Charchoob");
+            Ui.Find<RadTextBox>(main, "Txt_Hazine_Hashie").Text = "20";
+            Ui.Find<RadCheckBox>(main, "RCBox21").Checked = true;
+            Ui.Answering(() => Ui.Click(main, "radButton175"), DialogResult.OK, f =>
+            {
+                if (!(f is ShowFK)) return false;
+                var invoices = Ui.Find<RadGridView>(f, "GV_FK");
+                invoices.ClearSelection();
+                invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "97901").Selected = true;
+                Ui.Find<RadButton>(f, "Btn_Entekhab").PerformClick();
+                return true;
+            });
+            // The largest discount of the lot's slots is 5, whichever slots give it.
+            Assert.Equal("5|114,000", Row(Ui.Find<RadGridView>(main, "GV_Charchoob"), "S97001", 6, 13));
+        }
+
+        [Fact]
         public void The_table_menu_shows_the_goods_policies_and_the_profit_of_a_lot()
         {
             Good("97001", "کالای ۹۷۰۰۱", 80000, 150000, 120000);
