@@ -963,14 +963,13 @@ namespace WELSATRA
                                                             CCdk = 0;
                                                             Baankh.Open();
                                                             // A group whose lines span several warehouses
-                                                            // returns one row per warehouse. The loop keeps only
-                                                            // the last row's count before 800 adds the receipts.
+                                                            // returns one row per warehouse; the rows are added.
                                                             C1_Gorohkala = new SqlCommand("SELECT COUNT(distinct ShomareFactor)AS CodeAnbar FROM Tbl_KharidKalaha where CodeGrohKala=@NameGroup and ShomareResid=0 GROUP BY CodeAnbar ", Baankh);
                                                             C1_Gorohkala.Parameters.AddWithValue("@NameGroup", KAA);
                                                             W1_Gorohkala = C1_Gorohkala.ExecuteReader();
                                                             while (W1_Gorohkala.Read())
                                                             {
-                                                                CCdk = int.Parse(W1_Gorohkala[0].ToString());
+                                                                CCdk = CCdk + int.Parse(W1_Gorohkala[0].ToString());
                                                             }
                                                             Baankh.Close();
                                                             Baankh.Open();

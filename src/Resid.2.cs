@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 
@@ -209,14 +210,15 @@ namespace WELSATRA
                                 // next row. Statements already run for that row stay in the
                                 // database.
                                 MessageBox.Show(EE.ToString());
+                                connection.Close();
                             }
 
                         }
-                        // The product is not yet on this receipt, so grid rows are written as new
-                        // receipt lines and their full quantities are added to stock.
+                        // The product is not yet on this receipt, so this grid row is written as a
+                        // new receipt line and its full quantities are added to stock.
                         if (ShomareSanadHesabdari1 == 0)
                         {
-                            for (int I = 0; I <= GV_Resid.RowCount - 1; I++)
+                            for (int I = H; I <= H; I++)
                             {
                                 int CodeKala = int.Parse(GV_Resid.Rows[I].Cells[1].Value.ToString());
                                 string NameKala = GV_Resid.Rows[I].Cells[2].Value.ToString();
@@ -608,40 +610,80 @@ namespace WELSATRA
 
 
                         int CodeGrohKala = 0, CodeGrohKala1 = 0;
+                        List<int> CodeGroupha = new List<int>();
 
                         connection.Open();
-                        // If the warehouse has several groups, the last CodeGroup read is the one
-                        // used below.
+                        // Every CodeGroup of the warehouse is collected here, and each group is
+                        // updated below.
                         SqlCommand command210 = new SqlCommand("select CodeGroup from Tbl_KalaGroup where NameAnbar=@NameAnbar ", connection);
                         command210.Parameters.AddWithValue("@NameAnbar", NameAnbar);
                         IDataReader dr210 = command210.ExecuteReader();
 
                         while (dr210.Read())
                         {
-                            CodeGrohKala = int.Parse(dr210[0].ToString());
+                            CodeGroupha.Add(int.Parse(dr210[0].ToString()));
                         }
 
                         connection.Close();
 
-                        long MablaghResid_Tedriji = 0;
-                        connection.Open();
-                        SqlCommand command310 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + CodeGrohKala + "'  ", connection);
-                        IDataReader dr310 = command310.ExecuteReader();
-
-                        while (dr310.Read())
+                        foreach (int CodeGroup in CodeGroupha)
                         {
-                            if (dr310[0].ToString() != "0" && dr310[0].ToString() != "")
+                            CodeGrohKala = CodeGroup;
+
+                            long MablaghResid_Tedriji = 0;
+                            connection.Open();
+                            SqlCommand command310 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + CodeGrohKala + "'  ", connection);
+                            IDataReader dr310 = command310.ExecuteReader();
+
+                            while (dr310.Read())
                             {
-                                MablaghResid_Tedriji = Convert.ToInt64(dr310[0].ToString());
+                                if (dr310[0].ToString() != "0" && dr310[0].ToString() != "")
+                                {
+                                    MablaghResid_Tedriji = Convert.ToInt64(dr310[0].ToString());
+                                }
+
                             }
+                            connection.Close();
 
+                            connection.Open();
+                            string NameGroup = "";
+                            SqlCommand command311 = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=@CodeGroup ", connection);
+                            command311.Parameters.AddWithValue("@CodeGroup", CodeGrohKala);
+                            IDataReader dr311 = command311.ExecuteReader();
+                            while (dr311.Read())
+                            {
+                                NameGroup = dr311[0].ToString();
+                            }
+                            connection.Close();
+
+                            // Counts the group's receipts the same way as the warehouse count
+                            // above. CodeGrohKala in Tbl_KharidKalaha holds the group name.
+                            int TedadResid_Group = 0;
+                            connection.Open();
+                            SqlCommand command312 = new SqlCommand("select count(DISTINCT ShomareResid) from Tbl_KharidKalaha where CodeGrohKala=@NameGroup and ShomareResid !=0 ", connection);
+                            command312.Parameters.AddWithValue("@NameGroup", NameGroup);
+                            IDataReader dr312 = command312.ExecuteReader();
+                            while (dr312.Read())
+                            {
+                                TedadResid_Group = int.Parse(dr312[0].ToString());
+                            }
+                            connection.Close();
+
+                            connection.Open();
+                            SqlCommand command313 = new SqlCommand("select count(DISTINCT ShomareFactor) from Tbl_KharidKalaha where CodeGrohKala=@NameGroup and ShomareResid =0 ", connection);
+                            command313.Parameters.AddWithValue("@NameGroup", NameGroup);
+                            IDataReader dr313 = command313.ExecuteReader();
+                            while (dr313.Read())
+                            {
+                                TedadResid_Group = TedadResid_Group + int.Parse(dr313[0].ToString());
+                            }
+                            connection.Close();
+
+                            connection.Open();
+                            SqlCommand command410 = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadResid=N'" + TedadResid_Group + "',MablaghResid=N'" + MablaghResid_Tedriji + "' WHERE  CodeGroup=N'" + CodeGrohKala + "' ", connection);
+                            command410.ExecuteNonQuery();
+                            connection.Close();
                         }
-                        connection.Close();
-
-                        connection.Open();
-                        SqlCommand command410 = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadResid=N'" + TedadResidForoosh + "',MablaghResid=N'" + MablaghResid_Tedriji + "' WHERE  CodeGroup=N'" + CodeGrohKala + "' ", connection);
-                        command410.ExecuteNonQuery();
-                        connection.Close();
 
                     }
 
@@ -781,7 +823,7 @@ namespace WELSATRA
 
                         int TedadResid_NameGroup = 0;
                         connection.Open();
-                        SqlCommand command1 = new SqlCommand("select count(DISTINCT ShomareFactor) from Tbl_KharidKalaha where CodeGrohKala=@NameGroup  and ShomareResid !=0", connection);
+                        SqlCommand command1 = new SqlCommand("select count(DISTINCT ShomareResid) from Tbl_KharidKalaha where CodeGrohKala=@NameGroup  and ShomareResid !=0", connection);
                         command1.Parameters.AddWithValue("@NameGroup", NameGroupKala_Naveshtan);
                         IDataReader dr1 = command1.ExecuteReader();
                         while (dr1.Read())
@@ -884,6 +926,7 @@ namespace WELSATRA
             // in.
             if (code == 2 || code == 3)
             {
+                bool SabtShod = false;
                 try
                 {
                     SqlConnection connection =
@@ -1020,10 +1063,11 @@ namespace WELSATRA
                                                                 + ",FiKharid=N'" + int.Parse(GV_Resid.Rows[H].Cells[12].Value.ToString())
                                                                 + "',MablaghKhalesForoosh=N'" + int.Parse(GV_Resid.Rows[H].Cells[11].Value.ToString()) * int.Parse(GV_Resid.Rows[H].Cells[12].Value.ToString())
                                                                 + "' where CodeKala=N'" + int.Parse(GV_Resid.Rows[H].Cells[1].Value.ToString())
-                                                                + "' and CodeShenasai1=@CodeShenasai ",
+                                                                + "' and CodeShenasai1=@CodeShenasai and ShomareHavale=@ShomareHavale ",
                                     connection);
                                 command4.Parameters.AddWithValue("@NoeFactor", GV_Resid.Rows[H].Cells[15].Value.ToString());
                                 command4.Parameters.AddWithValue("@CodeShenasai", GV_Resid.Rows[H].Cells[16].Value.ToString());
+                                command4.Parameters.AddWithValue("@ShomareHavale", int.Parse(Txt_ShomareResid.Text).ToString());
                                 command4.ExecuteNonQuery();
                                 connection.Close();
 
@@ -1068,11 +1112,12 @@ namespace WELSATRA
                             catch (Exception EE)
                             {
                                 MessageBox.Show(EE.ToString());
+                                connection.Close();
                             }
                         }
                         if (ShomareSanadHesabdari1 == 0)
                         {
-                            for (int I = 0; I <= GV_Resid.Rows.Count - 1; I++)
+                            for (int I = H; I <= H; I++)
                             {
                                 int CodeKala = int.Parse(GV_Resid.Rows[I].Cells[1].Value.ToString());
                                 string NameKala = GV_Resid.Rows[I].Cells[2].Value.ToString();
@@ -1253,9 +1298,8 @@ namespace WELSATRA
                                 }
                             }
                         }
-                        if (ShomareSanadHesabdari1 == 0)
-                            break;
                     }
+                    SabtShod = true;
                 }
                 catch (Exception EE)
                 {
@@ -1495,14 +1539,13 @@ namespace WELSATRA
                             int TedadHavale_Group = 0;
                             connection.Open();
                             // GROUP BY CodeAnbar returns one row per warehouse. When the group
-                            // appears in several warehouses, the last row read replaces the others
-                            // instead of adding to them.
+                            // appears in several warehouses, the rows are added together.
                             SqlCommand command312 = new SqlCommand("SELECT COUNT(distinct ShomareHavale)AS CodeAnbar FROM Tbl_PishFactor where CodeGrohKala=@NameGroup and ShomareHavale!=0 GROUP BY CodeAnbar ", connection);
                             command312.Parameters.AddWithValue("@NameGroup", NameGroup);
                             IDataReader dr312 = command312.ExecuteReader();
                             while (dr312.Read())
                             {
-                                TedadHavale_Group = int.Parse(dr312[0].ToString());
+                                TedadHavale_Group = TedadHavale_Group + int.Parse(dr312[0].ToString());
                             }
                             connection.Close();
 
@@ -1769,8 +1812,9 @@ namespace WELSATRA
                 catch
                 {
                 }
-                // Shown after both try blocks, following any error message they displayed.
-                MessageBox.Show("حواله مورد نظر با موفقیت ثبت شد");
+                // Shown after both try blocks, only when the slip itself was saved.
+                if (SabtShod)
+                    MessageBox.Show("حواله مورد نظر با موفقیت ثبت شد");
             }
             // Closes the form after either branch. The empty-grid returns above leave it open.
             Close();

@@ -181,6 +181,23 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_dispatch_note_saved_again_leaves_another_notes_line_of_the_same_lot_as_it_was()
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            string first = Havale(main, Kala1, "4");
+            Havale(main, Kala1, "2");
+            var grid = Ui.Find<RadGridView>(main, "Gv_Havaleha");
+            Select(grid, 2, first);
+            Ui.Answering(() => grid.ContextMenuStrip.Items["مشاهدهحوالهToolStripMenuItem"].PerformClick(), DialogResult.OK, f =>
+            {
+                if (!(f is Resid)) return false;
+                Ui.Click(f, "Btn_AddKala");
+                return true;
+            });
+            Assert.Equal("2", Convert.ToString(Ui.Scalar("select Tedad from Tbl_PishFactor where ShomareHavale<>@p0 and NameKala like @p1", first, Mark + "%")));
+        }
+
+        [Fact]
         public void The_combined_report_of_the_chosen_dispatch_notes_shows_one_row_an_item()
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
