@@ -335,6 +335,8 @@ namespace WELSATRA
                 GV_Taraz.DataSource = null;
                 GV_Taraz.Rows.Clear();
                 GV_Taraz.DataSource = dt2;
+                if (dt2.Columns.Count == 0)
+                    return;
 
                 // These are the same ten labels and formats as in the level-4 handler, because
                 // every pass selects the same column layout.

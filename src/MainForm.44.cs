@@ -93,8 +93,8 @@ namespace WELSATRA
                     cmd1.Fill(dt1);
                 }
                 scon.Close();
-                // With no seed rows no Fill runs, so dt1 has no columns, and the column setup
-                // further down throws into the outer catch.
+                // With no seed rows no Fill runs, so dt1 and dt2 have no columns and the handler
+                // stops after binding dt2.
                 this.GV_Taraz.DataSource = dt1;
 
                 scon.Open();
@@ -120,6 +120,8 @@ namespace WELSATRA
                 // dt2 replaces dt1 entirely, so only the rows produced by the second-level query
                 // remain visible.
                 this.GV_Taraz.DataSource = dt2;
+                if (dt2.Columns.Count == 0)
+                    return;
 
                 #region
                 // The settings go by column position, which matches the fixed ten-column order of

@@ -175,6 +175,8 @@ namespace WELSATRA
                 // This is the final data source, so the column settings below apply to the ten
                 // columns of dt4.
                 GV_Taraz.DataSource = dt4;
+                if (dt4.Columns.Count == 0)
+                    return;
                
 
                 // Headings, in order: row, account code, parent account title, total debit, total

@@ -127,6 +127,7 @@ namespace WELSATRA
                 // T66 holds the final data; the code below only labels, formats and colours it.
                 CON.Close();
                 GV_Taraz.DataSource = T66;
+                if (T66.Columns.Count == 0) return;
                 // Headers, widths and formats are set by column index, so they depend on the order
                 // of the ten items in the select lists. Adding or reordering a selected column
                 // shifts every label.

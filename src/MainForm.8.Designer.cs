@@ -82,6 +82,7 @@ namespace WELSATRA
 
 				}
 
+				cn.Close();
 				GV_Taraz.DataSource = dt2;
 				cn.Open();
 				string[] ico4 = new string[GV_Taraz.Rows.Count];
@@ -98,6 +99,7 @@ namespace WELSATRA
 
 				}
 
+				cn.Close();
 				GV_Taraz.DataSource = dt3;
 				cn.Open();
 				string[] ico5 = new string[GV_Taraz.Rows.Count];
@@ -113,7 +115,10 @@ namespace WELSATRA
 
 				}
 
+				cn.Close();
 				GV_Taraz.DataSource = dt4;
+				if (dt4.Columns.Count == 0)
+					return;
 				GV_Taraz.Columns[0].HeaderText = "ردیف";
 				GV_Taraz.Columns[0].Width = 80;
 				GV_Taraz.Columns[0].TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;

@@ -151,6 +151,25 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Level_5_on_a_tree_of_two_levels_shows_no_error()
+        {
+            kol = Heading("TB-Kol", null, 0, 9000000, 4000000);
+            moein = Heading("TB-Moein", kol, 1, 9000000, 4000000);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Assert.Empty(Click(main, "radButton143"));
+        }
+
+        [Theory]
+        [InlineData("radButton140")]
+        [InlineData("radButton142")]
+        [InlineData("radButton145")]
+        public void Full_build_on_the_headings_alone_shows_no_error(string button)
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Assert.Empty(Click(main, button));
+        }
+
+        [Fact]
         public void Cash_vouchers_are_found_by_their_amount()
         {
             Ui.Sql("insert into Table_Asnsd (Code,Name,JameBedehi,JameBestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,Shakhs,Vaziat,Movazene,ShomareSanad,Mablagh,Sharh) values ('71','TB-Sandogh',7654321,0,7654321,0,N'سند نقدی','1403/02/05','TB','admin',N'سند باز است',N'سند موازنه است','8801',7654321,@p0)", Mark);
