@@ -14,6 +14,7 @@ namespace WELSATRA
 
         private void radButton49_Click(object sender, EventArgs e)
         {
+            SqlConnection Conn = null;
             try
             {
                 FactorForoosh FrmFactor = new FactorForoosh();
@@ -31,7 +32,6 @@ namespace WELSATRA
                 }
                 FrmFactor.NoeFactor = "فاکتور فروش";
                 FrmFactor.ShowDialog();
-                SqlConnection Conn;
                 Conn = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
@@ -145,7 +145,7 @@ namespace WELSATRA
                 }
                 catch
                 {
-
+                    Conn.Close();
                 }
                 Conn.Open();
                 SqlDataAdapter nnn = new SqlDataAdapter("Select ROW_NUMBER() over(order by Tbl_ForoshKalaha.ID) AS ROW,Tarikh,ShomareSanad,ShomareFactor,NameMoshtari,Tbl_ForoshKalaha.NameVizitor,MablaghNahaee,Tbl_ForoshKalaha.Keshvar,Tbl_ForoshKalaha.Ostan,Tbl_ForoshKalaha.Shahr,Tbl_ForoshKalaha.Shahrestan,Tbl_ForoshKalaha.Mantaghe,Tbl_ForoshKalaha.Makan,Tbl_ForoshKalaha.Mahale,FOROOSHGAH,NOEFAALIAT,HadeMojazM,HadeMojazT from Tbl_ForoshKalaha,Tbl_USER WHERE Tbl_ForoshKalaha.CodeMoshtari=Tbl_USER.ID AND Vaziat=N'ثبت شده جهت فروش'", Conn);
@@ -213,6 +213,10 @@ namespace WELSATRA
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                if (Conn != null) Conn.Dispose();
             }
         }
     }
