@@ -407,22 +407,28 @@ namespace WELSATRA
         /// </summary>
         private void Majmooe_Gv_Anbar()
         {
-            Majmooe(Gv_Anbar, Txt_MajmooeResid, Txt_MajmooeMResid, Txt_MajmooeHavale, Txt_MajmooeMHavale, Txt_MandeAnbarKol);
+            Majmooe(Gv_Anbar, 3, Txt_MajmooeResid, Txt_MajmooeMResid, Txt_MajmooeHavale, Txt_MajmooeMHavale, Txt_MandeAnbarKol);
         }
 
         /// <summary>The same totals for the goods groups, into the five boxes ending in G.</summary>
         private void Majmooe_GV_KalaGroup()
         {
-            Majmooe(GV_KalaGroup, Txt_MajmooeResidG, Txt_MajmooeMResidG, Txt_MajmooeHavaleG, Txt_MajmooeMHavaleG, Txt_MandeAnbarKolG);
+            Majmooe(GV_KalaGroup, 3, Txt_MajmooeResidG, Txt_MajmooeMResidG, Txt_MajmooeHavaleG, Txt_MajmooeMHavaleG, Txt_MandeAnbarKolG);
         }
 
-        private void Majmooe(RadGridView grid, params RadTextBox[] boxes)
+        /// <summary>The cash boxes' totals: cells 4 to 6 of every GV_Sandoogh row, into the three boxes ending in Sandoogh.</summary>
+        private void Majmooe_Sandoogh()
+        {
+            Majmooe(GV_Sandoogh, 4, Txt_DaryaftSandoogh, Txt_PardakhtSandoogh, Txt_MandeSandoogh);
+        }
+
+        private void Majmooe(RadGridView grid, int first, params RadTextBox[] boxes)
         {
             foreach (RadTextBox box in boxes)
                 box.Text = "0";
             for (int i = 0; i < grid.RowCount; i++)
                 for (int k = 0; k < boxes.Length; k++)
-                    boxes[k].Text = (long.Parse(boxes[k].Text) + long.Parse(grid.Rows[i].Cells[k + 3].Value.ToString())).ToString();
+                    boxes[k].Text = (long.Parse(boxes[k].Text) + long.Parse(grid.Rows[i].Cells[k + first].Value.ToString())).ToString();
         }
     }
 }

@@ -94,15 +94,7 @@ namespace WELSATRA
 
                 try
                 {
-                    Txt_DaryaftSandoogh.Text = "0";
-                    Txt_PardakhtSandoogh.Text = "0";
-                    Txt_MandeSandoogh.Text = "0";
-                    for (int i = 0; i < GV_Sandoogh.RowCount; i++)
-                    {
-                        Txt_DaryaftSandoogh.Text = (int.Parse(Txt_DaryaftSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_PardakhtSandoogh.Text = (int.Parse(Txt_PardakhtSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MandeSandoogh.Text = (int.Parse(Txt_MandeSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[6].Value.ToString())).ToString();
-                    }
+                    Majmooe_Sandoogh();
                 }
                 catch
                 {
@@ -190,15 +182,7 @@ namespace WELSATRA
 
                 try
                 {
-                    Txt_DaryaftSandoogh.Text = "0";
-                    Txt_PardakhtSandoogh.Text = "0";
-                    Txt_MandeSandoogh.Text = "0";
-                    for (int i = 0; i < GV_Sandoogh.RowCount; i++)
-                    {
-                        Txt_DaryaftSandoogh.Text = (int.Parse(Txt_DaryaftSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[4].Value.ToString())).ToString();
-                        Txt_PardakhtSandoogh.Text = (int.Parse(Txt_PardakhtSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[5].Value.ToString())).ToString();
-                        Txt_MandeSandoogh.Text = (int.Parse(Txt_MandeSandoogh.Text) + int.Parse(GV_Sandoogh.Rows[i].Cells[6].Value.ToString())).ToString();
-                    }
+                    Majmooe_Sandoogh();
                 }
                 catch
                 {
