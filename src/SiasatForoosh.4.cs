@@ -107,7 +107,7 @@ namespace WELSATRA
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 // Every box is counted, and ParseCount reads an empty box as 0.
-                Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
+                Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text).ToString();
             }
  // With no pallet size, only the carton, pack and unit inputs count here. Txt_Palets1 is ignored.
  if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)

@@ -44,7 +44,7 @@ namespace WELSATRA
 
                     // Packs contribute tedad items each, and loose units from Txt_TedadS are
                     // added as single items without scaling.
-                    Txt_TedadkolS.Text = (((ParseCount(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text).ToString();
                 }
 
             }
@@ -265,7 +265,7 @@ namespace WELSATRA
                 if (Txt_BasteS.Text != "0")
                 {
 
-                    Txt_TedadkolS.Text = (((ParseCount(Txt_Palets1.Text) * palet) * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
+                    Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text).ToString();
                 }
 
             }
@@ -429,6 +429,15 @@ namespace WELSATRA
                     Txt_TedadkolS.Text = (ParseCount(Txt_Palets1.Text) * palet * karton * baste + ParseCount(Txt_KartonS.Text) * baste + ParseCount(Txt_BasteS.Text)).ToString();
                 }
             }
+        }
+
+        /// <summary>
+        /// The total in units of one group's boxes: each box is weighted by the sizes below its
+        /// level, the unit box counts as is, and ParseCount reads an empty box as 0.
+        /// </summary>
+        private int JameKol(string palets, string kartons, string bastes, string tedads)
+        {
+            return ParseCount(palets) * palet * karton * baste * tedad + ParseCount(kartons) * baste * tedad + ParseCount(bastes) * tedad + ParseCount(tedads);
         }
 
         private static int ParseCount(string text)

@@ -31,7 +31,7 @@ namespace WELSATRA
                 // reads an empty or non-numeric box as 0. With the sizes 2, 3, 4, 5 and the
                 // entries 1, 2, 3, 4, the total is 1*120 + 2*(4*5) + 3*5 + 4 = 179. The products
                 // are int arithmetic, unchecked, so a very large count wraps past int.MaxValue.
-                Txt_TedadkolS.Text = ((ParseCount(Txt_Palets1.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_KartonS.Text) * baste * tedad) + (ParseCount(Txt_BasteS.Text) * tedad) + ParseCount(Txt_TedadS.Text)).ToString();
+                Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text).ToString();
             }
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {
@@ -222,7 +222,7 @@ namespace WELSATRA
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 // The same full sum as in the first group, with the units of Txt_Tedadj.
-                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_Kartonj.Text) * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
+                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text).ToString();
             }
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {

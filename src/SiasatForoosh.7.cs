@@ -22,7 +22,7 @@ namespace WELSATRA
             {
                 // Every box is counted, the Tedadj box as single units. ParseCount reads an empty
                 // or non-numeric box as 0.
-                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_Kartonj.Text) * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
+                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text).ToString();
             }
 
             // With no pallet factor, the carton box becomes the top level and is multiplied by
@@ -204,7 +204,7 @@ namespace WELSATRA
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 // The same full sum as in Txt_Kartonj_TextChanged.
-                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_Kartonj.Text) * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
+                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text).ToString();
             }
 
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)

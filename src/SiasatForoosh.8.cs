@@ -23,7 +23,7 @@ namespace WELSATRA
                 // Every box is counted, Txt_Tedadj's units included. For example, 2 pallets, 3
                 // cartons, 4 packs and 5 units with the sizes 5, 6, 7 and 8 give
                 // 3360 + 168 + 32 + 5 = 3565.
-                Txt_Tedakolj.Text = ((ParseCount(Txt_Paletj.Text) * palet * karton * baste * tedad) + (ParseCount(Txt_Kartonj.Text) * baste * tedad) + (ParseCount(Txt_Bastej.Text) * tedad) + ParseCount(Txt_Tedadj.Text)).ToString();
+                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text).ToString();
             }
             // From here on, a zero size drops its factor from the product instead of zeroing the
             // total.
