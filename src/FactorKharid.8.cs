@@ -440,13 +440,31 @@ namespace WELSATRA
             }
         }
 
+        private void Txt_HashieKhatar_Leave(object sender, EventArgs e)
+        {
+            HashieTarikh(Txt_HashieKhatar, " حاشیه خطر نمیتواند از تاریخ انقضا کوچکتر باشد");
+        }
+
+        /// <summary>
+        /// The calendar box runs the same comparison as Txt_HashieKhatar_Leave when it is left.
+        /// </summary>
+        private void Txt_HashieKhatar1_Leave(object sender, EventArgs e)
+        {
+            Txt_HashieKhatar_Leave(sender, e);
+        }
+
+        private void Txt_HashieBohran_Leave(object sender, EventArgs e)
+        {
+            HashieTarikh(Txt_HashieBohran, " حاشیه بحران نمیتواند از تاریخ انقضا کوچکتر باشد");
+        }
+
         /// <summary>
         /// Dates are read by fixed position as yyyy?mm?dd. Whatever character sits at positions 4
         /// and 7 is ignored. The parts are joined into one yyyymmdd number so that comparing
-        /// numbers orders the dates: "1402/05/09" becomes 14020509. The warning shows when the
-        /// alert date falls after the date in Txt_TarikhMasraf.
+        /// numbers orders the dates: "1402/05/09" becomes 14020509. The warning matn shows when the
+        /// alert date in box falls after the date in Txt_TarikhMasraf.
         /// </summary>
-        private void Txt_HashieKhatar_Leave(object sender, EventArgs e)
+        private void HashieTarikh(RadTextBox box, string matn)
         {
 
             // Text shorter than ten characters, or non-digit parts such as "-", throw here and are
@@ -458,51 +476,15 @@ namespace WELSATRA
                 string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
                 string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
 
-                string Ary2 = Txt_HashieKhatar.Text.Substring(0, 4);
-                string Arm2 = Txt_HashieKhatar.Text.Substring(5, 2);
-                string Ard2 = Txt_HashieKhatar.Text.Substring(8, 2);
+                string Ary2 = box.Text.Substring(0, 4);
+                string Arm2 = box.Text.Substring(5, 2);
+                string Ard2 = box.Text.Substring(8, 2);
 
                 int tmk = int.Parse(Ary1 + Arm1 + Ard1);
                 int TK = int.Parse(Ary2 + Arm2 + Ard2);
                 if (tmk < TK)
                 {
-                    ((Form)new MessageBoxInfo { MATN = " حاشیه خطر نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
-                }
-            }
-            catch
-            {
-            }
-        }
-
-        /// <summary>
-        /// The calendar box runs the same comparison as Txt_HashieKhatar_Leave when it is left.
-        /// </summary>
-        private void Txt_HashieKhatar1_Leave(object sender, EventArgs e)
-        {
-            Txt_HashieKhatar_Leave(sender, e);
-        }
-
-        /// <summary>
-        /// Same comparison as Txt_HashieKhatar_Leave, applied to Txt_HashieBohran.
-        /// </summary>
-        private void Txt_HashieBohran_Leave(object sender, EventArgs e)
-        {
-
-            try
-            {
-                string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
-                string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
-                string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
-
-                string Ary2 = Txt_HashieBohran.Text.Substring(0, 4);
-                string Arm2 = Txt_HashieBohran.Text.Substring(5, 2);
-                string Ard2 = Txt_HashieBohran.Text.Substring(8, 2);
-
-                int tmk = int.Parse(Ary1 + Arm1 + Ard1);
-                int TK = int.Parse(Ary2 + Arm2 + Ard2);
-                if (tmk < TK)
-                {
-                    ((Form)new MessageBoxInfo { MATN = " حاشیه بحران نمیتواند از تاریخ انقضا کوچکتر باشد" }).ShowDialog();
+                    ((Form)new MessageBoxInfo { MATN = matn }).ShowDialog();
                 }
             }
             catch
