@@ -150,22 +150,7 @@ namespace WELSATRA.Tests
             Ui.Click(main, "radButton95");
             var goods = Ui.Find<RadGridView>(main, "Gv_Siasat");
             Assert.Equal(new[] { "97001", "97003" }, Column(goods, 1).Where(c => c.StartsWith("970")).OrderBy(c => c).ToArray());
-            goods.ClearSelection();
-            goods.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == "97003").Selected = true;
-            Ui.Click(main, "radButton96");
-            var policies = Ui.Find<RadGridView>(main, "Gv_SiasatForoosh");
-            policies.Rows[0].Selected = true;
-            var seen = Ui.Answering(() => Raise(policies, "OnDoubleClick"), DialogResult.OK, f =>
-            {
-                if (!(f is SiasatForoosh)) return false;
-                var grid = Ui.Find<RadGridView>(f, "Gv_SiasatForoosh");
-                grid.ClearSelection();
-                grid.Rows[1].Selected = true;
-                Type(f, "Txt_DTH", "6");
-                Ui.Find<RadButton>(f, "radButton1").PerformClick();
-                f.Close();
-                return true;
-            });
+            var seen = EditDTH(main, goods, 1);
             Assert.DoesNotContain("", seen);
             Assert.Equal("97001|97003|S97001|S97003|6", Ui.Scalar("select concat(CodeKala1,'|',CodeKala2,'|',VipKala1,'|',VipKala2,'|',DTH) from Tbl_SiasatForosh where NoeSiasat=N'چند کالایی' and CodeKala2=97003"));
         }
@@ -179,22 +164,7 @@ namespace WELSATRA.Tests
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Click(main, "radButton95");
             var goods = Ui.Find<RadGridView>(main, "Gv_Siasat");
-            goods.ClearSelection();
-            goods.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == "97003").Selected = true;
-            Ui.Click(main, "radButton96");
-            var policies = Ui.Find<RadGridView>(main, "Gv_SiasatForoosh");
-            policies.Rows[0].Selected = true;
-            Ui.Answering(() => Raise(policies, "OnDoubleClick"), DialogResult.OK, f =>
-            {
-                if (!(f is SiasatForoosh)) return false;
-                var grid = Ui.Find<RadGridView>(f, "Gv_SiasatForoosh");
-                grid.ClearSelection();
-                grid.Rows[2].Selected = true;
-                Type(f, "Txt_DTH", "6");
-                Ui.Find<RadButton>(f, "radButton1").PerformClick();
-                f.Close();
-                return true;
-            });
+            EditDTH(main, goods, 2);
             // Only the last row shows the discount; the rows before it hold 0 in its cell.
             Assert.Equal("6|7", Ui.Scalar("select concat(DTH,'|',DTHKF) from Tbl_SiasatForosh where CodeSiasat='p3'"));
         }
@@ -355,6 +325,28 @@ namespace WELSATRA.Tests
         }
 
         /// <summary>Builds the price table of the lots of an item, a group or a warehouse, with the policies' maxima taken.</summary>
+        // Opens the policy of good 97003 from the policies list, selects the grid row given, types a
+        // DTH of 6 and saves the edit; returns the messages shown.
+        private static System.Collections.Generic.List<string> EditDTH(MainForm main, RadGridView goods, int row)
+        {
+            goods.ClearSelection();
+            goods.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value) == "97003").Selected = true;
+            Ui.Click(main, "radButton96");
+            var policies = Ui.Find<RadGridView>(main, "Gv_SiasatForoosh");
+            policies.Rows[0].Selected = true;
+            return Ui.Answering(() => Raise(policies, "OnDoubleClick"), DialogResult.OK, f =>
+            {
+                if (!(f is SiasatForoosh)) return false;
+                var grid = Ui.Find<RadGridView>(f, "Gv_SiasatForoosh");
+                grid.ClearSelection();
+                grid.Rows[row].Selected = true;
+                Type(f, "Txt_DTH", "6");
+                Ui.Find<RadButton>(f, "radButton1").PerformClick();
+                f.Close();
+                return true;
+            });
+        }
+
         private static RadGridView Table(MainForm main, string code, string group, string anbar, string naghdi, string hazine)
         {
             Ui.Open(main, "Page_Charchoob");
