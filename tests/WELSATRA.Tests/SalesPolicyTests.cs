@@ -347,6 +347,20 @@ namespace WELSATRA.Tests
             });
         }
 
+        // Builds the purchase invoice table from invoice 97901, chosen in radButton175's invoice list.
+        private static void TableOfInvoice(MainForm main)
+        {
+            Ui.Answering(() => Ui.Click(main, "radButton175"), DialogResult.OK, f =>
+            {
+                if (!(f is ShowFK)) return false;
+                var invoices = Ui.Find<RadGridView>(f, "GV_FK");
+                invoices.ClearSelection();
+                invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "97901").Selected = true;
+                Ui.Find<RadButton>(f, "Btn_Entekhab").PerformClick();
+                return true;
+            });
+        }
+
         private static RadGridView Table(MainForm main, string code, string group, string anbar, string naghdi, string hazine)
         {
             Ui.Open(main, "Page_Charchoob");
@@ -420,15 +434,7 @@ namespace WELSATRA.Tests
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Open(main, "Page_Charchoob");
             Ui.Find<RadTextBox>(main, "Txt_Hazine_Hashie").Text = "20";
-            Ui.Answering(() => Ui.Click(main, "radButton175"), DialogResult.OK, f =>
-            {
-                if (!(f is ShowFK)) return false;
-                var invoices = Ui.Find<RadGridView>(f, "GV_FK");
-                invoices.ClearSelection();
-                invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "97901").Selected = true;
-                Ui.Find<RadButton>(f, "Btn_Entekhab").PerformClick();
-                return true;
-            });
+            TableOfInvoice(main);
             var grid = Ui.Find<RadGridView>(main, "GV_Charchoob");
             Assert.Equal("S97001|120,000|120,000", Row(grid, "S97001", 22, 4, 13));
             grid.Rows[0].Selected = true;
@@ -457,15 +463,7 @@ namespace WELSATRA.Tests
             Ui.Open(main, "Page_Charchoob");
             Ui.Find<RadTextBox>(main, "Txt_Hazine_Hashie").Text = "20";
             Ui.Find<RadCheckBox>(main, "RCBox21").Checked = true;
-            Ui.Answering(() => Ui.Click(main, "radButton175"), DialogResult.OK, f =>
-            {
-                if (!(f is ShowFK)) return false;
-                var invoices = Ui.Find<RadGridView>(f, "GV_FK");
-                invoices.ClearSelection();
-                invoices.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "97901").Selected = true;
-                Ui.Find<RadButton>(f, "Btn_Entekhab").PerformClick();
-                return true;
-            });
+            TableOfInvoice(main);
             // The largest discount of the lot's slots is 5, whichever slots give it.
             Assert.Equal("5|114,000", Row(Ui.Find<RadGridView>(main, "GV_Charchoob"), "S97001", 6, 13));
         }
