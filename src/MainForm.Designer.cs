@@ -1065,7 +1065,7 @@
         private Telerik.WinControls.UI.RadPageView radPageView12;
         private Telerik.WinControls.UI.RadPageView radPageView2;
 
-        // Issue 14: visitor routes, goods orders, distribution lists, receipts report, vehicles, POS
+        // Visitor routes, goods orders, distribution lists, receipts report, vehicles, POS
         // terminals, cash boxes, messages, the price-table item lookup and the access boxes of MainForm.71.
         /// <summary>The ordered item's packing sizes (Tbl_TarifKala palet, karton, baste, tedad, tedadkol), read when its code is typed.</summary>
         private int palet1, karton1, baste1, tedad1, tedadkol1;
@@ -9944,7 +9944,7 @@
             this.مشاهدهرسیدموردنظرToolStripMenuItem.Text = "مشاهده رسید مورد نظر";
             this.مشاهدهرسیدموردنظرToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهرسیدموردنظرToolStripMenuItem_Click);
             this.checkBox_bestankarangheiretejari.CheckedChanged += new System.EventHandler(this.checkBox_bestankarangheiretejari_CheckedChanged_1);
-            // Issue 14: visitor routes (Page_MasirVizitor), goods orders, distribution lists, receipts
+            // Visitor routes (Page_MasirVizitor), goods orders, distribution lists, receipts
             // report, vehicles, POS terminals, cash boxes, messages, price-table lookup, access boxes.
             // 
             this.Page_MasirVizitor = new Telerik.WinControls.UI.RadPageViewPage();
