@@ -110,7 +110,7 @@ namespace WELSATRA
                 Baankh.Open();
                 // int.Parse throws on empty or non-numeric invoice text. The outer catch then
                 // shows the exception and closes the form before anything is written.
-                Select_Count_Anbar = new SqlCommand("Select ShomareSanad From Tbl_FaktorKharid Where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "' ", Baankh);
+                Select_Count_Anbar = new SqlCommand("Select ShomareSanad From Tbl_FaktorKharid Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' ", Baankh);
                 WCount_Anbar = Select_Count_Anbar.ExecuteReader();
                 Selectshomaresanad = 0;
                 while (WCount_Anbar.Read())
@@ -145,20 +145,20 @@ namespace WELSATRA
                     Jaygozine_Sanad1.Karbar = karbar;
 
                     A32 = Jaygozine_Sanad1;
-                    Jaygozine_Sanad1.Sharh = "خرید فاکتور شماره :" + ((Control)Txt_ShomareFactor).Text + " از " + ((Control)Txt_NameShakhs).Text + " در تاریخ " + ((Control)Txt_Tarikh).Text;
-                    Jaygozine_Sanad1.Bedehkari = ((Control)Txt_Mande).Text.Replace(",", "");
+                    Jaygozine_Sanad1.Sharh = "خرید فاکتور شماره :" + Txt_ShomareFactor.Text + " از " + Txt_NameShakhs.Text + " در تاریخ " + Txt_Tarikh.Text;
+                    Jaygozine_Sanad1.Bedehkari = Txt_Mande.Text.Replace(",", "");
                     // Debit and credit both get the same total with thousands separators removed,
                     // so the new voucher balances. For example, "1,250,000" becomes "1250000".
-                    Jaygozine_Sanad1.Bestankari = ((Control)Txt_Mande).Text.Replace(",", "");
-                    Jaygozine_Sanad1.CodeShakhs = int.Parse(((Control)Txt_CodeShakhs).Text);
-                    Jaygozine_Sanad1.Nameshakhs = ((Control)Txt_NameShakhs).Text;
-                    Jaygozine_Sanad1.Codehesabshakhs = ((Control)Txt_CodeHesab).Text;
-                    Jaygozine_Sanad1.Namehesabshakhs = ((Control)Txt_Namehesab).Text;
+                    Jaygozine_Sanad1.Bestankari = Txt_Mande.Text.Replace(",", "");
+                    Jaygozine_Sanad1.CodeShakhs = int.Parse(Txt_CodeShakhs.Text);
+                    Jaygozine_Sanad1.Nameshakhs = Txt_NameShakhs.Text;
+                    Jaygozine_Sanad1.Codehesabshakhs = Txt_CodeHesab.Text;
+                    Jaygozine_Sanad1.Namehesabshakhs = Txt_Namehesab.Text;
 
                     Jaygozine_Sanad1.Noesanad = ("فاکتور خرید");
-                    Jaygozine_Sanad1.Tarikh = ((Control)Txt_Tarikh).Text;
-                    Jaygozine_Sanad1.ShomareFactor = int.Parse(((Control)Txt_ShomareFactor).Text);
-                    ((Form)Jaygozine_Sanad1).ShowDialog();
+                    Jaygozine_Sanad1.Tarikh = Txt_Tarikh.Text;
+                    Jaygozine_Sanad1.ShomareFactor = int.Parse(Txt_ShomareFactor.Text);
+                    Jaygozine_Sanad1.ShowDialog();
                     // A32 is Jaygozine_Sanad1 (see 137), so CodeSanad is read from the same dialog
                     // object after it closes. A non-numeric CodeSanad makes int.Parse throw into
                     // the outer catch, and nothing after this runs.
@@ -169,7 +169,7 @@ namespace WELSATRA
                     // On a first save no invoice row exists yet, so this update matches nothing
                     // and the insert at 198 writes Shomaresanad instead. For an existing invoice
                     // this attaches the new voucher.
-                    SelectFaktor = new SqlCommand("update Tbl_FaktorKharid set ShomareSanad=N'" + Shomaresanad + "' where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "'", Baankh);
+                    SelectFaktor = new SqlCommand("update Tbl_FaktorKharid set ShomareSanad=N'" + Shomaresanad + "' where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'", Baankh);
                     SelectFaktor.ExecuteNonQuery();
                     Baankh.Close();
 
@@ -180,7 +180,7 @@ namespace WELSATRA
                     Baankh.Open();
                     // For an existing voucher, only its Bedehi is rewritten to the new total. The
                     // row is matched by invoice number and voucher type, not by voucher number.
-                    SelectAnbar = new SqlCommand("update Table_Asnad set Bedehi=N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "' Where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "' and NoeSanad=N' فاکتور خرید' ", Baankh);
+                    SelectAnbar = new SqlCommand("update Table_Asnad set Bedehi=N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "' Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and NoeSanad=N' فاکتور خرید' ", Baankh);
                     SelectAnbar.ExecuteNonQuery();
                     Baankh.Close();
                 }
@@ -189,7 +189,7 @@ namespace WELSATRA
                 // This count decides between the update at 179 and the insert at 198. It runs
                 // after the voucher step, so a first save inserts with the voucher number just
                 // chosen.
-                SelectNerkh = new SqlCommand("Select COUNT(ShomareFactor) From Tbl_FaktorKharid Where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "'", Baankh);
+                SelectNerkh = new SqlCommand("Select COUNT(ShomareFactor) From Tbl_FaktorKharid Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'", Baankh);
                 WselectMNETHKF = SelectNerkh.ExecuteReader();
                 while (WselectMNETHKF.Read())
                 {
@@ -205,9 +205,9 @@ namespace WELSATRA
                     // total.
                     Baankh.Open();
                     // UPDATEE FAKTOR  Tbl_FaktorKharid
-                    SelectFaktor = new SqlCommand("update Tbl_FaktorKharid set NameShakhs=@NameShakhs,Tarikh=@Tarikh,Mablaghnahaee=N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "',Tedad=N'" + Gv_Anbar.Rows.Count + "',DTHKF=N'" + DTHKF + "',Mande=N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "',Karbar=@Karbar WHERE ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "' AND Taeed=N'تایید نشده'", Baankh);
-                    SelectFaktor.Parameters.AddWithValue("@NameShakhs", ((Control)Txt_NameShakhs).Text);
-                    SelectFaktor.Parameters.AddWithValue("@Tarikh", ((Control)Txt_Tarikh).Text);
+                    SelectFaktor = new SqlCommand("update Tbl_FaktorKharid set NameShakhs=@NameShakhs,Tarikh=@Tarikh,Mablaghnahaee=N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',Tedad=N'" + Gv_Anbar.Rows.Count + "',DTHKF=N'" + DTHKF + "',Mande=N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',Karbar=@Karbar WHERE ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' AND Taeed=N'تایید نشده'", Baankh);
+                    SelectFaktor.Parameters.AddWithValue("@NameShakhs", Txt_NameShakhs.Text);
+                    SelectFaktor.Parameters.AddWithValue("@Tarikh", Txt_Tarikh.Text);
                     SelectFaktor.Parameters.AddWithValue("@Karbar", karbar ?? "");
                     SelectFaktor.ExecuteNonQuery();
                     Baankh.Close();
@@ -219,28 +219,28 @@ namespace WELSATRA
                     O = 0;
                     for (Mojodi = 0; Mojodi < Gv_Anbar.Rows.Count; Mojodi++)
                     {
-                        O = O + double.Parse(((object)Gv_Anbar.Rows[Mojodi].Cells[19].Value).ToString());
+                        O = O + double.Parse(Gv_Anbar.Rows[Mojodi].Cells[19].Value.ToString());
                     }
                     Baankh.Open();
                     // A new invoice starts with Chap 0, the final-registration label in SabtNahaee
                     // and the unapproved label in Taeed. The update at 179 needs that Taeed value
                     // to edit the invoice later.
-                    SelectFaktor = new SqlCommand("insert into Tbl_FaktorKharid (ShomareFactor,NameShakhs,Tarikh,MablaghNahaee,ShomareSanad,Tedad,DTHKF,Mande,Chap,Karbar,SabtNahaee,Taeed,CodeHesab,NameHesab,CodeShakhs) values (N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "',@NameShakhs,@Tarikh,N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "',N'" + Shomaresanad + "',N'" + Gv_Anbar.Rows.Count + "',N'" + DTHKF + "',N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "',N'0',@Karbar,N'ثبت نهایی شده',N'تایید نشده',N'" + int.Parse(((Control)Txt_CodeHesab).Text) + "',@NameHesab,N'" + int.Parse(((Control)Txt_CodeShakhs).Text) + "')", Baankh);
-                    SelectFaktor.Parameters.AddWithValue("@NameShakhs", ((Control)Txt_NameShakhs).Text);
-                    SelectFaktor.Parameters.AddWithValue("@Tarikh", ((Control)Txt_Tarikh).Text);
+                    SelectFaktor = new SqlCommand("insert into Tbl_FaktorKharid (ShomareFactor,NameShakhs,Tarikh,MablaghNahaee,ShomareSanad,Tedad,DTHKF,Mande,Chap,Karbar,SabtNahaee,Taeed,CodeHesab,NameHesab,CodeShakhs) values (N'" + int.Parse(Txt_ShomareFactor.Text) + "',@NameShakhs,@Tarikh,N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',N'" + Shomaresanad + "',N'" + Gv_Anbar.Rows.Count + "',N'" + DTHKF + "',N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',N'0',@Karbar,N'ثبت نهایی شده',N'تایید نشده',N'" + int.Parse(Txt_CodeHesab.Text) + "',@NameHesab,N'" + int.Parse(Txt_CodeShakhs.Text) + "')", Baankh);
+                    SelectFaktor.Parameters.AddWithValue("@NameShakhs", Txt_NameShakhs.Text);
+                    SelectFaktor.Parameters.AddWithValue("@Tarikh", Txt_Tarikh.Text);
                     SelectFaktor.Parameters.AddWithValue("@Karbar", karbar ?? "");
-                    SelectFaktor.Parameters.AddWithValue("@NameHesab", ((Control)Txt_Namehesab).Text);
+                    SelectFaktor.Parameters.AddWithValue("@NameHesab", Txt_Namehesab.Text);
                     SelectFaktor.ExecuteNonQuery();
                     Baankh.Close();
                 }
                 //ASNAD FAKTOR CHAPI
-                if (((Control)Txt_TIMETASVIE).Text == "0")
+                if (Txt_TIMETASVIE.Text == "0")
                 {
                     // Only the exact text "0" asks for confirmation. Answering with the "No" label
                     // stops the save at 215.
                     ASD = new MessageBoxWarning();
                     ASD.MATN = "تایم تسویه برای این فاکتور 0  روز در نظر گرفته شده است آیا میخواهید ادامه دهید ؟";
-                    ((Form)ASD).ShowDialog();
+                    ASD.ShowDialog();
                     REST = ASD.YESNO;
                     if (REST == "خیر")
                     {
@@ -262,7 +262,7 @@ namespace WELSATRA
                     // yyyy/MM/dd with zero padding; for example, month 3 and day 7 give "/03/07".
                     // A negative number gives a past date, and non-numeric text throws into the
                     // catch at 518.
-                    Alaki = Alaki1.AddDays(int.Parse(((Control)Txt_TIMETASVIE).Text));
+                    Alaki = Alaki1.AddDays(int.Parse(Txt_TIMETASVIE.Text));
                     string Tarikh12;
                     Tarikh12 = Alaki.Year.ToString("0000") + "/" + Alaki.Month.ToString("00") + "/" + Alaki.Day.ToString("00");
                     string Tarikh8;
@@ -273,7 +273,7 @@ namespace WELSATRA
                     int SelectHadMojaz1;
                     SelectHadMojaz1 = 0;
                     Baankh.Open();
-                    SelectHadMojaz = new SqlCommand("Select ShomareFactor From Tbl_HadeMojaz Where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "'", Baankh);
+                    SelectHadMojaz = new SqlCommand("Select ShomareFactor From Tbl_HadeMojaz Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'", Baankh);
                     WselectzHadMojaz = SelectHadMojaz.ExecuteReader();
                     while (WselectzHadMojaz.Read())
                     {
@@ -285,8 +285,8 @@ namespace WELSATRA
                         Baankh.Open();
                         // A new deadline row starts with MandeRooz equal to TedadRooz and Vaziat
                         // '-'.
-                        InsertHadMojaz = new SqlCommand("Insert Into Tbl_HadeMojaz (ShomareFactor,MablaghFactor,TedadRooz,TarikhSabt,EtmamZaman,NoeFactor,NameShakhs,MandeRooz,Vaziat) Values(N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "',N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "',N'" + int.Parse(((Control)Txt_TIMETASVIE).Text) + "',N'" + Tarikh8 + "',N'" + Tarikh12 + "',N'فاکتور خرید',@NameShakhs,N'" + int.Parse(((Control)Txt_TIMETASVIE).Text) + "','-')", Baankh);
-                        InsertHadMojaz.Parameters.AddWithValue("@NameShakhs", ((Control)Txt_NameShakhs).Text);
+                        InsertHadMojaz = new SqlCommand("Insert Into Tbl_HadeMojaz (ShomareFactor,MablaghFactor,TedadRooz,TarikhSabt,EtmamZaman,NoeFactor,NameShakhs,MandeRooz,Vaziat) Values(N'" + int.Parse(Txt_ShomareFactor.Text) + "',N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',N'" + int.Parse(Txt_TIMETASVIE.Text) + "',N'" + Tarikh8 + "',N'" + Tarikh12 + "',N'فاکتور خرید',@NameShakhs,N'" + int.Parse(Txt_TIMETASVIE.Text) + "','-')", Baankh);
+                        InsertHadMojaz.Parameters.AddWithValue("@NameShakhs", Txt_NameShakhs.Text);
                         InsertHadMojaz.ExecuteNonQuery();
                         Baankh.Close();
 
@@ -295,10 +295,10 @@ namespace WELSATRA
                     // The insert at 241 does not change SelectHadMojaz1, so only one of the two
                     // branches runs. Every save resets TarikhSabt to today and MandeRooz to the
                     // full day count.
-                    if (SelectHadMojaz1 == int.Parse(((Control)Txt_ShomareFactor).Text))
+                    if (SelectHadMojaz1 == int.Parse(Txt_ShomareFactor.Text))
                     {
                         Baankh.Open();
-                        UpdateHadMojaz = new SqlCommand("update Tbl_HadeMojaz set MablaghFactor=N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "',TedadRooz=N'" + int.Parse(((Control)Txt_TIMETASVIE).Text) + "',TarikhSabt=N'" + Tarikh8 + "',EtmamZaman=N'" + Tarikh12 + "',MandeRooz=N'" + int.Parse(((Control)Txt_TIMETASVIE).Text) + "' where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "'", Baankh);
+                        UpdateHadMojaz = new SqlCommand("update Tbl_HadeMojaz set MablaghFactor=N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',TedadRooz=N'" + int.Parse(Txt_TIMETASVIE.Text) + "',TarikhSabt=N'" + Tarikh8 + "',EtmamZaman=N'" + Tarikh12 + "',MandeRooz=N'" + int.Parse(Txt_TIMETASVIE.Text) + "' where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'", Baankh);
                         UpdateHadMojaz.ExecuteNonQuery();
                         Baankh.Close();
                     }
@@ -310,7 +310,7 @@ namespace WELSATRA
                     {
                         {
                             Baankh.Open();
-                            SelectFaktorKharid = new SqlCommand("Select Count(CodeKala) From Tbl_KharidKalaha Where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "' and CodeKala=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value).ToString()) + "'", Baankh);
+                            SelectFaktorKharid = new SqlCommand("Select Count(CodeKala) From Tbl_KharidKalaha Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and CodeKala=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value.ToString()) + "'", Baankh);
                             WselectFaktorKharid = SelectFaktorKharid.ExecuteReader();
                             while (WselectFaktorKharid.Read())
                             {
@@ -324,12 +324,12 @@ namespace WELSATRA
                                 {
                                     MNBETHKF = "0";
                                     NBETHKF = "0";
-                                    if (((Control)Txt_DTHKF).Text != "0")
+                                    if (Txt_DTHKF.Text != "0")
                                     {
                                         long PAYEKALA;
-                                        PAYEKALA = System.Convert.ToInt64(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value).ToString());
+                                        PAYEKALA = System.Convert.ToInt64(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value.ToString());
                                         long NERKHE;
-                                        NERKHE = System.Convert.ToInt64(((Control)Txt_DTHKF).Text);
+                                        NERKHE = System.Convert.ToInt64(Txt_DTHKF.Text);
                                         long MASLAGH;
                                         // The discount amount uses integer arithmetic, and the
                                         // division truncates. For example, 12345 × 15 / 100 =
@@ -340,14 +340,14 @@ namespace WELSATRA
                                         // Convert.ToInt64 throws on a line total with a fractional
                                         // part, such as "1234.5". The catch at 324 reports it, and
                                         // this row's lines are not updated.
-                                        MASLAGH = System.Convert.ToInt64(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value).ToString()) - System.Convert.ToInt64(MNBETHKF);
+                                        MASLAGH = System.Convert.ToInt64(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value.ToString()) - System.Convert.ToInt64(MNBETHKF);
                                         NBETHKF = MASLAGH.ToString();
                                     }
-                                    if (((Control)Txt_DTHKF).Text == "0")
+                                    if (Txt_DTHKF.Text == "0")
                                     {
                                         // With discount "0", the line total text is stored
                                         // unchanged as the net.
-                                        NBETHKF = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value).ToString();
+                                        NBETHKF = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value.ToString();
                                     }
                                     Baankh.Open();
                                     // This is the cell-to-column map for an existing line. Cells 3
@@ -355,37 +355,37 @@ namespace WELSATRA
                                     // NerkhPaye, 9 MablaghKol, 19 MablaghNahaee, 18 TIMETASVIE and
                                     // 43 FikharidAsli. int.Parse here makes a fractional price
                                     // throw, which is reported at 324.
-                                    InsertMojodiKala = new SqlCommand("update Tbl_KharidKalaha set PALET=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value).ToString()) + "',KARTON=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value).ToString()) + "',BASTE=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value).ToString()) + "',Tedad=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value).ToString()) + "',TedadKhales=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value).ToString()) + "',FiKharid=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value).ToString()) + "',Fimasraf=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[21].Value).ToString()) + "',PayeForosh1=@PayeForosh1,MSood1=@MSood1,DSood1=@DSood1,MSoodPayeTaMasraf1=@MSoodPayeTaMasraf1,DSoodPayeTaMasraf1=@DSoodPayeTaMasraf1,PayeForosh2=@PayeForosh2,PayeForosh3=@PayeForosh3,PayeForosh4=@PayeForosh4,NerkhPaye=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[8].Value).ToString()) + "',Ravesh=@Ravesh,ShomareResid=N'0',TakhfifM=@TakhfifM,TakhfifD=@TakhfifD,MablaghKol=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[9].Value).ToString()) + "',MablaghNahaee=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value).ToString()) + "',NoeResid=N'-',CodeShakhs=N'" + int.Parse(((Control)Txt_CodeShakhs).Text) + "',TakhfifNaghdiM=@TakhfifNaghdiM,TakhfifNamayandegiM=@TakhfifNamayandegiM,TakhfifNaghdiD=@TakhfifNaghdiD,TakhfifNamayandegiD=@TakhfifNamayandegiD,HazineHamlM=@HazineHamlM,HazineHamlD=@HazineHamlD,TIMETASVIE=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[18].Value).ToString()) + "',NameShakhs=@NameShakhs,NameGroupKala=@NameGroupKala,MablaghJayeze=@MablaghJayeze,DarsadJayeze=@DarsadJayeze,TarikhTolid=@TarikhTolid,TarikhEngheza=@TarikhEngheza,BazeMasraf=@BazeMasraf,TarikhHashieKhatar=@TarikhHashieKhatar,TarikhHashieBohran=@TarikhHashieBohran,FikharidAsli=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[43].Value).ToString()) + "',MNBETHKF=N'" + NBETHKF + "',DTHKF=N'" + int.Parse(((Control)Txt_DTHKF).Text) + "' where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "' and CodeKala=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value).ToString()) + "' ", Baankh);
-                                    InsertMojodiKala.Parameters.AddWithValue("@PayeForosh1", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@MSood1", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[26].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@DSood1", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[27].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@MSoodPayeTaMasraf1", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[28].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@DSoodPayeTaMasraf1", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[29].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@PayeForosh2", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[23].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@PayeForosh3", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[24].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@PayeForosh4", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[25].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@Ravesh", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[42].Value).ToString());
+                                    InsertMojodiKala = new SqlCommand("update Tbl_KharidKalaha set PALET=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value.ToString()) + "',KARTON=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value.ToString()) + "',BASTE=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value.ToString()) + "',Tedad=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value.ToString()) + "',TedadKhales=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value.ToString()) + "',FiKharid=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value.ToString()) + "',Fimasraf=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[21].Value.ToString()) + "',PayeForosh1=@PayeForosh1,MSood1=@MSood1,DSood1=@DSood1,MSoodPayeTaMasraf1=@MSoodPayeTaMasraf1,DSoodPayeTaMasraf1=@DSoodPayeTaMasraf1,PayeForosh2=@PayeForosh2,PayeForosh3=@PayeForosh3,PayeForosh4=@PayeForosh4,NerkhPaye=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[8].Value.ToString()) + "',Ravesh=@Ravesh,ShomareResid=N'0',TakhfifM=@TakhfifM,TakhfifD=@TakhfifD,MablaghKol=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[9].Value.ToString()) + "',MablaghNahaee=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value.ToString()) + "',NoeResid=N'-',CodeShakhs=N'" + int.Parse(Txt_CodeShakhs.Text) + "',TakhfifNaghdiM=@TakhfifNaghdiM,TakhfifNamayandegiM=@TakhfifNamayandegiM,TakhfifNaghdiD=@TakhfifNaghdiD,TakhfifNamayandegiD=@TakhfifNamayandegiD,HazineHamlM=@HazineHamlM,HazineHamlD=@HazineHamlD,TIMETASVIE=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[18].Value.ToString()) + "',NameShakhs=@NameShakhs,NameGroupKala=@NameGroupKala,MablaghJayeze=@MablaghJayeze,DarsadJayeze=@DarsadJayeze,TarikhTolid=@TarikhTolid,TarikhEngheza=@TarikhEngheza,BazeMasraf=@BazeMasraf,TarikhHashieKhatar=@TarikhHashieKhatar,TarikhHashieBohran=@TarikhHashieBohran,FikharidAsli=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[43].Value.ToString()) + "',MNBETHKF=N'" + NBETHKF + "',DTHKF=N'" + int.Parse(Txt_DTHKF.Text) + "' where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and CodeKala=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value.ToString()) + "' ", Baankh);
+                                    InsertMojodiKala.Parameters.AddWithValue("@PayeForosh1", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@MSood1", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[26].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@DSood1", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[27].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@MSoodPayeTaMasraf1", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[28].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@DSoodPayeTaMasraf1", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[29].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@PayeForosh2", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[23].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@PayeForosh3", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[24].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@PayeForosh4", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[25].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@Ravesh", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[42].Value.ToString());
                                     // The discount columns take crossed cells: 17 →
                                     // TakhfifNaghdiM, 15 → TakhfifNamayandegiM, 16 →
                                     // TakhfifNaghdiD, 14 → TakhfifNamayandegiD. The insert at
                                     // 464-467 uses the same map, and the two must stay in step.
-                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifM", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[12].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifD", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[13].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifNaghdiM", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[17].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifNamayandegiM", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[15].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifNaghdiD", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[16].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifNamayandegiD", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[14].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@HazineHamlM", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[30].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@HazineHamlD", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[31].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@NameShakhs", ((Control)Txt_NameShakhs).Text);
-                                    InsertMojodiKala.Parameters.AddWithValue("@NameGroupKala", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@MablaghJayeze", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[11].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@DarsadJayeze", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[10].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@TarikhTolid", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[33].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@TarikhEngheza", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[34].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@BazeMasraf", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[35].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@TarikhHashieKhatar", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[36].Value).ToString());
-                                    InsertMojodiKala.Parameters.AddWithValue("@TarikhHashieBohran", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[37].Value).ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifM", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[12].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifD", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[13].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifNaghdiM", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[17].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifNamayandegiM", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[15].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifNaghdiD", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[16].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TakhfifNamayandegiD", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[14].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@HazineHamlM", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[30].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@HazineHamlD", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[31].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@NameShakhs", Txt_NameShakhs.Text);
+                                    InsertMojodiKala.Parameters.AddWithValue("@NameGroupKala", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@MablaghJayeze", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[11].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@DarsadJayeze", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[10].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TarikhTolid", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[33].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TarikhEngheza", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[34].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@BazeMasraf", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[35].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TarikhHashieKhatar", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[36].Value.ToString());
+                                    InsertMojodiKala.Parameters.AddWithValue("@TarikhHashieBohran", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[37].Value.ToString());
                                     InsertMojodiKala.ExecuteNonQuery();
                                     Baankh.Close();
                                     // update
@@ -395,7 +395,7 @@ namespace WELSATRA
                                     // stock figure. NerkhPaye here takes the purchase price from
                                     // cell 20, while Tbl_KharidKalaha's NerkhPaye at 289 takes
                                     // cell 8.
-                                    UpdateMojodiKala = new SqlCommand("UPDATE Tbl_Mojoodi_Kalaha SET PALET=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value).ToString()) + "',KARTON=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value).ToString()) + "',BASTE=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value).ToString()) + "',Tedad=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value).ToString()) + "',TedadKhales=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value).ToString()) + "',FiKharid=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value).ToString()) + "',Fimasraf=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[21].Value).ToString()) + "',PayeForosh1=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value).ToString()) + "',Mojoodi=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value).ToString()) + "',NerkhPaye=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value).ToString()) + "',FikharidAsli=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[43].Value).ToString()) + "',DTHKF=N'" + int.Parse(((Control)Txt_DTHKF).Text) + "' where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "' and CodeKala=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value).ToString()) + "' ", Baankh);
+                                    UpdateMojodiKala = new SqlCommand("UPDATE Tbl_Mojoodi_Kalaha SET PALET=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value.ToString()) + "',KARTON=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value.ToString()) + "',BASTE=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value.ToString()) + "',Tedad=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value.ToString()) + "',TedadKhales=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value.ToString()) + "',FiKharid=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value.ToString()) + "',Fimasraf=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[21].Value.ToString()) + "',PayeForosh1=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value.ToString()) + "',Mojoodi=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value.ToString()) + "',NerkhPaye=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value.ToString()) + "',FikharidAsli=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[43].Value.ToString()) + "',DTHKF=N'" + int.Parse(Txt_DTHKF.Text) + "' where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and CodeKala=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value.ToString()) + "' ", Baankh);
                                     UpdateMojodiKala.ExecuteNonQuery();
                                     Baankh.Close();
                                 }
@@ -420,78 +420,78 @@ namespace WELSATRA
                             {
                                 MNBETHKF = "0";
                                 DNBETHKF = "0";
-                                if (((Control)Txt_DTHKF).Text != "0")
+                                if (Txt_DTHKF.Text != "0")
                                 {
                                     long PAYEKALA;
-                                    PAYEKALA = System.Convert.ToInt64(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value).ToString());
+                                    PAYEKALA = System.Convert.ToInt64(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value.ToString());
                                     long NERKHE;
-                                    NERKHE = System.Convert.ToInt64(((Control)Txt_DTHKF).Text);
+                                    NERKHE = System.Convert.ToInt64(Txt_DTHKF.Text);
                                     long MASLAGH;
                                     MASLAGH = PAYEKALA * NERKHE / 100;
                                     MNBETHKF = MASLAGH.ToString();
-                                    MASLAGH = System.Convert.ToInt64(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value).ToString()) - System.Convert.ToInt64(MNBETHKF);
+                                    MASLAGH = System.Convert.ToInt64(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value.ToString()) - System.Convert.ToInt64(MNBETHKF);
                                     DNBETHKF = MASLAGH.ToString();
 
                                 }
-                                if (((Control)Txt_DTHKF).Text == "0")
+                                if (Txt_DTHKF.Text == "0")
                                 {
-                                    DNBETHKF = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value).ToString();
+                                    DNBETHKF = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value.ToString();
                                 }
-                                int CODEKAL = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value).ToString());
-                                string NAMEKALA = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[2].Value).ToString();
-                                string UNITDATA = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[41].Value).ToString();
-                                string NameGK = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value).ToString();
-                                int PALET = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value).ToString());
-                                int KARTON = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value).ToString());
-                                int BASTE = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value).ToString());
-                                int Tedad = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value).ToString());
-                                int TedadKhales = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value).ToString());
-                                double FIKHARID = double.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value).ToString());
-                                double FIMASRAF = double.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[21].Value).ToString());
-                                string PAYEFOROSH1 = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value).ToString();
-                                string TARIKHFAKTOR = ((Control)Txt_Tarikh).Text;
-                                var PAYEFOROSH1MSud = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[26].Value).ToString();
-                                string PAYEFOROSH1DSUD = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[27].Value).ToString();
-                                string PAYEFOROSH1MSPTM = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[28].Value).ToString();
-                                string PAYEFOROSH1DSPTM = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[29].Value).ToString();
-                                string PAYEFOROSH2 = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[23].Value).ToString();
-                                string PAYEFOROSH3 = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[24].Value).ToString();
-                                string PAYEFOROSH4 = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[25].Value).ToString();
-                                int NERKHPAYE = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[8].Value).ToString());
-                                string Ravesh = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[42].Value).ToString();
-                                string CODESHENASAI = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[32].Value).ToString();
-                                int ShomareFactor2 = int.Parse(((Control)Txt_ShomareFactor).Text);
-                                string JAYEZEM = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[12].Value).ToString();
-                                string JAYEZED = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[13].Value).ToString();
-                                double MABLAGKOL = double.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[9].Value).ToString());
-                                double MABLAGHNAHAEE = double.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value).ToString());
-                                int CodeShakhs = int.Parse(((Control)Txt_CodeShakhs).Text);
-                                string TAKHFIFM = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[17].Value).ToString();
-                                string TAKHFIFM2 = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[15].Value).ToString();
-                                string TAKHFIFD = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[16].Value).ToString();
-                                string TAKHFIFD2 = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[14].Value).ToString();
-                                string HAZINEM = ((Control)Txt_HazineHamlM).Text;
-                                string HAZINED = ((Control)Txt_HazineHamlD).Text;
-                                int TIMETASVIE = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[18].Value).ToString());
-                                string NAMESHAKHS = ((Control)Txt_NameShakhs).Text;
-                                string NameGroupKala = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value).ToString();
-                                int MablaghJayeze = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[11].Value).ToString());
-                                string DarsadJayeze = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[10].Value).ToString();
-                                string TarikhTolid = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[33].Value).ToString();
-                                string TarikhEngheza = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[34].Value).ToString();
-                                string BazeMasraf = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[35].Value).ToString();
-                                string TarikhHashieKhatar = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[36].Value).ToString();
-                                string TarikhHashieBohran = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[37].Value).ToString();
-                                double FIKHARIDASLI = double.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[43].Value).ToString());
+                                int CODEKAL = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value.ToString());
+                                string NAMEKALA = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[2].Value.ToString();
+                                string UNITDATA = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[41].Value.ToString();
+                                string NameGK = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value.ToString();
+                                int PALET = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value.ToString());
+                                int KARTON = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value.ToString());
+                                int BASTE = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value.ToString());
+                                int Tedad = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value.ToString());
+                                int TedadKhales = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value.ToString());
+                                double FIKHARID = double.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value.ToString());
+                                double FIMASRAF = double.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[21].Value.ToString());
+                                string PAYEFOROSH1 = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value.ToString();
+                                string TARIKHFAKTOR = Txt_Tarikh.Text;
+                                var PAYEFOROSH1MSud = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[26].Value.ToString();
+                                string PAYEFOROSH1DSUD = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[27].Value.ToString();
+                                string PAYEFOROSH1MSPTM = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[28].Value.ToString();
+                                string PAYEFOROSH1DSPTM = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[29].Value.ToString();
+                                string PAYEFOROSH2 = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[23].Value.ToString();
+                                string PAYEFOROSH3 = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[24].Value.ToString();
+                                string PAYEFOROSH4 = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[25].Value.ToString();
+                                int NERKHPAYE = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[8].Value.ToString());
+                                string Ravesh = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[42].Value.ToString();
+                                string CODESHENASAI = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[32].Value.ToString();
+                                int ShomareFactor2 = int.Parse(Txt_ShomareFactor.Text);
+                                string JAYEZEM = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[12].Value.ToString();
+                                string JAYEZED = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[13].Value.ToString();
+                                double MABLAGKOL = double.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[9].Value.ToString());
+                                double MABLAGHNAHAEE = double.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[19].Value.ToString());
+                                int CodeShakhs = int.Parse(Txt_CodeShakhs.Text);
+                                string TAKHFIFM = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[17].Value.ToString();
+                                string TAKHFIFM2 = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[15].Value.ToString();
+                                string TAKHFIFD = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[16].Value.ToString();
+                                string TAKHFIFD2 = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[14].Value.ToString();
+                                string HAZINEM = Txt_HazineHamlM.Text;
+                                string HAZINED = Txt_HazineHamlD.Text;
+                                int TIMETASVIE = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[18].Value.ToString());
+                                string NAMESHAKHS = Txt_NameShakhs.Text;
+                                string NameGroupKala = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value.ToString();
+                                int MablaghJayeze = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[11].Value.ToString());
+                                string DarsadJayeze = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[10].Value.ToString();
+                                string TarikhTolid = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[33].Value.ToString();
+                                string TarikhEngheza = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[34].Value.ToString();
+                                string BazeMasraf = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[35].Value.ToString();
+                                string TarikhHashieKhatar = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[36].Value.ToString();
+                                string TarikhHashieBohran = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[37].Value.ToString();
+                                double FIKHARIDASLI = double.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[43].Value.ToString());
                                 // NBTKHF is the net after discount and goes to MNBETHKF through
                                 // Column52.
                                 double NBTKHF = double.Parse(DNBETHKF);
-                                int DarsadTakhfif = int.Parse(((Control)Txt_DTHKF).Text);
+                                int DarsadTakhfif = int.Parse(Txt_DTHKF.Text);
                                 ShomareFactorMOSHTARI = 0;
                                 Baankh.Open();
                                 // A found row leaves the item code in ShomareFactorMOSHTARI. An
                                 // item code of 0 therefore reads as not found and is inserted.
-                                SelectHesabMoshtari = new SqlCommand("Select CodeKala From Tbl_KharidKalaha Where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "' and  CodeKala=N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value).ToString()) + "'", Baankh);
+                                SelectHesabMoshtari = new SqlCommand("Select CodeKala From Tbl_KharidKalaha Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and  CodeKala=N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value.ToString()) + "'", Baankh);
                                 WSelectHesabMoshtari = SelectHesabMoshtari.ExecuteReader();
                                 while (WSelectHesabMoshtari.Read())
                                 {
@@ -510,8 +510,8 @@ namespace WELSATRA
                                     // parameter's SQL type is therefore inferred from the final
                                     // value (int, string or double), not from the enum named in
                                     // the call.
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column1", System.Data.SqlDbType.Int).Value = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value).ToString());
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column2", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[2].Value).ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column1", System.Data.SqlDbType.Int).Value = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value.ToString());
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column2", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[2].Value.ToString();
                                     // Column3 (CodeAnbar) and Column4 (CodeGrohKala) take the
                                     // warehouse and group names from cells 41 and 39. The
                                     // statistics at 664, 791, 923 and 988 match these
@@ -519,42 +519,42 @@ namespace WELSATRA
                                     // is different: at 497 and 498 it gets codes from cells 40 and
                                     // 38, and 722 and 769 match those against numeric codes.
                                     // Changing either mapping breaks the matching query.
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column3", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[41].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column4", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value).ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column3", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[41].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column4", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value.ToString();
 
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column5", System.Data.SqlDbType.Int).Value = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value).ToString());
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column6", System.Data.SqlDbType.Int).Value = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value).ToString());
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column7", System.Data.SqlDbType.Int).Value = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value).ToString());
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column8", System.Data.SqlDbType.Int).Value = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value).ToString());
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column9", System.Data.SqlDbType.Int).Value = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value).ToString());
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column5", System.Data.SqlDbType.Int).Value = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value.ToString());
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column6", System.Data.SqlDbType.Int).Value = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value.ToString());
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column7", System.Data.SqlDbType.Int).Value = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value.ToString());
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column8", System.Data.SqlDbType.Int).Value = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value.ToString());
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column9", System.Data.SqlDbType.Int).Value = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value.ToString());
 
                                     InsertHesabMoshtari.Parameters.AddWithValue("@Column10", System.Data.SqlDbType.Float).Value = FIKHARID;
 
                                     InsertHesabMoshtari.Parameters.AddWithValue("@Column11", System.Data.SqlDbType.Float).Value = FIMASRAF;
 
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column12", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value).ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column12", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value.ToString();
 
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column13", System.Data.SqlDbType.NVarChar).Value = ((Control)Txt_Tarikh).Text;
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column13", System.Data.SqlDbType.NVarChar).Value = Txt_Tarikh.Text;
 
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column14", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[26].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column15", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[27].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column16", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[28].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column17", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[29].Value).ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column14", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[26].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column15", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[27].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column16", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[28].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column17", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[29].Value.ToString();
 
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column18", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[23].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column19", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[24].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column20", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[25].Value).ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column18", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[23].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column19", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[24].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column20", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[25].Value.ToString();
 
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column21", System.Data.SqlDbType.Int).Value = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[8].Value).ToString());
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column22", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[42].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column23", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[32].Value).ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column21", System.Data.SqlDbType.Int).Value = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[8].Value.ToString());
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column22", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[42].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column23", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[32].Value.ToString();
                                     // ShomareResid 0 marks a line as coming from a purchase
                                     // invoice. The statistics below count such lines by distinct
                                     // ShomareFactor and all other lines by distinct ShomareResid.
                                     InsertHesabMoshtari.Parameters.AddWithValue("@Column24", System.Data.SqlDbType.Int).Value = 0;
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column25", System.Data.SqlDbType.Int).Value = int.Parse(((Control)Txt_ShomareFactor).Text);
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column26", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[12].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column27", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[13].Value).ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column25", System.Data.SqlDbType.Int).Value = int.Parse(Txt_ShomareFactor.Text);
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column26", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[12].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column27", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[13].Value.ToString();
 
                                     InsertHesabMoshtari.Parameters.AddWithValue("@Column28", System.Data.SqlDbType.Float).Value = MABLAGKOL;
 
@@ -562,16 +562,16 @@ namespace WELSATRA
 
                                     InsertHesabMoshtari.Parameters.AddWithValue("@Column30", System.Data.SqlDbType.NVarChar).Value = "-";
 
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column31", System.Data.SqlDbType.Int).Value = int.Parse(((Control)Txt_CodeShakhs).Text);
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column31", System.Data.SqlDbType.Int).Value = int.Parse(Txt_CodeShakhs.Text);
                                     // These use the same crossed cell map as the update at 301-304
                                     // (17, 15, 16, 14). Keep the two in step.
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column32", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[17].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column33", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[15].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column34", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[16].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column35", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[14].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column36", System.Data.SqlDbType.NVarChar).Value = ((Control)Txt_HazineHamlM).Text;
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column37", System.Data.SqlDbType.NVarChar).Value = ((Control)Txt_HazineHamlD).Text;
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column38", System.Data.SqlDbType.Int).Value = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[18].Value).ToString());
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column32", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[17].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column33", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[15].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column34", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[16].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column35", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[14].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column36", System.Data.SqlDbType.NVarChar).Value = Txt_HazineHamlM.Text;
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column37", System.Data.SqlDbType.NVarChar).Value = Txt_HazineHamlD.Text;
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column38", System.Data.SqlDbType.Int).Value = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[18].Value.ToString());
 
                                     // Shomaresanad is a form field. In this method it is assigned
                                     // only in the voucher-dialog branch at 150.
@@ -580,19 +580,19 @@ namespace WELSATRA
                                     InsertHesabMoshtari.Parameters.AddWithValue("@Column40", System.Data.SqlDbType.NVarChar).Value = karbar;
                                     InsertHesabMoshtari.Parameters.AddWithValue("@Column41", System.Data.SqlDbType.NVarChar).Value = "-";
 
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column42", System.Data.SqlDbType.NVarChar).Value = ((Control)Txt_NameShakhs).Text;
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column43", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column44", System.Data.SqlDbType.Int).Value = int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[11].Value).ToString());
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column45", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[10].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column46", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[33].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column47", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[34].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column48", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[35].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column49", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[36].Value).ToString();
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column50", System.Data.SqlDbType.NVarChar).Value = ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[37].Value).ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column42", System.Data.SqlDbType.NVarChar).Value = Txt_NameShakhs.Text;
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column43", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[39].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column44", System.Data.SqlDbType.Int).Value = int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[11].Value.ToString());
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column45", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[10].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column46", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[33].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column47", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[34].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column48", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[35].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column49", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[36].Value.ToString();
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column50", System.Data.SqlDbType.NVarChar).Value = Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[37].Value.ToString();
 
                                     InsertHesabMoshtari.Parameters.AddWithValue("@Column51", System.Data.SqlDbType.Float).Value = FIKHARIDASLI;
                                     InsertHesabMoshtari.Parameters.AddWithValue("@Column52", System.Data.SqlDbType.Float).Value = NBTKHF;
-                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column53", System.Data.SqlDbType.Int).Value = int.Parse(((Control)Txt_DTHKF).Text);
+                                    InsertHesabMoshtari.Parameters.AddWithValue("@Column53", System.Data.SqlDbType.Int).Value = int.Parse(Txt_DTHKF.Text);
 
                                     InsertHesabMoshtari.ExecuteNonQuery();
                                     Baankh.Close();
@@ -602,13 +602,13 @@ namespace WELSATRA
                                     // quantity (cell 7) and with FroshRafte, Resid, Havale and
                                     // FTedadKol at 0. int.Parse on the price cells 20-22 makes a
                                     // fractional price throw into the catch at 512.
-                                    UpdateHesabMoshtari = new SqlCommand("Insert Into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,PALET,KARTON,BASTE,Tedad,TedadKhales,FiKharid,Fimasraf,PayeForosh1,NoeGheimatGozari,DataAdd,Mojoodi,Fpalet,Fbaste,Fkarton,FroshRafte,NerkhPaye,CodeShenasai,Resid,Havale,Vaziat,ShomareFactor,FTedadKol,NoeResid,FikharidAsli,DTHKF) Values(N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value).ToString()) + "',@NameKala,@CodeAnbar,@CodeGrohKala,N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value).ToString()) + "',N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value).ToString()) + "',N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value).ToString()) + "',N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value).ToString()) + "',N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value).ToString()) + "',N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value).ToString()) + "',N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[21].Value).ToString()) + "',N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value).ToString()) + "',@NoeGheimatGozari,@DataAdd,N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value).ToString()) + "',N'0',N'0',N'0',N'0',N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value).ToString()) + "',@CodeShenasai,N'0',N'0',N'-',N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "',N'0',N'-',N'" + int.Parse(((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[43].Value).ToString()) + "',N'" + int.Parse(((Control)Txt_DTHKF).Text) + "')", Baankh);
-                                    UpdateHesabMoshtari.Parameters.AddWithValue("@NameKala", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[2].Value).ToString());
-                                    UpdateHesabMoshtari.Parameters.AddWithValue("@CodeAnbar", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[40].Value).ToString());
-                                    UpdateHesabMoshtari.Parameters.AddWithValue("@CodeGrohKala", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[38].Value).ToString());
-                                    UpdateHesabMoshtari.Parameters.AddWithValue("@NoeGheimatGozari", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[42].Value).ToString());
-                                    UpdateHesabMoshtari.Parameters.AddWithValue("@DataAdd", ((Control)Txt_Tarikh).Text);
-                                    UpdateHesabMoshtari.Parameters.AddWithValue("@CodeShenasai", ((object)Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[32].Value).ToString());
+                                    UpdateHesabMoshtari = new SqlCommand("Insert Into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,PALET,KARTON,BASTE,Tedad,TedadKhales,FiKharid,Fimasraf,PayeForosh1,NoeGheimatGozari,DataAdd,Mojoodi,Fpalet,Fbaste,Fkarton,FroshRafte,NerkhPaye,CodeShenasai,Resid,Havale,Vaziat,ShomareFactor,FTedadKol,NoeResid,FikharidAsli,DTHKF) Values(N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[1].Value.ToString()) + "',@NameKala,@CodeAnbar,@CodeGrohKala,N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[3].Value.ToString()) + "',N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[4].Value.ToString()) + "',N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[5].Value.ToString()) + "',N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[6].Value.ToString()) + "',N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value.ToString()) + "',N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value.ToString()) + "',N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[21].Value.ToString()) + "',N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[22].Value.ToString()) + "',@NoeGheimatGozari,@DataAdd,N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[7].Value.ToString()) + "',N'0',N'0',N'0',N'0',N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[20].Value.ToString()) + "',@CodeShenasai,N'0',N'0',N'-',N'" + int.Parse(Txt_ShomareFactor.Text) + "',N'0',N'-',N'" + int.Parse(Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[43].Value.ToString()) + "',N'" + int.Parse(Txt_DTHKF.Text) + "')", Baankh);
+                                    UpdateHesabMoshtari.Parameters.AddWithValue("@NameKala", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[2].Value.ToString());
+                                    UpdateHesabMoshtari.Parameters.AddWithValue("@CodeAnbar", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[40].Value.ToString());
+                                    UpdateHesabMoshtari.Parameters.AddWithValue("@CodeGrohKala", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[38].Value.ToString());
+                                    UpdateHesabMoshtari.Parameters.AddWithValue("@NoeGheimatGozari", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[42].Value.ToString());
+                                    UpdateHesabMoshtari.Parameters.AddWithValue("@DataAdd", Txt_Tarikh.Text);
+                                    UpdateHesabMoshtari.Parameters.AddWithValue("@CodeShenasai", Gv_Anbar.Rows[ShomareFactorHadMojaz].Cells[32].Value.ToString());
                                     UpdateHesabMoshtari.ExecuteNonQuery();
                                     Baankh.Close();
 
@@ -633,7 +633,7 @@ namespace WELSATRA
                 Baankh.Open();
                 // The voucher number is read again because the branch at 126 may have just created
                 // the voucher and stored its number on the invoice.
-                SelectSanadFaktor = new SqlCommand("Select ShomareSanad From Tbl_FaktorKharid Where ShomareFactor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "' ", Baankh);
+                SelectSanadFaktor = new SqlCommand("Select ShomareSanad From Tbl_FaktorKharid Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' ", Baankh);
                 WSarfasl1 = SelectSanadFaktor.ExecuteReader();
                 Selectshomaresanad = 0;
                 while (WSarfasl1.Read())
@@ -648,11 +648,11 @@ namespace WELSATRA
                     // same for its credit lines, which keeps the voucher balanced. For example, a
                     // debit line of 1000000 and a credit line of 1000000 with a new total of
                     // 1200000 both become 1200000. A line with both sides at 0 is left alone.
-                    SelectFaktor = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "' where ShomareSanad=N'" + Selectshomaresanad + "' and Bedehi >0", Baankh);
+                    SelectFaktor = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "' where ShomareSanad=N'" + Selectshomaresanad + "' and Bedehi >0", Baankh);
                     SelectFaktor.ExecuteNonQuery();
                     Baankh.Close();
                     Baankh.Open();
-                    SelectFaktor = new SqlCommand("update Tbl_AddSanad set Bestankari=N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "' where ShomareSanad=N'" + Selectshomaresanad + "' and Bestankari >0", Baankh);
+                    SelectFaktor = new SqlCommand("update Tbl_AddSanad set Bestankari=N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "' where ShomareSanad=N'" + Selectshomaresanad + "' and Bestankari >0", Baankh);
                     SelectFaktor.ExecuteNonQuery();
                     Baankh.Close();
                 }
@@ -660,7 +660,7 @@ namespace WELSATRA
                 // The customer-account row is keyed by invoice number. Its Bestankari is updated
                 // only when the row exists, and the update also requires the voucher number just
                 // read at 524.
-                SelectHesabMoshtari = new SqlCommand("Select ShomareFaktor From Tbl_HesabMoshtari Where ShomareFaktor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "' ", Baankh);
+                SelectHesabMoshtari = new SqlCommand("Select ShomareFaktor From Tbl_HesabMoshtari Where ShomareFaktor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' ", Baankh);
                 WSelectHesabMoshtari = SelectHesabMoshtari.ExecuteReader();
                 ShomareFactorMOSHTARI = 0;
                 while (WSelectHesabMoshtari.Read())
@@ -668,10 +668,10 @@ namespace WELSATRA
                     ShomareFactorMOSHTARI = int.Parse(WSelectHesabMoshtari[0].ToString());
                 }
                 Baankh.Close();
-                if (ShomareFactorMOSHTARI == int.Parse(((Control)Txt_ShomareFactor).Text))
+                if (ShomareFactorMOSHTARI == int.Parse(Txt_ShomareFactor.Text))
                 {
                     Baankh.Open();
-                    UpdateHesabMoshtari = new SqlCommand("UPDATE Tbl_HesabMoshtari SET Bestankari=N'" + double.Parse(((Control)Txt_Mande).Text.Replace(",", "")) + "' WHERE ShomareSanad =N'" + Selectshomaresanad + "' and ShomareFaktor=N'" + int.Parse(((Control)Txt_ShomareFactor).Text) + "'", Baankh);
+                    UpdateHesabMoshtari = new SqlCommand("UPDATE Tbl_HesabMoshtari SET Bestankari=N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "' WHERE ShomareSanad =N'" + Selectshomaresanad + "' and ShomareFaktor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'", Baankh);
                     UpdateHesabMoshtari.ExecuteNonQuery();
                     Baankh.Close();
                 }
@@ -1224,7 +1224,7 @@ namespace WELSATRA
                                                 // 512, 518 and 1019 have shown an error.
                                                 MessageBoxInfo C = new MessageBoxInfo();
                                                 C.MATN = "اطلاعات با موفقیت ثبت گردید";
-                                                ((Form)C).ShowDialog();
+                                                C.ShowDialog();
                                             }
                                         }
                                     }
