@@ -37,14 +37,14 @@ namespace WELSATRA
                 // All five percentages are summed and taken off the purchase rate together. For
                 // example, 5 + 0 + 2 + 0 + 3 = 10 on a rate of 10,000 gives 1000 off, a unit cost
                 // of 9,000, and 36000 for a quantity of 4.
-                double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
+                double DarsadKol = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
                 // The rate must be a plain number once commas are stripped. Below, int.Parse
                 // rejects any decimal, and the empty catch then stops the handler, keeping the
                 // fields already written.
-                double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
+                double MablaghDarsadKol = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * DarsadKol) / 100.0;
                 // The "#,0" format rounds to a whole number and adds group separators, so the next
                 // line strips them again before int.Parse.
-                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
+                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghDarsadKol).ToString("#,0");
                 // The line total is written without separators. The amount-to-percentage handlers
                 // still strip commas before dividing by it.
                 this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
@@ -67,9 +67,9 @@ namespace WELSATRA
                 {
                     this.Txt_DarsadJayeze.Text = Math.Round((Convert.ToDouble(this.Txt_MablaghJayeze.Text) * 100.0) / Convert.ToDouble(this.Txt_MablaghNahaee2.Text.Replace(",", "")), 1).ToString();
                 }
-                double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
-                double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
-                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
+                double DarsadKol = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
+                double MablaghDarsadKol = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * DarsadKol) / 100.0;
+                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghDarsadKol).ToString("#,0");
                 this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
@@ -90,9 +90,9 @@ namespace WELSATRA
                 {
                     this.Txt_HazineHamlD.Text = Math.Round((Convert.ToDouble(this.Txt_HazineHamlM.Text) * 100.0) / Convert.ToDouble(this.Txt_MablaghNahaee2.Text.Replace(",", "")), 1).ToString();
                 }
-                double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
-                double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
-                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
+                double DarsadKol = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
+                double MablaghDarsadKol = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * DarsadKol) / 100.0;
+                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghDarsadKol).ToString("#,0");
                 this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
@@ -113,9 +113,9 @@ namespace WELSATRA
                 {
                     this.Txt_DarsadTH.Text = Math.Round((Convert.ToDouble(this.Txt_MTakhfifH.Text) * 100.0) / Convert.ToDouble(this.Txt_MablaghNahaee2.Text.Replace(",", "")), 1).ToString();
                 }
-                double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
-                double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
-                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
+                double DarsadKol = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
+                double MablaghDarsadKol = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * DarsadKol) / 100.0;
+                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghDarsadKol).ToString("#,0");
                 this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
@@ -157,9 +157,9 @@ namespace WELSATRA
                     // For example, a total of 200,000 at 5 percent gives an amount of 10000.
                     this.Txt_MTakhfifN.Text = ((Convert.ToDouble(this.Txt_MablaghKol2.Text.Replace(",", "")) * Convert.ToDouble(this.Txt_DarsadTN.Text)) / 100.0).ToString();
                 }
-                double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
-                double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
-                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
+                double DarsadKol = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
+                double MablaghDarsadKol = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * DarsadKol) / 100.0;
+                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghDarsadKol).ToString("#,0");
                 this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
@@ -180,9 +180,9 @@ namespace WELSATRA
                 {
                     this.Txt_MTakhfifNA.Text = ((Convert.ToDouble(this.Txt_MablaghKol2.Text.Replace(",", "")) * Convert.ToDouble(this.Txt_DarsadTNA.Text)) / 100.0).ToString();
                 }
-                double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
-                double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
-                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
+                double DarsadKol = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
+                double MablaghDarsadKol = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * DarsadKol) / 100.0;
+                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghDarsadKol).ToString("#,0");
                 this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
@@ -203,9 +203,9 @@ namespace WELSATRA
                 {
                     this.Txt_MablaghJayeze.Text = ((Convert.ToDouble(this.Txt_MablaghKol2.Text.Replace(",", "")) * Convert.ToDouble(this.Txt_DarsadJayeze.Text)) / 100.0).ToString();
                 }
-                double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
-                double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
-                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
+                double DarsadKol = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
+                double MablaghDarsadKol = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * DarsadKol) / 100.0;
+                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghDarsadKol).ToString("#,0");
                 this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
@@ -226,9 +226,9 @@ namespace WELSATRA
                 {
                     this.Txt_HazineHamlM.Text = ((Convert.ToDouble(this.Txt_MablaghKol2.Text.Replace(",", "")) * Convert.ToDouble(this.Txt_HazineHamlD.Text)) / 100.0).ToString();
                 }
-                double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
-                double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
-                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
+                double DarsadKol = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
+                double MablaghDarsadKol = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * DarsadKol) / 100.0;
+                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghDarsadKol).ToString("#,0");
                 this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
@@ -249,9 +249,9 @@ namespace WELSATRA
                 {
                     this.Txt_MTakhfifH.Text = ((Convert.ToDouble(this.Txt_MablaghKol2.Text.Replace(",", "")) * Convert.ToDouble(this.Txt_DarsadTH.Text)) / 100.0).ToString();
                 }
-                double num = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
-                double num2 = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * num) / 100.0;
-                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - num2).ToString("#,0");
+                double DarsadKol = (((Convert.ToDouble(this.Txt_DarsadTN.Text) + Convert.ToDouble(this.Txt_DarsadJayeze.Text)) + Convert.ToDouble(this.Txt_DarsadTH.Text)) + Convert.ToDouble(this.Txt_DarsadTNA.Text)) + Convert.ToDouble(this.Txt_HazineHamlD.Text);
+                double MablaghDarsadKol = (Convert.ToDouble(this.Txt_NerkhKharid2.Text.Replace(",", "")) * DarsadKol) / 100.0;
+                this.Txt_NerkhPaye2.Text = (int.Parse(this.Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghDarsadKol).ToString("#,0");
                 this.Txt_MablaghNahaee2.Text = (long.Parse(this.Txt_NerkhPaye2.Text.Replace(",", "")) * int.Parse(this.Txt_TedadKol.Text)).ToString();
             }
             catch
