@@ -568,10 +568,10 @@ namespace WELSATRA
                 // Five percentages are summed, including Txt_HazineHamlD, and taken off the
                 // purchase price together.
                 double DarsadKol = (Convert.ToDouble(Txt_DarsadTN.Text) + Convert.ToDouble(Txt_DarsadJayeze.Text) + Convert.ToDouble(Txt_DarsadTH.Text) + Convert.ToDouble(Txt_DarsadTNA.Text) + Convert.ToDouble(Txt_HazineHamlD.Text));
-                double DKM = Convert.ToDouble(Txt_NerkhKharid2.Text.Replace(",", "")) * (DarsadKol) / 100;
-                // A price of 10,000 with 12% in total gives DKM 1,200 and a base price of 8,800.
+                double MablaghDarsadKol = Convert.ToDouble(Txt_NerkhKharid2.Text.Replace(",", "")) * (DarsadKol) / 100;
+                // A price of 10,000 with 12% in total gives MablaghDarsadKol 1,200 and a base price of 8,800.
                 // "#,0" rounds the result to a whole number.
-                Txt_NerkhPaye2.Text = ((int.Parse(Txt_NerkhKharid2.Text.Replace(",", ""))) - (DKM)).ToString("#,0");
+                Txt_NerkhPaye2.Text = ((int.Parse(Txt_NerkhKharid2.Text.Replace(",", ""))) - (MablaghDarsadKol)).ToString("#,0");
                 // The total is written without grouping. The product is long, so totals such as
                 // 8,800 * 300,000 do not wrap.
                 Txt_MablaghNahaee2.Text = ((long.Parse(Txt_NerkhPaye2.Text.Replace(",", "")) * (long.Parse(Txt_TedadKol.Text)))).ToString();
