@@ -188,23 +188,23 @@ namespace WELSATRA
                         }
                     }
                 }
-                int S2 = 0;
-                int S3 = 0;
+                int MablaghTakhfif = 0;
+                int FikharidAsli = 0;
                 // The four percentages are summed, applied to the purchase rate and divided by 100
                 // in int arithmetic, so the remainder is dropped. For example, 5+10+0+0 = 15
-                // percent at a rate of 12,000 gives 180,000 / 100 = 1,800, and S3 = 10,200. All
+                // percent at a rate of 12,000 gives 180,000 / 100 = 1,800, and FikharidAsli = 10,200. All
                 // five fields must be whole numbers or int.Parse throws. The product is computed
                 // in long, so 20 percent on a rate of 120,000,000 does not wrap past int.MaxValue.
-                S2 = (int)(((long)(int.Parse(Txt_DarsadJayeze.Text) + int.Parse(Txt_DarsadTH.Text) + int.Parse(Txt_DarsadTN.Text) + int.Parse(Txt_DarsadTNA.Text)) * int.Parse(Txt_NerkhKharid2.Text.Replace(",", ""))) / 100);
-                S3 = int.Parse(Txt_NerkhKharid2.Text.Replace(",", "")) - S2;
+                MablaghTakhfif = (int)(((long)(int.Parse(Txt_DarsadJayeze.Text) + int.Parse(Txt_DarsadTH.Text) + int.Parse(Txt_DarsadTN.Text) + int.Parse(Txt_DarsadTNA.Text)) * int.Parse(Txt_NerkhKharid2.Text.Replace(",", ""))) / 100);
+                FikharidAsli = int.Parse(Txt_NerkhKharid2.Text.Replace(",", "")) - MablaghTakhfif;
 
                 // The values are positional and must match the cell indexes used in the update
-                // branch. Column 0 gets 0, column 32 gets Txt_VipCode and column 43 gets S3.
+                // branch. Column 0 gets 0, column 32 gets Txt_VipCode and column 43 gets FikharidAsli.
                 Gv_Anbar.Rows.Add(0, Txt_CodeKala.Text, Txt_NameKala.Text, Txt_Palet.Text, Txt_Karton.Text, Txt_Baste.Text, Txt_Tedad.Text, Txt_TedadKol.Text,Txt_NerkhKharid2.Text.Replace(",", ""),
                                 Txt_MablaghKol2.Text.Replace(",", ""), Txt_DarsadJayeze.Text, Txt_MablaghJayeze.Text, Txt_MTakhfifH.Text, Txt_DarsadTH.Text, Txt_DarsadTN.Text,
                                 Txt_MTakhfifN.Text, Txt_DarsadTNA.Text , Txt_MTakhfifNA.Text, Txt_TIMETASVIE.Text, Txt_MablaghNahaee2.Text.Replace(",", ""), Txt_NerkhKharid2.Text.Replace(",", ""),
                                 Txt_NerkhMasraf.Text.Replace(",", ""), Txt_P1.Text.Replace(",", ""), Txt_P2.Text.Replace(",", ""), Txt_P3.Text.Replace(",", ""), Txt_P4.Text.Replace(",", ""), Sp.Text.Replace(",", ""), Dsp.Text, Sm.Text.Replace(",", ""), Dsm.Text,
-                                Txt_HazineHamlM.Text,Txt_HazineHamlD.Text,Txt_VipCode.Text, Txt_TarikhToolid.Text, Txt_TarikhMasraf1.Text, Txt_BazeMasraf.Text, Txt_HashieKhatar.Text, Txt_HashieBohran.Text, groupcode, GroupKala, CodeAnbar, NameAnbar, ravesh, S3.ToString());
+                                Txt_HazineHamlM.Text,Txt_HazineHamlD.Text,Txt_VipCode.Text, Txt_TarikhToolid.Text, Txt_TarikhMasraf1.Text, Txt_BazeMasraf.Text, Txt_HashieKhatar.Text, Txt_HashieBohran.Text, groupcode, GroupKala, CodeAnbar, NameAnbar, ravesh, FikharidAsli.ToString());
                 
 
                 
