@@ -11,12 +11,12 @@ namespace WELSATRA
             // Every run of digits in the name that fits an int is parsed, and the last one wins. "Ali-12 (34)"
             // leaves the code "34". Each assignment raises Txt_CodeShakhs_TextChanged.
             string[] numbers = System.Text.RegularExpressions.Regex.Split(Txt_NameShakhs.Text, @"\D+");
-            int Gtak;
+            int codeShakhs;
             foreach (string value in numbers)
             {
-                if (!string.IsNullOrEmpty(value) && int.TryParse(value, out Gtak))
+                if (!string.IsNullOrEmpty(value) && int.TryParse(value, out codeShakhs))
                 {
-                    Txt_CodeShakhs.Text = Gtak.ToString();
+                    Txt_CodeShakhs.Text = codeShakhs.ToString();
                 }
             }
         }
@@ -68,13 +68,13 @@ namespace WELSATRA
                     // and account fields below are not filled from this row.
                     if (int.Parse(dr[10].ToString()) > 0)
                     {
-                        string H;
-                        H = "";
+                        string yesNo;
+                        yesNo = "";
                         MessageBoxWarning frdobati1 = new MessageBoxWarning();
                         frdobati1.MATN = dr[0].ToString() + " " + dr[1].ToString() + " همکار اقای " + dr[11].ToString() + " میباشد ایا میخواهید فاکتور خرید به نام اقای " + dr[11].ToString() + " ثبت شود؟ ";
                         frdobati1.ShowDialog();
-                        H = frdobati1.YESNO;
-                        if (H == "بله")
+                        yesNo = frdobati1.YESNO;
+                        if (yesNo == "بله")
                         {
                             Txt_NameShakhs.Text = dr[11].ToString();
                             // Setting the code raises this handler again, so the colleague is
@@ -123,19 +123,19 @@ namespace WELSATRA
                 // throws into the catch, and the balance box is left empty.
                 SqlCommand cmdmande = new SqlCommand(@"Select sum(Bedehi),sum(Bestankari) From Tbl_HesabMoshtari Where CodeShakhs=N'" + int.Parse(Txt_CodeShakhs.Text) + "'", conn);
                 System.Data.IDataReader drr = cmdmande.ExecuteReader();
-                int meghdar, mande, bed, bes;
-                meghdar = 0; mande = 0; bed = 0; bes = 0;
+                int jameBedehi, jameBestankari, bed, bes;
+                jameBedehi = 0; jameBestankari = 0; bed = 0; bes = 0;
                 while (drr.Read())
                 {
-                    meghdar = int.Parse(drr[0].ToString());
-                    mande = int.Parse(drr[1].ToString());
+                    jameBedehi = int.Parse(drr[0].ToString());
+                    jameBestankari = int.Parse(drr[1].ToString());
                 }
                 conn.Close();
 
                 // Only the positive side is shown. Debits of 500 and credits of 200 give "بدهکاری
                 // : 300" in blue. Equal sums show neither, so the box stays empty.
-                bed = meghdar - mande;
-                bes = mande - meghdar;
+                bed = jameBedehi - jameBestankari;
+                bes = jameBestankari - jameBedehi;
 
                 if (bed > 0)
                 {
@@ -225,13 +225,13 @@ namespace WELSATRA
         {
             try
             {
-                int drr = 0;
+                int DarsadKol = 0;
                 // All five inputs must be whole numbers, or int.Parse sends control to the catch
                 // and nothing changes.
-                drr = int.Parse(Txt_DarsadTN.Text) + int.Parse(Txt_DarsadJayeze.Text) + int.Parse(Txt_DarsadTH.Text) + int.Parse(Txt_DarsadTNA.Text) + int.Parse(Txt_HazineHamlD.Text);
-                Txt_NerkhPaye2.Text = ((Convert.ToDouble(Txt_MablaghNahaee2.Text.Replace(",", "")) * drr) / 100).ToString("#,0");
+                DarsadKol = int.Parse(Txt_DarsadTN.Text) + int.Parse(Txt_DarsadJayeze.Text) + int.Parse(Txt_DarsadTH.Text) + int.Parse(Txt_DarsadTNA.Text) + int.Parse(Txt_HazineHamlD.Text);
+                Txt_NerkhPaye2.Text = ((Convert.ToDouble(Txt_MablaghNahaee2.Text.Replace(",", "")) * DarsadKol) / 100).ToString("#,0");
                 // This must run after the line above, which reads the old total before it is
-                // overwritten. For example, a total of 10,000 with drr 15 gives a base of 1,500. A
+                // overwritten. For example, a total of 10,000 with DarsadKol 15 gives a base of 1,500. A
                 // TedadKol of 4 then sets the total to 6,000.
                 Txt_MablaghNahaee2.Text = (int.Parse(Txt_NerkhPaye2.Text.Replace(",", "")) * (int.Parse(Txt_TedadKol.Text))).ToString();
             }
