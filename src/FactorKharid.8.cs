@@ -23,7 +23,7 @@ namespace WELSATRA
         {
             try
             {
-                ((Form)new AddKala { SERVER = SERVER, USER = USER, PASSWORD = PASSWORD, BANK = BANK }).ShowDialog();
+                new AddKala { SERVER = SERVER, USER = USER, PASSWORD = PASSWORD, BANK = BANK }.ShowDialog();
 
                 SqlConnection connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 connection.Open();
@@ -152,7 +152,7 @@ namespace WELSATRA
                 {
                     connection.Close();
                 }
-                ((Form)new MessageBoxInfo { MATN = "خطا در ایجاد فاکتور جدید" }).ShowDialog();
+                new MessageBoxInfo { MATN = "خطا در ایجاد فاکتور جدید" }.ShowDialog();
             }
         }
         private void radMenuItem9_Click(object sender, EventArgs e)
@@ -242,15 +242,15 @@ namespace WELSATRA
                 // not zero the total.
                 if (Txt_NerkhKharid2.Text != "0")
                 {
-                    double radif = 0;
+                    double mablaghKol = 0;
 
                     // The count times the comma-stripped rate is computed in long. A rate that
                     // holds decimals makes ToInt64 throw, and the total is then left as it was.
                     // For example, 300 × "4,000" gives "1,200,000".
-                    radif = (Convert.ToInt64(Txt_TedadKol.Text)) * (Convert.ToInt64(Txt_NerkhKharid2.Text.Replace(",", "")));
+                    mablaghKol = (Convert.ToInt64(Txt_TedadKol.Text)) * (Convert.ToInt64(Txt_NerkhKharid2.Text.Replace(",", "")));
 
 
-                    Txt_MablaghKol2.Text = radif.ToString("N0");
+                    Txt_MablaghKol2.Text = mablaghKol.ToString("N0");
                     // The base rate always follows the purchase rate after a count change,
                     // overwriting any separate edit.
                     Txt_NerkhPaye2.Text = Txt_NerkhKharid2.Text;
@@ -315,14 +315,14 @@ namespace WELSATRA
                 // saved rows.
                 SqlCommand command = new SqlCommand("select COUNT(ID) from  Tbl_KharidKalaha where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' ", connection);
                 IDataReader dr = command.ExecuteReader();
-                int c = 0;
+                int tedadRadif = 0;
                 while (dr.Read())
                 {
-                    c = int.Parse(dr[0].ToString());
+                    tedadRadif = int.Parse(dr[0].ToString());
 
                 }
                 connection.Close();
-                if (c > 0)
+                if (tedadRadif > 0)
                 {
 
 
@@ -436,7 +436,7 @@ namespace WELSATRA
             // This only warns, and focus still enters the box.
             if (Txt_NerkhMasraf.Text == "0")
             {
-                ((Form)new MessageBoxInfo { MATN = "لطفا نرخ مصرف را وارد نمایید" }).ShowDialog();
+                new MessageBoxInfo { MATN = "لطفا نرخ مصرف را وارد نمایید" }.ShowDialog();
             }
         }
 
@@ -472,19 +472,19 @@ namespace WELSATRA
             try
             {
 
-                string Ary1 = Txt_TarikhMasraf.Text.Substring(0, 4);
-                string Arm1 = Txt_TarikhMasraf.Text.Substring(5, 2);
-                string Ard1 = Txt_TarikhMasraf.Text.Substring(8, 2);
+                string salMasraf = Txt_TarikhMasraf.Text.Substring(0, 4);
+                string mahMasraf = Txt_TarikhMasraf.Text.Substring(5, 2);
+                string roozMasraf = Txt_TarikhMasraf.Text.Substring(8, 2);
 
-                string Ary2 = box.Text.Substring(0, 4);
-                string Arm2 = box.Text.Substring(5, 2);
-                string Ard2 = box.Text.Substring(8, 2);
+                string salHashie = box.Text.Substring(0, 4);
+                string mahHashie = box.Text.Substring(5, 2);
+                string roozHashie = box.Text.Substring(8, 2);
 
-                int tmk = int.Parse(Ary1 + Arm1 + Ard1);
-                int TK = int.Parse(Ary2 + Arm2 + Ard2);
-                if (tmk < TK)
+                int tarikhMasraf = int.Parse(salMasraf + mahMasraf + roozMasraf);
+                int tarikhHashie = int.Parse(salHashie + mahHashie + roozHashie);
+                if (tarikhMasraf < tarikhHashie)
                 {
-                    ((Form)new MessageBoxInfo { MATN = matn }).ShowDialog();
+                    new MessageBoxInfo { MATN = matn }.ShowDialog();
                 }
             }
             catch
