@@ -34,7 +34,6 @@ namespace WELSATRA
 
                 SqlCommand SelectSanadFaktor;
                 IDataReader WSarfasl1;
-                Jaygozine_Sanad A32 = null;
                 SqlCommand SelectFaktor, SelectAnbar;
                 SqlCommand SelectNerkh;
                 IDataReader WselectMNETHKF;
@@ -74,27 +73,27 @@ namespace WELSATRA
                 long ZhezineAnbar;
                 //END
                 // start KalaGroup
-                int CKK, EKK;
-                long CGlasam;
+                int TedadGroupKala, RadifGroupKala;
+                long MablaghKharidGroup;
                 SqlCommand CSGK;
                 IDataReader WSGK;
                 SqlCommand CDF, CMJKA;
                 IDataReader WCDF, WMJKA;
-                long CMK;
+                long MablaghResidGroup;
                 // END
                 //Start Kala
-                string KAA;
+                string NameGoroh;
                 SqlCommand CCKA;
                 IDataReader WECKA;
                 //End
                 SqlCommand CSKK, COUNT_KALA_HA;
                 IDataReader WCCK, WCOUNT_KALA_HA;
-                int CRD;
-                long CClasam;
+                int TedadResidKala;
+                long MablaghResidKala;
                 long Countkalaresid;
                 SqlCommand CGK_ANBAR;
                 IDataReader WCGK_ANBAR;
-                long CMA;
+                long MablaghResidAnbar;
                 SqlCommand C1_Gorohkala;
                 IDataReader W1_Gorohkala;
 
@@ -144,7 +143,6 @@ namespace WELSATRA
                     Jaygozine_Sanad1.BANK = BANK;
                     Jaygozine_Sanad1.Karbar = karbar;
 
-                    A32 = Jaygozine_Sanad1;
                     Jaygozine_Sanad1.Sharh = "خرید فاکتور شماره :" + Txt_ShomareFactor.Text + " از " + Txt_NameShakhs.Text + " در تاریخ " + Txt_Tarikh.Text;
                     Jaygozine_Sanad1.Bedehkari = Txt_Mande.Text.Replace(",", "");
                     // Debit and credit both get the same total with thousands separators removed,
@@ -159,10 +157,10 @@ namespace WELSATRA
                     Jaygozine_Sanad1.Tarikh = Txt_Tarikh.Text;
                     Jaygozine_Sanad1.ShomareFactor = int.Parse(Txt_ShomareFactor.Text);
                     Jaygozine_Sanad1.ShowDialog();
-                    // A32 is Jaygozine_Sanad1 (see 137), so CodeSanad is read from the same dialog
-                    // object after it closes. A non-numeric CodeSanad makes int.Parse throw into
-                    // the outer catch, and nothing after this runs.
-                    Shomaresanad = int.Parse(A32.CodeSanad);
+                    // CodeSanad is read from the dialog object after it closes. A non-numeric
+                    // CodeSanad makes int.Parse throw into the outer catch, and nothing after this
+                    // runs.
+                    Shomaresanad = int.Parse(Jaygozine_Sanad1.CodeSanad);
 
 
                     Baankh.Open();
@@ -215,11 +213,11 @@ namespace WELSATRA
                 // INSERT TO Tbl_FaktorKharid
                 if (NerkhMLTHKF == 0)
                 {
-                    double O;
-                    O = 0;
+                    double JameMablaghNahaee;
+                    JameMablaghNahaee = 0;
                     for (Mojodi = 0; Mojodi < Gv_Anbar.Rows.Count; Mojodi++)
                     {
-                        O = O + double.Parse(Gv_Anbar.Rows[Mojodi].Cells[19].Value.ToString());
+                        JameMablaghNahaee = JameMablaghNahaee + double.Parse(Gv_Anbar.Rows[Mojodi].Cells[19].Value.ToString());
                     }
                     Baankh.Open();
                     // A new invoice starts with Chap 0, the final-registration label in SabtNahaee
@@ -255,21 +253,21 @@ namespace WELSATRA
                 // lines, the balance rebuild and the statistics.
                 try
                 {
-                    DateTime Alaki1;
-                    Alaki1 = (DateTime.Now);
-                    DateTime Alaki;
+                    DateTime Emrooz;
+                    Emrooz = (DateTime.Now);
+                    DateTime ZamanEtmam;
                     // The deadline is DateTime.Now plus the typed number of days, formatted
                     // yyyy/MM/dd with zero padding; for example, month 3 and day 7 give "/03/07".
                     // A negative number gives a past date, and non-numeric text throws into the
                     // catch at 518.
-                    Alaki = Alaki1.AddDays(int.Parse(Txt_TIMETASVIE.Text));
-                    string Tarikh12;
-                    Tarikh12 = Alaki.Year.ToString("0000") + "/" + Alaki.Month.ToString("00") + "/" + Alaki.Day.ToString("00");
-                    string Tarikh8;
+                    ZamanEtmam = Emrooz.AddDays(int.Parse(Txt_TIMETASVIE.Text));
+                    string TarikhEtmam;
+                    TarikhEtmam = ZamanEtmam.Year.ToString("0000") + "/" + ZamanEtmam.Month.ToString("00") + "/" + ZamanEtmam.Day.ToString("00");
+                    string TarikhEmrooz;
                     // TarikhSabt is built from PC's year, month and day, while EtmamZaman at 225
                     // comes from DateTime's own fields. The two strings are in the same format but
                     // from different sources.
-                    Tarikh8 = PC.GetYear(DateTime.Now).ToString("0000") + "/" + PC.GetMonth(DateTime.Now).ToString("00") + "/" + PC.GetDayOfMonth(DateTime.Now).ToString("00");
+                    TarikhEmrooz = PC.GetYear(DateTime.Now).ToString("0000") + "/" + PC.GetMonth(DateTime.Now).ToString("00") + "/" + PC.GetDayOfMonth(DateTime.Now).ToString("00");
                     int SelectHadMojaz1;
                     SelectHadMojaz1 = 0;
                     Baankh.Open();
@@ -285,7 +283,7 @@ namespace WELSATRA
                         Baankh.Open();
                         // A new deadline row starts with MandeRooz equal to TedadRooz and Vaziat
                         // '-'.
-                        InsertHadMojaz = new SqlCommand("Insert Into Tbl_HadeMojaz (ShomareFactor,MablaghFactor,TedadRooz,TarikhSabt,EtmamZaman,NoeFactor,NameShakhs,MandeRooz,Vaziat) Values(N'" + int.Parse(Txt_ShomareFactor.Text) + "',N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',N'" + int.Parse(Txt_TIMETASVIE.Text) + "',N'" + Tarikh8 + "',N'" + Tarikh12 + "',N'فاکتور خرید',@NameShakhs,N'" + int.Parse(Txt_TIMETASVIE.Text) + "','-')", Baankh);
+                        InsertHadMojaz = new SqlCommand("Insert Into Tbl_HadeMojaz (ShomareFactor,MablaghFactor,TedadRooz,TarikhSabt,EtmamZaman,NoeFactor,NameShakhs,MandeRooz,Vaziat) Values(N'" + int.Parse(Txt_ShomareFactor.Text) + "',N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',N'" + int.Parse(Txt_TIMETASVIE.Text) + "',N'" + TarikhEmrooz + "',N'" + TarikhEtmam + "',N'فاکتور خرید',@NameShakhs,N'" + int.Parse(Txt_TIMETASVIE.Text) + "','-')", Baankh);
                         InsertHadMojaz.Parameters.AddWithValue("@NameShakhs", Txt_NameShakhs.Text);
                         InsertHadMojaz.ExecuteNonQuery();
                         Baankh.Close();
@@ -298,7 +296,7 @@ namespace WELSATRA
                     if (SelectHadMojaz1 == int.Parse(Txt_ShomareFactor.Text))
                     {
                         Baankh.Open();
-                        UpdateHadMojaz = new SqlCommand("update Tbl_HadeMojaz set MablaghFactor=N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',TedadRooz=N'" + int.Parse(Txt_TIMETASVIE.Text) + "',TarikhSabt=N'" + Tarikh8 + "',EtmamZaman=N'" + Tarikh12 + "',MandeRooz=N'" + int.Parse(Txt_TIMETASVIE.Text) + "' where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'", Baankh);
+                        UpdateHadMojaz = new SqlCommand("update Tbl_HadeMojaz set MablaghFactor=N'" + double.Parse(Txt_Mande.Text.Replace(",", "")) + "',TedadRooz=N'" + int.Parse(Txt_TIMETASVIE.Text) + "',TarikhSabt=N'" + TarikhEmrooz + "',EtmamZaman=N'" + TarikhEtmam + "',MandeRooz=N'" + int.Parse(Txt_TIMETASVIE.Text) + "' where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'", Baankh);
                         UpdateHadMojaz.ExecuteNonQuery();
                         Baankh.Close();
                     }
@@ -399,9 +397,9 @@ namespace WELSATRA
                                     UpdateMojodiKala.ExecuteNonQuery();
                                     Baankh.Close();
                                 }
-                                catch (Exception ert)
+                                catch (Exception ex)
                                 {
-                                    MessageBox.Show(ert.ToString());
+                                    MessageBox.Show(ex.ToString());
                                 }
                             }
                         }
@@ -619,15 +617,15 @@ namespace WELSATRA
 
                         }
 
-                        catch (Exception vecx3)
+                        catch (Exception ex)
                         {
-                            MessageBox.Show(vecx3.ToString());
+                            MessageBox.Show(ex.ToString());
                         }
                     }
                 }
-                catch (Exception hvhgvh)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(hvhgvh.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
                 // End UPDATE InSERT
                 Baankh.Open();
@@ -881,7 +879,7 @@ namespace WELSATRA
                                                             CountGorohresid = int.Parse(WsetMOJODI_ANBAR[0].ToString());
                                                         }
                                                         Baankh.Close();
-                                                        CMA = 0;
+                                                        MablaghResidAnbar = 0;
                                                         Baankh.Open();
                                                         SetMOJODI_ANBAR = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + CountGorohresid + "'  ", Baankh);
                                                         WsetMOJODI_ANBAR = SetMOJODI_ANBAR.ExecuteReader();
@@ -889,7 +887,7 @@ namespace WELSATRA
                                                         {
                                                             if (WsetMOJODI_ANBAR[0].ToString() != "0" && WsetMOJODI_ANBAR[0].ToString() != "")
                                                             {
-                                                                CMA = System.Convert.ToInt64(WsetMOJODI_ANBAR[0].ToString());
+                                                                MablaghResidAnbar = System.Convert.ToInt64(WsetMOJODI_ANBAR[0].ToString());
                                                             }
                                                         }
                                                         Baankh.Close();
@@ -899,13 +897,13 @@ namespace WELSATRA
                                                         // sum(Minput), from Tbl_Mojoodi_Kalaha matched by
                                                         // numeric warehouse code. It is not the purchase sum
                                                         // used for Tbl_GozareshAnbar at 696.
-                                                        SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_Anbar SET TedadResid=N'" + Countanbarresid + "',MablaghResid=N'" + CMA + "' WHERE  CodeAnbar=N'" + CountGorohresid + "' ", Baankh);
+                                                        SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_Anbar SET TedadResid=N'" + Countanbarresid + "',MablaghResid=N'" + MablaghResidAnbar + "' WHERE  CodeAnbar=N'" + CountGorohresid + "' ", Baankh);
                                                         SetMOJODI_ANBAR.ExecuteNonQuery();
                                                         Baankh.Close();
                                                         CountGorohresid = 0;
-                                                        int DFC, DCF;
-                                                        DFC = 0;
-                                                        DCF = 0;
+                                                        int TedadGroup, RadifGroup;
+                                                        TedadGroup = 0;
+                                                        RadifGroup = 0;
 
                                                         Baankh.Open();
                                                         CGK_ANBAR = new SqlCommand("select count(CodeGroup) from Tbl_KalaGroup where NameAnbar=@NameAnbar ", Baankh);
@@ -913,13 +911,13 @@ namespace WELSATRA
                                                         WCGK_ANBAR = CGK_ANBAR.ExecuteReader();
                                                         while (WCGK_ANBAR.Read())
                                                         {
-                                                            DFC = int.Parse(WCGK_ANBAR[0].ToString());
+                                                            TedadGroup = int.Parse(WCGK_ANBAR[0].ToString());
                                                         }
                                                         Baankh.Close();
                                                         // These are the groups registered under this
                                                         // warehouse's name. They are filled by the same
                                                         // count-then-read pattern as the warehouse list.
-                                                        String[] arrCodeGroup = new string[DFC];
+                                                        String[] arrCodeGroup = new string[TedadGroup];
 
                                                         Baankh.Open();
                                                         CGK_ANBAR = new SqlCommand("select CodeGroup from Tbl_KalaGroup where NameAnbar=@NameAnbar ", Baankh);
@@ -927,14 +925,14 @@ namespace WELSATRA
                                                         WCGK_ANBAR = CGK_ANBAR.ExecuteReader();
                                                         while (WCGK_ANBAR.Read())
                                                         {
-                                                            arrCodeGroup[DCF] = WCGK_ANBAR[0].ToString();
-                                                            DCF = DCF + 1;
+                                                            arrCodeGroup[RadifGroup] = WCGK_ANBAR[0].ToString();
+                                                            RadifGroup = RadifGroup + 1;
 
                                                         }
                                                         Baankh.Close();
                                                         foreach (string item2 in arrCodeGroup)
                                                         {
-                                                            CMK = 0;
+                                                            MablaghResidGroup = 0;
 
                                                             Baankh.Open();
                                                             // int.Parse throws on a non-numeric CodeGroup, and
@@ -946,39 +944,39 @@ namespace WELSATRA
                                                             {
                                                                 if (WMJKA[0].ToString() != "0" && WMJKA[0].ToString() != "")
                                                                 {
-                                                                    CMK = System.Convert.ToInt64(WMJKA[0].ToString());
+                                                                    MablaghResidGroup = System.Convert.ToInt64(WMJKA[0].ToString());
                                                                 }
                                                             }
                                                             Baankh.Close();
                                                             Baankh.Open();
-                                                            KAA = "";
+                                                            NameGoroh = "";
                                                             CDF = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(item2) + "' ", Baankh);
                                                             WCDF = CDF.ExecuteReader();
                                                             while (WCDF.Read())
                                                             {
-                                                                KAA = WCDF[0].ToString();
+                                                                NameGoroh = WCDF[0].ToString();
                                                             }
                                                             Baankh.Close();
-                                                            int CCdk;
-                                                            CCdk = 0;
+                                                            int TedadResidGroup;
+                                                            TedadResidGroup = 0;
                                                             Baankh.Open();
                                                             // A group whose lines span several warehouses
                                                             // returns one row per warehouse; the rows are added.
                                                             C1_Gorohkala = new SqlCommand("SELECT COUNT(distinct ShomareFactor)AS CodeAnbar FROM Tbl_KharidKalaha where CodeGrohKala=@NameGroup and ShomareResid=0 GROUP BY CodeAnbar ", Baankh);
-                                                            C1_Gorohkala.Parameters.AddWithValue("@NameGroup", KAA);
+                                                            C1_Gorohkala.Parameters.AddWithValue("@NameGroup", NameGoroh);
                                                             W1_Gorohkala = C1_Gorohkala.ExecuteReader();
                                                             while (W1_Gorohkala.Read())
                                                             {
-                                                                CCdk = CCdk + int.Parse(W1_Gorohkala[0].ToString());
+                                                                TedadResidGroup = TedadResidGroup + int.Parse(W1_Gorohkala[0].ToString());
                                                             }
                                                             Baankh.Close();
                                                             Baankh.Open();
                                                             C1_Gorohkala = new SqlCommand("select count(DISTINCT ShomareResid) from Tbl_KharidKalaha where CodeGrohKala=@NameGroup and ShomareResid!=0 ", Baankh);
-                                                            C1_Gorohkala.Parameters.AddWithValue("@NameGroup", KAA);
+                                                            C1_Gorohkala.Parameters.AddWithValue("@NameGroup", NameGoroh);
                                                             W1_Gorohkala = C1_Gorohkala.ExecuteReader();
                                                             while (W1_Gorohkala.Read())
                                                             {
-                                                                CCdk = CCdk + int.Parse(W1_Gorohkala[0].ToString());
+                                                                TedadResidGroup = TedadResidGroup + int.Parse(W1_Gorohkala[0].ToString());
                                                             }
                                                             Baankh.Close();
 
@@ -986,10 +984,10 @@ namespace WELSATRA
                                                             // written. Tbl_KalaGroup is never zeroed first, so a
                                                             // group whose value drops to 0 keeps its previous
                                                             // TedadResid and MablaghResid.
-                                                            if (CMK > 0)
+                                                            if (MablaghResidGroup > 0)
                                                             {
                                                                 Baankh.Open();
-                                                                SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadResid=N'" + CCdk + "',MablaghResid=N'" + CMK + "' WHERE  CodeGroup=N'" + int.Parse(item2) + "'  ", Baankh);
+                                                                SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadResid=N'" + TedadResidGroup + "',MablaghResid=N'" + MablaghResidGroup + "' WHERE  CodeGroup=N'" + int.Parse(item2) + "'  ", Baankh);
                                                                 SetMOJODI_ANBAR.ExecuteNonQuery();
                                                                 Baankh.Close();
                                                             }
@@ -1028,7 +1026,7 @@ namespace WELSATRA
                                                     Baankh.Close();
                                                     foreach (string item1 in arrCodeKala)
                                                     {
-                                                        CClasam = 0;
+                                                        MablaghResidKala = 0;
 
                                                         Baankh.Open();
                                                         COUNT_KALA_HA = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala  ", Baankh);
@@ -1038,7 +1036,7 @@ namespace WELSATRA
                                                         {
                                                             if (WCOUNT_KALA_HA[0].ToString() != "0" && WCOUNT_KALA_HA[0].ToString() != "")
                                                             {
-                                                                CClasam = System.Convert.ToInt64(WCOUNT_KALA_HA[0].ToString());
+                                                                MablaghResidKala = System.Convert.ToInt64(WCOUNT_KALA_HA[0].ToString());
                                                             }
                                                         }
                                                         Baankh.Close();
@@ -1067,7 +1065,7 @@ namespace WELSATRA
                                                         Baankh.Close();
 
                                                         Baankh.Open();
-                                                        SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_TarifKala SET TedadResid=N'" + CountkalaresidE + "',MablaghResid=N'" + CClasam + "' WHERE  CodeKala=@CodeKala ", Baankh);
+                                                        SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_TarifKala SET TedadResid=N'" + CountkalaresidE + "',MablaghResid=N'" + MablaghResidKala + "' WHERE  CodeKala=@CodeKala ", Baankh);
                                                         SetMOJODI_ANBAR.Parameters.AddWithValue("@CodeKala", item1);
                                                         SetMOJODI_ANBAR.ExecuteNonQuery();
                                                         Baankh.Close();
@@ -1075,25 +1073,25 @@ namespace WELSATRA
 
 
                                                     // Group Kala
-                                                    CKK = 0;
-                                                    EKK = 0;
+                                                    TedadGroupKala = 0;
+                                                    RadifGroupKala = 0;
                                                     Baankh.Open();
                                                     SetMOJODI_ANBAR = new SqlCommand("select count(NameGroup) from Tbl_KalaGroup ", Baankh);
                                                     WsetMOJODI_ANBAR = SetMOJODI_ANBAR.ExecuteReader();
                                                     while (WsetMOJODI_ANBAR.Read())
                                                     {
-                                                        CKK = int.Parse(WsetMOJODI_ANBAR[0].ToString());
+                                                        TedadGroupKala = int.Parse(WsetMOJODI_ANBAR[0].ToString());
                                                     }
                                                     Baankh.Close();
 
-                                                    String[] arrCODEGRPKALA = new string[CKK];
+                                                    String[] arrCODEGRPKALA = new string[TedadGroupKala];
                                                     Baankh.Open();
                                                     SetMOJODI_ANBAR = new SqlCommand("select NameGroup from Tbl_KalaGroup ", Baankh);
                                                     WsetMOJODI_ANBAR = SetMOJODI_ANBAR.ExecuteReader();
                                                     while (WsetMOJODI_ANBAR.Read())
                                                     {
-                                                        arrCODEGRPKALA[EKK] = WsetMOJODI_ANBAR[0].ToString();
-                                                        EKK = EKK + 1;
+                                                        arrCODEGRPKALA[RadifGroupKala] = WsetMOJODI_ANBAR[0].ToString();
+                                                        RadifGroupKala = RadifGroupKala + 1;
 
                                                     }
                                                     Baankh.Close();
@@ -1108,7 +1106,7 @@ namespace WELSATRA
                                                     foreach (string item3 in arrCODEGRPKALA)
                                                     {
                                                         Baankh.Open();
-                                                        CGlasam = 0;
+                                                        MablaghKharidGroup = 0;
                                                         CSGK = new SqlCommand("select sum(MablaghKhalesKharid) from Tbl_KharidKalaha where CodeGrohKala=@NameGroup and ShomareResid=0 ", Baankh);
                                                         CSGK.Parameters.AddWithValue("@NameGroup", item3);
                                                         WSGK = CSGK.ExecuteReader();
@@ -1117,7 +1115,7 @@ namespace WELSATRA
                                                         {
                                                             if (WSGK[0].ToString() != "0" && WSGK[0].ToString() != "")
                                                             {
-                                                                CGlasam = System.Convert.ToInt64(WSGK[0].ToString());
+                                                                MablaghKharidGroup = System.Convert.ToInt64(WSGK[0].ToString());
                                                             }
                                                         }
                                                         Baankh.Close();
@@ -1137,14 +1135,14 @@ namespace WELSATRA
                                                         Baankh.Close();
 
                                                         Baankh.Open();
-                                                        SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadResid=N'" + CSgorohkalaA + "',MablaghResid=N'" + CGlasam + "' WHERE Noe=N'فاکتور خرید' AND NameGroupKala=@NameGroup ", Baankh);
+                                                        SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadResid=N'" + CSgorohkalaA + "',MablaghResid=N'" + MablaghKharidGroup + "' WHERE Noe=N'فاکتور خرید' AND NameGroupKala=@NameGroup ", Baankh);
                                                         SetMOJODI_ANBAR.Parameters.AddWithValue("@NameGroup", item3);
                                                         SetMOJODI_ANBAR.ExecuteNonQuery();
                                                         Baankh.Close();
                                                     }
                                                     // Kala report
-                                                    int DKFT;
-                                                    DKFT = 0;
+                                                    int TedadKala;
+                                                    TedadKala = 0;
                                                     CountGorohresid = 0;
 
                                                     Baankh.Open();
@@ -1152,10 +1150,10 @@ namespace WELSATRA
                                                     WECKA = CCKA.ExecuteReader();
                                                     while (WECKA.Read())
                                                     {
-                                                        DKFT = int.Parse(WECKA[0].ToString());
+                                                        TedadKala = int.Parse(WECKA[0].ToString());
                                                     }
                                                     Baankh.Close();
-                                                    String[] arrNameKala = new string[DKFT];
+                                                    String[] arrNameKala = new string[TedadKala];
 
                                                     Baankh.Open();
                                                     CCKA = new SqlCommand("select NameKala from Tbl_TarifKala ", Baankh);
@@ -1192,7 +1190,7 @@ namespace WELSATRA
                                                             }
                                                         }
                                                         Baankh.Close();
-                                                        CRD = 0;
+                                                        TedadResidKala = 0;
                                                         Baankh.Open();
                                                         // As at 938, the count covers every line with this
                                                         // name, while the sum at 988 covers invoice lines
@@ -1202,12 +1200,12 @@ namespace WELSATRA
                                                         WCOUNT_KALA_HA = COUNT_KALA_HA.ExecuteReader();
                                                         while (WCOUNT_KALA_HA.Read())
                                                         {
-                                                            CRD = int.Parse(WCOUNT_KALA_HA[0].ToString());
+                                                            TedadResidKala = int.Parse(WCOUNT_KALA_HA[0].ToString());
                                                         }
                                                         Baankh.Close();
 
                                                         Baankh.Open();
-                                                        SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadResid=N'" + CRD + "',MablaghResid=N'" + Countkalaresid + "' WHERE Noe=N'فاکتور خرید' AND NameKala=@NameKala ", Baankh);
+                                                        SetMOJODI_ANBAR = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadResid=N'" + TedadResidKala + "',MablaghResid=N'" + Countkalaresid + "' WHERE Noe=N'فاکتور خرید' AND NameKala=@NameKala ", Baankh);
                                                         SetMOJODI_ANBAR.Parameters.AddWithValue("@NameKala", item4);
                                                         SetMOJODI_ANBAR.ExecuteNonQuery();
                                                         Baankh.Close();
@@ -1215,9 +1213,9 @@ namespace WELSATRA
                                                     }
 
                                                 }
-                                                catch (Exception n345mnbv)
+                                                catch (Exception ex)
                                                 {
-                                                    MessageBox.Show(n345mnbv.ToString());
+                                                    MessageBox.Show(ex.ToString());
                                                 }
                                                 // The success message appears whenever execution
                                                 // reaches here, including after the catches at 324,
@@ -1234,9 +1232,9 @@ namespace WELSATRA
 
                     }
             }
-            catch (Exception em45)
+            catch (Exception ex)
             {
-                MessageBox.Show(em45.ToString());
+                MessageBox.Show(ex.ToString());
             }
             // The form closes both after success and after the outer catch. Only the return at 215
             // leaves it open.
