@@ -41,10 +41,10 @@ namespace WELSATRA
                     SqlCommand command20 = new SqlCommand("Select ShomareSanad From Tbl_KharidKalaha Where ShomareResid=N'" + int.Parse(Txt_ShomareResid.Text) + "' ",
                         connection);
                     IDataReader dr20 = command20.ExecuteReader();
-                    int ShomareSanad20 = 0;
+                    int ShomareSanadResid = 0;
                     while (dr20.Read())
                     {
-                        ShomareSanad20 = int.Parse(dr20[0].ToString());
+                        ShomareSanadResid = int.Parse(dr20[0].ToString());
                     }
 
                     connection.Close();
@@ -52,7 +52,7 @@ namespace WELSATRA
                     connection.Open();
                     // Confirms the voucher still exists in Table_Asnad. ShomareSanadHesabdari
                     // stays 0 when it does not, which leads to the prompt for a new voucher below.
-                    SqlCommand command2 = new SqlCommand("Select ShomareSanad From Table_Asnad Where ShomareSanad=N'" + ShomareSanad20 + "'",
+                    SqlCommand command2 = new SqlCommand("Select ShomareSanad From Table_Asnad Where ShomareSanad=N'" + ShomareSanadResid + "'",
                         connection);
                     IDataReader dr1 = command2.ExecuteReader();
                     while (dr1.Read())
@@ -109,12 +109,12 @@ namespace WELSATRA
                     if (ShomareSanadHesabdari > 0)
                     {
                         connection.Open();
-                        SqlCommand command11 = new SqlCommand("update Table_Asnad set Bedehi=N'" + Mablagh + "',Bestankari=N'" + Mablagh + "' Where ShomareSanad=N'" + ShomareSanad20 + "' ", connection);
+                        SqlCommand command11 = new SqlCommand("update Table_Asnad set Bedehi=N'" + Mablagh + "',Bestankari=N'" + Mablagh + "' Where ShomareSanad=N'" + ShomareSanadResid + "' ", connection);
                         command11.ExecuteNonQuery();
                         connection.Close();
 
                         connection.Open();
-                        SqlCommand command12 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + Mablagh + "',Bestankari=N'" + Mablagh + "' Where ShomareSanad=N'" + ShomareSanad20 + "' ", connection);
+                        SqlCommand command12 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + Mablagh + "',Bestankari=N'" + Mablagh + "' Where ShomareSanad=N'" + ShomareSanadResid + "' ", connection);
                         command12.ExecuteNonQuery();
                         connection.Close();
                     }
@@ -479,7 +479,7 @@ namespace WELSATRA
 
                     // The array is filled by position from the select below, so that select must
                     // not return more rows than this count.
-                    String[] Anbarr = new String[AnbarCount];
+                    String[] arrNameAnbar = new String[AnbarCount];
 
 
                     connection.Open();
@@ -489,7 +489,7 @@ namespace WELSATRA
 
                     while (dr42.Read())
                     {
-                        Anbarr[AnbarCount1] = dr42[0].ToString();
+                        arrNameAnbar[AnbarCount1] = dr42[0].ToString();
                         AnbarCount1++;
                     }
 
@@ -502,7 +502,7 @@ namespace WELSATRA
                     command43.ExecuteNonQuery();
                     connection.Close();
 
-                    foreach (string NameAnbar in Anbarr)
+                    foreach (string NameAnbar in arrNameAnbar)
                     {
                         connection.Open();
 
@@ -703,14 +703,14 @@ namespace WELSATRA
 
                     // The same count-then-fill pattern applies: the select below must not return
                     // more rows than this count.
-                    String[] Codekalal = new String[CodeKala];
+                    String[] arrCodeKala = new String[CodeKala];
                     connection.Open();
                     SqlCommand command23 = new SqlCommand("select CodeKala from Tbl_KharidKalaha ", connection);
                     IDataReader dr23 = command23.ExecuteReader();
 
                     while (dr23.Read())
                     {
-                        Codekalal[CodeKala1] = dr23[0].ToString();
+                        arrCodeKala[CodeKala1] = dr23[0].ToString();
                         CodeKala1++;
                     }
 
@@ -718,7 +718,7 @@ namespace WELSATRA
 
                     // Codes repeat when a product has several receipt rows, so the same product is
                     // recomputed once per occurrence. Each pass writes the same values.
-                    foreach (String CodeKala_Khales in Codekalal)
+                    foreach (String CodeKala_Khales in arrCodeKala)
                     {
                         long MablaghResid_Kala = 0;
                         connection.Open();
@@ -852,14 +852,14 @@ namespace WELSATRA
                     }
                     connection.Close();
 
-                    String[] NameKala613 = new String[TedadKala1];
+                    String[] arrNameKala = new String[TedadKala1];
                     connection.Open();
                     SqlCommand command812 = new SqlCommand("select NameKala from Tbl_TarifKala ", connection);
                     IDataReader dr812 = command812.ExecuteReader();
 
                     while (dr812.Read())
                     {
-                        NameKala613[TedadKala2] = dr812[0].ToString();
+                        arrNameKala[TedadKala2] = dr812[0].ToString();
                         TedadKala2++;
                     }
 
@@ -874,7 +874,7 @@ namespace WELSATRA
                     command813.ExecuteNonQuery();
                     connection.Close();
 
-                    foreach (string NameKala_Khales in NameKala613)
+                    foreach (string NameKala_Khales in arrNameKala)
                     {
                         connection.Open();
 
@@ -945,16 +945,16 @@ namespace WELSATRA
                     SqlCommand command20 = new SqlCommand("Select ShomareSanad From Tbl_PishFactor Where ShomareHavale=N'" + int.Parse(Txt_ShomareResid.Text) + "' ",
                         connection);
                     IDataReader dr20 = command20.ExecuteReader();
-                    int ShomareSanad20 = 0;
+                    int ShomareSanadResid = 0;
                     while (dr20.Read())
                     {
-                        ShomareSanad20 = int.Parse(dr20[0].ToString());
+                        ShomareSanadResid = int.Parse(dr20[0].ToString());
                     }
 
                     connection.Close();
 
                     connection.Open();
-                    SqlCommand command2 = new SqlCommand("Select ShomareSanad From Table_Asnad Where ShomareSanad=N'" + ShomareSanad20 + "'",
+                    SqlCommand command2 = new SqlCommand("Select ShomareSanad From Table_Asnad Where ShomareSanad=N'" + ShomareSanadResid + "'",
                         connection);
                     IDataReader dr1 = command2.ExecuteReader();
                     while (dr1.Read())
@@ -1002,12 +1002,12 @@ namespace WELSATRA
                     if (ShomareSanadHesabdari > 0)
                     {
                         connection.Open();
-                        SqlCommand command11 = new SqlCommand("update Table_Asnad set Bedehi=N'" + Mablagh + "',Bestankari=N'" + Mablagh + "' Where ShomareSanad=N'" + ShomareSanad20 + "' ", connection);
+                        SqlCommand command11 = new SqlCommand("update Table_Asnad set Bedehi=N'" + Mablagh + "',Bestankari=N'" + Mablagh + "' Where ShomareSanad=N'" + ShomareSanadResid + "' ", connection);
                         command11.ExecuteNonQuery();
                         connection.Close();
 
                         connection.Open();
-                        SqlCommand command12 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + Mablagh + "',Bestankari=N'" + Mablagh + "' Where ShomareSanad=N'" + ShomareSanad20 + "' ", connection);
+                        SqlCommand command12 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + Mablagh + "',Bestankari=N'" + Mablagh + "' Where ShomareSanad=N'" + ShomareSanadResid + "' ", connection);
                         command12.ExecuteNonQuery();
                         connection.Close();
                     }
@@ -1328,7 +1328,7 @@ namespace WELSATRA
 
                     connection.Close();
 
-                    String[] Anbarr = new String[AnbarCount];
+                    String[] arrNameAnbar = new String[AnbarCount];
 
                     connection.Open();
                     SqlCommand command42 = new SqlCommand("select NameAnbar from Tbl_Anbar ", connection);
@@ -1336,7 +1336,7 @@ namespace WELSATRA
 
                     while (dr42.Read())
                     {
-                        Anbarr[AnbarCount1] = dr42[0].ToString();
+                        arrNameAnbar[AnbarCount1] = dr42[0].ToString();
                         AnbarCount1++;
                     }
 
@@ -1349,7 +1349,7 @@ namespace WELSATRA
                     command43.ExecuteNonQuery();
                     connection.Close();
 
-                    foreach (string NameAnbar in Anbarr)
+                    foreach (string NameAnbar in arrNameAnbar)
                     {
                         connection.Open();
 
@@ -1669,20 +1669,20 @@ namespace WELSATRA
 
                     connection.Close();
 
-                    String[] Codekalal = new String[CodeKala];
+                    String[] arrCodeKala = new String[CodeKala];
                     connection.Open();
                     SqlCommand command23 = new SqlCommand("select CodeKala from Tbl_KharidKalaha ", connection);
                     IDataReader dr23 = command23.ExecuteReader();
 
                     while (dr23.Read())
                     {
-                        Codekalal[CodeKala1] = dr23[0].ToString();
+                        arrCodeKala[CodeKala1] = dr23[0].ToString();
                         CodeKala1++;
                     }
 
                     connection.Close();
 
-                    foreach (String CodeKala_Khales in Codekalal)
+                    foreach (String CodeKala_Khales in arrCodeKala)
                     {
                         long MablaghHavale_Kala = 0;
                         connection.Open();
@@ -1749,14 +1749,14 @@ namespace WELSATRA
                     }
                     connection.Close();
 
-                    String[] NameKala613 = new String[TedadKala1];
+                    String[] arrNameKala = new String[TedadKala1];
                     connection.Open();
                     SqlCommand command812 = new SqlCommand("select NameKala from Tbl_TarifKala ", connection);
                     IDataReader dr812 = command812.ExecuteReader();
 
                     while (dr812.Read())
                     {
-                        NameKala613[TedadKala2] = dr812[0].ToString();
+                        arrNameKala[TedadKala2] = dr812[0].ToString();
                         TedadKala2++;
                     }
 
@@ -1771,7 +1771,7 @@ namespace WELSATRA
                     command813.ExecuteNonQuery();
                     connection.Close();
 
-                    foreach (string NameKala_Khales in NameKala613)
+                    foreach (string NameKala_Khales in arrNameKala)
                     {
                         connection.Open();
 
