@@ -30,18 +30,18 @@ namespace WELSATRA
         {
             if (OK == "TRUE")
             {
-                string z = "";
-                MessageBoxWarning m = new MessageBoxWarning();
-                m.MATN = "آیا میخواهید از برنامه خارج شوید ؟";
-                m.ShowDialog();
-                z = m.YESNO;
+                string yesNo = "";
+                MessageBoxWarning messageBoxWarning = new MessageBoxWarning();
+                messageBoxWarning.MATN = "آیا میخواهید از برنامه خارج شوید ؟";
+                messageBoxWarning.ShowDialog();
+                yesNo = messageBoxWarning.YESNO;
                 // Only the two exact answers set e.Cancel; any other YESNO text leaves e.Cancel as
                 // it came in.
-                if (z == "خیر")
+                if (yesNo == "خیر")
                 {
                     e.Cancel = true;
                 }
-                if (z == "بله")
+                if (yesNo == "بله")
                 {
                     e.Cancel = false;
                 }
@@ -58,28 +58,28 @@ namespace WELSATRA
             {
                 return;
             }
-            DaftarHesab d = new DaftarHesab();
+            DaftarHesab daftarHesab = new DaftarHesab();
             // The two tests are complementary, so exactly one credential set is copied; the code
             // and title lines are the same in both branches.
             if (NoeKarbar != "1")
             {
-                d.SERVER = SERVER;
-                d.USER = USER;
-                d.PASSWORD = PASSWORD;
-                d.BANK = BANK;
-                d.CodeHesab = GV_Sarfasl.SelectedRows[0].Cells[1].Value.ToString();
-                d.Titr = GV_Sarfasl.SelectedRows[0].Cells[2].Value.ToString();
+                daftarHesab.SERVER = SERVER;
+                daftarHesab.USER = USER;
+                daftarHesab.PASSWORD = PASSWORD;
+                daftarHesab.BANK = BANK;
+                daftarHesab.CodeHesab = GV_Sarfasl.SelectedRows[0].Cells[1].Value.ToString();
+                daftarHesab.Titr = GV_Sarfasl.SelectedRows[0].Cells[2].Value.ToString();
             }
             if (NoeKarbar == "1")
             {
-                d.SERVER = MANAGESERVER;
-                d.USER = MANAGEUSER;
-                d.PASSWORD = MANAGEPASSWORD;
-                d.BANK = MANAGEBANK;
-                d.CodeHesab = GV_Sarfasl.SelectedRows[0].Cells[1].Value.ToString();
-                d.Titr = GV_Sarfasl.SelectedRows[0].Cells[2].Value.ToString();
+                daftarHesab.SERVER = MANAGESERVER;
+                daftarHesab.USER = MANAGEUSER;
+                daftarHesab.PASSWORD = MANAGEPASSWORD;
+                daftarHesab.BANK = MANAGEBANK;
+                daftarHesab.CodeHesab = GV_Sarfasl.SelectedRows[0].Cells[1].Value.ToString();
+                daftarHesab.Titr = GV_Sarfasl.SelectedRows[0].Cells[2].Value.ToString();
             }
-            d.Show();
+            daftarHesab.Show();
 
         }
         /// <summary>
@@ -105,20 +105,20 @@ namespace WELSATRA
                 }
                 Connection.Open();
                 //پر کردن نام گروه کالای در آیتم های صحیح
-                SqlCommand bb = new SqlCommand("select NameGroup from Tbl_KalaGroup ", Connection);
-                IDataReader zz = bb.ExecuteReader();
+                SqlCommand cmdGroup = new SqlCommand("select NameGroup from Tbl_KalaGroup ", Connection);
+                IDataReader drGroup = cmdGroup.ExecuteReader();
                 // Clearing before the read loop keeps repeated page changes from adding the same
                 // names again; each group name goes to both lists, so they stay identical.
                 Txt_KalaGroup.Items.Clear();
                 radDropDownList19.Items.Clear();
                 C_GroupKala.Items.Clear();
                 T_GrohKalaee.Items.Clear();
-                while (zz.Read())
+                while (drGroup.Read())
                 {
-                    Txt_KalaGroup.Items.Add(zz[0].ToString());
-                    radDropDownList19.Items.Add(zz[0].ToString());
-                    C_GroupKala.Items.Add(zz[0].ToString());
-                    T_GrohKalaee.Items.Add(zz[0].ToString());
+                    Txt_KalaGroup.Items.Add(drGroup[0].ToString());
+                    radDropDownList19.Items.Add(drGroup[0].ToString());
+                    C_GroupKala.Items.Add(drGroup[0].ToString());
+                    T_GrohKalaee.Items.Add(drGroup[0].ToString());
                 }
                 // Close and reopen before the next command: the first reader is never disposed,
                 // and without multiple active result sets a connection allows only one open
@@ -126,8 +126,8 @@ namespace WELSATRA
                 Connection.Close();
                 Connection.Open();
                 //پر کردن نام انبار در آیتم های صحیح
-                SqlCommand bbb = new SqlCommand("select NameAnbar from Tbl_Anbar ", Connection);
-                IDataReader zzz = bbb.ExecuteReader();
+                SqlCommand cmdAnbar = new SqlCommand("select NameAnbar from Tbl_Anbar ", Connection);
+                IDataReader drAnbar = cmdAnbar.ExecuteReader();
                 // Five warehouse lists are cleared and filled from the same rows, so they always
                 // hold the same names in the same order.
                 Txt_NameAnbar_Sefaresh.Items.Clear();
@@ -135,37 +135,37 @@ namespace WELSATRA
                 Txt_AnarCode.Items.Clear();
                 Txt_Anbar.Items.Clear();
                 T_Anbar.Items.Clear();
-                while (zzz.Read())
+                while (drAnbar.Read())
                 {
-                    Txt_NameAnbar_Sefaresh.Items.Add(zzz[0].ToString());
-                    Txt_Anbar_Tahdid.Items.Add(zzz[0].ToString());
-                    Txt_AnarCode.Items.Add(zzz[0].ToString());
-                    Txt_Anbar.Items.Add(zzz[0].ToString());
-                    T_Anbar.Items.Add(zzz[0].ToString());
+                    Txt_NameAnbar_Sefaresh.Items.Add(drAnbar[0].ToString());
+                    Txt_Anbar_Tahdid.Items.Add(drAnbar[0].ToString());
+                    Txt_AnarCode.Items.Add(drAnbar[0].ToString());
+                    Txt_Anbar.Items.Add(drAnbar[0].ToString());
+                    T_Anbar.Items.Add(drAnbar[0].ToString());
                 }
                 Connection.Close();
                 Connection.Open();
                 // The goods names the transfer-note search (T_NameKala) offers, and the codes the
                 // receipt search (C_CodeKala) offers.
-                SqlCommand bk = new SqlCommand("select NameKala,CodeKala from Tbl_TarifKala ", Connection);
-                IDataReader zk = bk.ExecuteReader();
+                SqlCommand cmdKala = new SqlCommand("select NameKala,CodeKala from Tbl_TarifKala ", Connection);
+                IDataReader drKala = cmdKala.ExecuteReader();
                 T_NameKala.Items.Clear();
                 C_CodeKala.Items.Clear();
-                while (zk.Read())
+                while (drKala.Read())
                 {
-                    T_NameKala.Items.Add(zk[0].ToString());
-                    C_CodeKala.Items.Add(zk[1].ToString());
+                    T_NameKala.Items.Add(drKala[0].ToString());
+                    C_CodeKala.Items.Add(drKala[1].ToString());
                 }
                 Connection.Close();
                 Connection.Open();
                 // گرد دهی گروه کالای
-                SqlDataAdapter CC = new SqlDataAdapter("select CodeGroup as 'کد گروه کالایی',NameGroup as 'نام گروه کالایی',TedadResid as 'تعداد رسید',MablaghResid as 'مبلغ رسید'," +
+                SqlDataAdapter daKalaGroup = new SqlDataAdapter("select CodeGroup as 'کد گروه کالایی',NameGroup as 'نام گروه کالایی',TedadResid as 'تعداد رسید',MablaghResid as 'مبلغ رسید'," +
                     "TedadHavale as 'تعداد حواله',MablaghHavale as 'مبلغ حواله',Mande as 'مانده انبار' from Tbl_KalaGroup", Connection);
                 // The SELECT aliases become the grid's column headers, so renaming an alias
                 // changes what the user sees.
-                DataTable DD = new DataTable();
-                CC.Fill(DD);
-                GV_KalaGroup.DataSource = DD;
+                DataTable dtKalaGroup = new DataTable();
+                daKalaGroup.Fill(dtKalaGroup);
+                GV_KalaGroup.DataSource = dtKalaGroup;
                 Connection.Close();
 
                 // Widths, alignment and formats are set by column position, so the column order of
@@ -202,10 +202,10 @@ namespace WELSATRA
                 // Gv_Anbar.
                 Connection.Open();
                 // گرد دهی انبار
-                SqlDataAdapter C = new SqlDataAdapter("select CodeAnbar as 'کد انبار',NameAnbar as 'نام انبار',TedadResid as 'تعداد رسید',MablaghResid as 'مبلغ رسید',TedadHavale as 'تعداد حواله',MablaghHavale as 'مبلغ حواله',MandeAnbar as 'مانده انبار' from Tbl_Anbar  ", Connection);
-                DataTable D = new DataTable();
-                C.Fill(D);
-                Gv_Anbar.DataSource = D;
+                SqlDataAdapter daAnbar = new SqlDataAdapter("select CodeAnbar as 'کد انبار',NameAnbar as 'نام انبار',TedadResid as 'تعداد رسید',MablaghResid as 'مبلغ رسید',TedadHavale as 'تعداد حواله',MablaghHavale as 'مبلغ حواله',MandeAnbar as 'مانده انبار' from Tbl_Anbar  ", Connection);
+                DataTable dtAnbar = new DataTable();
+                daAnbar.Fill(dtAnbar);
+                Gv_Anbar.DataSource = dtAnbar;
                 Connection.Close();
                 Gv_Anbar.Columns[0].Width = 100;
                 Gv_Anbar.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
@@ -254,27 +254,27 @@ namespace WELSATRA
         {
             try
             {
-                Ashkas A = new Ashkas();
+                Ashkas ashkas = new Ashkas();
                 if (NoeKarbar != "1")
                 {
-                    A.SERVER = SERVER;
-                    A.USER = USER;
-                    A.PASSWORD = PASSWORD;
-                    A.BANK = BANK;
-                    A.NoeKarbari = "سرمایه گذار";
+                    ashkas.SERVER = SERVER;
+                    ashkas.USER = USER;
+                    ashkas.PASSWORD = PASSWORD;
+                    ashkas.BANK = BANK;
+                    ashkas.NoeKarbari = "سرمایه گذار";
                 }
                 if (NoeKarbar == "1")
                 {
-                    A.SERVER = MANAGESERVER;
-                    A.USER = MANAGEUSER;
-                    A.PASSWORD = MANAGEPASSWORD;
-                    A.BANK = MANAGEBANK;
-                    A.NoeKarbari = "سرمایه گذار";
+                    ashkas.SERVER = MANAGESERVER;
+                    ashkas.USER = MANAGEUSER;
+                    ashkas.PASSWORD = MANAGEPASSWORD;
+                    ashkas.BANK = MANAGEBANK;
+                    ashkas.NoeKarbari = "سرمایه گذار";
                 }
-                A.ShowDialog();
+                ashkas.ShowDialog();
                 // Read only after ShowDialog returns, so closing the picker without a choice
                 // writes whatever NameShakhs holds at that point.
-                Txt_NameFroshande.Text = A.NameShakhs;
+                Txt_NameFroshande.Text = ashkas.NameShakhs;
             }
             catch (Exception ex)
             {
@@ -291,26 +291,26 @@ namespace WELSATRA
             try
             {
 
-                Ashkas A = new Ashkas();
+                Ashkas ashkas = new Ashkas();
 
                 if (NoeKarbar != "1")
                 {
-                    A.SERVER = SERVER;
-                    A.USER = USER;
-                    A.PASSWORD = PASSWORD;
-                    A.BANK = BANK;
-                    A.NoeKarbari = "سایر";
+                    ashkas.SERVER = SERVER;
+                    ashkas.USER = USER;
+                    ashkas.PASSWORD = PASSWORD;
+                    ashkas.BANK = BANK;
+                    ashkas.NoeKarbari = "سایر";
                 }
                 if (NoeKarbar == "1")
                 {
-                    A.SERVER = MANAGESERVER;
-                    A.USER = MANAGEUSER;
-                    A.PASSWORD = MANAGEPASSWORD;
-                    A.BANK = MANAGEBANK;
-                    A.NoeKarbari = "سایر";
+                    ashkas.SERVER = MANAGESERVER;
+                    ashkas.USER = MANAGEUSER;
+                    ashkas.PASSWORD = MANAGEPASSWORD;
+                    ashkas.BANK = MANAGEBANK;
+                    ashkas.NoeKarbari = "سایر";
                 }
-                A.ShowDialog();
-                Txt_NameFroshande.Text = A.NameShakhs;
+                ashkas.ShowDialog();
+                Txt_NameFroshande.Text = ashkas.NameShakhs;
             }
             catch (Exception ex)
             {
