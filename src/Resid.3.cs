@@ -99,11 +99,11 @@ namespace WELSATRA
                     baseSqlConnection.Open();
                     // The literal 0 columns keep the column positions the same as the code 3
                     // query.
-                    SqlDataAdapter magerSqlDataAdapter15 = new SqlDataAdapter("Select CodeKala,NameKala,0,CodeAnbar,0,CodeGrohKala,PALET,KARTON,BASTE,Tedad,TedadKhales,FikharidAsli,MablaghNahaee,ShomareResid,NoeResid,CodeShenasai From Tbl_KharidKalaha where ShomareResid=@ShomareResid", baseSqlConnection);
-                    magerSqlDataAdapter15.SelectCommand.Parameters.AddWithValue("@ShomareResid", ShomareResid.ToString());
-                    DataTable mpanelDataTable11 = new DataTable();
-                    magerSqlDataAdapter15.Fill(mpanelDataTable11);
-                    GV_Resid.DataSource = mpanelDataTable11;
+                    SqlDataAdapter dataAdapter = new SqlDataAdapter("Select CodeKala,NameKala,0,CodeAnbar,0,CodeGrohKala,PALET,KARTON,BASTE,Tedad,TedadKhales,FikharidAsli,MablaghNahaee,ShomareResid,NoeResid,CodeShenasai From Tbl_KharidKalaha where ShomareResid=@ShomareResid", baseSqlConnection);
+                    dataAdapter.SelectCommand.Parameters.AddWithValue("@ShomareResid", ShomareResid.ToString());
+                    DataTable dataTable = new DataTable();
+                    dataAdapter.Fill(dataTable);
+                    GV_Resid.DataSource = dataTable;
                     baseSqlConnection.Close();
                 }
 
@@ -114,11 +114,11 @@ namespace WELSATRA
                     baseSqlConnection.Open();
                     // The aliases rename Tbl_PishFactor columns to the receipt column names. Both
                     // modes then bind the same column set to GV_Resid.
-                    SqlDataAdapter magerSqlDataAdapter15 = new SqlDataAdapter("Select CodeKala,NameKala,0,CodeAnbar,0,CodeGrohKala,PALET,KARTON,BASTE,Tedad,TedadKhales,NerkhPaye AS FikharidAsli,MablaghNahaee,ShomareHavale AS ShomareResid,NoeFactor AS NoeResid,CodeShenasai1 AS CodeShenasai From Tbl_PishFactor where ShomareHavale=@ShomareResid", baseSqlConnection);
-                    magerSqlDataAdapter15.SelectCommand.Parameters.AddWithValue("@ShomareResid", ShomareResid.ToString());
-                    DataTable mpanelDataTable11 = new DataTable();
-                    magerSqlDataAdapter15.Fill(mpanelDataTable11);
-                    GV_Resid.DataSource = mpanelDataTable11;
+                    SqlDataAdapter dataAdapter = new SqlDataAdapter("Select CodeKala,NameKala,0,CodeAnbar,0,CodeGrohKala,PALET,KARTON,BASTE,Tedad,TedadKhales,NerkhPaye AS FikharidAsli,MablaghNahaee,ShomareHavale AS ShomareResid,NoeFactor AS NoeResid,CodeShenasai1 AS CodeShenasai From Tbl_PishFactor where ShomareHavale=@ShomareResid", baseSqlConnection);
+                    dataAdapter.SelectCommand.Parameters.AddWithValue("@ShomareResid", ShomareResid.ToString());
+                    DataTable dataTable = new DataTable();
+                    dataAdapter.Fill(dataTable);
+                    GV_Resid.DataSource = dataTable;
                     baseSqlConnection.Close();
                 }
             }
