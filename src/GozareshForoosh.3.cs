@@ -3,7 +3,6 @@
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using TelerikDataGridView;
 #endregion
 
 namespace WELSATRA
