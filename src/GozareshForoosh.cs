@@ -323,14 +323,14 @@ namespace WELSATRA
             // There is no ORDER BY, so items appear in whatever order the server returns them.
             // Repeated names in the table show up as repeated items.
             SqlCommand Group = new SqlCommand("select NameGroup from Tbl_KalaGroup ", cn);
-            IDataReader cmd_61 = Group.ExecuteReader();
+            IDataReader Groupha = Group.ExecuteReader();
 
-            while (cmd_61.Read())
+            while (Groupha.Read())
             {
                 // Both group lists get the same names in the same order, so an index picked in one
                 // refers to the same group in the other.
-                Txt_GorohKala.Items.Add(cmd_61[0].ToString());
-                Txt_GroupKala.Items.Add(cmd_61[0].ToString());
+                Txt_GorohKala.Items.Add(Groupha[0].ToString());
+                Txt_GroupKala.Items.Add(Groupha[0].ToString());
             }
             // Closed for the same reason as above, so the warehouse query can open its own reader
             // on cn.
