@@ -27,23 +27,23 @@ namespace WELSATRA
                     // "1402/07/15" gives 1402, 7 and 15. Shorter text throws
                     // ArgumentOutOfRangeException, and non-digits throw FormatException. Either
                     // lands in the catch before any query runs.
-                    int d1 = int.Parse(Convert.ToString(Txt_BeginData.Text).Substring(0, 4));
-                    int d2 = int.Parse(Convert.ToString(Txt_BeginData.Text).Substring(5, 2));
-                    int d3 = int.Parse(Convert.ToString(Txt_BeginData.Text).Substring(8, 2));
-                    int d5 = int.Parse(Convert.ToString(Txt_EndData.Text).Substring(0, 4));
-                    int d6 = int.Parse(Convert.ToString(Txt_EndData.Text).Substring(5, 2));
-                    int d7 = int.Parse(Convert.ToString(Txt_EndData.Text).Substring(8, 2));
-                    // Only the difference D2 - D1 is used from these values. The queries receive
+                    int BeginSal = int.Parse(Convert.ToString(Txt_BeginData.Text).Substring(0, 4));
+                    int BeginMah = int.Parse(Convert.ToString(Txt_BeginData.Text).Substring(5, 2));
+                    int BeginRooz = int.Parse(Convert.ToString(Txt_BeginData.Text).Substring(8, 2));
+                    int EndSal = int.Parse(Convert.ToString(Txt_EndData.Text).Substring(0, 4));
+                    int EndMah = int.Parse(Convert.ToString(Txt_EndData.Text).Substring(5, 2));
+                    int EndRooz = int.Parse(Convert.ToString(Txt_EndData.Text).Substring(8, 2));
+                    // Only the difference EndTarikh - BeginTarikh is used from these values. The queries receive
                     // the raw date text, not these DateTime values.
-                    DateTime D1 = PC.ToDateTime(d1, d2, d3, 0, 0, 0, 0);
-                    DateTime D2 = PC.ToDateTime(d5, d6, d7, 0, 0, 0, 0);
-                    TimeSpan D;
-                    D = D2 - D1;
+                    DateTime BeginTarikh = PC.ToDateTime(BeginSal, BeginMah, BeginRooz, 0, 0, 0, 0);
+                    DateTime EndTarikh = PC.ToDateTime(EndSal, EndMah, EndRooz, 0, 0, 0, 0);
+                    TimeSpan span;
+                    span = EndTarikh - BeginTarikh;
                     // TedadRooz is the number of days from the start date to the end date, both
                     // counted. For example, 1402/01/01 to 1402/01/31 gives 31 and the same date on
                     // both ends gives 1. If either date box is empty, it stays 0. Every average
                     // column below divides by this value.
-                    TedadRooz = D.Days + 1;
+                    TedadRooz = span.Days + 1;
                 }
 
                 // checkBox6 turns on grouped mode. Both date boxes and both month boxes are
