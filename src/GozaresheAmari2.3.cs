@@ -175,22 +175,22 @@ namespace WELSATRA
                     // DiffDay holds the number of days in the range, counting both ends. It is set
                     // only in the date2 > date1 branch and stays 0 otherwise.
                     int DiffDay = 0;
-                    string q = "", r = "", s = "";
-                    string t = "", u = "", v = "";
+                    string SalBeginData = "", MahBeginData = "", RoozBeginData = "";
+                    string SalEndData = "", MahEndData = "", RoozEndData = "";
                     // The date boxes are read by fixed positions: the year at characters 0–3, the
                     // month at 5–6 and the day at 8–9. The text must therefore be at least ten
                     // characters long with single separators at positions 4 and 7. Shorter text
                     // makes Substring throw, and the outer catch drops the whole report.
-                    q = Txt_BeginData.Text.Substring(0, 4);
-                    r = Txt_BeginData.Text.Substring(5, 2);
-                    s = Txt_BeginData.Text.Substring(8, 2);
+                    SalBeginData = Txt_BeginData.Text.Substring(0, 4);
+                    MahBeginData = Txt_BeginData.Text.Substring(5, 2);
+                    RoozBeginData = Txt_BeginData.Text.Substring(8, 2);
 
                     // The end date is sliced the same way. A month typed as a single digit moves
                     // the separator to position 6, so Substring(5, 2) captures a digit plus the
                     // separator and Convert.ToInt32 throws.
-                    t = Txt_EndData.Text.Substring(0, 4);
-                    u = Txt_EndData.Text.Substring(5, 2);
-                    v = Txt_EndData.Text.Substring(8, 2);
+                    SalEndData = Txt_EndData.Text.Substring(0, 4);
+                    MahEndData = Txt_EndData.Text.Substring(5, 2);
+                    RoozEndData = Txt_EndData.Text.Substring(8, 2);
 
                     // The three numbers are read as Persian calendar values and converted to
                     // ordinary DateTime values. The comparison and subtraction below therefore
@@ -200,8 +200,8 @@ namespace WELSATRA
                     // A month above 12, a day past the end of its month, or a year outside the
                     // calendar's supported range makes this constructor throw
                     // ArgumentOutOfRangeException, which the outer catch absorbs.
-                    DateTime date1 = new DateTime(Convert.ToInt32(q), Convert.ToInt32(r), Convert.ToInt32(s), pr);
-                    DateTime date2 = new DateTime(Convert.ToInt32(t), Convert.ToInt32(u), Convert.ToInt32(v), pr);
+                    DateTime date1 = new DateTime(Convert.ToInt32(SalBeginData), Convert.ToInt32(MahBeginData), Convert.ToInt32(RoozBeginData), pr);
+                    DateTime date2 = new DateTime(Convert.ToInt32(SalEndData), Convert.ToInt32(MahEndData), Convert.ToInt32(RoozEndData), pr);
                     // The header is relabelled before any query runs, so it changes even when the
                     // range is reversed and nothing loads. Columns must already hold at least two
                     // entries, or this indexing throws and the report stops here.
@@ -588,24 +588,24 @@ namespace WELSATRA
                     // sp_sherch_NoeFaaliat_ procedures. The test string is exactly "Noefaaliat",
                     // with a lowercase f, unlike the procedure names.
                     int DiffDay = 0;
-                    string q = "", r = "", s = "";
-                    string t = "", u = "", v = "";
+                    string SalBeginData = "", MahBeginData = "", RoozBeginData = "";
+                    string SalEndData = "", MahEndData = "", RoozEndData = "";
                     // The same fixed positions apply as in the branch above: ten or more
                     // characters with separators at positions 4 and 7. Any mismatch throws before
                     // the header is changed.
-                    q = Txt_BeginData.Text.Substring(0, 4);
-                    r = Txt_BeginData.Text.Substring(5, 2);
-                    s = Txt_BeginData.Text.Substring(8, 2);
+                    SalBeginData = Txt_BeginData.Text.Substring(0, 4);
+                    MahBeginData = Txt_BeginData.Text.Substring(5, 2);
+                    RoozBeginData = Txt_BeginData.Text.Substring(8, 2);
 
-                    t = Txt_EndData.Text.Substring(0, 4);
-                    u = Txt_EndData.Text.Substring(5, 2);
-                    v = Txt_EndData.Text.Substring(8, 2);
+                    SalEndData = Txt_EndData.Text.Substring(0, 4);
+                    MahEndData = Txt_EndData.Text.Substring(5, 2);
+                    RoozEndData = Txt_EndData.Text.Substring(8, 2);
 
                     // The Persian calendar conversion again makes the two dates comparable in real
                     // days across months of different length.
                     PersianCalendar pr = new PersianCalendar();
-                    DateTime date1 = new DateTime(Convert.ToInt32(q), Convert.ToInt32(r), Convert.ToInt32(s), pr);
-                    DateTime date2 = new DateTime(Convert.ToInt32(t), Convert.ToInt32(u), Convert.ToInt32(v), pr);
+                    DateTime date1 = new DateTime(Convert.ToInt32(SalBeginData), Convert.ToInt32(MahBeginData), Convert.ToInt32(RoozBeginData), pr);
+                    DateTime date2 = new DateTime(Convert.ToInt32(SalEndData), Convert.ToInt32(MahEndData), Convert.ToInt32(RoozEndData), pr);
                     // The header is set before the date comparison, so a reversed range still
                     // relabels the column while loading nothing.
                     GV_FACTORKHARID.Columns[1].HeaderText = "براساس نوع فعالیت";
