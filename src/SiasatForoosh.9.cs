@@ -20,21 +20,21 @@ namespace WELSATRA
                 connection.Open();
                 SqlCommand command = new SqlCommand("Select NoeSiasat From Tbl_SiasatForosh WHERE  CodeSiasat=@CodeSiasat", connection);
                 command.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
-                // The reader is never closed on its own. Closing the connection at line 33 also
+                // The reader is never closed on its own. Closing the connection just below also
                 // ends it, so the next Open starts clean.
                 IDataReader reader = command.ExecuteReader();
-                string str = "";
+                string NoeSiasatSabtShode = "";
                 // If several rows share the code, only the last NoeSiasat read is kept. If no row
-                // matches, str stays empty, neither branch below runs, and the click ends with no
+                // matches, NoeSiasatSabtShode stays empty, neither branch below runs, and the click ends with no
                 // message.
                 while (reader.Read())
                 {
-                    str = reader["NoeSiasat"].ToString();
+                    NoeSiasatSabtShode = reader["NoeSiasat"].ToString();
                 }
                 connection.Close();
                 // The stored policy type must match one of the two literal labels exactly. Any
                 // other text, or trailing spaces, skips both branches.
-                if (str == "تک کالایی")
+                if (NoeSiasatSabtShode == "تک کالایی")
                 {
                     try
                     {
@@ -58,9 +58,9 @@ namespace WELSATRA
                         this.Gv_SiasatForoosh.Rows[0].Cells[15].Value = this.Txt_Tedadj.Text;
                         this.Gv_SiasatForoosh.Rows[0].Cells[16].Value = this.Txt_Tedakolj.Text;
                         this.Gv_SiasatForoosh.Rows[0].Cells[17].Value = this.Txt_DTHKF.Text;
-                        // Column 18 (0x12) carries the identifier kept in SHENASE1. It is later
+                        // Column 18 carries the identifier kept in SHENASE1. It is later
                         // stored as VipKala1.
-                        this.Gv_SiasatForoosh.Rows[0].Cells[0x12].Value = this.SHENASE1;
+                        this.Gv_SiasatForoosh.Rows[0].Cells[18].Value = this.SHENASE1;
                         connection.Open();
                         // Every numeric column is run through int.Parse before it is placed inside
                         // the quoted N'' literal. Empty text, a decimal such as "12.5", or a value
@@ -68,44 +68,44 @@ namespace WELSATRA
                         // case the catch below shows the exception and nothing is written. The
                         // name and date-like fields go through parameters instead, so they are not
                         // parsed.
-                        SqlCommand command2 = new SqlCommand("update Tbl_SiasatForosh set CodeKala1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[1].Value.ToString()) + "',NameKala1=@NameKala1,Palet1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[3].Value.ToString()) + "',Karton1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[4].Value.ToString()) + "',Baste1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[5].Value.ToString()) + "',Tedad1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[6].Value.ToString()) + "',TedadKol1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[7].Value.ToString()) + "',MablaghKol1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[0x10].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala1=@VipKala1 where CodeSiasat=@CodeSiasat", connection);
+                        SqlCommand command2 = new SqlCommand("update Tbl_SiasatForosh set CodeKala1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[1].Value.ToString()) + "',NameKala1=@NameKala1,Palet1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[3].Value.ToString()) + "',Karton1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[4].Value.ToString()) + "',Baste1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[5].Value.ToString()) + "',Tedad1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[6].Value.ToString()) + "',TedadKol1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[7].Value.ToString()) + "',MablaghKol1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[16].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala1=@VipKala1 where CodeSiasat=@CodeSiasat", connection);
                         // Value.ToString() assumes every cell was just filled from a TextBox. A
                         // null cell would throw here and abandon the update.
                         command2.Parameters.AddWithValue("@NameKala1", this.Gv_SiasatForoosh.Rows[0].Cells[2].Value.ToString());
                         command2.Parameters.AddWithValue("@NameKalaJayeze", this.Gv_SiasatForoosh.Rows[0].Cells[11].Value.ToString());
                         command2.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[0].Cells[9].Value.ToString());
-                        command2.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[0].Cells[0x11].Value.ToString());
-                        command2.Parameters.AddWithValue("@VipKala1", this.Gv_SiasatForoosh.Rows[0].Cells[0x12].Value.ToString());
+                        command2.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[0].Cells[17].Value.ToString());
+                        command2.Parameters.AddWithValue("@VipKala1", this.Gv_SiasatForoosh.Rows[0].Cells[18].Value.ToString());
                         // The WHERE key comes from the label text, not from the grid. The label
                         // must already show the policy being edited.
                         command2.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
                         command2.ExecuteNonQuery();
                         connection.Close();
                     }
-                    catch (Exception exception)
+                    catch (Exception ex)
                     {
                         // The message below sits outside this try. It is shown only after a
                         // successful update, because this catch returns first.
-                        MessageBox.Show(exception.ToString());
+                        MessageBox.Show(ex.ToString());
                         return;
                     }
                     new MessageBoxInfo { MATN = "ردیف کالایی مورد نظر با موفقیت ویرایش گردید" }.ShowDialog();
                 }
                 // This is a separate if, not an else. A type string equal to the single-product
                 // label can never also match here, so at most one branch runs.
-                if (str == "چند کالایی")
+                if (NoeSiasatSabtShode == "چند کالایی")
                 {
                     bool saved = true;
                     try
                     {
-                        int num = 0;
+                        int Radif = 0;
                         // Column 0 of the selected row holds its 1-based slot number. For example,
                         // a value of 3 sends the text boxes into Rows[2]. SelectedRows[0] throws
                         // when no row is selected, and that skips all saving. A slot number
                         // outside 1 to 5 changes no row, but the whole table record is still
                         // rewritten from the grid below.
-                        num = int.Parse(this.Gv_SiasatForoosh.SelectedRows[0].Cells[0].Value.ToString());
-                        if (num == 1)
+                        Radif = int.Parse(this.Gv_SiasatForoosh.SelectedRows[0].Cells[0].Value.ToString());
+                        if (Radif == 1)
                         {
                             this.Gv_SiasatForoosh.Rows[0].Cells[1].Value = this.Txt_CodeKalaS1.Text;
                             this.Gv_SiasatForoosh.Rows[0].Cells[2].Value = this.Txt_NameKalas1.Text;
@@ -127,9 +127,9 @@ namespace WELSATRA
                             // The row's lot, SHENASE1 (the selected row's column 18, or the
                             // lot picked since), lands in column 18 and later in VipKala1 to
                             // VipKala5.
-                            this.Gv_SiasatForoosh.Rows[0].Cells[0x12].Value = this.SHENASE1;
+                            this.Gv_SiasatForoosh.Rows[0].Cells[18].Value = this.SHENASE1;
                         }
-                        if (num == 2)
+                        if (Radif == 2)
                         {
                             this.Gv_SiasatForoosh.Rows[1].Cells[1].Value = this.Txt_CodeKalaS1.Text;
                             this.Gv_SiasatForoosh.Rows[1].Cells[2].Value = this.Txt_NameKalas1.Text;
@@ -148,9 +148,9 @@ namespace WELSATRA
                             this.Gv_SiasatForoosh.Rows[1].Cells[15].Value = this.Txt_Tedadj.Text;
                             this.Gv_SiasatForoosh.Rows[1].Cells[16].Value = this.Txt_Tedakolj.Text;
                             this.Gv_SiasatForoosh.Rows[1].Cells[17].Value = this.Txt_DTHKF.Text;
-                            this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value = this.SHENASE1;
+                            this.Gv_SiasatForoosh.Rows[1].Cells[18].Value = this.SHENASE1;
                         }
-                        if (num == 3)
+                        if (Radif == 3)
                         {
                             this.Gv_SiasatForoosh.Rows[2].Cells[1].Value = this.Txt_CodeKalaS1.Text;
                             this.Gv_SiasatForoosh.Rows[2].Cells[2].Value = this.Txt_NameKalas1.Text;
@@ -169,9 +169,9 @@ namespace WELSATRA
                             this.Gv_SiasatForoosh.Rows[2].Cells[15].Value = this.Txt_Tedadj.Text;
                             this.Gv_SiasatForoosh.Rows[2].Cells[16].Value = this.Txt_Tedakolj.Text;
                             this.Gv_SiasatForoosh.Rows[2].Cells[17].Value = this.Txt_DTHKF.Text;
-                            this.Gv_SiasatForoosh.Rows[2].Cells[0x12].Value = this.SHENASE1;
+                            this.Gv_SiasatForoosh.Rows[2].Cells[18].Value = this.SHENASE1;
                         }
-                        if (num == 4)
+                        if (Radif == 4)
                         {
                             this.Gv_SiasatForoosh.Rows[3].Cells[1].Value = this.Txt_CodeKalaS1.Text;
                             this.Gv_SiasatForoosh.Rows[3].Cells[2].Value = this.Txt_NameKalas1.Text;
@@ -190,9 +190,9 @@ namespace WELSATRA
                             this.Gv_SiasatForoosh.Rows[3].Cells[15].Value = this.Txt_Tedadj.Text;
                             this.Gv_SiasatForoosh.Rows[3].Cells[16].Value = this.Txt_Tedakolj.Text;
                             this.Gv_SiasatForoosh.Rows[3].Cells[17].Value = this.Txt_DTHKF.Text;
-                            this.Gv_SiasatForoosh.Rows[3].Cells[0x12].Value = this.SHENASE1;
+                            this.Gv_SiasatForoosh.Rows[3].Cells[18].Value = this.SHENASE1;
                         }
-                        if (num == 5)
+                        if (Radif == 5)
                         {
                             this.Gv_SiasatForoosh.Rows[4].Cells[1].Value = this.Txt_CodeKalaS1.Text;
                             this.Gv_SiasatForoosh.Rows[4].Cells[2].Value = this.Txt_NameKalas1.Text;
@@ -211,7 +211,7 @@ namespace WELSATRA
                             this.Gv_SiasatForoosh.Rows[4].Cells[15].Value = this.Txt_Tedadj.Text;
                             this.Gv_SiasatForoosh.Rows[4].Cells[16].Value = this.Txt_Tedakolj.Text;
                             this.Gv_SiasatForoosh.Rows[4].Cells[17].Value = this.Txt_DTHKF.Text;
-                            this.Gv_SiasatForoosh.Rows[4].Cells[0x12].Value = this.SHENASE1;
+                            this.Gv_SiasatForoosh.Rows[4].Cells[18].Value = this.SHENASE1;
                         }
                         // The multi-product save works in two phases. First it blanks every
                         // product slot and prize field, then it rewrites them from the grid. The
@@ -230,11 +230,11 @@ namespace WELSATRA
                             command3.ExecuteNonQuery();
                             connection.Close();
                         }
-                        catch (Exception exception2)
+                        catch (Exception ex)
                         {
                             connection.Close();
                             saved = false;
-                            MessageBox.Show(exception2.ToString());
+                            MessageBox.Show(ex.ToString());
                         }
                         // Slot 1 is always written from grid row 0, whatever the row count. This
                         // statement does not touch the prize columns or DTH/DTHKF. With a
@@ -248,22 +248,22 @@ namespace WELSATRA
                                 connection.Open();
                                 SqlCommand command4 = new SqlCommand("update Tbl_SiasatForosh set CodeKala1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[1].Value.ToString()) + "',NameKala1=@NameKala1,Palet1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[3].Value.ToString()) + "',Karton1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[4].Value.ToString()) + "',Baste1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[5].Value.ToString()) + "',Tedad1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[6].Value.ToString()) + "',TedadKol1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[7].Value.ToString()) + "',MablaghKol1=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[8].Value.ToString()) + "',VipKala1=@VipKala1 where CodeSiasat=@CodeSiasat", connection);
                                 command4.Parameters.AddWithValue("@NameKala1", this.Gv_SiasatForoosh.Rows[0].Cells[2].Value.ToString());
-                                command4.Parameters.AddWithValue("@VipKala1", this.Gv_SiasatForoosh.Rows[0].Cells[0x12].Value.ToString());
+                                command4.Parameters.AddWithValue("@VipKala1", this.Gv_SiasatForoosh.Rows[0].Cells[18].Value.ToString());
                                 command4.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
                                 command4.ExecuteNonQuery();
                                 connection.Close();
                             }
-                            catch (Exception exception3)
+                            catch (Exception ex)
                             {
                                 connection.Close();
                                 saved = false;
-                                MessageBox.Show(exception3.ToString());
+                                MessageBox.Show(ex.ToString());
                             }
                         }
-                        catch (Exception exception4)
+                        catch (Exception ex)
                         {
                             saved = false;
-                            MessageBox.Show(exception4.ToString());
+                            MessageBox.Show(ex.ToString());
                         }
                         // The row-count checks test for exact equality. Exactly one of the blocks
                         // below runs for 1 to 5 rows. With 1 row only the prize and date fields
@@ -280,19 +280,19 @@ namespace WELSATRA
                                 command9.Parameters.AddWithValue("@Jkarton", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[13].Value.ToString()));
                                 command9.Parameters.AddWithValue("@Jbaste", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[14].Value.ToString()));
                                 command9.Parameters.AddWithValue("@Jtedad", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[15].Value.ToString()));
-                                command9.Parameters.AddWithValue("@Jtedadkol", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[0x10].Value.ToString()));
+                                command9.Parameters.AddWithValue("@Jtedadkol", int.Parse(this.Gv_SiasatForoosh.Rows[0].Cells[16].Value.ToString()));
                                 command9.Parameters.AddWithValue("@NameKalaJayeze", this.Gv_SiasatForoosh.Rows[0].Cells[11].Value.ToString());
                                 command9.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[0].Cells[9].Value.ToString());
-                                command9.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[0].Cells[0x11].Value.ToString());
+                                command9.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[0].Cells[17].Value.ToString());
                                 command9.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
                                 command9.ExecuteNonQuery();
                                 connection.Close();
                             }
-                            catch (Exception exception11)
+                            catch (Exception ex)
                             {
                                 connection.Close();
                                 saved = false;
-                                MessageBox.Show(exception11.ToString());
+                                MessageBox.Show(ex.ToString());
                             }
                         }
                         if (this.Gv_SiasatForoosh.RowCount == 2)
@@ -302,21 +302,21 @@ namespace WELSATRA
                                 connection.Open();
                                 // With two rows, slot 2 comes from Rows[1], and the prize, DTH and
                                 // DTHKF fields also come from Rows[1].
-                                SqlCommand command5 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[0x10].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2 where CodeSiasat=@CodeSiasat", connection);
+                                SqlCommand command5 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[16].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2 where CodeSiasat=@CodeSiasat", connection);
                                 command5.Parameters.AddWithValue("@NameKala2", this.Gv_SiasatForoosh.Rows[1].Cells[2].Value.ToString());
                                 command5.Parameters.AddWithValue("@NameKalaJayeze", this.Gv_SiasatForoosh.Rows[1].Cells[11].Value.ToString());
                                 command5.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[1].Cells[9].Value.ToString());
-                                command5.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[1].Cells[0x11].Value.ToString());
-                                command5.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value.ToString());
+                                command5.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[1].Cells[17].Value.ToString());
+                                command5.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[18].Value.ToString());
                                 command5.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
                                 command5.ExecuteNonQuery();
                                 connection.Close();
                             }
-                            catch (Exception exception5)
+                            catch (Exception ex)
                             {
                                 connection.Close();
                                 saved = false;
-                                MessageBox.Show(exception5.ToString());
+                                MessageBox.Show(ex.ToString());
                             }
                         }
                         if (this.Gv_SiasatForoosh.RowCount == 3)
@@ -329,23 +329,23 @@ namespace WELSATRA
                                 // Rows[2]. Because one policy record has only
                                 // one set of prize fields, only one row's prize values can be
                                 // stored. The cells of the other rows are left out.
-                                SqlCommand command6 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKala3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[1].Value.ToString()) + "',NameKala3=@NameKala3,Palet3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[3].Value.ToString()) + "',Karton3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[4].Value.ToString()) + "',Baste3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[5].Value.ToString()) + "',Tedad3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[6].Value.ToString()) + "',TedadKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[7].Value.ToString()) + "',MablaghKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[0x10].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2,VipKala3=@VipKala3 where CodeSiasat=@CodeSiasat", connection);
+                                SqlCommand command6 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKala3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[1].Value.ToString()) + "',NameKala3=@NameKala3,Palet3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[3].Value.ToString()) + "',Karton3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[4].Value.ToString()) + "',Baste3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[5].Value.ToString()) + "',Tedad3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[6].Value.ToString()) + "',TedadKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[7].Value.ToString()) + "',MablaghKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[16].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2,VipKala3=@VipKala3 where CodeSiasat=@CodeSiasat", connection);
                                 command6.Parameters.AddWithValue("@NameKala2", this.Gv_SiasatForoosh.Rows[1].Cells[2].Value.ToString());
                                 command6.Parameters.AddWithValue("@NameKala3", this.Gv_SiasatForoosh.Rows[2].Cells[2].Value.ToString());
                                 command6.Parameters.AddWithValue("@NameKalaJayeze", this.Gv_SiasatForoosh.Rows[2].Cells[11].Value.ToString());
                                 command6.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[2].Cells[9].Value.ToString());
-                                command6.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[2].Cells[0x11].Value.ToString());
-                                command6.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value.ToString());
-                                command6.Parameters.AddWithValue("@VipKala3", this.Gv_SiasatForoosh.Rows[2].Cells[0x12].Value.ToString());
+                                command6.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[2].Cells[17].Value.ToString());
+                                command6.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[18].Value.ToString());
+                                command6.Parameters.AddWithValue("@VipKala3", this.Gv_SiasatForoosh.Rows[2].Cells[18].Value.ToString());
                                 command6.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
                                 command6.ExecuteNonQuery();
                                 connection.Close();
                             }
-                            catch (Exception exception6)
+                            catch (Exception ex)
                             {
                                 connection.Close();
                                 saved = false;
-                                MessageBox.Show(exception6.ToString());
+                                MessageBox.Show(ex.ToString());
                             }
                         }
                         if (this.Gv_SiasatForoosh.RowCount == 4)
@@ -356,7 +356,7 @@ namespace WELSATRA
                                 // With four rows, the same pattern holds: slots 2 to 4 come from
                                 // Rows[1] to Rows[3], and the prize fields, DTH and DTHKF come
                                 // from Rows[3].
-                                SqlCommand command7 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKala3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[1].Value.ToString()) + "',NameKala3=@NameKala3,Palet3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[3].Value.ToString()) + "',Karton3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[4].Value.ToString()) + "',Baste3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[5].Value.ToString()) + "',Tedad3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[6].Value.ToString()) + "',TedadKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[7].Value.ToString()) + "',MablaghKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[8].Value.ToString()) + "',CodeKala4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[1].Value.ToString()) + "',NameKala4=@NameKala4,Palet4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[3].Value.ToString()) + "',Karton4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[4].Value.ToString()) + "',Baste4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[5].Value.ToString()) + "',Tedad4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[6].Value.ToString()) + "',TedadKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[7].Value.ToString()) + "',MablaghKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[0x10].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2,VipKala3=@VipKala3,VipKala4=@VipKala4 where CodeSiasat=@CodeSiasat", connection);
+                                SqlCommand command7 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKala3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[1].Value.ToString()) + "',NameKala3=@NameKala3,Palet3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[3].Value.ToString()) + "',Karton3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[4].Value.ToString()) + "',Baste3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[5].Value.ToString()) + "',Tedad3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[6].Value.ToString()) + "',TedadKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[7].Value.ToString()) + "',MablaghKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[8].Value.ToString()) + "',CodeKala4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[1].Value.ToString()) + "',NameKala4=@NameKala4,Palet4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[3].Value.ToString()) + "',Karton4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[4].Value.ToString()) + "',Baste4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[5].Value.ToString()) + "',Tedad4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[6].Value.ToString()) + "',TedadKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[7].Value.ToString()) + "',MablaghKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[16].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2,VipKala3=@VipKala3,VipKala4=@VipKala4 where CodeSiasat=@CodeSiasat", connection);
                                 command7.Parameters.AddWithValue("@NameKala2", this.Gv_SiasatForoosh.Rows[1].Cells[2].Value.ToString());
                                 command7.Parameters.AddWithValue("@NameKala3", this.Gv_SiasatForoosh.Rows[2].Cells[2].Value.ToString());
                                 command7.Parameters.AddWithValue("@NameKala4", this.Gv_SiasatForoosh.Rows[3].Cells[2].Value.ToString());
@@ -364,19 +364,19 @@ namespace WELSATRA
                                 command7.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[3].Cells[9].Value.ToString());
                                 // DTHKF is taken from the same last grid row as DTH, so the
                                 // date-like fields come from one row of the grid.
-                                command7.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[3].Cells[0x11].Value.ToString());
-                                command7.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value.ToString());
-                                command7.Parameters.AddWithValue("@VipKala3", this.Gv_SiasatForoosh.Rows[2].Cells[0x12].Value.ToString());
-                                command7.Parameters.AddWithValue("@VipKala4", this.Gv_SiasatForoosh.Rows[3].Cells[0x12].Value.ToString());
+                                command7.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[3].Cells[17].Value.ToString());
+                                command7.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[18].Value.ToString());
+                                command7.Parameters.AddWithValue("@VipKala3", this.Gv_SiasatForoosh.Rows[2].Cells[18].Value.ToString());
+                                command7.Parameters.AddWithValue("@VipKala4", this.Gv_SiasatForoosh.Rows[3].Cells[18].Value.ToString());
                                 command7.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
                                 command7.ExecuteNonQuery();
                                 connection.Close();
                             }
-                            catch (Exception exception7)
+                            catch (Exception ex)
                             {
                                 connection.Close();
                                 saved = false;
-                                MessageBox.Show(exception7.ToString());
+                                MessageBox.Show(ex.ToString());
                             }
                         }
                         if (this.Gv_SiasatForoosh.RowCount == 5)
@@ -389,37 +389,37 @@ namespace WELSATRA
                                 // Rows[4]. Any int.Parse failure in this long
                                 // concatenation cancels the whole statement, so none of slots 2 to
                                 // 5 is written.
-                                SqlCommand command8 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKala3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[1].Value.ToString()) + "',NameKala3=@NameKala3,Palet3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[3].Value.ToString()) + "',Karton3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[4].Value.ToString()) + "',Baste3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[5].Value.ToString()) + "',Tedad3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[6].Value.ToString()) + "',TedadKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[7].Value.ToString()) + "',MablaghKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[8].Value.ToString()) + "',CodeKala4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[1].Value.ToString()) + "',NameKala4=@NameKala4,Palet4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[3].Value.ToString()) + "',Karton4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[4].Value.ToString()) + "',Baste4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[5].Value.ToString()) + "',Tedad4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[6].Value.ToString()) + "',TedadKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[7].Value.ToString()) + "',MablaghKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[8].Value.ToString()) + "',CodeKala5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[1].Value.ToString()) + "',NameKala5=@NameKala5,Palet5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[3].Value.ToString()) + "',Karton5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[4].Value.ToString()) + "',Baste5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[5].Value.ToString()) + "',Tedad5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[6].Value.ToString()) + "',TedadKol5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[7].Value.ToString()) + "',MablaghKol5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[0x10].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2,VipKala3=@VipKala3,VipKala4=@VipKala4,VipKala5=@VipKala5 where CodeSiasat=@CodeSiasat", connection);
+                                SqlCommand command8 = new SqlCommand("update Tbl_SiasatForosh set CodeKala2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[1].Value.ToString()) + "',NameKala2=@NameKala2,Palet2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[3].Value.ToString()) + "',Karton2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[4].Value.ToString()) + "',Baste2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[5].Value.ToString()) + "',Tedad2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[6].Value.ToString()) + "',TedadKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[7].Value.ToString()) + "',MablaghKol2=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[1].Cells[8].Value.ToString()) + "',CodeKala3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[1].Value.ToString()) + "',NameKala3=@NameKala3,Palet3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[3].Value.ToString()) + "',Karton3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[4].Value.ToString()) + "',Baste3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[5].Value.ToString()) + "',Tedad3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[6].Value.ToString()) + "',TedadKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[7].Value.ToString()) + "',MablaghKol3=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[2].Cells[8].Value.ToString()) + "',CodeKala4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[1].Value.ToString()) + "',NameKala4=@NameKala4,Palet4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[3].Value.ToString()) + "',Karton4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[4].Value.ToString()) + "',Baste4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[5].Value.ToString()) + "',Tedad4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[6].Value.ToString()) + "',TedadKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[7].Value.ToString()) + "',MablaghKol4=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[3].Cells[8].Value.ToString()) + "',CodeKala5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[1].Value.ToString()) + "',NameKala5=@NameKala5,Palet5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[3].Value.ToString()) + "',Karton5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[4].Value.ToString()) + "',Baste5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[5].Value.ToString()) + "',Tedad5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[6].Value.ToString()) + "',TedadKol5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[7].Value.ToString()) + "',MablaghKol5=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[8].Value.ToString()) + "',CodeKalaJayeze=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[10].Value.ToString()) + "',NameKalaJayeze=@NameKalaJayeze,Jpalet=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[12].Value.ToString()) + "',Jkarton=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[13].Value.ToString()) + "',Jbaste=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[14].Value.ToString()) + "',Jtedad=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[15].Value.ToString()) + "',Jtedadkol=N'" + int.Parse(this.Gv_SiasatForoosh.Rows[4].Cells[16].Value.ToString()) + "',DTH=@DTH,DTHKF=@DTHKF,VipKala2=@VipKala2,VipKala3=@VipKala3,VipKala4=@VipKala4,VipKala5=@VipKala5 where CodeSiasat=@CodeSiasat", connection);
                                 command8.Parameters.AddWithValue("@NameKala2", this.Gv_SiasatForoosh.Rows[1].Cells[2].Value.ToString());
                                 command8.Parameters.AddWithValue("@NameKala3", this.Gv_SiasatForoosh.Rows[2].Cells[2].Value.ToString());
                                 command8.Parameters.AddWithValue("@NameKala4", this.Gv_SiasatForoosh.Rows[3].Cells[2].Value.ToString());
                                 command8.Parameters.AddWithValue("@NameKala5", this.Gv_SiasatForoosh.Rows[4].Cells[2].Value.ToString());
                                 command8.Parameters.AddWithValue("@NameKalaJayeze", this.Gv_SiasatForoosh.Rows[4].Cells[11].Value.ToString());
                                 command8.Parameters.AddWithValue("@DTH", this.Gv_SiasatForoosh.Rows[4].Cells[9].Value.ToString());
-                                command8.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[4].Cells[0x11].Value.ToString());
-                                command8.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[0x12].Value.ToString());
-                                command8.Parameters.AddWithValue("@VipKala3", this.Gv_SiasatForoosh.Rows[2].Cells[0x12].Value.ToString());
-                                command8.Parameters.AddWithValue("@VipKala4", this.Gv_SiasatForoosh.Rows[3].Cells[0x12].Value.ToString());
-                                command8.Parameters.AddWithValue("@VipKala5", this.Gv_SiasatForoosh.Rows[4].Cells[0x12].Value.ToString());
+                                command8.Parameters.AddWithValue("@DTHKF", this.Gv_SiasatForoosh.Rows[4].Cells[17].Value.ToString());
+                                command8.Parameters.AddWithValue("@VipKala2", this.Gv_SiasatForoosh.Rows[1].Cells[18].Value.ToString());
+                                command8.Parameters.AddWithValue("@VipKala3", this.Gv_SiasatForoosh.Rows[2].Cells[18].Value.ToString());
+                                command8.Parameters.AddWithValue("@VipKala4", this.Gv_SiasatForoosh.Rows[3].Cells[18].Value.ToString());
+                                command8.Parameters.AddWithValue("@VipKala5", this.Gv_SiasatForoosh.Rows[4].Cells[18].Value.ToString());
                                 command8.Parameters.AddWithValue("@CodeSiasat", this.LBLSIASAT.Text);
                                 command8.ExecuteNonQuery();
                                 connection.Close();
                             }
-                            catch (Exception exception8)
+                            catch (Exception ex)
                             {
                                 connection.Close();
                                 saved = false;
-                                MessageBox.Show(exception8.ToString());
+                                MessageBox.Show(ex.ToString());
                             }
                         }
                     }
-                    catch (Exception exception9)
+                    catch (Exception ex)
                     {
-                        // This catch mainly receives failures from line 78 and from the
+                        // This catch mainly receives failures from the Radif parse and from the
                         // row-filling blocks, because each database step above has its own
                         // handler.
                         saved = false;
-                        MessageBox.Show(exception9.ToString());
+                        MessageBox.Show(ex.ToString());
                     }
                     // Like the single-product message, this one is shown only when every
                     // database step above succeeded.
@@ -428,9 +428,9 @@ namespace WELSATRA
                 }
                 }
             }
-            catch (Exception exception10)
+            catch (Exception ex)
             {
-                MessageBox.Show(exception10.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
     }
