@@ -40,22 +40,22 @@ namespace WELSATRA
                         // The reward type comes from row 0 only, yet it is written on every row
                         // the loop inserts. If cells 10, 9 and 17 are all "0", an empty string is
                         // stored.
-                        string vip1 = "";
+                        string NoeJayeze = "";
                         // The three checks run in order and each later match overwrites the
                         // earlier one. The whole-invoice discount (cell 17) therefore wins over
                         // the line discount (cell 9), which wins over goods (cell 10). For
                         // example, cells 10 = "5", 9 = "3", 17 = "0" gives the line discount.
                         if (Gv_SiasatForoosh.Rows[0].Cells[10].Value.ToString() != "0")
                         {
-                            vip1 = "کالا";
+                            NoeJayeze = "کالا";
                         }
                         if (Gv_SiasatForoosh.Rows[0].Cells[9].Value.ToString() != "0")
                         {
-                            vip1 = "تخفیف سطری";
+                            NoeJayeze = "تخفیف سطری";
                         }
                         if (Gv_SiasatForoosh.Rows[0].Cells[17].Value.ToString() != "0")
                         {
-                            vip1 = "تخفیف حجمی کل فاکتور";
+                            NoeJayeze = "تخفیف حجمی کل فاکتور";
                         }
                         // Each grid row becomes its own database row. Only slot 1 (CodeKala1 to
                         // MablaghKol1) carries product data, and slots 2 to 5 get 0 or "-". All
@@ -76,8 +76,8 @@ namespace WELSATRA
                             int Tedad1 = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[6].Value.ToString());
                             int TedadKol1 = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[7].Value.ToString());
                             int MablaghKol1 = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[8].Value.ToString());
-                            int CodeGroupKala = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[10].Value.ToString());
-                            string NameGroup = Gv_SiasatForoosh.Rows[i].Cells[11].Value.ToString();
+                            int CodeKalaJayeze = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[10].Value.ToString());
+                            string NameKalaJayeze = Gv_SiasatForoosh.Rows[i].Cells[11].Value.ToString();
                             int Jpalet = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[12].Value.ToString());
                             int Jkarton = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[13].Value.ToString());
                             int Jbaste = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[14].Value.ToString());
@@ -85,7 +85,7 @@ namespace WELSATRA
                             int Jtedadkol = Int32.Parse(Gv_SiasatForoosh.Rows[i].Cells[16].Value.ToString());
                             // Cells 9 and 17 are kept as text because they go into the NVarChar
                             // columns DTH and DTHKF, not through Int32.Parse.
-                            string ID2 = Gv_SiasatForoosh.Rows[i].Cells[9].Value.ToString();
+                            string DTH = Gv_SiasatForoosh.Rows[i].Cells[9].Value.ToString();
                             string SpecialDiscount = Gv_SiasatForoosh.Rows[i].Cells[17].Value.ToString();
 
                             // Parameters @Column1 to @Column62 match the column list strictly by
@@ -135,27 +135,27 @@ namespace WELSATRA
                             SqlCom.Parameters.AddWithValue("@Column39", SqlDbType.Int).Value = 0;
                             SqlCom.Parameters.AddWithValue("@Column40", SqlDbType.Int).Value = 0;
                             // CodeGroupKala and NameGroup are written as 0 and "-" here. The
-                            // locals CodeGroupKala and NameGroup, read from cells 10 and 11, are
+                            // locals CodeKalaJayeze and NameKalaJayeze, read from cells 10 and 11, are
                             // stored as the reward goods code and name (@Column44 and @Column45).
                             SqlCom.Parameters.AddWithValue("@Column41", SqlDbType.Int).Value = 0;
                             SqlCom.Parameters.AddWithValue("@Column42", SqlDbType.NVarChar).Value = "-";
                             // Every row of this save gets the same VipCode, which is what lets
                             // them be found together later.
                             SqlCom.Parameters.AddWithValue("@Column43", SqlDbType.NVarChar).Value = VipCode;
-                            SqlCom.Parameters.AddWithValue("@Column44", SqlDbType.Int).Value = CodeGroupKala;
-                            SqlCom.Parameters.AddWithValue("@Column45", SqlDbType.NVarChar).Value = NameGroup;
+                            SqlCom.Parameters.AddWithValue("@Column44", SqlDbType.Int).Value = CodeKalaJayeze;
+                            SqlCom.Parameters.AddWithValue("@Column45", SqlDbType.NVarChar).Value = NameKalaJayeze;
                             SqlCom.Parameters.AddWithValue("@Column46", SqlDbType.Int).Value = Jpalet;
                             SqlCom.Parameters.AddWithValue("@Column47", SqlDbType.Int).Value = Jkarton;
                             SqlCom.Parameters.AddWithValue("@Column48", SqlDbType.Int).Value = Jbaste;
                             SqlCom.Parameters.AddWithValue("@Column49", SqlDbType.Int).Value = Jtedad;
                             SqlCom.Parameters.AddWithValue("@Column50", SqlDbType.Int).Value = Jtedadkol;
-                            SqlCom.Parameters.AddWithValue("@Column51", SqlDbType.NVarChar).Value = ID2;
+                            SqlCom.Parameters.AddWithValue("@Column51", SqlDbType.NVarChar).Value = DTH;
                             // Tarikh, MablaghJayeze and DarsadJayeze are form-level values, so
                             // every row of the same save gets identical values for them.
                             SqlCom.Parameters.AddWithValue("@Column52", SqlDbType.NVarChar).Value = Tarikh;
                             SqlCom.Parameters.AddWithValue("@Column53", SqlDbType.NVarChar).Value = "تک کالایی";
                             SqlCom.Parameters.AddWithValue("@Column54", SqlDbType.NVarChar).Value = SpecialDiscount;
-                            SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = vip1;
+                            SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = NoeJayeze;
                             // For single-product rows, VipKala1 comes from SHENASE1 and not from
                             // grid cell 18 as in the multi-product branches.
                             SqlCom.Parameters.AddWithValue("@Column56", SqlDbType.NVarChar).Value = SHENASE1;
@@ -181,7 +181,7 @@ namespace WELSATRA
                         // serves as CodeSiasat.
                         Guid guid = Guid.NewGuid();
                         VipCode = guid.ToString();
-                        string vip2 = "";
+                        string NoeJayeze = "";
                         if (Gv_SiasatForoosh.RowCount < 2 || Gv_SiasatForoosh.RowCount > 5)
                         {
                             MessageBox.Show("سیاست چند کالایی باید ۲ تا ۵ کالا داشته باشد");
@@ -201,15 +201,15 @@ namespace WELSATRA
                                 // branch: cell 17 over cell 9 over cell 10.
                                 if (Gv_SiasatForoosh.Rows[1].Cells[10].Value.ToString() != "0")
                                 {
-                                    vip2 = "کالا";
+                                    NoeJayeze = "کالا";
                                 }
                                 if (Gv_SiasatForoosh.Rows[1].Cells[9].Value.ToString() != "0")
                                 {
-                                    vip2 = "تخفیف سطری";
+                                    NoeJayeze = "تخفیف سطری";
                                 }
                                 if (Gv_SiasatForoosh.Rows[1].Cells[17].Value.ToString() != "0")
                                 {
-                                    vip2 = "تخفیف حجمی کل فاکتور";
+                                    NoeJayeze = "تخفیف حجمی کل فاکتور";
                                 }
 
 
@@ -274,7 +274,7 @@ namespace WELSATRA
                                 SqlCom.Parameters.AddWithValue("@Column52", SqlDbType.NVarChar).Value = Tarikh;
                                 SqlCom.Parameters.AddWithValue("@Column53", SqlDbType.NVarChar).Value = "چند کالایی";
                                 SqlCom.Parameters.AddWithValue("@Column54", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[1].Cells[17].Value.ToString();
-                                SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = vip2;
+                                SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = NoeJayeze;
                                 // VipKala1 to VipKala5 take cell 18 of grid rows 0 to 4 in order.
                                 // Slots beyond the grid size get "-".
                                 SqlCom.Parameters.AddWithValue("@Column56", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[0].Cells[18].Value.ToString();
@@ -300,15 +300,15 @@ namespace WELSATRA
 
                                 if (Gv_SiasatForoosh.Rows[2].Cells[10].Value.ToString() != "0")
                                 {
-                                    vip2 = "کالا";
+                                    NoeJayeze = "کالا";
                                 }
                                 if (Gv_SiasatForoosh.Rows[2].Cells[9].Value.ToString() != "0")
                                 {
-                                    vip2 = "تخفیف سطری";
+                                    NoeJayeze = "تخفیف سطری";
                                 }
                                 if (Gv_SiasatForoosh.Rows[2].Cells[17].Value.ToString() != "0")
                                 {
-                                    vip2 = "تخفیف حجمی کل فاکتور";
+                                    NoeJayeze = "تخفیف حجمی کل فاکتور";
                                 }
 
 
@@ -368,7 +368,7 @@ namespace WELSATRA
                                 SqlCom.Parameters.AddWithValue("@Column52", SqlDbType.NVarChar).Value = Tarikh;
                                 SqlCom.Parameters.AddWithValue("@Column53", SqlDbType.NVarChar).Value = "چند کالایی";
                                 SqlCom.Parameters.AddWithValue("@Column54", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[2].Cells[17].Value.ToString();
-                                SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = vip2;
+                                SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = NoeJayeze;
                                 SqlCom.Parameters.AddWithValue("@Column56", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[0].Cells[18].Value.ToString();
                                 SqlCom.Parameters.AddWithValue("@Column57", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[1].Cells[18].Value.ToString();
                                 SqlCom.Parameters.AddWithValue("@Column58", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[2].Cells[18].Value.ToString();
@@ -390,15 +390,15 @@ namespace WELSATRA
                             {
                                 if (Gv_SiasatForoosh.Rows[3].Cells[10].Value.ToString() != "0")
                                 {
-                                    vip2 = "کالا";
+                                    NoeJayeze = "کالا";
                                 }
                                 if (Gv_SiasatForoosh.Rows[3].Cells[9].Value.ToString() != "0")
                                 {
-                                    vip2 = "تخفیف سطری";
+                                    NoeJayeze = "تخفیف سطری";
                                 }
                                 if (Gv_SiasatForoosh.Rows[3].Cells[17].Value.ToString() != "0")
                                 {
-                                    vip2 = "تخفیف حجمی کل فاکتور";
+                                    NoeJayeze = "تخفیف حجمی کل فاکتور";
                                 }
                                 SqlCon.Open();
                                 SqlCommand SqlCom = new SqlCommand("Insert Into Tbl_SiasatForosh (CodeKala1,NameKala1,Palet1,Karton1,Baste1,Tedad1,TedadKol1,MablaghKol1,CodeKala2,NameKala2,Palet2,Karton2,Baste2,Tedad2,TedadKol2,MablaghKol2,CodeKala3,NameKala3,Palet3,Karton3,Baste3,Tedad3,TedadKol3,MablaghKol3,CodeKala4,NameKala4,Palet4,Karton4,Baste4,Tedad4,TedadKol4,MablaghKol4,CodeKala5,NameKala5,Palet5,Karton5,Baste5,Tedad5,TedadKol5,MablaghKol5,CodeGroupKala,NameGroup,CodeSiasat,CodeKalaJayeze,NameKalaJayeze,Jpalet,Jkarton,Jbaste,Jtedad,Jtedadkol,DTH,Tarikh,NoeSiasat,DTHKF,NoeJayeze,VipKala1,VipKala2,VipKala3,VipKala4,VipKala5,MablaghJayeze,DarsadJayeze) Values(@Column1,@Column2,@Column3,@Column4,@Column5,@Column6,@Column7,@Column8,@Column9,@Column10,@Column11,@Column12,@Column13,@Column14,@Column15,@Column16,@Column17,@Column18,@Column19,@Column20,@Column21,@Column22,@Column23,@Column24,@Column25,@Column26,@Column27,@Column28,@Column29,@Column30,@Column31,@Column32,@Column33,@Column34,@Column35,@Column36,@Column37,@Column38,@Column39,@Column40,@Column41,@Column42,@Column43,@Column44,@Column45,@Column46,@Column47,@Column48,@Column49,@Column50,@Column51,@Column52,@Column53,@Column54,@Column55,@Column56,@Column57,@Column58,@Column59,@Column60,@Column61,@Column62)", SqlCon);
@@ -456,7 +456,7 @@ namespace WELSATRA
                                 SqlCom.Parameters.AddWithValue("@Column52", SqlDbType.NVarChar).Value = Tarikh;
                                 SqlCom.Parameters.AddWithValue("@Column53", SqlDbType.NVarChar).Value = "چند کالایی";
                                 SqlCom.Parameters.AddWithValue("@Column54", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[3].Cells[17].Value.ToString();
-                                SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = vip2;
+                                SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = NoeJayeze;
                                 SqlCom.Parameters.AddWithValue("@Column56", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[0].Cells[18].Value.ToString();
                                 SqlCom.Parameters.AddWithValue("@Column57", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[1].Cells[18].Value.ToString();
                                 SqlCom.Parameters.AddWithValue("@Column58", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[2].Cells[18].Value.ToString();
@@ -479,15 +479,15 @@ namespace WELSATRA
                             {
                                 if (Gv_SiasatForoosh.Rows[4].Cells[10].Value.ToString() != "0")
                                 {
-                                    vip2 = "کالا";
+                                    NoeJayeze = "کالا";
                                 }
                                 if (Gv_SiasatForoosh.Rows[4].Cells[9].Value.ToString() != "0")
                                 {
-                                    vip2 = "تخفیف سطری";
+                                    NoeJayeze = "تخفیف سطری";
                                 }
                                 if (Gv_SiasatForoosh.Rows[4].Cells[17].Value.ToString() != "0")
                                 {
-                                    vip2 = "تخفیف حجمی کل فاکتور";
+                                    NoeJayeze = "تخفیف حجمی کل فاکتور";
                                 }
                                 SqlCon.Open();
                                 SqlCommand SqlCom = new SqlCommand("Insert Into Tbl_SiasatForosh (CodeKala1,NameKala1,Palet1,Karton1,Baste1,Tedad1,TedadKol1,MablaghKol1,CodeKala2,NameKala2,Palet2,Karton2,Baste2,Tedad2,TedadKol2,MablaghKol2,CodeKala3,NameKala3,Palet3,Karton3,Baste3,Tedad3,TedadKol3,MablaghKol3,CodeKala4,NameKala4,Palet4,Karton4,Baste4,Tedad4,TedadKol4,MablaghKol4,CodeKala5,NameKala5,Palet5,Karton5,Baste5,Tedad5,TedadKol5,MablaghKol5,CodeGroupKala,NameGroup,CodeSiasat,CodeKalaJayeze,NameKalaJayeze,Jpalet,Jkarton,Jbaste,Jtedad,Jtedadkol,DTH,Tarikh,NoeSiasat,DTHKF,NoeJayeze,VipKala1,VipKala2,VipKala3,VipKala4,VipKala5,MablaghJayeze,DarsadJayeze) Values(@Column1,@Column2,@Column3,@Column4,@Column5,@Column6,@Column7,@Column8,@Column9,@Column10,@Column11,@Column12,@Column13,@Column14,@Column15,@Column16,@Column17,@Column18,@Column19,@Column20,@Column21,@Column22,@Column23,@Column24,@Column25,@Column26,@Column27,@Column28,@Column29,@Column30,@Column31,@Column32,@Column33,@Column34,@Column35,@Column36,@Column37,@Column38,@Column39,@Column40,@Column41,@Column42,@Column43,@Column44,@Column45,@Column46,@Column47,@Column48,@Column49,@Column50,@Column51,@Column52,@Column53,@Column54,@Column55,@Column56,@Column57,@Column58,@Column59,@Column60,@Column61,@Column62)", SqlCon);
@@ -545,7 +545,7 @@ namespace WELSATRA
                                 SqlCom.Parameters.AddWithValue("@Column52", SqlDbType.NVarChar).Value = Tarikh;
                                 SqlCom.Parameters.AddWithValue("@Column53", SqlDbType.NVarChar).Value = "چند کالایی";
                                 SqlCom.Parameters.AddWithValue("@Column54", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[4].Cells[17].Value.ToString();
-                                SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = vip2;
+                                SqlCom.Parameters.AddWithValue("@Column55", SqlDbType.NVarChar).Value = NoeJayeze;
                                 SqlCom.Parameters.AddWithValue("@Column56", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[0].Cells[18].Value.ToString();
                                 SqlCom.Parameters.AddWithValue("@Column57", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[1].Cells[18].Value.ToString();
                                 SqlCom.Parameters.AddWithValue("@Column58", SqlDbType.NVarChar).Value = Gv_SiasatForoosh.Rows[2].Cells[18].Value.ToString();
