@@ -25,7 +25,7 @@ namespace WELSATRA
                 // the steps, so each write commits on its own.
                 SqlConnection SqlConnection1 = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");              
               
-                int rd_num = 0;
+                int tedadFactor = 0;
             
                   SqlConnection1.Open();
                 // The return number is parsed before being placed in the query, so a
@@ -36,15 +36,15 @@ namespace WELSATRA
                 IDataReader dataReader = sqlCommand.ExecuteReader();
                 while (dataReader.Read())
                 {
-                    rd_num = int.Parse(((IDataRecord)dataReader)[0].ToString());
+                    tedadFactor = int.Parse(dataReader[0].ToString());
                 }
                 SqlConnection1.Close();
                 // This is the first-save path. It inserts the return rows, adjusts stock and
                 // receipts, and writes the return invoice header.
-                if (rd_num==0)
+                if (tedadFactor==0)
                     //اگر فاکتور غیر تکراری باشد
                 {
-                    string strerror = "";
+                    string sharh = "";
                     int Mablagh = 0;
                     // This sums Cells[13] over all rows. The total is used as the row-discount
                     // amount in the voucher and in the debit at 90.
@@ -60,7 +60,7 @@ namespace WELSATRA
                         // The voucher descriptions depend on the return type. For a whole-invoice
                         // return, the volume discount and row discount amounts are written into
                         // their descriptions.
-                        strerror = "برگشت از فروش کل اقلام فاکتور شماره :" + Txt_ShomareFactorKarid.Text + " نام خریدار" + Txt_NameMoshtari.Text;
+                        sharh = "برگشت از فروش کل اقلام فاکتور شماره :" + Txt_ShomareFactorKarid.Text + " نام خریدار" + Txt_NameMoshtari.Text;
                         sharhTHKF = "تخفیف حجمی کل فاکتور برگشت از فروش شماره :" + Txt_ShomareFactorKarid.Text+" به مبلغ : "+Takhfif+ " نام خریدار" + Txt_NameMoshtari.Text;
                         sharhTS = "تخفیف سطری فاکتور برگشت از فروش شماره :" + Txt_ShomareFactorKarid.Text + " به مبلغ : " + Mablagh + " نام خریدار" + Txt_NameMoshtari.Text;
                         // NoeBargashty is set only for the two known return types. Any other value
@@ -72,7 +72,7 @@ namespace WELSATRA
 
                     if (NoeBargasht == "قسمتی از فاکتور")
                     {
-                        strerror = "برگشت از فروش جزئی از فاکتور فروش  شماره :" + Txt_ShomareFactorKarid.Text + " نام خریدار" + Txt_NameMoshtari.Text;
+                        sharh = "برگشت از فروش جزئی از فاکتور فروش  شماره :" + Txt_ShomareFactorKarid.Text + " نام خریدار" + Txt_NameMoshtari.Text;
                         sharhTHKF = "برگشت جزئی از فاکتور فروش  شماره :" + Txt_ShomareFactorKarid.Text + " نام خریدار" + Txt_NameMoshtari.Text;
                         sharhTS = "برگشت جزئی از فاکتور فروش  شماره :" + Txt_ShomareFactorKarid.Text + " نام خریدار" + Txt_NameMoshtari.Text;
                         NoeBargashty = "برگشت جزئی";
@@ -96,7 +96,7 @@ namespace WELSATRA
                     MF.PASSWORD = PASSWORD;
                     MF.BANK = BANK;
                     MF.Karbar = Karbar;   
-                    MF.Sharh = strerror;
+                    MF.Sharh = sharh;
                     MF.SharhTakhfif = sharhTHKF;
                     MF.SharhTakhfifsatri = sharhTS;
                     MF.DarsadTHKF = Takhfif.ToString();
@@ -121,31 +121,31 @@ namespace WELSATRA
                     // from the dialog therefore stops the insert loop on its first row.
                     Sanad = MF.CodeSanad;
                     // This index only moves for rows with a non-zero Cells[13] at 245, so it never
-                    // exceeds the grid row count that check2 was sized with.
+                    // exceeds the grid row count that mablaghKhalesSatrha was sized with.
                     int i=0;
-                    int Mablagh3=0;
-                    int Mablagh4 = 0;
-                    int Mablagh5 = 0;
-                    int TakhfifKOL=0;
+                    int mablaghTakhfifSatr=0;
+                    int mablaghKolSatr = 0;
+                    int mablaghKhales = 0;
+                    int mablaghKhalesKol=0;
 
                     //حلقه ثبت سند هزینه برگشت از فروش                    
-                    string[] check2 = new string[GV_FactorBargasht.Rows.Count];
+                    string[] mablaghKhalesSatrha = new string[GV_FactorBargasht.Rows.Count];
                     for (int j = 0; j <= GV_FactorBargasht.Rows.Count - 1; j++)
                     {
 
-                        string mablaghbargashty = "0";
-                        string Takhfifsatri = "0";
+                        string mablaghTakhfif = "0";
+                        string mablaghBaTakhfif = "0";
                         
                         if(Txt_DTHKF.Text!="0")
                         {
                         // The volume-discount share of the row's final amount uses integer
                         // division, so fractions are dropped. For example, a row of 1000 at 10
                         // percent gives 100, and 999 at 10 percent gives 99.
-                        mablaghbargashty = (Convert.ToInt64(GV_FactorBargasht.Rows[j].Cells[23].Value.ToString()) * Convert.ToInt64(Txt_DTHKF.Text) / 100).ToString();
+                        mablaghTakhfif = (Convert.ToInt64(GV_FactorBargasht.Rows[j].Cells[23].Value.ToString()) * Convert.ToInt64(Txt_DTHKF.Text) / 100).ToString();
                         
                         // This is the row amount after removing the volume-discount share, stored
                         // as MNBETHKF. For example, 1000 - 100 gives 900.
-                        Takhfifsatri =(Convert.ToInt64(GV_FactorBargasht.Rows[j].Cells[23].Value.ToString()) - Convert.ToInt64(mablaghbargashty)).ToString();
+                        mablaghBaTakhfif =(Convert.ToInt64(GV_FactorBargasht.Rows[j].Cells[23].Value.ToString()) - Convert.ToInt64(mablaghTakhfif)).ToString();
                             
                         }
 
@@ -153,7 +153,7 @@ namespace WELSATRA
                         // The test is a plain string comparison against "0".
                         if(Txt_DTHKF.Text=="0")
                         {
-                        Takhfifsatri = GV_FactorBargasht.Rows[j].Cells[23].Value.ToString();
+                        mablaghBaTakhfif = GV_FactorBargasht.Rows[j].Cells[23].Value.ToString();
 
                         }
 
@@ -202,7 +202,7 @@ namespace WELSATRA
                         GV_FactorBargasht.Rows[j].Cells[26].Value.ToString();
                         GV_FactorBargasht.Rows[j].Cells[25].Value.ToString();
                         int.Parse(Sanad);
-                        int.Parse(Takhfifsatri);
+                        int.Parse(mablaghBaTakhfif);
                         
                         
                         //ثبت در جدول برگشت از فروش
@@ -257,7 +257,7 @@ namespace WELSATRA
                         oMSSQLCommand.Parameters.AddWithValue("@Column40", SqlDbType.Int).Value =Sanad;
                         oMSSQLCommand.Parameters.AddWithValue("@Column41", SqlDbType.NVarChar).Value = (GV_FactorBargasht.Rows[j].Cells[26].Value).ToString();
                         oMSSQLCommand.Parameters.AddWithValue("@Column42", SqlDbType.NVarChar).Value = (GV_FactorBargasht.Rows[j].Cells[25].Value).ToString();
-                        oMSSQLCommand.Parameters.AddWithValue("@Column43", SqlDbType.BigInt).Value = int.Parse(Takhfifsatri);
+                        oMSSQLCommand.Parameters.AddWithValue("@Column43", SqlDbType.BigInt).Value = int.Parse(mablaghBaTakhfif);
                         oMSSQLCommand.Parameters.AddWithValue("@Column44", SqlDbType.Int).Value = CodeBargasht;
                         oMSSQLCommand.Parameters.AddWithValue("@Column45", SqlDbType.Int).Value = 0;
                         // The volume discount percentage goes into DTHKF as entered. MTHKF is
@@ -302,27 +302,27 @@ namespace WELSATRA
                     for(int hh=0;hh<=GV_FactorBargasht.RowCount-1;hh++)
                     {
                         
-                    // Only rows with a non-zero value in Cells[13] add to check2. The index i
+                    // Only rows with a non-zero value in Cells[13] add to mablaghKhalesSatrha. The index i
                     // therefore counts those rows, not grid rows.
                     if((GV_FactorBargasht.Rows[hh].Cells[13].Value.ToString())!="0")
                         {
 
                             // The gross row value is total units times the base rate. For example,
                             // 5 units at 2000 gives 10000.
-                            Mablagh4 = (int.Parse(GV_FactorBargasht.Rows[hh].Cells[7].Value.ToString()) * int.Parse(GV_FactorBargasht.Rows[hh].Cells[8].Value.ToString()));
+                            mablaghKolSatr = (int.Parse(GV_FactorBargasht.Rows[hh].Cells[7].Value.ToString()) * int.Parse(GV_FactorBargasht.Rows[hh].Cells[8].Value.ToString()));
 
                         
                         // The row discount is taken as a percentage of the gross value with
                         // integer division. For example, 12 percent of 10000 gives 1200.
-                        Mablagh3 = (Mablagh4 * int.Parse(GV_FactorBargasht.Rows[hh].Cells[12].Value.ToString())) / 100;
+                        mablaghTakhfifSatr = (mablaghKolSatr * int.Parse(GV_FactorBargasht.Rows[hh].Cells[12].Value.ToString())) / 100;
                         
                         // Cells 15, 17, 19 and 21 are taken off what remains. For example, 10000 -
-                        // 1200 - 300 - 0 - 500 - 0 gives 8000, which is stored in check2 and added
-                        // to TakhfifKOL.
-                        Mablagh5 = (Mablagh4 - Mablagh3 - int.Parse(GV_FactorBargasht.Rows[hh].Cells[15].Value.ToString()) - int.Parse(GV_FactorBargasht.Rows[hh].Cells[17].Value.ToString()) - int.Parse(GV_FactorBargasht.Rows[hh].Cells[19].Value.ToString()) - int.Parse(GV_FactorBargasht.Rows[hh].Cells[21].Value.ToString()));
+                        // 1200 - 300 - 0 - 500 - 0 gives 8000, which is stored in mablaghKhalesSatrha and added
+                        // to mablaghKhalesKol.
+                        mablaghKhales = (mablaghKolSatr - mablaghTakhfifSatr - int.Parse(GV_FactorBargasht.Rows[hh].Cells[15].Value.ToString()) - int.Parse(GV_FactorBargasht.Rows[hh].Cells[17].Value.ToString()) - int.Parse(GV_FactorBargasht.Rows[hh].Cells[19].Value.ToString()) - int.Parse(GV_FactorBargasht.Rows[hh].Cells[21].Value.ToString()));
 
-                        check2[i] = Mablagh5.ToString();                        
-                        TakhfifKOL = TakhfifKOL + int.Parse(check2[i]);
+                        mablaghKhalesSatrha[i] = mablaghKhales.ToString();                        
+                        mablaghKhalesKol = mablaghKhalesKol + int.Parse(mablaghKhalesSatrha[i]);
                         i = i + 1;
                         
                         
@@ -333,7 +333,7 @@ namespace WELSATRA
                     if ((GV_FactorBargasht.Rows[hh].Cells[13].Value.ToString()) == "0")
                         {
 
-                        long Mablagh88 = int.Parse(GV_FactorBargasht.Rows[hh].Cells[9].Value.ToString());
+                        long mablaghKol = int.Parse(GV_FactorBargasht.Rows[hh].Cells[9].Value.ToString());
                         
                         }
                         
@@ -410,22 +410,22 @@ namespace WELSATRA
                 // This is the edit path. It runs only after the user confirms, then reverses and
                 // reapplies stock and rewrites the return rows, header, vouchers, customer account
                 // and account heads.
-                if (rd_num > 0)
+                if (tedadFactor > 0)
                 {
 
 
 
-                    string str1 = "";
+                    string javab = "";
                     MessageBoxWarning MW = new MessageBoxWarning();
                     MW.MATN = "ایا از  ثبت تغییرات ایجاد شده اطمینان دارید ؟";
                     MW.ShowDialog();
-                    str1 = MW.YESNO;
+                    javab = MW.YESNO;
                     // Any answer other than the confirmation text skips all edit-mode writes. The
                     // report refresh below still runs.
-                    if (str1 == "بله")
+                    if (javab == "بله")
                     //اگر تغییرات مورد تایید واقع گردد
                     {
-                        int SENDsHOMARE = 0;
+                        int shomareSanad = 0;
                         SqlConnection1.Open();
                         // If several headers share this return number, the voucher number from the
                         // last row read is used.
@@ -433,7 +433,7 @@ namespace WELSATRA
                         IDataReader rdr3 = oMSSQLCommand3.ExecuteReader();
                         while (rdr3.Read())
                         {
-                            SENDsHOMARE = int.Parse(((IDataRecord)rdr3)[0].ToString());                                                  
+                            shomareSanad = int.Parse(rdr3[0].ToString());                                                  
                             
                         }
 
@@ -457,11 +457,11 @@ namespace WELSATRA
                             IDataReader dr6 = oMSSQLCommand6.ExecuteReader();
                             while (dr6.Read())
                             {
-                                PALETCheck = int.Parse(((IDataRecord)dr6)[0].ToString());
-                                KARTONCheck = int.Parse(((IDataRecord)dr6)[1].ToString());
-                                BASTECheck = int.Parse(((IDataRecord)dr6)[2].ToString());
-                                TedadCheck = int.Parse(((IDataRecord)dr6)[3].ToString());
-                                TedadKhalesCheck = int.Parse(((IDataRecord)dr6)[4].ToString());
+                                PALETCheck = int.Parse(dr6[0].ToString());
+                                KARTONCheck = int.Parse(dr6[1].ToString());
+                                BASTECheck = int.Parse(dr6[2].ToString());
+                                TedadCheck = int.Parse(dr6[3].ToString());
+                                TedadKhalesCheck = int.Parse(dr6[4].ToString());
                             }
                             SqlConnection1.Close();
 
@@ -481,20 +481,20 @@ namespace WELSATRA
 
                             //--------------------------------------------------
 
-                            string mablaghbargashty2 = "0";
-                            string Takhfifsatri2 = "0";
+                            string mablaghTakhfif = "0";
+                            string mablaghBaTakhfif = "0";
 
                             if (Txt_DTHKF.Text != "0")
                             {
-                                mablaghbargashty2 = (Convert.ToInt64(GV_FactorBargasht.Rows[j].Cells[23].Value.ToString()) * Convert.ToInt64(Txt_DTHKF.Text) / 100).ToString();
+                                mablaghTakhfif = (Convert.ToInt64(GV_FactorBargasht.Rows[j].Cells[23].Value.ToString()) * Convert.ToInt64(Txt_DTHKF.Text) / 100).ToString();
 
-                                Takhfifsatri2 = (Convert.ToInt64(GV_FactorBargasht.Rows[j].Cells[23].Value.ToString()) - Convert.ToInt64(mablaghbargashty2)).ToString();
+                                mablaghBaTakhfif = (Convert.ToInt64(GV_FactorBargasht.Rows[j].Cells[23].Value.ToString()) - Convert.ToInt64(mablaghTakhfif)).ToString();
                                 
                             }
 
                             if (Txt_DTHKF.Text == "0")
                             {
-                                Takhfifsatri2 = GV_FactorBargasht.Rows[j].Cells[23].Value.ToString();
+                                mablaghBaTakhfif = GV_FactorBargasht.Rows[j].Cells[23].Value.ToString();
                                 
                             }
 
@@ -527,8 +527,8 @@ namespace WELSATRA
                             oMSSQLCommand12.Parameters.AddWithValue("@Karbar", Convert.ToString((object)Karbar));
                             oMSSQLCommand12.Parameters.AddWithValue("@VipCode", Convert.ToString(GV_FactorBargasht.Rows[j].Cells[24].Value));
                             oMSSQLCommand12.Parameters.AddWithValue("@NoeBargasht", Txt_NoeBargasht.Text);
-                            oMSSQLCommand12.Parameters.AddWithValue("@MNBETHKF", Takhfifsatri2);
-                            oMSSQLCommand12.Parameters.AddWithValue("@CodeBargasht", Convert.ToString((object)CodeBargasht));
+                            oMSSQLCommand12.Parameters.AddWithValue("@MNBETHKF", mablaghBaTakhfif);
+                            oMSSQLCommand12.Parameters.AddWithValue("@CodeBargasht", Convert.ToString(CodeBargasht));
                             oMSSQLCommand12.Parameters.AddWithValue("@ShomareFactorBargasht", Txt_ShomareFactorBargasht.Text);
                             oMSSQLCommand12.ExecuteNonQuery();
                             SqlConnection1.Close();
@@ -639,27 +639,27 @@ namespace WELSATRA
                         // row discounts and Takhfif, matching the debit given to the voucher form
                         // at 90. Lines are told apart by which side is zero and by the document
                         // type text.
-                        SqlCommand MSSQLCommand1235y = new SqlCommand("update Tbl_AddSanad set  Bestankari=N'" + (int.Parse(Txt_MablaghBargasht.Text) + Mablagh+Takhfif) + "' WHERE Bedehi=0 AND ShomareSanad=N'" + SENDsHOMARE + "' AND NoeSanad=N'فاکتور برگشت از فروش'", SqlConnection1);
+                        SqlCommand MSSQLCommand1235y = new SqlCommand("update Tbl_AddSanad set  Bestankari=N'" + (int.Parse(Txt_MablaghBargasht.Text) + Mablagh+Takhfif) + "' WHERE Bedehi=0 AND ShomareSanad=N'" + shomareSanad + "' AND NoeSanad=N'فاکتور برگشت از فروش'", SqlConnection1);
                         MSSQLCommand1235y.ExecuteNonQuery();
                         SqlConnection1.Close();
 
                         SqlConnection1.Open();
                         // The debit line of the same voucher gets the return amount alone.
-                        SqlCommand MSSQLCommand12o = new SqlCommand("update Tbl_AddSanad set  Bedehi=N'" + (int.Parse(Txt_MablaghBargasht.Text)) + "' WHERE Bestankari=0 AND ShomareSanad=N'" + SENDsHOMARE + "' AND NoeSanad=N'فاکتور برگشت از فروش'", SqlConnection1);
+                        SqlCommand MSSQLCommand12o = new SqlCommand("update Tbl_AddSanad set  Bedehi=N'" + (int.Parse(Txt_MablaghBargasht.Text)) + "' WHERE Bestankari=0 AND ShomareSanad=N'" + shomareSanad + "' AND NoeSanad=N'فاکتور برگشت از فروش'", SqlConnection1);
                         MSSQLCommand12o.ExecuteNonQuery();
                         SqlConnection1.Close();
 
                         SqlConnection1.Open();
                         // The volume-discount line is identified by its own document type text and
                         // gets Takhfif on the credit side.
-                        SqlCommand MSSQLCommand12ubbhh = new SqlCommand("update Tbl_AddSanad set  Bestankari=N'" + Takhfif + "' WHERE Bedehi=0 AND ShomareSanad=N'" + SENDsHOMARE + "' AND NoeSanad=N'تخفیف حجمی کل فاکتور برگشت از فروش'", SqlConnection1);
+                        SqlCommand MSSQLCommand12ubbhh = new SqlCommand("update Tbl_AddSanad set  Bestankari=N'" + Takhfif + "' WHERE Bedehi=0 AND ShomareSanad=N'" + shomareSanad + "' AND NoeSanad=N'تخفیف حجمی کل فاکتور برگشت از فروش'", SqlConnection1);
                         MSSQLCommand12ubbhh.ExecuteNonQuery();
                         SqlConnection1.Close();
 
                         SqlConnection1.Open();
                         // The row-discount line gets the Cells[13] total from 510 on the credit
                         // side.
-                        SqlCommand MSSQLCommand12chh = new SqlCommand("update Tbl_AddSanad set  Bestankari=N'" + Mablagh + "' WHERE Bedehi=0 AND ShomareSanad=N'" + SENDsHOMARE + "' AND NoeSanad=N'تخفیف سطری فاکتور برگشت از فروش'", SqlConnection1);
+                        SqlCommand MSSQLCommand12chh = new SqlCommand("update Tbl_AddSanad set  Bestankari=N'" + Mablagh + "' WHERE Bedehi=0 AND ShomareSanad=N'" + shomareSanad + "' AND NoeSanad=N'تخفیف سطری فاکتور برگشت از فروش'", SqlConnection1);
                         MSSQLCommand12chh.ExecuteNonQuery();
                         SqlConnection1.Close();
 
@@ -669,27 +669,27 @@ namespace WELSATRA
                         // The customer account lines for this voucher are updated the same way as
                         // the voucher lines: return amount as debit, and row and volume discounts
                         // as credit.
-                        SqlCommand MSSQLCommand12hm1 = new SqlCommand("update Tbl_HesabMoshtari SET Bedehi=N'" + int.Parse(Txt_MablaghBargasht.Text) + "' WHERE Bestankari=0 AND ShomareSanad=N'" + SENDsHOMARE + "' AND NoeSanad=N'فاکتور برگشت از فروش'", SqlConnection1);
+                        SqlCommand MSSQLCommand12hm1 = new SqlCommand("update Tbl_HesabMoshtari SET Bedehi=N'" + int.Parse(Txt_MablaghBargasht.Text) + "' WHERE Bestankari=0 AND ShomareSanad=N'" + shomareSanad + "' AND NoeSanad=N'فاکتور برگشت از فروش'", SqlConnection1);
                         MSSQLCommand12hm1.ExecuteNonQuery();
                         SqlConnection1.Close();
 
                         SqlConnection1.Open();
-                        SqlCommand MSSQLCommand12hm2 = new SqlCommand("update Tbl_HesabMoshtari SET Bestankari=N'" + Mablagh + "' WHERE Bedehi=0 AND ShomareSanad=N'" + SENDsHOMARE + "' AND NoeSanad=N'تخفیف سطری فاکتور برگشت از فروش'", SqlConnection1);
+                        SqlCommand MSSQLCommand12hm2 = new SqlCommand("update Tbl_HesabMoshtari SET Bestankari=N'" + Mablagh + "' WHERE Bedehi=0 AND ShomareSanad=N'" + shomareSanad + "' AND NoeSanad=N'تخفیف سطری فاکتور برگشت از فروش'", SqlConnection1);
                         MSSQLCommand12hm2.ExecuteNonQuery();
                         SqlConnection1.Close();
 
                         SqlConnection1.Open();
-                        SqlCommand MSSQLCommand12hm3 = new SqlCommand("update Tbl_HesabMoshtari SET Bestankari=N'" + Takhfif + "' WHERE Bedehi=0 AND ShomareSanad=N'" + SENDsHOMARE + "' AND NoeSanad=N'تخفیف حجمی کل فاکتور برگشت از فروش'", SqlConnection1);
+                        SqlCommand MSSQLCommand12hm3 = new SqlCommand("update Tbl_HesabMoshtari SET Bestankari=N'" + Takhfif + "' WHERE Bedehi=0 AND ShomareSanad=N'" + shomareSanad + "' AND NoeSanad=N'تخفیف حجمی کل فاکتور برگشت از فروش'", SqlConnection1);
                         MSSQLCommand12hm3.ExecuteNonQuery();
                         SqlConnection1.Close();
 
                         //محاسبه مجدد سرفصل حساب ها
 
-                        int TedadSanad = 0;
-                        int k36 = 0;
-                        int Bedehihh = 0;
-                        int Bestankarihh = 0;
-                        string strohbh2 = "";
+                        int sanadCount = 0;
+                        int sanadIndex = 0;
+                        int bedehi = 0;
+                        int bestankari = 0;
+                        string masirSarfasl = "";
 
                         SqlConnection1.Open();
                         // Every account head's debit, credit and remaining balances are zeroed
@@ -704,14 +704,14 @@ namespace WELSATRA
                         IDataReader sqlReaderx = sqlCmdx.ExecuteReader();
                         while (sqlReaderx.Read())
                         {
-                            TedadSanad = int.Parse(((IDataRecord)sqlReaderx)[0].ToString());
+                            sanadCount = int.Parse(sqlReaderx[0].ToString());
                         }
                         SqlConnection1.Close();
 
                             // The array is sized from the count read just before, and the reader
                             // below fills it by position. The two queries must see the same number
                             // of voucher lines.
-                            string[] str33 = new string[TedadSanad];
+                            string[] sanadIds = new string[sanadCount];
 
                             SqlConnection1.Open();
                             SqlCommand sqlMCmd = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl,ID from Tbl_AddSanad ", SqlConnection1);
@@ -722,26 +722,25 @@ namespace WELSATRA
                                 // Only the IDs are collected here. Each line's amounts are read
                                 // again one at a time at 601, because the connection is reopened
                                 // for each update and cannot keep this reader open.
-                                str33[k36] = ((IDataRecord)sqlMReader2)[3].ToString();
-                                k36 = k36 + 1;
+                                sanadIds[sanadIndex] = sqlMReader2[3].ToString();
+                                sanadIndex = sanadIndex + 1;
 
                             }
                             SqlConnection1.Close();
 
-                        foreach (string str3 in str33)
+                        foreach (string sanadId in sanadIds)
                         {
 
                             SqlConnection1.Open();
                             SqlCommand sqlMCmdrg = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl from Tbl_AddSanad where ID=@ID  ", SqlConnection1);
-                            sqlMCmdrg.Parameters.AddWithValue("@ID", str3);
+                            sqlMCmdrg.Parameters.AddWithValue("@ID", sanadId);
                             IDataReader sqlMReaderrg = sqlMCmdrg.ExecuteReader();
 
                             while (sqlMReaderrg.Read())
                             {
-                                Bedehihh = int.Parse(((IDataRecord)sqlMReaderrg)[0].ToString());
-                                Bestankarihh = int.Parse(((IDataRecord)sqlMReaderrg)[1].ToString());
-                                string ddmasir = ((IDataRecord)sqlMReaderrg)[2].ToString();
-                                 strohbh2 =ddmasir ;
+                                bedehi = int.Parse(sqlMReaderrg[0].ToString());
+                                bestankari = int.Parse(sqlMReaderrg[1].ToString());
+                                masirSarfasl = sqlMReaderrg[2].ToString();
 
 
                             }
@@ -757,12 +756,12 @@ namespace WELSATRA
                             // credit are posted to every head on its path. A path that starts or
                             // ends with a non-digit produces empty pieces, which the IsNullOrEmpty
                             // check skips.
-                            string[] strj = Regex.Split(strohbh2, @"\D+");
-                            foreach (string valuetkn in strj)
+                            string[] sarfaslParts = Regex.Split(masirSarfasl, @"\D+");
+                            foreach (string sarfaslPart in sarfaslParts)
                             {
-                                if (!string.IsNullOrEmpty(valuetkn))
+                                if (!string.IsNullOrEmpty(sarfaslPart))
                                 {
-                                    int int32tgk = int.Parse(valuetkn);
+                                    int sarfaslId = int.Parse(sarfaslPart);
                                 
 
                                       SqlConnection1.Open();
@@ -774,7 +773,7 @@ namespace WELSATRA
                                       // head with a positive difference is recomputed on each
                                       // pass. A head whose debit equals its credit keeps both
                                       // remaining balances at zero from the reset at 570.
-                                      SqlCommand MSSQLCommand126ap = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + (Bedehihh) + "'+Bedehi,Bedtankar=N'" + (Bestankarihh) + "'+Bedtankar,BedehiSarfasl=N'" + (Bedehihh) + "'+BedehiSarfasl,BestankariSarfasl=N'" + (Bestankarihh) + "'+BestankariSarfasl where ID=" + int32tgk + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", SqlConnection1);
+                                      SqlCommand MSSQLCommand126ap = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + bedehi + "'+Bedehi,Bedtankar=N'" + bestankari + "'+Bedtankar,BedehiSarfasl=N'" + bedehi + "'+BedehiSarfasl,BestankariSarfasl=N'" + bestankari + "'+BestankariSarfasl where ID=" + sarfaslId + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", SqlConnection1);
                                       MSSQLCommand126ap.ExecuteNonQuery();
 
                                       SqlConnection1.Close();
@@ -833,8 +832,8 @@ namespace WELSATRA
 
 
 
-                int i = 0;
-                int j = 0;
+                int anbarCount = 0;
+                int anbarIndex = 0;
                 SqlConnection1.Open();
                 // The warehouse names are counted and then read into an array of that size. Both
                 // queries must return the same number of rows.
@@ -842,10 +841,10 @@ namespace WELSATRA
                 IDataReader sqlReaderqw = sqlCmd.ExecuteReader();
                 while (sqlReaderqw.Read())
                 {
-                    i = int.Parse(((IDataRecord)sqlReaderqw)[0].ToString());
+                    anbarCount = int.Parse(sqlReaderqw[0].ToString());
                 }
                 SqlConnection1.Close();
-                string[] str = new string[i];
+                string[] anbarNames = new string[anbarCount];
 
 
                 SqlConnection1.Open();
@@ -853,8 +852,8 @@ namespace WELSATRA
                 IDataReader sqlReader2 = sqlCmd2.ExecuteReader();
                 while (sqlReader2.Read())
                 {
-                    str[j] = ((IDataRecord)sqlReader2)[0].ToString();
-                    j = j + 1;
+                    anbarNames[anbarIndex] = sqlReader2[0].ToString();
+                    anbarIndex = anbarIndex + 1;
 
                 }
                 SqlConnection1.Close();
@@ -868,19 +867,19 @@ namespace WELSATRA
 
 
 
-                foreach (string str2 in str)
+                foreach (string nameAnbar in anbarNames)
                 {
-                    int Codea = 0;
+                    int codeAnbar = 0;
                     SqlConnection1.Open();
                     // The warehouse name is turned into its code because the returned lines and
-                    // Tbl_Mojoodi_Kalaha keep it in CodeAnbar. If there is no match, Codea stays 0.
+                    // Tbl_Mojoodi_Kalaha keep it in CodeAnbar. If there is no match, codeAnbar stays 0.
                     SqlCommand cmd8000ddw = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", SqlConnection1);
-                    cmd8000ddw.Parameters.AddWithValue("@NameAnbar", str2);
+                    cmd8000ddw.Parameters.AddWithValue("@NameAnbar", nameAnbar);
 
                     IDataReader dataReader8ddw = cmd8000ddw.ExecuteReader();
                     while (dataReader8ddw.Read())
                     {
-                        Codea = int.Parse(((IDataRecord)dataReader8ddw)[0].ToString());
+                        codeAnbar = int.Parse(dataReader8ddw[0].ToString());
                     }
                     SqlConnection1.Close();
 
@@ -892,32 +891,32 @@ namespace WELSATRA
                     
 
                     SqlConnection1.Open();
-                    long RadifMD1 = 0;
+                    long mablaghResid = 0;
                     SqlCommand sqlCmd2rtd = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzFroosh where CodeAnbar=@CodeAnbar ", SqlConnection1);
-                    sqlCmd2rtd.Parameters.AddWithValue("@CodeAnbar", Codea.ToString());
+                    sqlCmd2rtd.Parameters.AddWithValue("@CodeAnbar", codeAnbar.ToString());
                     IDataReader sqlReader2ryuu = sqlCmd2rtd.ExecuteReader();
                     while (sqlReader2ryuu.Read())
                     {
                         // SUM over no rows returns NULL, which reads as an empty string. In that
                         // case, or when the sum is 0, the value stays 0 rather than being parsed.
-                        if (((IDataRecord)sqlReader2ryuu)[0].ToString() != "0" && ((IDataRecord)sqlReader2ryuu)[0].ToString() != "")
+                        if (sqlReader2ryuu[0].ToString() != "0" && sqlReader2ryuu[0].ToString() != "")
                         {
-                            RadifMD1 = Convert.ToInt64(((IDataRecord)sqlReader2ryuu)[0].ToString());
+                            mablaghResid = Convert.ToInt64(sqlReader2ryuu[0].ToString());
 
                         }
                     }
                     SqlConnection1.Close();
 
-                    int rd_num = 0;
+                    int tedadResid = 0;
                     SqlConnection1.Open();
                     // Distinct return numbers are counted, so a return with several rows in one
                     // warehouse counts once.
                     SqlCommand sqlCmdqwwdt = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeAnbar=@CodeAnbar", SqlConnection1);
-                    sqlCmdqwwdt.Parameters.AddWithValue("@CodeAnbar", Codea.ToString());
+                    sqlCmdqwwdt.Parameters.AddWithValue("@CodeAnbar", codeAnbar.ToString());
                     IDataReader sqlReaderqwwdt = sqlCmdqwwdt.ExecuteReader();
                     while (sqlReaderqwwdt.Read())
                     {
-                        rd_num = int.Parse(((IDataRecord)sqlReaderqwwdt)[0].ToString());
+                        tedadResid = int.Parse(sqlReaderqwwdt[0].ToString());
                     }
                     SqlConnection1.Close();
 
@@ -928,8 +927,8 @@ namespace WELSATRA
 
 
                     SqlConnection1.Open();
-                    SqlCommand cmd2000ugg = new SqlCommand("UPDATE Tbl_GozareshAnbar SET TedadResid=N'" + rd_num + "',MablaghResid=N'" + RadifMD1 + "' WHERE Noe=N'فاکتور برگشت از فروش' AND NameAnbar=@NameAnbar ", SqlConnection1);
-                    cmd2000ugg.Parameters.AddWithValue("@NameAnbar", str2);
+                    SqlCommand cmd2000ugg = new SqlCommand("UPDATE Tbl_GozareshAnbar SET TedadResid=N'" + tedadResid + "',MablaghResid=N'" + mablaghResid + "' WHERE Noe=N'فاکتور برگشت از فروش' AND NameAnbar=@NameAnbar ", SqlConnection1);
+                    cmd2000ugg.Parameters.AddWithValue("@NameAnbar", nameAnbar);
                     cmd2000ugg.ExecuteNonQuery();
                     SqlConnection1.Close();
 
@@ -941,17 +940,17 @@ namespace WELSATRA
                     // حلقه گزارش تعداد فاکتورهای برگشت داده شده انبار ها
 
 
-                    int rd_num2 = 0;
+                    int tedadResidAnbar = 0;
 
                     SqlConnection1.Open();
                     // GROUP BY yields no row when the warehouse has no returns, which leaves
-                    // rd_num2 at 0.
+                    // tedadResidAnbar at 0.
                     SqlCommand cmd8000 = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeAnbar=@CodeAnbar GROUP BY CodeAnbar ", SqlConnection1);
-                    cmd8000.Parameters.AddWithValue("@CodeAnbar", Codea.ToString());
+                    cmd8000.Parameters.AddWithValue("@CodeAnbar", codeAnbar.ToString());
                     IDataReader dataReader = cmd8000.ExecuteReader();
                     while (dataReader.Read())
                     {
-                        rd_num2 = int.Parse(((IDataRecord)dataReader)[0].ToString());
+                        tedadResidAnbar = int.Parse(dataReader[0].ToString());
                     }
                     SqlConnection1.Close();
 
@@ -963,18 +962,18 @@ namespace WELSATRA
 
 
 
-                    long rd_numddw = 0;
+                    long mablaghResidAnbar = 0;
 
                     SqlConnection1.Open();
                     // The warehouse amount comes from the stock table's Minput sum, not from the
                     // return rows.
-                    SqlCommand cmd8000ddww = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + (Codea) + "'  ", SqlConnection1);
+                    SqlCommand cmd8000ddww = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + codeAnbar + "'  ", SqlConnection1);
                     IDataReader dataReader8ddww = cmd8000ddww.ExecuteReader();
                     while (dataReader8ddww.Read())
                     {
-                        if (((IDataRecord)dataReader8ddww)[0].ToString() != "0" && ((IDataRecord)dataReader8ddww)[0].ToString() != "")
+                        if (dataReader8ddww[0].ToString() != "0" && dataReader8ddww[0].ToString() != "")
                         {
-                            rd_numddw = Convert.ToInt64(((IDataRecord)dataReader8ddww)[0].ToString());
+                            mablaghResidAnbar = Convert.ToInt64(dataReader8ddww[0].ToString());
 
                         }
 
@@ -990,7 +989,7 @@ namespace WELSATRA
                     SqlConnection1.Open();
                     // The warehouse's own counters are overwritten with the count from 770 and the
                     // stock sum from 801.
-                    SqlCommand cmd8aduu = new SqlCommand("UPDATE Tbl_Anbar SET TedadResid=N'" + rd_num2 + "',MablaghResid=N'" + rd_numddw + "' WHERE  CodeAnbar=N'" + Codea + "' ", SqlConnection1);
+                    SqlCommand cmd8aduu = new SqlCommand("UPDATE Tbl_Anbar SET TedadResid=N'" + tedadResidAnbar + "',MablaghResid=N'" + mablaghResidAnbar + "' WHERE  CodeAnbar=N'" + codeAnbar + "' ", SqlConnection1);
                     cmd8aduu.ExecuteNonQuery();
                     SqlConnection1.Close();
 
@@ -1005,34 +1004,34 @@ namespace WELSATRA
                     int TedadGroupAnbar = 0;
                     SqlConnection1.Open();
                     SqlCommand sqlCmd3h = new SqlCommand("select count(CodeGroup) from Tbl_KalaGroup where NameAnbar=@NameAnbar ", SqlConnection1);
-                    sqlCmd3h.Parameters.AddWithValue("@NameAnbar", str2);
+                    sqlCmd3h.Parameters.AddWithValue("@NameAnbar", nameAnbar);
                     IDataReader sqlReader3h = sqlCmd3h.ExecuteReader();
                     while (sqlReader3h.Read())
                     {
-                        TedadGroupAnbar = int.Parse(((IDataRecord)sqlReader3h)[0].ToString());
+                        TedadGroupAnbar = int.Parse(sqlReader3h[0].ToString());
                     }
                     SqlConnection1.Close();
 
                     // The group codes of this warehouse are collected by position into an array
                     // sized from the count at 835.
-                    string[] str3rh = new string[TedadGroupAnbar];
-                    int k33 = 0;
+                    string[] groupCodes = new string[TedadGroupAnbar];
+                    int groupIndex = 0;
 
                     SqlConnection1.Open();
                     SqlCommand sqlCmd4h = new SqlCommand("select CodeGroup from Tbl_KalaGroup where NameAnbar=@NameAnbar ", SqlConnection1);
-                    sqlCmd4h.Parameters.AddWithValue("@NameAnbar", str2);
+                    sqlCmd4h.Parameters.AddWithValue("@NameAnbar", nameAnbar);
                     IDataReader sqlReader4h = sqlCmd4h.ExecuteReader();
                     while (sqlReader4h.Read())
                     {
-                        str3rh[k33] = ((IDataRecord)sqlReader4h)[0].ToString();
-                        k33 = k33 + 1;
+                        groupCodes[groupIndex] = sqlReader4h[0].ToString();
+                        groupIndex = groupIndex + 1;
 
                     }
                     SqlConnection1.Close();
 
 
 
-                    foreach (string kb2 in str3rh)
+                    foreach (string codeGroup in groupCodes)
                     {
 
 
@@ -1043,19 +1042,18 @@ namespace WELSATRA
 
 
 
-                        long rd_num18;
-                        rd_num18 = 0;
+                        long mablaghResidGroup = 0;
 
                         SqlConnection1.Open();
                         // The stock value for the group is the Minput sum, using the same NULL and
                         // 0 rule as at 728.
-                        SqlCommand sqlCmd18 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(kb2) + "'  ", SqlConnection1);
+                        SqlCommand sqlCmd18 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(codeGroup) + "'  ", SqlConnection1);
                         IDataReader sqlReader18 = sqlCmd18.ExecuteReader();
                         while (sqlReader18.Read())
                         {
-                            if (((IDataRecord)sqlReader18)[0].ToString() != "0" && ((IDataRecord)sqlReader18)[0].ToString() != "")
+                            if (sqlReader18[0].ToString() != "0" && sqlReader18[0].ToString() != "")
                             {
-                                rd_num18 = Convert.ToInt64(((IDataRecord)sqlReader18)[0].ToString());
+                                mablaghResidGroup = Convert.ToInt64(sqlReader18[0].ToString());
 
                             }
 
@@ -1065,27 +1063,27 @@ namespace WELSATRA
 
 
 
-                        string NameKalaGU = "";
+                        string nameGroup = "";
                         SqlConnection1.Open();
-                        SqlCommand sqlCmdddkd = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(kb2) + "' ", SqlConnection1);
+                        SqlCommand sqlCmdddkd = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(codeGroup) + "' ", SqlConnection1);
                         IDataReader idReaderddkd = sqlCmdddkd.ExecuteReader();
                         while (idReaderddkd.Read())
                         {
-                            NameKalaGU = ((IDataRecord)idReaderddkd)[0].ToString();
+                            nameGroup = idReaderddkd[0].ToString();
                         }
                         SqlConnection1.Close();
 
 
 
 
-                        int rd_num222ddk = 0;
+                        int tedadResidGroup = 0;
                         SqlConnection1.Open();
                         SqlCommand cmd8000ddk = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeGrohKala=@CodeGrohKala  GROUP BY CodeAnbar ", SqlConnection1);
-                        cmd8000ddk.Parameters.AddWithValue("@CodeGrohKala", kb2);
+                        cmd8000ddk.Parameters.AddWithValue("@CodeGrohKala", codeGroup);
                         IDataReader dataReader8ddk = cmd8000ddk.ExecuteReader();
                         while (dataReader8ddk.Read())
                         {
-                            rd_num222ddk = int.Parse(((IDataRecord)dataReader8ddk)[0].ToString());
+                            tedadResidGroup = int.Parse(dataReader8ddk[0].ToString());
                         }
                         SqlConnection1.Close();
 
@@ -1094,12 +1092,12 @@ namespace WELSATRA
 
                         // A group is updated only when its stock sum is positive. Groups with zero
                         // or no stock keep their previous counters.
-                        if (rd_num18 > 0)
+                        if (mablaghResidGroup > 0)
                         {
 
 
                             SqlConnection1.Open();
-                            SqlCommand cmd8dd = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadResid=N'" + rd_num222ddk + "',MablaghResid=N'" + rd_num18 + "' WHERE  CodeGroup=N'" + int.Parse(kb2) + "'  ", SqlConnection1);
+                            SqlCommand cmd8dd = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadResid=N'" + tedadResidGroup + "',MablaghResid=N'" + mablaghResidGroup + "' WHERE  CodeGroup=N'" + int.Parse(codeGroup) + "'  ", SqlConnection1);
                             cmd8dd.ExecuteNonQuery();
                             SqlConnection1.Close();
                         }
@@ -1118,8 +1116,8 @@ namespace WELSATRA
              // گزارش True تعداد و مبلغ تمام کالاها
 
 
-                int i2 = 0;
-                int j2 = 0;
+                int kalaCount = 0;
+                int kalaIndex = 0;
                 SqlConnection1.Open();
                 // All product codes from the purchase table are collected. A code appearing more
                 // than once is processed more than once, which gives the same result each time.
@@ -1127,41 +1125,41 @@ namespace WELSATRA
                 IDataReader sqlReader = sqlCmdKala.ExecuteReader();
                 while (sqlReader.Read())
                 {
-                    i2 = int.Parse(((IDataRecord)sqlReader)[0].ToString());
+                    kalaCount = int.Parse(sqlReader[0].ToString());
                 }
                 SqlConnection1.Close();
-                string[] strKala = new string[i2];
+                string[] kalaCodes = new string[kalaCount];
 
                 SqlConnection1.Open();
                 SqlCommand sqlCmdKala2 = new SqlCommand("select CodeKala from Tbl_KharidKalaha ", SqlConnection1);
                 IDataReader sqlReaderKala2 = sqlCmdKala2.ExecuteReader();
                 while (sqlReaderKala2.Read())
                 {
-                    strKala[j2] = ((IDataRecord)sqlReaderKala2)[0].ToString();
-                    j2 = j2 + 1;
+                    kalaCodes[kalaIndex] = sqlReaderKala2[0].ToString();
+                    kalaIndex = kalaIndex + 1;
 
                 }
                 SqlConnection1.Close();
 
-                foreach (string str2 in strKala)
+                foreach (string kalaCode in kalaCodes)
                 {
 
                     //تعیین مبلغ قابل برگشت در کارتکس کالا
 
-                    long RadifMD = 0;
+                    long mablaghResid = 0;
 
 
                     SqlConnection1.Open();
                     // The product kardex amount is the Minput sum for the product, using the same
                     // NULL and 0 rule.
                     SqlCommand MSSQLCommand12 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala  ", SqlConnection1);
-                    MSSQLCommand12.Parameters.AddWithValue("@CodeKala", str2);
+                    MSSQLCommand12.Parameters.AddWithValue("@CodeKala", kalaCode);
                     IDataReader dataReader123 = MSSQLCommand12.ExecuteReader();
                     while (dataReader123.Read())
                     {
-                        if (((IDataRecord)dataReader123)[0].ToString() != "0" && ((IDataRecord)dataReader123)[0].ToString() != "")
+                        if (dataReader123[0].ToString() != "0" && dataReader123[0].ToString() != "")
                         {
-                            RadifMD = Convert.ToInt64(((IDataRecord)dataReader123)[0].ToString());
+                            mablaghResid = Convert.ToInt64(dataReader123[0].ToString());
                         }
                     }
                     SqlConnection1.Close();
@@ -1170,17 +1168,17 @@ namespace WELSATRA
 
                     //تعیین تعداد برگشت با تکرار نکردن شماره فاکتور
 
-                    int rd_num = 0;
+                    int tedadResid = 0;
 
                     SqlConnection1.Open();
                     // The number of distinct returns that include this product is counted, so
                     // several rows of one return count once.
                     SqlCommand MSSQLCommand12j = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeKala=@CodeKala ", SqlConnection1);
-                    MSSQLCommand12j.Parameters.AddWithValue("@CodeKala", str2);
+                    MSSQLCommand12j.Parameters.AddWithValue("@CodeKala", kalaCode);
                     IDataReader dataReaderhgjhg = MSSQLCommand12j.ExecuteReader();
                     while (dataReaderhgjhg.Read())
                     {
-                        rd_num = int.Parse(((IDataRecord)dataReaderhgjhg)[0].ToString());
+                        tedadResid = int.Parse(dataReaderhgjhg[0].ToString());
                     }
                     SqlConnection1.Close();
 
@@ -1193,8 +1191,8 @@ namespace WELSATRA
 
                     SqlConnection1.Open();
                     // Both counters of the product kardex are overwritten, not added to.
-                    SqlCommand cmd19 = new SqlCommand("UPDATE Tbl_TarifKala SET TedadResid=N'" + rd_num + "',MablaghResid=N'" + RadifMD + "' WHERE  CodeKala=@CodeKala ", SqlConnection1);
-                    cmd19.Parameters.AddWithValue("@CodeKala", str2);
+                    SqlCommand cmd19 = new SqlCommand("UPDATE Tbl_TarifKala SET TedadResid=N'" + tedadResid + "',MablaghResid=N'" + mablaghResid + "' WHERE  CodeKala=@CodeKala ", SqlConnection1);
+                    cmd19.Parameters.AddWithValue("@CodeKala", kalaCode);
                     cmd19.ExecuteNonQuery();
                     SqlConnection1.Close();
 
@@ -1219,20 +1217,20 @@ namespace WELSATRA
                 IDataReader sqlReader00 = sqlCmd00.ExecuteReader();
                 while (sqlReader00.Read())
                 {
-                    TedadGroup = int.Parse(((IDataRecord)sqlReader00)[0].ToString());
+                    TedadGroup = int.Parse(sqlReader00[0].ToString());
                 }
                 SqlConnection1.Close();
 
-                string[] str30rr = new string[TedadGroup];
-                int k3 = 0;
+                string[] groupNames = new string[TedadGroup];
+                int groupNameIndex = 0;
 
                 SqlConnection1.Open();
                 SqlCommand sqlCmd20 = new SqlCommand("select NameGroup from Tbl_KalaGroup ", SqlConnection1);
                 IDataReader sqlReader20 = sqlCmd20.ExecuteReader();
                 while (sqlReader20.Read())
                 {
-                    str30rr[k3] = ((IDataRecord)sqlReader20)[0].ToString();
-                    k3 = k3 + 1;
+                    groupNames[groupNameIndex] = sqlReader20[0].ToString();
+                    groupNameIndex = groupNameIndex + 1;
 
                 }
                 SqlConnection1.Close();
@@ -1248,23 +1246,23 @@ namespace WELSATRA
 
 
 
-                foreach (string str3klk in str30rr)
+                foreach (string nameGroup in groupNames)
                 {
                     // The returned lines keep the group's code, which is looked up by its name.
                     string CodeGroupBargasht = "";
                     SqlConnection1.Open();
                     SqlCommand sqlCmdCodeGroup = new SqlCommand("Select CodeGroup From Tbl_KalaGroup Where Tbl_KalaGroup.NameGroup=@NameGroup", SqlConnection1);
-                    sqlCmdCodeGroup.Parameters.AddWithValue("@NameGroup", str3klk);
+                    sqlCmdCodeGroup.Parameters.AddWithValue("@NameGroup", nameGroup);
                     IDataReader sqlReaderCodeGroup = sqlCmdCodeGroup.ExecuteReader();
                     while (sqlReaderCodeGroup.Read())
                     {
-                        CodeGroupBargasht = ((IDataRecord)sqlReaderCodeGroup)[0].ToString();
+                        CodeGroupBargasht = sqlReaderCodeGroup[0].ToString();
                     }
                     SqlConnection1.Close();
 
                     //تعیین مبلغ قابل برگشت در کارتکس کالا
 
-                    long RadifMD = 0;
+                    long mablaghResid = 0;
 
 
                     SqlConnection1.Open();
@@ -1274,9 +1272,9 @@ namespace WELSATRA
                     IDataReader dataReader123 = MSSQLCommand12.ExecuteReader();
                     while (dataReader123.Read())
                     {
-                        if (((IDataRecord)dataReader123)[0].ToString() != "0" && ((IDataRecord)dataReader123)[0].ToString() != "")
+                        if (dataReader123[0].ToString() != "0" && dataReader123[0].ToString() != "")
                         {
-                            RadifMD = Convert.ToInt64(((IDataRecord)dataReader123)[0].ToString());
+                            mablaghResid = Convert.ToInt64(dataReader123[0].ToString());
 
                         }
                     }
@@ -1286,7 +1284,7 @@ namespace WELSATRA
 
                     //تعیین تعداد برگشت با تکرار نکردن شماره فاکتور
 
-                    int rd_num = 0;
+                    int tedadResid = 0;
 
 
                     SqlConnection1.Open();
@@ -1295,7 +1293,7 @@ namespace WELSATRA
                     IDataReader dataReaderhgjhg = MSSQLCommand12y.ExecuteReader();
                     while (dataReaderhgjhg.Read())
                     {
-                        rd_num = int.Parse(((IDataRecord)dataReaderhgjhg)[0].ToString());
+                        tedadResid = int.Parse(dataReaderhgjhg[0].ToString());
                     }
                     SqlConnection1.Close();
 
@@ -1308,8 +1306,8 @@ namespace WELSATRA
 
                     SqlConnection1.Open();
                     // Group report rows are matched by name.
-                    SqlCommand cmdfdf = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadResid=N'" + rd_num + "',MablaghResid=N'" + RadifMD + "' WHERE Noe=N'فاکتور برگشت از فروش' AND NameGroupKala=@NameGroupKala ", SqlConnection1);
-                    cmdfdf.Parameters.AddWithValue("@NameGroupKala", str3klk);
+                    SqlCommand cmdfdf = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadResid=N'" + tedadResid + "',MablaghResid=N'" + mablaghResid + "' WHERE Noe=N'فاکتور برگشت از فروش' AND NameGroupKala=@NameGroupKala ", SqlConnection1);
+                    cmdfdf.Parameters.AddWithValue("@NameGroupKala", nameGroup);
                     cmdfdf.ExecuteNonQuery();
                     SqlConnection1.Close();
 
@@ -1319,26 +1317,26 @@ namespace WELSATRA
             // True گزارش تعداد و تعداد گروه کالا تمام کالاها
 
 
-                int Tedadal = 0;
+                int tedadKala = 0;
                 SqlConnection1.Open();
                 SqlCommand sqlCmd01 = new SqlCommand("select count(CodeKala) from Tbl_TarifKala ", SqlConnection1);
                 IDataReader sqlReader01 = sqlCmd01.ExecuteReader();
                 while (sqlReader01.Read())
                 {
-                    Tedadal = int.Parse(((IDataRecord)sqlReader01)[0].ToString());
+                    tedadKala = int.Parse(sqlReader01[0].ToString());
                 }
                 SqlConnection1.Close();
 
-                string[] str30kk = new string[Tedadal];
-                int k4 = 0;
+                string[] kalaNames = new string[tedadKala];
+                int kalaNameIndex = 0;
 
                 SqlConnection1.Open();
                 SqlCommand sqlCmd22 = new SqlCommand("select NameKala from Tbl_TarifKala ", SqlConnection1);
                 IDataReader sqlReader22 = sqlCmd22.ExecuteReader();
                 while (sqlReader22.Read())
                 {
-                    str30kk[k4] = ((IDataRecord)sqlReader22)[0].ToString();
-                    k4 = k4 + 1;
+                    kalaNames[kalaNameIndex] = sqlReader22[0].ToString();
+                    kalaNameIndex = kalaNameIndex + 1;
 
                 }
                 SqlConnection1.Close();
@@ -1355,27 +1353,27 @@ namespace WELSATRA
 
 
 
-                foreach (string str3klk in str30kk)
+                foreach (string nameKala in kalaNames)
                 {
 
 
 
                     //تعیین مبلغ قابل برگشت در کارتکس کالا
 
-                    long RadifMD = 0;
+                    long mablaghResid = 0;
 
 
                     SqlConnection1.Open();
                     // Product report amounts are summed from MNBETHKF by product name. Two
                     // products sharing a name are therefore combined.
                     SqlCommand MSSQLCommand12 = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzFroosh where NameKala=@NameKala ", SqlConnection1);
-                    MSSQLCommand12.Parameters.AddWithValue("@NameKala", str3klk);
+                    MSSQLCommand12.Parameters.AddWithValue("@NameKala", nameKala);
                     IDataReader dataReader123 = MSSQLCommand12.ExecuteReader();
                     while (dataReader123.Read())
                     {
-                        if (((IDataRecord)dataReader123)[0].ToString() != "0" && ((IDataRecord)dataReader123)[0].ToString() != "")
+                        if (dataReader123[0].ToString() != "0" && dataReader123[0].ToString() != "")
                         {
-                            RadifMD = Convert.ToInt64(((IDataRecord)dataReader123)[0].ToString());
+                            mablaghResid = Convert.ToInt64(dataReader123[0].ToString());
 
                         }
                     }
@@ -1385,16 +1383,16 @@ namespace WELSATRA
 
                     //تعیین تعداد برگشت با تکرار نکردن شماره فاکتور
 
-                    int rd_num = 0;
+                    int tedadResid = 0;
 
 
                     SqlConnection1.Open();
                     SqlCommand MSSQLCommand12y = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where NameKala=@NameKala ", SqlConnection1);
-                    MSSQLCommand12y.Parameters.AddWithValue("@NameKala", str3klk);
+                    MSSQLCommand12y.Parameters.AddWithValue("@NameKala", nameKala);
                     IDataReader dataReaderhgjhg = MSSQLCommand12y.ExecuteReader();
                     while (dataReaderhgjhg.Read())
                     {
-                        rd_num = int.Parse(((IDataRecord)dataReaderhgjhg)[0].ToString());
+                        tedadResid = int.Parse(dataReaderhgjhg[0].ToString());
                     }
                     SqlConnection1.Close();
 
@@ -1406,8 +1404,8 @@ namespace WELSATRA
 
 
                     SqlConnection1.Open();
-                    SqlCommand cmdfdf = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadResid=N'" + rd_num + "',MablaghResid=N'" + RadifMD + "' WHERE Noe=N'فاکتور برگشت از فروش' AND NameKala=@NameKala ", SqlConnection1);
-                    cmdfdf.Parameters.AddWithValue("@NameKala", str3klk);
+                    SqlCommand cmdfdf = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadResid=N'" + tedadResid + "',MablaghResid=N'" + mablaghResid + "' WHERE Noe=N'فاکتور برگشت از فروش' AND NameKala=@NameKala ", SqlConnection1);
+                    cmdfdf.Parameters.AddWithValue("@NameKala", nameKala);
                     cmdfdf.ExecuteNonQuery();
                     SqlConnection1.Close();
 
