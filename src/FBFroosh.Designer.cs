@@ -270,13 +270,10 @@ namespace WELSATRA
 				IDataReader dataReader = selectCommand.ExecuteReader();
 				while (dataReader.Read())
 				{
-					RadListDataItemCollection items = this.Txt_Etelaat.Items;
-					RadDropDownList dropDown = this.Txt_Etelaat;
 					string etelaat = "شماره فاکتور " + dataReader[0].ToString() + " تاریخ فاکتور  " + dataReader[1].ToString() + " نرخ پایه " + dataReader[2].ToString() + " نرخ مصرف " + dataReader[3].ToString();
-					string value = etelaat;
-					((Control)dropDown).Text = etelaat;
-					items.Add(value);
-					((Control)this.Txt_NameKala).Text = dataReader[4].ToString();
+					this.Txt_Etelaat.Text = etelaat;
+					this.Txt_Etelaat.Items.Add(etelaat);
+					this.Txt_NameKala.Text = dataReader[4].ToString();
 				}
 				sqlConnection.Close();
 			}
@@ -482,7 +479,7 @@ namespace WELSATRA
 		}
 		private void radMenuItem3_Click(object sender, EventArgs e)
 		{
-			Ashkas obj = new Ashkas
+			Ashkas ashkas = new Ashkas
 			{
 				SERVER = this.SERVER,
 				USER = this.USER,
@@ -490,13 +487,13 @@ namespace WELSATRA
 				BANK = this.BANK,
 				NoeKarbari = "خریدار"
 			};
-			obj.ShowDialog();
-			this.Txt_NameMoshtari.Text = obj.NameShakhs;
-			this.Txt_CodeMoshtari.Text = obj.CodeShakhs;
+			ashkas.ShowDialog();
+			this.Txt_NameMoshtari.Text = ashkas.NameShakhs;
+			this.Txt_CodeMoshtari.Text = ashkas.CodeShakhs;
 		}
 		private void radMenuItem4_Click(object sender, EventArgs e)
 		{
-			Ashkas obj = new Ashkas
+			Ashkas ashkas = new Ashkas
 			{
 				SERVER = this.SERVER,
 				USER = this.USER,
@@ -504,13 +501,13 @@ namespace WELSATRA
 				BANK = this.BANK,
 				NoeKarbari = "فروشنده"
 			};
-			obj.ShowDialog();
-			this.Txt_NameMoshtari.Text = obj.NameShakhs;
-			this.Txt_CodeMoshtari.Text = obj.CodeShakhs;
+			ashkas.ShowDialog();
+			this.Txt_NameMoshtari.Text = ashkas.NameShakhs;
+			this.Txt_CodeMoshtari.Text = ashkas.CodeShakhs;
 		}
 		private void radMenuItem5_Click(object sender, EventArgs e)
 		{
-			Ashkas obj = new Ashkas
+			Ashkas ashkas = new Ashkas
 			{
 				SERVER = this.SERVER,
 				USER = this.USER,
@@ -518,13 +515,13 @@ namespace WELSATRA
 				BANK = this.BANK,
 				NoeKarbari = "پرسنل"
 			};
-			obj.ShowDialog();
-			this.Txt_NameMoshtari.Text = obj.NameShakhs;
-			this.Txt_CodeMoshtari.Text = obj.CodeShakhs;
+			ashkas.ShowDialog();
+			this.Txt_NameMoshtari.Text = ashkas.NameShakhs;
+			this.Txt_CodeMoshtari.Text = ashkas.CodeShakhs;
 		}
 		private void radMenuItem6_Click(object sender, EventArgs e)
 		{
-			Ashkas obj = new Ashkas
+			Ashkas ashkas = new Ashkas
 			{
 				SERVER = this.SERVER,
 				USER = this.USER,
@@ -532,13 +529,13 @@ namespace WELSATRA
 				BANK = this.BANK,
 				NoeKarbari = "سرمایه گذار"
 			};
-			obj.ShowDialog();
-			this.Txt_NameMoshtari.Text = obj.NameShakhs;
-			this.Txt_CodeMoshtari.Text = obj.CodeShakhs;
+			ashkas.ShowDialog();
+			this.Txt_NameMoshtari.Text = ashkas.NameShakhs;
+			this.Txt_CodeMoshtari.Text = ashkas.CodeShakhs;
 		}
 		private void radMenuItem7_Click(object sender, EventArgs e)
 		{
-			Ashkas obj = new Ashkas
+			Ashkas ashkas = new Ashkas
 			{
 				SERVER = this.SERVER,
 				USER = this.USER,
@@ -546,9 +543,9 @@ namespace WELSATRA
 				BANK = this.BANK,
 				NoeKarbari = "سایر"
 			};
-			obj.ShowDialog();
-			this.Txt_NameMoshtari.Text = obj.NameShakhs;
-			this.Txt_CodeMoshtari.Text = obj.CodeShakhs;
+			ashkas.ShowDialog();
+			this.Txt_NameMoshtari.Text = ashkas.NameShakhs;
+			this.Txt_CodeMoshtari.Text = ashkas.CodeShakhs;
 		}
 		private void Txt_ShomareFactorKarid_SelectedValueChanged(object sender, EventArgs e)
 		{
