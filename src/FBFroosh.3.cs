@@ -37,8 +37,7 @@ namespace WELSATRA
                         // Non-numeric text throws and is swallowed, leaving the customer fields
                         // blank.
                         command.Parameters.AddWithValue("@SHfactor", int.Parse(SHfactor).ToString());
-                        IDataReader dataReader;
-                        dataReader = command.ExecuteReader();
+                        IDataReader dataReader = command.ExecuteReader();
                         // If several rows match, the last one read wins. If none match, the boxes
                         // stay as they were.
                         while (dataReader.Read())
@@ -80,8 +79,7 @@ namespace WELSATRA
                         // Only reached when SHfactor is "0". Otherwise the return number box keeps
                         // whatever it already held.
                         SqlCommand command14 = new SqlCommand("SELECT top 1 ShomareFactor FROM Tbl_FactorBargashForoosh ORDER BY id DESC ", connection14);
-                        IDataReader dataReader14;
-                        dataReader14 = command14.ExecuteReader();
+                        IDataReader dataReader14 = command14.ExecuteReader();
                         while (dataReader14.Read())
                         {
                             // The next return number is the ShomareFactor of the row with the
@@ -99,8 +97,7 @@ namespace WELSATRA
                     SqlConnection connection16 = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     connection16.Open();
                     SqlCommand command16 = new SqlCommand("select NAME,FAMILY,CODESHAKHS,ID from Tbl_USER ", connection16);
-                    IDataReader dataReader16;
-                    dataReader16 = command16.ExecuteReader();
+                    IDataReader dataReader16 = command16.ExecuteReader();
 
                     AutoCompleteStringCollection mySource16 = new AutoCompleteStringCollection();
                     while (dataReader16.Read())
@@ -143,8 +140,7 @@ namespace WELSATRA
 
                     SqlCommand command11 = new SqlCommand("select CodeVizitor,NameVizitor,CodeMasool,NameMasool from Tbl_PishFactor where SHfactor=@SHfactor ", connection);
                     command11.Parameters.AddWithValue("@SHfactor", int.Parse(ShomareFactorKarid).ToString());
-                    IDataReader dataReader11;
-                    dataReader11 = command11.ExecuteReader();
+                    IDataReader dataReader11 = command11.ExecuteReader();
                     while (dataReader11.Read())
                     {
                         Txt_CodeMasool.Text = dataReader11[2].ToString();
@@ -159,8 +155,7 @@ namespace WELSATRA
                     // SHfactor. When no row matches, Txt_DTHKF keeps its previous text.
                     SqlCommand command13 = new SqlCommand("select THKFD from Tbl_ForoshKalaha where ShomareFactor=@ShomareFactor ", connection);
                     command13.Parameters.AddWithValue("@ShomareFactor", int.Parse(ShomareFactorKarid).ToString());
-                    IDataReader dataReader13;
-                    dataReader13 = command13.ExecuteReader();
+                    IDataReader dataReader13 = command13.ExecuteReader();
                     while (dataReader13.Read())
                     {
                         Txt_DTHKF.Text = dataReader13[0].ToString();
@@ -173,8 +168,7 @@ namespace WELSATRA
                     // It runs after the manager and visitor query, so the visitor fields here win.
                     SqlCommand command = new SqlCommand("Select CodeShakhs,CodeVizitor,NameVizitor,NameShakhs,Keshvar,Shahr,Shahrestan,Mantaghe,Makan,NameForoshga,NoeFaaliat,Mahale  from Tbl_PishFactor where SHfactor=@SHfactor", connection);
                     command.Parameters.AddWithValue("@SHfactor", int.Parse(ShomareFactorKarid).ToString());
-                    IDataReader dataReader;
-                    dataReader = command.ExecuteReader();
+                    IDataReader dataReader = command.ExecuteReader();
                     while (dataReader.Read())
                     {
                         Txt_CodeVizitor.Text = dataReader[1].ToString();
@@ -199,8 +193,7 @@ namespace WELSATRA
                     // exception skips the remaining steps, including the totals and the invoice
                     // number boxes.
                     command45.Parameters.AddWithValue("@ShomareFactorBargasht", int.Parse(ShomareFactorBargasht).ToString());
-                    IDataReader dataReader45;
-                    dataReader45 = command45.ExecuteReader();
+                    IDataReader dataReader45 = command45.ExecuteReader();
                     while (dataReader45.Read())
                     {
                         Txt_EllatBargasht.Text = dataReader45[0].ToString();
@@ -240,7 +233,7 @@ namespace WELSATRA
                     }
 
 
-                    string Takhfif = "0";
+                    string mablaghTakhfif = "0";
                     // Only a discount percentage other than "0" is applied. The value is the last
                     // THKFD row read for the original invoice, so Txt_DTHKF must already be filled
                     // at this point. Non-numeric text throws, and the empty catch swallows it.
@@ -251,12 +244,11 @@ namespace WELSATRA
                         // fraction is truncated. Example: a return of 12345 at 10 percent gives
                         // 123450 / 100 = 1234, leaving 11111. The product can overflow int for
                         // large totals.
-                        int Temp = (int.Parse(Txt_MablaghBargasht.Text) * int.Parse(Txt_DTHKF.Text) / 100);
-                        Takhfif = Temp.ToString();
-                        Txt_MablaghBargasht.Text = (int.Parse(Txt_MablaghBargasht.Text) - int.Parse(Takhfif)).ToString();
+                        mablaghTakhfif = (int.Parse(Txt_MablaghBargasht.Text) * int.Parse(Txt_DTHKF.Text) / 100).ToString();
+                        Txt_MablaghBargasht.Text = (int.Parse(Txt_MablaghBargasht.Text) - int.Parse(mablaghTakhfif)).ToString();
                         // Keeps the deducted amount in the form's field. When no discount applies,
                         // this.Takhfif is left as it was.
-                        this.Takhfif = int.Parse(Takhfif);
+                        this.Takhfif = int.Parse(mablaghTakhfif);
                     }
                     // نمایش شماره فاکتور
 
@@ -317,9 +309,9 @@ namespace WELSATRA
                 for (int a = 0; a < GV_FactorBargasht.Rows.Count; a++)
                     Txt_MablaghBargasht.Text = (double.Parse(Txt_MablaghBargasht.Text) + double.Parse(GV_FactorBargasht.Rows[a].Cells[23].Value.ToString())).ToString();
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
-                MessageBox.Show(a.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -351,8 +343,7 @@ namespace WELSATRA
                 // An empty or non-numeric code throws inside the try, and the name is left
                 // unchanged.
                 command.Parameters.AddWithValue("@CodeVizitoor", int.Parse(Txt_CodeVizitor.Text).ToString());
-                IDataReader dataReader;
-                dataReader = command.ExecuteReader();
+                IDataReader dataReader = command.ExecuteReader();
                 while (dataReader.Read())
                 {
                     Txt_NameVizitor.Text = dataReader[0].ToString();
@@ -373,8 +364,7 @@ namespace WELSATRA
                 // An exact name match is required. With duplicate names, the last code read wins.
                 SqlCommand command = new SqlCommand("select CodeVizitoor from Tbl_Vizitorha  where NameVizitor=@NameVizitor", connection);
                 command.Parameters.AddWithValue("@NameVizitor", Txt_NameVizitor.Text);
-                IDataReader dataReader;
-                dataReader = command.ExecuteReader();
+                IDataReader dataReader = command.ExecuteReader();
                 while (dataReader.Read())
                 {
                     Txt_CodeVizitor.Text = dataReader[0].ToString();
