@@ -95,10 +95,10 @@ namespace WELSATRA
                     return;
                 }
 
-                double BabmaghjayeBarghashti = 0, MablaghtakhfifBarghashti = 0;
+                double MablaghJayezeBarghashti = 0, MablaghtakhfifBarghashti = 0;
                 string TakhfifSatriBarghashti = "", JayezeBarghashti = "";
                 string MPBARGASHTI = "0", AVARIZBARGASHTI = "0", AFZODEBARGASHTI = "0", HAMLBARGASHTI = "0";
-                int CODEMOSALSALKALA = 0, NERKHPAAYE = 0, MABLAGHSATRI = 0, MABAGHNAKHALES = 0, TEDADPALET = 0, TEDADKARTON = 0, TEDADBASTE = 0, tedadtabdel = 0, TEDADKOL = 0;
+                int CODEMOSALSALKALA = 0, NERKHPAAYE = 0, MABLAGHSATRI = 0, MABLAGHKHALES = 0, TEDADPALET = 0, TEDADKARTON = 0, TEDADBASTE = 0, tedadtabdel = 0, TEDADKOL = 0;
                 string NAMKALA = "";
                 double DarsadTakhfifSatri1 = 0, MablaghTakhfifSatri1 = 0, DarsadTakhfifHajmi1 = 0, MablaghTakhfifHajmi1 = 0, DarsadTakhfifNaghdi1 = 0, MablaghTakhfifNaghdi1 = 0, DarsadJayeze1 = 0, MablaghJayeze1 = 0;
                 double DarsadTakhfifSatri2 = 0, MablaghTakhfifSatri2 = 0, DarsadTakhfifHajmi2 = 0, MablaghTakhfifHajmi2 = 0, DarsadTakhfifNaghdi2 = 0, MablaghTakhfifNaghdi2 = 0, DarsadJayeze2 = 0, MablaghJayeze2 = 0;
@@ -131,7 +131,7 @@ namespace WELSATRA
                             NAMKALA = dr[1].ToString();
                             NERKHPAAYE = int.Parse(dr[2].ToString());
                             MABLAGHSATRI = int.Parse(dr[3].ToString());
-                            MABAGHNAKHALES = int.Parse(dr[4].ToString());
+                            MABLAGHKHALES = int.Parse(dr[4].ToString());
                             MABLAGKOLI = int.Parse(dr[5].ToString());
                             TEDADPALET = int.Parse(dr[6].ToString());
                             TEDADKARTON = int.Parse(dr[7].ToString());
@@ -174,7 +174,7 @@ namespace WELSATRA
                             TEDDFORM.Baste = TEDADBASTE.ToString();
                             TEDDFORM.Tedad = tedadtabdel.ToString();
                             TEDDFORM.TedadKol = TEDADKOL.ToString();
-                            TEDDFORM.MablaghKhales = MABAGHNAKHALES.ToString();
+                            TEDDFORM.MablaghKhales = MABLAGHKHALES.ToString();
                             TEDDFORM.MablaghNaKhales = MABLAGHSATRI.ToString();
                             TEDDFORM.MablaghKoli = MABLAGKOLI.ToString();
                             // amalgar goes in as "3". The grid is only rewritten when the dialog
@@ -213,7 +213,7 @@ namespace WELSATRA
                             // pass) instead of parsing an empty string.
                             if (TEDDFORM.MablaghJayeze != "" && TEDDFORM.MablaghJayeze != "0")
                             {
-                                BabmaghjayeBarghashti = double.Parse(TEDDFORM.MablaghJayeze);
+                                MablaghJayezeBarghashti = double.Parse(TEDDFORM.MablaghJayeze);
                             }
                             TakhfifSatriBarghashti = TEDDFORM.DarsadTakhfifSatri;
                             // The returned row discount amount is always parsed, so an empty value
@@ -262,7 +262,7 @@ namespace WELSATRA
                                 GV_FactorBargasht.SelectedRows[0].Cells[8].Value = Gv_FactorForosh.SelectedRows[0].Cells[8].Value.ToString();
                                 GV_FactorBargasht.SelectedRows[0].Cells[9].Value = MablaghKol;
                                 GV_FactorBargasht.SelectedRows[0].Cells[10].Value = JayezeBarghashti;
-                                GV_FactorBargasht.SelectedRows[0].Cells[11].Value = BabmaghjayeBarghashti;
+                                GV_FactorBargasht.SelectedRows[0].Cells[11].Value = MablaghJayezeBarghashti;
                                 GV_FactorBargasht.SelectedRows[0].Cells[12].Value = TakhfifSatriBarghashti;
                                 GV_FactorBargasht.SelectedRows[0].Cells[13].Value = MablaghtakhfifBarghashti;
                                 GV_FactorBargasht.SelectedRows[0].Cells[14].Value = AvarezD;
@@ -294,7 +294,7 @@ namespace WELSATRA
                             NAMKALA = dr[1].ToString();
                             NERKHPAAYE = int.Parse(dr[2].ToString());
                             MABLAGHSATRI = int.Parse(dr[3].ToString());
-                            MABAGHNAKHALES = int.Parse(dr[4].ToString());
+                            MABLAGHKHALES = int.Parse(dr[4].ToString());
                             MABLAGKOLI = int.Parse(dr[5].ToString());
                             TEDADPALET = int.Parse(dr[6].ToString());
                             TEDADKARTON = int.Parse(dr[7].ToString());
@@ -333,7 +333,7 @@ namespace WELSATRA
                             TEDDFORM.Baste = TEDADBASTE.ToString();
                             TEDDFORM.Tedad = tedadtabdel.ToString();
                             TEDDFORM.TedadKol = TEDADKOL.ToString();
-                            TEDDFORM.MablaghKhales = MABAGHNAKHALES.ToString();
+                            TEDDFORM.MablaghKhales = MABLAGHKHALES.ToString();
                             TEDDFORM.MablaghNaKhales = MABLAGHSATRI.ToString();
                             TEDDFORM.MablaghKoli = MABLAGKOLI.ToString();
                             TEDDFORM.CodeKala = int.Parse(dr[0].ToString());
@@ -362,7 +362,7 @@ namespace WELSATRA
                             JayezeBarghashti = TEDDFORM.DarsadJayeze;
                             if (TEDDFORM.MablaghJayeze != "" && TEDDFORM.MablaghJayeze != "0")
                             {
-                                BabmaghjayeBarghashti = double.Parse(TEDDFORM.MablaghJayeze);
+                                MablaghJayezeBarghashti = double.Parse(TEDDFORM.MablaghJayeze);
                             }
                             TakhfifSatriBarghashti = TEDDFORM.DarsadTakhfifSatri;
                             MablaghtakhfifBarghashti = double.Parse(TEDDFORM.MablaghTakhfifSatri);
@@ -393,7 +393,7 @@ namespace WELSATRA
                                 GV_FactorBargasht.SelectedRows[0].Cells[8].Value = Gv_FactorForosh.SelectedRows[0].Cells[8].Value.ToString();
                                 GV_FactorBargasht.SelectedRows[0].Cells[9].Value = MablaghKol;
                                 GV_FactorBargasht.SelectedRows[0].Cells[10].Value = JayezeBarghashti;
-                                GV_FactorBargasht.SelectedRows[0].Cells[11].Value = BabmaghjayeBarghashti;
+                                GV_FactorBargasht.SelectedRows[0].Cells[11].Value = MablaghJayezeBarghashti;
                                 GV_FactorBargasht.SelectedRows[0].Cells[12].Value = TakhfifSatriBarghashti;
                                 GV_FactorBargasht.SelectedRows[0].Cells[13].Value = MablaghtakhfifBarghashti;
                                 GV_FactorBargasht.SelectedRows[0].Cells[14].Value = AvarezD;
@@ -430,10 +430,10 @@ namespace WELSATRA
                 }
                 con.Close();
             }
-            catch (Exception a)
+            catch (Exception ex)
             {
                 // The full exception text, including the stack, is shown to the user.
-                MessageBox.Show(a.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
