@@ -231,42 +231,42 @@ namespace WELSATRA
                     // other queries treat it as CodeShakhs.
                     cmd.Parameters.AddWithValue("@ID", Txt_CodeMoshtari.Text.ToString());
                     SqlDataReader dr = cmd.ExecuteReader();
-                    string h;
-                    // h is built but then discarded, because the next assignment overwrites the
+                    string noeShakhs;
+                    // noeShakhs is built but then discarded, because the next assignment overwrites the
                     // name without the type suffix. Only MahiatShakhs keeps the type code, which
                     // is the third column, CODESHAKHS.
                     while (dr.Read())
                     {
-                        h = "";
+                        noeShakhs = "";
                         if (dr[2].ToString() == "1")
                         {
-                            h = "بدهکار تجاری";
+                            noeShakhs = "بدهکار تجاری";
                         }
                         if (dr[2].ToString() == "2")
                         {
-                            h = "بدهکار غیر تجاری";
+                            noeShakhs = "بدهکار غیر تجاری";
                         }
                         if (dr[2].ToString() == "3")
                         {
-                            h = "بستانکار تجاری";
+                            noeShakhs = "بستانکار تجاری";
                         }
                         if (dr[2].ToString() == "4")
                         {
-                            h = "بستانکار غیر تجاری";
+                            noeShakhs = "بستانکار غیر تجاری";
                         }
                         if (dr[2].ToString() == "5")
                         {
-                            h = "سرمایه گذاران";
+                            noeShakhs = "سرمایه گذاران";
                         }
                         if (dr[2].ToString() == "6")
                         {
-                            h = "پرسنل";
+                            noeShakhs = "پرسنل";
                         }
                         if (dr[2].ToString() == "7")
                         {
-                            h = "سایر";
+                            noeShakhs = "سایر";
                         }
-                        this.Txt_NameMoshtari.Text = dr[0].ToString() + " " + dr[1].ToString() + "-" + h;
+                        this.Txt_NameMoshtari.Text = dr[0].ToString() + " " + dr[1].ToString() + "-" + noeShakhs;
                         this.Txt_NameMoshtari.Text = dr[0].ToString() + " " + dr[1].ToString();
                         this.MahiatShakhs = dr[2].ToString();
 
@@ -398,14 +398,14 @@ namespace WELSATRA
                     // MOHASEBEJAYEZE is set to "true" here and is never reset in the shown code.
                     // Opening an invoice without bonus lines afterwards leaves it as "true".
                     MOHASEBEJAYEZE = "true";
-                    int countkala = 0;
+                    int countSiasat = 0;
                     int codekala1 = 0;
                     int codekala2 = 0;
                     int codekala3 = 0;
                     int codekala4 = 0;
                     int codekala5 = 0;
                     int codekalajayeze = 0;
-                    int zarib = 0;
+                    int siasatIndex = 0;
 
                     #region ابتدا بررسی می کنیم تعداد ردیف هایی که دارای جایزه می باشند را بدست آوریم
                     con41.Open();
@@ -416,21 +416,21 @@ namespace WELSATRA
                     while (dr61.Read())
                     {
 
-                        countkala = int.Parse(dr61[0].ToString());
+                        countSiasat = int.Parse(dr61[0].ToString());
 
                     }
                     con41.Close();
                     #endregion
                     // If the invoice has rows marked as bonus but none with a policy code, the
                     // rule table stays empty after the delete above.
-                    if (countkala > 0)
+                    if (countSiasat > 0)
                     {
                         #region درصورتی که کالاهای فاکتور جایزه داشته باشند
                         // The array is sized from the COUNT query run earlier on a separate
                         // connection. If rows with a policy code are added between the two
                         // queries, the next loop writes past the end and throws
                         // IndexOutOfRangeException, which the outer catch shows in a message box.
-                        string[] Arrkala = new string[countkala];
+                        string[] codeSiasatha = new string[countSiasat];
 
                         #region انتساب کدهای سیاست جایزه به یک متغیر آرایه ای
                         con41.Open();
@@ -439,8 +439,8 @@ namespace WELSATRA
                         SqlDataReader dr62 = cmd62.ExecuteReader();
                         while (dr62.Read())
                         {
-                            Arrkala[zarib] = dr62[0].ToString();
-                            zarib++;
+                            codeSiasatha[siasatIndex] = dr62[0].ToString();
+                            siasatIndex++;
                         }
                         con41.Close();
                         #endregion
@@ -448,13 +448,13 @@ namespace WELSATRA
                         #region بررسی هر کد سیاست به انفراد
                         // One row is inserted into Tbl_SabtJayeze for each invoice line that has a
                         // policy code. If two lines share a code, the same rule is inserted twice.
-                        foreach (string Codekalakod in Arrkala)
+                        foreach (string codeSiasat in codeSiasatha)
                         {
 
                             #region محاسبه کالاهای جایزه برای هر ردیف
                             con41.Open();
                             SqlCommand cmd64 = new SqlCommand("SELECT CodeKala1,CodeKala2,CodeKala3,CodeKala4,CodeKala5,CodeKalaJayeze FROM Tbl_SiasatForosh where CodeSiasat=@CodeSiasat ", con41);
-                            cmd64.Parameters.AddWithValue("@CodeSiasat", Codekalakod);
+                            cmd64.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                             SqlDataReader dr64 = cmd64.ExecuteReader();
                             bool siasatFound = false;
                             while (dr64.Read())
@@ -478,7 +478,7 @@ namespace WELSATRA
                             // This lookup filters on the policy code and the invoice number, so
                             // JayezeD is the percentage from this invoice's matching row.
                             SqlCommand cmd641 = new SqlCommand("SELECT JayezeD FROM Tbl_PishFactor where CodeSiasat=@CodeSiasat and SHfactor=N'" + int.Parse(Txt_ShomareFactorKarid.Text.ToString()) + "' ", con41);
-                            cmd641.Parameters.AddWithValue("@CodeSiasat", Codekalakod);
+                            cmd641.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                             SqlDataReader dr641 = cmd641.ExecuteReader();
                             while (dr641.Read())
                             {
