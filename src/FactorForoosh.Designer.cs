@@ -105,19 +105,19 @@ namespace WELSATRA
                                 FikharidAsli = int.Parse(DrLef[0].ToString());
                             }
                             ConAnbar.Close();
-                            string DarsadMande = "0";
-                            string DarsadNahai = "0";
+                            string mablaghTakhfif = "0";
+                            string mablaghBaTakhfif = "0";
                             if (Txt_Darsad.Text != "0")
                             {
                                 double MablaghDarsd = Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * (Convert.ToDouble(Txt_Darsad.Text)) / 100;
-                                DarsadMande = MablaghDarsd.ToString();
+                                mablaghTakhfif = MablaghDarsd.ToString();
                                 long MablaghDarsadNahai = (Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(MablaghDarsd));
-                                DarsadNahai = MablaghDarsadNahai.ToString();
+                                mablaghBaTakhfif = MablaghDarsadNahai.ToString();
 
                             }
                             if (Txt_Darsad.Text == "0")
                             {
-                                DarsadNahai = Gv_PishFactor.Rows[i].Cells[22].Value.ToString();
+                                mablaghBaTakhfif = Gv_PishFactor.Rows[i].Cells[22].Value.ToString();
                             }
                             ConAnbar.Open();
                             SqlCommand Cmd55 = new SqlCommand("Update Tbl_PishFactor SET PALET=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[3].Value.ToString()) + "',KARTON=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[4].Value.ToString()) + "',BASTE=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[5].Value.ToString()) + "',Tedad=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[6].Value.ToString()) + "',TedadKhales=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) + "',JayezeM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[10].Value.ToString()) + "',FiMasraf=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[28].Value.ToString()) + "',JayezeD=@JayezeD,NerkhPaye=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[8].Value.ToString()) + "',TakhfifM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[12].Value.ToString()) + "',TakhfifD=@TakhfifD,MablaghKol=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[9].Value.ToString()) + "',MablaghNahaee=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) + "',CodeShakhs=N'" + int.Parse(Txt_CodeShakhs.Text) + "',CodeVizitor=N'" + int.Parse(Txt_CodeVizitor.Text) + "',NameVizitor=@NameVizitor,MablaghKoliKharid=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString()) + "',NameShakhs=@NameShakhs,MandeBedehi=@MandeBedehi,MaliatD=@MaliatD,Maliat=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[16].Value.ToString()) + "',AvarezD=@AvarezD,Avarez=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[14].Value.ToString()) + "',ArzeshAfzoodeD=@ArzeshAfzoodeD,ArzeshAfzoode=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[18].Value.ToString()) + "',HazineHamlD=@HazineHamlD,HazineHaml=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[20].Value.ToString()) + "',Keshvar=@Keshvar,Ostan=@Ostan,Shahr=@Shahr,Shahrestan=@Shahrestan,Mantaghe=@Mantaghe,Makan=@Makan,NameForoshga=@NameForoshga,NoeFaaliat=@NoeFaaliat,Mahale=@Mahale,MTHKF=@MTHKF,MNBETHKF=@MNBETHKF,MablaghKhalesForoosh =N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) * FikharidAsli + "' where  CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "' and SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and Jayeze='-'", ConAnbar);
@@ -140,7 +140,7 @@ namespace WELSATRA
                             Cmd55.Parameters.AddWithValue("@NoeFaaliat", noefaaliat ?? "");
                             Cmd55.Parameters.AddWithValue("@Mahale", mahale ?? "");
                             Cmd55.Parameters.AddWithValue("@MTHKF", Txt_MablaghTHKF.Text);
-                            Cmd55.Parameters.AddWithValue("@MNBETHKF", DarsadNahai);
+                            Cmd55.Parameters.AddWithValue("@MNBETHKF", mablaghBaTakhfif);
                             Cmd55.ExecuteNonQuery();
                             ConAnbar.Close();
                             #endregion
@@ -156,19 +156,19 @@ namespace WELSATRA
                     if (CodeKala1 == 0 && int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) > 0)
                     {
                         #region
-                        string DarsadMande = "0";
-                        string DarsadNahai = "0";
+                        string mablaghTakhfif = "0";
+                        string mablaghBaTakhfif = "0";
                         if (Txt_Darsad.Text != "0")
                         {
                             double MablaghDarsd = Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * (Convert.ToDouble(Txt_Darsad.Text)) / 100;
-                            DarsadMande = MablaghDarsd.ToString();
+                            mablaghTakhfif = MablaghDarsd.ToString();
                             long MablaghDarsadNahai = (Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(MablaghDarsd));
-                            DarsadNahai = MablaghDarsadNahai.ToString();
+                            mablaghBaTakhfif = MablaghDarsadNahai.ToString();
 
                         }
                         if (Txt_Darsad.Text == "0")
                         {
-                            DarsadNahai = Gv_PishFactor.Rows[i].Cells[22].Value.ToString();
+                            mablaghBaTakhfif = Gv_PishFactor.Rows[i].Cells[22].Value.ToString();
                         }
                         Int32.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString());
                         Gv_PishFactor.Rows[i].Cells[2].Value.ToString();
@@ -207,7 +207,7 @@ namespace WELSATRA
                         Int32.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString());
                         Int32.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                         Int32.Parse(Txt_MablaghTHKF.Text);
-                        Int32.Parse(DarsadNahai);
+                        Int32.Parse(mablaghBaTakhfif);
                         Int32.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString());
 
 
@@ -272,7 +272,7 @@ namespace WELSATRA
                         Cmd55.Parameters.AddWithValue("@Column55", SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString());
                         Cmd55.Parameters.AddWithValue("@Column56", SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                         Cmd55.Parameters.AddWithValue("@Column57", SqlDbType.Int).Value = int.Parse(Txt_MablaghTHKF.Text);
-                        Cmd55.Parameters.AddWithValue("@Column58", SqlDbType.Int).Value = int.Parse(DarsadNahai);
+                        Cmd55.Parameters.AddWithValue("@Column58", SqlDbType.Int).Value = int.Parse(mablaghBaTakhfif);
                         Cmd55.Parameters.AddWithValue("@Column59", SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) * int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
 
                         Cmd55.ExecuteNonQuery();
@@ -457,7 +457,7 @@ namespace WELSATRA
                     Cmd1.Parameters.AddWithValue("@Karbar", karbar ?? "");
                     Cmd1.Parameters.AddWithValue("@NameMasoolPakhsh", Txt_NameMasool.Text);
                     Cmd1.Parameters.AddWithValue("@THKFD", Txt_Darsad.Text);
-                    Cmd1.Parameters.AddWithValue("@THKFM", (object)darsad ?? "");
+                    Cmd1.Parameters.AddWithValue("@THKFM", darsad);
                     Cmd1.Parameters.AddWithValue("@DSF", Txt_DSF.Text);
                     Cmd1.Parameters.AddWithValue("@NameHesab", Txt_Namehesab.Text);
                     Cmd1.Parameters.AddWithValue("@Keshvar", keshvar ?? "");
@@ -479,7 +479,7 @@ namespace WELSATRA
                     Cmdup.Parameters.AddWithValue("@Karbar", karbar ?? "");
                     Cmdup.Parameters.AddWithValue("@NameMasoolPakhsh", Txt_NameMasool.Text);
                     Cmdup.Parameters.AddWithValue("@THKFD", Txt_Darsad.Text);
-                    Cmdup.Parameters.AddWithValue("@THKFM", (object)darsad ?? "");
+                    Cmdup.Parameters.AddWithValue("@THKFM", darsad);
                     Cmdup.Parameters.AddWithValue("@DSF", Txt_DSF.Text);
                     Cmdup.Parameters.AddWithValue("@NameHesab", Txt_Namehesab.Text);
 
