@@ -28,18 +28,18 @@ namespace WELSATRA
                 // whole save is refused.
                 SqlCommand cmd11 = new SqlCommand("Select COUNT(ShomareFactor)  FROM Tbl_BaresiFactorForoosh WHERE ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' AND NameAnbardar!=N'-' ", conn);
                 var dr11 = cmd11.ExecuteReader();
-                int k1 = 0;
+                int tedadTaeed = 0;
                 while (dr11.Read())
                 {
-                    // COUNT always returns one row, so k1 is 0 when no approved review row exists.
-                    k1 = int.Parse(dr11[0].ToString());
+                    // COUNT always returns one row, so tedadTaeed is 0 when no approved review row exists.
+                    tedadTaeed = int.Parse(dr11[0].ToString());
 
                 }
                 // Each query opens and closes the same connection. A reader left open would block
                 // the next command on the connection, so every Close must stay paired with its
                 // Open.
                 conn.Close();
-                if (k1 == 0)
+                if (tedadTaeed == 0)
                 {
                     // An empty grid means no invoice lines, so nothing is written at all.
                     if (Gv_PishFactor.Rows.Count == 0)
@@ -63,9 +63,9 @@ namespace WELSATRA
                     var dr3 = cm3.ExecuteReader();
                     while (dr3.Read())
                     {
-                        double masaratt = int.Parse(dr3[0].ToString());
-                        double avarezz = int.Parse(dr3[1].ToString());
-                        double arzesfoodee = int.Parse(dr3[2].ToString());
+                        double maliat = int.Parse(dr3[0].ToString());
+                        double avarez = int.Parse(dr3[1].ToString());
+                        double arzeshAfzoode = int.Parse(dr3[2].ToString());
                         double hazinehaml = int.Parse(dr3[3].ToString());
 
                        
@@ -107,10 +107,10 @@ namespace WELSATRA
                     // this invoice. It stays 0 when no header exists yet.
                     SqlCommand cmdd1 = new SqlCommand("Select ShomareSanad From Tbl_ForoshKalaha Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' ", conn);
                     var drr1 = cmdd1.ExecuteReader();
-                    int Sanadshomaretabtt_t = 0;
+                    int shomareSanadGhabli = 0;
                     while (drr1.Read())
                     {
-                        Sanadshomaretabtt_t = int.Parse(drr1[0].ToString());
+                        shomareSanadGhabli = int.Parse(drr1[0].ToString());
 
                     }
                     conn.Close();
@@ -118,7 +118,7 @@ namespace WELSATRA
                     // Checks whether that document still exists in Table_Asnad. ShomareeSanad1 > 0
                     // means edit the existing document, and 0 means create one through the
                     // Jaygozine_Sanad dialog.
-                    SqlCommand cmd9 = new SqlCommand("Select ShomareSanad From Table_Asnad Where ShomareSanad=N'" + Sanadshomaretabtt_t + "'", conn);
+                    SqlCommand cmd9 = new SqlCommand("Select ShomareSanad From Table_Asnad Where ShomareSanad=N'" + shomareSanadGhabli + "'", conn);
                     var dr9 = cmd9.ExecuteReader();
                     while (dr9.Read())
                     {
@@ -144,7 +144,7 @@ namespace WELSATRA
 
                             // The document date uses the PC calendar, formatted as yyyy/MM/dd with
                             // zero padding, for example 1402/03/07.
-                            string tarikhaslii = PC.GetYear(DateTime.Now).ToString("0000") + "/" + PC.GetMonth(DateTime.Now).ToString("00") + "/" + PC.GetDayOfMonth(DateTime.Now).ToString("00");
+                            string tarikhAsli = PC.GetYear(DateTime.Now).ToString("0000") + "/" + PC.GetMonth(DateTime.Now).ToString("00") + "/" + PC.GetDayOfMonth(DateTime.Now).ToString("00");
                             // Bestankari is the remaining amount plus both discounts. For example,
                             // Mande 1000, darsad 50 and line discount 30 give 1080, so the credit
                             // side equals the debit plus the discounts.
@@ -168,7 +168,7 @@ namespace WELSATRA
                                 CodeShakhs = int.Parse(Txt_CodeShakhs.Text),
                                 Nameshakhs = Txt_NameShakhs1.Text,
                                 Noesanad = "فاکتور فروش",
-                                Tarikh = tarikhaslii,
+                                Tarikh = tarikhAsli,
                             };
 
 
@@ -208,45 +208,45 @@ namespace WELSATRA
                         conn.Open();
                         SqlCommand cmd498 = new SqlCommand("Select ShomareSanad From Tbl_ForoshKalaha Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' ", conn);
                         var dr498 = cmd498.ExecuteReader();
-                        int Sanadshomaretabtt = 0;
+                        int shomareSanadForoosh = 0;
                         while (dr498.Read())
                         {
-                            Sanadshomaretabtt = int.Parse(dr498[0].ToString());
+                            shomareSanadForoosh = int.Parse(dr498[0].ToString());
 
                         }
                         conn.Close();
                         conn.Open();
                         // In Tbl_AddSanad, the debit and credit lines are told apart by which side
                         // is greater than zero. A line whose amount is 0 is never updated here.
-                        SqlCommand cmdd444444 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + int.Parse(Txt_Mande.Text) + "' where ShomareSanad=N'" + Sanadshomaretabtt + "' and Bedehi >0 and NoeSanad=N'فاکتور فروش'", conn);
+                        SqlCommand cmdd444444 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + int.Parse(Txt_Mande.Text) + "' where ShomareSanad=N'" + shomareSanadForoosh + "' and Bedehi >0 and NoeSanad=N'فاکتور فروش'", conn);
                         cmdd444444.ExecuteNonQuery();
                         conn.Close();
                         conn.Open();
-                        SqlCommand cmdd44 = new SqlCommand("update Tbl_AddSanad set Bestankari=N'" + int.Parse(Txt_Mande.Text) + "' where ShomareSanad=N'" + Sanadshomaretabtt + "' and Bestankari >0 and NoeSanad=N'فاکتور فروش'", conn);
+                        SqlCommand cmdd44 = new SqlCommand("update Tbl_AddSanad set Bestankari=N'" + int.Parse(Txt_Mande.Text) + "' where ShomareSanad=N'" + shomareSanadForoosh + "' and Bestankari >0 and NoeSanad=N'فاکتور فروش'", conn);
                         cmdd44.ExecuteNonQuery();
                         conn.Close();
                         conn.Open();
                         // The discount document lines are matched by their NoeSanad text. That
                         // text must match, character for character, what Jaygozine_Sanad wrote.
-                        SqlCommand cmdd4444 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + darsad + "' where ShomareSanad=N'" + Sanadshomaretabtt + "' and Bedehi >0 and NoeSanad=N'تخفیف حجمی کل فاکتور فروش'", conn);
+                        SqlCommand cmdd4444 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + darsad + "' where ShomareSanad=N'" + shomareSanadForoosh + "' and Bedehi >0 and NoeSanad=N'تخفیف حجمی کل فاکتور فروش'", conn);
                         cmdd4444.ExecuteNonQuery();
                         conn.Close();
                         conn.Open();
-                        SqlCommand cmdd44445 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + int.Parse(DarsadTakhfifsatri) + "' where ShomareSanad=N'" + Sanadshomaretabtt + "' and Bedehi >0 and NoeSanad=N'تخفیف حجمی تخفیف سطری فاکتور فروش'", conn);
+                        SqlCommand cmdd44445 = new SqlCommand("update Tbl_AddSanad set Bedehi=N'" + int.Parse(DarsadTakhfifsatri) + "' where ShomareSanad=N'" + shomareSanadForoosh + "' and Bedehi >0 and NoeSanad=N'تخفیف حجمی تخفیف سطری فاکتور فروش'", conn);
                         cmdd44445.ExecuteNonQuery();
                         conn.Close();
                         conn.Open();
                         // Customer ledger rows for the invoice and its two discounts are updated
                         // in step with the document lines above.
-                        SqlCommand cmdd5 = new SqlCommand("UPDATE Tbl_HesabMoshtari SET Bedehi=N'" + int.Parse(Txt_Mande.Text) + "' WHERE ShomareSanad =N'" + Sanadshomaretabtt + "' and ShomareFaktor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and NoeSanad=N'فاکتور فروش'", conn);
+                        SqlCommand cmdd5 = new SqlCommand("UPDATE Tbl_HesabMoshtari SET Bedehi=N'" + int.Parse(Txt_Mande.Text) + "' WHERE ShomareSanad =N'" + shomareSanadForoosh + "' and ShomareFaktor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and NoeSanad=N'فاکتور فروش'", conn);
                         cmdd5.ExecuteNonQuery();
                         conn.Close();
                         conn.Open();
-                        SqlCommand cmdd6 = new SqlCommand("UPDATE Tbl_HesabMoshtari SET Bedehi=N'" + darsad + "' WHERE ShomareSanad =N'" + Sanadshomaretabtt + "' and ShomareFaktor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'and NoeSanad=N'تخفیف حجمی کل فاکتور فروش'", conn);
+                        SqlCommand cmdd6 = new SqlCommand("UPDATE Tbl_HesabMoshtari SET Bedehi=N'" + darsad + "' WHERE ShomareSanad =N'" + shomareSanadForoosh + "' and ShomareFaktor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'and NoeSanad=N'تخفیف حجمی کل فاکتور فروش'", conn);
                         cmdd6.ExecuteNonQuery();
                         conn.Close();
                         conn.Open();
-                        SqlCommand cmdd7 = new SqlCommand("UPDATE Tbl_HesabMoshtari SET Bedehi=N'" + int.Parse(DarsadTakhfifsatri) + "' WHERE ShomareSanad =N'" + Sanadshomaretabtt + "' and ShomareFaktor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and NoeSanad=N'تخفیف حجمی تخفیف سطری فاکتور فروش'", conn);
+                        SqlCommand cmdd7 = new SqlCommand("UPDATE Tbl_HesabMoshtari SET Bedehi=N'" + int.Parse(DarsadTakhfifsatri) + "' WHERE ShomareSanad =N'" + shomareSanadForoosh + "' and ShomareFaktor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and NoeSanad=N'تخفیف حجمی تخفیف سطری فاکتور فروش'", conn);
                         cmdd7.ExecuteNonQuery();
                         conn.Close();
                     }
@@ -255,15 +255,15 @@ namespace WELSATRA
                     // updated in place.
                     SqlCommand cmd6 = new SqlCommand("Select Count(ShomareFactor) From Tbl_ForoshKalaha Where ShomareFactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "'", conn);
                     var dr6 = cmd6.ExecuteReader();
-                    int i6 = 0;
+                    int tedadFactor = 0;
                     while (dr6.Read())
                     {
-                        i6 = int.Parse(dr6[0].ToString());
+                        tedadFactor = int.Parse(dr6[0].ToString());
 
                     }
                     conn.Close();
 
-                    if (i6 == 0)
+                    if (tedadFactor == 0)
                     {
                         conn.Open();
                         // A new header starts as registered for sale and unsettled. HadeMojaz,
@@ -289,7 +289,7 @@ namespace WELSATRA
                         conn.Close();
                     }
 
-                    if (i6 > 0)
+                    if (tedadFactor > 0)
                     {
                         conn.Open();
                         // The update path keeps the original date, document number and status.
@@ -307,11 +307,11 @@ namespace WELSATRA
                         conn.Close();
                     }
 
-                    int ssss1 = 0;
-                    int ssss2 = 0;
-                    double ssss3 = 0;
-                    double ssss4 = 0;
-                    string ssss5 = "";
+                    int sanadCount = 0;
+                    int sanadIndex = 0;
+                    double bedehi = 0;
+                    double bestankari = 0;
+                    string masirSarfasl = "";
                     conn.Open();
                     // Clears all chart-of-accounts totals, then rebuilds them from every
                     // Tbl_AddSanad row. The cost of this grows with the whole ledger, not with
@@ -324,53 +324,53 @@ namespace WELSATRA
                     var dr4 = cmdd44444w.ExecuteReader();
                     while (dr4.Read())
                     {
-                        ssss1 = int.Parse(dr4[0].ToString());
+                        sanadCount = int.Parse(dr4[0].ToString());
 
                     }
                     conn.Close();
                     // The array is sized by the count taken one query earlier. If rows are added
                     // in between, the index loop overruns the array.
-                    string[] sanadvvv = new string[ssss1];
+                    string[] sanadIds = new string[sanadCount];
                     conn.Open();
                     SqlCommand cmdd44444111 = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl,ID from Tbl_AddSanad ", conn);
                     var dr411 = cmdd44444111.ExecuteReader();
                     while (dr411.Read())
                     {
 
-                        sanadvvv[ssss2] = dr411[3].ToString();
-                        ssss2 = ssss2 + 1;
+                        sanadIds[sanadIndex] = dr411[3].ToString();
+                        sanadIndex = sanadIndex + 1;
                     }
                     conn.Close();
-                    foreach (var mman in sanadvvv)
+                    foreach (var sanadId in sanadIds)
                     {
                         conn.Open();
                         SqlCommand cmdd444441 = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl from Tbl_AddSanad where ID=@ID  ", conn);
-                        cmdd444441.Parameters.AddWithValue("@ID", mman);
+                        cmdd444441.Parameters.AddWithValue("@ID", sanadId);
                         var dr111 = cmdd444441.ExecuteReader();
                         while (dr111.Read())
                         {
                             // If an ID no longer exists, the values from the previous row are kept
                             // and posted again.
-                            ssss3 = double.Parse(dr111[0].ToString());
-                            ssss4 = double.Parse(dr111[1].ToString());
-                            ssss5 = dr111[2].ToString();
+                            bedehi = double.Parse(dr111[0].ToString());
+                            bestankari = double.Parse(dr111[1].ToString());
+                            masirSarfasl = dr111[2].ToString();
                         }
                         conn.Close();
                         // MasirSarfasl is split on runs of non-digits, so each account ID in the
                         // path gets the amounts. For example, "3/12/40" posts to accounts 3, 12
                         // and 40.
-                        string[] karrbar = System.Text.RegularExpressions.Regex.Split(ssss5, @"\D+");
-                        foreach (string bbb in karrbar)
+                        string[] sarfaslParts = System.Text.RegularExpressions.Regex.Split(masirSarfasl, @"\D+");
+                        foreach (string sarfaslPart in sarfaslParts)
                         {
-                            if (!string.IsNullOrEmpty(bbb))
+                            if (!string.IsNullOrEmpty(sarfaslPart))
                             {
-                                int i = int.Parse(bbb);
+                                int sarfaslId = int.Parse(sarfaslPart);
                                 conn.Open();
                                 // The amounts are quoted as N'..' and added to numeric columns, so
                                 // SQL Server converts the text implicitly. The two trailing
                                 // updates recompute the signed balances over the whole table after
                                 // each posting.
-                                SqlCommand cmdd444444m = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + ssss3.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + ssss4.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + ssss3.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + ssss4.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + i + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", conn);
+                                SqlCommand cmdd444444m = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + bedehi.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + bestankari.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + bedehi.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + bestankari.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + sarfaslId + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", conn);
                                 cmdd444444m.ExecuteNonQuery();
                                 conn.Close();
                             }
@@ -378,54 +378,54 @@ namespace WELSATRA
                     }
                     for (int i = 0; i <= Gv_PishFactor.RowCount - 1; i++)
                     {
-                        int kko = 0;
-                        int ppnn = 0;
+                        int codeKalaFactor = 0;
+                        int codeKalaJayeze = 0;
                         conn.Open();
                         // Finds whether this product already has a line, not a prize, on the
-                        // invoice. kko is reset for every row, so a miss leaves 0.
+                        // invoice. codeKalaFactor is reset for every row, so a miss leaves 0.
                         SqlCommand cmd7 = new SqlCommand("Select CodeKala From Tbl_PishFactor Where SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "' and Jayeze=N'-'", conn);
                         var dr7 = cmd7.ExecuteReader();
                         while (dr7.Read())
                         {
-                            kko = int.Parse(dr7[0].ToString());
+                            codeKalaFactor = int.Parse(dr7[0].ToString());
 
                         }
                         conn.Close();
                         // A paid line, meaning a final amount in cell 22 greater than 0, that
                         // already exists is updated, not inserted.
-                        if (kko == int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) && int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) > 0)
+                        if (codeKalaFactor == int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) && int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) > 0)
                         {
-                            int FikharidAslikharid = 0;
+                            int fiKharidAsli = 0;
                             conn.Open();
                             SqlCommand cmddc7 = new SqlCommand("Select FikharidAsli From Tbl_Mojoodi_Kalaha Where CodeShenasai=@CodeShenasai", conn);
                             cmddc7.Parameters.AddWithValue("@CodeShenasai", Gv_PishFactor.Rows[i].Cells[23].Value.ToString());
                             var drd7 = cmddc7.ExecuteReader();
                             while (drd7.Read())
                             {
-                                FikharidAslikharid = int.Parse(drd7[0].ToString());
+                                fiKharidAsli = int.Parse(drd7[0].ToString());
 
                             }
                             conn.Close();
-                            string tkhptttak = "0";
-                            string drrrs = "0";
+                            string mablaghTakhfif = "0";
+                            string mablaghBaTakhfif = "0";
                             if (Txt_Darsad.Text != "0")
                             {
                                 // The invoice-level discount percent is applied to the line's
                                 // final amount. For example, 20000 at 5% gives 1000, and the net
                                 // amount is 19000. A fractional result such as "1000.5" is rounded.
-                                tkhptttak = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * Convert.ToDouble(Txt_Darsad.Text)) / 100).ToString();
-                                drrrs = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(Convert.ToDouble(tkhptttak)))).ToString();
+                                mablaghTakhfif = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * Convert.ToDouble(Txt_Darsad.Text)) / 100).ToString();
+                                mablaghBaTakhfif = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(Convert.ToDouble(mablaghTakhfif)))).ToString();
                             }
                             if (Txt_Darsad.Text == "0")
                             {
 
-                                drrrs = Gv_PishFactor.Rows[i].Cells[22].Value.ToString();
+                                mablaghBaTakhfif = Gv_PishFactor.Rows[i].Cells[22].Value.ToString();
                             }
                             conn.Open();
                             // MablaghKhalesForoosh is the net quantity times FikharidAsli from
                             // stock. The filter MablaghNahaee > 0 keeps free-gift lines with
                             // amount 0 from being overwritten.
-                            SqlCommand cmdd31 = new SqlCommand("Update Tbl_PishFactor SET PALET=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[3].Value.ToString()) + "',KARTON=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[4].Value.ToString()) + "',BASTE=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[5].Value.ToString()) + "',Tedad=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[6].Value.ToString()) + "',TedadKhales=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) + "',JayezeM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[10].Value.ToString()) + "',FiMasraf=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[28].Value.ToString()) + "',JayezeD=@JayezeD,NerkhPaye=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[8].Value.ToString()) + "',TakhfifM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[12].Value.ToString()) + "',TakhfifD=@TakhfifD,MablaghKol=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[9].Value.ToString()) + "',MablaghNahaee=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) + "',CodeShakhs=N'" + int.Parse(Txt_CodeShakhs.Text) + "',CodeVizitor=N'" + int.Parse(Txt_CodeVizitor.Text) + "',NameVizitor=@NameVizitor,NameShakhs=@NameShakhs,MandeBedehi=@MandeBedehi,MaliatD=@MaliatD,Maliat=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[16].Value.ToString()) + "',MablaghKoliKharid=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString()) + "',AvarezD=@AvarezD,Avarez=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[14].Value.ToString()) + "',ArzeshAfzoodeD=@ArzeshAfzoodeD,ArzeshAfzoode=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[18].Value.ToString()) + "',HazineHamlD=@HazineHamlD,HazineHaml=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[20].Value.ToString()) + "',Keshvar=@Keshvar,Ostan=@Ostan,Shahr=@Shahr,Shahrestan=@Shahrestan,Mantaghe=@Mantaghe,Makan=@Makan,NameForoshga=@NameForoshga,NoeFaaliat=@NoeFaaliat,Mahale=@Mahale,MTHKF=@MTHKF,MNBETHKF=@MNBETHKF,MablaghKhalesForoosh =N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) * FikharidAslikharid + "' where  CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "' and SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and MablaghNahaee > 0 ", conn);
+                            SqlCommand cmdd31 = new SqlCommand("Update Tbl_PishFactor SET PALET=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[3].Value.ToString()) + "',KARTON=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[4].Value.ToString()) + "',BASTE=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[5].Value.ToString()) + "',Tedad=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[6].Value.ToString()) + "',TedadKhales=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) + "',JayezeM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[10].Value.ToString()) + "',FiMasraf=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[28].Value.ToString()) + "',JayezeD=@JayezeD,NerkhPaye=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[8].Value.ToString()) + "',TakhfifM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[12].Value.ToString()) + "',TakhfifD=@TakhfifD,MablaghKol=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[9].Value.ToString()) + "',MablaghNahaee=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) + "',CodeShakhs=N'" + int.Parse(Txt_CodeShakhs.Text) + "',CodeVizitor=N'" + int.Parse(Txt_CodeVizitor.Text) + "',NameVizitor=@NameVizitor,NameShakhs=@NameShakhs,MandeBedehi=@MandeBedehi,MaliatD=@MaliatD,Maliat=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[16].Value.ToString()) + "',MablaghKoliKharid=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString()) + "',AvarezD=@AvarezD,Avarez=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[14].Value.ToString()) + "',ArzeshAfzoodeD=@ArzeshAfzoodeD,ArzeshAfzoode=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[18].Value.ToString()) + "',HazineHamlD=@HazineHamlD,HazineHaml=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[20].Value.ToString()) + "',Keshvar=@Keshvar,Ostan=@Ostan,Shahr=@Shahr,Shahrestan=@Shahrestan,Mantaghe=@Mantaghe,Makan=@Makan,NameForoshga=@NameForoshga,NoeFaaliat=@NoeFaaliat,Mahale=@Mahale,MTHKF=@MTHKF,MNBETHKF=@MNBETHKF,MablaghKhalesForoosh =N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) * fiKharidAsli + "' where  CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "' and SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and MablaghNahaee > 0 ", conn);
                             cmdd31.Parameters.AddWithValue("@JayezeD", Gv_PishFactor.Rows[i].Cells[11].Value.ToString());
                             cmdd31.Parameters.AddWithValue("@TakhfifD", Gv_PishFactor.Rows[i].Cells[13].Value.ToString());
                             cmdd31.Parameters.AddWithValue("@NameVizitor", Txt_NameVizitor.Text);
@@ -445,32 +445,32 @@ namespace WELSATRA
                             cmdd31.Parameters.AddWithValue("@NoeFaaliat", noefaaliat ?? "");
                             cmdd31.Parameters.AddWithValue("@Mahale", mahale ?? "");
                             cmdd31.Parameters.AddWithValue("@MTHKF", Txt_MablaghTHKF.Text);
-                            cmdd31.Parameters.AddWithValue("@MNBETHKF", drrrs.ToString());
+                            cmdd31.Parameters.AddWithValue("@MNBETHKF", mablaghBaTakhfif.ToString());
                             cmdd31.ExecuteNonQuery();
                             conn.Close();
                         }
                         // A new paid line is inserted. The many locals read below only serve to
                         // make the row data fail to parse before the insert.
-                        if (kko == 0 && int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) > 0)
+                        if (codeKalaFactor == 0 && int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) > 0)
                         {
 
 
-                            string tkhptttak = "0";
-                            string drrrs = "0";
+                            string mablaghTakhfif = "0";
+                            string mablaghBaTakhfif = "0";
 
                             if (Txt_Darsad.Text != "0")
                             {
-                                tkhptttak = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * Convert.ToDouble(Txt_Darsad.Text)) / 100).ToString();
-                                drrrs = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(Convert.ToDouble(tkhptttak)))).ToString();
+                                mablaghTakhfif = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) * Convert.ToDouble(Txt_Darsad.Text)) / 100).ToString();
+                                mablaghBaTakhfif = ((Convert.ToInt64(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) - Convert.ToInt64(Convert.ToDouble(mablaghTakhfif)))).ToString();
                             }
                             if (Txt_Darsad.Text == "0")
                             {
 
-                                drrrs = Gv_PishFactor.Rows[i].Cells[22].Value.ToString();
+                                mablaghBaTakhfif = Gv_PishFactor.Rows[i].Cells[22].Value.ToString();
                             }
 
 
-                            int CodeKAAL = int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString());
+                            int codeKala = int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString());
                             string NameKala = Gv_PishFactor.Rows[i].Cells[2].Value.ToString();
                             string NameAnbarKala = Gv_PishFactor.Rows[i].Cells[26].Value.ToString();
                             string CodeGrohKala = Gv_PishFactor.Rows[i].Cells[25].Value.ToString();
@@ -492,7 +492,7 @@ namespace WELSATRA
                             string CodeShenasai = Gv_PishFactor.Rows[i].Cells[23].Value.ToString();
                             double TakhfifM = Convert.ToInt32(Gv_PishFactor.Rows[i].Cells[12].Value.ToString());
                             string TakhfifD = Gv_PishFactor.Rows[i].Cells[13].Value.ToString();
-                            double MablaghKolxxx = Convert.ToInt32(Gv_PishFactor.Rows[i].Cells[9].Value.ToString());
+                            double mablaghKol = Convert.ToInt32(Gv_PishFactor.Rows[i].Cells[9].Value.ToString());
                             int MablaghNahaee = int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString());
                             int ShomareFactor = int.Parse(Txt_ShomareFactor.Text);
                             int CodeShakhs = int.Parse(Txt_CodeShakhs.Text);
@@ -500,15 +500,15 @@ namespace WELSATRA
                             string NameVizitor = Txt_NameVizitor.Text;
                             string NameShakhs = Txt_NameShakhs1.Text;
                             string MandeBedehi = Txt_MandeBedehi.Text;
-                            int Masrafss = int.Parse(Gv_PishFactor.Rows[i].Cells[28].Value.ToString());
+                            int fiMasraf = int.Parse(Gv_PishFactor.Rows[i].Cells[28].Value.ToString());
                             int CodeMasoolPakhsh = int.Parse(Txt_CodeMasool.Text);
                             string NameMasoolPakhsh = Txt_NameMasool.Text;
                             string NameSiasat = Gv_PishFactor.Rows[i].Cells[24].Value.ToString();
-                            int Fikharidccc = int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString());
-                            int Mojodiccc = int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
+                            int mablaghKoliKharid = int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString());
+                            int fiKharid = int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                             double MablaghTHKF = double.Parse(Txt_MablaghTHKF.Text);
-                            int MNBETHKF = int.Parse(drrrs);
-                            int kooddsiyasat = int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString());
+                            int MNBETHKF = int.Parse(mablaghBaTakhfif);
+                            int tedadKhalesKala = int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString());
 
                             conn.Open();
                             // The parameter order must match the column list exactly. @ColumnN is
@@ -575,7 +575,7 @@ namespace WELSATRA
                             cmd1.Parameters.AddWithValue("@Column55", System.Data.SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString());
                             cmd1.Parameters.AddWithValue("@Column56", System.Data.SqlDbType.Int).Value = int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                             cmd1.Parameters.AddWithValue("@Column57", System.Data.SqlDbType.BigInt).Value = double.Parse(Txt_MablaghTHKF.Text);
-                            cmd1.Parameters.AddWithValue("@Column58", System.Data.SqlDbType.Int).Value = int.Parse(drrrs);
+                            cmd1.Parameters.AddWithValue("@Column58", System.Data.SqlDbType.Int).Value = int.Parse(mablaghBaTakhfif);
                             // The net amount is the line's count times its own lot's purchase price (cell 29).
                             cmd1.Parameters.AddWithValue("@Column59", System.Data.SqlDbType.Int).Value = (int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString())) * int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
                             cmd1.ExecuteNonQuery();
@@ -591,27 +591,27 @@ namespace WELSATRA
                             var dr77 = cmd77.ExecuteReader();
                             while (dr77.Read())
                             {
-                                ppnn = int.Parse(dr77[0].ToString());
+                                codeKalaJayeze = int.Parse(dr77[0].ToString());
 
                             }
                             conn.Close();
-                            if (ppnn == int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) && int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) == 0)
+                            if (codeKalaJayeze == int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) && int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) == 0)
                             {
-                                int FikharidAslikharidkarid = 0;
+                                int fiKharidAsli = 0;
                                 conn.Open();
                                 SqlCommand cmddc7 = new SqlCommand("Select FikharidAsli From Tbl_Mojoodi_Kalaha Where CodeShenasai=@CodeShenasai", conn);
                                 cmddc7.Parameters.AddWithValue("@CodeShenasai", Gv_PishFactor.Rows[i].Cells[23].Value.ToString());
                                 var drd7 = cmddc7.ExecuteReader();
                                 while (drd7.Read())
                                 {
-                                    FikharidAslikharidkarid = int.Parse(drd7[0].ToString());
+                                    fiKharidAsli = int.Parse(drd7[0].ToString());
 
                                 }
                                 conn.Close();
                                 conn.Open();
                                 // Gift lines are updated only where Jayeze matches the marker, so
                                 // the paid line for the same product is untouched.
-                                SqlCommand cmdd31xc = new SqlCommand("Update Tbl_PishFactor SET PALET=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[3].Value.ToString()) + "',KARTON=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[4].Value.ToString()) + "',BASTE=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[5].Value.ToString()) + "',Tedad=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[6].Value.ToString()) + "',TedadKhales=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) + "',JayezeM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[10].Value.ToString()) + "',FiMasraf=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[28].Value.ToString()) + "',JayezeD=@JayezeD,NerkhPaye=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[8].Value.ToString()) + "',TakhfifM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[12].Value.ToString()) + "',TakhfifD=@TakhfifD,MablaghKol=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[9].Value.ToString()) + "',MablaghNahaee=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) + "',CodeShakhs=N'" + int.Parse(Txt_CodeShakhs.Text) + "',CodeVizitor=N'" + int.Parse(Txt_CodeVizitor.Text) + "',NameVizitor=@NameVizitor,NameShakhs=@NameShakhs,MablaghKoliKharid=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString()) + "',MandeBedehi=@MandeBedehi,MaliatD=@MaliatD,Maliat=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[16].Value.ToString()) + "',AvarezD=@AvarezD,Avarez=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[14].Value.ToString()) + "',ArzeshAfzoodeD=@ArzeshAfzoodeD,ArzeshAfzoode=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[18].Value.ToString()) + "',HazineHamlD=@HazineHamlD,HazineHaml=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[20].Value.ToString()) + "',Keshvar=@Keshvar,Ostan=@Ostan,Shahr=@Shahr,Shahrestan=@Shahrestan,Mantaghe=@Mantaghe,Makan=@Makan,NameForoshga=@NameForoshga,NoeFaaliat=@NoeFaaliat,Mahale=@Mahale,MablaghKhalesForoosh =N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) * FikharidAslikharidkarid + "' where  CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "' and SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and Jayeze='جایزه'", conn);
+                                SqlCommand cmdd31xc = new SqlCommand("Update Tbl_PishFactor SET PALET=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[3].Value.ToString()) + "',KARTON=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[4].Value.ToString()) + "',BASTE=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[5].Value.ToString()) + "',Tedad=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[6].Value.ToString()) + "',TedadKhales=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) + "',JayezeM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[10].Value.ToString()) + "',FiMasraf=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[28].Value.ToString()) + "',JayezeD=@JayezeD,NerkhPaye=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[8].Value.ToString()) + "',TakhfifM=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[12].Value.ToString()) + "',TakhfifD=@TakhfifD,MablaghKol=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[9].Value.ToString()) + "',MablaghNahaee=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) + "',CodeShakhs=N'" + int.Parse(Txt_CodeShakhs.Text) + "',CodeVizitor=N'" + int.Parse(Txt_CodeVizitor.Text) + "',NameVizitor=@NameVizitor,NameShakhs=@NameShakhs,MablaghKoliKharid=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString()) + "',MandeBedehi=@MandeBedehi,MaliatD=@MaliatD,Maliat=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[16].Value.ToString()) + "',AvarezD=@AvarezD,Avarez=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[14].Value.ToString()) + "',ArzeshAfzoodeD=@ArzeshAfzoodeD,ArzeshAfzoode=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[18].Value.ToString()) + "',HazineHamlD=@HazineHamlD,HazineHaml=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[20].Value.ToString()) + "',Keshvar=@Keshvar,Ostan=@Ostan,Shahr=@Shahr,Shahrestan=@Shahrestan,Mantaghe=@Mantaghe,Makan=@Makan,NameForoshga=@NameForoshga,NoeFaaliat=@NoeFaaliat,Mahale=@Mahale,MablaghKhalesForoosh =N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString()) * fiKharidAsli + "' where  CodeKala=N'" + int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString()) + "' and SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' and Jayeze='جایزه'", conn);
                                 cmdd31xc.Parameters.AddWithValue("@JayezeD", Gv_PishFactor.Rows[i].Cells[11].Value.ToString());
                                 cmdd31xc.Parameters.AddWithValue("@TakhfifD", Gv_PishFactor.Rows[i].Cells[13].Value.ToString());
                                 cmdd31xc.Parameters.AddWithValue("@NameVizitor", Txt_NameVizitor.Text);
@@ -633,9 +633,9 @@ namespace WELSATRA
                                 cmdd31xc.ExecuteNonQuery();
                                 conn.Close();
                             }
-                            if (ppnn == 0 && int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) == 0)
+                            if (codeKalaJayeze == 0 && int.Parse(Gv_PishFactor.Rows[i].Cells[22].Value.ToString()) == 0)
                             {
-                                int CodeKAAL = int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString());
+                                int codeKala = int.Parse(Gv_PishFactor.Rows[i].Cells[1].Value.ToString());
                                 string NameKala = Gv_PishFactor.Rows[i].Cells[2].Value.ToString();
                                 string PALET = Gv_PishFactor.Rows[i].Cells[3].Value.ToString();
                                 string KARTON = Gv_PishFactor.Rows[i].Cells[4].Value.ToString();
@@ -648,7 +648,7 @@ namespace WELSATRA
                                 string NameKharid = Gv_PishFactor.Rows[i].Cells[23].Value.ToString();
                                 int TakhfifM = Convert.ToInt32(Gv_PishFactor.Rows[i].Cells[12].Value.ToString());
                                 string TakhfifD = Gv_PishFactor.Rows[i].Cells[13].Value.ToString();
-                                int MablaghKolxxx = Convert.ToInt32(Gv_PishFactor.Rows[i].Cells[9].Value.ToString());
+                                int mablaghKol = Convert.ToInt32(Gv_PishFactor.Rows[i].Cells[9].Value.ToString());
                                 int MablaghNahaee = Convert.ToInt32(0);
                                 int ShomareFactor = int.Parse(Txt_ShomareFactor.Text);
                                 int CodeShakhs = int.Parse(Txt_CodeShakhs.Text);
@@ -656,24 +656,24 @@ namespace WELSATRA
                                 string NameVizitor = Txt_NameVizitor.Text;
                                 string NameShakhs = Txt_NameShakhs1.Text;
                                 string MandeBedehi = Txt_MandeBedehi.Text;
-                                int Masrafss = int.Parse(Gv_PishFactor.Rows[i].Cells[28].Value.ToString());
+                                int fiMasraf = int.Parse(Gv_PishFactor.Rows[i].Cells[28].Value.ToString());
                                 int CodeMasoolPakhsh = int.Parse(Txt_CodeMasool.Text);
                                 string NameMasoolPakhsh = Txt_NameMasool.Text;
                                 string NameSiasat = Gv_PishFactor.Rows[i].Cells[24].Value.ToString();
-                                int Fikharidccc = int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString());
-                                int Mojodiccc = int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
-                                int kooddsiyasat = int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString());
+                                int mablaghKoliKharid = int.Parse(Gv_PishFactor.Rows[i].Cells[27].Value.ToString());
+                                int fiKharid = int.Parse(Gv_PishFactor.Rows[i].Cells[29].Value.ToString());
+                                int tedadKhalesKala = int.Parse(Gv_PishFactor.Rows[i].Cells[7].Value.ToString());
 
                                 conn.Open();
-                                // NameSiasatss is read but not used in the insert that follows.
+                                // nerkhSiasat is read but not used in the insert that follows.
                                 SqlCommand cmdddeezagerdan112 = new SqlCommand("select NerkhSiasat FROM Tbl_BaresiSiasat where CodeSiasat1=@CodeSiasat1", conn);
                                 cmdddeezagerdan112.Parameters.AddWithValue("@CodeSiasat1", Gv_PishFactor.Rows[i].Cells[25].Value.ToString());
                                 var drdrrr112 = cmdddeezagerdan112.ExecuteReader();
 
-                                int NameSiasatss = 0;
+                                int nerkhSiasat = 0;
                                 while (drdrrr112.Read())
                                 {
-                                    NameSiasatss = int.Parse(drdrrr112[0].ToString());
+                                    nerkhSiasat = int.Parse(drdrrr112[0].ToString());
 
                                 }
                                 conn.Close();
@@ -747,59 +747,59 @@ namespace WELSATRA
                         }
                     }
                     conn.Open();
-                    int TedadRadifFFF = 0;
-                    int i55 = 0;
+                    int tedadRadif = 0;
+                    int radifIndex = 0;
                     // Re-reads every stored line of the invoice, including rows from earlier
                     // saves. Stock is then reduced by all of them.
                     SqlCommand cmdd8 = new SqlCommand("select count(CodeKala) from Tbl_PishFactor where SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' ", conn);
                     var drrr8 = cmdd8.ExecuteReader();
                     while (drrr8.Read())
                     {
-                        TedadRadifFFF = int.Parse(drrr8[0].ToString());
+                        tedadRadif = int.Parse(drrr8[0].ToString());
 
                     }
                     conn.Close();
 
-                    string[] codekala = new string[TedadRadifFFF];
-                    string[] pallet = new string[TedadRadifFFF];
-                    string[] karton = new string[TedadRadifFFF];
-                    string[] baste = new string[TedadRadifFFF];
-                    string[] tedad = new string[TedadRadifFFF];
-                    string[] tedadkhales = new string[TedadRadifFFF];
-                    string[] codeshenasai = new string[TedadRadifFFF];
-                    string[] codeanbarha = new string[TedadRadifFFF];
-                    string[] Mablaghkhalesforoosh = new string[TedadRadifFFF];
+                    string[] codekala = new string[tedadRadif];
+                    string[] pallet = new string[tedadRadif];
+                    string[] karton = new string[tedadRadif];
+                    string[] baste = new string[tedadRadif];
+                    string[] tedad = new string[tedadRadif];
+                    string[] tedadkhales = new string[tedadRadif];
+                    string[] codeshenasai = new string[tedadRadif];
+                    string[] codeanbarha = new string[tedadRadif];
+                    string[] Mablaghkhalesforoosh = new string[tedadRadif];
                     conn.Open();
                     SqlCommand cmdrrrr8 = new SqlCommand("select CodeKala,PALET,KARTON,BASTE,Tedad,TedadKhales,CodeShenasai1,CodeAnbar,MablaghKhalesForoosh from Tbl_PishFactor where SHfactor=N'" + int.Parse(Txt_ShomareFactor.Text) + "' ", conn);
                     var drrrrr8 = cmdrrrr8.ExecuteReader();
                     while (drrrrr8.Read())
                     {
-                        codekala[i55] = drrrrr8[0].ToString();
-                        pallet[i55] = drrrrr8[1].ToString();
-                        karton[i55] = drrrrr8[2].ToString();
-                        baste[i55] = drrrrr8[3].ToString();
-                        tedad[i55] = drrrrr8[4].ToString();
-                        tedadkhales[i55] = drrrrr8[5].ToString();
-                        codeshenasai[i55] = drrrrr8[6].ToString();
-                        codeanbarha[i55] = drrrrr8[7].ToString();
-                        Mablaghkhalesforoosh[i55] = drrrrr8[8].ToString();
-                        i55 = i55 + 1;
+                        codekala[radifIndex] = drrrrr8[0].ToString();
+                        pallet[radifIndex] = drrrrr8[1].ToString();
+                        karton[radifIndex] = drrrrr8[2].ToString();
+                        baste[radifIndex] = drrrrr8[3].ToString();
+                        tedad[radifIndex] = drrrrr8[4].ToString();
+                        tedadkhales[radifIndex] = drrrrr8[5].ToString();
+                        codeshenasai[radifIndex] = drrrrr8[6].ToString();
+                        codeanbarha[radifIndex] = drrrrr8[7].ToString();
+                        Mablaghkhalesforoosh[radifIndex] = drrrrr8[8].ToString();
+                        radifIndex = radifIndex + 1;
                     }
                     conn.Close();
 
-                    int indexx11 = 0;
-                    foreach (var prdoduct in codeshenasai)
+                    int satrIndex = 0;
+                    foreach (var codeShenasaiSatr in codeshenasai)
                     {
 
                         conn.Open();
                         // Every save subtracts each line's net quantity from Mojoodi again, so
                         // saving an invoice twice reduces stock twice. The output counter is
                         // incremented by one per line.
-                        SqlCommand cmd = new SqlCommand("update Tbl_Mojoodi_Kalaha set Fpalet=Fpalet+N'" + int.Parse(pallet[indexx11]) + "',Fkarton=Fkarton+N'" + int.Parse(karton[indexx11]) + "',Fbaste=Fbaste+N'" + int.Parse(baste[indexx11]) + "',FroshRafte=FroshRafte+N'" + int.Parse(tedad[indexx11]) + "',FTedadKol=FTedadKol+N'" + int.Parse(tedadkhales[indexx11]) + "',Mojoodi=Mojoodi-N'" + int.Parse(tedadkhales[indexx11]) + "',output=output+1,input=input+N'" + int.Parse(Mablaghkhalesforoosh[indexx11]) + "'   where CodeShenasai=@CodeShenasai and CodeKala=N'" + int.Parse(codekala[indexx11]) + "' ", conn);
-                        cmd.Parameters.AddWithValue("@CodeShenasai", prdoduct ?? "");
+                        SqlCommand cmd = new SqlCommand("update Tbl_Mojoodi_Kalaha set Fpalet=Fpalet+N'" + int.Parse(pallet[satrIndex]) + "',Fkarton=Fkarton+N'" + int.Parse(karton[satrIndex]) + "',Fbaste=Fbaste+N'" + int.Parse(baste[satrIndex]) + "',FroshRafte=FroshRafte+N'" + int.Parse(tedad[satrIndex]) + "',FTedadKol=FTedadKol+N'" + int.Parse(tedadkhales[satrIndex]) + "',Mojoodi=Mojoodi-N'" + int.Parse(tedadkhales[satrIndex]) + "',output=output+1,input=input+N'" + int.Parse(Mablaghkhalesforoosh[satrIndex]) + "'   where CodeShenasai=@CodeShenasai and CodeKala=N'" + int.Parse(codekala[satrIndex]) + "' ", conn);
+                        cmd.Parameters.AddWithValue("@CodeShenasai", codeShenasaiSatr ?? "");
                         cmd.ExecuteNonQuery();
                         conn.Close();
-                        indexx11 = indexx11 + 1;
+                        satrIndex = satrIndex + 1;
                     }
                     // The success message is shown before the review and report tables are
                     // refreshed. A failure after it still reaches the catch.
@@ -854,29 +854,29 @@ namespace WELSATRA
 
 
 
-                    int NameS = 0;
-                    int i3 = 0;
+                    int anbarCount = 0;
+                    int anbarIndex = 0;
                     conn.Open();
                     SqlCommand cmddeezagerdan = new SqlCommand("select count(NameAnbar) from Tbl_Anbar ", conn);
                     var drdrrr = cmddeezagerdan.ExecuteReader();
 
                     while (drdrrr.Read())
                     {
-                        NameS = int.Parse(drdrrr[0].ToString());
+                        anbarCount = int.Parse(drdrrr[0].ToString());
 
                     }
                     conn.Close();
                     // This is the same count-then-fill pattern as above. The array length must
                     // equal the number of rows the second query returns.
-                    string[] NameAnbarha = new string[NameS];
+                    string[] NameAnbarha = new string[anbarCount];
                     conn.Open();
                     SqlCommand cmddeezagerdan1 = new SqlCommand("select NameAnbar from Tbl_Anbar ", conn);
                     var drdrrr1 = cmddeezagerdan1.ExecuteReader();
                     while (drdrrr1.Read())
                     {
 
-                        NameAnbarha[i3] = drdrrr1[0].ToString();
-                        i3 = i3 + 1;
+                        NameAnbarha[anbarIndex] = drdrrr1[0].ToString();
+                        anbarIndex = anbarIndex + 1;
                     }
                     conn.Close();
 
@@ -888,26 +888,26 @@ namespace WELSATRA
                     cmdddd8.ExecuteNonQuery();
                     conn.Close();
 
-                    foreach (var mmmmAnbar in NameAnbarha)
+                    foreach (var nameAnbar in NameAnbarha)
                     {
-                        int Codeanbonamlahhd = 0;
+                        int codeAnbar = 0;
                         conn.Open();
                         SqlCommand cm4xpw = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@NameAnbar ", conn);
-                        cm4xpw.Parameters.AddWithValue("@NameAnbar", mmmmAnbar ?? "");
+                        cm4xpw.Parameters.AddWithValue("@NameAnbar", nameAnbar ?? "");
                         var drx11pw = cm4xpw.ExecuteReader();
                         while (drx11pw.Read())
                         {
 
-                            Codeanbonamlahhd = int.Parse(drx11pw[0].ToString());
+                            codeAnbar = int.Parse(drx11pw[0].ToString());
 
                         }
                         conn.Close();
                         conn.Open();
-                        long ddddhe = 0;
+                        long mablaghHavale = 0;
                         // A sales line (ShomareHavale 0) keeps its warehouse's code in CodeAnbar
                         // (cell 26); a dispatch note's line keeps the warehouse's name.
                         SqlCommand cmdSumss = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeAnbar=@CodeAnbar and ShomareHavale=0  ", conn);
-                        cmdSumss.Parameters.AddWithValue("@CodeAnbar", Codeanbonamlahhd.ToString());
+                        cmdSumss.Parameters.AddWithValue("@CodeAnbar", codeAnbar.ToString());
                         var drrr22 = cmdSumss.ExecuteReader();
                         while (drrr22.Read())
                         {
@@ -916,73 +916,73 @@ namespace WELSATRA
                             if (drrr22[0].ToString() != "0" && drrr22[0].ToString() != "")
                             {
 
-                                ddddhe = Convert.ToInt64(drrr22[0].ToString());
+                                mablaghHavale = Convert.ToInt64(drrr22[0].ToString());
                             }
 
                         }
                         conn.Close();
                         conn.Open();
-                        int Codeanbar3434eee = 0;
+                        int codeAnbarGozaresh = 0;
                         SqlCommand cm4xpwr34 = new SqlCommand("select CodeAnbar from Tbl_GozareshAnbar where NameAnbar=@NameAnbar ", conn);
-                        cm4xpwr34.Parameters.AddWithValue("@NameAnbar", mmmmAnbar ?? "");
+                        cm4xpwr34.Parameters.AddWithValue("@NameAnbar", nameAnbar ?? "");
                         var drx11pwr34 = cm4xpwr34.ExecuteReader();
                         while (drx11pwr34.Read())
                         {
 
-                            Codeanbar3434eee = int.Parse(drx11pwr34[0].ToString());
+                            codeAnbarGozaresh = int.Parse(drx11pwr34[0].ToString());
 
                         }
                         conn.Close();
                         conn.Open();
-                        int countkala34r = 0;
+                        int tedadHavale = 0;
                         // The open count is the number of distinct invoices not yet dispatched,
                         // plus the distinct dispatch numbers already issued.
                         SqlCommand cmdddd9ee34ree = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where CodeAnbar=@CodeAnbar and ShomareHavale=0  ", conn);
-                        cmdddd9ee34ree.Parameters.AddWithValue("@CodeAnbar", Codeanbonamlahhd.ToString());
+                        cmdddd9ee34ree.Parameters.AddWithValue("@CodeAnbar", codeAnbar.ToString());
                         var drrrr99ee34ree = cmdddd9ee34ree.ExecuteReader();
                         while (drrrr99ee34ree.Read())
                         {
-                            countkala34r = int.Parse(drrrr99ee34ree[0].ToString());
+                            tedadHavale = int.Parse(drrrr99ee34ree[0].ToString());
 
                         }
                         conn.Close();
                         conn.Open();
                         SqlCommand cmdddd9ee34 = new SqlCommand("select count(DISTINCT ShomareHavale) from Tbl_PishFactor where CodeAnbar=@CodeAnbar and ShomareHavale!=0 ", conn);
-                        cmdddd9ee34.Parameters.AddWithValue("@CodeAnbar", mmmmAnbar ?? "");
+                        cmdddd9ee34.Parameters.AddWithValue("@CodeAnbar", nameAnbar ?? "");
                         var drrrr99ee34 = cmdddd9ee34.ExecuteReader();
                         while (drrrr99ee34.Read())
                         {
-                            countkala34r = countkala34r + int.Parse(drrrr99ee34[0].ToString());
+                            tedadHavale = tedadHavale + int.Parse(drrrr99ee34[0].ToString());
 
                         }
                         conn.Close();
                         conn.Open();
-                        SqlCommand cmdddd8fff = new SqlCommand("UPDATE Tbl_GozareshAnbar SET TedadHavale=N'" + countkala34r + "',MablaghHavale=N'" + ddddhe + "' WHERE Noe=N'فاکتور فروش' AND NameAnbar=@NameAnbar ", conn);
-                        cmdddd8fff.Parameters.AddWithValue("@NameAnbar", mmmmAnbar ?? "");
+                        SqlCommand cmdddd8fff = new SqlCommand("UPDATE Tbl_GozareshAnbar SET TedadHavale=N'" + tedadHavale + "',MablaghHavale=N'" + mablaghHavale + "' WHERE Noe=N'فاکتور فروش' AND NameAnbar=@NameAnbar ", conn);
+                        cmdddd8fff.Parameters.AddWithValue("@NameAnbar", nameAnbar ?? "");
                         cmdddd8fff.ExecuteNonQuery();
                         conn.Close();
 
-                        int drrrr99ee34hgh = 0;
+                        int tedadHavaleAnbar = 0;
                         conn.Open();
                         // GROUP BY with a single filter value yields at most one row. When there
                         // are no rows, the previous value is kept: 0 for the first query, and the
                         // running total for the others.
                         SqlCommand cmdddd9ee34hgh = new SqlCommand("SELECT COUNT(distinct ShomareHavale)AS CodeAnbar FROM Tbl_PishFactor where CodeAnbar=@CodeAnbar and ShomareHavale!=0 GROUP BY CodeAnbar ", conn);
-                        cmdddd9ee34hgh.Parameters.AddWithValue("@CodeAnbar", mmmmAnbar ?? "");
+                        cmdddd9ee34hgh.Parameters.AddWithValue("@CodeAnbar", nameAnbar ?? "");
                         var drrrr99ee34hgg = cmdddd9ee34hgh.ExecuteReader();
                         while (drrrr99ee34hgg.Read())
                         {
-                            drrrr99ee34hgh = int.Parse(drrrr99ee34hgg[0].ToString());
+                            tedadHavaleAnbar = int.Parse(drrrr99ee34hgg[0].ToString());
 
                         }
                         conn.Close();
                         conn.Open();
                         SqlCommand cmdddd9ee34hgd = new SqlCommand("SELECT COUNT(distinct SHfactor)AS CodeAnbar FROM Tbl_PishFactor where CodeAnbar=@CodeAnbar and ShomareHavale=0 GROUP BY CodeAnbar ", conn);
-                        cmdddd9ee34hgd.Parameters.AddWithValue("@CodeAnbar", Codeanbonamlahhd.ToString());
+                        cmdddd9ee34hgd.Parameters.AddWithValue("@CodeAnbar", codeAnbar.ToString());
                         var drrrr99ee34hgf = cmdddd9ee34hgd.ExecuteReader();
                         while (drrrr99ee34hgf.Read())
                         {
-                            drrrr99ee34hgh = drrrr99ee34hgh + int.Parse(drrrr99ee34hgf[0].ToString());
+                            tedadHavaleAnbar = tedadHavaleAnbar + int.Parse(drrrr99ee34hgf[0].ToString());
 
                         }
                         conn.Close();
@@ -990,62 +990,62 @@ namespace WELSATRA
                         // Purchase returns for the warehouse are added to the count stored on
                         // Tbl_Anbar.
                         SqlCommand cmdddd9ee34hgq = new SqlCommand("SELECT COUNT(distinct ShomareFactorBargasht)AS CodeAnbar FROM Tbl_BargashtAzKharid where CodeAnbar=@CodeAnbar GROUP BY CodeAnbar ", conn);
-                        cmdddd9ee34hgq.Parameters.AddWithValue("@CodeAnbar", mmmmAnbar ?? "");
+                        cmdddd9ee34hgq.Parameters.AddWithValue("@CodeAnbar", nameAnbar ?? "");
                         var drrrr99ee34hgw = cmdddd9ee34hgq.ExecuteReader();
                         while (drrrr99ee34hgw.Read())
                         {
-                            drrrr99ee34hgh = drrrr99ee34hgh + int.Parse(drrrr99ee34hgw[0].ToString());
+                            tedadHavaleAnbar = tedadHavaleAnbar + int.Parse(drrrr99ee34hgw[0].ToString());
 
                         }
                         conn.Close();
 
-                        long BBBmablaghkhallllllse = 0;
+                        long mablaghHavaleAnbar = 0;
                         conn.Open();
                         // The warehouse amount comes from moutput in stock, not from invoice
                         // lines. This differs from the Tbl_GozareshAnbar amount above.
-                        SqlCommand cmdSumertr = new SqlCommand("select sum(moutput) from Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + Codeanbonamlahhd + "' " + " ", conn);
+                        SqlCommand cmdSumertr = new SqlCommand("select sum(moutput) from Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + codeAnbar + "' " + " ", conn);
                         var drrserr = cmdSumertr.ExecuteReader();
                         while (drrserr.Read())
                         {
                             if (drrserr[0].ToString() != "" && drrserr[0].ToString() != "0")
                             {
 
-                                BBBmablaghkhallllllse = Convert.ToInt64(drrserr[0].ToString());
+                                mablaghHavaleAnbar = Convert.ToInt64(drrserr[0].ToString());
                             }
 
                         }
                         conn.Close();
 
                         conn.Open();
-                        SqlCommand cmdddd8ff = new SqlCommand("UPDATE Tbl_Anbar SET TedadHavale=N'" + drrrr99ee34hgh + "',MablaghHavale=N'" + BBBmablaghkhallllllse + "' WHERE  CodeAnbar=N'" + Codeanbonamlahhd + "' ", conn);
+                        SqlCommand cmdddd8ff = new SqlCommand("UPDATE Tbl_Anbar SET TedadHavale=N'" + tedadHavaleAnbar + "',MablaghHavale=N'" + mablaghHavaleAnbar + "' WHERE  CodeAnbar=N'" + codeAnbar + "' ", conn);
                         cmdddd8ff.ExecuteNonQuery();
                         conn.Close();
 
-                        int kdt = 0;
-                        int mojjj = 0;
+                        int groupCount = 0;
+                        int groupIndex = 0;
                         conn.Open();
                         SqlCommand cmdkadt = new SqlCommand("select count(CodeGroup) from Tbl_KalaGroup where NameAnbar=@NameAnbar ", conn);
-                        cmdkadt.Parameters.AddWithValue("@NameAnbar", mmmmAnbar ?? "");
+                        cmdkadt.Parameters.AddWithValue("@NameAnbar", nameAnbar ?? "");
                         var drkadt = cmdkadt.ExecuteReader();
                         while (drkadt.Read())
                         {
 
-                            kdt = int.Parse(drkadt[0].ToString());
+                            groupCount = int.Parse(drkadt[0].ToString());
 
                         }
                         conn.Close();
 
-                        string[] arrdmojj = new string[kdt];
+                        string[] groupCodes = new string[groupCount];
                         conn.Open();
                         SqlCommand cmdarrdmojj = new SqlCommand("select CodeGroup from Tbl_KalaGroup where NameAnbar=@NameAnbar ", conn);
-                        cmdarrdmojj.Parameters.AddWithValue("@NameAnbar", mmmmAnbar ?? "");
+                        cmdarrdmojj.Parameters.AddWithValue("@NameAnbar", nameAnbar ?? "");
                         var drarrdmojj = cmdarrdmojj.ExecuteReader();
 
                         while (drarrdmojj.Read())
                         {
 
-                            arrdmojj[mojjj] = drarrdmojj[0].ToString();
-                            mojjj = mojjj + 1;
+                            groupCodes[groupIndex] = drarrdmojj[0].ToString();
+                            groupIndex = groupIndex + 1;
 
 
                         }
@@ -1053,20 +1053,20 @@ namespace WELSATRA
                         conn.Close();
 
 
-                        foreach (var moj in arrdmojj)
+                        foreach (var codeGroup in groupCodes)
                         {
 
-                            long Mablamkhalisfakeg123 = 0;
+                            long mablaghHavaleGroup = 0;
                             conn.Open();
                             // The product group code is parsed as int, so a non-numeric CodeGroup
                             // throws.
-                            SqlCommand cmdSumTYUI = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(moj) + "'  ", conn);
+                            SqlCommand cmdSumTYUI = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(codeGroup) + "'  ", conn);
                             var drrTYUI = cmdSumTYUI.ExecuteReader();
                             while (drrTYUI.Read())
                             {
                                 if (drrTYUI[0].ToString() != "0" && drrTYUI[0].ToString() != "")
                                 {
-                                    Mablamkhalisfakeg123 = Convert.ToInt64(drrTYUI[0].ToString());
+                                    mablaghHavaleGroup = Convert.ToInt64(drrTYUI[0].ToString());
                                 }
 
                             }
@@ -1074,52 +1074,52 @@ namespace WELSATRA
 
 
                             conn.Open();
-                            string namekaalarhelw = "";
-                            SqlCommand cmdjjjRFAva = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(moj) + "' ", conn);
+                            string nameGroup = "";
+                            SqlCommand cmdjjjRFAva = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(codeGroup) + "' ", conn);
                             var drkadtjjjRFAva = cmdjjjRFAva.ExecuteReader();
                             while (drkadtjjjRFAva.Read())
                             {
 
-                                namekaalarhelw = drkadtjjjRFAva[0].ToString();
+                                nameGroup = drkadtjjjRFAva[0].ToString();
 
                             }
                             conn.Close();
                             conn.Open();
-                            int countkalalrdflValhhju = 0;
+                            int tedadHavaleGroup = 0;
                             // A dispatch note's line holds the group's name in CodeGrohKala (the
                             // name looked up just above), a sales line (ShomareHavale 0) its code.
                             // With several warehouses, the last group row read wins.
                             SqlCommand cmddfgjiki243e = new SqlCommand("SELECT COUNT(distinct ShomareHavale)AS CodeAnbar FROM Tbl_PishFactor where CodeGrohKala=@CodeGrohKala and ShomareHavale!=0 GROUP BY CodeAnbar ", conn);
-                            cmddfgjiki243e.Parameters.AddWithValue("@CodeGrohKala", namekaalarhelw);
+                            cmddfgjiki243e.Parameters.AddWithValue("@CodeGrohKala", nameGroup);
                             var drrererrs = cmddfgjiki243e.ExecuteReader();
                             while (drrererrs.Read())
                             {
-                                countkalalrdflValhhju = int.Parse(drrererrs[0].ToString());
+                                tedadHavaleGroup = int.Parse(drrererrs[0].ToString());
 
                             }
                             conn.Close();
                             conn.Open();
                             SqlCommand cmddfgjiki243ere = new SqlCommand("SELECT COUNT(distinct SHfactor)AS CodeAnbar FROM Tbl_PishFactor where CodeGrohKala=@CodeGrohKala and ShomareHavale=0 GROUP BY CodeAnbar ", conn);
-                            cmddfgjiki243ere.Parameters.AddWithValue("@CodeGrohKala", moj);
+                            cmddfgjiki243ere.Parameters.AddWithValue("@CodeGrohKala", codeGroup);
                             var drrererrs1 = cmddfgjiki243ere.ExecuteReader();
                             while (drrererrs1.Read())
                             {
-                                countkalalrdflValhhju = countkalalrdflValhhju + int.Parse(drrererrs1[0].ToString());
+                                tedadHavaleGroup = tedadHavaleGroup + int.Parse(drrererrs1[0].ToString());
 
                             }
                             conn.Close();
                             conn.Open();
                             SqlCommand cmddfgjiki243ereq = new SqlCommand("SELECT COUNT(distinct ShomareFactorBargasht)AS CodeAnbar FROM Tbl_BargashtAzKharid where CodeGrohKala=@CodeGrohKala GROUP BY CodeAnbar ", conn);
-                            cmddfgjiki243ereq.Parameters.AddWithValue("@CodeGrohKala", namekaalarhelw);
+                            cmddfgjiki243ereq.Parameters.AddWithValue("@CodeGrohKala", nameGroup);
                             var drrererrs1q = cmddfgjiki243ereq.ExecuteReader();
                             while (drrererrs1q.Read())
                             {
-                                countkalalrdflValhhju = countkalalrdflValhhju + int.Parse(drrererrs1q[0].ToString());
+                                tedadHavaleGroup = tedadHavaleGroup + int.Parse(drrererrs1q[0].ToString());
 
                             }
                             conn.Close();
                             conn.Open();
-                            SqlCommand cmdddd8ffe = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadHavale=N'" + countkalalrdflValhhju + "',MablaghHavale=N'" + Mablamkhalisfakeg123 + "' WHERE  CodeGroup=N'" + int.Parse(moj) + "' ", conn);
+                            SqlCommand cmdddd8ffe = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadHavale=N'" + tedadHavaleGroup + "',MablaghHavale=N'" + mablaghHavaleGroup + "' WHERE  CodeGroup=N'" + int.Parse(codeGroup) + "' ", conn);
                             cmdddd8ffe.ExecuteNonQuery();
                             conn.Close();
 
@@ -1128,20 +1128,20 @@ namespace WELSATRA
 
 
                     }
-                    int kdt11 = 0;
-                    int mojjj11 = 0;
+                    int groupNameCount = 0;
+                    int groupNameIndex = 0;
                     conn.Open();
                     SqlCommand cmdkadt11 = new SqlCommand("select count(NameGroup) from Tbl_KalaGroup ", conn);
                     var drkadt11 = cmdkadt11.ExecuteReader();
                     while (drkadt11.Read())
                     {
 
-                        kdt11 = int.Parse(drkadt11[0].ToString());
+                        groupNameCount = int.Parse(drkadt11[0].ToString());
 
                     }
                     conn.Close();
 
-                    string[] arrdmojj11 = new string[kdt11];
+                    string[] groupNames = new string[groupNameCount];
                     conn.Open();
                     SqlCommand cmdarrdmojj11 = new SqlCommand("select NameGroup from Tbl_KalaGroup ", conn);
                     var drarrdmojj11 = cmdarrdmojj11.ExecuteReader();
@@ -1149,8 +1149,8 @@ namespace WELSATRA
                     while (drarrdmojj11.Read())
                     {
 
-                        arrdmojj11[mojjj11] = drarrdmojj11[0].ToString();
-                        mojjj11 = mojjj11 + 1;
+                        groupNames[groupNameIndex] = drarrdmojj11[0].ToString();
+                        groupNameIndex = groupNameIndex + 1;
 
 
                     }
@@ -1162,13 +1162,13 @@ namespace WELSATRA
                     cmddddrrr8eeer.ExecuteNonQuery();
                     conn.Close();
 
-                    foreach (var moj111 in arrdmojj11)
+                    foreach (var nameGroupKala in groupNames)
                     {
                         // The sales lines keep the group's code, which is looked up by its name.
                         string CodeGroupForoosh = "";
                         conn.Open();
                         SqlCommand cmdCodeGroupForoosh = new SqlCommand("Select CodeGroup From Tbl_KalaGroup Where Tbl_KalaGroup.NameGroup=@NameGroup", conn);
-                        cmdCodeGroupForoosh.Parameters.AddWithValue("@NameGroup", moj111 ?? "");
+                        cmdCodeGroupForoosh.Parameters.AddWithValue("@NameGroup", nameGroupKala ?? "");
                         var drCodeGroupForoosh = cmdCodeGroupForoosh.ExecuteReader();
                         while (drCodeGroupForoosh.Read())
                         {
@@ -1176,7 +1176,7 @@ namespace WELSATRA
                         }
                         conn.Close();
                         conn.Open();
-                        long ddddheErr = 0;
+                        long mablaghHavale = 0;
                         SqlCommand cmdSumssaer131 = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeGrohKala=@CodeGrohKala and ShomareHavale=0 ", conn);
                         cmdSumssaer131.Parameters.AddWithValue("@CodeGrohKala", CodeGroupForoosh);
                         var drrr22aer131 = cmdSumssaer131.ExecuteReader();
@@ -1185,27 +1185,27 @@ namespace WELSATRA
                             if (drrr22aer131[0].ToString() != "0" && drrr22aer131[0].ToString() != "")
                             {
 
-                                ddddheErr = Convert.ToInt64(drrr22aer131[0].ToString());
+                                mablaghHavale = Convert.ToInt64(drrr22aer131[0].ToString());
                             }
 
                         }
                         conn.Close();
 
-                        int countkalaErr34rrr = 0;
+                        int tedadHavale = 0;
                         conn.Open();
                         SqlCommand cmdddd9eekldkldkrr = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where CodeGrohKala=@CodeGrohKala and ShomareHavale=0 ", conn);
                         cmdddd9eekldkldkrr.Parameters.AddWithValue("@CodeGrohKala", CodeGroupForoosh);
                         var drrrr99eekldkldkrr = cmdddd9eekldkldkrr.ExecuteReader();
                         while (drrrr99eekldkldkrr.Read())
                         {
-                            countkalaErr34rrr = int.Parse(drrrr99eekldkldkrr[0].ToString());
+                            tedadHavale = int.Parse(drrrr99eekldkldkrr[0].ToString());
 
                         }
                         conn.Close();
 
                         conn.Open();
-                        SqlCommand cmdddd8aaaffrr = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadHavale=N'" + countkalaErr34rrr + "',MablaghHavale=N'" + ddddheErr + "' WHERE Noe=N'فاکتور فروش' AND NameGroupKala=@NameGroupKala ", conn);
-                        cmdddd8aaaffrr.Parameters.AddWithValue("@NameGroupKala", moj111 ?? "");
+                        SqlCommand cmdddd8aaaffrr = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadHavale=N'" + tedadHavale + "',MablaghHavale=N'" + mablaghHavale + "' WHERE Noe=N'فاکتور فروش' AND NameGroupKala=@NameGroupKala ", conn);
+                        cmdddd8aaaffrr.Parameters.AddWithValue("@NameGroupKala", nameGroupKala ?? "");
                         cmdddd8aaaffrr.ExecuteNonQuery();
                         conn.Close();
 
@@ -1213,9 +1213,9 @@ namespace WELSATRA
 
 
 
-                    int kdt111 = 0;
-                    int mojjj111 = 0;
-                    int countkamojj = 0;
+                    int kalaCount = 0;
+                    int kalaIndex = 0;
+                    int tedadHavaleKala = 0;
                     conn.Open();
                     // Tbl_KharidKalaha may list the same product many times, so the same
                     // Tbl_TarifKala row can be updated repeatedly with the same values.
@@ -1224,11 +1224,11 @@ namespace WELSATRA
                     while (drkadt111.Read())
                     {
 
-                        kdt111 = int.Parse(drkadt111[0].ToString());
+                        kalaCount = int.Parse(drkadt111[0].ToString());
 
                     }
                     conn.Close();
-                    string[] arrdmojj111 = new string[kdt111];
+                    string[] kalaCodes = new string[kalaCount];
                     conn.Open();
                     SqlCommand cmdarrdmojj111 = new SqlCommand("select CodeKala from Tbl_KharidKalaha ", conn);
                     var drarrdmojj111 = cmdarrdmojj111.ExecuteReader();
@@ -1236,8 +1236,8 @@ namespace WELSATRA
                     while (drarrdmojj111.Read())
                     {
 
-                        arrdmojj111[mojjj111] = drarrdmojj111[0].ToString();
-                        mojjj111 = mojjj111 + 1;
+                        kalaCodes[kalaIndex] = drarrdmojj111[0].ToString();
+                        kalaIndex = kalaIndex + 1;
 
 
                     }
@@ -1247,20 +1247,20 @@ namespace WELSATRA
 
 
 
-                    foreach (var moj1 in arrdmojj111)
+                    foreach (var kalaCode in kalaCodes)
                     {
-                        long Mablamkhalisfakeg = 0;
-                        countkamojj = 0;
+                        long mablaghHavaleKala = 0;
+                        tedadHavaleKala = 0;
                         conn.Open();
                         SqlCommand cmdSumm = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala  ", conn);
-                        cmdSumm.Parameters.AddWithValue("@CodeKala", moj1 ?? "");
+                        cmdSumm.Parameters.AddWithValue("@CodeKala", kalaCode ?? "");
                         var drr35 = cmdSumm.ExecuteReader();
                         while (drr35.Read())
                         {
                             if (drr35[0].ToString() != "0" && drr35[0].ToString() != "")
                             {
 
-                                Mablamkhalisfakeg = Convert.ToInt64(drr35[0].ToString());
+                                mablaghHavaleKala = Convert.ToInt64(drr35[0].ToString());
                             }
 
                         }
@@ -1271,33 +1271,33 @@ namespace WELSATRA
                         // several warehouses, only the last group's count is kept before the next
                         // query adds to it.
                         SqlCommand cmdSumertr22 = new SqlCommand("SELECT COUNT(distinct ShomareHavale)AS CodeAnbar FROM Tbl_PishFactor where CodeKala=@CodeKala and ShomareHavale!=0 GROUP BY CodeAnbar ", conn);
-                        cmdSumertr22.Parameters.AddWithValue("@CodeKala", moj1 ?? "");
+                        cmdSumertr22.Parameters.AddWithValue("@CodeKala", kalaCode ?? "");
                         var drreHavale = cmdSumertr22.ExecuteReader();
                         while (drreHavale.Read())
                         {
-                            countkamojj = int.Parse(drreHavale[0].ToString());
+                            tedadHavaleKala = int.Parse(drreHavale[0].ToString());
 
                         }
                         conn.Close();
 
                         conn.Open();
                         SqlCommand cmdSumertr22t = new SqlCommand("SELECT COUNT(distinct SHfactor)AS CodeAnbar FROM Tbl_PishFactor where CodeKala=@CodeKala and ShomareHavale=0 GROUP BY CodeAnbar ", conn);
-                        cmdSumertr22t.Parameters.AddWithValue("@CodeKala", moj1 ?? "");
+                        cmdSumertr22t.Parameters.AddWithValue("@CodeKala", kalaCode ?? "");
                         var drreHavalet = cmdSumertr22t.ExecuteReader();
                         while (drreHavalet.Read())
                         {
-                            countkamojj = countkamojj + int.Parse(drreHavalet[0].ToString());
+                            tedadHavaleKala = tedadHavaleKala + int.Parse(drreHavalet[0].ToString());
 
                         }
                         conn.Close();
 
                         conn.Open();
                         SqlCommand cmdSumertr22ty = new SqlCommand("SELECT COUNT(distinct ShomareFactorBargasht)AS CodeAnbar FROM Tbl_BargashtAzKharid where CodeKala=@CodeKala GROUP BY CodeAnbar ", conn);
-                        cmdSumertr22ty.Parameters.AddWithValue("@CodeKala", moj1 ?? "");
+                        cmdSumertr22ty.Parameters.AddWithValue("@CodeKala", kalaCode ?? "");
                         var drreHavalety = cmdSumertr22ty.ExecuteReader();
                         while (drreHavalety.Read())
                         {
-                            countkamojj = countkamojj + int.Parse(drreHavalety[0].ToString());
+                            tedadHavaleKala = tedadHavaleKala + int.Parse(drreHavalety[0].ToString());
 
                         }
                         conn.Close();
@@ -1307,8 +1307,8 @@ namespace WELSATRA
 
 
                         conn.Open();
-                        SqlCommand cmdddd8ffee = new SqlCommand("UPDATE Tbl_TarifKala SET TedadHavale=N'" + countkamojj + "',MablaghHavale=N'" + Mablamkhalisfakeg + "' WHERE  CodeKala=@CodeKala ", conn);
-                        cmdddd8ffee.Parameters.AddWithValue("@CodeKala", moj1 ?? "");
+                        SqlCommand cmdddd8ffee = new SqlCommand("UPDATE Tbl_TarifKala SET TedadHavale=N'" + tedadHavaleKala + "',MablaghHavale=N'" + mablaghHavaleKala + "' WHERE  CodeKala=@CodeKala ", conn);
+                        cmdddd8ffee.Parameters.AddWithValue("@CodeKala", kalaCode ?? "");
                         cmdddd8ffee.ExecuteNonQuery();
                         conn.Close();
 
@@ -1316,19 +1316,19 @@ namespace WELSATRA
 
 
 
-                    int kdt1113 = 0;
-                    int mojjj1113 = 0;
+                    int kalaNameCount = 0;
+                    int kalaNameIndex = 0;
                     conn.Open();
                     SqlCommand cmdkadt1113 = new SqlCommand("select count(CodeKala) from Tbl_TarifKala ", conn);
                     var drkadt1113 = cmdkadt1113.ExecuteReader();
                     while (drkadt1113.Read())
                     {
 
-                        kdt1113 = int.Parse(drkadt1113[0].ToString());
+                        kalaNameCount = int.Parse(drkadt1113[0].ToString());
 
                     }
                     conn.Close();
-                    string[] arrdmojj1113 = new string[kdt1113];
+                    string[] kalaNames = new string[kalaNameCount];
                     conn.Open();
                     SqlCommand cmdarrdmojj1113 = new SqlCommand("select NameKala from Tbl_TarifKala ", conn);
                     var drarrdmojj1113 = cmdarrdmojj1113.ExecuteReader();
@@ -1336,8 +1336,8 @@ namespace WELSATRA
                     while (drarrdmojj1113.Read())
                     {
 
-                        arrdmojj1113[mojjj1113] = drarrdmojj1113[0].ToString();
-                        mojjj1113 = mojjj1113 + 1;
+                        kalaNames[kalaNameIndex] = drarrdmojj1113[0].ToString();
+                        kalaNameIndex = kalaNameIndex + 1;
 
 
                     }
@@ -1350,35 +1350,35 @@ namespace WELSATRA
                     cmdddd8ffwere.ExecuteNonQuery();
                     conn.Close();
 
-                    foreach (var moj11143 in arrdmojj1113)
+                    foreach (var nameKala in kalaNames)
                     {
 
 
 
                         conn.Open();
-                        long ddddheEr = 0;
+                        long mablaghHavale = 0;
                         SqlCommand cmdSumsser131 = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where NameKala=@NameKala and ShomareHavale=0 ", conn);
-                        cmdSumsser131.Parameters.AddWithValue("@NameKala", moj11143 ?? "");
+                        cmdSumsser131.Parameters.AddWithValue("@NameKala", nameKala ?? "");
                         var drrr22er131 = cmdSumsser131.ExecuteReader();
                         while (drrr22er131.Read())
                         {
                             if (drrr22er131[0].ToString() != "0" && drrr22er131[0].ToString() != "")
                             {
 
-                                ddddheEr = Convert.ToInt64(drrr22er131[0].ToString());
+                                mablaghHavale = Convert.ToInt64(drrr22er131[0].ToString());
                             }
 
                         }
                         conn.Close();
 
-                        int countkalaEr34rrr = 0;
+                        int tedadHavale = 0;
                         conn.Open();
                         SqlCommand cmdddd9eekldkldkrrr = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where NameKala=@NameKala and ShomareHavale=0 ", conn);
-                        cmdddd9eekldkldkrrr.Parameters.AddWithValue("@NameKala", moj11143 ?? "");
+                        cmdddd9eekldkldkrrr.Parameters.AddWithValue("@NameKala", nameKala ?? "");
                         var drrrr99eekldkldkrrr = cmdddd9eekldkldkrrr.ExecuteReader();
                         while (drrrr99eekldkldkrrr.Read())
                         {
-                            countkalaEr34rrr = int.Parse(drrrr99eekldkldkrrr[0].ToString());
+                            tedadHavale = int.Parse(drrrr99eekldkldkrrr[0].ToString());
 
                         }
                         conn.Close();
@@ -1386,8 +1386,8 @@ namespace WELSATRA
 
 
                         conn.Open();
-                        SqlCommand cmdddd8aaaffrrr = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadHavale=N'" + countkalaEr34rrr + "',MablaghHavale=N'" + ddddheEr + "' WHERE Noe=N'فاکتور فروش' AND NameKala=@NameKala ", conn);
-                        cmdddd8aaaffrrr.Parameters.AddWithValue("@NameKala", moj11143 ?? "");
+                        SqlCommand cmdddd8aaaffrrr = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadHavale=N'" + tedadHavale + "',MablaghHavale=N'" + mablaghHavale + "' WHERE Noe=N'فاکتور فروش' AND NameKala=@NameKala ", conn);
+                        cmdddd8aaaffrrr.Parameters.AddWithValue("@NameKala", nameKala ?? "");
                         cmdddd8aaaffrrr.ExecuteNonQuery();
                         conn.Close();
 
