@@ -138,12 +138,12 @@ namespace WELSATRA
                                 index1++;
                             }
                             Con.Close();
-                            foreach (var post in Code1)
+                            foreach (var codeSiasat in Code1)
                             {
 
                                 Con.Open();
                                 var Cmd3 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat2) FROM Tbl_BaresiSiasat where CodeSiasat2=@CodeSiasat ", Con);
-                                Cmd3.Parameters.AddWithValue("@CodeSiasat", post);
+                                Cmd3.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                 var Reader3 = Cmd3.ExecuteReader();
                                 while (Reader3.Read())
                                 {
@@ -155,7 +155,7 @@ namespace WELSATRA
                                 {
                                     Con.Open();
                                     var Cmd4 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat3) FROM Tbl_BaresiSiasat where CodeSiasat3=@CodeSiasat ", Con);
-                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     var Reader4 = Cmd4.ExecuteReader();
                                     while (Reader4.Read())
                                     {
@@ -167,7 +167,7 @@ namespace WELSATRA
                                     {
                                         Con.Open();
                                         var Cmd5 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat4) FROM Tbl_BaresiSiasat where CodeSiasat4=@CodeSiasat ", Con);
-                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         var Reader5 = Cmd5.ExecuteReader();
                                         while (Reader5.Read())
                                         {
@@ -179,7 +179,7 @@ namespace WELSATRA
                                         {
                                             Con.Open();
                                             var Cmd6 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat5) FROM Tbl_BaresiSiasat where CodeSiasat5=@CodeSiasat ", Con);
-                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             var Reader6 = Cmd6.ExecuteReader();
                                             while (Reader6.Read())
                                             {
@@ -194,7 +194,7 @@ namespace WELSATRA
                                                 " Values(@CodeKala,@MablaghNahaee,@CodeSiasat,N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-')", Con);
                                                 Cmd23.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd23.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd23.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd23.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd23.ExecuteNonQuery();
                                                 Con.Close();
                                             }
@@ -204,7 +204,7 @@ namespace WELSATRA
                                                 var Cmd24 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala1=@CodeKala,MablaghNahaee1=@MablaghNahaee,CodeSiasat1=@CodeSiasat WHERE CodeSiasat5=@CodeSiasat", Con);
                                                 Cmd24.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd24.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd24.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd24.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd24.ExecuteNonQuery();
                                                 Con.Close();
 
@@ -217,7 +217,7 @@ namespace WELSATRA
                                             var Cmd25 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala1=@CodeKala,MablaghNahaee1=@MablaghNahaee,CodeSiasat1=@CodeSiasat WHERE CodeSiasat4=@CodeSiasat", Con);
                                             Cmd25.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                             Cmd25.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                            Cmd25.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd25.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             Cmd25.ExecuteNonQuery();
                                             Con.Close();
 
@@ -230,7 +230,7 @@ namespace WELSATRA
                                         var Cmd25 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala1=@CodeKala,MablaghNahaee1=@MablaghNahaee,CodeSiasat1=@CodeSiasat WHERE CodeSiasat3=@CodeSiasat", Con);
                                         Cmd25.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                         Cmd25.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                        Cmd25.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd25.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         Cmd25.ExecuteNonQuery();
                                         Con.Close();
 
@@ -243,7 +243,7 @@ namespace WELSATRA
                                     var Cmd26 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala1=@CodeKala,MablaghNahaee1=@MablaghNahaee,CodeSiasat1=@CodeSiasat WHERE CodeSiasat2=@CodeSiasat", Con);
                                     Cmd26.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                     Cmd26.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                    Cmd26.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd26.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     Cmd26.ExecuteNonQuery();
                                     Con.Close();
 
@@ -277,12 +277,12 @@ namespace WELSATRA
                                 index2++;
                             }
                             Con.Close();
-                            foreach (var post in Code2)
+                            foreach (var codeSiasat in Code2)
                             {
 
                                 Con.Open();
                                 var Cmd3 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat1) FROM Tbl_BaresiSiasat where CodeSiasat1=@CodeSiasat ", Con);
-                                Cmd3.Parameters.AddWithValue("@CodeSiasat", post);
+                                Cmd3.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                 var Reader3 = Cmd3.ExecuteReader();
                                 while (Reader3.Read())
                                 {
@@ -294,7 +294,7 @@ namespace WELSATRA
                                 {
                                     Con.Open();
                                     var Cmd4 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat3) FROM Tbl_BaresiSiasat where CodeSiasat3=@CodeSiasat ", Con);
-                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     var Reader4 = Cmd4.ExecuteReader();
                                     while (Reader4.Read())
                                     {
@@ -306,7 +306,7 @@ namespace WELSATRA
                                     {
                                         Con.Open();
                                         var Cmd5 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat4) FROM Tbl_BaresiSiasat where CodeSiasat4=@CodeSiasat ", Con);
-                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         var Reader5 = Cmd5.ExecuteReader();
                                         while (Reader5.Read())
                                         {
@@ -318,7 +318,7 @@ namespace WELSATRA
                                         {
                                             Con.Open();
                                             var Cmd6 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat5) FROM Tbl_BaresiSiasat where CodeSiasat5=@CodeSiasat ", Con);
-                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             var Reader6 = Cmd6.ExecuteReader();
                                             while (Reader6.Read())
                                             {
@@ -333,7 +333,7 @@ namespace WELSATRA
                                                 " Values(N'0',N'0',N'-',@CodeKala,@MablaghNahaee,@CodeSiasat,N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-')", Con);
                                                 Cmd27.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd27.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd27.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd27.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd27.ExecuteNonQuery();
                                                 Con.Close();
                                             }
@@ -343,7 +343,7 @@ namespace WELSATRA
                                                 var Cmd28 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala2=@CodeKala,MablaghNahaee2=@MablaghNahaee,CodeSiasat2=@CodeSiasat WHERE CodeSiasat5=@CodeSiasat", Con);
                                                 Cmd28.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd28.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd28.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd28.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd28.ExecuteNonQuery();
                                                 Con.Close();
 
@@ -355,7 +355,7 @@ namespace WELSATRA
                                             var Cmd29 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala2=@CodeKala,MablaghNahaee2=@MablaghNahaee,CodeSiasat2=@CodeSiasat WHERE CodeSiasat4=@CodeSiasat", Con);
                                             Cmd29.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                             Cmd29.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                            Cmd29.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd29.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             Cmd29.ExecuteNonQuery();
                                             Con.Close();
 
@@ -367,7 +367,7 @@ namespace WELSATRA
                                         var Cmd30 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala2=@CodeKala,MablaghNahaee2=@MablaghNahaee,CodeSiasat2=@CodeSiasat WHERE CodeSiasat3=@CodeSiasat", Con);
                                         Cmd30.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                         Cmd30.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                        Cmd30.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd30.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         Cmd30.ExecuteNonQuery();
                                         Con.Close();
 
@@ -379,7 +379,7 @@ namespace WELSATRA
                                     var Cmd31 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala2=@CodeKala,MablaghNahaee2=@MablaghNahaee,CodeSiasat2=@CodeSiasat WHERE CodeSiasat1=@CodeSiasat", Con);
                                     Cmd31.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                     Cmd31.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                    Cmd31.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd31.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     Cmd31.ExecuteNonQuery();
                                     Con.Close();
 
@@ -415,12 +415,12 @@ namespace WELSATRA
                                 index3++;
                             }
                             Con.Close();
-                            foreach (var post in Code3)
+                            foreach (var codeSiasat in Code3)
                             {
 
                                 Con.Open();
                                 var Cmd3 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat2) FROM Tbl_BaresiSiasat where CodeSiasat2=@CodeSiasat ", Con);
-                                Cmd3.Parameters.AddWithValue("@CodeSiasat", post);
+                                Cmd3.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                 var Reader3 = Cmd3.ExecuteReader();
                                 while (Reader3.Read())
                                 {
@@ -432,7 +432,7 @@ namespace WELSATRA
                                 {
                                     Con.Open();
                                     var Cmd4 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat1) FROM Tbl_BaresiSiasat where CodeSiasat1=@CodeSiasat ", Con);
-                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     var Reader4 = Cmd4.ExecuteReader();
                                     while (Reader4.Read())
                                     {
@@ -444,7 +444,7 @@ namespace WELSATRA
                                     {
                                         Con.Open();
                                         var Cmd5 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat4) FROM Tbl_BaresiSiasat where CodeSiasat4=@CodeSiasat ", Con);
-                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         var Reader5 = Cmd5.ExecuteReader();
                                         while (Reader5.Read())
                                         {
@@ -456,7 +456,7 @@ namespace WELSATRA
                                         {
                                             Con.Open();
                                             var Cmd6 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat5) FROM Tbl_BaresiSiasat where CodeSiasat5=@CodeSiasat ", Con);
-                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             var Reader6 = Cmd6.ExecuteReader();
                                             while (Reader6.Read())
                                             {
@@ -471,7 +471,7 @@ namespace WELSATRA
                                                 " Values(N'0',N'0',N'-',N'0',N'0',N'-',@CodeKala,@MablaghNahaee,@CodeSiasat,N'0',N'0',N'-',N'0',N'0',N'-')", Con);
                                                 Cmd32.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd32.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd32.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd32.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd32.ExecuteNonQuery();
                                                 Con.Close();
                                             }
@@ -481,7 +481,7 @@ namespace WELSATRA
                                                 var Cmd33 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala3=@CodeKala,MablaghNahaee3=@MablaghNahaee,CodeSiasat3=@CodeSiasat WHERE CodeSiasat5=@CodeSiasat", Con);
                                                 Cmd33.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd33.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd33.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd33.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd33.ExecuteNonQuery();
                                                 Con.Close();
 
@@ -493,7 +493,7 @@ namespace WELSATRA
                                             var Cmd34 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala3=@CodeKala,MablaghNahaee3=@MablaghNahaee,CodeSiasat3=@CodeSiasat WHERE CodeSiasat4=@CodeSiasat", Con);
                                             Cmd34.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                             Cmd34.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                            Cmd34.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd34.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             Cmd34.ExecuteNonQuery();
                                             Con.Close();
 
@@ -505,7 +505,7 @@ namespace WELSATRA
                                         var Cmd35 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala3=@CodeKala,MablaghNahaee3=@MablaghNahaee,CodeSiasat3=@CodeSiasat WHERE CodeSiasat1=@CodeSiasat", Con);
                                         Cmd35.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                         Cmd35.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                        Cmd35.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd35.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         Cmd35.ExecuteNonQuery();
                                         Con.Close();
 
@@ -517,7 +517,7 @@ namespace WELSATRA
                                     var Cmd36 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala3=@CodeKala,MablaghNahaee3=@MablaghNahaee,CodeSiasat3=@CodeSiasat WHERE CodeSiasat2=@CodeSiasat", Con);
                                     Cmd36.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                     Cmd36.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                    Cmd36.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd36.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     Cmd36.ExecuteNonQuery();
                                     Con.Close();
 
@@ -551,12 +551,12 @@ namespace WELSATRA
                                 index4++;
                             }
                             Con.Close();
-                            foreach (var post in Code4)
+                            foreach (var codeSiasat in Code4)
                             {
 
                                 Con.Open();
                                 var Cmd3 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat2) FROM Tbl_BaresiSiasat where CodeSiasat2=@CodeSiasat ", Con);
-                                Cmd3.Parameters.AddWithValue("@CodeSiasat", post);
+                                Cmd3.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                 var Reader3 = Cmd3.ExecuteReader();
                                 while (Reader3.Read())
                                 {
@@ -568,7 +568,7 @@ namespace WELSATRA
                                 {
                                     Con.Open();
                                     var Cmd4 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat1) FROM Tbl_BaresiSiasat where CodeSiasat1=@CodeSiasat ", Con);
-                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     var Reader4 = Cmd4.ExecuteReader();
                                     while (Reader4.Read())
                                     {
@@ -580,7 +580,7 @@ namespace WELSATRA
                                     {
                                         Con.Open();
                                         var Cmd5 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat3) FROM Tbl_BaresiSiasat where CodeSiasat3=@CodeSiasat ", Con);
-                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         var Reader5 = Cmd5.ExecuteReader();
                                         while (Reader5.Read())
                                         {
@@ -592,7 +592,7 @@ namespace WELSATRA
                                         {
                                             Con.Open();
                                             var Cmd6 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat5) FROM Tbl_BaresiSiasat where CodeSiasat5=@CodeSiasat ", Con);
-                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             var Reader6 = Cmd6.ExecuteReader();
                                             while (Reader6.Read())
                                             {
@@ -607,7 +607,7 @@ namespace WELSATRA
                                                 " Values(N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-',@CodeKala,@MablaghNahaee,@CodeSiasat,N'0',N'0',N'-')", Con);
                                                 Cmd37.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd37.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd37.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd37.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd37.ExecuteNonQuery();
                                                 Con.Close();
                                             }
@@ -617,7 +617,7 @@ namespace WELSATRA
                                                 var Cmd38 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala4=@CodeKala,MablaghNahaee4=@MablaghNahaee,CodeSiasat4=@CodeSiasat WHERE CodeSiasat5=@CodeSiasat", Con);
                                                 Cmd38.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd38.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd38.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd38.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd38.ExecuteNonQuery();
                                                 Con.Close();
 
@@ -629,7 +629,7 @@ namespace WELSATRA
                                             var Cmd39 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala4=@CodeKala,MablaghNahaee4=@MablaghNahaee,CodeSiasat4=@CodeSiasat WHERE CodeSiasat3=@CodeSiasat", Con);
                                             Cmd39.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                             Cmd39.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                            Cmd39.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd39.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             Cmd39.ExecuteNonQuery();
                                             Con.Close();
 
@@ -641,7 +641,7 @@ namespace WELSATRA
                                         var Cmd40 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala4=@CodeKala,MablaghNahaee4=@MablaghNahaee,CodeSiasat4=@CodeSiasat WHERE CodeSiasat1=@CodeSiasat", Con);
                                         Cmd40.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                         Cmd40.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                        Cmd40.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd40.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         Cmd40.ExecuteNonQuery();
                                         Con.Close();
 
@@ -653,7 +653,7 @@ namespace WELSATRA
                                     var Cmd41 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala4=@CodeKala,MablaghNahaee4=@MablaghNahaee,CodeSiasat4=@CodeSiasat WHERE CodeSiasat2=@CodeSiasat", Con);
                                     Cmd41.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                     Cmd41.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                    Cmd41.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd41.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     Cmd41.ExecuteNonQuery();
                                     Con.Close();
 
@@ -686,12 +686,12 @@ namespace WELSATRA
                                 index5++;
                             }
                             Con.Close();
-                            foreach (var post in Code5)
+                            foreach (var codeSiasat in Code5)
                             {
 
                                 Con.Open();
                                 var Cmd3 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat2) FROM Tbl_BaresiSiasat where CodeSiasat2=@CodeSiasat ", Con);
-                                Cmd3.Parameters.AddWithValue("@CodeSiasat", post);
+                                Cmd3.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                 var Reader3 = Cmd3.ExecuteReader();
                                 while (Reader3.Read())
                                 {
@@ -703,7 +703,7 @@ namespace WELSATRA
                                 {
                                     Con.Open();
                                     var Cmd4 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat1) FROM Tbl_BaresiSiasat where CodeSiasat1=@CodeSiasat ", Con);
-                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd4.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     var Reader4 = Cmd4.ExecuteReader();
                                     while (Reader4.Read())
                                     {
@@ -715,7 +715,7 @@ namespace WELSATRA
                                     {
                                         Con.Open();
                                         var Cmd5 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat3) FROM Tbl_BaresiSiasat where CodeSiasat3=@CodeSiasat ", Con);
-                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd5.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         var Reader5 = Cmd5.ExecuteReader();
                                         while (Reader5.Read())
                                         {
@@ -727,7 +727,7 @@ namespace WELSATRA
                                         {
                                             Con.Open();
                                             var Cmd6 = new System.Data.SqlClient.SqlCommand("SELECT COUNT(CodeSiasat4) FROM Tbl_BaresiSiasat where CodeSiasat4=@CodeSiasat ", Con);
-                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd6.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             var Reader6 = Cmd6.ExecuteReader();
                                             while (Reader6.Read())
                                             {
@@ -742,7 +742,7 @@ namespace WELSATRA
                                                 " Values(N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-',N'0',N'0',N'-',@CodeKala,@MablaghNahaee,@CodeSiasat)", Con);
                                                 Cmd42.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd42.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd42.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd42.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd42.ExecuteNonQuery();
                                                 Con.Close();
                                             }
@@ -752,7 +752,7 @@ namespace WELSATRA
                                                 var Cmd43 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala5=@CodeKala,MablaghNahaee5=@MablaghNahaee,CodeSiasat5=@CodeSiasat WHERE CodeSiasat4=@CodeSiasat", Con);
                                                 Cmd43.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                                 Cmd43.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                                Cmd43.Parameters.AddWithValue("@CodeSiasat", post);
+                                                Cmd43.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                                 Cmd43.ExecuteNonQuery();
                                                 Con.Close();
 
@@ -764,7 +764,7 @@ namespace WELSATRA
                                             var Cmd44 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala5=@CodeKala,MablaghNahaee5=@MablaghNahaee,CodeSiasat5=@CodeSiasat WHERE CodeSiasat3=@CodeSiasat", Con);
                                             Cmd44.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                             Cmd44.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                            Cmd44.Parameters.AddWithValue("@CodeSiasat", post);
+                                            Cmd44.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                             Cmd44.ExecuteNonQuery();
                                             Con.Close();
 
@@ -776,7 +776,7 @@ namespace WELSATRA
                                         var Cmd45 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala5=@CodeKala,MablaghNahaee5=@MablaghNahaee,CodeSiasat5=@CodeSiasat WHERE CodeSiasat1=@CodeSiasat", Con);
                                         Cmd45.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                         Cmd45.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                        Cmd45.Parameters.AddWithValue("@CodeSiasat", post);
+                                        Cmd45.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                         Cmd45.ExecuteNonQuery();
                                         Con.Close();
 
@@ -788,7 +788,7 @@ namespace WELSATRA
                                     var Cmd46 = new System.Data.SqlClient.SqlCommand("update Tbl_BaresiSiasat set CodeKala5=@CodeKala,MablaghNahaee5=@MablaghNahaee,CodeSiasat5=@CodeSiasat WHERE CodeSiasat2=@CodeSiasat", Con);
                                     Cmd46.Parameters.AddWithValue("@CodeKala", int.Parse(Gv_PishFactor.SelectedRows[0].Cells[1].Value.ToString()).ToString());
                                     Cmd46.Parameters.AddWithValue("@MablaghNahaee", long.Parse(Txt_MablaghNahaee.Text).ToString());
-                                    Cmd46.Parameters.AddWithValue("@CodeSiasat", post);
+                                    Cmd46.Parameters.AddWithValue("@CodeSiasat", codeSiasat);
                                     Cmd46.ExecuteNonQuery();
                                     Con.Close();
 
@@ -929,10 +929,9 @@ namespace WELSATRA
                     JameFactor();
                     if (Txt_Darsad.Text != "0")
                     {
-                        string darsad;
-                        darsad = "0";
-                        darsad = ((Convert.ToInt64(Txt_Mande.Text)) * Convert.ToDouble(Txt_Darsad.Text) / 100).ToString();
-                        Txt_Mande.Text = (Convert.ToInt64(Txt_Mande.Text) - Convert.ToInt64(Convert.ToDouble(darsad))).ToString();
+                        string mablaghTakhfif = "0";
+                        mablaghTakhfif = ((Convert.ToInt64(Txt_Mande.Text)) * Convert.ToDouble(Txt_Darsad.Text) / 100).ToString();
+                        Txt_Mande.Text = (Convert.ToInt64(Txt_Mande.Text) - Convert.ToInt64(Convert.ToDouble(mablaghTakhfif))).ToString();
                     }
                 }
             }
