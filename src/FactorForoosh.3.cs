@@ -401,8 +401,8 @@ namespace WELSATRA
                     {
                         // Parsing drops leading zeros, so "007" becomes "7". A run longer than the
                         // int range throws OverflowException, which the catch below reports.
-                        int i = int.Parse(value);
-                        Txt_CodeShakhs.Text = i.ToString();
+                        int codeShakhs = int.Parse(value);
+                        Txt_CodeShakhs.Text = codeShakhs.ToString();
                     }
                 }
             }
