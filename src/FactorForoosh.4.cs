@@ -146,20 +146,19 @@ namespace WELSATRA
             {
                 // Any parse failure or missing token is swallowed, so the fields keep whatever
                 // values they held before.
-                string[] MyChar = new string[1];
-                MyChar = Txt_Kala.Text.Split(' ');
+                string[] parts = Txt_Kala.Text.Split(' ');
                 // Token positions come from splitting the batch line built in radMenuItem11_Click
                 // and radMenuItem12_Click on single spaces, so the double spaces in that layout
                 // produce empty tokens that still count. Changing any label or spacing in that
                 // line shifts the indices 9, 15, 21, 27, 34 and 38 read here.
-                int NerkhPaye = int.Parse(MyChar[15]);
-                int Mojoodi = int.Parse(MyChar[27]);
+                int NerkhPaye = int.Parse(parts[15]);
+                int Mojoodi = int.Parse(parts[27]);
                 Txt_Mojoodi.Text = Mojoodi.ToString();
                 Txt_NerkhPaye.Text = NerkhPaye.ToString();
-                Txt_VipCode = MyChar[34];
-                MablaghKhalesKarid =int.Parse(MyChar[38]);
-                FiKharid = int.Parse(MyChar[9]);
-                Txt_Fimasraf.Text = MyChar[21];
+                Txt_VipCode = parts[34];
+                MablaghKhalesKarid =int.Parse(parts[38]);
+                FiKharid = int.Parse(parts[9]);
+                Txt_Fimasraf.Text = parts[21];
 
             }
             catch
@@ -417,15 +416,14 @@ namespace WELSATRA
             try
             {
 
-                string[] MyChar = new string[1];
                 // The policy text is read by space-separated positions 8, 12, 16 and 20, so its
                 // wording and spacing must stay fixed.
-                MyChar = MatnSiasat.Split(' ');
+                string[] parts = MatnSiasat.Split(' ');
 
-                Txt_KartomJ.Text = MyChar[8];
-                Txt_BasteJ.Text = MyChar[12];
-                Txt_TedadJ.Text = MyChar[16];
-                Txt_TedadkolJ.Text = MyChar[20];
+                Txt_KartomJ.Text = parts[8];
+                Txt_BasteJ.Text = parts[12];
+                Txt_TedadJ.Text = parts[16];
+                Txt_TedadkolJ.Text = parts[20];
                 Txt_DarsadTakhfif.Text = TakfifeHajmee;
 
                 // The overall volume discount is filled in only while the percentage is still "0",
