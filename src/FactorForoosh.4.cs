@@ -40,17 +40,17 @@ namespace WELSATRA
         {
             if (e.KeyData == Keys.Space)
             {
-                Vizitorha m = new Vizitorha();
-                m.SERVER = SERVER;
-                m.USER = USER;
-                m.PASSWORD = PASSWORD;
-                m.BANK = BANK;
+                Vizitorha vizitorha = new Vizitorha();
+                vizitorha.SERVER = SERVER;
+                vizitorha.USER = USER;
+                vizitorha.PASSWORD = PASSWORD;
+                vizitorha.BANK = BANK;
 
                 // The code and name are copied back after the dialog closes, whether or not a
                 // visitor was picked.
-                m.ShowDialog();
-                Txt_CodeVizitor.Text = m.CodeShakhs;
-                Txt_NameVizitor.Text = m.NameShakhs;
+                vizitorha.ShowDialog();
+                Txt_CodeVizitor.Text = vizitorha.CodeShakhs;
+                Txt_NameVizitor.Text = vizitorha.NameShakhs;
             }
         }
 
@@ -58,17 +58,17 @@ namespace WELSATRA
         {
             if (e.KeyData == Keys.Space)
             {
-                MasoolPakhsh m = new MasoolPakhsh();
-                m.SERVER = SERVER;
-                m.USER = USER;
-                m.PASSWORD = PASSWORD;
-                m.BANK = BANK;
+                MasoolPakhsh masoolPakhsh = new MasoolPakhsh();
+                masoolPakhsh.SERVER = SERVER;
+                masoolPakhsh.USER = USER;
+                masoolPakhsh.PASSWORD = PASSWORD;
+                masoolPakhsh.BANK = BANK;
 
                 // The picker's code and name are written back after the dialog closes, even if the
                 // dialog was cancelled.
-                m.ShowDialog();
-                Txt_CodeMasool.Text = m.CodeShakhs;
-                Txt_NameMasool.Text = m.NameShakhs;
+                masoolPakhsh.ShowDialog();
+                Txt_CodeMasool.Text = masoolPakhsh.CodeShakhs;
+                Txt_NameMasool.Text = masoolPakhsh.NameShakhs;
             }
         }
 
@@ -90,44 +90,44 @@ namespace WELSATRA
 
         private void radMenuItem3_Click(object sender, EventArgs e)
         {
-            Ashkas p = new Ashkas();
-            p.SERVER = SERVER;
-            p.USER = USER;
-            p.PASSWORD = PASSWORD;
-            p.BANK = BANK;
+            Ashkas ashkas = new Ashkas();
+            ashkas.SERVER = SERVER;
+            ashkas.USER = USER;
+            ashkas.PASSWORD = PASSWORD;
+            ashkas.BANK = BANK;
             // The party list is filtered by this role text. The other menu items differ only in
             // the role they pass.
-            p.NoeKarbari = "خریدار";
-            p.ShowDialog();
+            ashkas.NoeKarbari = "خریدار";
+            ashkas.ShowDialog();
 
-            Txt_NameShakhs1.Text = p.NameShakhs;
-            Txt_CodeShakhs.Text = p.CodeShakhs;
+            Txt_NameShakhs1.Text = ashkas.NameShakhs;
+            Txt_CodeShakhs.Text = ashkas.CodeShakhs;
         }
 
         private void radMenuItem4_Click(object sender, EventArgs e)
         {
-            Ashkas p = new Ashkas();
-            p.SERVER = SERVER;
-            p.USER = USER;
-            p.PASSWORD = PASSWORD;
-            p.BANK = BANK;
-            p.NoeKarbari = "فروشنده";
-            p.ShowDialog();
-            Txt_NameShakhs1.Text = p.NameShakhs;
-            Txt_CodeShakhs.Text = p.CodeShakhs;
+            Ashkas ashkas = new Ashkas();
+            ashkas.SERVER = SERVER;
+            ashkas.USER = USER;
+            ashkas.PASSWORD = PASSWORD;
+            ashkas.BANK = BANK;
+            ashkas.NoeKarbari = "فروشنده";
+            ashkas.ShowDialog();
+            Txt_NameShakhs1.Text = ashkas.NameShakhs;
+            Txt_CodeShakhs.Text = ashkas.CodeShakhs;
         }
 
         private void radMenuItem5_Click(object sender, EventArgs e)
         {
-            Ashkas p = new Ashkas();
-            p.SERVER = SERVER;
-            p.USER = USER;
-            p.PASSWORD = PASSWORD;
-            p.BANK = BANK;
-            p.NoeKarbari = "پرسنل";
-            p.ShowDialog();
-            Txt_NameShakhs1.Text = p.NameShakhs;
-            Txt_CodeShakhs.Text = p.CodeShakhs;
+            Ashkas ashkas = new Ashkas();
+            ashkas.SERVER = SERVER;
+            ashkas.USER = USER;
+            ashkas.PASSWORD = PASSWORD;
+            ashkas.BANK = BANK;
+            ashkas.NoeKarbari = "پرسنل";
+            ashkas.ShowDialog();
+            Txt_NameShakhs1.Text = ashkas.NameShakhs;
+            Txt_CodeShakhs.Text = ashkas.CodeShakhs;
         }
 
         private void Txt_Kala_SelectedValueChanged(object sender, EventArgs e)
@@ -168,28 +168,28 @@ namespace WELSATRA
 
         private void radMenuItem6_Click(object sender, EventArgs e)
         {
-            Ashkas p = new Ashkas();
-            p.SERVER = SERVER;
-            p.USER = USER;
-            p.PASSWORD = PASSWORD;
-            p.BANK = BANK;
-            p.NoeKarbari = "سرمایه گذار";
-            p.ShowDialog();
-            Txt_NameShakhs1.Text = p.NameShakhs;
-            Txt_CodeShakhs.Text = p.CodeShakhs;
+            Ashkas ashkas = new Ashkas();
+            ashkas.SERVER = SERVER;
+            ashkas.USER = USER;
+            ashkas.PASSWORD = PASSWORD;
+            ashkas.BANK = BANK;
+            ashkas.NoeKarbari = "سرمایه گذار";
+            ashkas.ShowDialog();
+            Txt_NameShakhs1.Text = ashkas.NameShakhs;
+            Txt_CodeShakhs.Text = ashkas.CodeShakhs;
         }
 
         private void radMenuItem7_Click(object sender, EventArgs e)
         {
-            Ashkas p = new Ashkas();
-            p.SERVER = SERVER;
-            p.USER = USER;
-            p.PASSWORD = PASSWORD;
-            p.BANK = BANK;
-            p.NoeKarbari = "سایر";
-            p.ShowDialog();
-            Txt_NameShakhs1.Text = p.NameShakhs;
-            Txt_CodeShakhs.Text = p.CodeShakhs;
+            Ashkas ashkas = new Ashkas();
+            ashkas.SERVER = SERVER;
+            ashkas.USER = USER;
+            ashkas.PASSWORD = PASSWORD;
+            ashkas.BANK = BANK;
+            ashkas.NoeKarbari = "سایر";
+            ashkas.ShowDialog();
+            Txt_NameShakhs1.Text = ashkas.NameShakhs;
+            Txt_CodeShakhs.Text = ashkas.CodeShakhs;
         }
 
         private void Txt_MablaghJayeze_TextChanged(object sender, EventArgs e)
@@ -293,8 +293,8 @@ namespace WELSATRA
 
             
             }
-            catch (Exception r) {
-                MessageBox.Show(r.ToString());
+            catch (Exception ex) {
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -357,9 +357,9 @@ namespace WELSATRA
                 m_conn.Close();
 
             }
-            catch (Exception r)
+            catch (Exception ex)
             {
-                MessageBox.Show(r.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -477,17 +477,17 @@ namespace WELSATRA
         {
             if (e.KeyData == Keys.Space)
             {
-                ShowKalaha m = new ShowKalaha();
-                m.USER = USER;
-                m.BANK = BANK;
-                m.SERVER = SERVER;
-                m.PASSWORD = PASSWORD;
+                ShowKalaha showKalaha = new ShowKalaha();
+                showKalaha.USER = USER;
+                showKalaha.BANK = BANK;
+                showKalaha.SERVER = SERVER;
+                showKalaha.PASSWORD = PASSWORD;
              
 
-                m.ShowDialog();
+                showKalaha.ShowDialog();
                 // Only the product code is taken from the picker. The batch list is filled
                 // separately from the ordering menu items.
-                Txt_CodeKala.Text = m.CodeKala;
+                Txt_CodeKala.Text = showKalaha.CodeKala;
             }
         }
 
@@ -495,16 +495,16 @@ namespace WELSATRA
         {
             try
             {
-                Vizitorha m = new Vizitorha();
-                m.USER = USER;
-                m.BANK = BANK;
-                m.SERVER = SERVER;
-                m.PASSWORD = PASSWORD;
+                Vizitorha vizitorha = new Vizitorha();
+                vizitorha.USER = USER;
+                vizitorha.BANK = BANK;
+                vizitorha.SERVER = SERVER;
+                vizitorha.PASSWORD = PASSWORD;
       
 
-                m.ShowDialog();
-                Txt_NameVizitor.Text = m.NameShakhs;
-                Txt_CodeVizitor.Text = m.CodeShakhs;
+                vizitorha.ShowDialog();
+                Txt_NameVizitor.Text = vizitorha.NameShakhs;
+                Txt_CodeVizitor.Text = vizitorha.CodeShakhs;
             }
             catch
             {
@@ -520,16 +520,16 @@ namespace WELSATRA
         {
             try
             {
-                MasoolPakhsh m = new MasoolPakhsh();
-                m.USER = USER;
-                m.BANK = BANK;
-                m.SERVER = SERVER;
-                m.PASSWORD = PASSWORD;
+                MasoolPakhsh masoolPakhsh = new MasoolPakhsh();
+                masoolPakhsh.USER = USER;
+                masoolPakhsh.BANK = BANK;
+                masoolPakhsh.SERVER = SERVER;
+                masoolPakhsh.PASSWORD = PASSWORD;
          
 
-                m.ShowDialog();
-                Txt_NameMasool.Text = m.NameShakhs;
-                Txt_CodeMasool.Text = m.CodeShakhs;
+                masoolPakhsh.ShowDialog();
+                Txt_NameMasool.Text = masoolPakhsh.NameShakhs;
+                Txt_CodeMasool.Text = masoolPakhsh.CodeShakhs;
             }
             catch
             {
