@@ -273,14 +273,14 @@ namespace WELSATRA
                     "select NAME,FAMILY,CODESHAKHS,ID from Tbl_USER ",
                     sqlCon);
                 var drmloadHesabdariUSER = cmd_user.ExecuteReader();
-                var mycollectionTV1_user = new AutoCompleteStringCollection();
+                var ashkhasCollection = new AutoCompleteStringCollection();
 
                 // Each entry has the form "NAME FAMILY-CODESHAKHS-ID", so code that splits the
                 // chosen text on '-' relies on this order and these separators.
                 while (drmloadHesabdariUSER.Read())
-                    mycollectionTV1_user.Add(drmloadHesabdariUSER[0] + " " + drmloadHesabdariUSER[1] + "-" +
+                    ashkhasCollection.Add(drmloadHesabdariUSER[0] + " " + drmloadHesabdariUSER[1] + "-" +
                                              drmloadHesabdariUSER[2] + "-" + drmloadHesabdariUSER[3]);
-                Txt_NameShakhs1.AutoCompleteCustomSource = mycollectionTV1_user;
+                Txt_NameShakhs1.AutoCompleteCustomSource = ashkhasCollection;
                 sqlCon.Close();
 
                 sqlCon.Open();
@@ -289,10 +289,10 @@ namespace WELSATRA
                         "select NameVizitor from Tbl_Vizitorha ",
                         sqlCon);
                 var drmloadHesabdariku1 = cmd_ku1.ExecuteReader();
-                var mycollectionTV1_ku1 = new AutoCompleteStringCollection();
+                var vizitorCollection = new AutoCompleteStringCollection();
 
-                while (drmloadHesabdariku1.Read()) mycollectionTV1_ku1.Add(drmloadHesabdariku1[0].ToString());
-                Txt_NameVizitor.AutoCompleteCustomSource = mycollectionTV1_ku1;
+                while (drmloadHesabdariku1.Read()) vizitorCollection.Add(drmloadHesabdariku1[0].ToString());
+                Txt_NameVizitor.AutoCompleteCustomSource = vizitorCollection;
                 sqlCon.Close();
 
                 sqlCon.Open();
@@ -301,10 +301,10 @@ namespace WELSATRA
                         "select NameMasool from Tbl_MasoolPakhsh ",
                         sqlCon);
                 var drmloadHesabdariMasol = cmd_Masool.ExecuteReader();
-                var mycOllEcTi = new AutoCompleteStringCollection();
+                var masoolCollection = new AutoCompleteStringCollection();
 
-                while (drmloadHesabdariMasol.Read()) mycOllEcTi.Add(drmloadHesabdariMasol[0].ToString());
-                Txt_NameMasool.AutoCompleteCustomSource = mycOllEcTi;
+                while (drmloadHesabdariMasol.Read()) masoolCollection.Add(drmloadHesabdariMasol[0].ToString());
+                Txt_NameMasool.AutoCompleteCustomSource = masoolCollection;
                 sqlCon.Close();
 
 
@@ -322,14 +322,14 @@ namespace WELSATRA
                         new SqlCommand(
                             "Select CodeKala,NameKala,'-',PALET,KARTON,BASTE,Tedad,TedadKhales,NerkhPaye,MablaghKol,JayezeD,JayezeM,TakhfifD,TakhfifM,AvarezD,Avarez,MaliatD,Maliat,ArzeshAfzoodeD,ArzeshAfzoode,HazineHamlD,HazineHaml,MablaghNahaee,CodeShenasai1,CodeAnbar,CodeGrohKala,CodeSiasat,MablaghKoliKharid,FiMasraf from Tbl_PishFactor where SHfactor=N'" +
                             ShomareFactor + "'", sqlCon);
-                    var drmloadHesabdaricmd_Factor = new SqlDataAdapter(cmd_Factor);
-                    var datatablecmd_Factor = new DataTable();
-                    drmloadHesabdaricmd_Factor.Fill(datatablecmd_Factor);
+                    var factorAdapter = new SqlDataAdapter(cmd_Factor);
+                    var factorTable = new DataTable();
+                    factorAdapter.Fill(factorTable);
                     sqlCon.Close();
                     // The adapter fills the table from the already-open connection. The grid is
                     // bound after the connection closes because the DataTable holds its rows in
                     // memory.
-                    Gv_PishFactor.DataSource = datatablecmd_Factor;
+                    Gv_PishFactor.DataSource = factorTable;
                 }
 
 
@@ -434,10 +434,10 @@ namespace WELSATRA
                         "Select NameKala From Tbl_TarifKala ",
                         sqlCon);
                 var drmloadkala = cmdkala.ExecuteReader();
-                var myTColkala = new AutoCompleteStringCollection();
+                var kalaCollection = new AutoCompleteStringCollection();
 
-                while (drmloadkala.Read()) myTColkala.Add(drmloadkala[0].ToString());
-                Txt_NameKala.AutoCompleteCustomSource = myTColkala;
+                while (drmloadkala.Read()) kalaCollection.Add(drmloadkala[0].ToString());
+                Txt_NameKala.AutoCompleteCustomSource = kalaCollection;
                 sqlCon.Close();
                 }
             }
