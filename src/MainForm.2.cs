@@ -272,8 +272,7 @@ namespace WELSATRA
 				cmd.Parameters.AddWithValue("@Shift", Txt_Shift.Text);
 				cmd.Parameters.AddWithValue("@Shift1", Txt_Shift1.Text);
 				cmd.Parameters.AddWithValue("@Shift2", Txt_Shift2.Text);
-				var _with7 = cmd;
-				_with7.ExecuteNonQuery();
+				cmd.ExecuteNonQuery();
 				con.Close();
 				// The second table gets the same shift and bounds, which keeps the codes in both
 				// tables in step. The two updates are separate commands outside any transaction,
@@ -283,8 +282,7 @@ namespace WELSATRA
 				cmd2.Parameters.AddWithValue("@Shift", Txt_Shift.Text);
 				cmd2.Parameters.AddWithValue("@Shift1", Txt_Shift1.Text);
 				cmd2.Parameters.AddWithValue("@Shift2", Txt_Shift2.Text);
-				var _with8 = cmd2;
-				_with8.ExecuteNonQuery();
+				cmd2.ExecuteNonQuery();
 				con.Close();
 				// The success message appears only if both updates ran; any exception skips it,
 				// and the catch shows the exception text.
