@@ -189,13 +189,13 @@ namespace WELSATRA
                     MessageBox.Show("سند مورد نظر با موفقیت حذف شد");
 
 
-                // Shared by the rebuild loop: d, D2 and Masir hold the last voucher row read, and
-                // i3 is the write index into the ID array.
+                // Shared by the rebuild loop: Bedehi, Bestankari and Masir hold the last voucher
+                // row read, and i3 is the write index into the ID array.
                 int Tedad = 0;
                 int i3 = 0;
                 string Masir = "";
-                double d = 0;
-                double D2 = 0;
+                double Bedehi = 0;
+                double Bestankari = 0;
 
                 //dashborad تغییرات صفر کردن حساب های سر فصل در 
                 CON.Open();
@@ -230,12 +230,13 @@ namespace WELSATRA
                     // The loop assumes the table still holds exactly Tedad rows. A row added
                     // between the two queries would push i3 past the array end and throw into the
                     // outer catch.
-                    ID[i3] = (R1[3]).ToString();
+                    ID[i3] = R1[3].ToString();
                     i3++;
                 }
                 CON.Close();
                 // Each voucher row is read again by its ID. If that row is gone, the read loop
-                // does not run, and d, D2 and Masir keep the values of the previous row.
+                // does not run, and Bedehi, Bestankari and Masir keep the values of the previous
+                // row.
                 foreach (string Id1 in ID)
                 {
                     CON.Open();
@@ -248,9 +249,9 @@ namespace WELSATRA
                         // DBNull or text that does not parse under the current culture throws
                         // FormatException. That ends the handler in the outer catch before the
                         // voucher grid is reloaded.
-                        d = double.Parse((RD2[0]).ToString());
-                        D2 = double.Parse((RD2[1]).ToString());
-                        Masir = (RD2[2]).ToString();
+                        Bedehi = double.Parse(RD2[0].ToString());
+                        Bestankari = double.Parse(RD2[1].ToString());
+                        Masir = RD2[2].ToString();
 
                     }
                     CON.Close();
@@ -274,13 +275,13 @@ namespace WELSATRA
                             CON.Open();
                             // One batch of three statements. The first adds this voucher's amounts
                             // to heading v1, so every heading on the path receives the full
-                            // amount. For example, d=1500, D2=0 and v1=17 give SET
+                            // amount. For example, Bedehi=1500, Bestankari=0 and v1=17 give SET
                             // Bedehi=N'1500'+Bedehi ... where ID=17. The other two recompute
                             // MandeBestankari and MandeBedehi across all rows: where a difference is
                             // above zero, that side gets it and the other side 0.
-                            SqlCommand CMM2 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + d.ToString(CultureInfo.InvariantCulture) + "'" + "+Bedehi," + "Bedtankar=N'" + D2.ToString(CultureInfo.InvariantCulture) + "'" + "+Bedtankar,"
-                                + "BedehiSarfasl=N'" + d.ToString(CultureInfo.InvariantCulture) + "'" + "+BedehiSarfasl," +
-                                "BestankariSarfasl=N'" + D2.ToString(CultureInfo.InvariantCulture) + "'" + "+BestankariSarfasl where ID=" + v1 + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", CON);
+                            SqlCommand CMM2 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bedehi.ToString(CultureInfo.InvariantCulture) + "'" + "+Bedehi," + "Bedtankar=N'" + Bestankari.ToString(CultureInfo.InvariantCulture) + "'" + "+Bedtankar,"
+                                + "BedehiSarfasl=N'" + Bedehi.ToString(CultureInfo.InvariantCulture) + "'" + "+BedehiSarfasl," +
+                                "BestankariSarfasl=N'" + Bestankari.ToString(CultureInfo.InvariantCulture) + "'" + "+BestankariSarfasl where ID=" + v1 + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", CON);
                             CMM2.ExecuteNonQuery();
                             CON.Close();
 
