@@ -26,17 +26,17 @@ namespace WELSATRA
                     return;
                 }
 
-                SqlConnection O = new SqlConnection();
+                SqlConnection con = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
-                    O = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                    con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 }
                 if (NoeKarbar == "1")
                 {
-                    O = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                    con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
 
-                SqlDataAdapter P = new SqlDataAdapter("Select * From " + Txt_Table_Excel.Text + "", O);
+                SqlDataAdapter da = new SqlDataAdapter("Select * From " + Txt_Table_Excel.Text + "", con);
                 for (int i = 0; i <= radGridView1.Rows.Count - 1; i++)
                 {
                     string Column1_value = radGridView1.Rows[i].Cells[1].Value.ToString();
@@ -66,37 +66,37 @@ namespace WELSATRA
                     string Column25_value = radGridView1.Rows[i].Cells[25].Value.ToString();
                     string Column26_value = radGridView1.Rows[i].Cells[26].Value.ToString();
                     string Column27_value = radGridView1.Rows[i].Cells[27].Value.ToString();
-                    SqlCommand c = new SqlCommand("Insert Into Tbl_USER (NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,Mahiat) Values(@Column1,@Column2,@Column3,@Column4,@Column5,@Column6,@Column7,@Column8,@Column9,@Column10,@Column11,@Column12,@Column13,@Column14,@Column15,@Column16,@Column17,@Column18,@Column19,@Column20,@Column21,@Column22,@Column23,@Column24,@Column25,@Column26,@Column27)", O);
-                    O.Open();
-                    c.Parameters.AddWithValue("@Column1 ", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[1].Value);
-                    c.Parameters.AddWithValue("@Column2 ", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[2].Value);
-                    c.Parameters.AddWithValue("@Column3 ", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[3].Value);
-                    c.Parameters.AddWithValue("@Column4 ", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[4].Value);
-                    c.Parameters.AddWithValue("@Column5 ", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[5].Value);
-                    c.Parameters.AddWithValue("@Column6 ", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[6].Value);
-                    c.Parameters.AddWithValue("@Column7 ", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[7].Value);
-                    c.Parameters.AddWithValue("@Column8 ", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[8].Value);
-                    c.Parameters.AddWithValue("@Column9 ", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[9].Value);
-                    c.Parameters.AddWithValue("@Column10", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[10].Value);
-                    c.Parameters.AddWithValue("@Column11", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[11].Value);
-                    c.Parameters.AddWithValue("@Column12", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[12].Value);
-                    c.Parameters.AddWithValue("@Column13", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[13].Value);
-                    c.Parameters.AddWithValue("@Column14", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[14].Value);
-                    c.Parameters.AddWithValue("@Column15", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[15].Value);
-                    c.Parameters.AddWithValue("@Column16", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[16].Value);
-                    c.Parameters.AddWithValue("@Column17", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[17].Value);
-                    c.Parameters.AddWithValue("@Column18", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[18].Value);
-                    c.Parameters.AddWithValue("@Column19", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[19].Value);
-                    c.Parameters.AddWithValue("@Column20", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[20].Value);
-                    c.Parameters.AddWithValue("@Column21", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[21].Value);
-                    c.Parameters.AddWithValue("@Column22", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[22].Value);
-                    c.Parameters.AddWithValue("@Column23", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[23].Value);
-                    c.Parameters.AddWithValue("@Column24", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[24].Value);
-                    c.Parameters.AddWithValue("@Column25", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[25].Value);
-                    c.Parameters.AddWithValue("@Column26", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[26].Value);
-                    c.Parameters.AddWithValue("@Column27", SqlDbType.NVarChar).Value = (radGridView1.Rows[i].Cells[27].Value);
-                    c.ExecuteNonQuery();
-                    O.Close();
+                    SqlCommand cmd = new SqlCommand("Insert Into Tbl_USER (NAME,FAMILY,FATHERNAME,CODEMELLI,MAHALETAVALOD,EGHTESAD,KESHVAR,OSTAN,SHAHR,SHAHRESTAN,MANTAGHE,MAKAN,Mahale,FOROOSHGAH,NOEFAALIAT,JOBPHONE,HOMEPHONE,MOBILE,ADRESS,BANK,HESAB,SHOMAREKART,SHABA,CODESHAKHS,Semat,NoeKarbari,Mahiat) Values(@Column1,@Column2,@Column3,@Column4,@Column5,@Column6,@Column7,@Column8,@Column9,@Column10,@Column11,@Column12,@Column13,@Column14,@Column15,@Column16,@Column17,@Column18,@Column19,@Column20,@Column21,@Column22,@Column23,@Column24,@Column25,@Column26,@Column27)", con);
+                    con.Open();
+                    cmd.Parameters.AddWithValue("@Column1 ", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[1].Value;
+                    cmd.Parameters.AddWithValue("@Column2 ", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[2].Value;
+                    cmd.Parameters.AddWithValue("@Column3 ", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[3].Value;
+                    cmd.Parameters.AddWithValue("@Column4 ", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[4].Value;
+                    cmd.Parameters.AddWithValue("@Column5 ", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[5].Value;
+                    cmd.Parameters.AddWithValue("@Column6 ", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[6].Value;
+                    cmd.Parameters.AddWithValue("@Column7 ", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[7].Value;
+                    cmd.Parameters.AddWithValue("@Column8 ", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[8].Value;
+                    cmd.Parameters.AddWithValue("@Column9 ", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[9].Value;
+                    cmd.Parameters.AddWithValue("@Column10", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[10].Value;
+                    cmd.Parameters.AddWithValue("@Column11", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[11].Value;
+                    cmd.Parameters.AddWithValue("@Column12", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[12].Value;
+                    cmd.Parameters.AddWithValue("@Column13", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[13].Value;
+                    cmd.Parameters.AddWithValue("@Column14", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[14].Value;
+                    cmd.Parameters.AddWithValue("@Column15", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[15].Value;
+                    cmd.Parameters.AddWithValue("@Column16", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[16].Value;
+                    cmd.Parameters.AddWithValue("@Column17", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[17].Value;
+                    cmd.Parameters.AddWithValue("@Column18", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[18].Value;
+                    cmd.Parameters.AddWithValue("@Column19", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[19].Value;
+                    cmd.Parameters.AddWithValue("@Column20", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[20].Value;
+                    cmd.Parameters.AddWithValue("@Column21", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[21].Value;
+                    cmd.Parameters.AddWithValue("@Column22", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[22].Value;
+                    cmd.Parameters.AddWithValue("@Column23", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[23].Value;
+                    cmd.Parameters.AddWithValue("@Column24", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[24].Value;
+                    cmd.Parameters.AddWithValue("@Column25", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[25].Value;
+                    cmd.Parameters.AddWithValue("@Column26", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[26].Value;
+                    cmd.Parameters.AddWithValue("@Column27", SqlDbType.NVarChar).Value = radGridView1.Rows[i].Cells[27].Value;
+                    cmd.ExecuteNonQuery();
+                    con.Close();
                 }
                 MessageBox.Show("اطلاعات با موفقیت ثبت گردید");
             }
@@ -110,23 +110,23 @@ namespace WELSATRA
         {
             try
             {
-                SqlConnection O = new SqlConnection();
+                SqlConnection con = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
-                    O = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                    con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 }
                 if (NoeKarbar == "1")
                 {
-                    O = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                    con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
-                O.Open();
-                SqlCommand cmd = new SqlCommand("SELECT TABLE_NAME FROM  [" + Txt_BankExcel.Text.Replace("]", "]]") + "].INFORMATION_SCHEMA.TABLES", O);
-                IDataReader R = cmd.ExecuteReader();
-                while (R.Read())
+                con.Open();
+                SqlCommand cmd = new SqlCommand("SELECT TABLE_NAME FROM  [" + Txt_BankExcel.Text.Replace("]", "]]") + "].INFORMATION_SCHEMA.TABLES", con);
+                IDataReader dr = cmd.ExecuteReader();
+                while (dr.Read())
                 {
-                    Txt_Table_Excel.Items.Add(R[0].ToString());
+                    Txt_Table_Excel.Items.Add(dr[0].ToString());
                 }
-                O.Close();
+                con.Close();
             }
             catch
             {
@@ -144,25 +144,25 @@ namespace WELSATRA
         {//افرودن سند دریافت
             try
             {
-                Add_SanadDaryafti F = new Add_SanadDaryafti();
+                Add_SanadDaryafti frm = new Add_SanadDaryafti();
 
                 if (NoeKarbar != "1")
                 {
-                    F.SERVER = (SERVER);
-                    F.USER = (USER);
-                    F.PASSWORD = (PASSWORD);
-                    F.BANK = (BANK);
+                    frm.SERVER = SERVER;
+                    frm.USER = USER;
+                    frm.PASSWORD = PASSWORD;
+                    frm.BANK = BANK;
                 }
                 if (NoeKarbar == "1")
                 {
-                    F.SERVER = (MANAGESERVER);
-                    F.USER = (MANAGEUSER);
-                    F.PASSWORD = (MANAGEPASSWORD);
-                    F.BANK = (MANAGEBANK);
+                    frm.SERVER = MANAGESERVER;
+                    frm.USER = MANAGEUSER;
+                    frm.PASSWORD = MANAGEPASSWORD;
+                    frm.BANK = MANAGEBANK;
                 }
-                F.Karbar = (LBL_Karbar.Text);
-                F.Noesanad = "1";
-                F.ShowDialog();
+                frm.Karbar = LBL_Karbar.Text;
+                frm.Noesanad = "1";
+                frm.ShowDialog();
               
             }
             catch { }
@@ -170,67 +170,67 @@ namespace WELSATRA
 
         private void radButton17_Click(object sender, EventArgs e)
         {//جستجو
-            Serch F = new Serch();
+            Serch frm = new Serch();
             if (NoeKarbar != "1")
             {
-                F.SERVER = (SERVER);
-                F.USER = (USER);
-                F.PASSWORD = (PASSWORD);
-                F.BANK = (BANK);
+                frm.SERVER = SERVER;
+                frm.USER = USER;
+                frm.PASSWORD = PASSWORD;
+                frm.BANK = BANK;
             }
             if (NoeKarbar == "1")
             {
-                F.SERVER = (MANAGESERVER);
-                F.USER = (MANAGEUSER);
-                F.PASSWORD = (MANAGEPASSWORD);
-                F.BANK = (MANAGEBANK);
+                frm.SERVER = MANAGESERVER;
+                frm.USER = MANAGEUSER;
+                frm.PASSWORD = MANAGEPASSWORD;
+                frm.BANK = MANAGEBANK;
             }
-            F.Noesanad = "1";
-            F.ShowDialog();
+            frm.Noesanad = "1";
+            frm.ShowDialog();
         }
 
         private void GV_Sarfasl_DoubleClick(object sender, EventArgs e)
         {
             try
             {
-                SqlConnection O = new SqlConnection();
+                SqlConnection con = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
-                    O = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                    con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 }
                 if (NoeKarbar == "1")
                 {
-                    O = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                    con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
                 radPageView5.Pages[0].Enabled = true;
 
-                O.Open();
+                con.Open();
 
-                SqlDataAdapter P = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW ,ID ,Name,ID,ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.Code='" + int.Parse(GV_Sarfasl.SelectedRows[0].Cells[1].Value.ToString()) + "'", O);
-                DataTable Qs = new DataTable();
-                P.Fill(Qs);
-                SarFasl F = new SarFasl();
-                F.datasorce = (Qs);
+                SqlDataAdapter da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW ,ID ,Name,ID,ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.Code='" + int.Parse(GV_Sarfasl.SelectedRows[0].Cells[1].Value.ToString()) + "'", con);
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                SarFasl frm = new SarFasl();
+                frm.datasorce = dt;
                 if (NoeKarbar != "1")
                 {
-                    F.SERVER = (SERVER);
-                    F.USER = (USER);
-                    F.PASSWORD = (PASSWORD);
-                    F.BANK = (BANK);
-                    F.codekarbar = (CodeKarbar);
-                    F.namekarbar = (Namekarbar.Text);
+                    frm.SERVER = SERVER;
+                    frm.USER = USER;
+                    frm.PASSWORD = PASSWORD;
+                    frm.BANK = BANK;
+                    frm.codekarbar = CodeKarbar;
+                    frm.namekarbar = Namekarbar.Text;
                 }
                 if (NoeKarbar == "1")
                 {
-                    F.SERVER = (MANAGESERVER);
-                    F.USER = (MANAGEUSER);
-                    F.PASSWORD = (MANAGEPASSWORD);
-                    F.BANK = (MANAGEBANK);
-                    F.codekarbar = (CodeKarbar);
-                    F.namekarbar = (Namekarbar.Text);
+                    frm.SERVER = MANAGESERVER;
+                    frm.USER = MANAGEUSER;
+                    frm.PASSWORD = MANAGEPASSWORD;
+                    frm.BANK = MANAGEBANK;
+                    frm.codekarbar = CodeKarbar;
+                    frm.namekarbar = Namekarbar.Text;
                 }
-                F.ShowDialog();
-                O.Close();
+                frm.ShowDialog();
+                con.Close();
             }
             catch { }
         }
@@ -242,48 +242,48 @@ namespace WELSATRA
                 DialogResult = MessageBox.Show("ایا از حذف سند مورد نظر اطمینان دارید؟", "هشدار", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (DialogResult == DialogResult.Yes)
                 {
-                    SqlConnection T = new SqlConnection();
+                    SqlConnection con = new SqlConnection();
                     if (NoeKarbar != "1")
                     {
-                        T = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     }
                     if (NoeKarbar == "1")
                     {
-                        T = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
-                    T.Open();
-                    SqlCommand S = new SqlCommand("Delete Tbl_AsnadeDaryafti where Tbl_AsnadeDaryafti.CodeSanad=@CodeSanad", T);
-                    S.Parameters.AddWithValue("@CodeSanad", GV_AsnadDaryafti.SelectedRows[0].Cells[14].Value.ToString());
-                    S.ExecuteNonQuery();
-                    T.Close();
+                    con.Open();
+                    SqlCommand cmd1 = new SqlCommand("Delete Tbl_AsnadeDaryafti where Tbl_AsnadeDaryafti.CodeSanad=@CodeSanad", con);
+                    cmd1.Parameters.AddWithValue("@CodeSanad", GV_AsnadDaryafti.SelectedRows[0].Cells[14].Value.ToString());
+                    cmd1.ExecuteNonQuery();
+                    con.Close();
                     MessageBox.Show("سند مورد نظر با موفقیت حذف شد");
                     DialogResult = MessageBox.Show("ایا میخواهید اطلاعات مربو به چک که در سند " + GV_AsnadDaryafti.SelectedRows[0].Cells[14].Value.ToString() + " ثبت شده است حذف شود؟", "هشدار", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (DialogResult == DialogResult.Yes)
                     {
-                        T.Open();
-                        SqlCommand K = new SqlCommand("Delete Tbl_AddSanad where ShomareSanad='" + int.Parse(GV_AsnadDaryafti.SelectedRows[0].Cells[14].Value.ToString()) + "'", T);
-                        K.ExecuteNonQuery();
-                        T.Close();
-                        string S17_5 = "";
-                        T.Open();
-                        SqlCommand cmd = new SqlCommand("Select Masir From Table_Asnad Where ShomareSanad='" + int.Parse(GV_AsnadDaryafti.SelectedRows[0].Cells[14].Value.ToString()) + "'", T);
-                        IDataReader R = cmd.ExecuteReader();
-                        while (R.Read())
+                        con.Open();
+                        SqlCommand cmd2 = new SqlCommand("Delete Tbl_AddSanad where ShomareSanad='" + int.Parse(GV_AsnadDaryafti.SelectedRows[0].Cells[14].Value.ToString()) + "'", con);
+                        cmd2.ExecuteNonQuery();
+                        con.Close();
+                        string Masir = "";
+                        con.Open();
+                        SqlCommand cmd = new SqlCommand("Select Masir From Table_Asnad Where ShomareSanad='" + int.Parse(GV_AsnadDaryafti.SelectedRows[0].Cells[14].Value.ToString()) + "'", con);
+                        IDataReader dr = cmd.ExecuteReader();
+                        while (dr.Read())
                         {
-                            S17_5 = (R[0].ToString());
+                            Masir = dr[0].ToString();
                         }
-                        T.Close();
-                        string[] numbers = System.Text.RegularExpressions.Regex.Split(S17_5, @"\D+");
+                        con.Close();
+                        string[] numbers = System.Text.RegularExpressions.Regex.Split(Masir, @"\D+");
                         foreach (string value in numbers)
                         {
                             if (!string.IsNullOrEmpty(value))
                             {
                                 int i = int.Parse(value);
-                                T.Open();
-                                SqlCommand command = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=@Bedehi+" + "Bedehi" + " where ID=" + i + "", T);
+                                con.Open();
+                                SqlCommand command = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=@Bedehi+" + "Bedehi" + " where ID=" + i + "", con);
                                 command.Parameters.AddWithValue("@Bedehi", GV_AsnadDaryafti.SelectedRows[0].Cells[3].Value.ToString());
                                 command.ExecuteNonQuery();
-                                T.Close();
+                                con.Close();
                             }
                         }
                         MessageBox.Show("اطلاعات مربوط به این  سند از سند " + GV_AsnadDaryafti.SelectedRows[0].Cells[14].Value.ToString() + " حذف گردید");
@@ -308,43 +308,43 @@ namespace WELSATRA
 
         private void radButton20_Click(object sender, EventArgs e)
         {//جستجو
-            Serch F = new Serch();
+            Serch frm = new Serch();
             if (NoeKarbar != "1")
             {
-                F.SERVER = (SERVER);
-                F.USER = (USER);
-                F.PASSWORD = (PASSWORD);
-                F.BANK = (BANK);
+                frm.SERVER = SERVER;
+                frm.USER = USER;
+                frm.PASSWORD = PASSWORD;
+                frm.BANK = BANK;
             }
             if (NoeKarbar == "1")
             {
-                F.SERVER = (MANAGESERVER);
-                F.USER = (MANAGEUSER);
-                F.PASSWORD = (MANAGEPASSWORD);
-                F.BANK = (MANAGEBANK);
+                frm.SERVER = MANAGESERVER;
+                frm.USER = MANAGEUSER;
+                frm.PASSWORD = MANAGEPASSWORD;
+                frm.BANK = MANAGEBANK;
             }
-            F.Noesanad = "2";
-            F.ShowDialog();
+            frm.Noesanad = "2";
+            frm.ShowDialog();
         }
 
         private void radButton5_Click(object sender, EventArgs e)
         {
-            PassCheck F = new PassCheck();
+            PassCheck frm = new PassCheck();
             if (NoeKarbar != "1")
             {
-                F.SERVER = (SERVER);
-                F.USER = (USER);
-                F.PASSWORD = (PASSWORD);
-                F.BANK = (BANK);
+                frm.SERVER = SERVER;
+                frm.USER = USER;
+                frm.PASSWORD = PASSWORD;
+                frm.BANK = BANK;
             }
             if (NoeKarbar == "1")
             {
-                F.SERVER = (MANAGESERVER);
-                F.USER = (MANAGEUSER);
-                F.PASSWORD = (MANAGEPASSWORD);
-                F.BANK = (MANAGEBANK);
+                frm.SERVER = MANAGESERVER;
+                frm.USER = MANAGEUSER;
+                frm.PASSWORD = MANAGEPASSWORD;
+                frm.BANK = MANAGEBANK;
             }
-            F.ShowDialog();
+            frm.ShowDialog();
            
             
         }
@@ -353,25 +353,25 @@ namespace WELSATRA
         {//افزودن سند پرداختی
             try
             {
-                Add_SanadDaryafti F = new Add_SanadDaryafti();
+                Add_SanadDaryafti frm = new Add_SanadDaryafti();
 
                 if (NoeKarbar != "1")
                 {
-                    F.SERVER = (SERVER);
-                    F.USER = (USER);
-                    F.PASSWORD = (PASSWORD);
-                    F.BANK = (BANK);
+                    frm.SERVER = SERVER;
+                    frm.USER = USER;
+                    frm.PASSWORD = PASSWORD;
+                    frm.BANK = BANK;
                 }
                 if (NoeKarbar == "1")
                 {
-                    F.SERVER = (MANAGESERVER);
-                    F.USER = (MANAGEUSER);
-                    F.PASSWORD = (MANAGEPASSWORD);
-                    F.BANK = (MANAGEBANK);
+                    frm.SERVER = MANAGESERVER;
+                    frm.USER = MANAGEUSER;
+                    frm.PASSWORD = MANAGEPASSWORD;
+                    frm.BANK = MANAGEBANK;
                 }
-                F.Karbar = (LBL_Karbar.Text);
-                F.Noesanad = "2";
-                F.ShowDialog();
+                frm.Karbar = LBL_Karbar.Text;
+                frm.Noesanad = "2";
+                frm.ShowDialog();
                
             }
             catch { }
@@ -388,22 +388,22 @@ namespace WELSATRA
             {
                 try
                 {
-                    SqlConnection O = new SqlConnection();
+                    SqlConnection con = new SqlConnection();
                     if (NoeKarbar != "1")
                     {
-                        O = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     }
                     if (NoeKarbar == "1")
                     {
-                        O = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
-                    O.Open();
-                    SqlDataAdapter P = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnsd where Table_Asnsd.ShomareSanad=@ShomareSanad", O);
-                    P.SelectCommand.Parameters.AddWithValue("@ShomareSanad", radTextBox6.Text);
-                    DataTable Qs = new DataTable();
-                    P.Fill(Qs);
-                    GV_AsnadDaryafti.DataSource = (Qs);
-                    O.Close();
+                    con.Open();
+                    SqlDataAdapter da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnsd where Table_Asnsd.ShomareSanad=@ShomareSanad", con);
+                    da.SelectCommand.Parameters.AddWithValue("@ShomareSanad", radTextBox6.Text);
+                    DataTable dt = new DataTable();
+                    da.Fill(dt);
+                    GV_AsnadDaryafti.DataSource = dt;
+                    con.Close();
                 }
                 catch { }
             }
@@ -411,21 +411,21 @@ namespace WELSATRA
             {
                 try
                 {
-                    SqlConnection O = new SqlConnection();
+                    SqlConnection con = new SqlConnection();
                     if (NoeKarbar != "1")
                     {
-                        O = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     }
                     if (NoeKarbar == "1")
                     {
-                        O = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
-                    O.Open();
-                    SqlDataAdapter P = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnsd", O);
-                    DataTable Qs = new DataTable();
-                    P.Fill(Qs);
-                    GV_AsnadDaryafti.DataSource = (Qs);
-                    O.Close();
+                    con.Open();
+                    SqlDataAdapter da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnsd", con);
+                    DataTable dt = new DataTable();
+                    da.Fill(dt);
+                    GV_AsnadDaryafti.DataSource = dt;
+                    con.Close();
                 }
                 catch { }
             }
@@ -437,24 +437,24 @@ namespace WELSATRA
             {
                 try
                 {
-                    SqlConnection O = new SqlConnection();
+                    SqlConnection con = new SqlConnection();
                     if (NoeKarbar != "1")
                     {
-                        O = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     }
                     if (NoeKarbar == "1")
                     {
-                        O = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
-                    O.Open();
-                    SqlDataAdapter P = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnad where "
-                        + " Table_Asnad.Data >=@AzTarikh and Table_Asnad.Data<=@TaTarikh", O);
-                    P.SelectCommand.Parameters.AddWithValue("@AzTarikh", bPersianCalenderTextBox2.Text);
-                    P.SelectCommand.Parameters.AddWithValue("@TaTarikh", bPersianCalenderTextBox1.Text);
-                    DataTable Qs = new DataTable();
-                    P.Fill(Qs);
-                    GV_AsnadPardakhti.DataSource = (Qs);
-                    O.Close();
+                    con.Open();
+                    SqlDataAdapter da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnad where "
+                        + " Table_Asnad.Data >=@AzTarikh and Table_Asnad.Data<=@TaTarikh", con);
+                    da.SelectCommand.Parameters.AddWithValue("@AzTarikh", bPersianCalenderTextBox2.Text);
+                    da.SelectCommand.Parameters.AddWithValue("@TaTarikh", bPersianCalenderTextBox1.Text);
+                    DataTable dt = new DataTable();
+                    da.Fill(dt);
+                    GV_AsnadPardakhti.DataSource = dt;
+                    con.Close();
                 }
                 catch { }
             }
@@ -462,21 +462,21 @@ namespace WELSATRA
             {
                 try
                 {
-                    SqlConnection O = new SqlConnection();
+                    SqlConnection con = new SqlConnection();
                     if (NoeKarbar != "1")
                     {
-                        O = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     }
                     if (NoeKarbar == "1")
                     {
-                        O = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                        con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
-                    O.Open();
-                    SqlDataAdapter P = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnad", O);
-                    DataTable Qs = new DataTable();
-                    P.Fill(Qs);
-                    GV_AsnadPardakhti.DataSource = (Qs);
-                    O.Close();
+                    con.Open();
+                    SqlDataAdapter da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnad", con);
+                    DataTable dt = new DataTable();
+                    da.Fill(dt);
+                    GV_AsnadPardakhti.DataSource = dt;
+                    con.Close();
                 }
                 catch { }
             }
