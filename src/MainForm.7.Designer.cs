@@ -11,56 +11,56 @@ namespace WELSATRA
     {
         private void radButton148_Click(object sender, EventArgs e)
         {
-            SqlConnection p = new SqlConnection();
+            SqlConnection con = new SqlConnection();
             if (NoeKarbar != "1")
             {
-                p = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
             }
             if (NoeKarbar == "1")
             {
-                p = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
-            string pr = "";
+            string SathNamayeshShode = "";
             try
             {
-                p.Open();
-                SqlCommand c1 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='8' ", p);
-                IDataReader b1 = c1.ExecuteReader();
-                while (b1.Read())
+                con.Open();
+                SqlCommand c1 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='8' ", con);
+                IDataReader dr1 = c1.ExecuteReader();
+                while (dr1.Read())
                 {
                     for (int j = 0; j < GV_Taraz.Rows.Count; j++)
                     {
-                        if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == b1[0].ToString())
+                        if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == dr1[0].ToString())
                         {
-                            pr = "1";
+                            SathNamayeshShode = "1";
                         }
                     }
                 }
-                p.Close();
+                con.Close();
             }
-            catch (Exception r)
+            catch (Exception ex)
             {
-                MessageBox.Show(r.ToString());
+                MessageBox.Show(ex.ToString());
                 return;
             }
             finally
             {
-                p.Close();
+                con.Close();
             }
-            if (pr != "1")
+            if (SathNamayeshShode != "1")
             {
                 try
                 {
-                    p.Open();
+                    con.Open();
                     SqlDataAdapter da = new SqlDataAdapter();
-                    string[] c = new string[GV_Taraz.Rows.Count];
+                    string[] CodeHesab = new string[GV_Taraz.Rows.Count];
                     DataTable dt = new DataTable();
                     for (int i = 0; i < GV_Taraz.Rows.Count; i++)
                     {
-                       c[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
-                        da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@code and Table_Sarfasl_Hesab.sath='7' union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.code=@code and Table_Sarfasl_Hesab.sath='8'", p);
-                        da.SelectCommand.Parameters.AddWithValue("@code", c[i]);
-                        p.Close();
+                       CodeHesab[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+                        da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@code and Table_Sarfasl_Hesab.sath='7' union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.code=@code and Table_Sarfasl_Hesab.sath='8'", con);
+                        da.SelectCommand.Parameters.AddWithValue("@code", CodeHesab[i]);
+                        con.Close();
                         da.Fill(dt);
                     }
                     if (dt.Columns.Count == 0)
@@ -112,14 +112,14 @@ namespace WELSATRA
                     GV_Taraz.Columns[9].FormatString = "{0:#,###} ";
                     GV_Taraz.Columns[9].TextAlignment = ContentAlignment.MiddleLeft;
 
-                    p.Open();
-                    SqlCommand c3 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='7' ", p);
-                    IDataReader b = c3.ExecuteReader();
-                    while (b.Read())
+                    con.Open();
+                    SqlCommand c3 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='7' ", con);
+                    IDataReader dr = c3.ExecuteReader();
+                    while (dr.Read())
                     {
                         for (int j = 0; j < GV_Taraz.Rows.Count; j++)
                         {
-                            if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == b[0].ToString())
+                            if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == dr[0].ToString())
                             {
                                 GV_Taraz.Rows[j].Cells[0].Style.ForeColor = Color.Black;
                                 GV_Taraz.Rows[j].Cells[1].Style.ForeColor = Color.Black;
@@ -134,15 +134,15 @@ namespace WELSATRA
                             }
                         }
                     }
-                    p.Close();
-                    p.Open();
-                    SqlCommand c2 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='8' ", p);
-                    IDataReader b2 = c2.ExecuteReader();
-                    while (b2.Read())
+                    con.Close();
+                    con.Open();
+                    SqlCommand c2 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='8' ", con);
+                    IDataReader dr2 = c2.ExecuteReader();
+                    while (dr2.Read())
                     {
                         for (int j = 0; j < GV_Taraz.Rows.Count; j++)
                         {
-                            if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == b2[0].ToString())
+                            if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == dr2[0].ToString())
                             {
                                 GV_Taraz.Rows[j].Cells[0].Style.ForeColor = Color.Red;
                                 GV_Taraz.Rows[j].Cells[1].Style.ForeColor = Color.Red;
@@ -157,58 +157,58 @@ namespace WELSATRA
                             }
                         }
                     }
-                    p.Close();
+                    con.Close();
                 }
-                catch(Exception r)
+                catch(Exception ex)
                 {
-                    MessageBox.Show(r.ToString());
+                    MessageBox.Show(ex.ToString());
                 }
                 finally
                 {
-                    p.Close();
+                    con.Close();
                 }
             }
         }
 
         private void radButton149_Click(object sender, EventArgs e)
         {
-            SqlConnection p = new SqlConnection();
+            SqlConnection con = new SqlConnection();
             if (NoeKarbar != "1")
             {
-                 p = new SqlConnection("Data Source="+SERVER+ ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                 con = new SqlConnection("Data Source="+SERVER+ ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
             }
             if (NoeKarbar == "1")
             {
-                 p = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                 con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
             try
             {
                 try
                 {
-                    p.Open();
-                    SqlDataAdapter da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW ,ID ,Name ,Bedehi ,Bedtankar,'',0,0,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.PerimeryKey='1'", p);
+                    con.Open();
+                    SqlDataAdapter da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW ,ID ,Name ,Bedehi ,Bedtankar,'',0,0,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.PerimeryKey='1'", con);
                     DataTable dt = new DataTable();
                     da.Fill(dt);
                     GV_Taraz.DataSource = dt;
-                    p.Close();
+                    con.Close();
                 }catch
                 {
                     throw;
                 }
-                p.Open();
+                con.Open();
                 SqlDataAdapter da1 = new SqlDataAdapter();
                 SqlDataAdapter da2 = new SqlDataAdapter();
                 SqlDataAdapter da3 = new SqlDataAdapter();
-                string[] c = new string[GV_Taraz.Rows.Count];
+                string[] CodeHesab = new string[GV_Taraz.Rows.Count];
                 DataTable dt1 = new DataTable();
                 for (int i = 0; i < GV_Taraz.Rows.Count; i++)
                 {
-                    c[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
-                    da1= new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.ID=@code union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.Code=@code and Table_Sarfasl_Hesab.sath='1'",p);
-                    da1.SelectCommand.Parameters.AddWithValue("@code", c[i]);
+                    CodeHesab[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+                    da1= new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.ID=@code union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.Code=@code and Table_Sarfasl_Hesab.sath='1'",con);
+                    da1.SelectCommand.Parameters.AddWithValue("@code", CodeHesab[i]);
                     da1.Fill(dt1);
                 }
-                p.Close();
+                con.Close();
                 GV_Taraz.DataSource = dt1;
                 GV_Taraz.Columns[0].HeaderText = "ردیف";
                 GV_Taraz.Columns[0].Width = 80;
@@ -256,14 +256,14 @@ namespace WELSATRA
                 GV_Taraz.Columns[9].FormatString = "{0:#,###} ";
                 GV_Taraz.Columns[9].TextAlignment = ContentAlignment.MiddleLeft;
 
-                p.Open();
-                SqlCommand c1 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='1' ", p);
-                IDataReader b1 = c1.ExecuteReader();
-                while (b1.Read())
+                con.Open();
+                SqlCommand c1 = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='1' ", con);
+                IDataReader dr1 = c1.ExecuteReader();
+                while (dr1.Read())
                 {
                     for (int j = 0; j < GV_Taraz.Rows.Count; j++)
                     {
-                        if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == b1[0].ToString())
+                        if (GV_Taraz.Rows[j].Cells[1].Value.ToString() == dr1[0].ToString())
                         {
                             GV_Taraz.Rows[j].Cells[0].Style.ForeColor = Color.Red;
                             GV_Taraz.Rows[j].Cells[1].Style.ForeColor = Color.Red;
@@ -278,15 +278,15 @@ namespace WELSATRA
                         }
                     }
                 } 
-                p.Close();
+                con.Close();
             }
-            catch (Exception r)
+            catch (Exception ex)
             {
-                MessageBox.Show(r.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
-                p.Close();
+                con.Close();
             }
         }
     }
