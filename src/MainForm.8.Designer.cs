@@ -37,28 +37,28 @@ namespace WELSATRA
 				System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter();
 				System.Data.SqlClient.SqlDataAdapter da1 = new System.Data.SqlClient.SqlDataAdapter();
 				System.Data.SqlClient.SqlDataAdapter da4 = new System.Data.SqlClient.SqlDataAdapter();
-				string[] ico1 = new string[GV_Taraz.Rows.Count];
+				string[] CodeHesab1 = new string[GV_Taraz.Rows.Count];
 				System.Data.DataTable dt = new System.Data.DataTable();
 				for (int i = 0; i < GV_Taraz.Rows.Count; i++)
 				{
-					ico1[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+					CodeHesab1[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
 
 					ds = new System.Data.SqlClient.SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.ID=@id union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.Code=@id and Table_Sarfasl_Hesab.sath='1'", cn);
-					ds.SelectCommand.Parameters.AddWithValue("@id", ico1[i]);
+					ds.SelectCommand.Parameters.AddWithValue("@id", CodeHesab1[i]);
 
 					ds.Fill(dt);
 				}
 				cn.Close();
 				GV_Taraz.DataSource = dt;
 				cn.Open();
-				string[] ico2 = new string[GV_Taraz.Rows.Count];
+				string[] CodeHesab2 = new string[GV_Taraz.Rows.Count];
 				System.Data.DataTable dt1 = new System.Data.DataTable();
 				for (int i = 0; i < GV_Taraz.Rows.Count; i++)
 				{
-					ico2[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+					CodeHesab2[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
 
 					da = new System.Data.SqlClient.SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@id and Table_Sarfasl_Hesab.sath='1' union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.code=@id and Table_Sarfasl_Hesab.sath='2' ", cn);
-					da.SelectCommand.Parameters.AddWithValue("@id", ico2[i]);
+					da.SelectCommand.Parameters.AddWithValue("@id", CodeHesab2[i]);
 
 
 					da.Fill(dt1);
@@ -67,14 +67,14 @@ namespace WELSATRA
 				cn.Close();
 				GV_Taraz.DataSource = dt1;
 				cn.Open();
-				string[] ico3 = new string[GV_Taraz.Rows.Count];
+				string[] CodeHesab3 = new string[GV_Taraz.Rows.Count];
 				System.Data.DataTable dt2 = new System.Data.DataTable();
 				for (int i = 0; i < GV_Taraz.Rows.Count; i++)
 				{
-					ico3[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+					CodeHesab3[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
 
 					da1 = new System.Data.SqlClient.SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@id and Table_Sarfasl_Hesab.sath='2' union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.code=@id and Table_Sarfasl_Hesab.sath='3'", cn);
-					da1.SelectCommand.Parameters.AddWithValue("@id", ico3[i]);
+					da1.SelectCommand.Parameters.AddWithValue("@id", CodeHesab3[i]);
 
 					cn.Close();
 
@@ -85,14 +85,14 @@ namespace WELSATRA
 				cn.Close();
 				GV_Taraz.DataSource = dt2;
 				cn.Open();
-				string[] ico4 = new string[GV_Taraz.Rows.Count];
+				string[] CodeHesab4 = new string[GV_Taraz.Rows.Count];
 				System.Data.DataTable dt3 = new System.Data.DataTable();
 				for (int i = 0; i < GV_Taraz.Rows.Count; i++)
 				{
-					ico4[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+					CodeHesab4[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
 
 					da4 = new System.Data.SqlClient.SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@id and Table_Sarfasl_Hesab.sath='3' union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.code=@id and Table_Sarfasl_Hesab.sath='4'", cn);
-					da4.SelectCommand.Parameters.AddWithValue("@id", ico4[i]);
+					da4.SelectCommand.Parameters.AddWithValue("@id", CodeHesab4[i]);
 					cn.Close();
 
 					da4.Fill(dt3);
@@ -102,14 +102,14 @@ namespace WELSATRA
 				cn.Close();
 				GV_Taraz.DataSource = dt3;
 				cn.Open();
-				string[] ico5 = new string[GV_Taraz.Rows.Count];
+				string[] CodeHesab5 = new string[GV_Taraz.Rows.Count];
 				System.Data.DataTable dt4 = new System.Data.DataTable();
 				for (int i = 0; i < GV_Taraz.Rows.Count; i++)
 				{
-					ico5[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+					CodeHesab5[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
 
 					da4 = new System.Data.SqlClient.SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@id and Table_Sarfasl_Hesab.sath='4' union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.code=@id and Table_Sarfasl_Hesab.sath='5'", cn);
-					da4.SelectCommand.Parameters.AddWithValue("@id", ico5[i]);
+					da4.SelectCommand.Parameters.AddWithValue("@id", CodeHesab5[i]);
 					cn.Close();
 					da4.Fill(dt4);
 
