@@ -7,11 +7,9 @@
  * block skips every step after it in that block, including all cheque grids.
  */
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Data;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Telerik.WinControls.UI;
@@ -31,43 +29,19 @@ namespace WELSATRA
 		{
 			// This empty connection is always replaced, because exactly one of the two
 			// complementary checks below matches.
-			SqlConnection sqlConnection = new SqlConnection();
+			SqlConnection con = new SqlConnection();
 			// Any value of NoeKarbar other than "1" selects the SERVER/BANK/USER/PASSWORD
 			// settings. The string is assembled by plain concatenation, so a value containing ';'
 			// would change the connection string's keys.
-			bool flag = this.NoeKarbar != "1";
-			if (flag)
+			if (NoeKarbar != "1")
 			{
-				sqlConnection = new SqlConnection(string.Concat(new string[]
-				{
-					"Data Source=",
-					this.SERVER,
-					";Initial Catalog=",
-					this.BANK,
-					";User ID=",
-					this.USER,
-					";Password=",
-					this.PASSWORD,
-					";"
-				}));
+				con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
 			}
 			// When NoeKarbar is exactly "1", the MANAGE-prefixed server, catalog and credentials
 			// are used instead.
-			bool flag2 = this.NoeKarbar == "1";
-			if (flag2)
+			if (NoeKarbar == "1")
 			{
-				sqlConnection = new SqlConnection(string.Concat(new string[]
-				{
-					"Data Source=",
-					this.MANAGESERVER,
-					";Initial Catalog=",
-					this.MANAGEBANK,
-					";User ID=",
-					this.MANAGEUSER,
-					";Password=",
-					this.MANAGEPASSWORD,
-					";"
-				}));
+				con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
 			}
 			// Loads the terminal grid. If any step throws, the exception is shown and the grid
 			// keeps whatever it showed before.
@@ -75,14 +49,14 @@ namespace WELSATRA
 			{
 				// ROW_NUMBER numbers rows 1..n in ascending ID order regardless of gaps. For
 				// example, IDs 4, 9 and 12 get ROW values 1, 2 and 3.
-				SqlDataAdapter selectCommand = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,CodeDastgah,NameDastgah,Serial,Poshtiban,Terminal,Pazirande,NameBank,CodeBank,NameHesab,CodeMasool,NameMasool from Tbl_Dastgah_Poz ", sqlConnection);
-				DataTable dataTable = new DataTable();
+				SqlDataAdapter daDastgahPoz = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,CodeDastgah,NameDastgah,Serial,Poshtiban,Terminal,Pazirande,NameBank,CodeBank,NameHesab,CodeMasool,NameMasool from Tbl_Dastgah_Poz ", con);
+				DataTable dtDastgahPoz = new DataTable();
 				// The connection has not been opened here. Fill opens a closed connection itself
 				// and closes it again afterwards, so the Close call that follows has nothing left
 				// to close.
-				selectCommand.Fill(dataTable);
-				this.Gv_DastgahPoz.DataSource = dataTable;
-				sqlConnection.Close();
+				daDastgahPoz.Fill(dtDastgahPoz);
+				this.Gv_DastgahPoz.DataSource = dtDastgahPoz;
+				con.Close();
 				// Columns are addressed by position, so these indices follow the SELECT list
 				// order: ROW at 0 through NameMasool at 11. Reordering or removing a selected
 				// column shifts every setting below. If the result has fewer columns, the first
@@ -136,13 +110,13 @@ namespace WELSATRA
 			{
 				// Only rows whose Movazene text equals this exact Unicode literal are loaded. The
 				// N prefix keeps the non-Latin text intact when it is compared with the column.
-				SqlDataAdapter selectCommand2 = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnad where Table_Asnad.Movazene=N'سند موازنه نیست'", sqlConnection);
-				DataTable dataTable2 = new DataTable();
-				selectCommand2.Fill(dataTable2);
+				SqlDataAdapter daSanadGheireMovazene = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,Code,Name,Bedehi,Bestankari,MandeBedehi,MandeBestankari,NoeSanad,Data,DasteSanad,NameShakhs,Vaziat,Movazene,ShomareSanad from Table_Asnad where Table_Asnad.Movazene=N'سند موازنه نیست'", con);
+				DataTable dtSanadGheireMovazene = new DataTable();
+				daSanadGheireMovazene.Fill(dtSanadGheireMovazene);
 				// Binding happens before styling, because the Columns collection is generated from
 				// the DataTable's columns.
-				this.GV_SanadGheireMovazene.DataSource = dataTable2;
-				sqlConnection.Close();
+				this.GV_SanadGheireMovazene.DataSource = dtSanadGheireMovazene;
+				con.Close();
 				this.GV_SanadGheireMovazene.Columns[0].HeaderText = "ردیف";
 				this.GV_SanadGheireMovazene.Columns[0].Width = 80;
 				this.GV_SanadGheireMovazene.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
@@ -207,32 +181,32 @@ namespace WELSATRA
 				// From here on, the connection is opened explicitly before each fill. Fill leaves
 				// an already open connection open, so each explicit Close after it is what
 				// releases the connection before the next Open.
-				sqlConnection.Open();
+				con.Open();
 				// All cheque queries alias their columns to the display headers in SQL. The cheque
 				// grids therefore need no HeaderText assignments. Each query yields 16 columns,
 				// with ROW at index 0 and Vaziat at index 15.
-				SqlDataAdapter selectCommand3 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID AS'سطر',DataCheck AS 'تاریخ چک',MablaghChek AS 'مبلغ چک',ShomareHesab AS 'شماره حساب',NameHesab AS 'نام حساب',NameBank AS 'نام بانک',CodeBank AS 'کد بانک',Shahrestan AS 'شهرستان',SeriChek AS 'سری چک',CodeChek AS 'کد چک',SerialChek AS 'سریال چک',TarikhSabt AS 'تاریخ ثبت',Karbar AS 'اقدام کننده',CodeSanad AS 'ثبت شده در سند',Vaziat AS 'اخرین وضعیت' From Tbl_AsnadeDaryafti", sqlConnection);
-				DataTable dataTable3 = new DataTable();
-				selectCommand3.Fill(dataTable3);
-				this.GV_AsnadDaryafti.DataSource = dataTable3;
-				sqlConnection.Close();
-				sqlConnection.Open();
+				SqlDataAdapter daAsnadDaryafti = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID AS'سطر',DataCheck AS 'تاریخ چک',MablaghChek AS 'مبلغ چک',ShomareHesab AS 'شماره حساب',NameHesab AS 'نام حساب',NameBank AS 'نام بانک',CodeBank AS 'کد بانک',Shahrestan AS 'شهرستان',SeriChek AS 'سری چک',CodeChek AS 'کد چک',SerialChek AS 'سریال چک',TarikhSabt AS 'تاریخ ثبت',Karbar AS 'اقدام کننده',CodeSanad AS 'ثبت شده در سند',Vaziat AS 'اخرین وضعیت' From Tbl_AsnadeDaryafti", con);
+				DataTable dtAsnadDaryafti = new DataTable();
+				daAsnadDaryafti.Fill(dtAsnadDaryafti);
+				this.GV_AsnadDaryafti.DataSource = dtAsnadDaryafti;
+				con.Close();
+				con.Open();
 				// Same column list as the full received-cheque query, restricted to rows whose
 				// Vaziat equals this Unicode status literal. Its results go to
 				// Gv_CheckVosoolNashode.
-				SqlDataAdapter selectCommand4 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID AS'سطر',DataCheck AS 'تاریخ چک',MablaghChek AS 'مبلغ چک',ShomareHesab AS 'شماره حساب',NameHesab AS 'نام حساب',NameBank AS 'نام بانک',CodeBank AS 'کد بانک',Shahrestan AS 'شهرستان',SeriChek AS 'سری چک',CodeChek AS 'کد چک',SerialChek AS 'سریال چک',TarikhSabt AS 'تاریخ ثبت',Karbar AS 'اقدام کننده',CodeSanad AS 'ثبت شده در سند',Vaziat AS 'اخرین وضعیت' From Tbl_AsnadeDaryafti where Vaziat=N'برگشت داده شده'", sqlConnection);
-				DataTable dataTable4 = new DataTable();
-				selectCommand4.Fill(dataTable4);
-				this.Gv_CheckVosoolNashode.DataSource = dataTable4;
-				sqlConnection.Close();
-				sqlConnection.Open();
+				SqlDataAdapter daCheckVosoolNashode = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID AS'سطر',DataCheck AS 'تاریخ چک',MablaghChek AS 'مبلغ چک',ShomareHesab AS 'شماره حساب',NameHesab AS 'نام حساب',NameBank AS 'نام بانک',CodeBank AS 'کد بانک',Shahrestan AS 'شهرستان',SeriChek AS 'سری چک',CodeChek AS 'کد چک',SerialChek AS 'سریال چک',TarikhSabt AS 'تاریخ ثبت',Karbar AS 'اقدام کننده',CodeSanad AS 'ثبت شده در سند',Vaziat AS 'اخرین وضعیت' From Tbl_AsnadeDaryafti where Vaziat=N'برگشت داده شده'", con);
+				DataTable dtCheckVosoolNashode = new DataTable();
+				daCheckVosoolNashode.Fill(dtCheckVosoolNashode);
+				this.Gv_CheckVosoolNashode.DataSource = dtCheckVosoolNashode;
+				con.Close();
+				con.Open();
 				// Same query again, filtered on a different Vaziat literal. Its results feed
 				// GV_VosooCheck.
-				SqlDataAdapter selectCommand5 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID AS'سطر',DataCheck AS 'تاریخ چک',MablaghChek AS 'مبلغ چک',ShomareHesab AS 'شماره حساب',NameHesab AS 'نام حساب',NameBank AS 'نام بانک',CodeBank AS 'کد بانک',Shahrestan AS 'شهرستان',SeriChek AS 'سری چک',CodeChek AS 'کد چک',SerialChek AS 'سریال چک',TarikhSabt AS 'تاریخ ثبت',Karbar AS 'اقدام کننده',CodeSanad AS 'ثبت شده در سند',Vaziat AS 'اخرین وضعیت' From Tbl_AsnadeDaryafti where Vaziat=N'وصول شده'", sqlConnection);
-				DataTable dataTable5 = new DataTable();
-				selectCommand5.Fill(dataTable5);
-				this.GV_VosooCheck.DataSource = dataTable5;
-				sqlConnection.Close();
+				SqlDataAdapter daVosooCheck = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID AS'سطر',DataCheck AS 'تاریخ چک',MablaghChek AS 'مبلغ چک',ShomareHesab AS 'شماره حساب',NameHesab AS 'نام حساب',NameBank AS 'نام بانک',CodeBank AS 'کد بانک',Shahrestan AS 'شهرستان',SeriChek AS 'سری چک',CodeChek AS 'کد چک',SerialChek AS 'سریال چک',TarikhSabt AS 'تاریخ ثبت',Karbar AS 'اقدام کننده',CodeSanad AS 'ثبت شده در سند',Vaziat AS 'اخرین وضعیت' From Tbl_AsnadeDaryafti where Vaziat=N'وصول شده'", con);
+				DataTable dtVosooCheck = new DataTable();
+				daVosooCheck.Fill(dtVosooCheck);
+				this.GV_VosooCheck.DataSource = dtVosooCheck;
+				con.Close();
 				// Styling covers indices 0 to 14 only. The last column (index 15, the aliased
 				// Vaziat) keeps the grid's default width and alignment. The row-number and ID
 				// columns are narrowed to 50, and indices 13 and 14 are widened to 150.
@@ -268,7 +242,7 @@ namespace WELSATRA
 				this.GV_AsnadDaryafti.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
 				// Assigns the same DataTable that was bound above, so the grid shows the identical
 				// rows before its columns are styled.
-				this.GV_VosooCheck.DataSource = dataTable5;
+				this.GV_VosooCheck.DataSource = dtVosooCheck;
 				// Uses the same position-based widths as the full received-cheque grid, since both
 				// come from the same column list.
 				this.GV_VosooCheck.Columns[0].Width = 50;
@@ -303,7 +277,7 @@ namespace WELSATRA
 				this.GV_VosooCheck.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
 				// Rebinds the DataTable already bound to this grid, then applies the same 0 to 14
 				// column layout.
-				this.Gv_CheckVosoolNashode.DataSource = dataTable4;
+				this.Gv_CheckVosoolNashode.DataSource = dtCheckVosoolNashode;
 				this.Gv_CheckVosoolNashode.Columns[0].Width = 50;
 				this.Gv_CheckVosoolNashode.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
 				this.Gv_CheckVosoolNashode.Columns[1].Width = 50;
@@ -336,15 +310,15 @@ namespace WELSATRA
 				this.Gv_CheckVosoolNashode.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
 				// The connection was closed after the last cheque fill, so it is reopened for the
 				// issued-cheque query.
-				sqlConnection.Open();
+				con.Open();
 				// Reads Tbl_AsnadePardakhti with the same aliases and column order as the
 				// received-cheque queries. The layout below therefore reuses the same indices and
 				// widths.
-				SqlDataAdapter selectCommand6 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID AS'سطر',DataCheck AS 'تاریخ چک',MablaghChek AS 'مبلغ چک',ShomareHesab AS 'شماره حساب',NameHesab AS 'نام حساب',NameBank AS 'نام بانک',CodeBank AS 'کد بانک',Shahrestan AS 'شهرستان',SeriChek AS 'سری چک',CodeChek AS 'کد چک',SerialChek AS 'سریال چک',TarikhSabt AS 'تاریخ ثبت',Karbar AS 'اقدام کننده',CodeSanad AS 'ثبت شده در سند',Vaziat AS 'اخرین وضعیت' From Tbl_AsnadePardakhti", sqlConnection);
-				DataTable dataTable6 = new DataTable();
-				selectCommand6.Fill(dataTable6);
-				this.GV_AsnadPardakhti.DataSource = dataTable6;
-				sqlConnection.Close();
+				SqlDataAdapter daAsnadPardakhti = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',ID AS'سطر',DataCheck AS 'تاریخ چک',MablaghChek AS 'مبلغ چک',ShomareHesab AS 'شماره حساب',NameHesab AS 'نام حساب',NameBank AS 'نام بانک',CodeBank AS 'کد بانک',Shahrestan AS 'شهرستان',SeriChek AS 'سری چک',CodeChek AS 'کد چک',SerialChek AS 'سریال چک',TarikhSabt AS 'تاریخ ثبت',Karbar AS 'اقدام کننده',CodeSanad AS 'ثبت شده در سند',Vaziat AS 'اخرین وضعیت' From Tbl_AsnadePardakhti", con);
+				DataTable dtAsnadPardakhti = new DataTable();
+				daAsnadPardakhti.Fill(dtAsnadPardakhti);
+				this.GV_AsnadPardakhti.DataSource = dtAsnadPardakhti;
+				con.Close();
 				// As with the other cheque grids, only indices 0 to 14 are sized and centred, and
 				// index 15 keeps its defaults.
 				this.GV_AsnadPardakhti.Columns[0].Width = 50;
@@ -380,12 +354,12 @@ namespace WELSATRA
 				this.GV_AsnadPardakhti.Columns[14].Width = 150;
 				this.GV_AsnadPardakhti.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				if (ex2.Message != ActivatedError)
-					MessageBox.Show(ActivatedError = ex2.Message);
+				if (ex.Message != ActivatedError)
+					MessageBox.Show(ActivatedError = ex.Message);
 			}
-			sqlConnection.Dispose();
+			con.Dispose();
 		}
 	}
 }
