@@ -44,7 +44,7 @@ namespace WELSATRA
                 con = new SqlConnection("Data Source=" + this.MANAGESERVER + ";Initial Catalog=" + this.MANAGEBANK + ";User ID=" + this.MANAGEUSER + ";Password=" + this.MANAGEPASSWORD + ";");
             }
 
-            string dr8Str = "";
+            string SathNamayeshShode = "";
             try
             {
             con.Open();
@@ -63,7 +63,7 @@ namespace WELSATRA
                     {
                         // One match is enough and the flag is never reset, so a single sath '1'
                         // account already in the grid blocks the whole expansion.
-                        dr8Str = "1";
+                        SathNamayeshShode = "1";
                     }
                 }
             }
@@ -77,7 +77,7 @@ namespace WELSATRA
                 MessageBox.Show(ex.ToString());
                 return;
             }
-            if (dr8Str != "1")
+            if (SathNamayeshShode != "1")
             {
                 try
                 {
@@ -86,10 +86,10 @@ namespace WELSATRA
 
                     SqlDataAdapter ds = new SqlDataAdapter();
                     // Every grid code is read before the grid is rebound, and all results go into
-                    // the single table r, so a grid with no rows leaves r with no columns at all,
-                    // and the handler ends with the grid as it is.
+                    // the single table dtTaraz, so a grid with no rows leaves dtTaraz with no
+                    // columns at all, and the handler ends with the grid as it is.
                     string[] id = new string[GV_Taraz.Rows.Count];
-                    DataTable r = new DataTable();
+                    DataTable dtTaraz = new DataTable();
 
                     for (int ii = 0; ii < GV_Taraz.Rows.Count; ii++)
                     {
@@ -105,23 +105,23 @@ namespace WELSATRA
                         selectCmd.Parameters.AddWithValue("@id", id[ii]);
                         ds = new SqlDataAdapter(selectCmd);
                         // SqlDataAdapter.Fill opens a closed connection and closes it again, so
-                        // each Fill still runs after this Close. Every Fill appends to r, matching
-                        // the columns the first call created, because every query has the same
-                        // select list.
+                        // each Fill still runs after this Close. Every Fill appends to dtTaraz,
+                        // matching the columns the first call created, because every query has the
+                        // same select list.
                         con.Close();
-                        ds.Fill(r);
+                        ds.Fill(dtTaraz);
 
                     }
-                    if (r.Columns.Count == 0)
+                    if (dtTaraz.Columns.Count == 0)
                     {
                         con.Close();
                         return;
                     }
                     // Detaching the old source and clearing its rows makes the grid rebuild its
-                    // rows and columns from r alone.
+                    // rows and columns from dtTaraz alone.
                     GV_Taraz.DataSource = null;
                     GV_Taraz.Rows.Clear();
-                    GV_Taraz.DataSource = r;
+                    GV_Taraz.DataSource = dtTaraz;
 
 
 
@@ -234,7 +234,7 @@ namespace WELSATRA
                 con = new SqlConnection("Data Source=" + this.MANAGESERVER + ";Initial Catalog=" + this.MANAGEBANK + ";User ID=" + this.MANAGEUSER + ";Password=" + this.MANAGEPASSWORD + ";");
             }
 
-            string dr8Str2 = "";
+            string SathNamayeshShode = "";
             try
             {
             con.Open();
@@ -249,7 +249,7 @@ namespace WELSATRA
                 {
                     if (GV_Taraz.Rows[i12].Cells[1].Value.ToString() == dr82[0].ToString())
                     {
-                        dr8Str2 = "1";
+                        SathNamayeshShode = "1";
                     }
                 }
 
@@ -262,14 +262,14 @@ namespace WELSATRA
                 MessageBox.Show(ex.ToString());
                 return;
             }
-            if (dr8Str2 != "1")
+            if (SathNamayeshShode != "1")
             {
                 try
                 {
                     con.Open();
                     SqlDataAdapter ds = new SqlDataAdapter();
                     string[] id = new string[GV_Taraz.Rows.Count];
-                    DataTable r = new DataTable();
+                    DataTable dtTaraz = new DataTable();
 
                     for (int ii = 0; ii < GV_Taraz.Rows.Count; ii++)
                     {
@@ -283,17 +283,17 @@ namespace WELSATRA
                         selectCmd.Parameters.AddWithValue("@id", id[ii]);
                         ds = new SqlDataAdapter(selectCmd);
                         con.Close();
-                        ds.Fill(r);
+                        ds.Fill(dtTaraz);
 
                     }
-                    if (r.Columns.Count == 0)
+                    if (dtTaraz.Columns.Count == 0)
                     {
                         con.Close();
                         return;
                     }
                     // Unlike radButton25, the grid is bound to the new table without first being
                     // set to null and cleared.
-                    GV_Taraz.DataSource = r;
+                    GV_Taraz.DataSource = dtTaraz;
                     GV_Taraz.Columns[0].HeaderText = "ردیف";
                     GV_Taraz.Columns[0].Width = 80;
                     GV_Taraz.Columns[0].TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;
