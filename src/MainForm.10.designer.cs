@@ -58,11 +58,11 @@ namespace WELSATRA
             try
             {
                 conn.Open();
-                System.Data.SqlClient.SqlDataAdapter sda6a = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by Tbl_Tazamin.id) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار',LEFT(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1),LEN(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1)) - 3) as 'مبلغ تضمین' From Tbl_Tazamin,Tbl_EtelaatTazmin where Tbl_Tazamin.CodeZamen=Tbl_EtelaatTazmin.CodeZamen and Tbl_Tazamin.SabtEtelaat=1   group by CodeShakhs,NameShakhs,Tbl_Tazamin.CodeZamen,NameZamen,Family,NamePedar,CodeMeli,ShomareShenasname,TarikhTavalod,Nesbat,Mobile,Telephon,AderssHome,AdressJob,Tbl_Tazamin.id,Sadere ", conn);
+                System.Data.SqlClient.SqlDataAdapter daTazamin = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by Tbl_Tazamin.id) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار',LEFT(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1),LEN(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1)) - 3) as 'مبلغ تضمین' From Tbl_Tazamin,Tbl_EtelaatTazmin where Tbl_Tazamin.CodeZamen=Tbl_EtelaatTazmin.CodeZamen and Tbl_Tazamin.SabtEtelaat=1   group by CodeShakhs,NameShakhs,Tbl_Tazamin.CodeZamen,NameZamen,Family,NamePedar,CodeMeli,ShomareShenasname,TarikhTavalod,Nesbat,Mobile,Telephon,AderssHome,AdressJob,Tbl_Tazamin.id,Sadere ", conn);
                 conn.Close();
-                System.Data.DataTable dt6aa = new System.Data.DataTable();
-                sda6a.Fill(dt6aa);
-                this.GV_Tazamin.DataSource = dt6aa;
+                System.Data.DataTable dtTazamin = new System.Data.DataTable();
+                daTazamin.Fill(dtTazamin);
+                this.GV_Tazamin.DataSource = dtTazamin;
                 this.GV_Tazamin.Columns[0].Width = 50;
                 this.GV_Tazamin.Columns[0].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 this.GV_Tazamin.Columns[1].Width = 150;
@@ -112,11 +112,11 @@ namespace WELSATRA
             try
             {
                 conn.Open();
-                SqlDataAdapter sda17 = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", conn);
-                DataTable dt17 = new DataTable();
+                SqlDataAdapter daAllSanad = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", conn);
+                DataTable dtAllSanad = new DataTable();
                 conn.Close();
-                sda17.Fill(dt17);
-                this.GV_AllSanad.DataSource = dt17;
+                daAllSanad.Fill(dtAllSanad);
+                this.GV_AllSanad.DataSource = dtAllSanad;
 
                 GV_AllSanad.Columns[0].HeaderText = "ردیف";
                 GV_AllSanad.Columns[0].Width = 80;
@@ -182,11 +182,11 @@ namespace WELSATRA
             try
             {
                 conn.Open();
-                System.Data.SqlClient.SqlDataAdapter sda6aa = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار' From Tbl_Tazamin where SabtEtelaat=0 ", conn);
+                System.Data.SqlClient.SqlDataAdapter daTazamin2 = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار' From Tbl_Tazamin where SabtEtelaat=0 ", conn);
                 conn.Close();
-                System.Data.DataTable dt6aaa = new System.Data.DataTable();
-                sda6aa.Fill(dt6aaa);
-                this.GV_Tazamin2.DataSource = dt6aaa;
+                System.Data.DataTable dtTazamin2 = new System.Data.DataTable();
+                daTazamin2.Fill(dtTazamin2);
+                this.GV_Tazamin2.DataSource = dtTazamin2;
                 this.GV_Tazamin2.Columns[0].Width = 50;
                 this.GV_Tazamin2.Columns[0].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 this.GV_Tazamin2.Columns[1].Width = 150;
@@ -247,33 +247,33 @@ namespace WELSATRA
 
                 conn3.Open();
 
-                System.Data.SqlClient.SqlDataAdapter sda5vg = new System.Data.SqlClient.SqlDataAdapter("select ID ,Name,'-',ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.PerimeryKey='1' order by ID", conn3);
-                System.Data.DataTable dtvg = new System.Data.DataTable();
-                sda5vg.Fill(dtvg);
-                this.GV_Sarfasl.DataSource = dtvg;
+                System.Data.SqlClient.SqlDataAdapter daSarfasl = new System.Data.SqlClient.SqlDataAdapter("select ID ,Name,'-',ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.PerimeryKey='1' order by ID", conn3);
+                System.Data.DataTable dtSarfasl = new System.Data.DataTable();
+                daSarfasl.Fill(dtSarfasl);
+                this.GV_Sarfasl.DataSource = dtSarfasl;
 
                 conn3.Close();
-                System.Data.SqlClient.SqlDataAdapter sdaaa33 = new System.Data.SqlClient.SqlDataAdapter();
-                string[] aa33ssdd = new string[GV_Sarfasl.Rows.Count];
+                System.Data.SqlClient.SqlDataAdapter daSarfaslTedad = new System.Data.SqlClient.SqlDataAdapter();
+                string[] CodeSarfasl = new string[GV_Sarfasl.Rows.Count];
 
-                System.Data.DataTable dtaa33 = new System.Data.DataTable();
+                System.Data.DataTable dtSarfaslTedad = new System.Data.DataTable();
 
-                for (int r = 0; r < GV_Sarfasl.Rows.Count; r++)
+                for (int i = 0; i < GV_Sarfasl.Rows.Count; i++)
                 {
-                    aa33ssdd[r] = GV_Sarfasl.Rows[r].Cells[1].Value.ToString();
+                    CodeSarfasl[i] = GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
 
                     SqlCommand cmd33 = new SqlCommand("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and PerimeryKey='1' order by ID ", conn3);
-                    cmd33.Parameters.AddWithValue("@Code", aa33ssdd[r]);
-                    sdaaa33 = new System.Data.SqlClient.SqlDataAdapter(cmd33);
+                    cmd33.Parameters.AddWithValue("@Code", CodeSarfasl[i]);
+                    daSarfaslTedad = new System.Data.SqlClient.SqlDataAdapter(cmd33);
                     conn3.Close();
-                    sdaaa33.Fill(dtaa33);
+                    daSarfaslTedad.Fill(dtSarfaslTedad);
                 }
                 GV_Sarfasl.DataSource = null;
 
-                GV_Sarfasl.DataSource = dtaa33;
-                for (int kl = 0; kl <= 7; kl++)
+                GV_Sarfasl.DataSource = dtSarfaslTedad;
+                for (int i = 0; i <= 7; i++)
                 {
-                    this.GV_Sarfasl.Columns[kl].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
+                    this.GV_Sarfasl.Columns[i].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 }
 
                 for (int i = 0; i <= GV_Sarfasl.Rows.Count - 1; i++)
