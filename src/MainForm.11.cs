@@ -39,13 +39,14 @@ namespace WELSATRA
             {
                 Con = new System.Data.SqlClient.SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
-            string ss = "";
+            string SathNamayeshShode = "";
             try
             {
             Con.Open();
             // This scan compares every sath 3 account with the code column of every grid row, and
-            // ss becomes "1" if any of them is already shown. After an expansion the grid holds
-            // sub-account IDs, so a second click leaves it unchanged instead of expanding again.
+            // SathNamayeshShode becomes "1" if any of them is already shown. After an expansion
+            // the grid holds sub-account IDs, so a second click leaves it unchanged instead of
+            // expanding again.
             // The work grows with the number of sath 3 accounts times the number of grid rows.
             System.Data.SqlClient.SqlCommand cmd3 = new System.Data.SqlClient.SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='3' ", Con);
             System.Data.SqlClient.SqlDataReader rd3 = cmd3.ExecuteReader();
@@ -55,7 +56,7 @@ namespace WELSATRA
                 {
                     if (GV_Taraz.Rows[i].Cells[1].Value.ToString() == rd3[0].ToString())
                     {
-                        ss = "1";
+                        SathNamayeshShode = "1";
                     }
                 }
             }
@@ -67,21 +68,22 @@ namespace WELSATRA
                 System.Windows.Forms.MessageBox.Show(ex.ToString());
                 return;
             }
-            if (ss != "1")
+            if (SathNamayeshShode != "1")
             {
                 try
                 {
                     Con.Open();
                     System.Data.SqlClient.SqlDataAdapter sda = new System.Data.SqlClient.SqlDataAdapter();
-                    // ff copies each code out of the grid before DataSource is replaced, because
-                    // the rebinding below discards the rows being read.
-                    string[] ff = new string[GV_Taraz.Rows.Count];
-                    // ns collects every query's result. Each Fill appends to the same table, so
-                    // the rows for one account come after those of the accounts listed before it.
-                    DataTable ns = new DataTable();
+                    // CodeHesab copies each code out of the grid before DataSource is replaced,
+                    // because the rebinding below discards the rows being read.
+                    string[] CodeHesab = new string[GV_Taraz.Rows.Count];
+                    // dtTaraz collects every query's result. Each Fill appends to the same table,
+                    // so the rows for one account come after those of the accounts listed before
+                    // it.
+                    DataTable dtTaraz = new DataTable();
                     for (int i = 0; i < GV_Taraz.Rows.Count; i++)
                     {
-                        ff[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+                        CodeHesab[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
                         // For a grid code such as 101, the first branch returns the sath 2 account
                         // whose ID is 101, with Name, Bedehi and Bedtankar in positions 2 to 4 and
                         // '', 0, 0 in positions 5 to 7. The second branch returns every sath 3
@@ -90,20 +92,20 @@ namespace WELSATRA
                         // first sub-account can both show ROW 1. Result column names come from the
                         // first branch.
                         sda = new System.Data.SqlClient.SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS ROW,ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@id and Table_Sarfasl_Hesab.sath='2' union select ROW_NUMBER() over(order by ID) AS ROW,ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.code=@id and Table_Sarfasl_Hesab.sath='3'", Con);
-                        sda.SelectCommand.Parameters.AddWithValue("@id", ff[i]);
+                        sda.SelectCommand.Parameters.AddWithValue("@id", CodeHesab[i]);
                         // SqlDataAdapter.Fill opens a closed connection by itself and closes it
                         // again afterwards, so each query runs on its own open and close.
                         Con.Close();
-                        sda.Fill(ns);
+                        sda.Fill(dtTaraz);
                     }
-                    // If GV_Taraz had no rows, nothing was filled and ns has no columns, so the
-                    // handler ends with the grid as it is.
-                    if (ns.Columns.Count == 0)
+                    // If GV_Taraz had no rows, nothing was filled and dtTaraz has no columns, so
+                    // the handler ends with the grid as it is.
+                    if (dtTaraz.Columns.Count == 0)
                     {
                         Con.Close();
                         return;
                     }
-                    GV_Taraz.DataSource = ns;
+                    GV_Taraz.DataSource = dtTaraz;
                     // Indexes follow the SELECT above: 0 is ROW, 1 is ID, 2 to 4 are the parent's
                     // name and totals, 5 to 7 are the sub-account's name and totals, and 8 and 9
                     // are the remaining balances.
@@ -237,18 +239,18 @@ namespace WELSATRA
                 // The raw text is passed as the parameter value, so the server compares Mablagh
                 // with the typed string and nothing is parsed on the client first.
                 sda.SelectCommand.Parameters.AddWithValue("@mablagh", Txt_MablaghDaryafti.Text);
-                DataTable ns = new DataTable();
+                DataTable dtAsnad = new DataTable();
                 // Because the connection is already open, Fill leaves it open, so it is closed
                 // explicitly once Fill returns or throws.
                 try
                 {
-                    sda.Fill(ns);
+                    sda.Fill(dtAsnad);
                 }
                 finally
                 {
                     Con.Close();
                 }
-                GV_Serch_AsnadNaghd.DataSource = ns;
+                GV_Serch_AsnadNaghd.DataSource = dtAsnad;
                 Con.Close();
                 // Headers are assigned by position, so the order of the SELECT list decides which
                 // field each header labels. ROW is index 0 and ShomareSanad is index 13.
