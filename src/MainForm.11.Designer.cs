@@ -7,21 +7,21 @@ namespace WELSATRA
     {
         private void مشاهدهتضامینToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            System.Data.SqlClient.SqlConnection ConnectionString = new System.Data.SqlClient.SqlConnection();
+            System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
             try
             {
 
                 if (NoeKarbar != "1")
                 {
-                    ConnectionString = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                    con = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 }
 
                 if (NoeKarbar == "1")
                 {
-                    ConnectionString = new System.Data.SqlClient.SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                    con = new System.Data.SqlClient.SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
 
-                ConnectionString.Open();
+                con.Open();
 
                 ShowZamen frmShowZamen = new ShowZamen();
 
@@ -52,9 +52,9 @@ namespace WELSATRA
                 frmShowZamen.ShowDialog();
 
 
-                System.Data.SqlClient.SqlDataAdapter DataAdapterEtelat = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار' From Tbl_Tazamin where SabtEtelaat=0 ", ConnectionString);
+                System.Data.SqlClient.SqlDataAdapter DataAdapterEtelat = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار' From Tbl_Tazamin where SabtEtelaat=0 ", con);
 
-                ConnectionString.Close();
+                con.Close();
                 System.Data.DataTable DataTableEtelat = new System.Data.DataTable();
                 DataAdapterEtelat.Fill(DataTableEtelat);
                 GV_Tazamin2.DataSource = DataTableEtelat;
@@ -124,12 +124,12 @@ namespace WELSATRA
                 System.Data.DataTable DataTableOghood;
                 try
                 {
-                    ConnectionString.Open();
+                    con.Open();
 
-                    DataAdapterOghood = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by Tbl_Tazamin.id) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار',LEFT(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1),LEN(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1)) - 3) as 'مبلغ تضمین' From Tbl_Tazamin,Tbl_EtelaatTazmin where Tbl_Tazamin.CodeZamen=Tbl_EtelaatTazmin.CodeZamen and Tbl_Tazamin.SabtEtelaat=1  group by CodeShakhs,NameShakhs,Tbl_Tazamin.CodeZamen,NameZamen,Family,NamePedar,CodeMeli,ShomareShenasname,TarikhTavalod,Nesbat,Mobile,Telephon,AderssHome,AdressJob,Tbl_Tazamin.id,Sadere ", ConnectionString);
+                    DataAdapterOghood = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by Tbl_Tazamin.id) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار',LEFT(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1),LEN(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1)) - 3) as 'مبلغ تضمین' From Tbl_Tazamin,Tbl_EtelaatTazmin where Tbl_Tazamin.CodeZamen=Tbl_EtelaatTazmin.CodeZamen and Tbl_Tazamin.SabtEtelaat=1  group by CodeShakhs,NameShakhs,Tbl_Tazamin.CodeZamen,NameZamen,Family,NamePedar,CodeMeli,ShomareShenasname,TarikhTavalod,Nesbat,Mobile,Telephon,AderssHome,AdressJob,Tbl_Tazamin.id,Sadere ", con);
 
 
-                    ConnectionString.Close();
+                    con.Close();
                     DataTableOghood = new System.Data.DataTable();
                     DataAdapterOghood.Fill(DataTableOghood);
                     GV_Tazamin.DataSource = DataTableOghood;
@@ -200,14 +200,14 @@ namespace WELSATRA
                 }
 
 
-                ConnectionString.Open();
+                con.Open();
 
 
 
-                System.Data.SqlClient.SqlDataAdapter DataAdapterODAT = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',MalekTazmin as 'مالک تضمین',NoeTazmin  as 'نوع تضمین',MablaghTazmin as 'مبلغ ضمانت',Resid as 'تاریخ سر رسید',Shomare as 'شماره',Tozihat as 'توضیحات',ShomareSanad as 'شماره سند'  From Tbl_EtelaatTazmin where Odat=1 ", ConnectionString);
+                System.Data.SqlClient.SqlDataAdapter DataAdapterODAT = new System.Data.SqlClient.SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',MalekTazmin as 'مالک تضمین',NoeTazmin  as 'نوع تضمین',MablaghTazmin as 'مبلغ ضمانت',Resid as 'تاریخ سر رسید',Shomare as 'شماره',Tozihat as 'توضیحات',ShomareSanad as 'شماره سند'  From Tbl_EtelaatTazmin where Odat=1 ", con);
 
 
-                ConnectionString.Close();
+                con.Close();
                 System.Data.DataTable DataTableODAT = new System.Data.DataTable();
                 DataAdapterODAT.Fill(DataTableODAT);
                 GV_ODAT.DataSource = DataTableODAT;
@@ -238,14 +238,14 @@ namespace WELSATRA
                 GV_ODAT.Columns[7].Width = 100;
                 GV_ODAT.Columns[7].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
 
-                ConnectionString.Open();
+                con.Open();
 
 
 
-                System.Data.SqlClient.SqlDataAdapter DataAdapterGrouAsnad = new System.Data.SqlClient.SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", ConnectionString);
+                System.Data.SqlClient.SqlDataAdapter DataAdapterGrouAsnad = new System.Data.SqlClient.SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", con);
 
                 System.Data.DataTable DataTableGrouAsnad = new System.Data.DataTable();
-                ConnectionString.Close();
+                con.Close();
                 DataAdapterGrouAsnad.Fill(DataTableGrouAsnad);
                 GV_AllSanad.DataSource = DataTableGrouAsnad;
                 GV_AllSanad.Columns[0].HeaderText = "ردیف";
@@ -311,44 +311,44 @@ namespace WELSATRA
                 
                 try
                 {
-                    System.Data.SqlClient.SqlConnection ConnectionString1 = new System.Data.SqlClient.SqlConnection();
+                    System.Data.SqlClient.SqlConnection con1 = new System.Data.SqlClient.SqlConnection();
 
 
 
 
                     if (NoeKarbar != "1")
                     {
-                        ConnectionString1 = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                        con1 = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                     }
 
                     if (NoeKarbar == "1")
                     {
-                        ConnectionString1 = new System.Data.SqlClient.SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                        con1 = new System.Data.SqlClient.SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                     }
-                    ConnectionString1.Open();
+                    con1.Open();
 
 
-                    System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("select ID ,Name,'-',ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.PerimeryKey='1' order by ID", ConnectionString1);
+                    System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("select ID ,Name,'-',ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.PerimeryKey='1' order by ID", con1);
 
                     System.Data.DataTable dt = new System.Data.DataTable();
                     da.Fill(dt);
 
                     GV_Sarfasl.DataSource = dt;
-                    ConnectionString1.Close();
+                    con1.Close();
 
 
-                    System.Data.SqlClient.SqlDataAdapter sdal = new System.Data.SqlClient.SqlDataAdapter();
+                    System.Data.SqlClient.SqlDataAdapter daTedad = new System.Data.SqlClient.SqlDataAdapter();
                     var codes = new string[GV_Sarfasl.Rows.Count];
                     System.Data.DataTable dt1 = new System.Data.DataTable();
-                    for (int mm = 0; mm < GV_Sarfasl.Rows.Count; mm++)
+                    for (int i = 0; i < GV_Sarfasl.Rows.Count; i++)
                     {
 
-                        codes[mm] = GV_Sarfasl.Rows[mm].Cells[1].Value.ToString();
-                        sdal = new System.Data.SqlClient.SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and PerimeryKey='1' order by ID ", ConnectionString1);
-                        sdal.SelectCommand.Parameters.AddWithValue("@Code", codes[mm]);
+                        codes[i] = GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
+                        daTedad = new System.Data.SqlClient.SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and PerimeryKey='1' order by ID ", con1);
+                        daTedad.SelectCommand.Parameters.AddWithValue("@Code", codes[i]);
 
-                        ConnectionString1.Close();
-                        sdal.Fill(dt1);
+                        con1.Close();
+                        daTedad.Fill(dt1);
                     }
 
                     GV_Sarfasl.DataSource = null;
@@ -387,7 +387,7 @@ namespace WELSATRA
             }
             finally
             {
-                ConnectionString.Dispose();
+                con.Dispose();
             }
 
 
