@@ -43,10 +43,10 @@ namespace WELSATRA
                 }
                 Conn.Open();
 
-                SqlDataAdapter norf = new SqlDataAdapter("Select Tarikh as 'تاریخ ثبت',ShomareSanad as 'شماره سند',ShomareFactor as 'شماره فاکتور',NameMoshtari as 'نام خریدار',NameVizitor as 'نام ویزیتور',THKFD as 'درصد تخفیف کلی فاکتور',THKFM as 'مبلغ تخفیف کلی فاکتور',DSF as 'درصد سود فاکتور',MSD as 'مبلغ سود فاکتور',MablaghNahaee as 'مبلغ فاکتور',Karbar as 'اقدام کننده',HadeMojazT as 'حد مجاز تسویه',Vaziat as 'اخرین وضعیت',NameMasoolPakhsh as 'نام مسئول پخش',ShomareListPakhsh as 'شماره لیست پخش' from Tbl_ForoshKalaha where Vaziat=N'ثبت شده جهت فروش'", Conn);
-                DataTable norff = new DataTable();
-                norf.Fill(norff);
-                Gv_FactorForosh.DataSource = norff;
+                SqlDataAdapter daFactorForosh = new SqlDataAdapter("Select Tarikh as 'تاریخ ثبت',ShomareSanad as 'شماره سند',ShomareFactor as 'شماره فاکتور',NameMoshtari as 'نام خریدار',NameVizitor as 'نام ویزیتور',THKFD as 'درصد تخفیف کلی فاکتور',THKFM as 'مبلغ تخفیف کلی فاکتور',DSF as 'درصد سود فاکتور',MSD as 'مبلغ سود فاکتور',MablaghNahaee as 'مبلغ فاکتور',Karbar as 'اقدام کننده',HadeMojazT as 'حد مجاز تسویه',Vaziat as 'اخرین وضعیت',NameMasoolPakhsh as 'نام مسئول پخش',ShomareListPakhsh as 'شماره لیست پخش' from Tbl_ForoshKalaha where Vaziat=N'ثبت شده جهت فروش'", Conn);
+                DataTable dtFactorForosh = new DataTable();
+                daFactorForosh.Fill(dtFactorForosh);
+                Gv_FactorForosh.DataSource = dtFactorForosh;
 
                 Gv_FactorForosh.Columns[0].Width = 80; Gv_FactorForosh.Columns[0].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 Gv_FactorForosh.Columns[1].Width = 100; Gv_FactorForosh.Columns[1].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
@@ -68,18 +68,18 @@ namespace WELSATRA
                 Conn.Close();
 
                 Conn.Open();
-                SqlDataAdapter all = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", Conn);
-                DataTable Table = new DataTable();
+                SqlDataAdapter daAllSanad = new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", Conn);
+                DataTable dtAllSanad = new DataTable();
                 Conn.Close();
-                all.Fill(Table);
-                GV_AllSanad.DataSource = Table;
+                daAllSanad.Fill(dtAllSanad);
+                GV_AllSanad.DataSource = dtAllSanad;
 
                 ///کالاها
                 Conn.Open();
                 SqlDataAdapter Mojoodi_Kalaha = new SqlDataAdapter("Select CodeKala,NameKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,NoeGheimatGozari,sum(MandePalet) as MandePalet,sum(PALET) as palet,sum(KARTON) as KARTON,sum(BASTE) as BASTE,sum(Tedad) as Tedad,sum(TedadKhales) as TedadKhales,sum(Fpalet) as Fpalet,sum(Fkarton) as Fkarton,sum(Fbaste) as Fbaste,sum(FroshRafte) as FroshRafte,sum(FTedadKol) as FTedadKol,sum(MandeKarton) as MandeKarton,sum(MandeBaste) as MandeBaste,sum(MandeTedad) as MandeTedad,sum(MandeKol) as MandeKol,sum(MablaghMande) as MablaghMande from Tbl_Mojoodi_Kalaha group by CodeKala,NameKala,CodeAnbar,CodeGrohKala,NoeGheimatGozari order by CodeKala ", Conn);
-                DataTable Table4 = new DataTable();
-                Mojoodi_Kalaha.Fill(Table4);
-                GV_Kala.DataSource = Table4;
+                DataTable dtKala = new DataTable();
+                Mojoodi_Kalaha.Fill(dtKala);
+                GV_Kala.DataSource = dtKala;
                 Conn.Close();
 
                 GV_Kala.Columns[21].FormatString = "{0:#,###} ";
@@ -116,13 +116,13 @@ namespace WELSATRA
                     GV_Sarfasl.DataSource = Datatable_Kargozar;
                     Conn.Close();
                     SqlDataAdapter DtataAdapter_Kargozar1 = new SqlDataAdapter();
-                    string[] STREXPENSES1 = new string[GV_Sarfasl.Rows.Count];
+                    string[] CodeSarfasl = new string[GV_Sarfasl.Rows.Count];
                     DataTable Datatable_Kargozar1 = new DataTable();
                     for (int i = 0; i < GV_Sarfasl.Rows.Count; i++)
                     {
-                        STREXPENSES1[i] = GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
+                        CodeSarfasl[i] = GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
                         DtataAdapter_Kargozar1 = new SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and PerimeryKey='1' order by ID ", Conn);
-                        DtataAdapter_Kargozar1.SelectCommand.Parameters.AddWithValue("@Code", STREXPENSES1[i]);
+                        DtataAdapter_Kargozar1.SelectCommand.Parameters.AddWithValue("@Code", CodeSarfasl[i]);
                         Conn.Close();
                         DtataAdapter_Kargozar1.Fill(Datatable_Kargozar1);
                     }
@@ -148,11 +148,11 @@ namespace WELSATRA
                     Conn.Close();
                 }
                 Conn.Open();
-                SqlDataAdapter nnn = new SqlDataAdapter("Select ROW_NUMBER() over(order by Tbl_ForoshKalaha.ID) AS ROW,Tarikh,ShomareSanad,ShomareFactor,NameMoshtari,Tbl_ForoshKalaha.NameVizitor,MablaghNahaee,Tbl_ForoshKalaha.Keshvar,Tbl_ForoshKalaha.Ostan,Tbl_ForoshKalaha.Shahr,Tbl_ForoshKalaha.Shahrestan,Tbl_ForoshKalaha.Mantaghe,Tbl_ForoshKalaha.Makan,Tbl_ForoshKalaha.Mahale,FOROOSHGAH,NOEFAALIAT,HadeMojazM,HadeMojazT from Tbl_ForoshKalaha,Tbl_USER WHERE Tbl_ForoshKalaha.CodeMoshtari=Tbl_USER.ID AND Vaziat=N'ثبت شده جهت فروش'", Conn);
-                DataTable nn = new DataTable();
-                nnn.Fill(nn);
-                GV_Bedehkaran.DataSource = nn;
-                G_7.DataSource = nn;
+                SqlDataAdapter daBedehkaran = new SqlDataAdapter("Select ROW_NUMBER() over(order by Tbl_ForoshKalaha.ID) AS ROW,Tarikh,ShomareSanad,ShomareFactor,NameMoshtari,Tbl_ForoshKalaha.NameVizitor,MablaghNahaee,Tbl_ForoshKalaha.Keshvar,Tbl_ForoshKalaha.Ostan,Tbl_ForoshKalaha.Shahr,Tbl_ForoshKalaha.Shahrestan,Tbl_ForoshKalaha.Mantaghe,Tbl_ForoshKalaha.Makan,Tbl_ForoshKalaha.Mahale,FOROOSHGAH,NOEFAALIAT,HadeMojazM,HadeMojazT from Tbl_ForoshKalaha,Tbl_USER WHERE Tbl_ForoshKalaha.CodeMoshtari=Tbl_USER.ID AND Vaziat=N'ثبت شده جهت فروش'", Conn);
+                DataTable dtBedehkaran = new DataTable();
+                daBedehkaran.Fill(dtBedehkaran);
+                GV_Bedehkaran.DataSource = dtBedehkaran;
+                G_7.DataSource = dtBedehkaran;
                 GV_Bedehkaran.Columns[0].Width = 80; GV_Bedehkaran.Columns[0].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 GV_Bedehkaran.Columns[1].Width = 100; GV_Bedehkaran.Columns[1].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 GV_Bedehkaran.Columns[2].Width = 150; GV_Bedehkaran.Columns[2].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
@@ -199,15 +199,15 @@ namespace WELSATRA
                 }
                 radLabel233.Text = TotalBedidebed.ToString("N0");
 
-                long chekkk = 0;
+                long TotalFactorMoshtari = 0;
                 for (int i = 0; i < G_7.RowCount; i++)
                 {
 
                     string bedidMoshtari = G_7.Rows[i].Cells[6].Value.ToString();
                     bedidMoshtari = bedidMoshtari.Replace(",", "");
-                    chekkk += string.IsNullOrWhiteSpace(bedidMoshtari) ? 0 : long.Parse(bedidMoshtari);
+                    TotalFactorMoshtari += string.IsNullOrWhiteSpace(bedidMoshtari) ? 0 : long.Parse(bedidMoshtari);
                 }
-                radLabel237.Text = chekkk.ToString("N0");
+                radLabel237.Text = TotalFactorMoshtari.ToString("N0");
 
             }
             catch (Exception ex)
