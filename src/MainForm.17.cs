@@ -69,59 +69,59 @@ namespace WELSATRA
                 // The same connection object is reused for every query and delete in this handler,
                 // opened and closed around each one.
                 sqlConnection.Open();
-                // num holds the count of purchase rows in Tbl_KharidKalaha for this group. It
+                // tedadKharid holds the count of purchase rows in Tbl_KharidKalaha for this group. It
                 // stays 0 if the reader yields no row.
-                int num = 0;
+                int tedadKharid = 0;
                 SqlCommand sqlCommand = new SqlCommand("select count(CodeGrohKala) from Tbl_KharidKalaha where CodeGrohKala=@CodeGrohKala ", sqlConnection);
                 sqlCommand.Parameters.AddWithValue("@CodeGrohKala", this.GV_KalaGroup.SelectedRows[0].Cells[2].Value.ToString());
                 IDataReader dataReader = sqlCommand.ExecuteReader();
                 // COUNT without GROUP BY always returns exactly one row, so this loop runs once
-                // and leaves the count in num.
+                // and leaves the count in tedadKharid.
                 while (dataReader.Read())
                 {
-                    num = int.Parse(dataReader[0].ToString());
+                    tedadKharid = int.Parse(dataReader[0].ToString());
                 }
                 // Closing the connection also ends the reader that is still open on it. The next
                 // command then starts on a freshly opened connection, and each close and open pair
                 // below does the same for its query.
                 sqlConnection.Close();
                 sqlConnection.Open();
-                // num2 counts pre-invoice rows in Tbl_PishFactor that use the same group value.
-                int num2 = 0;
+                // tedadPishFactor counts pre-invoice rows in Tbl_PishFactor that use the same group value.
+                int tedadPishFactor = 0;
                 SqlCommand sqlCommand2 = new SqlCommand("select count(CodeGrohKala) from Tbl_PishFactor where CodeGrohKala=@CodeGrohKala ", sqlConnection);
                 sqlCommand2.Parameters.AddWithValue("@CodeGrohKala", this.GV_KalaGroup.SelectedRows[0].Cells[2].Value.ToString());
                 IDataReader dataReader2 = sqlCommand2.ExecuteReader();
                 while (dataReader2.Read())
                 {
-                    num2 = int.Parse(dataReader2[0].ToString());
+                    tedadPishFactor = int.Parse(dataReader2[0].ToString());
                 }
                 sqlConnection.Close();
                 sqlConnection.Open();
-                // num3 counts sale-return rows in Tbl_BargashtAzFroosh for the group.
-                int num3 = 0;
+                // tedadBargashtAzFroosh counts sale-return rows in Tbl_BargashtAzFroosh for the group.
+                int tedadBargashtAzFroosh = 0;
                 SqlCommand sqlCommand3 = new SqlCommand("select count(CodeGrohKala) from Tbl_BargashtAzFroosh where CodeGrohKala=@CodeGrohKala ", sqlConnection);
                 sqlCommand3.Parameters.AddWithValue("@CodeGrohKala", this.GV_KalaGroup.SelectedRows[0].Cells[2].Value.ToString());
                 IDataReader dataReader3 = sqlCommand3.ExecuteReader();
                 while (dataReader3.Read())
                 {
-                    num3 = int.Parse(dataReader3[0].ToString());
+                    tedadBargashtAzFroosh = int.Parse(dataReader3[0].ToString());
                 }
                 sqlConnection.Close();
                 sqlConnection.Open();
-                // num4 counts purchase-return rows in Tbl_BargashtAzKharid for the group.
-                int num4 = 0;
+                // tedadBargashtAzKharid counts purchase-return rows in Tbl_BargashtAzKharid for the group.
+                int tedadBargashtAzKharid = 0;
                 SqlCommand sqlCommand4 = new SqlCommand("select count(CodeGrohKala) from Tbl_BargashtAzKharid where CodeGrohKala=@CodeGrohKala ", sqlConnection);
                 sqlCommand4.Parameters.AddWithValue("@CodeGrohKala", this.GV_KalaGroup.SelectedRows[0].Cells[2].Value.ToString());
                 IDataReader dataReader4 = sqlCommand4.ExecuteReader();
                 while (dataReader4.Read())
                 {
-                    num4 = int.Parse(dataReader4[0].ToString());
+                    tedadBargashtAzKharid = int.Parse(dataReader4[0].ToString());
                 }
                 sqlConnection.Close();
                 // The group is deleted only if no referencing table has a row for it. For example,
                 // counts of 0, 2, 0 and 0 skip this block and lead to the refusal message below,
                 // with nothing deleted.
-                if (num == 0 && num2 == 0 && num3 == 0 && num4 == 0)
+                if (tedadKharid == 0 && tedadPishFactor == 0 && tedadBargashtAzFroosh == 0 && tedadBargashtAzKharid == 0)
                 {
                     sqlConnection.Open();
                     // The group row is removed by its code, read from cell 1 rather than the cell
@@ -149,7 +149,7 @@ namespace WELSATRA
                 // This is the exact complement of the delete test above, so exactly one of the two
                 // blocks runs. The return skips the success message and the grid reload when the
                 // group is still in use.
-                if (num != 0 || num2 != 0 || num3 != 0 || num4 != 0)
+                if (tedadKharid != 0 || tedadPishFactor != 0 || tedadBargashtAzFroosh != 0 || tedadBargashtAzKharid != 0)
                 {
                     // MessageBoxInfo is the form's own dialog, and its MATN property carries the
                     // text to show. This message tells the user that the group has turnover in one
