@@ -200,10 +200,10 @@ namespace WELSATRA
                         "SELECT CodeAnbar FROM Tbl_Anbar where NameAnbar=@NameAnbar",
                         conn);
                 cmd1.Parameters.AddWithValue("@NameAnbar", Txt_NameAnbar_Sefaresh.Text);
-                var obj11 = "-";
+                var codeAnbar = "-";
                 var dr1 = cmd1.ExecuteReader();
 
-                while (dr1.Read()) obj11 = dr1[0].ToString();
+                while (dr1.Read()) codeAnbar = dr1[0].ToString();
                 conn.Close();
 
                 if (Txt_NameAnbar_Sefaresh.Text != "")
@@ -212,7 +212,7 @@ namespace WELSATRA
                     var myAdapterw =
                         new SqlDataAdapter(
                             "select CodeKala,NameKala,sum(PALET) as PALET,sum(KARTON) as KARTON,sum(BASTE) as BASTE,sum(Tedad) as Tedad,sum(TedadKhales) as TedadKhales  from Tbl_Mojoodi_Kalaha WHERE CodeAnbar=@CodeAnbar group by CodeKala,NameKala order by NameKala", conn);
-                    myAdapterw.SelectCommand.Parameters.AddWithValue("@CodeAnbar", obj11);
+                    myAdapterw.SelectCommand.Parameters.AddWithValue("@CodeAnbar", codeAnbar);
                     var dtbl = new DataTable();
                     myAdapterw.Fill(dtbl);
                     GV_Mojoodi.DataSource = dtbl;
@@ -292,7 +292,7 @@ namespace WELSATRA
             var frm = new SHOWPAYAMHA();
 
 
-            var obj1 = 0;
+            var tedadSefareshTaeedNashode = 0;
             try
             {
                 conn.Open();
@@ -302,7 +302,7 @@ namespace WELSATRA
                     conn);
 
                 var dr = cmd.ExecuteReader();
-                while (dr.Read()) obj1 = int.Parse(dr[0].ToString());
+                while (dr.Read()) tedadSefareshTaeedNashode = int.Parse(dr[0].ToString());
             }
             catch (Exception ex)
             {
@@ -314,7 +314,7 @@ namespace WELSATRA
                 conn.Close();
             }
 
-            if (obj1 > 0)
+            if (tedadSefareshTaeedNashode > 0)
             {
                 if (NoeKarbar != "1")
                 {
@@ -340,7 +340,7 @@ namespace WELSATRA
             }
 
 
-            if (obj1 == 0) MessageBox.Show("سفارش تایید نشده ای وجود ندارد");
+            if (tedadSefareshTaeedNashode == 0) MessageBox.Show("سفارش تایید نشده ای وجود ندارد");
         }
 
         private void دریافتخروجیاکسلازفرمToolStripMenuItem_Click(object sender, EventArgs e)
@@ -372,10 +372,10 @@ namespace WELSATRA
                         "SELECT CodeGroup FROM Tbl_KalaGroup where NameGroup=@NameGroup",
                         conn);
                 cmd1.Parameters.AddWithValue("@NameGroup", Txt_GroupKala_Sefaresh.Text);
-                var obj11 = "-";
+                var codeGroup = "-";
                 var dr1 = cmd1.ExecuteReader();
 
-                while (dr1.Read()) obj11 = dr1[0].ToString();
+                while (dr1.Read()) codeGroup = dr1[0].ToString();
                 conn.Close();
 
                 if (Txt_GroupKala_Sefaresh.Text != "")
@@ -384,7 +384,7 @@ namespace WELSATRA
                     var myAdapterw =
                         new SqlDataAdapter(
                             "select CodeKala,NameKala,sum(PALET) as PALET,sum(KARTON) as KARTON,sum(BASTE) as BASTE,sum(Tedad) as Tedad,sum(TedadKhales) as TedadKhales  from Tbl_Mojoodi_Kalaha WHERE CodeGrohKala=@CodeGrohKala group by CodeKala,NameKala order by NameKala", conn);
-                    myAdapterw.SelectCommand.Parameters.AddWithValue("@CodeGrohKala", obj11);
+                    myAdapterw.SelectCommand.Parameters.AddWithValue("@CodeGrohKala", codeGroup);
                     var dtbl = new DataTable();
                     myAdapterw.Fill(dtbl);
                     GV_Mojoodi.DataSource = dtbl;
