@@ -300,41 +300,41 @@ namespace WELSATRA
                 // previous text; when several rows match, the last one read wins.
                 while (reader.Read())
                 {
-                    string y = "";
+                    string noeShakhs = "";
                     // CODESHAKHS values "1" to "7" each select a Persian category label; any other
-                    // value, including NULL (which ToString renders as an empty string), leaves y
+                    // value, including NULL (which ToString renders as an empty string), leaves noeShakhs
                     // empty.
                     if (reader[2].ToString() == "1")
                     {
-                        y = "بدهکار تجاری";
+                        noeShakhs = "بدهکار تجاری";
                     }
                     if (reader[2].ToString() == "2")
                     {
-                        y = "بدهکار غیر تجاری";
+                        noeShakhs = "بدهکار غیر تجاری";
                     }
                     if (reader[2].ToString() == "3")
                     {
-                        y = "بستانکار تجاری";
+                        noeShakhs = "بستانکار تجاری";
                     }
                     if (reader[2].ToString() == "4")
                     {
-                        y = "بستانکار غیر تجاری";
+                        noeShakhs = "بستانکار غیر تجاری";
                     }
                     if (reader[2].ToString() == "5")
                     {
-                        y = "سرمایه گذاران";
+                        noeShakhs = "سرمایه گذاران";
                     }
                     if (reader[2].ToString() == "6")
                     {
-                        y = "پرسنل";
+                        noeShakhs = "پرسنل";
                     }
                     if (reader[2].ToString() == "7")
                     {
-                        y = "سایر";
+                        noeShakhs = "سایر";
                     }
                     // The result has the form "NAME FAMILY-category"; with an unmatched category
                     // it ends in a bare "-".
-                    Txt_NameShakhs_P.Text = reader[0].ToString() + " " + reader[1].ToString() + "-" + y;
+                    Txt_NameShakhs_P.Text = reader[0].ToString() + " " + reader[1].ToString() + "-" + noeShakhs;
                 }
                 conn.Close();
                 //-------------
@@ -352,22 +352,22 @@ namespace WELSATRA
         {
             // Splitting on runs of non-digits leaves only the digit runs, plus empty strings at
             // the ends; "Reza 42" splits into "" and "42".
-            string[] s = System.Text.RegularExpressions.Regex.Split(Txt_NameShakhs_P.Text, @"\D+");
-            int tt;
-            foreach (string i in s)
+            string[] numbers = System.Text.RegularExpressions.Regex.Split(Txt_NameShakhs_P.Text, @"\D+");
+            int codeShakhs;
+            foreach (string value in numbers)
             {
                 // The empty pieces from leading or trailing non-digits are skipped, so a name with
                 // no digits, such as the "NAME FAMILY-category" text the lookup writes, changes
                 // nothing and ends the back-and-forth between the two handlers.
-                if (!string.IsNullOrEmpty(i))
+                if (!string.IsNullOrEmpty(value))
                 {
                     // Parsing drops leading zeros, so "007" becomes "7". A run too long for int,
                     // or non-ASCII digits that \D still counts as digits, does not parse and is
                     // skipped.
-                    if (!int.TryParse(i, out tt)) continue;
+                    if (!int.TryParse(value, out codeShakhs)) continue;
                     // Each digit run overwrites the code box in turn, so the last run wins: "12
                     // and 34" leaves "34".
-                    this.Txt_CodeShakhs_P.Text = tt.ToString();
+                    this.Txt_CodeShakhs_P.Text = codeShakhs.ToString();
                 }
             }
         }
@@ -503,40 +503,40 @@ namespace WELSATRA
                 System.Data.IDataReader reader = cmd.ExecuteReader();
                 while (reader.Read())
                 {
-                    // Resetting y for each row ensures an unmatched category never carries over
+                    // Resetting noeShakhs for each row ensures an unmatched category never carries over
                     // the label of an earlier row.
-                    string y = "";
+                    string noeShakhs = "";
                     if (reader[2].ToString() == "1")
                     {
-                        y = "بدهکار تجاری";
+                        noeShakhs = "بدهکار تجاری";
                     }
                     if (reader[2].ToString() == "2")
                     {
-                        y = "بدهکار غیر تجاری";
+                        noeShakhs = "بدهکار غیر تجاری";
                     }
                     if (reader[2].ToString() == "3")
                     {
-                        y = "بستانکار تجاری";
+                        noeShakhs = "بستانکار تجاری";
                     }
                     if (reader[2].ToString() == "4")
                     {
-                        y = "بستانکار غیر تجاری";
+                        noeShakhs = "بستانکار غیر تجاری";
                     }
                     if (reader[2].ToString() == "5")
                     {
-                        y = "سرمایه گذاران";
+                        noeShakhs = "سرمایه گذاران";
                     }
                     if (reader[2].ToString() == "6")
                     {
-                        y = "پرسنل";
+                        noeShakhs = "پرسنل";
                     }
                     if (reader[2].ToString() == "7")
                     {
-                        y = "سایر";
+                        noeShakhs = "سایر";
                     }
                     // Writing the name raises Txt_NameShakhs_M_TextChanged, which finds no digits
                     // in this text and so leaves the code box alone.
-                    Txt_NameShakhs_M.Text = reader[0].ToString() + " " + reader[1].ToString() + "-" + y;
+                    Txt_NameShakhs_M.Text = reader[0].ToString() + " " + reader[1].ToString() + "-" + noeShakhs;
                 }
                 conn.Close();
                 //-------------
@@ -552,16 +552,16 @@ namespace WELSATRA
         /// </summary>
         private void Txt_NameShakhs_M_TextChanged(object sender, EventArgs e)
         {
-            string[] s = System.Text.RegularExpressions.Regex.Split(Txt_NameShakhs_M.Text, @"\D+");
-            int tt;
-            foreach (string i in s)
+            string[] numbers = System.Text.RegularExpressions.Regex.Split(Txt_NameShakhs_M.Text, @"\D+");
+            int codeShakhs;
+            foreach (string value in numbers)
             {
-                if (!string.IsNullOrEmpty(i))
+                if (!string.IsNullOrEmpty(value))
                 {
                     // Setting the code box here starts the M code lookup, which rewrites this name
                     // box with the found person's name and category.
-                    if (!int.TryParse(i, out tt)) continue;
-                    this.Txt_CodeShakhs_M.Text = tt.ToString();
+                    if (!int.TryParse(value, out codeShakhs)) continue;
+                    this.Txt_CodeShakhs_M.Text = codeShakhs.ToString();
                 }
             }
         }
