@@ -63,9 +63,9 @@ namespace WELSATRA
                        com.Parameters.AddWithValue("@ID", Txt_CodeHesab_P.Text);
                        System.Data.IDataReader reader = com.ExecuteReader();
 
-                       int Index_Bedehi = 0;
-                       int Index_Bestankar = 0;
-                       string Index_Mahiat = "";
+                       int bedehiSarfasl = 0;
+                       int bestankariSarfasl = 0;
+                       string mahiat = "";
 
                        // If several rows share the ID, the last one read wins. If none match, the
                        // amounts stay 0 and Mahiat stays empty, so the updates below still run
@@ -74,9 +74,9 @@ namespace WELSATRA
                        // is written.
                        while (reader.Read())
                        {
-                           Index_Bedehi = int.Parse(reader[0].ToString());
-                           Index_Bestankar = int.Parse(reader[1].ToString());
-                           Index_Mahiat = reader[2].ToString();
+                           bedehiSarfasl = int.Parse(reader[0].ToString());
+                           bestankariSarfasl = int.Parse(reader[1].ToString());
+                           mahiat = reader[2].ToString();
                        }
                        con.Close();
 
@@ -84,7 +84,7 @@ namespace WELSATRA
                        // Each of the target's Bedehi and Bedtankar is rewritten as the read amount
                        // joined by + to the column's current value. Only the target ID is passed
                        // as a parameter.
-                       SqlCommand com1 = new SqlCommand("Update Table_Sarfasl_Hesab Set Bedehi=N'" + Index_Bedehi + "'+Bedehi,Bedtankar=N'" + Index_Bestankar + "'+Bedtankar  Where Table_Sarfasl_Hesab.ID=@ID", con);
+                       SqlCommand com1 = new SqlCommand("Update Table_Sarfasl_Hesab Set Bedehi=N'" + bedehiSarfasl + "'+Bedehi,Bedtankar=N'" + bestankariSarfasl + "'+Bedtankar  Where Table_Sarfasl_Hesab.ID=@ID", con);
                        com1.Parameters.AddWithValue("@ID", Txt_CodeHesab_Maghsad.Text);
                        com1.ExecuteReader();
                        con.Close();
@@ -107,11 +107,11 @@ namespace WELSATRA
                        // PerimeryKey and Mahiat '0', the fixed closing text as Sharh, the date
                        // from radLabel11, the voucher number from Txt_ShomareSanad_P, the user
                        // from Namekarbar, Taeed 'YES' and '-' in the cheque and Sarfasl columns.
-                       if (Index_Mahiat=="1")
+                       if (mahiat=="1")
                        {
 
                            con.Open();
-                           SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bedehi + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                           SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + bedehiSarfasl + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                            com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                            com3.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                            com3.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -123,7 +123,7 @@ namespace WELSATRA
                            con.Open();
                            // The source-side row carries the same amount in Bedehi instead of
                            // Bedtankar, and uses the source's name and code boxes.
-                           SqlCommand com4 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bedehi + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                           SqlCommand com4 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + bedehiSarfasl + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                            com4.Parameters.AddWithValue("@Name", Txt_NameHesab_P.Text);
                            com4.Parameters.AddWithValue("@Code", Txt_CodeHesab_P.Text);
                            com4.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -136,7 +136,7 @@ namespace WELSATRA
                            con.Open();
                            // The third row repeats the first target row except that ValueCode is
                            // '1' instead of '0'.
-                           SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bedehi + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                           SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + bedehiSarfasl + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                            com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                            com5.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                            com5.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -152,11 +152,11 @@ namespace WELSATRA
                        // Bedehi 200 and the source row gets Bedtankar 200. Any other Mahiat value
                        // inserts nothing, although the balances have already been moved and
                        // zeroed.
-                       if (Index_Mahiat == "2")
+                       if (mahiat == "2")
                        {
 
                            con.Open();
-                           SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bestankar + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                           SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + bestankariSarfasl + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                            com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                            com3.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                            com3.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -166,7 +166,7 @@ namespace WELSATRA
                            con.Close();
 
                            con.Open();
-                           SqlCommand com4 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bestankar + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                           SqlCommand com4 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + bestankariSarfasl + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                            com4.Parameters.AddWithValue("@Name", Txt_NameHesab_P.Text);
                            com4.Parameters.AddWithValue("@Code", Txt_CodeHesab_P.Text);
                            com4.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -177,7 +177,7 @@ namespace WELSATRA
 
 
                            con.Open();
-                           SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bestankar + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                           SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + bestankariSarfasl + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                            com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                            com5.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                            com5.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -243,22 +243,22 @@ namespace WELSATRA
                 com.Parameters.AddWithValue("@ID", Txt_CodeHesab_P.Text);
                 System.Data.IDataReader reader = com.ExecuteReader();
 
-                int Index_Bedehi = 0;
-                int Index_Bestankar = 0;
-                string Index_Mahiat = "";
+                int bedehiSarfasl = 0;
+                int bestankariSarfasl = 0;
+                string mahiat = "";
 
                 while (reader.Read())
                 {
                     // As in the confirmed closing, a non-integer amount throws here before any
                     // write, and with no matching row the values stay 0 and empty.
-                    Index_Bedehi = int.Parse(reader[0].ToString());
-                    Index_Bestankar = int.Parse(reader[1].ToString());
-                    Index_Mahiat = reader[2].ToString();
+                    bedehiSarfasl = int.Parse(reader[0].ToString());
+                    bestankariSarfasl = int.Parse(reader[1].ToString());
+                    mahiat = reader[2].ToString();
                 }
                 con.Close();
 
                 con.Open();
-                SqlCommand com1 = new SqlCommand("Update Table_Sarfasl_Hesab Set Bedehi=N'" + Index_Bedehi + "'+Bedehi,Bedtankar=N'" + Index_Bestankar + "'+Bedtankar  Where Table_Sarfasl_Hesab.ID=@ID", con);
+                SqlCommand com1 = new SqlCommand("Update Table_Sarfasl_Hesab Set Bedehi=N'" + bedehiSarfasl + "'+Bedehi,Bedtankar=N'" + bestankariSarfasl + "'+Bedtankar  Where Table_Sarfasl_Hesab.ID=@ID", con);
                 com1.Parameters.AddWithValue("@ID", Txt_CodeHesab_Maghsad.Text);
                 com1.ExecuteReader();
                 con.Close();
@@ -269,11 +269,11 @@ namespace WELSATRA
                 // The branches match those of the confirmed closing: "1" writes the debit amount,
                 // "2" writes the credit amount, and any other value writes no rows even though the
                 // target was already updated.
-                if (Index_Mahiat == "1")
+                if (mahiat == "1")
                 {
 
                     con.Open();
-                    SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bedehi + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                    SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + bedehiSarfasl + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                     com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                     com3.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                     com3.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -283,7 +283,7 @@ namespace WELSATRA
                     con.Close();
 
                     con.Open();
-                    SqlCommand com4 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bedehi + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                    SqlCommand com4 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + bedehiSarfasl + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                     com4.Parameters.AddWithValue("@Name", Txt_NameHesab_P.Text);
                     com4.Parameters.AddWithValue("@Code", Txt_CodeHesab_P.Text);
                     com4.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -294,7 +294,7 @@ namespace WELSATRA
 
 
                     con.Open();
-                    SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bedehi + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                    SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + bedehiSarfasl + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                     com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                     com5.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                     com5.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -305,11 +305,11 @@ namespace WELSATRA
 
                 }
 
-                if (Index_Mahiat == "2")
+                if (mahiat == "2")
                 {
 
                     con.Open();
-                    SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bestankar + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                    SqlCommand com3 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + bestankariSarfasl + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                     com3.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                     com3.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                     com3.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -319,7 +319,7 @@ namespace WELSATRA
                     con.Close();
 
                     con.Open();
-                    SqlCommand com4 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + Index_Bestankar + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                    SqlCommand com4 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'0',N'" + bestankariSarfasl + "',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'0',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                     com4.Parameters.AddWithValue("@Name", Txt_NameHesab_P.Text);
                     com4.Parameters.AddWithValue("@Code", Txt_CodeHesab_P.Text);
                     com4.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -330,7 +330,7 @@ namespace WELSATRA
 
 
                     con.Open();
-                    SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + Index_Bestankar + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
+                    SqlCommand com5 = new SqlCommand("Insert Into Table_Sarfasl_Hesab (Name,Code,PerimeryKey,Mahiat,Bedehi,Bedtankar,NoeSanad,DasteSanad,DataSanasd,Sharh,Ashkhad,CodeSanad,Lock,ValueCode,CodeShakhs,Connect,Karbar,Taeed,TarikhCheck,CodeChek,SeriChek,SerialChek,BedehiSarfasl,BestankariSarfasl) Values(@Name,@Code,N'0',N'0',N'" + bestankariSarfasl + "',N'0',N'-',N'-',@DataSanad,N'بستن حساب',N'-',@CodeSanad,N'-',N'1',N'-',N'0',@Karbar,N'YES',N'-',N'-',N'-',N'-',N'-',N'-')", con);
                     com5.Parameters.AddWithValue("@Name", Txt_NameHesab_Maghsad.Text);
                     com5.Parameters.AddWithValue("@Code", Txt_CodeHesab_Maghsad.Text);
                     com5.Parameters.AddWithValue("@DataSanad", radLabel11.Text);
@@ -450,31 +450,31 @@ namespace WELSATRA
                 // The dialog receives the same server, user, password and catalog as the
                 // connection chosen above, plus the title text in Titr1 and Code "1". The two
                 // branches differ only in which credential set is copied.
-                AddVahed A = new AddVahed();
+                AddVahed addVahed = new AddVahed();
 
                 if (NoeKarbar != "1")
                 {
-                    A.SERVER = SERVER;
-                    A.USER = USER;
-                    A.PASSWORD = PASSWORD;
-                    A.BANK = BANK;
-                    A.Titr1 = "تعریف واحد کالایی جدید";
-                    A.Code = "1";
+                    addVahed.SERVER = SERVER;
+                    addVahed.USER = USER;
+                    addVahed.PASSWORD = PASSWORD;
+                    addVahed.BANK = BANK;
+                    addVahed.Titr1 = "تعریف واحد کالایی جدید";
+                    addVahed.Code = "1";
                 }
 
                 if (NoeKarbar == "1")
                 {
-                    A.SERVER = MANAGESERVER;
-                    A.USER = MANAGEUSER;
-                    A.PASSWORD = MANAGEPASSWORD;
-                    A.BANK = MANAGEBANK;
-                    A.Titr1 = "تعریف واحد کالایی جدید";
-                    A.Code = "1";
+                    addVahed.SERVER = MANAGESERVER;
+                    addVahed.USER = MANAGEUSER;
+                    addVahed.PASSWORD = MANAGEPASSWORD;
+                    addVahed.BANK = MANAGEBANK;
+                    addVahed.Titr1 = "تعریف واحد کالایی جدید";
+                    addVahed.Code = "1";
                 }
 
                 // ShowDialog blocks until the dialog closes, so the reload below sees any unit
                 // saved in it.
-                A.ShowDialog();
+                addVahed.ShowDialog();
 
 
 
