@@ -225,7 +225,7 @@ namespace WELSATRA
 
         private void GV_Bedehkaran_SelectionChanged_1(object sender, EventArgs e)
         {
-            long KARTON = 0;
+            long totalmablagh = 0;
 
             string MABLAGH = null;
             foreach (Telerik.WinControls.UI.GridViewRowInfo Row in GV_Bedehkaran.SelectedRows)
@@ -236,16 +236,16 @@ namespace WELSATRA
                     MABLAGH = MABLAGH.Replace(",", "");
                     if (!string.IsNullOrWhiteSpace(MABLAGH) && long.Parse(MABLAGH) > 0)
                     {
-                        KARTON += long.Parse(MABLAGH);
+                        totalmablagh += long.Parse(MABLAGH);
                     }
                 }
             }
-            radLabel234.Text = KARTON.ToString("N0");
+            radLabel234.Text = totalmablagh.ToString("N0");
         }
 
         private void G_7_SelectionChanged_1(object sender, EventArgs e)
         {
-            long KARTON = 0;
+            long totalmablagh = 0;
             string MABLAGH = null;
             foreach (Telerik.WinControls.UI.GridViewRowInfo Row in G_7.SelectedRows)
             {
@@ -255,11 +255,11 @@ namespace WELSATRA
                     MABLAGH = MABLAGH.Replace(",", "");
                     if (!string.IsNullOrWhiteSpace(MABLAGH) && long.Parse(MABLAGH) > 0)
                     {
-                        KARTON += long.Parse(MABLAGH);
+                        totalmablagh += long.Parse(MABLAGH);
                     }
                 }
             }
-            radLabel235.Text = KARTON.ToString("N0");
+            radLabel235.Text = totalmablagh.ToString("N0");
         }
 
         private void radButton177_Click_1(object sender, EventArgs e)
@@ -328,7 +328,7 @@ namespace WELSATRA
             {
                 string ADRESS = "";
                 string TELL1 = "";
-                string TYPEPER = "";
+                string CodeEghtesadi = "";
                 string CODE = "";
                 System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection();
                 if (NoeKarbar != "1")
@@ -359,7 +359,7 @@ namespace WELSATRA
                 {
                     TELL1 = dr[1].ToString();
                     ADRESS = dr[0].ToString();
-                    TYPEPER = dr[2].ToString();
+                    CodeEghtesadi = dr[2].ToString();
                 }
                 conn.Close();
                 conn.Open();
@@ -374,7 +374,7 @@ namespace WELSATRA
                     report["ShomareFactor"] = int.Parse(Gv_FactorForosh.SelectedRows[0].Cells[3].Value.ToString());
                     report["AdressKharidar"] = ADRESS;
                     report["TelephoneKharidar"] = TELL1;
-                    report["CodeEghtesadiKharidar"] = TYPEPER;
+                    report["CodeEghtesadiKharidar"] = CodeEghtesadi;
                     report.Render();
                     report.Print(true);
                 }
