@@ -46,30 +46,30 @@ namespace WELSATRA
                 // The dialog gets the same server, catalog and credentials as conn, so it writes
                 // to the database this handler reads back from. Both branches set Code to "1" and
                 // the same title; only the connection values differ.
-                AddAnbar Forms = new AddAnbar();
+                AddAnbar addAnbar = new AddAnbar();
                 if (NoeKarbar != "1")
                 {
-                    Forms.SERVER = SERVER;
-                    Forms.USER = USER;
-                    Forms.PASSWORD = PASSWORD;
-                    Forms.BANK = BANK;
-                    Forms.Titr1 = "تعریف انبار جدید";
-                    Forms.Code = "1";
+                    addAnbar.SERVER = SERVER;
+                    addAnbar.USER = USER;
+                    addAnbar.PASSWORD = PASSWORD;
+                    addAnbar.BANK = BANK;
+                    addAnbar.Titr1 = "تعریف انبار جدید";
+                    addAnbar.Code = "1";
                 }
 
                 if (NoeKarbar == "1")
                 {
-                    Forms.SERVER = MANAGESERVER;
-                    Forms.USER = MANAGEUSER;
-                    Forms.PASSWORD = MANAGEPASSWORD;
-                    Forms.BANK = MANAGEBANK;
-                    Forms.Titr1 = "تعریف انبار جدید";
-                    Forms.Code = "1";
+                    addAnbar.SERVER = MANAGESERVER;
+                    addAnbar.USER = MANAGEUSER;
+                    addAnbar.PASSWORD = MANAGEPASSWORD;
+                    addAnbar.BANK = MANAGEBANK;
+                    addAnbar.Titr1 = "تعریف انبار جدید";
+                    addAnbar.Code = "1";
                 }
 
                 // ShowDialog blocks until the dialog closes. The refresh below runs however the
                 // dialog was closed, because its result is not checked.
-                Forms.ShowDialog();
+                addAnbar.ShowDialog();
                 // The connection is opened explicitly here and closed after the fill. It is opened
                 // again later for the drop-down query, so each use has its own open/close pair.
                 conn.Open();
@@ -133,12 +133,12 @@ namespace WELSATRA
 
                 conn.Close();
             }
-            catch (Exception g)
+            catch (Exception ex)
             {
                 // Any exception above, including a failed connection or a missing selected row,
                 // ends the handler here. The full exception text is shown, and the grid and
                 // drop-downs stay as far as they got.
-                MessageBox.Show(g.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -169,7 +169,7 @@ namespace WELSATRA
                 // it as a parameter. The reader returns a single COUNT row, so the while loop
                 // stores that one value. With no selected row, SelectedRows[0] throws and the
                 // outer catch reports it.
-                int CountKala = 0;
+                int tedadKharid = 0;
                 SqlCommand cmd_DokmeC =
                     new SqlCommand(
                         "select count(CodeAnbar) from Tbl_KharidKalaha where CodeAnbar=@CodeAnbar ",
@@ -178,14 +178,14 @@ namespace WELSATRA
                 IDataReader dr_DokmeC = cmd_DokmeC.ExecuteReader();
                 while (dr_DokmeC.Read())
                 {
-                    CountKala = int.Parse(dr_DokmeC[0].ToString());
+                    tedadKharid = int.Parse(dr_DokmeC[0].ToString());
                 }
 
                 // The connection is closed and reopened between queries, so every command runs on
                 // a freshly opened connection.
                 conn.Close();
                 conn.Open();
-                int CountKala1 = 0;
+                int tedadPishFactor = 0;
                 SqlCommand cmd_DokmeC1 =
                     new SqlCommand(
                         "select count(CodeAnbar) from Tbl_PishFactor where CodeAnbar=@CodeAnbar ",
@@ -194,12 +194,12 @@ namespace WELSATRA
                 IDataReader dr_DokmeC1 = cmd_DokmeC1.ExecuteReader();
                 while (dr_DokmeC1.Read())
                 {
-                    CountKala1 = int.Parse(dr_DokmeC1[0].ToString());
+                    tedadPishFactor = int.Parse(dr_DokmeC1[0].ToString());
                 }
 
                 conn.Close();
                 conn.Open();
-                int CountKala2 = 0;
+                int tedadBargashtAzFroosh = 0;
                 SqlCommand cmd_DokmeC11 =
                     new SqlCommand(
                         "select count(CodeAnbar) from Tbl_BargashtAzFroosh where CodeAnbar=@CodeAnbar ",
@@ -208,12 +208,12 @@ namespace WELSATRA
                 IDataReader dr_DokmeC11 = cmd_DokmeC11.ExecuteReader();
                 while (dr_DokmeC11.Read())
                 {
-                    CountKala2 = int.Parse(dr_DokmeC11[0].ToString());
+                    tedadBargashtAzFroosh = int.Parse(dr_DokmeC11[0].ToString());
                 }
 
                 conn.Close();
                 conn.Open();
-                int CountKala3 = 0;
+                int tedadBargashtAzKharid = 0;
                 SqlCommand cmd_DokmeC4 =
                     new SqlCommand(
                         "select count(CodeAnbar) from Tbl_BargashtAzKharid where CodeAnbar=@CodeAnbar ",
@@ -222,13 +222,13 @@ namespace WELSATRA
                 IDataReader dr_DokmeC41 = cmd_DokmeC4.ExecuteReader();
                 while (dr_DokmeC41.Read())
                 {
-                    CountKala3 = int.Parse(dr_DokmeC41[0].ToString());
+                    tedadBargashtAzKharid = int.Parse(dr_DokmeC41[0].ToString());
                 }
 
                 conn.Close();
                 // Only when all four counts are zero are rows deleted. Tbl_Anbar goes first, then
                 // the matching Tbl_GozareshAnbar rows.
-                if (CountKala == 0 && CountKala1 == 0 && CountKala2 == 0 && CountKala3 == 0)
+                if (tedadKharid == 0 && tedadPishFactor == 0 && tedadBargashtAzFroosh == 0 && tedadBargashtAzKharid == 0)
                 {
                     conn.Open();
                     // The code for both deletes comes from cell 1 and goes through int.Parse, so
@@ -253,7 +253,7 @@ namespace WELSATRA
 
                 // This check is the exact opposite of the delete check, so exactly one of the two
                 // blocks runs. Returning here skips the grid reload, because nothing was changed.
-                if (CountKala != 0 || CountKala1 != 0 || CountKala2 != 0 || CountKala3 != 0)
+                if (tedadKharid != 0 || tedadPishFactor != 0 || tedadBargashtAzFroosh != 0 || tedadBargashtAzKharid != 0)
                 {
                     MessageBoxInfo messageBoxInfo = new MessageBoxInfo();
                     messageBoxInfo.MATN =
@@ -306,9 +306,9 @@ namespace WELSATRA
                 Gv_Anbar.Columns[6].FormatString = "{0:#,###} ";
                 Gv_Anbar.Columns[4].FormatString = "{0:#,###} ";
             }
-            catch (Exception h)
+            catch (Exception ex)
             {
-                MessageBox.Show(h.ToString());
+                MessageBox.Show(ex.ToString());
             }
             finally
             {
@@ -340,35 +340,35 @@ namespace WELSATRA
 
                 // Code is set to "2" here, and the dialog also receives the selected unit's code
                 // and name. The two branches differ only in which connection set they pass.
-                AddVahed Frm = new AddVahed();
+                AddVahed addVahed = new AddVahed();
                 if (NoeKarbar != "1")
                 {
-                    Frm.SERVER = SERVER;
-                    Frm.USER = USER;
-                    Frm.PASSWORD = PASSWORD;
-                    Frm.BANK = BANK;
+                    addVahed.SERVER = SERVER;
+                    addVahed.USER = USER;
+                    addVahed.PASSWORD = PASSWORD;
+                    addVahed.BANK = BANK;
                     // Cells 1 and 2 match the code and name columns of the query below, where
                     // column 0 is the row number. With no row selected, SelectedRows[0] throws
                     // before the dialog opens.
-                    Frm.CodeVahed = GV_Vahed.SelectedRows[0].Cells[1].Value.ToString();
-                    Frm.NameVahed = GV_Vahed.SelectedRows[0].Cells[2].Value.ToString();
-                    Frm.Code = "2";
-                    Frm.Titr1 = "ویرایش واحد کالایی";
+                    addVahed.CodeVahed = GV_Vahed.SelectedRows[0].Cells[1].Value.ToString();
+                    addVahed.NameVahed = GV_Vahed.SelectedRows[0].Cells[2].Value.ToString();
+                    addVahed.Code = "2";
+                    addVahed.Titr1 = "ویرایش واحد کالایی";
                 }
 
                 if (NoeKarbar == "1")
                 {
-                    Frm.SERVER = MANAGESERVER;
-                    Frm.USER = MANAGEUSER;
-                    Frm.PASSWORD = MANAGEPASSWORD;
-                    Frm.BANK = MANAGEBANK;
-                    Frm.CodeVahed = GV_Vahed.SelectedRows[0].Cells[1].Value.ToString();
-                    Frm.NameVahed = GV_Vahed.SelectedRows[0].Cells[2].Value.ToString();
-                    Frm.Code = "2";
-                    Frm.Titr1 = "ویرایش واحد کالایی";
+                    addVahed.SERVER = MANAGESERVER;
+                    addVahed.USER = MANAGEUSER;
+                    addVahed.PASSWORD = MANAGEPASSWORD;
+                    addVahed.BANK = MANAGEBANK;
+                    addVahed.CodeVahed = GV_Vahed.SelectedRows[0].Cells[1].Value.ToString();
+                    addVahed.NameVahed = GV_Vahed.SelectedRows[0].Cells[2].Value.ToString();
+                    addVahed.Code = "2";
+                    addVahed.Titr1 = "ویرایش واحد کالایی";
                 }
 
-                Frm.ShowDialog();
+                addVahed.ShowDialog();
                 // ROW_NUMBER ordered by ID numbers the rows 1, 2, 3 and so on, even when the ID
                 // values have gaps. The connection is not opened here: SqlDataAdapter.Fill opens a
                 // closed connection itself and closes it again when done.
@@ -391,11 +391,11 @@ namespace WELSATRA
                 GV_Vahed.Columns[2].Width = 300;
                 GV_Vahed.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
             }
-            catch (Exception a1)
+            catch (Exception ex)
             {
                 // Any exception, including one thrown by the dialog setup or the reload, is shown
                 // in full, and the grid keeps its previous contents.
-                MessageBox.Show(a1.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
