@@ -53,12 +53,12 @@ namespace WELSATRA
                 IDataReader dr = cmd1.ExecuteReader();
                 // Stays 0 when no warehouse has this name. The stock query then filters on
                 // CodeAnbar N'0'.
-                int count = 0;
+                int codeAnbar = 0;
                 // When several rows match, the last one read wins. A value that int.Parse cannot
                 // read throws, and the catch below swallows it, so the grid is not refreshed.
                 while (dr.Read())
                 {
-                    count = int.Parse(dr[0].ToString());
+                    codeAnbar = int.Parse(dr[0].ToString());
                 }
                 // Closing the connection also ends the open reader. The same connection object can
                 // then be reopened for the adapter.
@@ -73,7 +73,7 @@ namespace WELSATRA
                     // the raw codes under the same column names, while the grouping still uses the
                     // raw columns. Example: a name that resolves to code 3 makes the filter
                     // CodeAnbar=N'3'.
-                    SqlDataAdapter da1 = new SqlDataAdapter("Select CodeKala,NameKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,NoeGheimatGozari,sum(MandePalet) as MandePalet,sum(PALET) as palet,sum(KARTON) as KARTON,sum(BASTE) as BASTE,sum(Tedad) as Tedad,sum(TedadKhales) as TedadKhales,sum(Fpalet) as Fpalet,sum(Fkarton) as Fkarton,sum(Fbaste) as Fbaste,sum(FroshRafte) as FroshRafte,sum(FTedadKol) as FTedadKol,sum(MandeKarton) as MandeKarton,sum(MandeBaste) as MandeBaste,sum(MandeTedad) as MandeTedad,sum(MandeKol) as MandeKol,sum(MablaghMande) as MablaghMande from Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + count + @"'  group by CodeKala,NameKala,CodeAnbar,CodeGrohKala,NoeGheimatGozari order by CodeKala  ", strconnec);
+                    SqlDataAdapter da1 = new SqlDataAdapter("Select CodeKala,NameKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,NoeGheimatGozari,sum(MandePalet) as MandePalet,sum(PALET) as palet,sum(KARTON) as KARTON,sum(BASTE) as BASTE,sum(Tedad) as Tedad,sum(TedadKhales) as TedadKhales,sum(Fpalet) as Fpalet,sum(Fkarton) as Fkarton,sum(Fbaste) as Fbaste,sum(FroshRafte) as FroshRafte,sum(FTedadKol) as FTedadKol,sum(MandeKarton) as MandeKarton,sum(MandeBaste) as MandeBaste,sum(MandeTedad) as MandeTedad,sum(MandeKol) as MandeKol,sum(MablaghMande) as MablaghMande from Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + codeAnbar + @"'  group by CodeKala,NameKala,CodeAnbar,CodeGrohKala,NoeGheimatGozari order by CodeKala  ", strconnec);
                     DataTable dt1 = new DataTable();
                     da1.Fill(dt1);
                     // Setting the source to null before assigning the new table makes the grid
@@ -127,15 +127,15 @@ namespace WELSATRA
                     strconnec = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
                 strconnec.Open();
-                // Looks up the group's code by its name. When no group matches, count stays 0, as
+                // Looks up the group's code by its name. When no group matches, codeGroup stays 0, as
                 // in the warehouse lookup.
                 SqlCommand cmd1 = new SqlCommand("Select CodeGroup From Tbl_KalaGroup Where NameGroup=@NameGroup", strconnec);
                 cmd1.Parameters.AddWithValue("@NameGroup", Txt_KalaGroup.Text);
                 IDataReader dr = cmd1.ExecuteReader();
-                int count = 0;
+                int codeGroup = 0;
                 while (dr.Read())
                 {
-                    count = int.Parse(dr[0].ToString());
+                    codeGroup = int.Parse(dr[0].ToString());
                 }
                 strconnec.Close();
                 // Code 7, for example, becomes the filter CodeGrohKala=N'7'. The selected columns
@@ -143,7 +143,7 @@ namespace WELSATRA
                 if (Txt_KalaGroup.Text != "")
                 {
                     strconnec.Open();
-                    SqlDataAdapter da1 = new SqlDataAdapter("Select CodeKala,NameKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,NoeGheimatGozari,sum(MandePalet) as MandePalet,sum(PALET) as palet,sum(KARTON) as KARTON,sum(BASTE) as BASTE,sum(Tedad) as Tedad,sum(TedadKhales) as TedadKhales,sum(Fpalet) as Fpalet,sum(Fkarton) as Fkarton,sum(Fbaste) as Fbaste,sum(FroshRafte) as FroshRafte,sum(FTedadKol) as FTedadKol,sum(MandeKarton) as MandeKarton,sum(MandeBaste) as MandeBaste,sum(MandeTedad) as MandeTedad,sum(MandeKol) as MandeKol,sum(MablaghMande) as MablaghMande from Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + count + @"' group by CodeKala,NameKala,CodeAnbar,CodeGrohKala,NoeGheimatGozari order by CodeKala ", strconnec);
+                    SqlDataAdapter da1 = new SqlDataAdapter("Select CodeKala,NameKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,NoeGheimatGozari,sum(MandePalet) as MandePalet,sum(PALET) as palet,sum(KARTON) as KARTON,sum(BASTE) as BASTE,sum(Tedad) as Tedad,sum(TedadKhales) as TedadKhales,sum(Fpalet) as Fpalet,sum(Fkarton) as Fkarton,sum(Fbaste) as Fbaste,sum(FroshRafte) as FroshRafte,sum(FTedadKol) as FTedadKol,sum(MandeKarton) as MandeKarton,sum(MandeBaste) as MandeBaste,sum(MandeTedad) as MandeTedad,sum(MandeKol) as MandeKol,sum(MablaghMande) as MablaghMande from Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + codeGroup + @"' group by CodeKala,NameKala,CodeAnbar,CodeGrohKala,NoeGheimatGozari order by CodeKala ", strconnec);
                     DataTable dt1 = new DataTable();
                     da1.Fill(dt1);
                     GV_Kala.DataSource = null;
@@ -181,24 +181,24 @@ namespace WELSATRA
             {
                 // The dialog gets the same server, catalog and credentials that this form uses for
                 // the current NoeKarbar.
-                Resid r1 = new Resid();
+                Resid resid = new Resid();
                 if (NoeKarbar != "1")
                 {
-                    r1.SERVER = SERVER;
-                    r1.USER = USER;
-                    r1.PASSWORD = PASSWORD;
-                    r1.BANK = BANK;
+                    resid.SERVER = SERVER;
+                    resid.USER = USER;
+                    resid.PASSWORD = PASSWORD;
+                    resid.BANK = BANK;
                 }
                 if (NoeKarbar == "1")
                 {
-                    r1.SERVER = MANAGESERVER;
-                    r1.USER = MANAGEUSER;
-                    r1.PASSWORD = MANAGEPASSWORD;
-                    r1.BANK = MANAGEBANK;
+                    resid.SERVER = MANAGESERVER;
+                    resid.USER = MANAGEUSER;
+                    resid.PASSWORD = MANAGEPASSWORD;
+                    resid.BANK = MANAGEBANK;
                 }
                 // The dialog receives the user name shown in Namekarbar.
-                r1.karbar = Namekarbar.Text;
-                r1.ShowDialog();
+                resid.karbar = Namekarbar.Text;
+                resid.ShowDialog();
                 SqlConnection strconnec = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
@@ -457,10 +457,10 @@ namespace WELSATRA
                 SqlCommand cmd1 = new SqlCommand("Select CodeAnbar From Tbl_Anbar Where Tbl_Anbar.NameAnbar=@NameAnbar", strconnec);
                 cmd1.Parameters.AddWithValue("@NameAnbar", Txt_Anbar.Text);
                 IDataReader dr = cmd1.ExecuteReader();
-                int count = 0;
+                int codeAnbar = 0;
                 while (dr.Read())
                 {
-                    count = int.Parse(dr[0].ToString());
+                    codeAnbar = int.Parse(dr[0].ToString());
                 }
                 strconnec.Close();
                 int shomareResid = int.Parse(Txt_ShomareResid.Text);
