@@ -228,18 +228,18 @@ namespace WELSATRA
                     conn.Close();
                     // The picker gets the same connection fields this form chose from NoeKarbar,
                     // so it queries the same database as the list it was given.
-                    Sarfadlha t = new Sarfadlha();
+                    Sarfadlha srfhsb = new Sarfadlha();
                     if (NoeKarbar != "1")
-                    { t.SERVER = SERVER; t.USER = USER; t.PASSWORD = PASSWORD; t.BANK = BANK; }
+                    { srfhsb.SERVER = SERVER; srfhsb.USER = USER; srfhsb.PASSWORD = PASSWORD; srfhsb.BANK = BANK; }
                     if (NoeKarbar == "1")
-                    { t.SERVER = MANAGESERVER; t.USER = MANAGEUSER; t.PASSWORD = MANAGEPASSWORD; t.BANK = MANAGEBANK; }
-                    t.datasorce = DT;
+                    { srfhsb.SERVER = MANAGESERVER; srfhsb.USER = MANAGEUSER; srfhsb.PASSWORD = MANAGEPASSWORD; srfhsb.BANK = MANAGEBANK; }
+                    srfhsb.datasorce = DT;
                     // ShowDialog blocks until the picker closes; only then are its CodeHesan,
                     // NameHesan and id read into the code box, name box and masir2.
-                    t.ShowDialog();
-                    Txt_CodeHesab_Havale1.Text = t.CodeHesan;
-                    Txt_NameHesab_Havale1.Text = t.NameHesan;
-                    masir2 = t.id;
+                    srfhsb.ShowDialog();
+                    Txt_CodeHesab_Havale1.Text = srfhsb.CodeHesan;
+                    Txt_NameHesab_Havale1.Text = srfhsb.NameHesan;
+                    masir2 = srfhsb.id;
                 }
             }
             catch { }
