@@ -82,14 +82,14 @@ namespace WELSATRA
                 // column order from this select list.
                 SqlDataAdapter adapter =
                 new SqlDataAdapter("Select Tarikh as 'تاریخ ثبت',ShomareFactor as 'شماره فاکتور',ShomareSanad as 'شماره سند',NameShakhs as 'نام شخص',MablaghNahaee as 'مبلغ نهایی',Karbar as 'اقدام کننده',SabtNahaee AS 'وضعیت ثبت',Taeed AS 'وضعیت تایید',Mande as 'مانده ',Chap as 'سابقه چاپ'  from Tbl_FaktorKharid  ", saturnDB);
-                DataTable Customer = new DataTable();
-                adapter.Fill(Customer);
+                DataTable dtFactorKharid = new DataTable();
+                adapter.Fill(dtFactorKharid);
                 //Grid Show
 
                 GV_FACTORKHARID.DataSource = null;
                 // Clearing DataSource first drops the previous binding before the fresh table is
                 // bound.
-                GV_FACTORKHARID.DataSource = Customer;
+                GV_FACTORKHARID.DataSource = dtFactorKharid;
                 GV_FACTORKHARID.Columns[0].Width = 80;
                 GV_FACTORKHARID.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
                 GV_FACTORKHARID.Columns[1].Width = 100;
@@ -138,10 +138,10 @@ namespace WELSATRA
                 // display. The result is ordered by item code.
                 SqlDataAdapter adaptermojodi =
                 new SqlDataAdapter("Select CodeKala,NameKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,NoeGheimatGozari,sum(MandePalet) as MandePalet,sum(PALET) as palet,sum(KARTON) as KARTON,sum(BASTE) as BASTE,sum(Tedad) as Tedad,sum(TedadKhales) as TedadKhales,sum(Fpalet) as Fpalet,sum(Fkarton) as Fkarton,sum(Fbaste) as Fbaste,sum(FroshRafte) as FroshRafte,sum(FTedadKol) as FTedadKol,sum(MandeKarton) as MandeKarton,sum(MandeBaste) as MandeBaste,sum(MandeTedad) as MandeTedad,sum(MandeKol) as MandeKol,sum(MablaghMande) as MablaghMande from Tbl_Mojoodi_Kalaha group by CodeKala,NameKala,CodeAnbar,CodeGrohKala,NoeGheimatGozari order by CodeKala ", saturnDB);
-                DataTable Customer1 = new DataTable();
-                adaptermojodi.Fill(Customer1);
+                DataTable dtKala = new DataTable();
+                adaptermojodi.Fill(dtKala);
                 //Grid Show
-                GV_Kala.DataSource = Customer1;
+                GV_Kala.DataSource = dtKala;
                 saturnDB.Close();
 
                 GV_Kala.Columns[21].FormatString = "{0:#,###} ";
@@ -152,10 +152,10 @@ namespace WELSATRA
                 // captions.
                 SqlDataAdapter adapterAnbar =
                new SqlDataAdapter("select CodeAnbar as 'کد انبار',NameAnbar as 'نام انبار',TedadResid as 'تعداد رسید',MablaghResid as 'مبلغ رسید',TedadHavale as 'تعداد حواله',MablaghHavale as 'مبلغ حواله',MandeAnbar as 'مانده انبار' from Tbl_Anbar  ", saturnDB);
-                DataTable Customer2 = new DataTable();
-                adapterAnbar.Fill(Customer2);
+                DataTable dtAnbar = new DataTable();
+                adapterAnbar.Fill(dtAnbar);
                 //Grid Show
-                Gv_Anbar.DataSource = Customer2;
+                Gv_Anbar.DataSource = dtAnbar;
                 saturnDB.Close();
                 this.Gv_Anbar.Columns[0].Width = 100;
                 this.Gv_Anbar.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
@@ -199,10 +199,10 @@ namespace WELSATRA
                     saturnDB.Open();
                     SqlDataAdapter adapter1 =
                     new SqlDataAdapter("select ID ,Name,'-',ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.PerimeryKey='1' order by ID", saturnDB);
-                    DataTable Customer3 = new DataTable();
-                    adapter1.Fill(Customer3);
+                    DataTable dtSarfasl = new DataTable();
+                    adapter1.Fill(dtSarfasl);
                     //Grid Show
-                    GV_Sarfasl.DataSource = Customer3;
+                    GV_Sarfasl.DataSource = dtSarfasl;
                     saturnDB.Close();
 
                     SqlDataAdapter adapter3 = new SqlDataAdapter();
@@ -211,7 +211,7 @@ namespace WELSATRA
                     // adds Tedad, the number of Table_Sarfasl_Hesab rows whose CODE equals the
                     // value.
                     string[] ID = new string[GV_Sarfasl.Rows.Count];
-                    DataTable Customer4 = new DataTable();
+                    DataTable dtSarfaslTedad = new DataTable();
 
                     for (int k = 0; k < GV_Sarfasl.Rows.Count; k++)//برای همه سطر های گرید
                     {
@@ -219,15 +219,15 @@ namespace WELSATRA
                         adapter3 = new SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@ID) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@ID and PerimeryKey='1' order by ID ", saturnDB);
                         adapter3.SelectCommand.Parameters.AddWithValue("@ID", ID[k]);
                         // The connection is left closed, so each Fill opens and closes it itself.
-                        // Each Fill appends its rows to Customer4, building one table row by row
+                        // Each Fill appends its rows to dtSarfaslTedad, building one table row by row
                         // in grid order.
                         saturnDB.Close();
-                        adapter3.Fill(Customer4);
+                        adapter3.Fill(dtSarfaslTedad);
                     }
                     // The grid is re-bound to the accumulated table, replacing the first query's
                     // result.
                     GV_Sarfasl.DataSource = null;
-                    GV_Sarfasl.DataSource = Customer4;
+                    GV_Sarfasl.DataSource = dtSarfaslTedad;
 
                     // Centers columns 0 to 7. Any failure from here back to the first query is
                     // swallowed by the catch, which only closes the connection, leaving the account
@@ -254,13 +254,13 @@ namespace WELSATRA
                 // the two invoice types. Every other voucher keeps its own Name.
                 SqlDataAdapter adapter1Mahiat =
                new SqlDataAdapter("SELECT ROW_NUMBER() OVER (ORDER BY ID) AS ROW, Data, ShomareSanad, Code, CASE WHEN LTRIM(NoeSanad) = N'فاکتور فروش' THEN N'فروش' WHEN LTRIM(NoeSanad) = N'فاکتور خرید' THEN N'خرید' ELSE Name END AS Name, Bedehi, Bestankari, MandeBedehi, MandeBestankari, NoeSanad, DasteSanad, Vaziat, Movazene, Karbar FROM Table_Asnad", saturnDB);
-                DataTable CustomerMahiat = new DataTable();
+                DataTable dtAllSanad = new DataTable();
                 saturnDB.Close();
 
                 // The connection was closed just before this, so Fill opens and closes it for this
                 // query.
-                adapter1Mahiat.Fill(CustomerMahiat);
-                GV_AllSanad.DataSource = CustomerMahiat;
+                adapter1Mahiat.Fill(dtAllSanad);
+                GV_AllSanad.DataSource = dtAllSanad;
 
 
                 saturnDB.Open();
@@ -268,10 +268,10 @@ namespace WELSATRA
                 // warehouse query.
                 SqlDataAdapter adapter1KG =
                new SqlDataAdapter("select CodeGroup as 'کد گروه کالایی',NameGroup as 'نام گروه کالایی',TedadResid as 'تعداد رسید',MablaghResid as 'مبلغ رسید',TedadHavale as 'تعداد حواله',MablaghHavale as 'مبلغ حواله',Mande as 'مانده انبار' from Tbl_KalaGroup ", saturnDB);
-                DataTable CustomerKG = new DataTable();
+                DataTable dtKalaGroup = new DataTable();
 
-                adapter1KG.Fill(CustomerKG);
-                GV_KalaGroup.DataSource = CustomerKG;
+                adapter1KG.Fill(dtKalaGroup);
+                GV_KalaGroup.DataSource = dtKalaGroup;
                 saturnDB.Close();
                 GV_KalaGroup.Columns[0].Width = 100;
                 GV_KalaGroup.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
@@ -300,11 +300,11 @@ namespace WELSATRA
                 // groups. It is ordered by item name rather than code.
                 SqlDataAdapter adapter12 =
                new SqlDataAdapter("select CodeKala,NameKala,sum(PALET) as PALET,sum(KARTON) as KARTON,sum(BASTE) as BASTE,sum(Tedad) as Tedad,sum(TedadKhales) as TedadKhales  from Tbl_Mojoodi_Kalaha group by CodeKala,NameKala order by NameKala", saturnDB);
-                DataTable Customer12 = new DataTable();
+                DataTable dtMojoodi = new DataTable();
 
-                adapter12.Fill(Customer12);
+                adapter12.Fill(dtMojoodi);
 
-                GV_Mojoodi.DataSource = Customer12;
+                GV_Mojoodi.DataSource = dtMojoodi;
 
                 saturnDB.Close();
 
