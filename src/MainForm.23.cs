@@ -75,12 +75,12 @@ namespace WELSATRA
                     // The array only collects the invoice numbers that are passed to the commands.
                     // With no rows selected, it is empty, the loop is skipped, and the grids are
                     // still reloaded.
-                    var array = new string[Gv_PishFactor.SelectedRows.Count];
+                    var shomareFactorha = new string[Gv_PishFactor.SelectedRows.Count];
                     for (int i = 0; i < Gv_PishFactor.SelectedRows.Count; i++)
                     {
                         // The value in cell 3 of each selected row is passed as ShomareFactor. A
                         // null cell value throws here, which the catch below reports.
-                        array[i] = Gv_PishFactor.SelectedRows[i].Cells[3].Value.ToString();
+                        shomareFactorha[i] = Gv_PishFactor.SelectedRows[i].Cells[3].Value.ToString();
                         // Each row opens and closes the connection around its own command, and no
                         // transaction spans the loop. Rows updated before a failing row stay
                         // updated.
@@ -92,7 +92,7 @@ namespace WELSATRA
                         // One space is appended to the dispatch number before it is stored; for
                         // example, "H12" is saved as "H12 ".
                         sqlCommand.Parameters.AddWithValue("@ShomareHavale", shomareHavale + " ");
-                        sqlCommand.Parameters.AddWithValue("@ShomareFactor", array[i]);
+                        sqlCommand.Parameters.AddWithValue("@ShomareFactor", shomareFactorha[i]);
                         sqlCommand.ExecuteNonQuery();
                         sqlConnection.Close();
                     }
@@ -108,20 +108,20 @@ namespace WELSATRA
                     // order of the SELECT above; reordering the query changes which column gets
                     // which width.
                     Gv_PishFactor.DataSource = dataTable;
-                    ((GridViewColumn)Gv_PishFactor.Columns[0]).Width = 100;
-                    ((GridViewColumn)Gv_PishFactor.Columns[0]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[1]).Width = 150;
-                    ((GridViewColumn)Gv_PishFactor.Columns[1]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[2]).Width = 200;
-                    ((GridViewColumn)Gv_PishFactor.Columns[2]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[3]).Width = 200;
-                    ((GridViewColumn)Gv_PishFactor.Columns[3]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[4]).Width = 150;
-                    ((GridViewColumn)Gv_PishFactor.Columns[4]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[5]).Width = 250;
-                    ((GridViewColumn)Gv_PishFactor.Columns[5]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[6]).Width = 250;
-                    ((GridViewColumn)Gv_PishFactor.Columns[6]).TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[0].Width = 100;
+                    Gv_PishFactor.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[1].Width = 150;
+                    Gv_PishFactor.Columns[1].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[2].Width = 200;
+                    Gv_PishFactor.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[3].Width = 200;
+                    Gv_PishFactor.Columns[3].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[4].Width = 150;
+                    Gv_PishFactor.Columns[4].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[5].Width = 250;
+                    Gv_PishFactor.Columns[5].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[6].Width = 250;
+                    Gv_PishFactor.Columns[6].TextAlignment = ContentAlignment.MiddleCenter;
                     // The connection is reopened because it was closed after the first fill; the
                     // second query needs it open in this code path.
                     sqlConnection.Open();
@@ -131,38 +131,38 @@ namespace WELSATRA
                     DataTable dataTable2 = new DataTable();
                     sqlDataAdapter2.Fill(dataTable2);
                     Gv_FactorForosh.DataSource = dataTable2;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[0]).Width = 80;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[0]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[1]).Width = 100;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[1]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[2]).Width = 150;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[2]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[3]).Width = 150;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[3]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[4]).Width = 150;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[4]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[5]).Width = 150;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[5]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[6]).Width = 250;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[6]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[7]).Width = 250;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[7]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[8]).Width = 200;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[8]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[9]).Width = 200;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[9]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[10]).Width = 150;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[10]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[11]).Width = 150;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[11]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[12]).Width = 200;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[12]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[13]).Width = 200;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[13]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[14]).Width = 200;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[14]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[15]).Width = 200;
-                    ((GridViewColumn)Gv_FactorForosh.Columns[15]).TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[0].Width = 80;
+                    Gv_FactorForosh.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[1].Width = 100;
+                    Gv_FactorForosh.Columns[1].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[2].Width = 150;
+                    Gv_FactorForosh.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[3].Width = 150;
+                    Gv_FactorForosh.Columns[3].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[4].Width = 150;
+                    Gv_FactorForosh.Columns[4].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[5].Width = 150;
+                    Gv_FactorForosh.Columns[5].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[6].Width = 250;
+                    Gv_FactorForosh.Columns[6].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[7].Width = 250;
+                    Gv_FactorForosh.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[8].Width = 200;
+                    Gv_FactorForosh.Columns[8].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[9].Width = 200;
+                    Gv_FactorForosh.Columns[9].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[10].Width = 150;
+                    Gv_FactorForosh.Columns[10].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[11].Width = 150;
+                    Gv_FactorForosh.Columns[11].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[12].Width = 200;
+                    Gv_FactorForosh.Columns[12].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[13].Width = 200;
+                    Gv_FactorForosh.Columns[13].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[14].Width = 200;
+                    Gv_FactorForosh.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_FactorForosh.Columns[15].Width = 200;
+                    Gv_FactorForosh.Columns[15].TextAlignment = ContentAlignment.MiddleCenter;
                     // The connection is closed only after both grids are bound and formatted. An
                     // exception before this point skips the close; the finally block disposes it.
                     sqlConnection.Close();
@@ -210,17 +210,17 @@ namespace WELSATRA
                 {
                     // Zero selected rows means no deletes run, yet the grid is still reloaded and
                     // the success message still appears.
-                    var array = new string[Gv_PishFactor.SelectedRows.Count];
+                    var shomareFactorha = new string[Gv_PishFactor.SelectedRows.Count];
                     for (int i = 0; i < Gv_PishFactor.SelectedRows.Count; i++)
                     {
                         // As in the dispatch handler, cell 3 of the selected row supplies the key
                         // for both deletes.
-                        array[i] = Gv_PishFactor.SelectedRows[i].Cells[3].Value.ToString();
+                        shomareFactorha[i] = Gv_PishFactor.SelectedRows[i].Cells[3].Value.ToString();
                         sqlConnection.Open();
                         // Rows in Tbl_PishFactor whose SHfactor matches are removed first, each
                         // with its own open and close.
                         SqlCommand sqlCommand = new SqlCommand("DELETE  Tbl_PishFactor where SHfactor=@ShomareFactor", sqlConnection);
-                        sqlCommand.Parameters.AddWithValue("@ShomareFactor", array[i]);
+                        sqlCommand.Parameters.AddWithValue("@ShomareFactor", shomareFactorha[i]);
                         sqlCommand.ExecuteNonQuery();
                         sqlConnection.Close();
                         sqlConnection.Open();
@@ -228,7 +228,7 @@ namespace WELSATRA
                         // Tbl_PishFactor rows for the same invoice are already gone, because no
                         // transaction groups the two statements.
                         SqlCommand sqlCommand2 = new SqlCommand("DELETE  Tbl_ForoshKalaha where ShomareFactor=@ShomareFactor", sqlConnection);
-                        sqlCommand2.Parameters.AddWithValue("@ShomareFactor", array[i]);
+                        sqlCommand2.Parameters.AddWithValue("@ShomareFactor", shomareFactorha[i]);
                         sqlCommand2.ExecuteNonQuery();
                         sqlConnection.Close();
                     }
@@ -242,38 +242,38 @@ namespace WELSATRA
                     // The widths below differ from those the dispatch handler sets for the same
                     // grid, so the layout depends on which action ran last.
                     Gv_PishFactor.DataSource = dataTable;
-                    ((GridViewColumn)Gv_PishFactor.Columns[0]).Width = 80;
-                    ((GridViewColumn)Gv_PishFactor.Columns[0]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[1]).Width = 100;
-                    ((GridViewColumn)Gv_PishFactor.Columns[1]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[2]).Width = 150;
-                    ((GridViewColumn)Gv_PishFactor.Columns[2]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[3]).Width = 150;
-                    ((GridViewColumn)Gv_PishFactor.Columns[3]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[4]).Width = 150;
-                    ((GridViewColumn)Gv_PishFactor.Columns[4]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[5]).Width = 150;
-                    ((GridViewColumn)Gv_PishFactor.Columns[5]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[6]).Width = 250;
-                    ((GridViewColumn)Gv_PishFactor.Columns[6]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[7]).Width = 250;
-                    ((GridViewColumn)Gv_PishFactor.Columns[7]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[8]).Width = 200;
-                    ((GridViewColumn)Gv_PishFactor.Columns[8]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[9]).Width = 200;
-                    ((GridViewColumn)Gv_PishFactor.Columns[9]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[10]).Width = 150;
-                    ((GridViewColumn)Gv_PishFactor.Columns[10]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[11]).Width = 150;
-                    ((GridViewColumn)Gv_PishFactor.Columns[11]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[12]).Width = 200;
-                    ((GridViewColumn)Gv_PishFactor.Columns[12]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[13]).Width = 200;
-                    ((GridViewColumn)Gv_PishFactor.Columns[13]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[14]).Width = 200;
-                    ((GridViewColumn)Gv_PishFactor.Columns[14]).TextAlignment = ContentAlignment.MiddleCenter;
-                    ((GridViewColumn)Gv_PishFactor.Columns[15]).Width = 200;
-                    ((GridViewColumn)Gv_PishFactor.Columns[15]).TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[0].Width = 80;
+                    Gv_PishFactor.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[1].Width = 100;
+                    Gv_PishFactor.Columns[1].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[2].Width = 150;
+                    Gv_PishFactor.Columns[2].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[3].Width = 150;
+                    Gv_PishFactor.Columns[3].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[4].Width = 150;
+                    Gv_PishFactor.Columns[4].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[5].Width = 150;
+                    Gv_PishFactor.Columns[5].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[6].Width = 250;
+                    Gv_PishFactor.Columns[6].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[7].Width = 250;
+                    Gv_PishFactor.Columns[7].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[8].Width = 200;
+                    Gv_PishFactor.Columns[8].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[9].Width = 200;
+                    Gv_PishFactor.Columns[9].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[10].Width = 150;
+                    Gv_PishFactor.Columns[10].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[11].Width = 150;
+                    Gv_PishFactor.Columns[11].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[12].Width = 200;
+                    Gv_PishFactor.Columns[12].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[13].Width = 200;
+                    Gv_PishFactor.Columns[13].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[14].Width = 200;
+                    Gv_PishFactor.Columns[14].TextAlignment = ContentAlignment.MiddleCenter;
+                    Gv_PishFactor.Columns[15].Width = 200;
+                    Gv_PishFactor.Columns[15].TextAlignment = ContentAlignment.MiddleCenter;
                     sqlConnection.Close();
                     // The success message does not depend on how many rows the deletes affected;
                     // it also appears when no selected invoice matched.
