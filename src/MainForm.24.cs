@@ -184,7 +184,7 @@ namespace WELSATRA
                 // The adapter is built now but filled only after the deletes. Its query numbers
                 // rows by ID with ROW_NUMBER, so the first column is a running count, not a stored
                 // key.
-                SqlDataAdapter s = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',Data as 'تاریخ ثبت',ShomarePishFactor as 'شماره پیش فاکتور',NameMoshtari as 'نام مشتری',NameVizitor as 'نام ویزیتور',MablaghNahaee as 'مبلغ نهایی',Vaziat as 'اخرین وضعیت'  from Tbl_Pfactor ", Baseconnection);
+                SqlDataAdapter SDAR_Pfactor = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',Data as 'تاریخ ثبت',ShomarePishFactor as 'شماره پیش فاکتور',NameMoshtari as 'نام مشتری',NameVizitor as 'نام ویزیتور',MablaghNahaee as 'مبلغ نهایی',Vaziat as 'اخرین وضعیت'  from Tbl_Pfactor ", Baseconnection);
                 var dt = new DataTable();
                 // The connection is closed before the dialog so it is not held while waiting for
                 // the user. Every later use opens and closes it again, and SqlDataAdapter.Fill
@@ -223,7 +223,7 @@ namespace WELSATRA
                     // only indices 0 to 6 are styled here, with widths that differ from the draft
                     // view.
                     dt = new DataTable();
-                    s.Fill(dt);
+                    SDAR_Pfactor.Fill(dt);
                     Gv_PishFactor.DataSource = dt;
                     this.Gv_PishFactor.Columns[0].Width = 80;
                     this.Gv_PishFactor.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
