@@ -79,10 +79,9 @@ namespace WELSATRA
                 SqlConnection cn8;
                 SqlDataAdapter da8;
                 DataTable dt8;
-                // TotalMablagh7 and i7 are used by the goods-group block that queries through cn6,
-                // not by the per-seller block that uses cn7.
-                double TotalMablagh7;
-                int i7;
+                // TotalMablagh6 and i6 belong to the goods-group block that queries through cn6.
+                double TotalMablagh6;
+                int i6;
 
                 // Runs only when both date boxes hold text. If one box is filled and the other is
                 // empty, neither this block nor the next one matches, so no date-based list is
@@ -647,16 +646,16 @@ namespace WELSATRA
 
                     // Only the amount total is rebuilt here. This block writes no second total, so
                     // Txt_JameMK keeps the value written by an earlier block.
-                    TotalMablagh7 = 0;
-                    for (i7 = 0; i7 < GV_FACTORKHARID.Rows.Count; i7++)
+                    TotalMablagh6 = 0;
+                    for (i6 = 0; i6 < GV_FACTORKHARID.Rows.Count; i6++)
                     {
                         // Cell 5 by position is the column formatted as an amount above. A null in
                         // it makes Parse throw and stops the handler.
-                        TotalMablagh7 = TotalMablagh7 + double.Parse(GV_FACTORKHARID.Rows[i7].Cells[5].Value.ToString());
+                        TotalMablagh6 = TotalMablagh6 + double.Parse(GV_FACTORKHARID.Rows[i6].Cells[5].Value.ToString());
 
                     }
 
-                    Txt_JameMN.Text = double.Parse(TotalMablagh7.ToString()).ToString("N0");
+                    Txt_JameMN.Text = double.Parse(TotalMablagh6.ToString()).ToString("N0");
 
 
                 }
@@ -865,10 +864,10 @@ namespace WELSATRA
                     SqlConnection cn10;
                     SqlDataAdapter da10;
                     DataTable dt10;
-                    // TotalMablagh38 and i38 are local to this block and start fresh on every
+                    // TotalMablagh10 and i10 are local to this block and start fresh on every
                     // click.
-                    double TotalMablagh38;
-                    int i38;
+                    double TotalMablagh10;
+                    int i10;
 
                     cn10 = new SqlConnection();
                     if (NoeKarbar != "1")
@@ -906,16 +905,16 @@ namespace WELSATRA
 
                     // The total restarts at zero and adds grid cell 2 of each month row by
                     // position.
-                    TotalMablagh38 = 0;
-                    for (i38 = 0; i38 < GV_FACTORKHARID.Rows.Count; i38++)
+                    TotalMablagh10 = 0;
+                    for (i10 = 0; i10 < GV_FACTORKHARID.Rows.Count; i10++)
                     {
-                        TotalMablagh38 = TotalMablagh38 + double.Parse(GV_FACTORKHARID.Rows[i38].Cells[2].Value.ToString());
+                        TotalMablagh10 = TotalMablagh10 + double.Parse(GV_FACTORKHARID.Rows[i10].Cells[2].Value.ToString());
 
                     }
 
                     // Txt_JameMN ends up holding the sum of all monthly sums, while Txt_JameMK
                     // keeps whatever an earlier list block wrote.
-                    Txt_JameMN.Text = double.Parse(TotalMablagh38.ToString()).ToString("N0");
+                    Txt_JameMN.Text = double.Parse(TotalMablagh10.ToString()).ToString("N0");
                     // The connection is closed after the totals here, unlike in the other blocks.
                     // The sum reads only the grid, so this order changes nothing.
                     cn10.Close();
