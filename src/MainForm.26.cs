@@ -176,9 +176,9 @@ namespace WELSATRA
                 // The SQL aliases supply the Persian headers directly, so Gv_Anbar needs only
                 // widths, alignment and formats set below.
                 SqlDataAdapter ad4 = new SqlDataAdapter("select CodeAnbar as 'کد انبار',NameAnbar as 'نام انبار',TedadResid as 'تعداد رسید',MablaghResid as 'مبلغ رسید',TedadHavale as 'تعداد حواله',MablaghHavale as 'مبلغ حواله',MandeAnbar as 'مانده انبار' from Tbl_Anbar  ", conn);
-                DataTable dr4 = new DataTable();
-                ad4.Fill(dr4);
-                this.Gv_Anbar.DataSource = dr4;
+                DataTable dt4 = new DataTable();
+                ad4.Fill(dt4);
+                this.Gv_Anbar.DataSource = dt4;
                 conn.Close();
                 Gv_Anbar.Columns[0].Width = 100; this.Gv_Anbar.Columns[0].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
                 Gv_Anbar.Columns[1].Width = 100; this.Gv_Anbar.Columns[1].TextAlignment = System.Drawing.ContentAlignment.MiddleCenter;
