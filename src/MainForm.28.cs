@@ -265,15 +265,15 @@ namespace WELSATRA
                 SqlDataAdapter adapter = new SqlDataAdapter();
                 DataTable dt = new DataTable();
 
-                string[] m = new string[Gv_Havaleha.SelectedRows.Count];
+                string[] shomareHavaleha = new string[Gv_Havaleha.SelectedRows.Count];
                 for (int i = 0; i < Gv_Havaleha.SelectedRows.Count; i++)
                 {
-                    m[i] = Gv_Havaleha.SelectedRows[i].Cells[2].Value.ToString();
+                    shomareHavaleha[i] = Gv_Havaleha.SelectedRows[i].Cells[2].Value.ToString();
                     // Each query groups the lines of one ShomareHavale by product. The cell is
                     // parsed to int before it goes into the SQL text, so a non-numeric cell
                     // throws.
                     adapter = new SqlDataAdapter("select CodeKala as 'کد کالا ها',NameKala as 'نام کالاها',sum(PALET) as 'پ',sum(KARTON) as 'ک',sum(BASTE) as 'ب',sum(Tedad) as 'ع',sum(TedadKhales) as 'ج' from Tbl_PishFactor " +
-                    " where ShomareHavale=N'" + Int32.Parse(m[i]) + "' group by CodeKala,NameKala ", con);
+                    " where ShomareHavale=N'" + Int32.Parse(shomareHavaleha[i]) + "' group by CodeKala,NameKala ", con);
                     // After the first pass the connection stays closed. Fill opens and closes it
                     // by itself each time.
                     con.Close();
@@ -286,26 +286,26 @@ namespace WELSATRA
                 con.Close();
                 // The report form gets the same connection values that were chosen for the queries
                 // above.
-                GozareshTajmiee And = new GozareshTajmiee();
+                GozareshTajmiee gozareshTajmiee = new GozareshTajmiee();
                 if (NoeKarbar != "1")
                 {
-                    And.SERVER = SERVER;
-                    And.USER = USER;
-                    And.PASSWORD = PASSWORD;
-                    And.BANK = BANK;
+                    gozareshTajmiee.SERVER = SERVER;
+                    gozareshTajmiee.USER = USER;
+                    gozareshTajmiee.PASSWORD = PASSWORD;
+                    gozareshTajmiee.BANK = BANK;
                 }
                 if (NoeKarbar == "1")
                 {
-                    And.SERVER = MANAGESERVER;
-                    And.USER = MANAGEUSER;
-                    And.PASSWORD = MANAGEPASSWORD;
-                    And.BANK = MANAGEBANK;
+                    gozareshTajmiee.SERVER = MANAGESERVER;
+                    gozareshTajmiee.USER = MANAGEUSER;
+                    gozareshTajmiee.PASSWORD = MANAGEPASSWORD;
+                    gozareshTajmiee.BANK = MANAGEBANK;
                 }
                 // The filled table goes in through dd1 and mode 1 through NoeGozaresh. Show
                 // returns at once, so this handler finishes while the report stays open.
-                And.dd1 = dt;
-                And.NoeGozaresh = 1;
-                And.Show();
+                gozareshTajmiee.dd1 = dt;
+                gozareshTajmiee.NoeGozaresh = 1;
+                gozareshTajmiee.Show();
             }
             catch
             { }
