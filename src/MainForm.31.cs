@@ -29,33 +29,33 @@ namespace WELSATRA
 			SqlConnection sqlConnection = null;
 			try
 			{
-				// num becomes CodeRozeHafte, which the final grid query sorts by, so the six
+				// codeRozeHafte is stored as CodeRozeHafte, which the final grid query sorts by, so the six
 				// weekday names map to 1 through 6 in week order. Text matching none of them
-				// leaves num at 0, which sorts ahead of every named day.
-				int num = 0;
+				// leaves codeRozeHafte at 0, which sorts ahead of every named day.
+				int codeRozeHafte = 0;
 				if (this.Txt_RoozHafte.Text == "شنبه")
 				{
-					num = 1;
+					codeRozeHafte = 1;
 				}
 				if (this.Txt_RoozHafte.Text == "یکشنبه")
 				{
-					num = 2;
+					codeRozeHafte = 2;
 				}
 				if (this.Txt_RoozHafte.Text == "دوشنبه")
 				{
-					num = 3;
+					codeRozeHafte = 3;
 				}
 				if (this.Txt_RoozHafte.Text == "سه شنبه")
 				{
-					num = 4;
+					codeRozeHafte = 4;
 				}
 				if (this.Txt_RoozHafte.Text == "چهارشنبه")
 				{
-					num = 5;
+					codeRozeHafte = 5;
 				}
 				if (this.Txt_RoozHafte.Text == "پنجشنبه")
 				{
-					num = 6;
+					codeRozeHafte = 6;
 				}
 				// The checks run in this order and only the first failure is reported; the
 				// customer-name check applies only when the per-customer mode is ticked, and an
@@ -136,12 +136,12 @@ namespace WELSATRA
 					// value saves nothing, but the grid is still refreshed.
 					if (this.radCheckBox18.Checked)
 					{
-						string text = "";
+						string javab = "";
 						MessageBoxWarning messageBoxWarning = new MessageBoxWarning();
 						messageBoxWarning.MATN = "کاربر گرامی آیا تمایل دارید تمام مشتریان واحد انتخاب شده را به ویزیتور مورد نظر مرتبط نمایید ؟";
 						messageBoxWarning.ShowDialog();
-						text = messageBoxWarning.YESNO;
-						if (text == "خیر")
+						javab = messageBoxWarning.YESNO;
+						if (javab == "خیر")
 						{
 							// The dialog gets the same connection settings chosen above. It gets
 							// the route, visitor code and name, weekday and date only when the
@@ -185,31 +185,31 @@ namespace WELSATRA
 							if (userVizitor.check == 1)
 							{
 								sqlConnection.Open();
-								SqlCommand selectCommand = new SqlCommand("Insert Into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Masir1,Masir2,Masir3,Masir4,Moshtari,CodeMoshtari,DATA,Mantaghe,CodeRozeHafte,NoeSabt) Values(@CodeVizitor,@NameVizitor,@RozeHafte,@Masir1,N'0',N'0',N'0',N'-',N'0',@DATA,@Mantaghe,@CodeRozeHafte,N'بر اساس واحد')", sqlConnection);
+								SqlCommand insertCommand = new SqlCommand("Insert Into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Masir1,Masir2,Masir3,Masir4,Moshtari,CodeMoshtari,DATA,Mantaghe,CodeRozeHafte,NoeSabt) Values(@CodeVizitor,@NameVizitor,@RozeHafte,@Masir1,N'0',N'0',N'0',N'-',N'0',@DATA,@Mantaghe,@CodeRozeHafte,N'بر اساس واحد')", sqlConnection);
 								// Parsing and re-formatting normalises the visitor code, e.g.
 								// "007" becomes 7 and is sent as "7". It also rejects non-numeric
 								// text with a FormatException before anything is written.
-								selectCommand.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
-								selectCommand.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
-								selectCommand.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
-								selectCommand.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
-								selectCommand.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
-								selectCommand.Parameters.AddWithValue("@Mantaghe", this.Txt_Vahed.Text);
+								insertCommand.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+								insertCommand.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+								insertCommand.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+								insertCommand.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+								insertCommand.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+								insertCommand.Parameters.AddWithValue("@Mantaghe", this.Txt_Vahed.Text);
 								// Stores the weekday number worked out at the top of the method,
 								// e.g. the fourth listed day is saved as "4", which the grid query
 								// orders by.
-								selectCommand.Parameters.AddWithValue("@CodeRozeHafte", num.ToString());
-								selectCommand.ExecuteNonQuery();
+								insertCommand.Parameters.AddWithValue("@CodeRozeHafte", codeRozeHafte.ToString());
+								insertCommand.ExecuteNonQuery();
 								sqlConnection.Close();
 								MessageBox.Show("مسیر ویزیتور با موفقیت ثبت گردید");
 							}
 						}
-						if (text == "بله")
+						if (javab == "بله")
 						{
-							int num2 = 0;
-							int num3 = 0;
-							int num4 = 0;
-							int num5 = 0;
+							int tedadMasir1 = 0;
+							int tedadMasir2 = 0;
+							int tedadMasir3 = 0;
+							int tedadMasir4 = 0;
 							// Each count is a single-row scalar read on its own open/close cycle,
 							// and the while loop just keeps the last value. All four queries
 							// filter on Masir1 equal to the chosen route and differ only in which
@@ -220,7 +220,7 @@ namespace WELSATRA
 							SqlDataReader sqlDataReader = countCommand1.ExecuteReader();
 							while (sqlDataReader.Read())
 							{
-								num2 = int.Parse(sqlDataReader[0].ToString());
+								tedadMasir1 = int.Parse(sqlDataReader[0].ToString());
 							}
 							sqlConnection.Close();
 							sqlConnection.Open();
@@ -229,7 +229,7 @@ namespace WELSATRA
 							sqlDataReader = countCommand2.ExecuteReader();
 							while (sqlDataReader.Read())
 							{
-								num3 = int.Parse(sqlDataReader[0].ToString());
+								tedadMasir2 = int.Parse(sqlDataReader[0].ToString());
 							}
 							sqlConnection.Close();
 							sqlConnection.Open();
@@ -238,7 +238,7 @@ namespace WELSATRA
 							sqlDataReader = countCommand3.ExecuteReader();
 							while (sqlDataReader.Read())
 							{
-								num4 = int.Parse(sqlDataReader[0].ToString());
+								tedadMasir3 = int.Parse(sqlDataReader[0].ToString());
 							}
 							sqlConnection.Close();
 							sqlConnection.Open();
@@ -247,44 +247,44 @@ namespace WELSATRA
 							sqlDataReader = countCommand4.ExecuteReader();
 							while (sqlDataReader.Read())
 							{
-								num5 = int.Parse(sqlDataReader[0].ToString());
+								tedadMasir4 = int.Parse(sqlDataReader[0].ToString());
 							}
 							sqlConnection.Close();
 							// A count of 1 or more in any column means the route already has a
 							// visitor, and the method stops without writing. The row insert and
 							// region update happen only when all four counts are 0.
-							if (num2 >= 1)
+							if (tedadMasir1 >= 1)
 							{
 								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 								return;
 							}
-							else if (num3 >= 1)
+							else if (tedadMasir2 >= 1)
 							{
 								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 								return;
 							}
-							else if (num4 >= 1)
+							else if (tedadMasir3 >= 1)
 							{
 								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 								return;
 							}
-							else if (num5 >= 1)
+							else if (tedadMasir4 >= 1)
 							{
 								MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 								return;
 							}
-							else if (num2 == 0 && num3 == 0 && num4 == 0 && num5 == 0)
+							else if (tedadMasir1 == 0 && tedadMasir2 == 0 && tedadMasir3 == 0 && tedadMasir4 == 0)
 							{
 								sqlConnection.Open();
-								SqlCommand selectCommand2 = new SqlCommand("Insert Into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Masir1,Masir2,Masir3,Masir4,Moshtari,CodeMoshtari,DATA,Mantaghe,CodeRozeHafte,NoeSabt) Values(@CodeVizitor,@NameVizitor,@RozeHafte,@Masir1,N'0',N'0',N'0',N'-',N'0',@DATA,@Mantaghe,@CodeRozeHafte,N'بر اساس واحد')", sqlConnection);
-								selectCommand2.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
-								selectCommand2.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
-								selectCommand2.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
-								selectCommand2.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
-								selectCommand2.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
-								selectCommand2.Parameters.AddWithValue("@Mantaghe", this.Txt_Vahed.Text);
-								selectCommand2.Parameters.AddWithValue("@CodeRozeHafte", num.ToString());
-								selectCommand2.ExecuteNonQuery();
+								SqlCommand insertCommand2 = new SqlCommand("Insert Into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Masir1,Masir2,Masir3,Masir4,Moshtari,CodeMoshtari,DATA,Mantaghe,CodeRozeHafte,NoeSabt) Values(@CodeVizitor,@NameVizitor,@RozeHafte,@Masir1,N'0',N'0',N'0',N'-',N'0',@DATA,@Mantaghe,@CodeRozeHafte,N'بر اساس واحد')", sqlConnection);
+								insertCommand2.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+								insertCommand2.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+								insertCommand2.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+								insertCommand2.Parameters.AddWithValue("@Masir1", this.Txt_Masir1.Text);
+								insertCommand2.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+								insertCommand2.Parameters.AddWithValue("@Mantaghe", this.Txt_Vahed.Text);
+								insertCommand2.Parameters.AddWithValue("@CodeRozeHafte", codeRozeHafte.ToString());
+								insertCommand2.ExecuteNonQuery();
 								sqlConnection.Close();
 								// The Tbl_USER update matches MANTAGHE against the route text, so
 								// every customer whose region equals the chosen route gets this
@@ -295,13 +295,13 @@ namespace WELSATRA
 									if (this.Txt_Masir1.Text != "")
 									{
 										sqlConnection.Open();
-										SqlCommand selectCommand3 = new SqlCommand("update Tbl_USER set CodeVizitor=@CodeVizitor,NameVizitor=@NameVizitor,RozeHafte=@RozeHafte,DATA=@DATA where MANTAGHE=@Mantaghe ", sqlConnection);
-										selectCommand3.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
-										selectCommand3.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
-										selectCommand3.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
-										selectCommand3.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
-										selectCommand3.Parameters.AddWithValue("@Mantaghe", this.Txt_Masir1.Text);
-										selectCommand3.ExecuteNonQuery();
+										SqlCommand updateCommand = new SqlCommand("update Tbl_USER set CodeVizitor=@CodeVizitor,NameVizitor=@NameVizitor,RozeHafte=@RozeHafte,DATA=@DATA where MANTAGHE=@Mantaghe ", sqlConnection);
+										updateCommand.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+										updateCommand.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+										updateCommand.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+										updateCommand.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+										updateCommand.Parameters.AddWithValue("@Mantaghe", this.Txt_Masir1.Text);
+										updateCommand.ExecuteNonQuery();
 										sqlConnection.Close();
 									}
 									MessageBox.Show("مسیر ویزیتور با موفقیت ثبت گردید");
@@ -309,17 +309,17 @@ namespace WELSATRA
 							}
 						}
 					}
-					// Per-customer mode. num6 tests the customer itself: a Tbl_USER row with this
-					// ID and a non-zero CodeVizitor counts as already assigned. num7 to num10
+					// Per-customer mode. tedadMoshtari tests the customer itself: a Tbl_USER row with this
+					// ID and a non-zero CodeVizitor counts as already assigned. tedadMasir1 to tedadMasir4
 					// repeat the per-unit route checks, so a route already recorded also blocks a
 					// single-customer assignment.
 					if (this.radCheckBox17.Checked)
 					{
-						int num6 = 0;
-						int num7 = 0;
-						int num8 = 0;
-						int num9 = 0;
-						int num10 = 0;
+						int tedadMoshtari = 0;
+						int tedadMasir1 = 0;
+						int tedadMasir2 = 0;
+						int tedadMasir3 = 0;
+						int tedadMasir4 = 0;
 						sqlConnection.Open();
 						SqlCommand countUserCommand = new SqlCommand("select count(ID) from Tbl_USER where ID=@ID and CodeVizitor!=0 ", sqlConnection);
 						// Txt_CodeShakhs_Masir must hold a number. It is the Tbl_USER ID looked up
@@ -329,7 +329,7 @@ namespace WELSATRA
 						SqlDataReader sqlDataReader = countUserCommand.ExecuteReader();
 						while (sqlDataReader.Read())
 						{
-							num6 = int.Parse(sqlDataReader[0].ToString());
+							tedadMoshtari = int.Parse(sqlDataReader[0].ToString());
 						}
 						sqlConnection.Close();
 						sqlConnection.Open();
@@ -338,7 +338,7 @@ namespace WELSATRA
 						sqlDataReader = countCommand5.ExecuteReader();
 						while (sqlDataReader.Read())
 						{
-							num7 = int.Parse(sqlDataReader[0].ToString());
+							tedadMasir1 = int.Parse(sqlDataReader[0].ToString());
 						}
 						sqlConnection.Close();
 						sqlConnection.Open();
@@ -347,7 +347,7 @@ namespace WELSATRA
 						sqlDataReader = countCommand6.ExecuteReader();
 						while (sqlDataReader.Read())
 						{
-							num8 = int.Parse(sqlDataReader[0].ToString());
+							tedadMasir2 = int.Parse(sqlDataReader[0].ToString());
 						}
 						sqlConnection.Close();
 						sqlConnection.Open();
@@ -356,7 +356,7 @@ namespace WELSATRA
 						sqlDataReader = countCommand7.ExecuteReader();
 						while (sqlDataReader.Read())
 						{
-							num9 = int.Parse(sqlDataReader[0].ToString());
+							tedadMasir3 = int.Parse(sqlDataReader[0].ToString());
 						}
 						sqlConnection.Close();
 						sqlConnection.Open();
@@ -365,63 +365,63 @@ namespace WELSATRA
 						sqlDataReader = countCommand8.ExecuteReader();
 						while (sqlDataReader.Read())
 						{
-							num10 = int.Parse(sqlDataReader[0].ToString());
+							tedadMasir4 = int.Parse(sqlDataReader[0].ToString());
 						}
 						sqlConnection.Close();
 						// The customer check is reported before the route checks, each with its
 						// own message, and nothing is written unless all five counts are 0.
-						if (num6 == 1)
+						if (tedadMoshtari == 1)
 						{
 							MessageBox.Show("قبلا برای این شخص ویزیتور مشخص شده است");
 							return;
 						}
-						else if (num7 >= 1)
+						else if (tedadMasir1 >= 1)
 						{
 							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 							return;
 						}
-						else if (num8 >= 1)
+						else if (tedadMasir2 >= 1)
 						{
 							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 							return;
 						}
-						else if (num9 >= 1)
+						else if (tedadMasir3 >= 1)
 						{
 							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 							return;
 						}
-						else if (num10 >= 1)
+						else if (tedadMasir4 >= 1)
 						{
 							MessageBox.Show("قبلا برای این مسیر ویزیتور مشخص شده است");
 							return;
 						}
-						else if (num6 == 0 && num7 == 0 && num8 == 0 && num9 == 0 && num10 == 0)
+						else if (tedadMoshtari == 0 && tedadMasir1 == 0 && tedadMasir2 == 0 && tedadMasir3 == 0 && tedadMasir4 == 0)
 						{
 							sqlConnection.Open();
 							// Route columns and Mantaghe are stored as '-' because this row is
 							// tied to one customer rather than a route. NoeSabt carries the
 							// per-customer label that the grid shows in its last column.
-							SqlCommand selectCommand4 = new SqlCommand("Insert Into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Masir1,Masir2,Masir3,Masir4,Moshtari,CodeMoshtari,DATA,Mantaghe,CodeRozeHafte,NoeSabt) Values(@CodeVizitor,@NameVizitor,@RozeHafte,N'-',N'-',N'-',N'-',@Moshtari,@CodeMoshtari,@DATA,N'-',@CodeRozeHafte,N'بر اساس مشتریان')", sqlConnection);
-							selectCommand4.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
-							selectCommand4.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
-							selectCommand4.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
-							selectCommand4.Parameters.AddWithValue("@Moshtari", this.Txt_Moshtari_Masir.Text);
-							selectCommand4.Parameters.AddWithValue("@CodeMoshtari", int.Parse(this.Txt_CodeShakhs_Masir.Text).ToString());
-							selectCommand4.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
-							selectCommand4.Parameters.AddWithValue("@CodeRozeHafte", num.ToString());
-							selectCommand4.ExecuteNonQuery();
+							SqlCommand insertCommand3 = new SqlCommand("Insert Into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Masir1,Masir2,Masir3,Masir4,Moshtari,CodeMoshtari,DATA,Mantaghe,CodeRozeHafte,NoeSabt) Values(@CodeVizitor,@NameVizitor,@RozeHafte,N'-',N'-',N'-',N'-',@Moshtari,@CodeMoshtari,@DATA,N'-',@CodeRozeHafte,N'بر اساس مشتریان')", sqlConnection);
+							insertCommand3.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+							insertCommand3.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+							insertCommand3.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+							insertCommand3.Parameters.AddWithValue("@Moshtari", this.Txt_Moshtari_Masir.Text);
+							insertCommand3.Parameters.AddWithValue("@CodeMoshtari", int.Parse(this.Txt_CodeShakhs_Masir.Text).ToString());
+							insertCommand3.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+							insertCommand3.Parameters.AddWithValue("@CodeRozeHafte", codeRozeHafte.ToString());
+							insertCommand3.ExecuteNonQuery();
 							sqlConnection.Close();
 							sqlConnection.Open();
 							// Marks the customer in Tbl_USER with the same visitor, weekday and
-							// date. This is what makes the num6 check reject a second assignment
+							// date. This is what makes the tedadMoshtari check reject a second assignment
 							// for this customer later.
-							SqlCommand selectCommand5 = new SqlCommand("update Tbl_USER set CodeVizitor=@CodeVizitor,NameVizitor=@NameVizitor,RozeHafte=@RozeHafte,DATA=@DATA Where ID=@ID ", sqlConnection);
-							selectCommand5.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
-							selectCommand5.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
-							selectCommand5.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
-							selectCommand5.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
-							selectCommand5.Parameters.AddWithValue("@ID", int.Parse(this.Txt_CodeShakhs_Masir.Text).ToString());
-							selectCommand5.ExecuteNonQuery();
+							SqlCommand updateCommand2 = new SqlCommand("update Tbl_USER set CodeVizitor=@CodeVizitor,NameVizitor=@NameVizitor,RozeHafte=@RozeHafte,DATA=@DATA Where ID=@ID ", sqlConnection);
+							updateCommand2.Parameters.AddWithValue("@CodeVizitor", int.Parse(this.Txt_CodeVizito_Masir.Text).ToString());
+							updateCommand2.Parameters.AddWithValue("@NameVizitor", this.Txt_NameVizitor.Text);
+							updateCommand2.Parameters.AddWithValue("@RozeHafte", this.Txt_RoozHafte.Text);
+							updateCommand2.Parameters.AddWithValue("@DATA", this.radLabel14.Text);
+							updateCommand2.Parameters.AddWithValue("@ID", int.Parse(this.Txt_CodeShakhs_Masir.Text).ToString());
+							updateCommand2.ExecuteNonQuery();
 							sqlConnection.Close();
 							MessageBox.Show("مسیر ویزیتور با موفقیت ثبت گردید");
 						}
