@@ -35,7 +35,7 @@ namespace WELSATRA
             {
                 sql = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
-            string flag1 = "";
+            string sath4Mojood = "";
             try
             {
             sql.Open();
@@ -49,11 +49,11 @@ namespace WELSATRA
                 {
                    
                     // Compares the grid's account-code column with the first column of each
-                    // level-4 row. One match is enough, and flag1 is never reset, so a second
+                    // level-4 row. One match is enough, and sath4Mojood is never reset, so a second
                     // click after the expansion finds level-4 rows present and does nothing.
                     if (GV_Taraz.Rows[i].Cells[1].Value.ToString() == red1[0].ToString())
                     {
-                        flag1 = "1";
+                        sath4Mojood = "1";
                     }
                 }
                 
@@ -69,7 +69,7 @@ namespace WELSATRA
             }
            // Expansion runs only when no level-4 account is in the grid; an empty grid also passes
            // this check, and gives no rows to expand.
-           if (flag1 != "1"){
+           if (sath4Mojood != "1"){
                 try
                 {
                     sql.Open();
