@@ -38,16 +38,16 @@ namespace WELSATRA
                 DataTable DT_GetFactorDetail = new DataTable();
                 // Column 3 of each selected row holds the invoice number. If no rows are selected,
                 // the array is empty, the table stays empty and the report still opens.
-                String [] mojodi_kol=new String [Gv_PishFactor .SelectedRows .Count];
+                String [] shomareFactorha=new String [Gv_PishFactor .SelectedRows .Count];
                 for (int i = 0; i < Gv_PishFactor.SelectedRows.Count; i++)
                 {
-                    mojodi_kol[i] = Gv_PishFactor.SelectedRows[i].Cells[3].Value.ToString();
+                    shomareFactorha[i] = Gv_PishFactor.SelectedRows[i].Cells[3].Value.ToString();
                     // The invoice numbers are joined with a trailing comma. For example, selecting
                     // invoices 12 and 15 gives "12,15,".
-                    factorha = factorha + mojodi_kol[i] + ",";
+                    factorha = factorha + shomareFactorha[i] + ",";
                     // Each query sums the quantities of one invoice only, grouped by product,
                     // product group and warehouse.
-                    Sda_GetFactorDetail = new SqlDataAdapter("select CodeKala as 'کد کالا',NameKala as 'نام کالا',dbo.fn_GroupKala(CodeGrohKala) as 'نام گروه کالایی',dbo.fn_Anbar(CodeAnbar) as 'نام انبار' ,sum(PALET) as 'پ',sum(KARTON) as 'ک',sum(BASTE) as 'ب',sum(Tedad) as 'ع',sum(TedadKhales) as 'ج' from Tbl_PishFactor where SHfactor=N'"+int.Parse(mojodi_kol[i])+"' group by CodeKala,NameKala,CodeGrohKala,CodeAnbar ", con);
+                    Sda_GetFactorDetail = new SqlDataAdapter("select CodeKala as 'کد کالا',NameKala as 'نام کالا',dbo.fn_GroupKala(CodeGrohKala) as 'نام گروه کالایی',dbo.fn_Anbar(CodeAnbar) as 'نام انبار' ,sum(PALET) as 'پ',sum(KARTON) as 'ک',sum(BASTE) as 'ب',sum(Tedad) as 'ع',sum(TedadKhales) as 'ج' from Tbl_PishFactor where SHfactor=N'"+int.Parse(shomareFactorha[i])+"' group by CodeKala,NameKala,CodeGrohKala,CodeAnbar ", con);
                     // Closing here does not stop the next Fill, because SqlDataAdapter.Fill opens
                     // a closed connection itself and closes it again afterwards.
                     con.Close();
@@ -122,10 +122,10 @@ namespace WELSATRA
                 if (NoeKarbar == "1") { Cnn = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";"); }
                 Cnn.Open();
                 SqlDataAdapter Sda_GetVizitorDetail = new SqlDataAdapter("Select CodeVizitoor as 'کد ویزیتور',NameVizitor as 'نام ویزیتور',Mobile as 'شماره موبایل' From Tbl_Vizitorha", Cnn);
-                DataTable Dr_GetVizitorDetail = new DataTable();
+                DataTable DT_GetVizitorDetail = new DataTable();
 
-                Sda_GetVizitorDetail.Fill(Dr_GetVizitorDetail);
-                Gv_Vizitorha.DataSource = Dr_GetVizitorDetail;
+                Sda_GetVizitorDetail.Fill(DT_GetVizitorDetail);
+                Gv_Vizitorha.DataSource = DT_GetVizitorDetail;
                 Cnn.Close();
                 // Column widths and alignment are set again after every rebind.
                 this.Gv_Vizitorha.Columns[0].Width = 80;
@@ -170,10 +170,10 @@ namespace WELSATRA
                 MessageBox.Show("ویزیتور مورد نظر با موفقیت حذف گردید");
                 Cnn.Open();
                 SqlDataAdapter Sda_GetVizitorDetail = new SqlDataAdapter("Select CodeVizitoor as 'کد ویزیتور',NameVizitor as 'نام ویزیتور',Mobile as 'شماره موبایل' From Tbl_Vizitorha", Cnn);
-                DataTable Dr_GetVizitorDetail = new DataTable();
+                DataTable DT_GetVizitorDetail = new DataTable();
 
-                Sda_GetVizitorDetail.Fill(Dr_GetVizitorDetail);
-                Gv_Vizitorha.DataSource = Dr_GetVizitorDetail;
+                Sda_GetVizitorDetail.Fill(DT_GetVizitorDetail);
+                Gv_Vizitorha.DataSource = DT_GetVizitorDetail;
                 Cnn.Close();
                 this.Gv_Vizitorha.Columns[0].Width = 80;
                 this.Gv_Vizitorha.Columns[0].TextAlignment = ContentAlignment.MiddleCenter;
