@@ -222,10 +222,10 @@ namespace WELSATRA
             {
                 // The order number starts at 1 and stays 1 when Tbl_SefareshKala is empty or its
                 // newest row's number is not positive.
-                int i = 1;
-                string dari = "";
-                string dari1 = "";
-                string dari2 = "";
+                int shomareSefaresh = 1;
+                string codeAnbar = "";
+                string groupKala = "";
+                string mandeKol = "";
                 SqlConnection conn = new SqlConnection();
                 if (NoeKarbar != "1")
                 {
@@ -237,18 +237,18 @@ namespace WELSATRA
                 }
                 conn.Open();
                 // Reads the order number of the row with the highest id. For example, 41 there
-                // makes i equal 42, the number every row inserted below shares.
+                // makes shomareSefaresh equal 42, the number every row inserted below shares.
                 SqlCommand sqlcommand1 = new SqlCommand("SELECT top 1 ShomareSefaresh FROM Tbl_SefareshKala ORDER BY id DESC ", conn);
                 IDataReader datareader1 = sqlcommand1.ExecuteReader();
                 while (datareader1.Read())
                 {
                     if (int.Parse(datareader1[0].ToString()) > 0)
                     {
-                        i = int.Parse(datareader1[0].ToString()) + 1;
+                        shomareSefaresh = int.Parse(datareader1[0].ToString()) + 1;
                     }
                 }
                 conn.Close();
-                LBL_Sefaresh.Text = i.ToString();
+                LBL_Sefaresh.Text = shomareSefaresh.ToString();
                 
                 try
                 {
@@ -268,7 +268,7 @@ namespace WELSATRA
                             niaz = NIAZREDR[0].ToString(); ;
                         }
                         conn.Close();
-                        int q = 0;
+                        int tedadSefareshGhabli = 0;
                         conn.Open();
                         // Counts existing order lines for this product code on the date shown in
                         // radLabel14. The code is taken from cell 1 and the date is compared as
@@ -278,34 +278,34 @@ namespace WELSATRA
                         var SEFARESHMOJAVAZREDR = SEFARESHMOJAVAZ.ExecuteReader();
                         while (SEFARESHMOJAVAZREDR.Read())
                         {
-                            q = int.Parse(SEFARESHMOJAVAZREDR[0].ToString());
+                            tedadSefareshGhabli = int.Parse(SEFARESHMOJAVAZREDR[0].ToString());
                         }
                         conn.Close();
 
                         // Any earlier line for this product on this date returns from the whole
                         // method. That skips the remaining rows, the success message and the grid
                         // refresh, while rows inserted earlier in this loop stay saved.
-                        if (q > 0)
+                        if (tedadSefareshGhabli > 0)
                         {
                             MessageBox.Show("کالای انتخاب شده در لیست سفارش امروز در سفارش قبلی شما ثبت شده است");
                             return;
                         }
 
-                        if (q == 0)
+                        if (tedadSefareshGhabli == 0)
                         {
                             conn.Open();
                             // Reads the warehouse code, the group text from dbo.fn_GroupKala and
                             // the total remaining stock, keeping the last matching row. The
                             // variables are declared outside the loop, so a product with no stock
                             // row keeps the previous product's values. On the first row they stay
-                            // empty, and int.Parse(dari2) then throws.
+                            // empty, and int.Parse(mandeKol) then throws.
                             SqlCommand sqlCommand2 = new SqlCommand("select CodeAnbar,dbo.fn_GroupKala(CodeGrohKala),MandeKol from Tbl_Mojoodi_Kalaha where CodeKala=N'" + int.Parse(GV_Sefaresh.Rows[a].Cells[1].Value.ToString()) + "' ", conn);
                             IDataReader dr = sqlCommand2.ExecuteReader();
                             while (dr.Read())
                             {
-                                dari = dr[0].ToString();
-                                dari1 = dr[1].ToString();
-                                dari2 = dr[2].ToString();
+                                codeAnbar = dr[0].ToString();
+                                groupKala = dr[1].ToString();
+                                mandeKol = dr[2].ToString();
                             }
                             conn.Close();
                             // These parses run before the connection opens. A non-numeric cell,
@@ -320,13 +320,13 @@ namespace WELSATRA
                             int.Parse(GV_Sefaresh.Rows[a].Cells[7].Value.ToString());
                             int.Parse(GV_Sefaresh.Rows[a].Cells[8].Value.ToString());
                             int.Parse(CodeKarbar);
-                            int.Parse(dari2);
+                            int.Parse(mandeKol);
                             conn.Open();
                             // Each row's columns map as follows. Cells 1 to 7 fill the code, name,
                             // pallet, carton, pack, count and net count. The date comes from
                             // radLabel14 and the amount from cell 8. NameAnbar takes the warehouse
                             // code read above and Mojoodi the remaining stock. Both approval
-                            // fields get the same fixed text, and ShomareSefaresh gets i.
+                            // fields get the same fixed text, and ShomareSefaresh the order number.
                             SqlCommand cmd2 = new SqlCommand("Insert Into Tbl_SefareshKala (CodeKala,NameKala,PALET,KARTON,BASTE,Tedad,TedadKhales,DataAdd,Mablagh,NameAnbar,GroupKala,NameKarbar,CodeKarbar,TaeedModirBazargani,TaeedModirMali,Mojoodi,NiazBeAkhz,ShomareSefaresh) Values(@Column1,@Column2,@Column3,@Column4,@Column5,@Column6,@Column7,@Column8,@Column9,@Column10,@Column11,@Column12,@Column13,@Column14,@Column15,@Column16,@Column17,@Column18)", conn);
                             cmd2.Parameters.AddWithValue("@Column1", SqlDbType.Int).Value = int.Parse(GV_Sefaresh.Rows[a].Cells[1].Value.ToString());
                             cmd2.Parameters.AddWithValue("@Column2", SqlDbType.NVarChar).Value = GV_Sefaresh.Rows[a].Cells[2].Value.ToString();
@@ -337,15 +337,15 @@ namespace WELSATRA
                             cmd2.Parameters.AddWithValue("@Column7", SqlDbType.Int).Value = int.Parse(GV_Sefaresh.Rows[a].Cells[7].Value.ToString());
                             cmd2.Parameters.AddWithValue("@Column8", SqlDbType.NVarChar).Value = radLabel14.Text;
                             cmd2.Parameters.AddWithValue("@Column9", SqlDbType.Int).Value = int.Parse(GV_Sefaresh.Rows[a].Cells[8].Value.ToString());
-                            cmd2.Parameters.AddWithValue("@Column10", SqlDbType.NVarChar).Value = dari;
-                            cmd2.Parameters.AddWithValue("@Column11", SqlDbType.NVarChar).Value = dari1;
+                            cmd2.Parameters.AddWithValue("@Column10", SqlDbType.NVarChar).Value = codeAnbar;
+                            cmd2.Parameters.AddWithValue("@Column11", SqlDbType.NVarChar).Value = groupKala;
                             cmd2.Parameters.AddWithValue("@Column12", SqlDbType.NVarChar).Value = Namekarbar.Text;
                             cmd2.Parameters.AddWithValue("@Column13", SqlDbType.Int).Value = int.Parse(CodeKarbar);
                             cmd2.Parameters.AddWithValue("@Column14", SqlDbType.NVarChar).Value = "ندارد";
                             cmd2.Parameters.AddWithValue("@Column15", SqlDbType.NVarChar).Value = "ندارد";
-                            cmd2.Parameters.AddWithValue("@Column16", SqlDbType.Int).Value = int.Parse(dari2);
+                            cmd2.Parameters.AddWithValue("@Column16", SqlDbType.Int).Value = int.Parse(mandeKol);
                             cmd2.Parameters.AddWithValue("@Column17", SqlDbType.NVarChar).Value = niaz;
-                            cmd2.Parameters.AddWithValue("@Column18", SqlDbType.Int).Value = i;
+                            cmd2.Parameters.AddWithValue("@Column18", SqlDbType.Int).Value = shomareSefaresh;
 
                             cmd2.ExecuteNonQuery();
                             conn.Close();
