@@ -110,12 +110,12 @@ namespace WELSATRA
                 // input throws here and the catch leaves the grid unchanged.
                 SqlCommand search = new SqlCommand("SELECT ShomareResid FROM Tbl_Kartkhan where ShomarePeygiri=N'" + int.Parse(Txt_ShomarePeygiri.Text) + "' ", Connection);
                 SqlDataReader DR = search.ExecuteReader();
-                // If several Tbl_Kartkhan rows match, aaa keeps the receipt number from the last
+                // If several Tbl_Kartkhan rows match, shomareResid keeps the receipt number from the last
                 // row read; if none match, it stays 0 and the next query looks for receipt 0.
-                int aaa = 0;
+                int shomareResid = 0;
                 while (DR.Read())
                 {
-                    aaa = int.Parse(DR[0].ToString());
+                    shomareResid = int.Parse(DR[0].ToString());
                 }
                 // The reader is closed together with the connection, which lets the same
                 // connection object be reopened for the second query.
@@ -125,7 +125,7 @@ namespace WELSATRA
                 Connection.Open();
                 // The query is identical to the receipt-number handler apart from the filter, so
                 // column indices 7, 8, 9 and 12 have the same meaning in Majmooe_ListPakhsh.
-                SqlDataAdapter ADAgozareshpakhsh = new SqlDataAdapter("select  ROW_NUMBER() over(order by ID) AS 'ردیف',Tarikh as 'تاریخ',ShomareResid as 'شماره سند',NameShakhs as 'نام مشتری',NameHesabVariz as 'دریافت کننده',Karbar as 'کاربر',MablaghFactor as 'مبلغ فاکتور',MablaghNaghdi as 'مبلغ نقدی',MablaghKartKhan as 'مبلغ کارتخوان',MablaghCheck as 'مبلغ چک',MablaghTakhfif as 'مبلغ تخفیف',DarsadTakhfif as 'درصد تخفیف',MablaghBargasht as 'مبلغ برگشت از فروش' from Tbl_Daryaft where ShomareResid=N'" + aaa + "' ", Connection);
+                SqlDataAdapter ADAgozareshpakhsh = new SqlDataAdapter("select  ROW_NUMBER() over(order by ID) AS 'ردیف',Tarikh as 'تاریخ',ShomareResid as 'شماره سند',NameShakhs as 'نام مشتری',NameHesabVariz as 'دریافت کننده',Karbar as 'کاربر',MablaghFactor as 'مبلغ فاکتور',MablaghNaghdi as 'مبلغ نقدی',MablaghKartKhan as 'مبلغ کارتخوان',MablaghCheck as 'مبلغ چک',MablaghTakhfif as 'مبلغ تخفیف',DarsadTakhfif as 'درصد تخفیف',MablaghBargasht as 'مبلغ برگشت از فروش' from Tbl_Daryaft where ShomareResid=N'" + shomareResid + "' ", Connection);
                 DataTable dt8 = new DataTable();
                 ADAgozareshpakhsh.Fill(dt8);
                 GV_GozareshListPakhsh.DataSource = dt8;
