@@ -53,15 +53,15 @@ namespace WELSATRA
                 SqlCommand CommandCMD5 = new SqlCommand(@"SELECT ShomareResid FROM Tbl_Check where CodeCheck=N'" + int.Parse(Txt_ShomareCheck.Text) + @"' ", CONN);
                 System.Data.IDataReader RD5 = CommandCMD5.ExecuteReader();
 
-                // Code stays 0 when no cheque row matches, so the next query then looks for
+                // shomareResid stays 0 when no cheque row matches, so the next query then looks for
                 // receipt number 0. When several rows match, the last one read wins and each one
                 // is shown in its own message box.
-                int Code = 0;
+                int shomareResid = 0;
 
                 while (RD5.Read())
                 {
-                    Code = int.Parse( RD5[0].ToString());
-                    MessageBox.Show(Code.ToString());
+                    shomareResid = int.Parse( RD5[0].ToString());
+                    MessageBox.Show(shomareResid.ToString());
                 }
                 // The reader is never disposed, so the connection is closed and reopened here
                 // before the adapter runs its own query on it.
@@ -71,7 +71,7 @@ namespace WELSATRA
                 // Lists the receipts for the found receipt number. ROW_NUMBER ordered by ID
                 // supplies the first column as a running row number, and the Persian aliases
                 // become the grid's column headers.
-                string cm3 = @"select  ROW_NUMBER() over(order by ID) AS 'ردیف',Tarikh as 'تاریخ',ShomareResid as 'شماره سند',NameShakhs as 'نام مشتری',NameHesabVariz as 'دریافت کننده',Karbar as 'کاربر',MablaghFactor as 'مبلغ فاکتور',MablaghNaghdi as 'مبلغ نقدی',MablaghKartKhan as 'مبلغ کارتخوان',MablaghCheck as 'مبلغ چک',MablaghTakhfif as 'مبلغ تخفیف',DarsadTakhfif as 'درصد تخفیف',MablaghBargasht as 'مبلغ برگشت از فروش',NoeBargasht as 'نوع برگشت فاکتور' from Tbl_Daryaft where ShomareResid=N'" + Code + @"' ";
+                string cm3 = @"select  ROW_NUMBER() over(order by ID) AS 'ردیف',Tarikh as 'تاریخ',ShomareResid as 'شماره سند',NameShakhs as 'نام مشتری',NameHesabVariz as 'دریافت کننده',Karbar as 'کاربر',MablaghFactor as 'مبلغ فاکتور',MablaghNaghdi as 'مبلغ نقدی',MablaghKartKhan as 'مبلغ کارتخوان',MablaghCheck as 'مبلغ چک',MablaghTakhfif as 'مبلغ تخفیف',DarsadTakhfif as 'درصد تخفیف',MablaghBargasht as 'مبلغ برگشت از فروش',NoeBargasht as 'نوع برگشت فاکتور' from Tbl_Daryaft where ShomareResid=N'" + shomareResid + @"' ";
                 System.Data.SqlClient.SqlDataAdapter ADP3 = new System.Data.SqlClient.SqlDataAdapter(cm3, CONN);
                 DataTable Dt_GetFactor = new DataTable();
                 ADP3.Fill(Dt_GetFactor);
