@@ -184,10 +184,10 @@ namespace WELSATRA
                 System.Data.SqlClient.SqlCommand Commandb = new System.Data.SqlClient.SqlCommand("Select CodeAnbar From Tbl_Anbar Where Tbl_Anbar.NameAnbar=@NameAnbar", SqlConnection1);
                 Commandb.Parameters.AddWithValue("@NameAnbar", Txt_Anbar_Tahdid.Text);
                 IDataReader Readerb = Commandb.ExecuteReader();
-                int TextAnbar = 0;
+                int codeAnbar = 0;
                 while (Readerb.Read())
                 {
-                    TextAnbar = int.Parse(Readerb[0].ToString());
+                    codeAnbar = int.Parse(Readerb[0].ToString());
                 }
                 SqlConnection1.Close();
                 SqlConnection1.Open();
@@ -197,10 +197,10 @@ namespace WELSATRA
                 System.Data.SqlClient.SqlCommand Commandc = new System.Data.SqlClient.SqlCommand("Select CodeGroup From Tbl_KalaGroup Where Tbl_KalaGroup.NameGroup=@NameGroup", SqlConnection1);
                 Commandc.Parameters.AddWithValue("@NameGroup", Txt_GorohKala_Tahdid.Text);
                 IDataReader Readerc = Commandc.ExecuteReader();
-                int GorohKala = 0;
+                int codeGorohKala = 0;
                 while (Readerc.Read())
                 {
-                    GorohKala = int.Parse(Readerc[0].ToString());
+                    codeGorohKala = int.Parse(Readerc[0].ToString());
                 }
                 SqlConnection1.Close();
                 SqlConnection1.Open();
@@ -245,7 +245,7 @@ namespace WELSATRA
                     GV_CodeShakhs_Tahdid = int.Parse(Reader8[11].ToString());
                     GV_NameShakhs_Tahdid = Reader8[12].ToString();
 
-                    if (GV_CodeKala_Tahdid == int.Parse(Txt_CodeKala_Tahdid.Text) && GV_NameKala_Tahdid == Txt_NameKala_Tahdid.Text && GV_GorohKala_Tahdid == GorohKala && GV_Anbar_Tahdid == TextAnbar &&
+                    if (GV_CodeKala_Tahdid == int.Parse(Txt_CodeKala_Tahdid.Text) && GV_NameKala_Tahdid == Txt_NameKala_Tahdid.Text && GV_GorohKala_Tahdid == codeGorohKala && GV_Anbar_Tahdid == codeAnbar &&
                         GV_Keshvar_Tahdid == Txt_Keshvar_Tahdid.Text && GV_Ostan_Tahdid == Txt_Ostan_Tahdid.Text && GV_Shahr_Tahdid == Txt_Shahr_Tahdid.Text &&
                         GV_Shahrestan_Tahdid == Txt_Shahrestan_Tahdid.Text && GV_Mantaghe_Tahdid == Txt_Mantaghe_Tahdid.Text &&
                         GV_Makan_Tahdid == Txt_Makan_Tahdid.Text && GV_Mahale_Tahdid == Txt_Mahale_Tahdid.Text && GV_CodeShakhs_Tahdid == int.Parse(Txt_CodeShakhs_Tahdid.Text) && GV_NameShakhs_Tahdid == Txt_NameShakhs_Tahdid.Text)
@@ -268,7 +268,7 @@ namespace WELSATRA
                 // typed names, so an unmatched name is saved as 0. The product and person codes
                 // are parsed again from their text boxes.
                 System.Data.SqlClient.SqlCommand Command1 = new System.Data.SqlClient.SqlCommand("Insert Into Tbl_TahdidForoosh (CodeKala,NameKala,GrohKala,Anbar,Keshvar,Ostan,Shahr,Shahrestan,Mantaghe,Makan,Mahale,CodeShakhs,NameShakhs) " +
-                    "Values(N'" + int.Parse(Txt_CodeKala_Tahdid.Text) + "',@NameKala,N'" + GorohKala + "',N'" + TextAnbar + "',@Keshvar,@Ostan,@Shahr,@Shahrestan,@Mantaghe, " +
+                    "Values(N'" + int.Parse(Txt_CodeKala_Tahdid.Text) + "',@NameKala,N'" + codeGorohKala + "',N'" + codeAnbar + "',@Keshvar,@Ostan,@Shahr,@Shahrestan,@Mantaghe, " +
                     "@Makan,@Mahale,N'" + int.Parse(Txt_CodeShakhs_Tahdid.Text) + "',@NameShakhs)", SqlConnection1);
                 Command1.Parameters.AddWithValue("@NameKala", Txt_NameKala_Tahdid.Text);
                 Command1.Parameters.AddWithValue("@Keshvar", Txt_Keshvar_Tahdid.Text);
@@ -345,8 +345,8 @@ namespace WELSATRA
                 // Group and warehouse are read through dbo.fn_GroupKala and dbo.fn_Anbar on the
                 // stored codes. The values those functions return are what radButton84_Click later
                 // looks up as NameGroup and NameAnbar.
-                SqlCommand da = new SqlCommand("select NameKala,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar from Tbl_Kalaha where  CodeKala=N'" + int.Parse(Txt_CodeKala_Tahdid.Text) + "' ", SqlConnection1);
-                SqlDataReader dr = da.ExecuteReader();
+                SqlCommand cmd = new SqlCommand("select NameKala,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar from Tbl_Kalaha where  CodeKala=N'" + int.Parse(Txt_CodeKala_Tahdid.Text) + "' ", SqlConnection1);
+                SqlDataReader dr = cmd.ExecuteReader();
                 // An unknown code returns no rows, so the three fields keep their old text.
                 while (dr.Read())
                 {
@@ -375,17 +375,17 @@ namespace WELSATRA
         {
             try
             {
-                string[] p = System.Text.RegularExpressions.Regex.Split(Txt_NameShakhs_Tahdid.Text, "\\D+");
-                int pc;
-                foreach (string pp in p)
+                string[] adadha = System.Text.RegularExpressions.Regex.Split(Txt_NameShakhs_Tahdid.Text, "\\D+");
+                int codeShakhs;
+                foreach (string adad in adadha)
                 {
-                    if (!string.IsNullOrEmpty(pp))
+                    if (!string.IsNullOrEmpty(adad))
                     {
                         // Each assignment fires Txt_CodeShakhs_Tahdid_TextChanged, which rewrites
                         // this box and so raises this handler again. A digit group too large for
                         // an int throws and leaves the last code already assigned.
-                        pc = int.Parse(pp);
-                        Txt_CodeShakhs_Tahdid.Text = pc.ToString();
+                        codeShakhs = int.Parse(adad);
+                        Txt_CodeShakhs_Tahdid.Text = codeShakhs.ToString();
                     }
                 }
             }
@@ -423,15 +423,15 @@ namespace WELSATRA
                 {
                     // Maps the third column, CODESHAKHS, from "1" through "7" to a type label. Any
                     // other value gives an empty label.
-                    string CodeShakhs = "";
-                    if (Readerb[2].ToString() == "1") { CodeShakhs = "بدهکار تجاری"; }
-                    if (Readerb[2].ToString() == "2") { CodeShakhs = "بدهکار غیر تجاری"; }
-                    if (Readerb[2].ToString() == "3") { CodeShakhs = "بستانکار تجاری"; }
-                    if (Readerb[2].ToString() == "4") { CodeShakhs = "بستانکار غیر تجاری"; }
-                    if (Readerb[2].ToString() == "5") { CodeShakhs = "سرمایه گذاران"; }
-                    if (Readerb[2].ToString() == "6") { CodeShakhs = "پرسنل"; }
-                    if (Readerb[2].ToString() == "7") { CodeShakhs = "سایر"; }
-                    Txt_NameShakhs_Tahdid.Text = Readerb[0].ToString() + " " + Readerb[1].ToString() + "-" + CodeShakhs;
+                    string noeShakhs = "";
+                    if (Readerb[2].ToString() == "1") { noeShakhs = "بدهکار تجاری"; }
+                    if (Readerb[2].ToString() == "2") { noeShakhs = "بدهکار غیر تجاری"; }
+                    if (Readerb[2].ToString() == "3") { noeShakhs = "بستانکار تجاری"; }
+                    if (Readerb[2].ToString() == "4") { noeShakhs = "بستانکار غیر تجاری"; }
+                    if (Readerb[2].ToString() == "5") { noeShakhs = "سرمایه گذاران"; }
+                    if (Readerb[2].ToString() == "6") { noeShakhs = "پرسنل"; }
+                    if (Readerb[2].ToString() == "7") { noeShakhs = "سایر"; }
+                    Txt_NameShakhs_Tahdid.Text = Readerb[0].ToString() + " " + Readerb[1].ToString() + "-" + noeShakhs;
                     // The name box ends as NAME, a space, then FAMILY. Unless either part contains
                     // digits, the name handler that this assignment triggers finds no digit group
                     // and leaves the code box as it is.
