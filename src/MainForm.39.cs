@@ -59,7 +59,7 @@ namespace WELSATRA
                 cnn.Close();
                 SqlDataAdapter Cmd2 = new SqlDataAdapter();
                 // Sized from the grid just bound, so it has one entry per row of the first query.
-                string[] Aarray3 = new string[this.GV_Sarfasl.Rows.Count];
+                string[] codeHesabha = new string[this.GV_Sarfasl.Rows.Count];
                 DataTable Dt2 = new DataTable();
                 // When the level has no rows the loop does not run, and the grid ends up bound to
                 // an empty Dt2.
@@ -67,11 +67,11 @@ namespace WELSATRA
                 {
                     // Index 1 is the second column in the first query's order, which is Name. A
                     // null cell throws here, and the catch ends the whole load.
-                    Aarray3[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
+                    codeHesabha[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
                     // Tedad counts the rows whose CODE equals the parameter. The outer filter
                     // compares id with the same parameter and keeps the level filter.
                     Cmd2 = new SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and  sath='1' order by ID", cnn);
-                    Cmd2.SelectCommand.Parameters.AddWithValue("@Code", Aarray3[i]);
+                    Cmd2.SelectCommand.Parameters.AddWithValue("@Code", codeHesabha[i]);
                     // SqlDataAdapter.Fill opens a closed connection itself and closes it again
                     // afterwards, so each pass runs its own query on a connection that is closed
                     // in between.
@@ -143,15 +143,15 @@ namespace WELSATRA
                 this.GV_Sarfasl.DataSource = Dt;
                 cnn.Close();
                 SqlDataAdapter Cmd2 = new SqlDataAdapter();
-                string[] Aarray3 = new string[this.GV_Sarfasl.Rows.Count];
+                string[] codeHesabha = new string[this.GV_Sarfasl.Rows.Count];
                 DataTable Dt2 = new DataTable();
                 for (int i = 0; i < this.GV_Sarfasl.Rows.Count; i++)
                 {
-                    Aarray3[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
+                    codeHesabha[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
                     // Both the outer filter and the count use the same @Code value, and the level
                     // literal here must match the one in the first query.
                     Cmd2 = new SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and  sath='2' order by ID", cnn);
-                    Cmd2.SelectCommand.Parameters.AddWithValue("@Code", Aarray3[i]);
+                    Cmd2.SelectCommand.Parameters.AddWithValue("@Code", codeHesabha[i]);
                     // Fill reopens and recloses the connection on each pass, so this close only
                     // matters on the first pass.
                     cnn.Close();
@@ -210,13 +210,13 @@ namespace WELSATRA
                 this.GV_Sarfasl.DataSource = Dt;
                 cnn.Close();
                 SqlDataAdapter Cmd2 = new SqlDataAdapter();
-                string[] Aarray3 = new string[this.GV_Sarfasl.Rows.Count];
+                string[] codeHesabha = new string[this.GV_Sarfasl.Rows.Count];
                 DataTable Dt2 = new DataTable();
                 for (int i = 0; i < this.GV_Sarfasl.Rows.Count; i++)
                 {
-                    Aarray3[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
+                    codeHesabha[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
                     Cmd2 = new SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and  sath='3' order by ID", cnn);
-                    Cmd2.SelectCommand.Parameters.AddWithValue("@Code", Aarray3[i]);
+                    Cmd2.SelectCommand.Parameters.AddWithValue("@Code", codeHesabha[i]);
                     cnn.Close();
                     // Each pass adds zero or more rows to Dt2, so the final grid can have more or
                     // fewer rows than the first query returned.
@@ -277,13 +277,13 @@ namespace WELSATRA
                 this.GV_Sarfasl.DataSource = Dt;
                 cnn.Close();
                 SqlDataAdapter Cmd2 = new SqlDataAdapter();
-                string[] Aarray3 = new string[this.GV_Sarfasl.Rows.Count];
+                string[] codeHesabha = new string[this.GV_Sarfasl.Rows.Count];
                 DataTable Dt2 = new DataTable();
                 for (int i = 0; i < this.GV_Sarfasl.Rows.Count; i++)
                 {
-                    Aarray3[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
+                    codeHesabha[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
                     Cmd2 = new SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and  sath='4' order by ID", cnn);
-                    Cmd2.SelectCommand.Parameters.AddWithValue("@Code", Aarray3[i]);
+                    Cmd2.SelectCommand.Parameters.AddWithValue("@Code", codeHesabha[i]);
                     cnn.Close();
                     // Dt2 keeps the schema from the first Fill, and later Fills add rows to it.
                     Cmd2.Fill(Dt2);
@@ -349,15 +349,15 @@ namespace WELSATRA
                     this.GV_Taraz.DataSource = Dt;
                     cnn.Close();
                     SqlDataAdapter Cmd2 = new SqlDataAdapter();
-                    string[] Aarray3 = new string[this.GV_Sarfasl.Rows.Count];
+                    string[] codeHesabha = new string[this.GV_Sarfasl.Rows.Count];
                     DataTable Dt2 = new DataTable();
                     for (int i = 0; i < this.GV_Sarfasl.Rows.Count; i++)
                     {
-                        Aarray3[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
+                        codeHesabha[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
                         // The second query filters on PerimeryKey='1' instead of sath, so only
                         // keyed rows that match the per-row value are added.
                         Cmd2 = new SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and PerimeryKey='1' order by ID", cnn);
-                        Cmd2.SelectCommand.Parameters.AddWithValue("@Code", Aarray3[i]);
+                        Cmd2.SelectCommand.Parameters.AddWithValue("@Code", codeHesabha[i]);
                         cnn.Close();
                         Cmd2.Fill(Dt2);
                     }
@@ -491,16 +491,16 @@ namespace WELSATRA
 
 
                 /////-----------------------
-                string Ex = "";
+                string javab = "";
                 // ShowDialog blocks until the warning box closes, and only then is its YESNO
                 // result read.
                 MessageBoxWarning ML = new MessageBoxWarning();
                 ML.MATN = "آیا از ثبت یا ویرایش اطلاعات مورد نظر اطمینان دارید ؟";
                 ML.ShowDialog();
-                Ex= ML.YESNO;
+                javab= ML.YESNO;
                 // Any other YESNO value, including an empty one, ends the handler with no change
                 // and no message.
-                if (Ex=="بله")
+                if (javab=="بله")
                 {
                     // Input is checked after confirmation, so an empty field still makes the user
                     // answer the dialog first.
@@ -531,16 +531,16 @@ namespace WELSATRA
                     // and "".
                     SqlCommand cmd23 = new SqlCommand("Select NameShakhs,CodeHesab,NameHesab From Tbl_HesabAshkhas ", cnn);
                     System.Data.IDataReader dr23 = cmd23.ExecuteReader();
-                    int tedad23 = 0;
-                    string Exx = "", Exxx = "";
+                    int codeHesab = 0;
+                    string nameShakhs = "", nameHesab = "";
 
                     while (dr23.Read())
                     {
                         // CodeHesab is parsed as an int. A non-numeric stored value throws, and
                         // the catch ends the handler silently.
-                        tedad23 = int.Parse(dr23[1].ToString());
-                        Exx = dr23[0].ToString();
-                        Exxx = dr23[2].ToString();
+                        codeHesab = int.Parse(dr23[1].ToString());
+                        nameShakhs = dr23[0].ToString();
+                        nameHesab = dr23[2].ToString();
                     }
                     // Closing the connection also closes the reader still open on it. That is
                     // required before the next ExecuteReader can run on the same connection.
@@ -554,11 +554,11 @@ namespace WELSATRA
                     // value is later stored in the Mahiat column.
                     SqlCommand cmd232 = new SqlCommand("Select CODESHAKHS From Tbl_USER ", cnn);
                     System.Data.IDataReader dr232 = cmd232.ExecuteReader();
-                    string CODEE = "";
+                    string codeShakhs = "";
 
                     while (dr232.Read())
                     {
-                        CODEE = dr232[0].ToString();
+                        codeShakhs = dr232[0].ToString();
                     }
                     cnn.Close();
                     
@@ -566,7 +566,7 @@ namespace WELSATRA
                     // Only the last row from Tbl_HesabAshkhas is compared. For example, if it
                     // holds 105, X and Cash and the input is 0105, X and Cash, then int.Parse
                     // gives 105, all three match, and the handler stops.
-                    if (tedad23 == int.Parse(this.Txt_CodeHesab_T.Text) && Exx == this.Txt_mahiat.Text && Exxx == this.Txt_NameHesab_T.Text)
+                    if (codeHesab == int.Parse(this.Txt_CodeHesab_T.Text) && nameShakhs == this.Txt_mahiat.Text && nameHesab == this.Txt_NameHesab_T.Text)
                     {
                         MessageBox.Show("اطلاعات درحال ثبت قبلا ثبت شده است");
                         return;
@@ -574,7 +574,7 @@ namespace WELSATRA
 
                     // This condition is the exact opposite of the one above, so it always runs
                     // when that one did not return.
-                    if (tedad23 != int.Parse(this.Txt_CodeHesab_T.Text) || Exx != this.Txt_mahiat.Text || Exxx != this.Txt_NameHesab_T.Text)
+                    if (codeHesab != int.Parse(this.Txt_CodeHesab_T.Text) || nameShakhs != this.Txt_mahiat.Text || nameHesab != this.Txt_NameHesab_T.Text)
                     {
                         cnn.Open();
                         // The code is normalised through int.Parse and ToString, so "0105" becomes
@@ -601,7 +601,7 @@ namespace WELSATRA
                         cmd2344.Parameters.AddWithValue("@Masir", masir);
                         // Mahiat receives the last CODESHAKHS read from Tbl_USER, not the
                         // Txt_mahiat text.
-                        cmd2344.Parameters.AddWithValue("@Mahiat", CODEE);
+                        cmd2344.Parameters.AddWithValue("@Mahiat", codeShakhs);
                         cmd2344.ExecuteNonQuery();
                         cnn.Close();
                         MessageBox.Show("حساب با موفقیت برای شخص موردنظر ثبت گردید");
@@ -678,23 +678,23 @@ namespace WELSATRA
                 // leaves the code 0 and the name "".
                 SqlCommand cmd23 = new SqlCommand("Select CodeShakhs,NameShakhs From Tbl_Sath_Dastresi ", cnn);
                 System.Data.IDataReader dr23 = cmd23.ExecuteReader();
-                int tedad23 =0 ;
-                string Exx="";
+                int codeShakhs =0 ;
+                string nameShakhs="";
 
                 while (dr23.Read())
                 {
                     // CodeShakhs must parse as an int. Otherwise the catch ends the handler
                     // silently.
-                    tedad23 = int.Parse(dr23[0].ToString());
-                    Exx = dr23[1].ToString();
-                    if (tedad23 == int.Parse(this.Txt_CodePER.Text)) break;
+                    codeShakhs = int.Parse(dr23[0].ToString());
+                    nameShakhs = dr23[1].ToString();
+                    if (codeShakhs == int.Parse(this.Txt_CodePER.Text)) break;
                 }
                 cnn.Close();
 
 
                 // A new row is inserted only when both the code and the name differ from the kept
                 // row. For example, kept row 7/A and input 8/B gives an insert.
-                if (tedad23 != int.Parse(this.Txt_CodePER.Text) && Exx != this.Txt_NamePER.Text)
+                if (codeShakhs != int.Parse(this.Txt_CodePER.Text) && nameShakhs != this.Txt_NamePER.Text)
                 {
                     cnn.Open();
                     // Every permission column except the five flags is written as '0'. The
@@ -718,7 +718,7 @@ namespace WELSATRA
                 // The update runs only when both the code and the name match the kept row. For a
                 // mixed case, such as kept row 7/A and input 7/B, neither branch runs, and nothing
                 // is saved or shown.
-                if (tedad23 == int.Parse(this.Txt_CodePER.Text) && Exx == this.Txt_NamePER.Text)
+                if (codeShakhs == int.Parse(this.Txt_CodePER.Text) && nameShakhs == this.Txt_NamePER.Text)
                 {
                     cnn.Open();
                     // The WHERE clause uses both the code and the name. Only the five flags
