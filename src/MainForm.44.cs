@@ -263,7 +263,7 @@ namespace WELSATRA
             }
             // A failure while opening the connection or reading here is reported by its own
             // handler, and no expansion follows.
-            string variz = "";
+            string sath5Mojood = "";
             try
             {
             scon.Open();
@@ -277,7 +277,7 @@ namespace WELSATRA
                 {
                     if (this.GV_Taraz.Rows[i].Cells[1].Value.ToString() == RD5[0].ToString())
                     {
-                        variz = "1";
+                        sath5Mojood = "1";
                     }
                 }
             }
@@ -292,7 +292,7 @@ namespace WELSATRA
 
             // An empty grid never sets the flag, so expansion proceeds with no seed rows. dt1 then
             // gets no columns, and the handler ends with the grid as it is.
-            if (variz != "1")
+            if (sath5Mojood != "1")
             {
                 try
                 {
