@@ -43,14 +43,14 @@ namespace WELSATRA
 
             // This check has its own try, so an exception from opening the connection or reading
             // here is shown and ends the handler.
-            string bool1 = "";
+            string sath6Mojood = "";
             try
             {
             connection.Open();
             SqlCommand command = new SqlCommand("select * from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.sath='" + "6" + "' ", connection);
 
 
-            // Every sath 6 record is compared with every grid row, and bool1 becomes "1" if any
+            // Every sath 6 record is compared with every grid row, and sath6Mojood becomes "1" if any
             // record's first column equals a row's ID cell. The scan does not stop at the first
             // match, so its cost is records times rows. If the grid already shows a sath 6 ID, the
             // handler ends without touching the grid.
@@ -61,7 +61,7 @@ namespace WELSATRA
                 {
                     if (GV_Taraz.Rows[a1].Cells[1].Value.ToString() == re[0].ToString())
                     {
-                        bool1 = "1";
+                        sath6Mojood = "1";
                     }
                 }
             }
@@ -76,7 +76,7 @@ namespace WELSATRA
                 connection.Close();
             }
 
-            if (bool1 != "1")
+            if (sath6Mojood != "1")
             {
                 try
                 {
@@ -86,9 +86,9 @@ namespace WELSATRA
                     connection.Open();
                     SqlDataAdapter da = new SqlDataAdapter();
 
-                    // sum holds each row's ID text only to pass it as @id. Its length is the row
+                    // codeHesabha holds each row's ID text only to pass it as @id. Its length is the row
                     // count taken before the grid is rebound.
-                    string[] sum = new string[GV_Taraz.Rows.Count];
+                    string[] codeHesabha = new string[GV_Taraz.Rows.Count];
 
                     DataTable dt = new DataTable();
 
@@ -97,7 +97,7 @@ namespace WELSATRA
                     // no columns at all, and the handler ends with the grid as it is.
                     for (int i = 0; i < GV_Taraz.Rows.Count; i++)
                     {
-                        sum[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+                        codeHesabha[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
                         // The two UNION branches place ten columns in different slots. The parent,
                         // the sath 5 row whose id is @id, puts Name, Bedehi and Bedtankar in slots
                         // 2–4 and leaves '', 0, 0 in 5–7. Its children, the sath 6 rows whose code
@@ -106,7 +106,7 @@ namespace WELSATRA
                         // with two children gives rows numbered 1, 1, 2. A grid ID that is not a
                         // sath 5 row matches nothing and adds no rows.
                         da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS [ROW],ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@id and Table_Sarfasl_Hesab.sath='" + "5" + "' union select ROW_NUMBER() over(order by ID) AS [ROW],ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.code=@id and Table_Sarfasl_Hesab.sath='" + "6" + "'", connection);
-                        da.SelectCommand.Parameters.AddWithValue("@id", sum[i]);
+                        da.SelectCommand.Parameters.AddWithValue("@id", codeHesabha[i]);
                         connection.Close();
                         da.Fill(dt);
 
@@ -259,7 +259,7 @@ namespace WELSATRA
                 connection = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
             }
 
-            string bool1 = "";
+            string sath7Mojood = "";
             try
             {
             connection.Open();
@@ -275,7 +275,7 @@ namespace WELSATRA
                 {
                     if (GV_Taraz.Rows[a1].Cells[1].Value.ToString() == re[0].ToString())
                     {
-                        bool1 = "1";
+                        sath7Mojood = "1";
                     }
                 }
             }
@@ -290,14 +290,14 @@ namespace WELSATRA
                 connection.Close();
             }
 
-            if (bool1 != "1")
+            if (sath7Mojood != "1")
             {
                 try
                 {
                     connection.Open();
                     SqlDataAdapter da = new SqlDataAdapter();
 
-                    string[] sum = new string[GV_Taraz.Rows.Count];
+                    string[] codeHesabha = new string[GV_Taraz.Rows.Count];
 
                     DataTable dt = new DataTable();
 
@@ -305,12 +305,12 @@ namespace WELSATRA
                     // are numbered per query, not across the whole table.
                     for (int i = 0; i < GV_Taraz.Rows.Count; i++)
                     {
-                        sum[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
+                        codeHesabha[i] = GV_Taraz.Rows[i].Cells[1].Value.ToString();
                         // The parent branch now takes the sath 6 row whose id is @id, and the
                         // child branch takes the sath 7 rows whose code is @id. The sath 5 rows
                         // still in the grid match neither branch, so they drop out of the result.
                         da = new SqlDataAdapter("select ROW_NUMBER() over(order by ID) AS [ROW],ID,Name,Bedehi,Bedtankar,'',0,0,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@id and Table_Sarfasl_Hesab.sath='" + "6" + "' union select ROW_NUMBER() over(order by ID) AS [ROW],ID,'',0,0,Name,Bedehi,Bedtankar,MandeBedehi,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.code=@id and Table_Sarfasl_Hesab.sath='" + "7" + "'", connection);
-                        da.SelectCommand.Parameters.AddWithValue("@id", sum[i]);
+                        da.SelectCommand.Parameters.AddWithValue("@id", codeHesabha[i]);
                         connection.Close();
                         da.Fill(dt);
 
