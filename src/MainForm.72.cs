@@ -45,8 +45,8 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                 {
                     cnn = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
-                string Mark;
-                Mark = "";
+                string Yesno;
+                Yesno = "";
                 // After the modal dialog closes, YESNO is read back, and only an exact match with
                 // the literal tested below runs the deletion. The grid refresh and the
                 // recomputation further down sit outside that if block, so they run even when the
@@ -54,8 +54,8 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                 MessageBoxWarning MessageBoxWarning1 = new MessageBoxWarning();
                 MessageBoxWarning1.MATN = "آیا از حذف رسید مورد نظر اطمینان دارید ؟";
                 MessageBoxWarning1.ShowDialog();
-                Mark = MessageBoxWarning1.YESNO;
-                if (Mark == "بله")
+                Yesno = MessageBoxWarning1.YESNO;
+                if (Yesno == "بله")
                 {
                     // The receipt's line IDs are gathered in two passes: a COUNT sizes the array,
                     // then a second query fills it in order. The array length relies on the number
@@ -233,12 +233,12 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                             // the posting. Example: "/4/27/310" splits into "", "4", "27", "310".
                             // The empty piece from the leading separator is skipped, and accounts
                             // 4, 27 and 310 each get the same debit and credit.
-                            string[] STR = Regex.Split((MASIR), @"\D+");
-                            foreach (string STRx in STR)
+                            string[] IDhaMasir = Regex.Split((MASIR), @"\D+");
+                            foreach (string IDMasirx in IDhaMasir)
                             {
-                                if (!string.IsNullOrEmpty(STRx))
+                                if (!string.IsNullOrEmpty(IDMasirx))
                                 {
-                                    int YY = int.Parse(STRx);
+                                    int IDHesab = int.Parse(IDMasirx);
                                     cnn.Open();
 
                                     // One batch adds the amounts to account ID on both the plain
@@ -250,7 +250,7 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                                     SqlCommand CMD61 = new SqlCommand("" + "Update Table_Sarfasl_Hesab SET Bedehi=@Bedehi+Bedehi,Bedtankar=@Bestankari+Bedtankar,BedehiSarfasl=@Bedehi+BedehiSarfasl,BestankariSarfasl=@Bestankari+BestankariSarfasl where ID=@ID" + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", cnn);
                                     CMD61.Parameters.AddWithValue("@Bedehi", BEDEHI);
                                     CMD61.Parameters.AddWithValue("@Bestankari", BESTANKARI);
-                                    CMD61.Parameters.AddWithValue("@ID", YY);
+                                    CMD61.Parameters.AddWithValue("@ID", IDHesab);
                                     CMD61.ExecuteNonQuery();
                                     cnn.Close();
                                 }
