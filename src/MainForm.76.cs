@@ -114,13 +114,13 @@ namespace WELSATRA
 		    if (Txt_Vahed.Text == "منطقه")
 		    {
 		        string YESNO="";
-                MessageBoxWarning fl_ax = new MessageBoxWarning();
-		        fl_ax.MATN="کاربر گرامی آیا تمایل دارید تمام منطقه ها به شما نمایش داده شود ؟";
-                fl_ax.ShowDialog();
+                MessageBoxWarning messageBoxWarning = new MessageBoxWarning();
+		        messageBoxWarning.MATN="کاربر گرامی آیا تمایل دارید تمام منطقه ها به شما نمایش داده شود ؟";
+                messageBoxWarning.ShowDialog();
 		        // YESNO is read after ShowDialog returns, so the choice is known before any query
 		        // runs. A value matching neither literal below runs no query and leaves the grid
 		        // unchanged.
-		        YESNO = fl_ax.YESNO;
+		        YESNO = messageBoxWarning.YESNO;
                 // This answer filters on the route typed in Txt_Masir1 against Masir1 only; Masir2
                 // to Masir4 are not searched.
                 if (YESNO == "خیر")
