@@ -41,16 +41,14 @@ namespace WELSATRA
 			{
 				// An empty box is set to "0", which re-runs this handler with "0" for the checks
 				// below, which compare text against "0"; this call then returns.
-				bool isBasteEmpty = this.Txt_Baste_s.Text == "";
-				if (isBasteEmpty)
+				if (this.Txt_Baste_s.Text == "")
 				{
 					this.Txt_Baste_s.Text = "0";
 					return;
 				}
 				// When BasteBandi holds the literal checked here, only the information dialog is
 				// shown and the total is not recomputed for this edit.
-				bool isCountOnly = this.BasteBandi == "عدد";
-				if (isCountOnly)
+				if (this.BasteBandi == "عدد")
 				{
 					new MessageBoxInfo
 					{
@@ -63,28 +61,24 @@ namespace WELSATRA
 					// patterns of the four sizes, so at most one block writes per call. If no
 					// inner case matches, for example all boxes are "0", the total keeps its
 					// previous value.
-					bool hasAllUnits = this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0;
-					if (hasAllUnits)
+					if (this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0)
 					{
 						// The last case also covers a zero pallet box, so entering only cartons,
 						// packs or singles sets the total; the single box is added raw. A box
 						// holding "00" counts as nonzero because the test is on the text.
-						bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0" && this.Txt_Baste_s.Text == "0";
-						if (paletOnly)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0" && this.Txt_Baste_s.Text == "0")
 						{
 							// Sizes palet1=2, karton1=3, baste1=4, tedad1=5 and a pallet box of 1
 							// give 1*2*3*4*5 = 120.
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1).ToString();
 						}
-						bool paletKarton = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-						if (paletKarton)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 						{
 							// Cartons are converted through pack and single sizes only: with the
 							// sizes above, 1 pallet and 2 cartons give 120 + 2*4*5 = 160.
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 * this.tedad1).ToString();
 						}
-						bool paletKartonBaste = this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
-						if (paletKartonBaste)
+						if (this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0")
 						{
 							// With sizes 2, 3, 4, 5 and boxes 1, 2, 3 the total is 120 + 40 + 3*5
 							// = 175. int.Parse throws on non-numeric text, which the empty catch
@@ -93,186 +87,153 @@ namespace WELSATRA
 						}
 					}
 					// With no pallet size the pallet box is ignored; singles are added raw.
-					bool hasKartonBasteTedad = this.palet1 == 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0;
-					if (hasKartonBasteTedad)
+					if (this.palet1 == 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0)
 					{
 						// Sizes karton1=3, baste1=4, tedad1=5 and 2 cartons give 2*3*4*5 = 120;
 						// adding 1 pack gives 120 + 1*5 = 125.
-						bool kartonOnly = this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-						if (kartonOnly)
+						if (this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1).ToString();
 						}
-						bool kartonBaste = this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
-						if (kartonBaste)
+						if (this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
 					// Here the single box is added as a raw count: 3 packs with baste1=4, tedad1=5
 					// and 2 singles give 3*4*5 + 2 = 62.
-					bool hasBasteTedad = this.palet1 == 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0;
-					if (hasBasteTedad)
+					if (this.palet1 == 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0)
 					{
-						bool basteOnly = this.Txt_Baste_s.Text != "0" && this.Txt_Tedad_s.Text == "0";
-						if (basteOnly)
+						if (this.Txt_Baste_s.Text != "0" && this.Txt_Tedad_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Baste_s.Text) * this.baste1 * this.tedad1).ToString();
 						}
-						bool basteTedad = this.Txt_Baste_s.Text != "0" && this.Txt_Tedad_s.Text != "0";
-						if (basteTedad)
+						if (this.Txt_Baste_s.Text != "0" && this.Txt_Tedad_s.Text != "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Baste_s.Text) * this.baste1 * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
 					// With only the single size set, the single box text is copied to the total as
 					// typed, without multiplying by tedad1.
-					bool onlyTedadUnit = this.palet1 == 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 != 0 && this.Txt_Tedad_s.Text != "0";
-					if (onlyTedadUnit)
+					if (this.palet1 == 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 != 0 && this.Txt_Tedad_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = this.Txt_Tedad_s.Text;
 					}
 					// With only the pack size set, the pack box text is copied unchanged to the
 					// total.
-					bool onlyBasteUnit = this.palet1 == 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && this.Txt_Baste_s.Text != "0";
-					if (onlyBasteUnit)
+					if (this.palet1 == 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && this.Txt_Baste_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = this.Txt_Baste_s.Text;
 					}
 					// With only the carton size set, the carton box text is copied unchanged to
 					// the total.
-					bool onlyKartonUnit = this.palet1 == 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 == 0 && this.Txt_Karton_s.Text != "0";
-					if (onlyKartonUnit)
+					if (this.palet1 == 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 == 0 && this.Txt_Karton_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = this.Txt_Karton_s.Text;
 					}
 					// Carton and single sizes only: 2 cartons with karton1=3, tedad1=5 and 4
 					// singles give 2*3*5 + 4 = 34.
-					bool hasKartonTedad = this.palet1 == 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 != 0;
-					if (hasKartonTedad)
+					if (this.palet1 == 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 != 0)
 					{
-						bool kartonOnly = this.Txt_Karton_s.Text != "0" && this.Txt_Tedad_s.Text == "0";
-						if (kartonOnly)
+						if (this.Txt_Karton_s.Text != "0" && this.Txt_Tedad_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.tedad1).ToString();
 						}
-						bool kartonTedad = this.Txt_Karton_s.Text != "0" && this.Txt_Tedad_s.Text != "0";
-						if (kartonTedad)
+						if (this.Txt_Karton_s.Text != "0" && this.Txt_Tedad_s.Text != "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
 					// Carton and pack sizes only: the last unit is the pack, so 2 cartons with
 					// karton1=3, baste1=4 and 1 pack give 2*3*4 + 1 = 25.
-					bool hasKartonBaste = this.palet1 == 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 == 0;
-					if (hasKartonBaste)
+					if (this.palet1 == 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 == 0)
 					{
-						bool kartonOnly = this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-						if (kartonOnly)
+						if (this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1).ToString();
 						}
-						bool kartonBaste = this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0";
-						if (kartonBaste)
+						if (this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 + int.Parse(this.Txt_Baste_s.Text)).ToString();
 						}
 					}
 					// With only the pallet size set, the pallet box text is copied unchanged to
 					// the total.
-					bool onlyPaletUnit = this.palet1 != 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 == 0 && this.Txt_Palet_s.Text != "0";
-					if (onlyPaletUnit)
+					if (this.palet1 != 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 == 0 && this.Txt_Palet_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = this.Txt_Palet_s.Text;
 					}
 					// Pallet and single sizes only: 1 pallet with palet1=2, tedad1=5 and 3 singles
 					// give 1*2*5 + 3 = 13.
-					bool hasPaletTedad = this.palet1 != 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 != 0;
-					if (hasPaletTedad)
+					if (this.palet1 != 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 != 0)
 					{
-						bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Tedad_s.Text == "0";
-						if (paletOnly)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Tedad_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.tedad1).ToString();
 						}
-						bool paletTedad = this.Txt_Palet_s.Text != "0" && this.Txt_Tedad_s.Text != "0";
-						if (paletTedad)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Tedad_s.Text != "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
 					// Packs are the last unit here and are added raw. For example, 2 pallets with
 					// palet1=3, baste1=4 give 24, and 1 more pack gives 25.
-					bool hasPaletBaste = this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && (this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0");
-					if (hasPaletBaste)
+					if (this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && (this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0"))
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 + int.Parse(this.Txt_Baste_s.Text)).ToString();
 					}
 					// Packs are converted through tedad1: 1 pallet with palet1=2, baste1=4,
 					// tedad1=5 and 3 packs give 40 + 15 = 55.
-					bool hasPaletBasteTedad = this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0;
-					if (hasPaletBasteTedad)
+					if (this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0)
 					{
-						bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-						if (paletOnly)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1).ToString();
 						}
-						bool paletBaste = this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
-						if (paletBaste)
+						if (this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
 					// Cartons are the last unit and are added raw: 1 pallet with palet1=2,
 					// karton1=3 and 4 cartons give 6 + 4 = 10.
-					bool hasPaletKarton = this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 == 0;
-					if (hasPaletKarton)
+					if (this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 == 0)
 					{
-						bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0";
-						if (paletOnly)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1).ToString();
 						}
-						bool paletKarton = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0";
-						if (paletKarton)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 + int.Parse(this.Txt_Karton_s.Text)).ToString();
 						}
 					}
 					// Cartons are converted through tedad1: 1 pallet with palet1=2, karton1=3,
 					// tedad1=5 and 2 cartons give 30 + 10 = 40.
-					bool hasPaletKartonTedad = this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 != 0;
-					if (hasPaletKartonTedad)
+					if (this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 != 0)
 					{
-						bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0";
-						if (paletOnly)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1).ToString();
 						}
-						bool paletKarton = this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
-						if (paletKarton)
+						if (this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Tedad_s.Text != "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 						}
 					}
 					// Packs are the last unit here and are added raw, while cartons are multiplied
 					// by baste1: sizes 2, 3, 4 and boxes 1, 2, 3 give 24 + 8 + 3 = 35.
-					bool hasPaletKartonBaste = this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 == 0;
-					if (hasPaletKartonBaste)
+					if (this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 == 0)
 					{
-						bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0" && this.Txt_Baste_s.Text == "0";
-						if (paletOnly)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0" && this.Txt_Baste_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1).ToString();
 						}
-						bool paletKarton = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-						if (paletKarton)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1).ToString();
 						}
-						bool paletKartonBaste = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0";
-						if (paletKartonBaste)
+						if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0")
 						{
 							this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 + int.Parse(this.Txt_Baste_s.Text)).ToString();
 						}
@@ -293,193 +254,155 @@ namespace WELSATRA
 			{
 				// An empty single box becomes "0" so the text comparisons and int.Parse below see
 				// a number.
-				bool isTedadEmpty = this.Txt_Tedad_s.Text == "";
-				if (isTedadEmpty)
+				if (this.Txt_Tedad_s.Text == "")
 				{
 					this.Txt_Tedad_s.Text = "0";
 				}
 				// The last case also covers a zero pallet box, and the single box is added raw.
-				bool hasAllUnits = this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0;
-				if (hasAllUnits)
+				if (this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0)
 				{
-					bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0" && this.Txt_Baste_s.Text == "0";
-					if (paletOnly)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0" && this.Txt_Baste_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1).ToString();
 					}
-					bool paletKarton = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-					if (paletKarton)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 * this.tedad1).ToString();
 					}
-					bool paletKartonBaste = this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
-					if (paletKartonBaste)
+					if (this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
 				// No pallet size: the pallet box is ignored and cartons lead, as in the pack
 				// handler's matching block.
-				bool hasKartonBasteTedad = this.palet1 == 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0;
-				if (hasKartonBasteTedad)
+				if (this.palet1 == 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 != 0)
 				{
-					bool kartonOnly = this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-					if (kartonOnly)
+					if (this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1).ToString();
 					}
-					bool kartonBaste = this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
-					if (kartonBaste)
+					if (this.Txt_Karton_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
 				// Wherever the single size is set, the single count is added raw.
-				bool hasBasteTedad = this.palet1 == 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0;
-				if (hasBasteTedad)
+				if (this.palet1 == 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0)
 				{
-					bool basteOnly = this.Txt_Baste_s.Text != "0" && this.Txt_Tedad_s.Text == "0";
-					if (basteOnly)
+					if (this.Txt_Baste_s.Text != "0" && this.Txt_Tedad_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Baste_s.Text) * this.baste1 * this.tedad1).ToString();
 					}
-					bool basteTedad = this.Txt_Baste_s.Text != "0" && this.Txt_Tedad_s.Text != "0";
-					if (basteTedad)
+					if (this.Txt_Baste_s.Text != "0" && this.Txt_Tedad_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Baste_s.Text) * this.baste1 * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
 				// A lone single size copies the single box text to the total as typed.
-				bool onlyTedadUnit = this.palet1 == 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 != 0 && this.Txt_Tedad_s.Text != "0";
-				if (onlyTedadUnit)
+				if (this.palet1 == 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 != 0 && this.Txt_Tedad_s.Text != "0")
 				{
 					this.Txt_TedadKol_s.Text = this.Txt_Tedad_s.Text;
 				}
-				bool onlyBasteUnit = this.palet1 == 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && this.Txt_Baste_s.Text != "0";
-				if (onlyBasteUnit)
+				if (this.palet1 == 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && this.Txt_Baste_s.Text != "0")
 				{
 					this.Txt_TedadKol_s.Text = this.Txt_Baste_s.Text;
 				}
-				bool onlyKartonUnit = this.palet1 == 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 == 0 && this.Txt_Karton_s.Text != "0";
-				if (onlyKartonUnit)
+				if (this.palet1 == 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 == 0 && this.Txt_Karton_s.Text != "0")
 				{
 					this.Txt_TedadKol_s.Text = this.Txt_Karton_s.Text;
 				}
 				// Same carton+single formula as in the pack handler: 2 cartons with karton1=3,
 				// tedad1=5 and 4 singles give 34.
-				bool hasKartonTedad = this.palet1 == 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 != 0;
-				if (hasKartonTedad)
+				if (this.palet1 == 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 != 0)
 				{
-					bool kartonOnly = this.Txt_Karton_s.Text != "0" && this.Txt_Tedad_s.Text == "0";
-					if (kartonOnly)
+					if (this.Txt_Karton_s.Text != "0" && this.Txt_Tedad_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.tedad1).ToString();
 					}
-					bool kartonTedad = this.Txt_Karton_s.Text != "0" && this.Txt_Tedad_s.Text != "0";
-					if (kartonTedad)
+					if (this.Txt_Karton_s.Text != "0" && this.Txt_Tedad_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
-				bool hasKartonBaste = this.palet1 == 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 == 0;
-				if (hasKartonBaste)
+				if (this.palet1 == 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 == 0)
 				{
-					bool kartonOnly = this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-					if (kartonOnly)
+					if (this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1).ToString();
 					}
-					bool kartonBaste = this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0";
-					if (kartonBaste)
+					if (this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Karton_s.Text) * this.karton1 * this.baste1 + int.Parse(this.Txt_Baste_s.Text)).ToString();
 					}
 				}
-				bool onlyPaletUnit = this.palet1 != 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 == 0 && this.Txt_Palet_s.Text != "0";
-				if (onlyPaletUnit)
+				if (this.palet1 != 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 == 0 && this.Txt_Palet_s.Text != "0")
 				{
 					this.Txt_TedadKol_s.Text = this.Txt_Palet_s.Text;
 				}
-				bool hasPaletTedad = this.palet1 != 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 != 0;
-				if (hasPaletTedad)
+				if (this.palet1 != 0 && this.karton1 == 0 && this.baste1 == 0 && this.tedad1 != 0)
 				{
-					bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Tedad_s.Text == "0";
-					if (paletOnly)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Tedad_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.tedad1).ToString();
 					}
-					bool paletTedad = this.Txt_Palet_s.Text != "0" && this.Txt_Tedad_s.Text != "0";
-					if (paletTedad)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Tedad_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
 				// Packs are added raw as the smallest unit in this pattern.
-				bool hasPaletBaste = this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && (this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0");
-				if (hasPaletBaste)
+				if (this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 == 0 && (this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0"))
 				{
 					this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 + int.Parse(this.Txt_Baste_s.Text)).ToString();
 				}
-				bool hasPaletBasteTedad = this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0;
-				if (hasPaletBasteTedad)
+				if (this.palet1 != 0 && this.karton1 == 0 && this.baste1 != 0 && this.tedad1 != 0)
 				{
-					bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-					if (paletOnly)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1).ToString();
 					}
-					bool paletBaste = this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
-					if (paletBaste)
+					if (this.Txt_Palet_s.Text != "0" || this.Txt_Baste_s.Text != "0" || this.Txt_Tedad_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.baste1 * this.tedad1 + int.Parse(this.Txt_Baste_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
-				bool hasPaletKarton = this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 == 0;
-				if (hasPaletKarton)
+				if (this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 == 0)
 				{
-					bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0";
-					if (paletOnly)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1).ToString();
 					}
-					bool paletKarton = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0";
-					if (paletKarton)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 + int.Parse(this.Txt_Karton_s.Text)).ToString();
 					}
 				}
 				// Same pallet+carton+single formula as in the pack handler; the single box is
 				// added raw in this pattern.
-				bool hasPaletKartonTedad = this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 != 0;
-				if (hasPaletKartonTedad)
+				if (this.palet1 != 0 && this.karton1 != 0 && this.baste1 == 0 && this.tedad1 != 0)
 				{
-					bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0";
-					if (paletOnly)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1).ToString();
 					}
-					bool paletKarton = this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Tedad_s.Text != "0";
-					if (paletKarton)
+					if (this.Txt_Palet_s.Text != "0" || this.Txt_Karton_s.Text != "0" || this.Txt_Tedad_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.tedad1 + int.Parse(this.Txt_Karton_s.Text) * this.tedad1 + int.Parse(this.Txt_Tedad_s.Text)).ToString();
 					}
 				}
 				// Packs are added raw as the smallest unit because tedad1 is zero in this pattern.
-				bool hasPaletKartonBaste = this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 == 0;
-				if (hasPaletKartonBaste)
+				if (this.palet1 != 0 && this.karton1 != 0 && this.baste1 != 0 && this.tedad1 == 0)
 				{
-					bool paletOnly = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0" && this.Txt_Baste_s.Text == "0";
-					if (paletOnly)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text == "0" && this.Txt_Baste_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1).ToString();
 					}
-					bool paletKarton = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0";
-					if (paletKarton)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text == "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1).ToString();
 					}
-					bool paletKartonBaste = this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0";
-					if (paletKartonBaste)
+					if (this.Txt_Palet_s.Text != "0" && this.Txt_Karton_s.Text != "0" && this.Txt_Baste_s.Text != "0")
 					{
 						this.Txt_TedadKol_s.Text = (int.Parse(this.Txt_Palet_s.Text) * this.palet1 * this.karton1 * this.baste1 + int.Parse(this.Txt_Karton_s.Text) * this.baste1 + int.Parse(this.Txt_Baste_s.Text)).ToString();
 					}
@@ -503,8 +426,7 @@ namespace WELSATRA
 				int mablagh = 0;
 				// These two checks together cover every NoeKarbar value, so the empty connection
 				// created above is always replaced before Open.
-				bool isNotManager = this.NoeKarbar != "1";
-				if (isNotManager)
+				if (this.NoeKarbar != "1")
 				{
 					sqlConnection = new SqlConnection(string.Concat(new string[]
 					{
@@ -520,8 +442,7 @@ namespace WELSATRA
 					}));
 				}
 				// Only the value "1" selects the MANAGE connection fields.
-				bool isManager = this.NoeKarbar == "1";
-				if (isManager)
+				if (this.NoeKarbar == "1")
 				{
 					sqlConnection = new SqlConnection(string.Concat(new string[]
 					{
@@ -596,22 +517,19 @@ namespace WELSATRA
 			// YESNO is read after ShowDialog returns, so it holds whatever the dialog set when it
 			// closed.
 			answer = messageBoxWarning.YESNO;
-			bool isNo = answer == "خیر";
 			// Only the no literal skips everything; any other answer, including one that is
 			// neither yes nor no, still reaches the reload below.
-			if (!isNo)
+			if (answer != "خیر")
 			{
-				bool isYes = answer == "بله";
 				// Only the yes literal runs the delete and its message.
-				if (isYes)
+				if (answer == "بله")
 				{
 					SqlConnection sqlConnection = new SqlConnection();
 					try
 					{
 						// Same connection choice as in pricing: NoeKarbar "1" uses the MANAGE
 						// fields, and every other value uses the ordinary ones.
-						bool isNotManager = this.NoeKarbar != "1";
-						if (isNotManager)
+						if (this.NoeKarbar != "1")
 						{
 							sqlConnection = new SqlConnection(string.Concat(new string[]
 							{
@@ -626,8 +544,7 @@ namespace WELSATRA
 								";"
 							}));
 						}
-						bool isManager = this.NoeKarbar == "1";
-						if (isManager)
+						if (this.NoeKarbar == "1")
 						{
 							sqlConnection = new SqlConnection(string.Concat(new string[]
 							{
@@ -668,8 +585,7 @@ namespace WELSATRA
 					SqlConnection sqlConnection2 = new SqlConnection();
 					// A second connection is built from the same NoeKarbar rule because the
 					// delete's connection is local to its own try block.
-					bool isNotManager = this.NoeKarbar != "1";
-					if (isNotManager)
+					if (this.NoeKarbar != "1")
 					{
 						sqlConnection2 = new SqlConnection(string.Concat(new string[]
 						{
@@ -684,8 +600,7 @@ namespace WELSATRA
 							";"
 						}));
 					}
-					bool isManager = this.NoeKarbar == "1";
-					if (isManager)
+					if (this.NoeKarbar == "1")
 					{
 						sqlConnection2 = new SqlConnection(string.Concat(new string[]
 						{
