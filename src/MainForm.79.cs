@@ -278,9 +278,9 @@ namespace WELSATRA
 
             conn2.Open();
 
-            SqlCommand J = new SqlCommand("select Vizitor from Table_Dastresi_Vizitor ", conn2);
+            SqlCommand CmdDastre = new SqlCommand("select Vizitor from Table_Dastresi_Vizitor ", conn2);
 
-            SqlDataReader dr = J.ExecuteReader();
+            SqlDataReader dr = CmdDastre.ExecuteReader();
             while (dr.Read())
             {
                 Dastre = int.Parse(dr[0].ToString());
