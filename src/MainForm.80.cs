@@ -96,7 +96,7 @@ namespace WELSATRA
                     // which uses the same filter, so each entry gets one CodeShenasai. When the
                     // count is 0 the array is empty, the per-lot loop does nothing, and the table
                     // stays empty.
-                    string[] Tedad2 = new string[j];
+                    string[] Shenasai = new string[j];
                     cn.Open();
                     SqlCommand cmdtedad1 = new SqlCommand(
                         "select CodeShenasai from Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala and MandeKol>0 ",
@@ -107,14 +107,14 @@ namespace WELSATRA
                     {
                         // Identifiers are kept as text in the order the server returns them. k
                         // ends equal to the number of rows read.
-                        Tedad2[k] = Drtedad1[0].ToString();
+                        Shenasai[k] = Drtedad1[0].ToString();
                         k = k + 1;
                     }
                     cn.Close();
                     // Each stock lot is handled on its own. All per-lot variables are declared
                     // inside the loop body, so percentages and prices from one lot never carry
                     // into the next.
-                    foreach (string shenaseh in Tedad2)
+                    foreach (string shenaseh in Shenasai)
                     {
                         // The "-" strings mark values that were not found. If Tbl_Mojoodi_Kalaha
                         // or Tbl_KharidKalaha has no row for the identifier, the placeholder
@@ -134,13 +134,13 @@ namespace WELSATRA
                         double Takhfif3 = 0;
                         double Takhfif4 = 0;
                         double Takhfif5 = 0;
-                        // as1 to as4 carry the running result of the four pairwise comparisons
-                        // over Takhfif1 to Takhfif5. as4 is the value added to the total and
+                        // MaxTakhfif1 to MaxTakhfif carry the running result of the four pairwise comparisons
+                        // over Takhfif1 to Takhfif5. MaxTakhfif is the value added to the total and
                         // stored in the DJ column.
-                        var as1 = 0.0;
-                        var as2 = 0.0;
-                        var as3 = 0.0;
-                        var as4 = 0.0;
+                        var MaxTakhfif1 = 0.0;
+                        var MaxTakhfif2 = 0.0;
+                        var MaxTakhfif3 = 0.0;
+                        var MaxTakhfif = 0.0;
                         double MakhallesMoadle = 0;
                         double Hadaksarmakhales1 = 0;
 
@@ -184,7 +184,7 @@ namespace WELSATRA
                             // Runs only when RCBox23 is ticked. Tbl_SiasatForosh is searched five
                             // times, once for each of the VipKala1 to VipKala5 columns, for rows
                             // naming this identifier, and MAX(DarsadJayeze) is taken over each set
-                            // of matches. When the box is clear, as4 stays 0 and adds nothing to
+                            // of matches. When the box is clear, MaxTakhfif stays 0 and adds nothing to
                             // the total.
                             cn.Open();
                             SqlCommand cmdDT1 = new SqlCommand(
@@ -267,38 +267,38 @@ namespace WELSATRA
                             if (Takhfif1 > Takhfif2)
                             {
                                 // The comparisons fold the five values pairwise. The larger of
-                                // Takhfif1 and Takhfif2 goes to as1; as1 is then compared with
-                                // Takhfif3 into as2, and so on up to as4. Example: 5, 8, 3, 10, 2
-                                // gives as1 8, as2 8, as3 10, as4 10.
-                                as1 = Takhfif1;
+                                // Takhfif1 and Takhfif2 goes to MaxTakhfif1; MaxTakhfif1 is then compared with
+                                // Takhfif3 into MaxTakhfif2, and so on up to MaxTakhfif. Example: 5, 8, 3, 10, 2
+                                // gives MaxTakhfif1 8, MaxTakhfif2 8, MaxTakhfif3 10, MaxTakhfif 10.
+                                MaxTakhfif1 = Takhfif1;
                             }
                             if (Takhfif1 <= Takhfif2)
                             {
-                                as1 = Takhfif2;
+                                MaxTakhfif1 = Takhfif2;
                             }
-                            if (as1 > Takhfif3)
+                            if (MaxTakhfif1 > Takhfif3)
                             {
-                                as2 = as1;
+                                MaxTakhfif2 = MaxTakhfif1;
                             }
-                            if (as1 <= Takhfif3)
+                            if (MaxTakhfif1 <= Takhfif3)
                             {
-                                as2 = Takhfif3;
+                                MaxTakhfif2 = Takhfif3;
                             }
-                            if (as2 > Takhfif4)
+                            if (MaxTakhfif2 > Takhfif4)
                             {
-                                as3 = as2;
+                                MaxTakhfif3 = MaxTakhfif2;
                             }
-                            if (as2 <= Takhfif4)
+                            if (MaxTakhfif2 <= Takhfif4)
                             {
-                                as3 = Takhfif4;
+                                MaxTakhfif3 = Takhfif4;
                             }
-                            if (as3 > Takhfif5)
+                            if (MaxTakhfif3 > Takhfif5)
                             {
-                                as4 = as3;
+                                MaxTakhfif = MaxTakhfif3;
                             }
-                            if (as3 <= Takhfif5)
+                            if (MaxTakhfif3 <= Takhfif5)
                             {
-                                as4 = Takhfif5;
+                                MaxTakhfif = Takhfif5;
                             }
                         }
 
@@ -563,9 +563,9 @@ namespace WELSATRA
 
                             // Each of the three chosen percentages below 1 is set to 0 before
                             // summing. A value such as 0.5 is dropped, only values of 1 or more
-                            // count, and negative values also become 0. This applies to as4 and
+                            // count, and negative values also become 0. This applies to MaxTakhfif and
                             // dt9 too, although they come from the other two blocks.
-                            if (as4 < 1) { as4 = 0; }
+                            if (MaxTakhfif < 1) { MaxTakhfif = 0; }
                             if (dt9 < 1) { dt9 = 0; }
                             if (dths9 < 1) { dths9 = 0; }
                         }
@@ -574,7 +574,7 @@ namespace WELSATRA
                         // Txt_TN_Hashie, which is parsed again for every lot. Example: DJ 10, Dts
                         // 3, Dths 0 and a text of 2 give 15. Non-numeric text throws here, after
                         // any earlier lots were already inserted.
-                        MasarBazoaresantyab = as4 + dt9 + dths9 +
+                        MasarBazoaresantyab = MaxTakhfif + dt9 + dths9 +
                                               Convert.ToDouble(Txt_TN_Hashie.Text);
                         // Grosses the net amount up by the Txt_Hazine_Hashie percentage, so that
                         // percentage is a share of the result rather than of the input. Example:
@@ -610,10 +610,10 @@ namespace WELSATRA
                         cmd.Parameters.AddWithValue("@MablaghKhales", khales);
                         cmd.Parameters.AddWithValue("@PayeForosh", Foroosh);
                         cmd.Parameters.AddWithValue("@Fimasraf", FiMasraf);
-                        // Dts, DJ and Dths receive dt9, as4 and dths9, after the below-1 step when
+                        // Dts, DJ and Dths receive dt9, MaxTakhfif and dths9, after the below-1 step when
                         // that step ran. Each is 0 when its check box is clear.
                         cmd.Parameters.AddWithValue("@Dts", dt9.ToString());
-                        cmd.Parameters.AddWithValue("@DJ", as4.ToString());
+                        cmd.Parameters.AddWithValue("@DJ", MaxTakhfif.ToString());
                         cmd.Parameters.AddWithValue("@Dths", dths9.ToString());
                         // TakhfifNaghdi and DarsadHazine store the two text boxes exactly as
                         // typed. The totals computed from them use the parsed numbers.
@@ -708,7 +708,7 @@ namespace WELSATRA
                     // Same count-then-fill approach as the item-code section, now over
                     // CodeGrohKala. The COUNT read just before always overwrites j, so an earlier
                     // section's count never sizes this array.
-                    string[] Tedad2 = new string[j];
+                    string[] Shenasai = new string[j];
                     cn.Open();
                     SqlCommand cmdtedad1 = new SqlCommand(
                         "select CodeShenasai from Tbl_Mojoodi_Kalaha where CodeGrohKala=@CodeGroup and MandeKol>0 ", cn);
@@ -716,7 +716,7 @@ namespace WELSATRA
                     SqlDataReader Drtedad1 = cmdtedad1.ExecuteReader();
                     while (Drtedad1.Read())
                     {
-                        Tedad2[k] = Drtedad1[0].ToString();
+                        Shenasai[k] = Drtedad1[0].ToString();
                         k = k + 1;
                     }
                     cn.Close();
@@ -724,7 +724,7 @@ namespace WELSATRA
                     // for step: the same reads, the same three check boxes, the same formulas and
                     // the same twenty-two columns. A change to the calculation must be made in all
                     // three loops to keep the sections giving the same results.
-                    foreach (string shenaseh in Tedad2)
+                    foreach (string shenaseh in Shenasai)
                     {
                         var codeKala = "-";
                         var NameKAla = "-";
@@ -737,10 +737,10 @@ namespace WELSATRA
                         double Takhfif3 = 0;
                         double Takhfif4 = 0;
                         double Takhfif5 = 0;
-                        var as1 = 0.0;
-                        var as2 = 0.0;
-                        var as3 = 0.0;
-                        var as4 = 0.0;
+                        var MaxTakhfif1 = 0.0;
+                        var MaxTakhfif2 = 0.0;
+                        var MaxTakhfif3 = 0.0;
+                        var MaxTakhfif = 0.0;
                         double MakhallesMoadle = 0;
                         double Hadaksarmakhales1 = 0;
 
@@ -852,37 +852,37 @@ namespace WELSATRA
                             //--------------------------------------max
                             if (Takhfif1 > Takhfif2)
                             {
-                                // Pairwise chain into as4. Example: Takhfif values 12, 7, 0, 0, 4
-                                // give as1 12, as2 12, as3 12, as4 12.
-                                as1 = Takhfif1;
+                                // Pairwise chain into MaxTakhfif. Example: Takhfif values 12, 7, 0, 0, 4
+                                // give MaxTakhfif1 12, MaxTakhfif2 12, MaxTakhfif3 12, MaxTakhfif 12.
+                                MaxTakhfif1 = Takhfif1;
                             }
                             if (Takhfif1 <= Takhfif2)
                             {
-                                as1 = Takhfif2;
+                                MaxTakhfif1 = Takhfif2;
                             }
-                            if (as1 > Takhfif3)
+                            if (MaxTakhfif1 > Takhfif3)
                             {
-                                as2 = as1;
+                                MaxTakhfif2 = MaxTakhfif1;
                             }
-                            if (as1 <= Takhfif3)
+                            if (MaxTakhfif1 <= Takhfif3)
                             {
-                                as2 = Takhfif3;
+                                MaxTakhfif2 = Takhfif3;
                             }
-                            if (as2 > Takhfif4)
+                            if (MaxTakhfif2 > Takhfif4)
                             {
-                                as3 = as2;
+                                MaxTakhfif3 = MaxTakhfif2;
                             }
-                            if (as2 <= Takhfif4)
+                            if (MaxTakhfif2 <= Takhfif4)
                             {
-                                as3 = Takhfif4;
+                                MaxTakhfif3 = Takhfif4;
                             }
-                            if (as3 > Takhfif5)
+                            if (MaxTakhfif3 > Takhfif5)
                             {
-                                as4 = as3;
+                                MaxTakhfif = MaxTakhfif3;
                             }
-                            if (as3 <= Takhfif5)
+                            if (MaxTakhfif3 <= Takhfif5)
                             {
-                                as4 = Takhfif5;
+                                MaxTakhfif = Takhfif5;
                             }
                         }
 
@@ -1128,15 +1128,15 @@ namespace WELSATRA
                                 dths9 = dths5;
                             }
 
-                            // Example of the below-1 step: as4 0.5, dt9 3 and dths9 0.8 become 0,
+                            // Example of the below-1 step: MaxTakhfif 0.5, dt9 3 and dths9 0.8 become 0,
                             // 3 and 0, so only 3 reaches the total.
-                            if (as4 < 1) { as4 = 0; }
+                            if (MaxTakhfif < 1) { MaxTakhfif = 0; }
                             if (dt9 < 1) { dt9 = 0; }
                             if (dths9 < 1) { dths9 = 0; }
                         }
                         // With the values 0, 3 and 0 from the example above and a Txt_TN_Hashie of
                         // 2, the total is 5.
-                        MasarBazoaresantyab = as4 + dt9 + dths9 + double.Parse(Txt_TN_Hashie.Text);
+                        MasarBazoaresantyab = MaxTakhfif + dt9 + dths9 + double.Parse(Txt_TN_Hashie.Text);
 
                         MakhallesMoadle =
                             Math.Round(
@@ -1161,7 +1161,7 @@ namespace WELSATRA
                         cmd0.Parameters.AddWithValue("@PayeForosh", Foroosh);
                         cmd0.Parameters.AddWithValue("@Fimasraf", FiMasraf);
                         cmd0.Parameters.AddWithValue("@Dts", dt9.ToString());
-                        cmd0.Parameters.AddWithValue("@DJ", as4.ToString());
+                        cmd0.Parameters.AddWithValue("@DJ", MaxTakhfif.ToString());
                         cmd0.Parameters.AddWithValue("@Dths", dths9.ToString());
                         cmd0.Parameters.AddWithValue("@TakhfifNaghdi", Txt_TN_Hashie.Text);
                         cmd0.Parameters.AddWithValue("@JameTakhfif", MasarBazoaresantyab.ToString());
@@ -1230,7 +1230,7 @@ namespace WELSATRA
                         j = int.Parse(Drcount24[0].ToString());
                     }
                     cn.Close();
-                    string[] Tedad2 = new string[j];
+                    string[] Shenasai = new string[j];
                     cn.Open();
                     SqlCommand cmdtedad13 = new SqlCommand(
                         "select CodeShenasai from Tbl_Mojoodi_Kalaha where CodeAnbar=@CodeAnbar and MandeKol>0 ", cn);
@@ -1238,13 +1238,13 @@ namespace WELSATRA
                     SqlDataReader Drtedad13 = cmdtedad13.ExecuteReader();
                     while (Drtedad13.Read())
                     {
-                        Tedad2[k] = Drtedad13[0].ToString();
+                        Shenasai[k] = Drtedad13[0].ToString();
                         k = k + 1;
                     }
                     cn.Close();
                     // Per-lot processing identical to the other two sections; only the set of
                     // CodeShenasai values differs.
-                    foreach (string shenaseh in Tedad2)
+                    foreach (string shenaseh in Shenasai)
                     {
                         var codeKala = "-";
                         var NameKAla = "-";
@@ -1257,10 +1257,10 @@ namespace WELSATRA
                         double Takhfif3 = 0;
                         double Takhfif4 = 0;
                         double Takhfif5 = 0;
-                        var as1 = 0.0;
-                        var as2 = 0.0;
-                        var as3 = 0.0;
-                        var as4 = 0.0;
+                        var MaxTakhfif1 = 0.0;
+                        var MaxTakhfif2 = 0.0;
+                        var MaxTakhfif3 = 0.0;
+                        var MaxTakhfif = 0.0;
                         double MakhallesMoadle = 0;
                         double Hadaksarmakhales1 = 0;
 
@@ -1368,36 +1368,36 @@ namespace WELSATRA
                             if (Takhfif1 > Takhfif2)
                             {
                                 // Example where the highest value comes last: 1, 2, 3, 4, 6 give
-                                // as1 2, as2 3, as3 4, as4 6.
-                                as1 = Takhfif1;
+                                // MaxTakhfif1 2, MaxTakhfif2 3, MaxTakhfif3 4, MaxTakhfif 6.
+                                MaxTakhfif1 = Takhfif1;
                             }
                             if (Takhfif1 <= Takhfif2)
                             {
-                                as1 = Takhfif2;
+                                MaxTakhfif1 = Takhfif2;
                             }
-                            if (as1 > Takhfif3)
+                            if (MaxTakhfif1 > Takhfif3)
                             {
-                                as2 = as1;
+                                MaxTakhfif2 = MaxTakhfif1;
                             }
-                            if (as1 <= Takhfif3)
+                            if (MaxTakhfif1 <= Takhfif3)
                             {
-                                as2 = Takhfif3;
+                                MaxTakhfif2 = Takhfif3;
                             }
-                            if (as2 > Takhfif4)
+                            if (MaxTakhfif2 > Takhfif4)
                             {
-                                as3 = as2;
+                                MaxTakhfif3 = MaxTakhfif2;
                             }
-                            if (as2 <= Takhfif4)
+                            if (MaxTakhfif2 <= Takhfif4)
                             {
-                                as3 = Takhfif4;
+                                MaxTakhfif3 = Takhfif4;
                             }
-                            if (as3 > Takhfif5)
+                            if (MaxTakhfif3 > Takhfif5)
                             {
-                                as4 = as3;
+                                MaxTakhfif = MaxTakhfif3;
                             }
-                            if (as3 <= Takhfif5)
+                            if (MaxTakhfif3 <= Takhfif5)
                             {
-                                as4 = Takhfif5;
+                                MaxTakhfif = Takhfif5;
                             }
                         }
 
@@ -1642,16 +1642,16 @@ namespace WELSATRA
                             }
 
                             // Below-1 step for the warehouse section. With RCBox22 clear it is not
-                            // reached, and any as4 or dt9 values below 1 go into the total
+                            // reached, and any MaxTakhfif or dt9 values below 1 go into the total
                             // unchanged.
-                            if (as4 < 1) { as4 = 0; }
+                            if (MaxTakhfif < 1) { MaxTakhfif = 0; }
                             if (dt9 < 1) { dt9 = 0; }
                             if (dths9 < 1) { dths9 = 0; }
                         }
 
                         // Total discount for a warehouse lot. Example: DJ 0, Dts 4.5, Dths 2.5 and
                         // a Txt_TN_Hashie of 0 give 7.
-                        MasarBazoaresantyab = as4 + dt9 + dths9 + double.Parse(Txt_TN_Hashie.Text);
+                        MasarBazoaresantyab = MaxTakhfif + dt9 + dths9 + double.Parse(Txt_TN_Hashie.Text);
                         // Example: a MablaghKhales of 30000 with a Txt_Hazine_Hashie of 25 gives
                         // 3000000 / 75 = 40000. A percentage of 0 leaves the net amount unchanged.
                         MakhallesMoadle =
@@ -1676,7 +1676,7 @@ namespace WELSATRA
                         cmd.Parameters.AddWithValue("@PayeForosh", Foroosh);
                         cmd.Parameters.AddWithValue("@Fimasraf", FiMasraf);
                         cmd.Parameters.AddWithValue("@Dts", dt9.ToString());
-                        cmd.Parameters.AddWithValue("@DJ", as4.ToString());
+                        cmd.Parameters.AddWithValue("@DJ", MaxTakhfif.ToString());
                         cmd.Parameters.AddWithValue("@Dths", dths9.ToString());
                         cmd.Parameters.AddWithValue("@TakhfifNaghdi", Txt_TN_Hashie.Text);
                         cmd.Parameters.AddWithValue("@JameTakhfif", MasarBazoaresantyab.ToString());
