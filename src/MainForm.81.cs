@@ -160,7 +160,7 @@ namespace WELSATRA
 
 
 
-                int S = 0, I = 0;
+                int TedadShenasai = 0, I = 0;
 
                 // Each command below follows the same open, run, close pattern; closing the
                 // connection also ends the reader, and calling Open on a connection that is still
@@ -171,11 +171,11 @@ namespace WELSATRA
                 System.Data.SqlClient.SqlDataReader drs = cmds.ExecuteReader();
                 while (drs.Read())
                 {
-                    S = int.Parse(drs[0].ToString());
+                    TedadShenasai = int.Parse(drs[0].ToString());
                 }
                 cnnS.Close();
 
-                string[] Shenasai = new string[S];
+                string[] Shenasai = new string[TedadShenasai];
                 cnnS.Open();
                 System.Data.SqlClient.SqlCommand cmdi = new System.Data.SqlClient.SqlCommand("select CodeShenasai from Tbl_KharidKalaha where ShomareFactor=@ShomareFactor ", cnnS);
                 cmdi.Parameters.AddWithValue("@ShomareFactor", ShomareFK.ToString());
@@ -189,7 +189,7 @@ namespace WELSATRA
 
                 // Each identification code is processed in turn, and a full pass through the loop
                 // ends with exactly one insert for that code.
-                foreach (string str in Shenasai)
+                foreach (string CodeShenasai in Shenasai)
                 {
 
                     // Per-item numbers start at zero and the text fields at "-". If an item has no
@@ -204,7 +204,7 @@ namespace WELSATRA
                     // MablaghKhales is the net amount from the stock table; if several stock rows
                     // share the code, the last row read is kept.
                     System.Data.SqlClient.SqlCommand cmd38 = new System.Data.SqlClient.SqlCommand("select MablaghKhales from Tbl_Mojoodi_Kalaha where CodeShenasai=@CodeShenasai ", cnnS);
-                    cmd38.Parameters.AddWithValue("@CodeShenasai", str);
+                    cmd38.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
                     System.Data.SqlClient.SqlDataReader dr38 = cmd38.ExecuteReader();
                     while (dr38.Read())
                     {
@@ -217,7 +217,7 @@ namespace WELSATRA
                     // is written back below as the Fimasraf column, so the same value carries two
                     // different names.
                     System.Data.SqlClient.SqlCommand cmd99 = new System.Data.SqlClient.SqlCommand("select CodeKala,NameKala,Fimasraf,PayeForosh1 from Tbl_KharidKalaha where CodeShenasai=@CodeShenasai ", cnnS);
-                    cmd99.Parameters.AddWithValue("@CodeShenasai", str);
+                    cmd99.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
                     System.Data.SqlClient.SqlDataReader dr99 = cmd99.ExecuteReader();
                     while (dr99.Read())
                     {
@@ -248,7 +248,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd1 = new System.Data.SqlClient.SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala1=@Kala", cnnS);
-                        cmd1.Parameters.AddWithValue("@Kala", str);
+                        cmd1.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr1 = cmd1.ExecuteReader();
                         while (dr1.Read())
                         {
@@ -261,7 +261,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd2 = new System.Data.SqlClient.SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala2=@Kala", cnnS);
-                        cmd2.Parameters.AddWithValue("@Kala", str);
+                        cmd2.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr2 = cmd2.ExecuteReader();
                         while (dr2.Read())
                         {
@@ -274,7 +274,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd3 = new System.Data.SqlClient.SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala3=@Kala", cnnS);
-                        cmd3.Parameters.AddWithValue("@Kala", str);
+                        cmd3.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr3 = cmd3.ExecuteReader();
                         while (dr3.Read())
                         {
@@ -287,7 +287,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd4 = new System.Data.SqlClient.SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala4=@Kala", cnnS);
-                        cmd4.Parameters.AddWithValue("@Kala", str);
+                        cmd4.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr4 = cmd4.ExecuteReader();
                         while (dr4.Read())
                         {
@@ -300,7 +300,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd5 = new System.Data.SqlClient.SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala5=@Kala", cnnS);
-                        cmd5.Parameters.AddWithValue("@Kala", str);
+                        cmd5.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr5 = cmd5.ExecuteReader();
                         while (dr5.Read())
                         {
@@ -364,7 +364,7 @@ namespace WELSATRA
                     {
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd16 = new System.Data.SqlClient.SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala1=@Kala", cnnS);
-                        cmd16.Parameters.AddWithValue("@Kala", str);
+                        cmd16.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr16 = cmd16.ExecuteReader();
                         while (dr16.Read())
                         {
@@ -377,7 +377,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd7 = new System.Data.SqlClient.SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala2=@Kala", cnnS);
-                        cmd7.Parameters.AddWithValue("@Kala", str);
+                        cmd7.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr7 = cmd7.ExecuteReader();
                         while (dr7.Read())
                         {
@@ -390,7 +390,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd8 = new System.Data.SqlClient.SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala3=@Kala", cnnS);
-                        cmd8.Parameters.AddWithValue("@Kala", str);
+                        cmd8.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr8 = cmd8.ExecuteReader();
                         while (dr8.Read())
                         {
@@ -403,7 +403,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd9 = new System.Data.SqlClient.SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala4=@Kala", cnnS);
-                        cmd9.Parameters.AddWithValue("@Kala", str);
+                        cmd9.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr9 = cmd9.ExecuteReader();
                         while (dr9.Read())
                         {
@@ -416,7 +416,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd10 = new System.Data.SqlClient.SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala5=@Kala", cnnS);
-                        cmd10.Parameters.AddWithValue("@Kala", str);
+                        cmd10.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr10 = cmd10.ExecuteReader();
                         while (dr10.Read())
                         {
@@ -479,7 +479,7 @@ namespace WELSATRA
                     {
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd11 = new System.Data.SqlClient.SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala1=@Kala", cnnS);
-                        cmd11.Parameters.AddWithValue("@Kala", str);
+                        cmd11.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr11 = cmd11.ExecuteReader();
                         while (dr11.Read())
                         {
@@ -492,7 +492,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd12 = new System.Data.SqlClient.SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala2=@Kala", cnnS);
-                        cmd12.Parameters.AddWithValue("@Kala", str);
+                        cmd12.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr12 = cmd12.ExecuteReader();
                         while (dr12.Read())
                         {
@@ -505,7 +505,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd13 = new System.Data.SqlClient.SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala3=@Kala", cnnS);
-                        cmd13.Parameters.AddWithValue("@Kala", str);
+                        cmd13.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr13 = cmd13.ExecuteReader();
                         while (dr13.Read())
                         {
@@ -518,7 +518,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd14 = new System.Data.SqlClient.SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala4=@Kala", cnnS);
-                        cmd14.Parameters.AddWithValue("@Kala", str);
+                        cmd14.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr14 = cmd14.ExecuteReader();
                         while (dr14.Read())
                         {
@@ -531,7 +531,7 @@ namespace WELSATRA
 
                         cnnS.Open();
                         System.Data.SqlClient.SqlCommand cmd15 = new System.Data.SqlClient.SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala5=@Kala", cnnS);
-                        cmd15.Parameters.AddWithValue("@Kala", str);
+                        cmd15.Parameters.AddWithValue("@Kala", CodeShenasai);
                         System.Data.SqlClient.SqlDataReader dr15 = cmd15.ExecuteReader();
                         while (dr15.Read())
                         {
@@ -667,7 +667,7 @@ namespace WELSATRA
                     cmds2.Parameters.AddWithValue("@MablaghHashieForooshTaMasraf", MELT7.ToString());
                     cmds2.Parameters.AddWithValue("@DarsadHashieForooshTaMasraf", MELT8.ToString());
                     // ShenaseKala records which identification code this row was computed for.
-                    cmds2.Parameters.AddWithValue("@ShenaseKala", str);
+                    cmds2.Parameters.AddWithValue("@ShenaseKala", CodeShenasai);
                     cmds2.ExecuteNonQuery();
                     cnnS.Close();
                 }
