@@ -101,7 +101,7 @@ namespace WELSATRA
 				query1.ExecuteNonQuery();
 				cn.Close();
 
-				// radif1 ends up as the invoice's row count, and j as the next free slot in arr2.
+				// radif1 ends up as the invoice's row count, and j as the next free slot in Shenasai.
 				int radif1 = 0, j = 0;
 				cn.Open();
 				// COUNT always returns one row, so the loop runs once. An invoice with no rows
@@ -117,9 +117,9 @@ namespace WELSATRA
 				cn.Close();
 
 				// The array is sized from the count, and the next query must return no more rows
-				// than that, or arr2[j] throws. The identifiers are collected first so the
+				// than that, or Shenasai[j] throws. The identifiers are collected first so the
 				// connection is closed before the per-item queries reuse it.
-				var arr2 = new string[radif1];
+				var Shenasai = new string[radif1];
 
 
 
@@ -129,7 +129,7 @@ namespace WELSATRA
 				SqlDataReader dr2 = query3.ExecuteReader();
 				while (dr2.Read())
 				{
-					arr2[j] = dr2[0].ToString();
+					Shenasai[j] = dr2[0].ToString();
 					j += 1;
 				}
 
@@ -138,7 +138,7 @@ namespace WELSATRA
 
 				// Each CodeShenasai is handled on its own and yields one inserted row, unless a
 				// parse fails; that failure ends the whole run through the catch.
-				foreach (string i in arr2)
+				foreach (string CodeShenasai in Shenasai)
 				{
 
 
@@ -170,7 +170,7 @@ namespace WELSATRA
 					// the last one read.
 					cn.Open();
 					SqlCommand q3 = new SqlCommand("select MablaghKhales from Tbl_Mojoodi_Kalaha where CodeShenasai=@CodeShenasai", cn);
-					q3.Parameters.AddWithValue("@CodeShenasai", i);
+					q3.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 					SqlDataReader dr3 = q3.ExecuteReader();
 					while (dr3.Read())
 					{
@@ -182,7 +182,7 @@ namespace WELSATRA
 					// all four fields.
 					cn.Open();
 					SqlCommand q1 = new SqlCommand("select CodeKala,NameKala,Fimasraf,PayeForosh1 from Tbl_KharidKalaha where CodeShenasai=@CodeShenasai", cn);
-					q1.Parameters.AddWithValue("@CodeShenasai", i);
+					q1.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 					SqlDataReader dr1 = q1.ExecuteReader();
 					while (dr1.Read())
 					{
@@ -211,7 +211,7 @@ namespace WELSATRA
 					{
 						cn.Open();
 						SqlCommand q32 = new SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala1=@CodeShenasai", cn);
-						q32.Parameters.AddWithValue("@CodeShenasai", i);
+						q32.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr32 = q32.ExecuteReader();
 						while (dr32.Read())
 						{
@@ -227,7 +227,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q33 = new SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala2=@CodeShenasai", cn);
-						q33.Parameters.AddWithValue("@CodeShenasai", i);
+						q33.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr33 = q33.ExecuteReader();
 						while (dr33.Read())
 						{
@@ -240,7 +240,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q34 = new SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala3=@CodeShenasai", cn);
-						q34.Parameters.AddWithValue("@CodeShenasai", i);
+						q34.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr34 = q34.ExecuteReader();
 						while (dr34.Read())
 						{
@@ -253,7 +253,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q35 = new SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala4=@CodeShenasai", cn);
-						q35.Parameters.AddWithValue("@CodeShenasai", i);
+						q35.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr35 = q35.ExecuteReader();
 						while (dr35.Read())
 						{
@@ -266,7 +266,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q36 = new SqlCommand("select  MAX(DarsadJayeze) from Tbl_SiasatForosh where VipKala5=@CodeShenasai", cn);
-						q36.Parameters.AddWithValue("@CodeShenasai", i);
+						q36.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr36 = q36.ExecuteReader();
 						while (dr36.Read())
 						{
@@ -335,7 +335,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q42 = new SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala1=@CodeShenasai", cn);
-						q42.Parameters.AddWithValue("@CodeShenasai", i);
+						q42.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr42 = q42.ExecuteReader();
 						while (dr42.Read())
 						{
@@ -348,7 +348,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q43 = new SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala2=@CodeShenasai", cn);
-						q43.Parameters.AddWithValue("@CodeShenasai", i);
+						q43.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr43 = q43.ExecuteReader();
 						while (dr43.Read())
 						{
@@ -361,7 +361,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q44 = new SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala3=@CodeShenasai", cn);
-						q44.Parameters.AddWithValue("@CodeShenasai", i);
+						q44.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr44 = q44.ExecuteReader();
 						while (dr44.Read())
 						{
@@ -374,7 +374,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q45 = new SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala4=@CodeShenasai", cn);
-						q45.Parameters.AddWithValue("@CodeShenasai", i);
+						q45.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr45 = q45.ExecuteReader();
 						while (dr45.Read())
 						{
@@ -387,7 +387,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q46 = new SqlCommand("select  MAX(DTH) from Tbl_SiasatForosh where VipKala5=@CodeShenasai", cn);
-						q46.Parameters.AddWithValue("@CodeShenasai", i);
+						q46.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr46 = q46.ExecuteReader();
 						while (dr46.Read())
 						{
@@ -442,7 +442,7 @@ namespace WELSATRA
 					{
 						cn.Open();
 						SqlCommand q37 = new SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala1=@CodeShenasai", cn);
-						q37.Parameters.AddWithValue("@CodeShenasai", i);
+						q37.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr37 = q37.ExecuteReader();
 						while (dr37.Read())
 						{
@@ -455,7 +455,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q38 = new SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala2=@CodeShenasai", cn);
-						q38.Parameters.AddWithValue("@CodeShenasai", i);
+						q38.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr38 = q38.ExecuteReader();
 						while (dr38.Read())
 						{
@@ -469,7 +469,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q39 = new SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala3=@CodeShenasai", cn);
-						q39.Parameters.AddWithValue("@CodeShenasai", i);
+						q39.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr39 = q39.ExecuteReader();
 						while (dr39.Read())
 						{
@@ -482,7 +482,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q40 = new SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala4=@CodeShenasai", cn);
-						q40.Parameters.AddWithValue("@CodeShenasai", i);
+						q40.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr40 = q40.ExecuteReader();
 						while (dr40.Read())
 						{
@@ -495,7 +495,7 @@ namespace WELSATRA
 
 						cn.Open();
 						SqlCommand q41 = new SqlCommand("select  MAX(DTHKF) from Tbl_SiasatForosh where VipKala5=@CodeShenasai", cn);
-						q41.Parameters.AddWithValue("@CodeShenasai", i);
+						q41.Parameters.AddWithValue("@CodeShenasai", CodeShenasai);
 						SqlDataReader dr41 = q41.ExecuteReader();
 						while (dr41.Read())
 						{
@@ -631,7 +631,7 @@ namespace WELSATRA
 					query4.Parameters.AddWithValue("@DarsadHashieForooshTaMasraf", JameForoshDarsad.ToString());
 					// ShenaseKala stores the loop's CodeShenasai, which ties each working row back
 					// to its Tbl_KharidKalaha row.
-					query4.Parameters.AddWithValue("@ShenaseKala", i);
+					query4.Parameters.AddWithValue("@ShenaseKala", CodeShenasai);
 					query4.ExecuteNonQuery();
 					cn.Close();
 
