@@ -86,14 +86,14 @@ namespace WELSATRA
         /// </summary>
         private void تجزیهوتحلیلسودToolStripMenuItem_Click(object sender, EventArgs e)
         {
-                    int x = GV_Charchoob.SelectedRows.Count;
+                    int tedadEntekhabi = GV_Charchoob.SelectedRows.Count;
                     // The selected-row count is shown before either branch runs, so every use of
                     // this menu item shows it first.
-                    MessageBox.Show(x.ToString());
+                    MessageBox.Show(tedadEntekhabi.ToString());
 
                     // With more than one row selected, the totals cover every row in the grid, not
                     // only the selected ones. The item code and name passed on are both "-".
-                    if (x > 1)
+                    if (tedadEntekhabi > 1)
                     {
                         try
                         {
@@ -151,21 +151,21 @@ namespace WELSATRA
                                     SqlCommand cmd = new SqlCommand("select sum(TedadKhales),sum(PALET),sum(KARTON),sum(BASTE),CodeGrohKala,CodeAnbar,sum(MNBETHKF),sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeShenasai1=@code group by CodeGrohKala,CodeAnbar ", con);
                                     cmd.Parameters.AddWithValue("@code", code);
 
-                                    SqlDataReader ss = cmd.ExecuteReader();
-                                    while (ss.Read())
+                                    SqlDataReader dr = cmd.ExecuteReader();
+                                    while (dr.Read())
                                     {
                                         // Each returned row adds to the running totals, while
                                         // CodeGorohKala and CodeAnbar keep only the last row read.
                                         // A NULL sum turns into an empty string, int.Parse throws,
                                         // and the inner catch reports the failure.
-                                        PPalet = PPalet + int.Parse(ss[1].ToString());
-                                        PKarton = PKarton + int.Parse(ss[2].ToString());
-                                        PBaste = PBaste + int.Parse(ss[3].ToString());
-                                        PTedad = PTedad + int.Parse(ss[0].ToString());
-                                        CodeGorohKala = ss[4].ToString();
-                                        CodeAnbar = ss[5].ToString();
-                                        HazinehaTakhfifNaghdi = HazinehaTakhfifNaghdi + double.Parse(ss[6].ToString());
-                                        TakhfifNaghdi = TakhfifNaghdi + double.Parse(ss[7].ToString());
+                                        PPalet = PPalet + int.Parse(dr[1].ToString());
+                                        PKarton = PKarton + int.Parse(dr[2].ToString());
+                                        PBaste = PBaste + int.Parse(dr[3].ToString());
+                                        PTedad = PTedad + int.Parse(dr[0].ToString());
+                                        CodeGorohKala = dr[4].ToString();
+                                        CodeAnbar = dr[5].ToString();
+                                        HazinehaTakhfifNaghdi = HazinehaTakhfifNaghdi + double.Parse(dr[6].ToString());
+                                        TakhfifNaghdi = TakhfifNaghdi + double.Parse(dr[7].ToString());
                                     }
                                     con.Close();
                                     }
@@ -275,7 +275,7 @@ namespace WELSATRA
 
                     // Single selection uses only the first selected row. Its grid cells supply the
                     // lookup code, the two summed values and the item code and name.
-                    if (x == 1)
+                    if (tedadEntekhabi == 1)
                     {
                         try
                         {
@@ -322,20 +322,20 @@ namespace WELSATRA
                                 SqlCommand cmd = new SqlCommand("select sum(TedadKhales),sum(PALET),sum(KARTON),sum(BASTE),CodeGrohKala,CodeAnbar,sum(MNBETHKF),sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeShenasai1=@code group by CodeGrohKala,CodeAnbar ", con);
                                 cmd.Parameters.AddWithValue("@code", code);
 
-                                SqlDataReader ss = cmd.ExecuteReader();
+                                SqlDataReader dr = cmd.ExecuteReader();
                                 // As in the multi-row path, counts and amounts are added across
                                 // all returned rows, while CodeGorohKala and CodeAnbar keep only
                                 // the last row read.
-                                while (ss.Read())
+                                while (dr.Read())
                                 {
-                                    PPalet = PPalet + int.Parse(ss[1].ToString());
-                                    PKarton = PKarton + int.Parse(ss[2].ToString());
-                                    PBaste = PBaste + int.Parse(ss[3].ToString());
-                                    PTedad = PTedad + int.Parse(ss[0].ToString());
-                                    CodeGorohKala = ss[4].ToString();
-                                    CodeAnbar = ss[5].ToString();
-                                    HazinehaTakhfifNaghdi = HazinehaTakhfifNaghdi + double.Parse(ss[6].ToString());
-                                    TakhfifNaghdi = TakhfifNaghdi + double.Parse(ss[7].ToString());
+                                    PPalet = PPalet + int.Parse(dr[1].ToString());
+                                    PKarton = PKarton + int.Parse(dr[2].ToString());
+                                    PBaste = PBaste + int.Parse(dr[3].ToString());
+                                    PTedad = PTedad + int.Parse(dr[0].ToString());
+                                    CodeGorohKala = dr[4].ToString();
+                                    CodeAnbar = dr[5].ToString();
+                                    HazinehaTakhfifNaghdi = HazinehaTakhfifNaghdi + double.Parse(dr[6].ToString());
+                                    TakhfifNaghdi = TakhfifNaghdi + double.Parse(dr[7].ToString());
                                 }
                                 con.Close();
                                 }
