@@ -160,14 +160,14 @@ namespace WELSATRA
                     SqlCommand comm = new SqlCommand("Select Hamkar From Tbl_USER Where NAME=@Name AND Hamkar !='0'", con);
                     comm.Parameters.AddWithValue("@Name", Txt_NameHamkar.Text);
                     IDataReader drr = comm.ExecuteReader();
-                    // c stays 0 when no partner matches. The lookup below then asks for ID 0 and
+                    // IDMasool stays 0 when no partner matches. The lookup below then asks for ID 0 and
                     // normally finds nothing, so Txt_MasoolAsli is cleared.
-                    int c = 0;
+                    int IDMasool = 0;
                     while (drr.Read())
                     {
                         // Takes the Hamkar value of the last row read. int.Parse throws on a
                         // non-numeric value, and the catch below reports it.
-                        c = int.Parse(drr[0].ToString());
+                        IDMasool = int.Parse(drr[0].ToString());
                     }
                     con.Close();
 
@@ -178,15 +178,15 @@ namespace WELSATRA
                     // with Hamkar 12 leads to the row with ID 12, and its NAME and FAMILY are
                     // joined with one space.
                     SqlCommand comm2 = new SqlCommand("Select NAME,FAMILY From Tbl_USER Where ID=@ID AND Hamkar ='0'", con);
-                    comm2.Parameters.AddWithValue("@ID", c);
+                    comm2.Parameters.AddWithValue("@ID", IDMasool);
                     IDataReader drr2 = comm2.ExecuteReader();
-                    string q = "";
+                    string NameMasool = "";
                     while (drr2.Read())
                     {
-                        q = drr2[0] + " " + drr2[1];
+                        NameMasool = drr2[0] + " " + drr2[1];
                     }
                     con.Close();
-                    Txt_MasoolAsli.Text = q;
+                    Txt_MasoolAsli.Text = NameMasool;
                     }
                     #endregion
                 }
