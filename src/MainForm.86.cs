@@ -911,10 +911,10 @@ namespace WELSATRA
                 for (int l = 0; l < G_7.RowCount; l++)
                 {
 
-                    string val = G_7.Rows[l].Cells[6].Value.ToString();
-                    val = val.Replace(",", "");
+                    string mablaghFactor = G_7.Rows[l].Cells[6].Value.ToString();
+                    mablaghFactor = mablaghFactor.Replace(",", "");
 
-                    jam += string.IsNullOrWhiteSpace(val) ? 0 : Int64.Parse(val);
+                    jam += string.IsNullOrWhiteSpace(mablaghFactor) ? 0 : Int64.Parse(mablaghFactor);
                 }
                 radLabel237.Text = jam.ToString("N0");
             }
