@@ -39,15 +39,15 @@ namespace WELSATRA
 		private void حذففاکتورانتخابشدهToolStripMenuItem2_Click(object sender, EventArgs e)
 		{
 			try{
-			string text = "";
+			string yesNo = "";
 			// The dialog shows MATN modally and exposes the choice in YESNO once ShowDialog
 			// returns. Only the Persian "Yes" string starts the deletion; any other answer skips
 			// straight to the reload.
 			MessageBoxWarning messageBoxWarning = new MessageBoxWarning();
 			messageBoxWarning.MATN = "آیا از حذف فاکتور مورد نظر اطمینان دارید ؟";
 			messageBoxWarning.ShowDialog();
-			text = messageBoxWarning.YESNO;
-			if (text == "بله")
+			yesNo = messageBoxWarning.YESNO;
+			if (yesNo == "بله")
 			{
 				SqlConnection sqlConnection = new SqlConnection();
 				// NoeKarbar "1" selects the MANAGE* server, database and credentials, and every
@@ -61,8 +61,8 @@ namespace WELSATRA
 				{
 					sqlConnection = new SqlConnection("Data Source=" + this.MANAGESERVER + ";Initial Catalog=" + this.MANAGEBANK + ";User ID=" + this.MANAGEUSER + ";Password=" + this.MANAGEPASSWORD + ";");
 				}
-				int num = 0;
-				int num2 = 0;
+				int tedadRadif = 0;
+				int radif = 0;
 				sqlConnection.Open();
 				// The return number goes through int.Parse before entering the SQL text, so a
 				// non-numeric cell throws FormatException here, before anything changes. The
@@ -72,30 +72,30 @@ namespace WELSATRA
 				IDataReader dataReader = sqlCommand.ExecuteReader();
 				while (dataReader.Read())
 				{
-					num = int.Parse(dataReader[0].ToString());
+					tedadRadif = int.Parse(dataReader[0].ToString());
 				}
 				sqlConnection.Close();
-				string[] array = new string[num];
-				string[] array2 = new string[num];
-				string[] array3 = new string[num];
-				string[] array4 = new string[num];
-				string[] array5 = new string[num];
-				string[] array6 = new string[num];
+				string[] vipCode = new string[tedadRadif];
+				string[] palet = new string[tedadRadif];
+				string[] karton = new string[tedadRadif];
+				string[] baste = new string[tedadRadif];
+				string[] tedad = new string[tedadRadif];
+				string[] tedadKol = new string[tedadRadif];
 				sqlConnection.Open();
-				// Reads the same rows the COUNT counted, so num2 runs from 0 to num-1. Each line
+				// Reads the same rows the COUNT counted, so radif runs from 0 to tedadRadif-1. Each line
 				// contributes its VipCode (matched later against CodeShenasai) and the PALET,
 				// KARTON, BASTE, Tedad and TedadKol values, all kept as strings.
 				SqlCommand sqlCommand2 = new SqlCommand("select VipCode,PALET,KARTON,BASTE,Tedad,TedadKol from Tbl_BargashtAzFroosh WHERE ShomareFactorBargasht=N'" + int.Parse(this.Gv_Bargashti.SelectedRows[0].Cells[4].Value.ToString()) + "' ", sqlConnection);
 				IDataReader dataReader2 = sqlCommand2.ExecuteReader();
 				while (dataReader2.Read())
 				{
-					array[num2] = dataReader2[0].ToString();
-					array2[num2] = dataReader2[1].ToString();
-					array3[num2] = dataReader2[2].ToString();
-					array4[num2] = dataReader2[3].ToString();
-					array5[num2] = dataReader2[4].ToString();
-					array6[num2] = dataReader2[5].ToString();
-					num2++;
+					vipCode[radif] = dataReader2[0].ToString();
+					palet[radif] = dataReader2[1].ToString();
+					karton[radif] = dataReader2[2].ToString();
+					baste[radif] = dataReader2[3].ToString();
+					tedad[radif] = dataReader2[4].ToString();
+					tedadKol[radif] = dataReader2[5].ToString();
+					radif++;
 				}
 				sqlConnection.Close();
 				// Reverses each returned line on the stock row whose CodeShenasai equals its
@@ -103,11 +103,11 @@ namespace WELSATRA
 				// FroshRafte and FTedadKol, and TedadKol is taken off Mojoodi. For example,
 				// TedadKol 12 against Mojoodi 40 and FTedadKol 8 leaves Mojoodi 28 and FTedadKol
 				// 20.
-				for (int i = 0; i <= num - 1; i++)
+				for (int i = 0; i <= tedadRadif - 1; i++)
 				{
 					sqlConnection.Open();
-					SqlCommand sqlCommand3 = new SqlCommand("update Tbl_Mojoodi_Kalaha set Fpalet=Fpalet+N'" + int.Parse(array2[i]) + "',Fkarton=Fkarton+N'" + int.Parse(array3[i]) + "',Fbaste=Fbaste+N'" + int.Parse(array4[i]) + "',FroshRafte=FroshRafte+N'" + int.Parse(array5[i]) + "',FTedadKol=FTedadKol+N'" + int.Parse(array6[i]) + "',Mojoodi=Mojoodi-N'" + int.Parse(array6[i]) + "' WHERE CodeShenasai=@CodeShenasai ", sqlConnection);
-					sqlCommand3.Parameters.AddWithValue("@CodeShenasai", array[i]);
+					SqlCommand sqlCommand3 = new SqlCommand("update Tbl_Mojoodi_Kalaha set Fpalet=Fpalet+N'" + int.Parse(palet[i]) + "',Fkarton=Fkarton+N'" + int.Parse(karton[i]) + "',Fbaste=Fbaste+N'" + int.Parse(baste[i]) + "',FroshRafte=FroshRafte+N'" + int.Parse(tedad[i]) + "',FTedadKol=FTedadKol+N'" + int.Parse(tedadKol[i]) + "',Mojoodi=Mojoodi-N'" + int.Parse(tedadKol[i]) + "' WHERE CodeShenasai=@CodeShenasai ", sqlConnection);
+					sqlCommand3.Parameters.AddWithValue("@CodeShenasai", vipCode[i]);
 					sqlCommand3.ExecuteNonQuery();
 					sqlConnection.Close();
 				}
@@ -117,16 +117,16 @@ namespace WELSATRA
 				sqlCommandB.Parameters.AddWithValue("@SHfactor", int.Parse(this.Gv_Bargashti.SelectedRows[0].Cells[3].Value.ToString()).ToString());
 				sqlCommandB.ExecuteNonQuery();
 				sqlConnection.Close();
-				string value = "";
+				string mablaghKoleFactor = "";
 				sqlConnection.Open();
 				// Reads the return invoice's MablaghKoleFactor while its header row still exists.
-				// If no header matches, value stays empty and int.Parse in the next command throws
+				// If no header matches, mablaghKoleFactor stays empty and int.Parse in the next command throws
 				// FormatException, ending in the outer catch.
 				SqlCommand sqlCommand4 = new SqlCommand("select MablaghKoleFactor from Tbl_FactorBargashForoosh WHERE ShomareFactor=N'" + int.Parse(this.Gv_Bargashti.SelectedRows[0].Cells[4].Value.ToString()) + "' ", sqlConnection);
 				IDataReader dataReader3 = sqlCommand4.ExecuteReader();
 				while (dataReader3.Read())
 				{
-					value = dataReader3[0].ToString();
+					mablaghKoleFactor = dataReader3[0].ToString();
 				}
 				sqlConnection.Close();
 				sqlConnection.Open();
@@ -136,7 +136,7 @@ namespace WELSATRA
 				SqlCommand sqlCommand5 = new SqlCommand(string.Concat(new object[]
 				{
 					"Update Tbl_Daryaft Set MablaghBargasht=MablaghBargasht-N'",
-					int.Parse(value),
+					int.Parse(mablaghKoleFactor),
 					"',NoeBargasht=N'-' where ShomareFactor=N'",
 					int.Parse(this.Gv_Bargashti.SelectedRows[0].Cells[4].Value.ToString()),
 					"'"
@@ -180,11 +180,11 @@ namespace WELSATRA
 				SqlCommand sqlCommand12 = new SqlCommand("DELETE Table_Asnad WHERE ShomareSanad =N'" + int.Parse(this.Gv_Bargashti.SelectedRows[0].Cells[2].Value.ToString()) + "' ", sqlConnection);
 				sqlCommand12.ExecuteNonQuery();
 				sqlConnection.Close();
-				int num3 = 0;
-				int num4 = 0;
-				string text2 = "";
-				double num5 = 0.0;
-				double num6 = 0.0;
+				int sanadCount = 0;
+				int sanadIndex = 0;
+				string masirSarfasl = "";
+				double bedehi = 0.0;
+				double bestankari = 0.0;
 				sqlConnection.Open();
 				// Balances are not reduced by the deleted amounts. Instead, every account's
 				// Bedehi, Bedtankar, Sarfasl and Mande columns are set to zero and then rebuilt
@@ -193,53 +193,51 @@ namespace WELSATRA
 				sqlCommand13.ExecuteNonQuery();
 				sqlConnection.Close();
 				sqlConnection.Open();
-				// Collects every remaining line ID (column 3 of the four selected) into array7,
+				// Collects every remaining line ID (column 3 of the four selected) into sanadIds,
 				// sized by the preceding COUNT. The other three columns are fetched again per ID
 				// inside the loop.
 				SqlCommand sqlCommand14 = new SqlCommand("select count(ID) from Tbl_AddSanad", sqlConnection);
 				IDataReader dataReader4 = sqlCommand14.ExecuteReader();
 				while (dataReader4.Read())
 				{
-					num3 = int.Parse(dataReader4[0].ToString());
+					sanadCount = int.Parse(dataReader4[0].ToString());
 				}
 				sqlConnection.Close();
-				string[] array7 = new string[num3];
+				string[] sanadIds = new string[sanadCount];
 				sqlConnection.Open();
 				SqlCommand sqlCommand15 = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl,ID from Tbl_AddSanad ", sqlConnection);
 				IDataReader dataReader5 = sqlCommand15.ExecuteReader();
 				while (dataReader5.Read())
 				{
-					array7[num4] = dataReader5[3].ToString();
-					num4++;
+					sanadIds[sanadIndex] = dataReader5[3].ToString();
+					sanadIndex++;
 				}
 				sqlConnection.Close();
-				string[] array8 = array7;
-				foreach (string array9 in array8)
+				foreach (string sanadId in sanadIds)
 				{
 					sqlConnection.Open();
 					// Each line is re-read by ID for Bedehi, Bestankari and MasirSarfasl. The
 					// amounts are parsed with double.Parse under the current culture.
 					SqlCommand sqlCommand16 = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl from Tbl_AddSanad where ID=@ID  ", sqlConnection);
-					sqlCommand16.Parameters.AddWithValue("@ID", array9);
+					sqlCommand16.Parameters.AddWithValue("@ID", sanadId);
 					IDataReader dataReader6 = sqlCommand16.ExecuteReader();
 					while (dataReader6.Read())
 					{
-						num5 = double.Parse(dataReader6[0].ToString());
-						num6 = double.Parse(dataReader6[1].ToString());
-						text2 = dataReader6[2].ToString();
+						bedehi = double.Parse(dataReader6[0].ToString());
+						bestankari = double.Parse(dataReader6[1].ToString());
+						masirSarfasl = dataReader6[2].ToString();
 					}
 					sqlConnection.Close();
 					// MasirSarfasl is split on runs of non-digits, so each number in it is an
 					// account ID. For example, "3/31/312" yields "3", "31" and "312". A leading or
 					// trailing separator yields an empty piece, which the IsNullOrEmpty check
 					// skips.
-					string[] array10 = Regex.Split(text2, "\\D+");
-					string[] array11 = array10;
-					foreach (string value2 in array11)
+					string[] sarfaslParts = Regex.Split(masirSarfasl, "\\D+");
+					foreach (string sarfaslPart in sarfaslParts)
 					{
-						if (!string.IsNullOrEmpty(value2))
+						if (!string.IsNullOrEmpty(sarfaslPart))
 						{
-							int num7 = int.Parse(value2);
+							int sarfaslId = int.Parse(sarfaslPart);
 							sqlConnection.Open();
 							// Every account on the path gets the line's Bedehi and Bestankari
 							// added to its own and its Sarfasl totals, so a parent accumulates all
@@ -251,15 +249,15 @@ namespace WELSATRA
 							SqlCommand sqlCommand17 = new SqlCommand(string.Concat(new object[]
 							{
 								"Update Table_Sarfasl_Hesab SET Bedehi=N'",
-								num5.ToString(CultureInfo.InvariantCulture),
+								bedehi.ToString(CultureInfo.InvariantCulture),
 								"'+Bedehi,Bedtankar=N'",
-								num6.ToString(CultureInfo.InvariantCulture),
+								bestankari.ToString(CultureInfo.InvariantCulture),
 								"'+Bedtankar,BedehiSarfasl=N'",
-								num5.ToString(CultureInfo.InvariantCulture),
+								bedehi.ToString(CultureInfo.InvariantCulture),
 								"'+BedehiSarfasl,BestankariSarfasl=N'",
-								num6.ToString(CultureInfo.InvariantCulture),
+								bestankari.ToString(CultureInfo.InvariantCulture),
 								"'+BestankariSarfasl where ID=",
-								num7,
+								sarfaslId,
 								" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0"
 							}), sqlConnection);
 							sqlCommand17.ExecuteNonQuery();
@@ -373,13 +371,13 @@ namespace WELSATRA
 					// whose id matches it, with Tedad counting rows whose CODE equals it, into the
 					// shared dataTable3. Closing the connection before Fill does no harm, because
 					// SqlDataAdapter.Fill opens a closed connection and closes it again.
-					string[] array12 = new string[this.GV_Sarfasl.Rows.Count];
+					string[] codes = new string[this.GV_Sarfasl.Rows.Count];
 					DataTable dataTable3 = new DataTable();
 					for (int j = 0; j < this.GV_Sarfasl.Rows.Count; j++)
 					{
-						array12[j] = this.GV_Sarfasl.Rows[j].Cells[1].Value.ToString();
+						codes[j] = this.GV_Sarfasl.Rows[j].Cells[1].Value.ToString();
 						sqlDataAdapter = new SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@Code) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@Code and PerimeryKey='1' order by ID ", sqlConnection2);
-						sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@Code", array12[j]);
+						sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@Code", codes[j]);
 						sqlConnection2.Close();
 						sqlDataAdapter.Fill(dataTable3);
 					}
@@ -387,17 +385,17 @@ namespace WELSATRA
 					this.GV_Sarfasl.DataSource = dataTable3;
 					// Centres the eight columns of the rebuilt table, then colours cell 8 of every
 					// row red and cell 7 blue.
-					for (int num8 = 0; num8 <= 7; num8++)
+					for (int k = 0; k <= 7; k++)
 					{
-						this.GV_Sarfasl.Columns[num8].TextAlignment = ContentAlignment.MiddleCenter;
+						this.GV_Sarfasl.Columns[k].TextAlignment = ContentAlignment.MiddleCenter;
 					}
-					for (int num9 = 0; num9 <= this.GV_Sarfasl.Rows.Count - 1; num9++)
+					for (int k = 0; k <= this.GV_Sarfasl.Rows.Count - 1; k++)
 					{
-						this.GV_Sarfasl.Rows[num9].Cells[8].Style.ForeColor = Color.Red;
+						this.GV_Sarfasl.Rows[k].Cells[8].Style.ForeColor = Color.Red;
 					}
-					for (int num10 = 0; num10 <= this.GV_Sarfasl.Rows.Count - 1; num10++)
+					for (int k = 0; k <= this.GV_Sarfasl.Rows.Count - 1; k++)
 					{
-						this.GV_Sarfasl.Rows[num10].Cells[7].Style.ForeColor = Color.Blue;
+						this.GV_Sarfasl.Rows[k].Cells[7].Style.ForeColor = Color.Blue;
 					}
 				}
 				catch
@@ -409,8 +407,8 @@ namespace WELSATRA
 					// The report totals below are therefore recomputed on that database even when
 					// NoeKarbar is "1".
 					SqlConnection sqlConnection3 = new SqlConnection("Data Source=" + this.SERVER + ";Initial Catalog=" + this.BANK + ";User ID=" + this.USER + ";Password=" + this.PASSWORD + ";");
-					int num11 = 0;
-					int num12 = 0;
+					int anbarCount = 0;
+					int anbarIndex = 0;
 					sqlConnection3.Open();
 					// Warehouse names are gathered with the same COUNT-then-read pattern used
 					// above, and they drive the per-warehouse loop.
@@ -418,17 +416,17 @@ namespace WELSATRA
 					IDataReader dataReader7 = sqlCommand18.ExecuteReader();
 					while (dataReader7.Read())
 					{
-						num11 = int.Parse(dataReader7[0].ToString());
+						anbarCount = int.Parse(dataReader7[0].ToString());
 					}
 					sqlConnection3.Close();
-					string[] array13 = new string[num11];
+					string[] anbarNames = new string[anbarCount];
 					sqlConnection3.Open();
 					SqlCommand sqlCommand19 = new SqlCommand("select NameAnbar from Tbl_Anbar ", sqlConnection3);
 					IDataReader dataReader8 = sqlCommand19.ExecuteReader();
 					while (dataReader8.Read())
 					{
-						array13[num12] = dataReader8[0].ToString();
-						num12++;
+						anbarNames[anbarIndex] = dataReader8[0].ToString();
+						anbarIndex++;
 					}
 					sqlConnection3.Close();
 					sqlConnection3.Open();
@@ -437,83 +435,82 @@ namespace WELSATRA
 					SqlCommand sqlCommand20 = new SqlCommand("update Tbl_GozareshAnbar set TedadResid=0,MablaghResid=0  where Noe=N'فاکتور برگشت از فروش' ", sqlConnection3);
 					sqlCommand20.ExecuteNonQuery();
 					sqlConnection3.Close();
-					string[] array14 = array13;
-					foreach (string text3 in array14)
+					foreach (string nameAnbar in anbarNames)
 					{
-						int num16 = 0;
+						int codeAnbar = 0;
 						sqlConnection3.Open();
 						// Turns the name into the numeric CodeAnbar, which keys the returned lines,
 						// the Minput sum of Tbl_Mojoodi_Kalaha and the Tbl_Anbar row updated next. An
-						// unknown name leaves num16 at 0.
+						// unknown name leaves codeAnbar at 0.
 						SqlCommand sqlCommand25 = new SqlCommand("select CodeAnbar from Tbl_Anbar where NameAnbar=@Anbar ", sqlConnection3);
-						sqlCommand25.Parameters.AddWithValue("@Anbar", text3);
+						sqlCommand25.Parameters.AddWithValue("@Anbar", nameAnbar);
 						IDataReader dataReader12 = sqlCommand25.ExecuteReader();
 						while (dataReader12.Read())
 						{
-							num16 = int.Parse(dataReader12[0].ToString());
+							codeAnbar = int.Parse(dataReader12[0].ToString());
 						}
 						sqlConnection3.Close();
 						sqlConnection3.Open();
-						long num13 = 0L;
-						// SUM over no rows gives NULL, read back as an empty string, so num13 stays 0;
+						long mablaghBargasht = 0L;
+						// SUM over no rows gives NULL, read back as an empty string, so mablaghBargasht stays 0;
 						// a sum of "0" is skipped the same way.
 						SqlCommand sqlCommand21 = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzFroosh where CodeAnbar=@Anbar ", sqlConnection3);
-						sqlCommand21.Parameters.AddWithValue("@Anbar", num16.ToString());
+						sqlCommand21.Parameters.AddWithValue("@Anbar", codeAnbar.ToString());
 						IDataReader dataReader9 = sqlCommand21.ExecuteReader();
 						while (dataReader9.Read())
 						{
 							if (dataReader9[0].ToString() != "0" && dataReader9[0].ToString() != "")
 							{
-								num13 = Convert.ToInt64(dataReader9[0].ToString());
+								mablaghBargasht = Convert.ToInt64(dataReader9[0].ToString());
 							}
 						}
 						sqlConnection3.Close();
-						int num14 = 0;
+						int tedadBargasht = 0;
 						sqlConnection3.Open();
 						// Counts distinct return invoice numbers, so an invoice with several lines
 						// in this warehouse counts once. For example, lines from invoices 7, 7 and
 						// 9 give 2.
 						SqlCommand sqlCommand22 = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeAnbar=@Anbar", sqlConnection3);
-						sqlCommand22.Parameters.AddWithValue("@Anbar", num16.ToString());
+						sqlCommand22.Parameters.AddWithValue("@Anbar", codeAnbar.ToString());
 						IDataReader dataReader10 = sqlCommand22.ExecuteReader();
 						while (dataReader10.Read())
 						{
-							num14 = int.Parse(dataReader10[0].ToString());
+							tedadBargasht = int.Parse(dataReader10[0].ToString());
 						}
 						sqlConnection3.Close();
 						sqlConnection3.Open();
 						SqlCommand sqlCommand23 = new SqlCommand(string.Concat(new object[]
 						{
 							"UPDATE Tbl_GozareshAnbar SET TedadResid=N'",
-							num14,
+							tedadBargasht,
 							"',MablaghResid=N'",
-							num13,
+							mablaghBargasht,
 							"' WHERE Noe=N'فاکتور برگشت از فروش' AND NameAnbar=@Anbar "
 						}), sqlConnection3);
-						sqlCommand23.Parameters.AddWithValue("@Anbar", text3);
+						sqlCommand23.Parameters.AddWithValue("@Anbar", nameAnbar);
 						sqlCommand23.ExecuteNonQuery();
 						sqlConnection3.Close();
-						int num15 = 0;
+						int tedadBargashtAnbar = 0;
 						sqlConnection3.Open();
 						// Same count again, grouped by CodeAnbar. With no matching rows, GROUP BY
-						// returns no row at all, so num15 keeps its initial 0.
+						// returns no row at all, so tedadBargashtAnbar keeps its initial 0.
 						SqlCommand sqlCommand24 = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeAnbar=@Anbar GROUP BY CodeAnbar ", sqlConnection3);
-						sqlCommand24.Parameters.AddWithValue("@Anbar", num16.ToString());
+						sqlCommand24.Parameters.AddWithValue("@Anbar", codeAnbar.ToString());
 						IDataReader dataReader11 = sqlCommand24.ExecuteReader();
 						while (dataReader11.Read())
 						{
-							num15 = int.Parse(dataReader11[0].ToString());
+							tedadBargashtAnbar = int.Parse(dataReader11[0].ToString());
 						}
 						sqlConnection3.Close();
-						long num17 = 0L;
+						long mablaghAnbar = 0L;
 						sqlConnection3.Open();
-						SqlCommand sqlCommand26 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + num16 + "'  ", sqlConnection3);
+						SqlCommand sqlCommand26 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + codeAnbar + "'  ", sqlConnection3);
 						IDataReader dataReader13 = sqlCommand26.ExecuteReader();
 						while (dataReader13.Read())
 						{
 							if (dataReader13[0].ToString() != "0" && dataReader13[0].ToString() != "")
 							{
-								num17 = Convert.ToInt64(dataReader13[0].ToString());
+								mablaghAnbar = Convert.ToInt64(dataReader13[0].ToString());
 							}
 						}
 						sqlConnection3.Close();
@@ -523,89 +520,88 @@ namespace WELSATRA
 						SqlCommand sqlCommand27 = new SqlCommand(string.Concat(new object[]
 						{
 							"UPDATE Tbl_Anbar SET TedadResid=N'",
-							num15,
+							tedadBargashtAnbar,
 							"',MablaghResid=N'",
-							num17,
+							mablaghAnbar,
 							"' WHERE  CodeAnbar=N'",
-							num16,
+							codeAnbar,
 							"' "
 						}), sqlConnection3);
 						sqlCommand27.ExecuteNonQuery();
 						sqlConnection3.Close();
-						int num18 = 0;
-						int num19 = 0;
+						int groupCount = 0;
+						int groupIndex = 0;
 						sqlConnection3.Open();
 						// Lists the groups whose NameAnbar is this warehouse. Their codes are
 						// later parsed with int.Parse before entering the SQL text.
 						SqlCommand sqlCommand28 = new SqlCommand("select count(CodeGroup) from Tbl_KalaGroup where NameAnbar=@Anbar ", sqlConnection3);
-						sqlCommand28.Parameters.AddWithValue("@Anbar", text3);
+						sqlCommand28.Parameters.AddWithValue("@Anbar", nameAnbar);
 						IDataReader dataReader14 = sqlCommand28.ExecuteReader();
 						while (dataReader14.Read())
 						{
-							num18 = int.Parse(dataReader14[0].ToString());
+							groupCount = int.Parse(dataReader14[0].ToString());
 						}
 						sqlConnection3.Close();
-						string[] array15 = new string[num18];
+						string[] groupCodes = new string[groupCount];
 						sqlConnection3.Open();
 						SqlCommand sqlCommand29 = new SqlCommand("select CodeGroup from Tbl_KalaGroup where NameAnbar=@Anbar ", sqlConnection3);
-						sqlCommand29.Parameters.AddWithValue("@Anbar", text3);
+						sqlCommand29.Parameters.AddWithValue("@Anbar", nameAnbar);
 						IDataReader dataReader15 = sqlCommand29.ExecuteReader();
 						while (dataReader15.Read())
 						{
-							array15[num19] = dataReader15[0].ToString();
-							num19++;
+							groupCodes[groupIndex] = dataReader15[0].ToString();
+							groupIndex++;
 						}
 						sqlConnection3.Close();
-						string[] array16 = array15;
-						foreach (string text4 in array16)
+						foreach (string codeGroup in groupCodes)
 						{
 							// For each group this gathers the summed Minput of its stock rows, its
 							// NameGroup, and the distinct return invoices whose CodeGrohKala
 							// equals its code.
-							long num20 = 0L;
+							long mablaghGroup = 0L;
 							sqlConnection3.Open();
-							SqlCommand sqlCommand30 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(text4) + "'  ", sqlConnection3);
+							SqlCommand sqlCommand30 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(codeGroup) + "'  ", sqlConnection3);
 							IDataReader dataReader16 = sqlCommand30.ExecuteReader();
 							while (dataReader16.Read())
 							{
 								if (dataReader16[0].ToString() != "0" && dataReader16[0].ToString() != "")
 								{
-									num20 = Convert.ToInt64(dataReader16[0].ToString());
+									mablaghGroup = Convert.ToInt64(dataReader16[0].ToString());
 								}
 							}
 							sqlConnection3.Close();
 							sqlConnection3.Open();
-							string text5 = "";
-							SqlCommand sqlCommand31 = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(text4) + "' ", sqlConnection3);
+							string nameGroup = "";
+							SqlCommand sqlCommand31 = new SqlCommand("select NameGroup from Tbl_KalaGroup where CodeGroup=N'" + int.Parse(codeGroup) + "' ", sqlConnection3);
 							IDataReader dataReader17 = sqlCommand31.ExecuteReader();
 							while (dataReader17.Read())
 							{
-								text5 = dataReader17[0].ToString();
+								nameGroup = dataReader17[0].ToString();
 							}
 							sqlConnection3.Close();
-							int num21 = 0;
+							int tedadGroup = 0;
 							sqlConnection3.Open();
 							SqlCommand sqlCommand32 = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeGrohKala=@NameGroup  GROUP BY CodeAnbar ", sqlConnection3);
-							sqlCommand32.Parameters.AddWithValue("@NameGroup", text4);
+							sqlCommand32.Parameters.AddWithValue("@NameGroup", codeGroup);
 							IDataReader dataReader18 = sqlCommand32.ExecuteReader();
 							while (dataReader18.Read())
 							{
-								num21 = int.Parse(dataReader18[0].ToString());
+								tedadGroup = int.Parse(dataReader18[0].ToString());
 							}
 							sqlConnection3.Close();
 							// Groups whose stock sum is 0 or empty are left untouched, so they
 							// keep their previous TedadResid and MablaghResid.
-							if (num20 > 0L)
+							if (mablaghGroup > 0L)
 							{
 								sqlConnection3.Open();
 								SqlCommand sqlCommand33 = new SqlCommand(string.Concat(new object[]
 								{
 									"UPDATE Tbl_KalaGroup SET TedadResid=N'",
-									num21,
+									tedadGroup,
 									"',MablaghResid=N'",
-									num20,
+									mablaghGroup,
 									"' WHERE  CodeGroup=N'",
-									int.Parse(text4),
+									int.Parse(codeGroup),
 									"'  "
 								}), sqlConnection3);
 								sqlCommand33.ExecuteNonQuery();
@@ -613,8 +609,8 @@ namespace WELSATRA
 							}
 						}
 					}
-					int num22 = 0;
-					int num23 = 0;
+					int kalaCount = 0;
+					int kalaIndex = 0;
 					sqlConnection3.Open();
 					// Item codes come from Tbl_KharidKalaha. A code that appears in several rows
 					// there is processed once per row, and each pass writes the same values to
@@ -623,63 +619,62 @@ namespace WELSATRA
 					IDataReader dataReader19 = sqlCommand34.ExecuteReader();
 					while (dataReader19.Read())
 					{
-						num22 = int.Parse(dataReader19[0].ToString());
+						kalaCount = int.Parse(dataReader19[0].ToString());
 					}
 					sqlConnection3.Close();
-					string[] array17 = new string[num22];
+					string[] kalaCodes = new string[kalaCount];
 					sqlConnection3.Open();
 					SqlCommand sqlCommand35 = new SqlCommand("select CodeKala from Tbl_KharidKalaha ", sqlConnection3);
 					IDataReader dataReader20 = sqlCommand35.ExecuteReader();
 					while (dataReader20.Read())
 					{
-						array17[num23] = dataReader20[0].ToString();
-						num23++;
+						kalaCodes[kalaIndex] = dataReader20[0].ToString();
+						kalaIndex++;
 					}
 					sqlConnection3.Close();
-					string[] array18 = array17;
-					foreach (string text6 in array18)
+					foreach (string kalaCode in kalaCodes)
 					{
-						long num24 = 0L;
+						long mablaghKala = 0L;
 						sqlConnection3.Open();
 						// Tbl_TarifKala's TedadResid becomes the number of distinct return
 						// invoices for the item, and MablaghResid its summed Minput across all
 						// warehouses.
 						SqlCommand sqlCommand36 = new SqlCommand("SELECT sum(Minput) FROM Tbl_Mojoodi_Kalaha where CodeKala=@CodeKala  ", sqlConnection3);
-						sqlCommand36.Parameters.AddWithValue("@CodeKala", text6);
+						sqlCommand36.Parameters.AddWithValue("@CodeKala", kalaCode);
 						IDataReader dataReader21 = sqlCommand36.ExecuteReader();
 						while (dataReader21.Read())
 						{
 							if (dataReader21[0].ToString() != "0" && dataReader21[0].ToString() != "")
 							{
-								num24 = Convert.ToInt64(dataReader21[0].ToString());
+								mablaghKala = Convert.ToInt64(dataReader21[0].ToString());
 							}
 						}
 						sqlConnection3.Close();
 						sqlConnection3.Open();
-						int num25 = 0;
+						int tedadKala = 0;
 						SqlCommand sqlCommand37 = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeKala=@CodeKala ", sqlConnection3);
-						sqlCommand37.Parameters.AddWithValue("@CodeKala", text6);
+						sqlCommand37.Parameters.AddWithValue("@CodeKala", kalaCode);
 						IDataReader dataReader22 = sqlCommand37.ExecuteReader();
 						while (dataReader22.Read())
 						{
-							num25 = int.Parse(dataReader22[0].ToString());
+							tedadKala = int.Parse(dataReader22[0].ToString());
 						}
 						sqlConnection3.Close();
 						sqlConnection3.Open();
 						SqlCommand sqlCommand38 = new SqlCommand(string.Concat(new object[]
 						{
 							"UPDATE Tbl_TarifKala SET TedadResid=N'",
-							num25,
+							tedadKala,
 							"',MablaghResid=N'",
-							num24,
+							mablaghKala,
 							"' WHERE  CodeKala=@CodeKala "
 						}), sqlConnection3);
-						sqlCommand38.Parameters.AddWithValue("@CodeKala", text6);
+						sqlCommand38.Parameters.AddWithValue("@CodeKala", kalaCode);
 						sqlCommand38.ExecuteNonQuery();
 						sqlConnection3.Close();
 					}
-					int num26 = 0;
-					int num27 = 0;
+					int groupNameCount = 0;
+					int groupNameIndex = 0;
 					sqlConnection3.Open();
 					// For the group report, Tbl_GozareshGroupKala return rows are zeroed. Each
 					// group name then receives the summed MNBETHKF and the distinct return count
@@ -688,74 +683,73 @@ namespace WELSATRA
 					IDataReader dataReader23 = sqlCommand39.ExecuteReader();
 					while (dataReader23.Read())
 					{
-						num26 = int.Parse(dataReader23[0].ToString());
+						groupNameCount = int.Parse(dataReader23[0].ToString());
 					}
 					sqlConnection3.Close();
-					string[] array19 = new string[num26];
+					string[] groupNames = new string[groupNameCount];
 					sqlConnection3.Open();
 					SqlCommand sqlCommand40 = new SqlCommand("select NameGroup from Tbl_KalaGroup ", sqlConnection3);
 					IDataReader dataReader24 = sqlCommand40.ExecuteReader();
 					while (dataReader24.Read())
 					{
-						array19[num27] = dataReader24[0].ToString();
-						num27++;
+						groupNames[groupNameIndex] = dataReader24[0].ToString();
+						groupNameIndex++;
 					}
 					sqlConnection3.Close();
 					sqlConnection3.Open();
 					SqlCommand sqlCommand41 = new SqlCommand("update Tbl_GozareshGroupKala set TedadResid=0,MablaghResid=0  where Noe=N'فاکتور برگشت از فروش' ", sqlConnection3);
 					sqlCommand41.ExecuteNonQuery();
 					sqlConnection3.Close();
-					string[] array20 = array19;
-					foreach (string text7 in array20)
+					foreach (string nameGroupKala in groupNames)
 					{
-						string text9 = "";
+						string codeGroupKala = "";
 						sqlConnection3.Open();
 						SqlCommand sqlCommand51 = new SqlCommand("Select CodeGroup From Tbl_KalaGroup Where Tbl_KalaGroup.NameGroup=@NameGroup", sqlConnection3);
-						sqlCommand51.Parameters.AddWithValue("@NameGroup", text7);
+						sqlCommand51.Parameters.AddWithValue("@NameGroup", nameGroupKala);
 						IDataReader dataReader31 = sqlCommand51.ExecuteReader();
 						while (dataReader31.Read())
 						{
-							text9 = dataReader31[0].ToString();
+							codeGroupKala = dataReader31[0].ToString();
 						}
 						sqlConnection3.Close();
 						sqlConnection3.Open();
-						long num28 = 0L;
+						long mablaghGroupKala = 0L;
 						SqlCommand sqlCommand42 = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzFroosh where CodeGrohKala=@NameGroup ", sqlConnection3);
-						sqlCommand42.Parameters.AddWithValue("@NameGroup", text9);
+						sqlCommand42.Parameters.AddWithValue("@NameGroup", codeGroupKala);
 						IDataReader dataReader25 = sqlCommand42.ExecuteReader();
 						while (dataReader25.Read())
 						{
 							if (dataReader25[0].ToString() != "0" && dataReader25[0].ToString() != "")
 							{
-								num28 = Convert.ToInt64(dataReader25[0].ToString());
+								mablaghGroupKala = Convert.ToInt64(dataReader25[0].ToString());
 							}
 						}
 						sqlConnection3.Close();
-						int num29 = 0;
+						int tedadGroupKala = 0;
 						sqlConnection3.Open();
 						SqlCommand sqlCommand43 = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where CodeGrohKala=@NameGroup ", sqlConnection3);
-						sqlCommand43.Parameters.AddWithValue("@NameGroup", text9);
+						sqlCommand43.Parameters.AddWithValue("@NameGroup", codeGroupKala);
 						IDataReader dataReader26 = sqlCommand43.ExecuteReader();
 						while (dataReader26.Read())
 						{
-							num29 = int.Parse(dataReader26[0].ToString());
+							tedadGroupKala = int.Parse(dataReader26[0].ToString());
 						}
 						sqlConnection3.Close();
 						sqlConnection3.Open();
 						SqlCommand sqlCommand44 = new SqlCommand(string.Concat(new object[]
 						{
 							"UPDATE Tbl_GozareshGroupKala SET TedadResid=N'",
-							num29,
+							tedadGroupKala,
 							"',MablaghResid=N'",
-							num28,
+							mablaghGroupKala,
 							"' WHERE Noe=N'فاکتور برگشت از فروش' AND NameGroupKala=@NameGroup "
 						}), sqlConnection3);
-						sqlCommand44.Parameters.AddWithValue("@NameGroup", text7);
+						sqlCommand44.Parameters.AddWithValue("@NameGroup", nameGroupKala);
 						sqlCommand44.ExecuteNonQuery();
 						sqlConnection3.Close();
 					}
-					int num30 = 0;
-					int num31 = 0;
+					int kalaNameCount = 0;
+					int kalaNameIndex = 0;
 					sqlConnection3.Open();
 					// For the item report, Tbl_GozareshKalaha return rows are zeroed. Each
 					// NameKala from Tbl_TarifKala then gets the summed MNBETHKF and distinct
@@ -764,61 +758,60 @@ namespace WELSATRA
 					IDataReader dataReader27 = sqlCommand45.ExecuteReader();
 					while (dataReader27.Read())
 					{
-						num30 = int.Parse(dataReader27[0].ToString());
+						kalaNameCount = int.Parse(dataReader27[0].ToString());
 					}
 					sqlConnection3.Close();
-					string[] array21 = new string[num30];
+					string[] kalaNames = new string[kalaNameCount];
 					sqlConnection3.Open();
 					SqlCommand sqlCommand46 = new SqlCommand("select NameKala from Tbl_TarifKala ", sqlConnection3);
 					IDataReader dataReader28 = sqlCommand46.ExecuteReader();
 					while (dataReader28.Read())
 					{
-						array21[num31] = dataReader28[0].ToString();
-						num31++;
+						kalaNames[kalaNameIndex] = dataReader28[0].ToString();
+						kalaNameIndex++;
 					}
 					sqlConnection3.Close();
 					sqlConnection3.Open();
 					SqlCommand sqlCommand47 = new SqlCommand("update Tbl_GozareshKalaha set TedadResid=0,MablaghResid=0  where Noe=N'فاکتور برگشت از فروش' ", sqlConnection3);
 					sqlCommand47.ExecuteNonQuery();
 					sqlConnection3.Close();
-					string[] array22 = array21;
-					foreach (string text8 in array22)
+					foreach (string nameKala in kalaNames)
 					{
 						sqlConnection3.Open();
-						long num32 = 0L;
+						long mablaghNameKala = 0L;
 						SqlCommand sqlCommand48 = new SqlCommand("select sum(MNBETHKF) from Tbl_BargashtAzFroosh where NameKala=@NameKala ", sqlConnection3);
-						sqlCommand48.Parameters.AddWithValue("@NameKala", text8);
+						sqlCommand48.Parameters.AddWithValue("@NameKala", nameKala);
 						IDataReader dataReader29 = sqlCommand48.ExecuteReader();
 						while (dataReader29.Read())
 						{
-							// As above, an empty (NULL) or zero sum leaves num32 at 0 instead of
+							// As above, an empty (NULL) or zero sum leaves mablaghNameKala at 0 instead of
 							// being converted.
 							if (dataReader29[0].ToString() != "" && dataReader29[0].ToString() != "0")
 							{
-								num32 = Convert.ToInt64(dataReader29[0].ToString());
+								mablaghNameKala = Convert.ToInt64(dataReader29[0].ToString());
 							}
 						}
 						sqlConnection3.Close();
-						int num33 = 0;
+						int tedadNameKala = 0;
 						sqlConnection3.Open();
 						SqlCommand sqlCommand49 = new SqlCommand("select count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzFroosh where NameKala=@NameKala ", sqlConnection3);
-						sqlCommand49.Parameters.AddWithValue("@NameKala", text8);
+						sqlCommand49.Parameters.AddWithValue("@NameKala", nameKala);
 						IDataReader dataReader30 = sqlCommand49.ExecuteReader();
 						while (dataReader30.Read())
 						{
-							num33 = int.Parse(dataReader30[0].ToString());
+							tedadNameKala = int.Parse(dataReader30[0].ToString());
 						}
 						sqlConnection3.Close();
 						sqlConnection3.Open();
 						SqlCommand sqlCommand50 = new SqlCommand(string.Concat(new object[]
 						{
 							"UPDATE Tbl_GozareshKalaha SET TedadResid=N'",
-							num33,
+							tedadNameKala,
 							"',MablaghResid=N'",
-							num32,
+							mablaghNameKala,
 							"' WHERE Noe=N'فاکتور برگشت از فروش' AND NameKala=@NameKala "
 						}), sqlConnection3);
-						sqlCommand50.Parameters.AddWithValue("@NameKala", text8);
+						sqlCommand50.Parameters.AddWithValue("@NameKala", nameKala);
 						sqlCommand50.ExecuteNonQuery();
 						sqlConnection3.Close();
 					}
