@@ -237,7 +237,7 @@ namespace WELSATRA
 
                     // h totals GV_Bedehkaran and TotalMablagh_7 totals G_7. Both read cell 6, the
                     // MablaghNahaee amount, and use long, so fractional text cannot be parsed.
-                    long h = 0, TotalMablagh_7 = 0;
+                    long TotalMablagh = 0, TotalMablagh_7 = 0;
                     for (int f = 0; f < GV_Bedehkaran.RowCount; f++)
                     {
                         // Value.ToString throws on a null cell. Commas are removed before parsing,
@@ -246,12 +246,12 @@ namespace WELSATRA
                         // through the catch.
                         string Mbalagh_7 = GV_Bedehkaran.Rows[f].Cells[6].Value.ToString();
                         Mbalagh_7 = Mbalagh_7.Replace(",", "");
-                        h = h + (string.IsNullOrWhiteSpace(Mbalagh_7) ? 0 : long.Parse(Mbalagh_7));
+                        TotalMablagh = TotalMablagh + (string.IsNullOrWhiteSpace(Mbalagh_7) ? 0 : long.Parse(Mbalagh_7));
                     }
                     // "N0" prints the total with group separators and no decimals, for example
-                    // 3500000 as "3,500,000" in a culture that uses commas. An empty grid leaves h
+                    // 3500000 as "3,500,000" in a culture that uses commas. An empty grid leaves TotalMablagh
                     // at 0 and shows "0".
-                    radLabel233.Text = h.ToString("N0");
+                    radLabel233.Text = TotalMablagh.ToString("N0");
 
                     // The same summation repeated over G_7. Because the rows are bound to the same
                     // table, this loop sees the same values as the loop above.
