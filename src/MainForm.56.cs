@@ -37,622 +37,614 @@ namespace WELSATRA
             try
             {
                 // One int per permission, each starting at 0 so that an unticked box is stored as
-                // 0. The letters carry no meaning of their own. A variable is tied to a column
-                // only by its position in the INSERT value list and by its pairing in the UPDATE
-                // SET list. A new permission therefore needs a variable, a checkbox test, an
-                // INSERT column with its value at the same index, and an UPDATE assignment.
-                int A = 0;
-                int B = 0;
-                int C = 0;
-                int D = 0;
-                int E = 0;
-                int F = 0;
-                int FF = 0;
-                int G = 0;
-                int H = 0;
-                int I = 0;
-                int J = 0;
-                int K = 0;
-                int L = 0;
-                int LL = 0;
-                int M = 0;
-                int N = 0;
-                int O = 0;
-                int P = 0;
-                int Q = 0;
-                int QQ = 0;
-                int R = 0;
-                int S = 0;
-                int T = 0;
-                int U = 0;
-                int V = 0;
-                int W = 0;
-                int WW = 0;
-                int X = 0;
-                int Y = 0;
-                int Z = 0;
-                int XX = 0;
-                int YY = 0;
-                int ZZ = 0;
-                int XXX = 0;
-                int YYY = 0;
-                int ZZZ = 0;
-                int AA = 0;
-                int BB = 0;
-                int CC = 0;
-                int DD = 0;
-                int EE = 0;
-                int FFF = 0;
-                int GG = 0;
-                int HH = 0;
-                int II = 0;
-                int JJ = 0;
-                int KK = 0;
-                int LLL = 0;
-                int MM = 0;
-                int NN = 0;
-                int OO = 0;
-                int PP = 0;
-                int QQQ = 0;
-                int RR = 0;
-                int SS = 0;
-                int TT = 0;
-                int UU = 0;
-                int VV = 0;
-                int WWW = 0;
-                int XXXX = 0;
-                int YYYY = 0;
-                int ZZZZ = 0;
-                int AAA = 0;
-                int BBB = 0;
-                int CCC = 0;
-                int DDD = 0;
-                int EEE = 0;
-                int FFFF = 0;
-                int GGG = 0;
-                int HHH = 0;
-                int III = 0;
-                int JJJ = 0;
-                int KKK = 0;
-                int LLLL = 0;
-                int MMM = 0;
-                int NNN = 0;
-                int OOO = 0;
-                int PPP = 0;
-                int QQQQ = 0;
-                int RRR = 0;
-                int SSS = 0;
-                int TTT = 0;
-                int UUU = 0;
-                int VVV = 0;
-                int WWWW = 0;
-                int XXXXX = 0;
-                int YYYYY = 0;
-                int ZZZZZ = 0;
-                int AAAAA = 0;
-                int BBBBB = 0;
-                int CCCCC = 0;
-                int DDDDD = 0;
-                int EEEEE = 0;
-                int FFFFF = 0;
-                int GGGGG = 0;
-                int HHHHH = 0;
-                int IIIII = 0;
-                int JJJJJ = 0;
-                int KKKKK = 0;
-                int LLLLL = 0;
-                int MMMMM = 0;
-                int NNNNN = 0;
-                int OOOOO = 0;
-                int PPPPP = 0;
-                int QQQQQ = 0;
-                int RRRRR = 0;
-                int SSSSS = 0;
-                int TTTTT = 0;
-                int UUUUU = 0;
-                int VVVVV = 0;
-                int WWWWW = 0;
-                int XXXXXX = 0;
-                int YYYYYY = 0;
-                int ZZZZZZ = 0;
-                int AAAAAA = 0;
+                // 0. Each is named after the Tbl_Sath_Dastresi column it is written to, by its
+                // position in the INSERT value list and by its pairing in the UPDATE SET list. A new
+                // permission therefore needs a variable, a checkbox test, an INSERT column with its
+                // value at the same index, and an UPDATE assignment.
+                int dastresiKoli = 0;
+                int modiriat = 0;
+                int edari = 0;
+                int ashkhas = 0;
+                int bt = 0;
+                int btadd = 0;
+                int btdelet = 0;
+                int btedit = 0;
+                int btserch = 0;
+                int btgozaresh = 0;
+                int btkhas = 0;
+                int bgt = 0;
+                int bgtadd = 0;
+                int bgtdelet = 0;
+                int bgtedit = 0;
+                int bgtserch = 0;
+                int bgtgozaresh = 0;
+                int bgtkhas = 0;
+                int best = 0;
+                int bestadd = 0;
+                int bestdelet = 0;
+                int bestedit = 0;
+                int bestserch = 0;
+                int bestgozaresh = 0;
+                int bestkhas = 0;
+                int besgt = 0;
+                int besgtadd = 0;
+                int besgtdelet = 0;
+                int besgtserch = 0;
+                int besgtedit = 0;
+                int besgtgozaresh = 0;
+                int besgtkhas = 0;
+                int per = 0;
+                int peradd = 0;
+                int perdelet = 0;
+                int peredit = 0;
+                int perserch = 0;
+                int pergozaresh = 0;
+                int perkhas = 0;
+                int hesabdari = 0;
+                int sarfahlha = 0;
+                int gozareshSarfaslha = 0;
+                int tahdidHesab = 0;
+                int asnad = 0;
+                int asnadDaryaftani = 0;
+                int asnadPardakhtani = 0;
+                int asnadDarjaryaneVosool = 0;
+                int serch = 0;
+                int poshtibani = 0;
+                int tarazha = 0;
+                int gozareshat = 0;
+                int kharidvaforoosh = 0;
+                int charchobForoosh = 0;
+                int factorha = 0;
+                int pishFactor = 0;
+                int havaleTajmiePishFactor = 0;
+                int factorForoosh = 0;
+                int listFF = 0;
+                int gkbm = 0;
+                int gdbm = 0;
+                int gdbtm = 0;
+                int gdbgk = 0;
+                int gdfk = 0;
+                int gfv = 0;
+                int gdfvbmm = 0;
+                int gdfbvm = 0;
+                int gdvbgk = 0;
+                int gdvbk = 0;
+                int ggk = 0;
+                int gkhas = 0;
+                int gsooddehi = 0;
+                int factorkharid = 0;
+                int vtdfkh = 0;
+                int lfkh = 0;
+                int gdkh = 0;
+                int fbf = 0;
+                int gfbf = 0;
+                int fbkh = 0;
+                int gfbkh = 0;
+                int havaleanbar = 0;
+                int htf = 0;
+                int ghtf = 0;
+                int hkhkaa = 0;
+                int ghkhkaa = 0;
+                int siasatforoosh = 0;
+                int vizitrha = 0;
+                int tvizitor = 0;
+                int mvizitor = 0;
+                int bmv = 0;
+                int sefaeshkharid = 0;
+                int hesabdariforoosh = 0;
+                int daryaft = 0;
+                int pardakht = 0;
+                int khazane = 0;
+                int tolid = 0;
+                int pakhsh = 0;
+                int tmasoolpakhsh = 0;
+                int listpakhsh = 0;
+                int glp = 0;
+                int anbar = 0;
+                int vahedha = 0;
+                int anbarha = 0;
+                int groohkalai = 0;
+                int tarifkala = 0;
+                int kartexkala = 0;
+                int tabdilvahed = 0;
+                int residha = 0;
+                int gozareshresidha = 0;
+                int havale = 0;
+                int ghkhk = 0;
+                int amval = 0;
+                int peygham = 0;
+                int hoghoogh = 0;
+                int deleteSanad = 0;
+                int editSanad = 0;
                 // Each test copies one checkbox into one variable, setting it to 1 when ticked;
                 // there is no else branch, so the initial 0 stands for unticked. For example, with
-                // checkBox_FullDastresi ticked, A becomes 1 and the row gets DastresiKoli = N'1'.
+                // checkBox_FullDastresi ticked, dastresiKoli becomes 1 and the row gets DastresiKoli = N'1'.
                 if (checkBox_FullDastresi.Checked == true)
                 {
-                    A = 1;
+                    dastresiKoli = 1;
                 }
                 if (checkBox_modiriat.Checked == true)
                 {
-                    B = 1;
+                    modiriat = 1;
                 }
                 if (checkBox_edari.Checked == true)
                 {
-                    C = 1;
+                    edari = 1;
                 }
                 if (checkBox_ashkhas.Checked == true)
                 {
-                    D = 1;
+                    ashkhas = 1;
                 }
                 if (checkBox_bedehkarantejari.Checked == true)
                 {
-                    E = 1;
+                    bt = 1;
                 }
                 if (checkBox_btadd.Checked == true)
                 {
-                    F = 1;
+                    btadd = 1;
                 }
                 if (checkBox_btdelet.Checked == true)
                 {
-                    FF = 1;
+                    btdelet = 1;
                 }
                 if (checkBox_btedit.Checked == true)
                 {
-                    G = 1;
+                    btedit = 1;
                 }
                 if (checkBox_btserch.Checked == true)
                 {
-                    H = 1;
+                    btserch = 1;
                 }
                 if (checkBox_btgb.Checked == true)
                 {
-                    I = 1;
+                    btgozaresh = 1;
                 }
                 if (checkBox_btkhas.Checked == true)
                 {
-                    J = 1;
+                    btkhas = 1;
                 }
-                // K through P cover the BGT columns in the same order as the BT group: K to BGT, L
-                // to BGTADD, LL to BGTDELET, M to BGTEDIT, N to BGTSERCH, O to BGTGOZARESH and P
-                // to BGTKHAS.
+                // The bgt flags cover the BGT columns in the same order as the BT group.
                 if (checkBox_bedehkarangheiretejari.Checked == true)
                 {
-                    K = 1;
+                    bgt = 1;
                 }
                 if (checkBox_bgtadd.Checked == true)
                 {
-                    L = 1;
+                    bgtadd = 1;
                 }
                 if (checkBox_bgtdelet.Checked == true)
                 {
-                    LL = 1;
+                    bgtdelet = 1;
                 }
                 if (checkBox_bgtedit.Checked == true)
                 {
-                    M = 1;
+                    bgtedit = 1;
                 }
                 if (checkBox_bgtserch.Checked == true)
                 {
-                    N = 1;
+                    bgtserch = 1;
                 }
                 if (checkBox_bgtgb.Checked == true)
                 {
-                    O = 1;
+                    bgtgozaresh = 1;
                 }
                 if (checkBox_bgtkhas.Checked == true)
                 {
-                    P = 1;
+                    bgtkhas = 1;
                 }
-                // Q through V fill the BEST group: Q to BEST, QQ to BESTADD, R to BESTDELET, S to
-                // BESTEDIT, T to BESTSERCH, U to BESTGOZARESH and V to BESTKHAS.
+                // The best flags fill the BEST group in the same order.
                 if (checkBox_bestankarantejari.Checked == true)
                 {
-                    Q = 1;
+                    best = 1;
                 }
                 if (checkBox_bestadd.Checked == true)
                 {
-                    QQ = 1;
+                    bestadd = 1;
                 }
                 if (checkBox_bestdelet.Checked == true)
                 {
-                    R = 1;
+                    bestdelet = 1;
                 }
                 if (checkBox_bestedit.Checked == true)
                 {
-                    S = 1;
+                    bestedit = 1;
                 }
                 if (checkBox_bestserch.Checked == true)
                 {
-                    T = 1;
+                    bestserch = 1;
                 }
                 if (checkBox_bestgb.Checked == true)
                 {
-                    U = 1;
+                    bestgozaresh = 1;
                 }
                 if (checkBox_bestkhas.Checked == true)
                 {
-                    V = 1;
+                    bestkhas = 1;
                 }
-                // In the BESGT group the letters leave alphabetical order: Z comes from
-                // checkBox_besgtedit and Y from checkBox_besgtserch. Both SQL statements list
-                // BESGTSERCH before BESGTEDIT, with Y before Z, so edit still goes to edit and
-                // search to search. Swapping the letters on only one side would cross the two
-                // permissions.
+                // In the BESGT group both SQL statements list BESGTSERCH before BESGTEDIT, the
+                // reverse of the checkbox tests below; each column still takes its own flag.
                 if (checkBox_bestankarangheiretejari.Checked == true)
                 {
-                    W = 1;
+                    besgt = 1;
                 }
                 if (checkBox_besgtadd.Checked == true)
                 {
-                    WW = 1;
+                    besgtadd = 1;
                 }
                 if (checkBox_besgtdelet.Checked == true)
                 {
-                    X = 1;
+                    besgtdelet = 1;
                 }
                 if (checkBox_besgtedit.Checked == true)
                 {
-                    Z = 1;
+                    besgtedit = 1;
                 }
                 if (checkBox_besgtserch.Checked == true)
                 {
-                    Y = 1;
+                    besgtserch = 1;
                 }
                 if (checkBox_bestgtgb.Checked == true)
                 {
-                    XX = 1;
+                    besgtgozaresh = 1;
                 }
                 if (checkBox_bestkhas.Checked == true)
                 {
-                    YY = 1;
+                    besgtkhas = 1;
                 }
-                // ZZ, XXX, YYY, ZZZ, AA, BB and CC go to PER, PERADD, PERDELET, PEREDIT, PERSERCH,
-                // PERGOZARESH and PERKHAS, in that order.
+                // The per flags go to PER, PERADD, PERDELET, PEREDIT, PERSERCH, PERGOZARESH and
+                // PERKHAS.
                 if (checkBox_personel.Checked == true)
                 {
-                    ZZ = 1;
+                    per = 1;
                 }
                 if (checkBox_peradd.Checked == true)
                 {
-                    XXX = 1;
+                    peradd = 1;
                 }
                 if (checkBox_perdelet.Checked == true)
                 {
-                    YYY = 1;
+                    perdelet = 1;
                 }
                 if (checkBox_peredit.Checked == true)
                 {
-                    ZZZ = 1;
+                    peredit = 1;
                 }
                 if (checkBox_perserch.Checked == true)
                 {
-                    AA = 1;
+                    perserch = 1;
                 }
                 if (checkBox_pergb.Checked == true)
                 {
-                    BB = 1;
+                    pergozaresh = 1;
                 }
                 if (checkBox_perkhas.Checked == true)
                 {
-                    CC = 1;
+                    perkhas = 1;
                 }
-                // DD through KK feed Hesabdari, Sarfahlha, GozareshSarfaslha, TahdidHesab, Asnad,
-                // AsnadDaryaftani, AsnadPardakhtani and AsnadDarjaryaneVosool. MM then goes to
-                // Poshtibani, NN to Tarazha and OO to Gozareshat.
+                // hesabdari through asnadDarjaryaneVosool, poshtibani, tarazha and gozareshat feed
+                // the columns of the same names. serch, written to Serch, has no checkbox test and
+                // stays 0.
                 if (checkBox_hesabdari.Checked == true)
                 {
-                    DD = 1;
+                    hesabdari = 1;
                 }
                 if (checkBox_sarfaslhesab.Checked == true)
                 {
-                    EE = 1;
+                    sarfahlha = 1;
                 }
                 if (checkBox_gdsarfaslha.Checked == true)
                 {
-                    FFF = 1;
+                    gozareshSarfaslha = 1;
                 }
                 if (checkBox_Tahdid.Checked == true)
                 {
-                    GG = 1;
+                    tahdidHesab = 1;
                 }
                 if (checkBox_asnad.Checked == true)
                 {
-                    HH = 1;
+                    asnad = 1;
                 }
                 if (checkBox_asnaddaryafti.Checked == true)
                 {
-                    II = 1;
+                    asnadDaryaftani = 1;
                 }
                 if (checkBox_asnadpardakhtani.Checked == true)
                 {
-                    JJ = 1;
+                    asnadPardakhtani = 1;
                 }
                 if (checkBox_asnaddarjaryanevosool.Checked == true)
                 {
-                    KK = 1;
+                    asnadDarjaryaneVosool = 1;
                 }
                 if (checkBox_poshtibani.Checked == true)
                 {
-                    MM = 1;
+                    poshtibani = 1;
                 }
                 if (checkBox_taraz.Checked == true)
                 {
-                    NN = 1;
+                    tarazha = 1;
                 }
                 if (checkBox_gozareshasnad.Checked == true)
                 {
-                    OO = 1;
+                    gozareshat = 1;
                 }
                 // From here on, checkbox names and column names often differ; for example
-                // checkBox_LFF sets VV, which is written to ListFF. When matching a box to a
-                // column, follow the variable through both statements rather than the names.
+                // checkBox_LFF sets listFF, which is written to ListFF. When matching a box to a
+                // column, follow the variable, which bears the column's name.
                 if (checkBox_kharidvaforoosh.Checked == true)
                 {
-                    PP = 1;
+                    kharidvaforoosh = 1;
                 }
                 if (checkBox_charchoob.Checked == true)
                 {
-                    QQQ = 1;
+                    charchobForoosh = 1;
                 }
                 if (checkBox_factorha.Checked == true)
                 {
-                    RR = 1;
+                    factorha = 1;
                 }
                 if (checkBox_pishfactor.Checked == true)
                 {
-                    SS = 1;
+                    pishFactor = 1;
                 }
                 if (checkBox_havaletajmiee.Checked == true)
                 {
-                    TT = 1;
+                    havaleTajmiePishFactor = 1;
                 }
                 if (checkBox_factorforoosh.Checked == true)
                 {
-                    UU = 1;
+                    factorForoosh = 1;
                 }
                 if (checkBox_LFF.Checked == true)
                 {
-                    VV = 1;
+                    listFF = 1;
                 }
-                // Examples of differing names: checkBox_GKFBAM sets WWW for GKBM, checkBox_GDBATVM
-                // sets YYYY for GDBTM, and checkBox_GDFGK sets ZZZZ, which is written to GDBGK.
+                // Examples of differing names: checkBox_GKFBAM sets gkbm for GKBM, checkBox_GDBATVM
+                // sets gdbtm for GDBTM, and checkBox_GDFGK sets gdbgk, which is written to GDBGK.
                 if (checkBox_GKFBAM.Checked == true)
                 {
-                    WWW = 1;
+                    gkbm = 1;
                 }
                 if (checkBox_GDBAM.Checked == true)
                 {
-                    XXXX = 1;
+                    gdbm = 1;
                 }
                 if (checkBox_GDBATVM.Checked == true)
                 {
-                    YYYY = 1;
+                    gdbtm = 1;
                 }
                 if (checkBox_GDFGK.Checked == true)
                 {
-                    ZZZZ = 1;
+                    gdbgk = 1;
                 }
                 if (checkBox_GDFK.Checked == true)
                 {
-                    AAA = 1;
+                    gdfk = 1;
                 }
                 if (checkBox_GFV.Checked == true)
                 {
-                    BBB = 1;
+                    gfv = 1;
                 }
                 if (checkBox_GDFVBAMM.Checked == true)
                 {
-                    CCC = 1;
+                    gdfvbmm = 1;
                 }
                 if (checkBox_GDFBAVM.Checked == true)
                 {
-                    DDD = 1;
+                    gdfbvm = 1;
                 }
                 if (checkBox_GDVBAGK.Checked == true)
                 {
-                    EEE = 1;
+                    gdvbgk = 1;
                 }
                 if (checkBox_GDVBAK.Checked == true)
                 {
-                    FFFF = 1;
+                    gdvbk = 1;
                 }
                 if (checkBox_GGK.Checked == true)
                 {
-                    GGG = 1;
+                    ggk = 1;
                 }
                 if (checkBox_GKHAS.Checked == true)
                 {
-                    HHH = 1;
+                    gkhas = 1;
                 }
                 if (checkBox_GSOODDEHI.Checked == true)
                 {
-                    III = 1;
+                    gsooddehi = 1;
                 }
                 if (checkBox_FACTORKHARID.Checked == true)
                 {
-                    JJJ = 1;
+                    factorkharid = 1;
                 }
                 if (checkBox_VTDFKH.Checked == true)
                 {
-                    KKK = 1;
+                    vtdfkh = 1;
                 }
                 if (checkBox_LFKH.Checked == true)
                 {
-                    LLLL = 1;
+                    lfkh = 1;
                 }
                 if (checkBox_GDKH.Checked == true)
                 {
-                    MMM = 1;
+                    gdkh = 1;
                 }
                 if (checkBox_FBF.Checked == true)
                 {
-                    NNN = 1;
+                    fbf = 1;
                 }
                 if (checkBox_GFBF.Checked == true)
                 {
-                    OOO = 1;
+                    gfbf = 1;
                 }
                 if (checkBox_FBKH.Checked == true)
                 {
-                    PPP = 1;
+                    fbkh = 1;
                 }
                 if (checkBox_GFBKH.Checked == true)
                 {
-                    QQQQ = 1;
+                    gfbkh = 1;
                 }
-                // checkBox_HA sets RRR, which is stored in HAVALEANBAR. The following HTF, GHTF,
-                // HKHKAA and GHKHKAA boxes map to the columns of the same name through SSS, TTT,
-                // UUU and VVV.
+                // checkBox_HA sets havaleanbar, which is stored in HAVALEANBAR. The following HTF,
+                // GHTF, HKHKAA and GHKHKAA boxes map to the flags and columns of the same name.
                 if (checkBox_HA.Checked == true)
                 {
-                    RRR = 1;
+                    havaleanbar = 1;
                 }
                 if (checkBox_HTF.Checked == true)
                 {
-                    SSS = 1;
+                    htf = 1;
                 }
                 if (checkBox_GHTF.Checked == true)
                 {
-                    TTT = 1;
+                    ghtf = 1;
                 }
                 if (checkBox_HKHKAA.Checked == true)
                 {
-                    UUU = 1;
+                    hkhkaa = 1;
                 }
                 if (checkBox_GHKHKAA.Checked == true)
                 {
-                    VVV = 1;
+                    ghkhkaa = 1;
                 }
                 if (checkBox_SIASATFOROOSH.Checked == true)
                 {
-                    WWWW = 1;
+                    siasatforoosh = 1;
                 }
-                // XXXXX, YYYYY and ZZZZZ are written to VIZITRHA, TVIZITOR and MVIZITOR, and AAAAA
-                // to BMV.
+                // checkBox_VIZITORHA, TV and MV set vizitrha, tvizitor and mvizitor, written to
+                // VIZITRHA, TVIZITOR and MVIZITOR.
                 if (checkBox_VIZITORHA.Checked == true)
                 {
-                    XXXXX = 1;
+                    vizitrha = 1;
                 }
                 if (checkBox_TV.Checked == true)
                 {
-                    YYYYY = 1;
+                    tvizitor = 1;
                 }
                 if (checkBox_MV.Checked == true)
                 {
-                    ZZZZZ = 1;
+                    mvizitor = 1;
                 }
                 if (checkBox_BMV.Checked == true)
                 {
-                    AAAAA = 1;
+                    bmv = 1;
                 }
-                // checkBox_SKH sets BBBBB for SEFAESHKHARID, and checkBox_HF sets CCCCC for
-                // HESABDARIFOROOSH. DDDDD through HHHHH then go to DARYAFT, PARDAKHT, KHAZANE,
-                // TOLID and PAKHSH.
+                // checkBox_SKH sets sefaeshkharid for SEFAESHKHARID, and checkBox_HF sets
+                // hesabdariforoosh for HESABDARIFOROOSH. daryaft through pakhsh then go to DARYAFT,
+                // PARDAKHT, KHAZANE, TOLID and PAKHSH.
                 if (checkBox_SKH.Checked == true)
                 {
-                    BBBBB = 1;
+                    sefaeshkharid = 1;
                 }
                 if (checkBox_HF.Checked == true)
                 {
-                    CCCCC = 1;
+                    hesabdariforoosh = 1;
                 }
                 if (checkBox_DARYAFT.Checked == true)
                 {
-                    DDDDD = 1;
+                    daryaft = 1;
                 }
                 if (checkBox_PARAKHT.Checked == true)
                 {
-                    EEEEE = 1;
+                    pardakht = 1;
                 }
                 if (checkBox_KHAZANE.Checked == true)
                 {
-                    FFFFF = 1;
+                    khazane = 1;
                 }
                 if (checkBox_TOLID.Checked == true)
                 {
-                    GGGGG = 1;
+                    tolid = 1;
                 }
                 if (checkBox_PAKHSH.Checked == true)
                 {
-                    HHHHH = 1;
+                    pakhsh = 1;
                 }
-                // checkBox_TMP sets IIIII for TMASOOLPAKHSH, checkBox_LP sets JJJJJ for
-                // LISTPAKHSH, and checkBox_GLP sets KKKKK for GLP.
+                // checkBox_TMP sets tmasoolpakhsh for TMASOOLPAKHSH, checkBox_LP sets listpakhsh for
+                // LISTPAKHSH, and checkBox_GLP sets glp for GLP.
                 if (checkBox_TMP.Checked == true)
                 {
-                    IIIII = 1;
+                    tmasoolpakhsh = 1;
                 }
                 if (checkBox_LP.Checked == true)
                 {
-                    JJJJJ = 1;
+                    listpakhsh = 1;
                 }
                 if (checkBox_GLP.Checked == true)
                 {
-                    KKKKK = 1;
+                    glp = 1;
                 }
                 if (checkBox_ANBAR.Checked == true)
                 {
-                    LLLLL = 1;
+                    anbar = 1;
                 }
                 if (checkBox_VAHEDHA.Checked == true)
                 {
-                    MMMMM = 1;
+                    vahedha = 1;
                 }
                 if (checkBox_ANBARHA.Checked == true)
                 {
-                    NNNNN = 1;
+                    anbarha = 1;
                 }
-                // checkBox_GK, TK, KK and TVM set OOOOO, PPPPP, QQQQQ and RRRRR, which land in
-                // GROOHKALAI, TARIFKALA, KARTEXKALA and TABDILVAHED.
+                // checkBox_GK, TK, KK and TVM set groohkalai, tarifkala, kartexkala and tabdilvahed,
+                // which land in GROOHKALAI, TARIFKALA, KARTEXKALA and TABDILVAHED.
                 if (checkBox_GK.Checked == true)
                 {
-                    OOOOO = 1;
+                    groohkalai = 1;
                 }
                 if (checkBox_TK.Checked == true)
                 {
-                    PPPPP = 1;
+                    tarifkala = 1;
                 }
                 if (checkBox_KK.Checked == true)
                 {
-                    QQQQQ = 1;
+                    kartexkala = 1;
                 }
                 if (checkBox_TVM.Checked == true)
                 {
-                    RRRRR = 1;
+                    tabdilvahed = 1;
                 }
                 if (checkBox_RESIDHA.Checked == true)
                 {
-                    SSSSS = 1;
+                    residha = 1;
                 }
-                // checkBox_GRKBA sets TTTTT for GOZARESHRESIDHA, and checkBox_HAVALEHA sets UUUUU
-                // for the HAVALE column.
+                // checkBox_GRKBA sets gozareshresidha for GOZARESHRESIDHA, and checkBox_HAVALEHA
+                // sets havale for the HAVALE column.
                 if (checkBox_GRKBA.Checked == true)
                 {
-                    TTTTT = 1;
+                    gozareshresidha = 1;
                 }
                 if (checkBox_HAVALEHA.Checked == true)
                 {
-                    UUUUU = 1;
+                    havale = 1;
                 }
                 if (checkBox_GHKHK.Checked == true)
                 {
-                    VVVVV = 1;
+                    ghkhk = 1;
                 }
                 if (checkBox_AMVAL.Checked == true)
                 {
-                    WWWWW = 1;
+                    amval = 1;
                 }
-                // checkBox_peygham sets XXXXXX and checkBox_hoghoogh sets YYYYYY. Both statements
-                // write hoghoogh before peygham, taking YYYYYY and then XXXXXX, so the values
-                // reach the matching columns despite the reversed letters.
+                // checkBox_peygham sets peygham and checkBox_hoghoogh sets hoghoogh. Both statements
+                // write hoghoogh before peygham.
                 if (checkBox_peygham.Checked == true)
                 {
-                    XXXXXX = 1;
+                    peygham = 1;
                 }
                 if (checkBox_hoghoogh.Checked == true)
                 {
-                    YYYYYY = 1;
+                    hoghoogh = 1;
                 }
-                // ZZZZZZ and AAAAAA supply the DeleteSanad and EditSanad values near the end of
-                // the INSERT value list.
+                // deleteSanad and editSanad supply the DeleteSanad and EditSanad values near the end
+                // of the INSERT value list.
                 if (checkBox_Deletsanad.Checked == true)
                 {
-                    ZZZZZZ = 1;
+                    deleteSanad = 1;
                 }
                 if (checkBox_EditSanad.Checked == true)
                 {
-                    AAAAAA = 1;
+                    editSanad = 1;
                 }
 
                 // Starts as an unconfigured connection so the variable is definitely assigned. The
@@ -722,26 +714,26 @@ namespace WELSATRA
                     + "ANBARHA,GROOHKALAI,TARIFKALA,KARTEXKALA,TABDILVAHED,RESIDHA,GOZARESHRESIDHA,HAVALE,GHKHK,AMVAL,"
                     + "hoghoogh,peygham,NCHMSAFR,NCHMPAFR,NFFVTAFR,NFKHZPAFR,NFFAMTAGA,ColorAsnad,DeleteSanad,EditSanad,Chideman) "
                     + "Values(N'" + int.Parse(Txt_CodeShakhs_Dastresi.Text)
-                    + "',@NameShakhs,N'" + A + "',N'" + B + "',N'" + C + "',"
-                    + "N'" + D + "',N'" + E + "',N'" + F + "',N'" + FF + "',N'" + G + "',N'" + H + "',N'" + I + "',N'" + J + "',"
-                    + "N'" + K + "',N'" + L + "',N'" + LL + "',N'" + M + "',N'" + N + "',N'" + O + "',"
-                    + "N'" + P + "',N'" + Q + "',N'" + QQ + "',N'" + R + "',N'" + S + "',N'" + T + "',"
-                    + "N'" + U + "',N'" + V + "',N'" + W + "',N'" + WW + "',N'" + X + "',N'" + Y + "',"
-                    + "N'" + Z + "',N'" + XX + "',N'" + YY + "',N'" + ZZ + "',N'" + XXX + "',N'" + YYY + "',"
-                    + "N'" + ZZZ + "',N'" + AA + "',N'" + BB + "',N'" + CC + "',N'" + DD + "',N'" + EE + "',"
-                    + "N'" + FFF + "',N'" + GG + "',N'" + HH + "',N'" + II + "',N'" + JJ + "',N'" + KK + "',N'" + LLL + "',"
-                    + "N'" + MM + "',N'" + NN + "',N'" + OO + "',N'" + PP + "',N'" + QQQ + "',N'" + RR + "',"
-                    + "N'" + SS + "',N'" + TT + "',N'" + UU + "',N'" + VV + "',N'" + WWW + "',N'" + XXXX + "',"
-                    + "N'" + YYYY + "',N'" + ZZZZ + "',N'" + AAA + "',N'" + BBB + "',N'" + CCC + "',N'" + DDD + "',"
-                    + "N'" + EEE + "',N'" + FFFF + "',N'" + GGG + "',N'" + HHH + "',N'" + III + "',N'" + JJJ + "',"
-                    + "N'" + KKK + "',N'" + LLLL + "',N'" + MMM + "',N'" + NNN + "',N'" + OOO + "',N'" + PPP + "',"
-                    + "N'" + QQQQ + "',N'" + RRR + "',N'" + SSS + "',N'" + TTT + "',N'" + UUU + "',N'" + VVV + "',"
-                    + "N'" + WWWW + "',N'" + XXXXX + "',N'" + YYYYY + "',N'" + ZZZZZ + "',N'" + AAAAA + "',N'" + BBBBB + "',"
-                    + "N'" + CCCCC + "',N'" + DDDDD + "',N'" + EEEEE + "',N'" + FFFFF + "',N'" + GGGGG + "',N'" + HHHHH + "',"
-                    + "N'" + IIIII + "',N'" + JJJJJ + "',N'" + KKKKK + "',N'" + LLLLL + "',N'" + MMMMM + "',"
-                    + "N'" + NNNNN + "',N'" + OOOOO + "',N'" + PPPPP + "',N'" + QQQQQ + "',N'" + RRRRR + "',"
-                    + "N'" + SSSSS + "',N'" + TTTTT + "',N'" + UUUUU + "',N'" + VVVVV + "',N'" + WWWWW + "',"
-                   + "N'" + YYYYYY + "',N'" + XXXXXX + "',N'0',N'0',N'0',N'0',N'0',N'0',N'" + ZZZZZZ + "',N'" + AAAAAA + "',1)", conMedia);
+                    + "',@NameShakhs,N'" + dastresiKoli + "',N'" + modiriat + "',N'" + edari + "',"
+                    + "N'" + ashkhas + "',N'" + bt + "',N'" + btadd + "',N'" + btdelet + "',N'" + btedit + "',N'" + btserch + "',N'" + btgozaresh + "',N'" + btkhas + "',"
+                    + "N'" + bgt + "',N'" + bgtadd + "',N'" + bgtdelet + "',N'" + bgtedit + "',N'" + bgtserch + "',N'" + bgtgozaresh + "',"
+                    + "N'" + bgtkhas + "',N'" + best + "',N'" + bestadd + "',N'" + bestdelet + "',N'" + bestedit + "',N'" + bestserch + "',"
+                    + "N'" + bestgozaresh + "',N'" + bestkhas + "',N'" + besgt + "',N'" + besgtadd + "',N'" + besgtdelet + "',N'" + besgtserch + "',"
+                    + "N'" + besgtedit + "',N'" + besgtgozaresh + "',N'" + besgtkhas + "',N'" + per + "',N'" + peradd + "',N'" + perdelet + "',"
+                    + "N'" + peredit + "',N'" + perserch + "',N'" + pergozaresh + "',N'" + perkhas + "',N'" + hesabdari + "',N'" + sarfahlha + "',"
+                    + "N'" + gozareshSarfaslha + "',N'" + tahdidHesab + "',N'" + asnad + "',N'" + asnadDaryaftani + "',N'" + asnadPardakhtani + "',N'" + asnadDarjaryaneVosool + "',N'" + serch + "',"
+                    + "N'" + poshtibani + "',N'" + tarazha + "',N'" + gozareshat + "',N'" + kharidvaforoosh + "',N'" + charchobForoosh + "',N'" + factorha + "',"
+                    + "N'" + pishFactor + "',N'" + havaleTajmiePishFactor + "',N'" + factorForoosh + "',N'" + listFF + "',N'" + gkbm + "',N'" + gdbm + "',"
+                    + "N'" + gdbtm + "',N'" + gdbgk + "',N'" + gdfk + "',N'" + gfv + "',N'" + gdfvbmm + "',N'" + gdfbvm + "',"
+                    + "N'" + gdvbgk + "',N'" + gdvbk + "',N'" + ggk + "',N'" + gkhas + "',N'" + gsooddehi + "',N'" + factorkharid + "',"
+                    + "N'" + vtdfkh + "',N'" + lfkh + "',N'" + gdkh + "',N'" + fbf + "',N'" + gfbf + "',N'" + fbkh + "',"
+                    + "N'" + gfbkh + "',N'" + havaleanbar + "',N'" + htf + "',N'" + ghtf + "',N'" + hkhkaa + "',N'" + ghkhkaa + "',"
+                    + "N'" + siasatforoosh + "',N'" + vizitrha + "',N'" + tvizitor + "',N'" + mvizitor + "',N'" + bmv + "',N'" + sefaeshkharid + "',"
+                    + "N'" + hesabdariforoosh + "',N'" + daryaft + "',N'" + pardakht + "',N'" + khazane + "',N'" + tolid + "',N'" + pakhsh + "',"
+                    + "N'" + tmasoolpakhsh + "',N'" + listpakhsh + "',N'" + glp + "',N'" + anbar + "',N'" + vahedha + "',"
+                    + "N'" + anbarha + "',N'" + groohkalai + "',N'" + tarifkala + "',N'" + kartexkala + "',N'" + tabdilvahed + "',"
+                    + "N'" + residha + "',N'" + gozareshresidha + "',N'" + havale + "',N'" + ghkhk + "',N'" + amval + "',"
+                   + "N'" + hoghoogh + "',N'" + peygham + "',N'0',N'0',N'0',N'0',N'0',N'0',N'" + deleteSanad + "',N'" + editSanad + "',1)", conMedia);
                     // Only the person's name is passed as a parameter, so its text is sent as a
                     // value and not spliced into the statement. The ?? guard substitutes an empty
                     // string if Text were null.
@@ -767,122 +759,122 @@ namespace WELSATRA
                     SqlCommand commandUpdate = new SqlCommand("UPDATE Tbl_Sath_Dastresi "
                     + "SET CodeShakhs=N'" + int.Parse(Txt_CodeShakhs_Dastresi.Text) + "'"
                     + ",NameShakhs=@NameShakhs"
-                    + ",DastresiKoli=N'" + A + "'"
-                    + ",Modiriat=N'" + B + "'"
-                    + ",Edari=N'" + C + "'"
-                    + ",Ashkhas=N'" + D + "'"
-                    + ",BT=N'" + E + "'"
-                    + ",BTADD=N'" + F + "'"
-                    + ",BTDELET=N'" + FF + "'"
-                    + ",BTEDIT=N'" + G + "'"
-                    + ",BTSERCH=N'" + H + "'"
-                    + ",BTGOZARESH=N'" + I + "'"
-                    + ",BTKHAS=N'" + J + "'"
-                    + ",BGT=N'" + K + "'"
-                    + ",BGTADD=N'" + L + "'"
-                    + ",BGTDELET=N'" + LL + "'"
-                    + ",BGTEDIT=N'" + M + "'"
-                    + ",BGTSERCH=N'" + N + "'"
-                    + ",BGTGOZARESH=N'" + O + "'"
-                    + ",BGTKHAS=N'" + P + "'"
-                    + ",BEST=N'" + Q + "'"
-                    + ",BESTADD=N'" + QQ + "'"
-                    + ",BESTDELET=N'" + R + "'"
-                    + ",BESTEDIT=N'" + S + "'"
-                    + ",BESTSERCH=N'" + T + "'"
-                    + ",BESTGOZARESH=N'" + U + "'"
-                    + ",BESTKHAS=N'" + V + "'"
-                    + ",BESGT=N'" + W + "'"
-                    + ",BESGTADD=N'" + WW + "'"
-                    + ",BESGTDELET=N'" + X + "'"
-                    + ",BESGTSERCH=N'" + Y + "'"
-                    + ",BESGTEDIT=N'" + Z + "'"
-                    + ",BESGTGOZARESH=N'" + XX + "'"
-                    + ",BESGTKHAS=N'" + YY + "'"
-                    + ",PER=N'" + ZZ + "'"
-                    + ",PERADD=N'" + XXX + "'"
-                    + ",PERDELET=N'" + YYY + "'"
-                    + ",PEREDIT=N'" + ZZZ + "'"
-                    + ",PERSERCH=N'" + AA + "'"
-                    + ",PERGOZARESH=N'" + BB + "'"
-                    + ",PERKHAS=N'" + CC + "'"
-                    + ",Hesabdari=N'" + DD + "'"
-                    + ",Sarfahlha=N'" + EE + "'"
-                    + ",GozareshSarfaslha=N'" + FFF + "'"
-                    + ",TahdidHesab=N'" + GG + "'"
-                    + ",Asnad=N'" + HH + "'"
-                    + ",AsnadDaryaftani=N'" + II + "'"
-                    + ",AsnadPardakhtani=N'" + JJ + "'"
-                    + ",AsnadDarjaryaneVosool=N'" + KK + "'"
-                    + ",Serch=N'" + LLL + "'"
-                    + ",Poshtibani=N'" + MM + "'"
-                    + ",Tarazha=N'" + NN + "'"
-                    + ",Gozareshat=N'" + OO + "'"
-                    + ",KHARIDVAFOROOSH=N'" + PP + "'"
-                    + ",CharchobForoosh=N'" + QQQ + "'"
-                    + ",Factorha=N'" + RR + "'"
-                    + ",PishFactor=N'" + SS + "'"
-                    + ",HavaleTajmiePishFactor=N'" + TT + "'"
-                    + ",FactorForoosh=N'" + UU + "'"
-                    + ",ListFF=N'" + VV + "'"
-                    + ",GKBM=N'" + WWW + "'"
-                    + ",GDBM=N'" + XXXX + "'"
-                    + ",GDBTM=N'" + YYYY + "'"
-                    + ",GDBGK=N'" + ZZZZ + "'"
-                    + ",GDFK=N'" + AAA + "'"
-                    + ",GFV=N'" + BBB + "'"
-                    + ",GDFVBMM=N'" + CCC + "'"
-                    + ",GDFBVM=N'" + DDD + "'"
-                    + ",GDVBGK=N'" + EEE + "'"
-                    + ",GDVBK=N'" + FFFF + "'"
-                    + ",GGK=N'" + GGG + "'"
-                    + ",GKHAS=N'" + HHH + "'"
-                    + ",GSOODDEHI=N'" + III + "'"
-                    + ",FACTORKHARID=N'" + JJJ + "'"
-                    + ",VTDFKH=N'" + KKK + "'"
-                    + ",LFKH=N'" + LLLL + "'"
-                    + ",GDKH=N'" + MMM + "'"
-                    + ",FBF=N'" + NNN + "'"
-                    + ",GFBF=N'" + OOO + "'"
-                    + ",FBKH=N'" + PPP + "'"
-                    + ",GFBKH=N'" + QQQQ + "'"
-                    + ",HAVALEANBAR=N'" + RRR + "'"
-                    + ",HTF=N'" + SSS + "'"
-                    + ",GHTF=N'" + TTT + "'"
-                    + ",HKHKAA=N'" + UUU + "'"
-                    + ",GHKHKAA=N'" + VVV + "'"
-                    + ",SIASATFOROOSH=N'" + WWWW + "'"
-                    + ",VIZITRHA=N'" + XXXXX + "'"
-                    + ",TVIZITOR=N'" + YYYYY + "'"
-                    + ",MVIZITOR=N'" + ZZZZZ + "'"
-                    + ",BMV=N'" + AAAAA + "'"
-                    + ",SEFAESHKHARID=N'" + BBBBB + "'"
-                    + ",HESABDARIFOROOSH=N'" + CCCCC + "'"
-                    + ",DARYAFT=N'" + DDDDD + "'"
-                    + ",PARDAKHT=N'" + EEEEE + "'"
-                    + ",KHAZANE=N'" + FFFFF + "'"
-                    + ",TOLID=N'" + GGGGG + "'"
-                    + ",PAKHSH=N'" + HHHHH + "'"
-                    + ",TMASOOLPAKHSH=N'" + IIIII + "'"
-                    + ",LISTPAKHSH=N'" + JJJJJ + "'"
-                    + ",GLP=N'" + KKKKK + "'"
-                    + ",ANBAR=N'" + LLLLL + "'"
-                    + ",VAHEDHA=N'" + MMMMM + "'"
-                    + ",ANBARHA=N'" + NNNNN + "'"
-                    + ",GROOHKALAI=N'" + OOOOO + "'"
-                    + ",TARIFKALA=N'" + PPPPP + "'"
-                    + ",KARTEXKALA=N'" + QQQQQ + "'"
-                    + ",TABDILVAHED=N'" + RRRRR + "'"
-                    + ",RESIDHA=N'" + SSSSS + "'"
-                    + ",GOZARESHRESIDHA=N'" + TTTTT + "'"
-                    + ",HAVALE=N'" + UUUUU + "'"
-                    + ",GHKHK=N'" + VVVVV + "'"
-                    + ",AMVAL=N'" + WWWWW + "'"
-                    + ",hoghoogh=N'" + YYYYYY + "'"
-                    + ",peygham=N'" + XXXXXX + "'"
+                    + ",DastresiKoli=N'" + dastresiKoli + "'"
+                    + ",Modiriat=N'" + modiriat + "'"
+                    + ",Edari=N'" + edari + "'"
+                    + ",Ashkhas=N'" + ashkhas + "'"
+                    + ",BT=N'" + bt + "'"
+                    + ",BTADD=N'" + btadd + "'"
+                    + ",BTDELET=N'" + btdelet + "'"
+                    + ",BTEDIT=N'" + btedit + "'"
+                    + ",BTSERCH=N'" + btserch + "'"
+                    + ",BTGOZARESH=N'" + btgozaresh + "'"
+                    + ",BTKHAS=N'" + btkhas + "'"
+                    + ",BGT=N'" + bgt + "'"
+                    + ",BGTADD=N'" + bgtadd + "'"
+                    + ",BGTDELET=N'" + bgtdelet + "'"
+                    + ",BGTEDIT=N'" + bgtedit + "'"
+                    + ",BGTSERCH=N'" + bgtserch + "'"
+                    + ",BGTGOZARESH=N'" + bgtgozaresh + "'"
+                    + ",BGTKHAS=N'" + bgtkhas + "'"
+                    + ",BEST=N'" + best + "'"
+                    + ",BESTADD=N'" + bestadd + "'"
+                    + ",BESTDELET=N'" + bestdelet + "'"
+                    + ",BESTEDIT=N'" + bestedit + "'"
+                    + ",BESTSERCH=N'" + bestserch + "'"
+                    + ",BESTGOZARESH=N'" + bestgozaresh + "'"
+                    + ",BESTKHAS=N'" + bestkhas + "'"
+                    + ",BESGT=N'" + besgt + "'"
+                    + ",BESGTADD=N'" + besgtadd + "'"
+                    + ",BESGTDELET=N'" + besgtdelet + "'"
+                    + ",BESGTSERCH=N'" + besgtserch + "'"
+                    + ",BESGTEDIT=N'" + besgtedit + "'"
+                    + ",BESGTGOZARESH=N'" + besgtgozaresh + "'"
+                    + ",BESGTKHAS=N'" + besgtkhas + "'"
+                    + ",PER=N'" + per + "'"
+                    + ",PERADD=N'" + peradd + "'"
+                    + ",PERDELET=N'" + perdelet + "'"
+                    + ",PEREDIT=N'" + peredit + "'"
+                    + ",PERSERCH=N'" + perserch + "'"
+                    + ",PERGOZARESH=N'" + pergozaresh + "'"
+                    + ",PERKHAS=N'" + perkhas + "'"
+                    + ",Hesabdari=N'" + hesabdari + "'"
+                    + ",Sarfahlha=N'" + sarfahlha + "'"
+                    + ",GozareshSarfaslha=N'" + gozareshSarfaslha + "'"
+                    + ",TahdidHesab=N'" + tahdidHesab + "'"
+                    + ",Asnad=N'" + asnad + "'"
+                    + ",AsnadDaryaftani=N'" + asnadDaryaftani + "'"
+                    + ",AsnadPardakhtani=N'" + asnadPardakhtani + "'"
+                    + ",AsnadDarjaryaneVosool=N'" + asnadDarjaryaneVosool + "'"
+                    + ",Serch=N'" + serch + "'"
+                    + ",Poshtibani=N'" + poshtibani + "'"
+                    + ",Tarazha=N'" + tarazha + "'"
+                    + ",Gozareshat=N'" + gozareshat + "'"
+                    + ",KHARIDVAFOROOSH=N'" + kharidvaforoosh + "'"
+                    + ",CharchobForoosh=N'" + charchobForoosh + "'"
+                    + ",Factorha=N'" + factorha + "'"
+                    + ",PishFactor=N'" + pishFactor + "'"
+                    + ",HavaleTajmiePishFactor=N'" + havaleTajmiePishFactor + "'"
+                    + ",FactorForoosh=N'" + factorForoosh + "'"
+                    + ",ListFF=N'" + listFF + "'"
+                    + ",GKBM=N'" + gkbm + "'"
+                    + ",GDBM=N'" + gdbm + "'"
+                    + ",GDBTM=N'" + gdbtm + "'"
+                    + ",GDBGK=N'" + gdbgk + "'"
+                    + ",GDFK=N'" + gdfk + "'"
+                    + ",GFV=N'" + gfv + "'"
+                    + ",GDFVBMM=N'" + gdfvbmm + "'"
+                    + ",GDFBVM=N'" + gdfbvm + "'"
+                    + ",GDVBGK=N'" + gdvbgk + "'"
+                    + ",GDVBK=N'" + gdvbk + "'"
+                    + ",GGK=N'" + ggk + "'"
+                    + ",GKHAS=N'" + gkhas + "'"
+                    + ",GSOODDEHI=N'" + gsooddehi + "'"
+                    + ",FACTORKHARID=N'" + factorkharid + "'"
+                    + ",VTDFKH=N'" + vtdfkh + "'"
+                    + ",LFKH=N'" + lfkh + "'"
+                    + ",GDKH=N'" + gdkh + "'"
+                    + ",FBF=N'" + fbf + "'"
+                    + ",GFBF=N'" + gfbf + "'"
+                    + ",FBKH=N'" + fbkh + "'"
+                    + ",GFBKH=N'" + gfbkh + "'"
+                    + ",HAVALEANBAR=N'" + havaleanbar + "'"
+                    + ",HTF=N'" + htf + "'"
+                    + ",GHTF=N'" + ghtf + "'"
+                    + ",HKHKAA=N'" + hkhkaa + "'"
+                    + ",GHKHKAA=N'" + ghkhkaa + "'"
+                    + ",SIASATFOROOSH=N'" + siasatforoosh + "'"
+                    + ",VIZITRHA=N'" + vizitrha + "'"
+                    + ",TVIZITOR=N'" + tvizitor + "'"
+                    + ",MVIZITOR=N'" + mvizitor + "'"
+                    + ",BMV=N'" + bmv + "'"
+                    + ",SEFAESHKHARID=N'" + sefaeshkharid + "'"
+                    + ",HESABDARIFOROOSH=N'" + hesabdariforoosh + "'"
+                    + ",DARYAFT=N'" + daryaft + "'"
+                    + ",PARDAKHT=N'" + pardakht + "'"
+                    + ",KHAZANE=N'" + khazane + "'"
+                    + ",TOLID=N'" + tolid + "'"
+                    + ",PAKHSH=N'" + pakhsh + "'"
+                    + ",TMASOOLPAKHSH=N'" + tmasoolpakhsh + "'"
+                    + ",LISTPAKHSH=N'" + listpakhsh + "'"
+                    + ",GLP=N'" + glp + "'"
+                    + ",ANBAR=N'" + anbar + "'"
+                    + ",VAHEDHA=N'" + vahedha + "'"
+                    + ",ANBARHA=N'" + anbarha + "'"
+                    + ",GROOHKALAI=N'" + groohkalai + "'"
+                    + ",TARIFKALA=N'" + tarifkala + "'"
+                    + ",KARTEXKALA=N'" + kartexkala + "'"
+                    + ",TABDILVAHED=N'" + tabdilvahed + "'"
+                    + ",RESIDHA=N'" + residha + "'"
+                    + ",GOZARESHRESIDHA=N'" + gozareshresidha + "'"
+                    + ",HAVALE=N'" + havale + "'"
+                    + ",GHKHK=N'" + ghkhk + "'"
+                    + ",AMVAL=N'" + amval + "'"
+                    + ",hoghoogh=N'" + hoghoogh + "'"
+                    + ",peygham=N'" + peygham + "'"
                     + ",NCHMSAFR=N'0',NCHMPAFR=N'0',NFFVTAFR=N'0',NFKHZPAFR=N'0',NFFAMTAGA=N'0'"
-                    + ",DeleteSanad=N'" + ZZZZZZ + "'"
-                    + ",EditSanad=N'" + AAAAAA + "'"
+                    + ",DeleteSanad=N'" + deleteSanad + "'"
+                    + ",EditSanad=N'" + editSanad + "'"
                     + " where CodeShakhs=N'" + int.Parse(Txt_CodeShakhs_Dastresi.Text) + "' ", conMedia);
                     // The name is bound the same way as in the insert, so whatever is in
                     // Txt_NameShakhs_Dastresi replaces the stored name on each save.
