@@ -132,11 +132,11 @@ namespace WELSATRA
 					#endregion
 					#region CodeAsnad
 					// The voucher number is one that no voucher holds (AddSanad.ShomareJadid).
-					string aa = "0";
+					string shomareSanadJadid = "0";
 						try
 						{
 							bidx.Open();
-							aa = AddSanad.ShomareJadid(bidx);
+							shomareSanadJadid = AddSanad.ShomareJadid(bidx);
 							bidx.Close();
 						}
 						catch
@@ -202,7 +202,7 @@ namespace WELSATRA
 							cmdAddYES.Parameters.AddWithValue("@Name", NameHesabForosh);
 							cmdAddYES.Parameters.AddWithValue("@Bestankari", MablaghNahaee);
 							cmdAddYES.Parameters.AddWithValue("@Data", datee);
-							cmdAddYES.Parameters.AddWithValue("@ShomareSanad", aa);
+							cmdAddYES.Parameters.AddWithValue("@ShomareSanad", shomareSanadJadid);
 							cmdAddYES.Parameters.AddWithValue("@NameShakhs", MahiatShakhs ?? "");
 							cmdAddYES.Parameters.AddWithValue("@Karbar", Namekarbar.Text);
 							cmdAddYES.Parameters.AddWithValue("@Sharh", Sharh);
@@ -228,7 +228,7 @@ namespace WELSATRA
 							cmdForosh.Parameters.AddWithValue("@Name", NameHesab);
 							cmdForosh.Parameters.AddWithValue("@Bedehi", MablaghNahaee);
 							cmdForosh.Parameters.AddWithValue("@Data", datee);
-							cmdForosh.Parameters.AddWithValue("@ShomareSanad", aa);
+							cmdForosh.Parameters.AddWithValue("@ShomareSanad", shomareSanadJadid);
 							cmdForosh.Parameters.AddWithValue("@NameShakhs", MahiatShakhs ?? "");
 							cmdForosh.Parameters.AddWithValue("@Karbar", Namekarbar.Text);
 							cmdForosh.Parameters.AddWithValue("@Sharh", Sharh);
@@ -252,7 +252,7 @@ namespace WELSATRA
 							cmdHesabodaf.Parameters.AddWithValue("@NameShakhs", MahiatShakhs ?? "");
 							cmdHesabodaf.Parameters.AddWithValue("@Bedehi", MablaghNahaee);
 							cmdHesabodaf.Parameters.AddWithValue("@Ellat", Sharh);
-							cmdHesabodaf.Parameters.AddWithValue("@ShomareSanad", aa);
+							cmdHesabodaf.Parameters.AddWithValue("@ShomareSanad", shomareSanadJadid);
 							cmdHesabodaf.Parameters.AddWithValue("@DataAdd", datee);
 							cmdHesabodaf.Parameters.AddWithValue("@Mahiat", Mahiat);
 							cmdHesabodaf.ExecuteNonQuery();
@@ -342,8 +342,7 @@ namespace WELSATRA
 							#endregion
 							#region Sanad By ALL
 
-							SqlConnection bidy = bidx;
-							bidy.Open();
+							bidx.Open();
 							SqlCommand cmdD = new SqlCommand(
 								"Insert Into Table_Asnad (Code,Name,Bedehi,Bestankari,NoeSanad,Data," +
 								"DasteSanad,Vaziat,ShomareSanad,CodeShakhs,NameShakhs,Karbar,Taeed,Sharh,Mablagh,Fish," +
@@ -351,33 +350,33 @@ namespace WELSATRA
 								"N'" + int.Parse(CodeHesabForosh) + "',@Name,@Bedehi,@Bestankari," +
 								"N'فاکتور فروش',@Data,N'فاکتورها',N'-',@ShomareSanad" +
 								",N'" + int.Parse(CodeHesab) + "',@NameShakhs,@Karbar,N'-',N'-'," +
-								"N'-',N'-',N'سند موازنه است',N'0',N'-',N'-',N'" + int.Parse(SHFActor[ii]) + "')", bidy);
+								"N'-',N'-',N'سند موازنه است',N'0',N'-',N'-',N'" + int.Parse(SHFActor[ii]) + "')", bidx);
 							cmdD.Parameters.AddWithValue("@Name", NameHesabForosh);
 							cmdD.Parameters.AddWithValue("@Bedehi", MablaghNahaee);
 							cmdD.Parameters.AddWithValue("@Bestankari", MablaghNahaee);
 							cmdD.Parameters.AddWithValue("@Data", datee);
-							cmdD.Parameters.AddWithValue("@ShomareSanad", aa);
+							cmdD.Parameters.AddWithValue("@ShomareSanad", shomareSanadJadid);
 							cmdD.Parameters.AddWithValue("@NameShakhs", MahiatShakhs ?? "");
 							cmdD.Parameters.AddWithValue("@Karbar", Namekarbar.Text);
 
 							cmdD.ExecuteNonQuery();
-							bidy.Close();
+							bidx.Close();
 							#endregion
 						}
-						catch (Exception A)
+						catch (Exception ex)
 						{
 							bidx.Close();
-							MessageBox.Show(A.ToString(), "10");
+							MessageBox.Show(ex.ToString(), "10");
 						}
 						#region CodeSanad
 						// Stores the voucher number on both the sales header and the pro-forma
 						// lines of this invoice.
 						bidx.Open();
-						SqlCommand cmdCodeSanad = new SqlCommand("UPDATE Tbl_ForoshKalaha SET ShomareSanad=N'" + int.Parse(aa) + "' WHERE ShomareFactor=N'" + int.Parse(SHFActor[ii]) + "'", bidx);
+						SqlCommand cmdCodeSanad = new SqlCommand("UPDATE Tbl_ForoshKalaha SET ShomareSanad=N'" + int.Parse(shomareSanadJadid) + "' WHERE ShomareFactor=N'" + int.Parse(SHFActor[ii]) + "'", bidx);
 						cmdCodeSanad.ExecuteNonQuery();
 						bidx.Close();
 						bidx.Open();
-						SqlCommand cmdCodeJVS = new SqlCommand("UPDATE Tbl_PishFactor SET ShomareSanad=N'" + int.Parse(aa) + "' WHERE SHfactor=N'" + int.Parse(SHFActor[ii]) + "'", bidx);
+						SqlCommand cmdCodeJVS = new SqlCommand("UPDATE Tbl_PishFactor SET ShomareSanad=N'" + int.Parse(shomareSanadJadid) + "' WHERE SHfactor=N'" + int.Parse(SHFActor[ii]) + "'", bidx);
 						cmdCodeJVS.ExecuteNonQuery();
 						bidx.Close();
 						#endregion
@@ -511,10 +510,10 @@ namespace WELSATRA
 
 						#endregion
 					}
-					catch (Exception a)
+					catch (Exception ex)
 					{
 						bidx.Close();
-						MessageBox.Show(a.ToString());
+						MessageBox.Show(ex.ToString());
 					}
 					#endregion
 
