@@ -31,36 +31,36 @@ namespace WELSATRA
             {
                 // The dialog gets the same connection settings that this form uses for its
                 // reloads, so the dialog and the refreshed grids read the same database.
-                FactorKharid q = new FactorKharid();
+                FactorKharid frm = new FactorKharid();
                 // The two checks on NoeKarbar cover every value and exclude each other, so exactly
                 // one set of credentials is copied.
                 if (NoeKarbar != "1")
                 {
-                    q.SERVER = SERVER;
-                    q.USER = USER;
-                    q.PASSWORD = PASSWORD;
-                    q.BANK = BANK;
-                    q.code = "1";
+                    frm.SERVER = SERVER;
+                    frm.USER = USER;
+                    frm.PASSWORD = PASSWORD;
+                    frm.BANK = BANK;
+                    frm.code = "1";
                     // SelectedRows[0] throws when no row is selected; control then goes to the
                     // outer catch before any dialog opens.
-                    q.ShomareFactor = GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString();
+                    frm.ShomareFactor = GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString();
                 }
                 if (NoeKarbar == "1")
                 {
-                    q.SERVER = MANAGESERVER;
-                    q.USER = MANAGEUSER;
-                    q.PASSWORD = MANAGEPASSWORD;
-                    q.BANK = MANAGEBANK;
-                    q.code = "1";
-                    q.ShomareFactor = GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString();
+                    frm.SERVER = MANAGESERVER;
+                    frm.USER = MANAGEUSER;
+                    frm.PASSWORD = MANAGEPASSWORD;
+                    frm.BANK = MANAGEBANK;
+                    frm.code = "1";
+                    frm.ShomareFactor = GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString();
                 }
-                q.karbar = Namekarbar.Text;
+                frm.karbar = Namekarbar.Text;
                 // The invoice's final amount, which its print sends as Mande, as the menu's print does.
-                q.Mande = double.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[5].Value.ToString());
+                frm.Mande = double.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[5].Value.ToString());
                 // ShowDialog blocks until the invoice window closes, so every reload below sees
                 // the changes made in it.
-                q.ShowDialog();
-                q.Dispose();
+                frm.ShowDialog();
+                frm.Dispose();
 
 
 
@@ -288,11 +288,11 @@ namespace WELSATRA
                 Gv_Anbar.Columns[6].FormatString = "{0:#,###} ";
                 Gv_Anbar.Columns[4].FormatString = "{0:#,###} ";
             }
-            catch (Exception hhe)
+            catch (Exception ex)
             {
                 if (conn != null) conn.Close();
                 // The whole exception text, stack trace included, is shown to the user.
-                MessageBox.Show(hhe.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
