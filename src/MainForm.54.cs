@@ -271,21 +271,21 @@ namespace WELSATRA
                     //انتخاب تعدادجزء برای هر سرفصل کل
                     SqlDataAdapter da = new SqlDataAdapter();
 
-                    // HH collects each heading ID from cell 1, since cell 0 holds the row number,
+                    // sarfaslIds collects each heading ID from cell 1, since cell 0 holds the row number,
                     // so that each heading can be queried again.
-                    string[] HH = new string[GV_Sarfasl.Rows.Count];
+                    string[] sarfaslIds = new string[GV_Sarfasl.Rows.Count];
                     DataTable DT2 = new DataTable();
 
                     for (int i = 0; i < GV_Sarfasl.Rows.Count; i++)
                     {
-                        HH[i] = GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
+                        sarfaslIds[i] = GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
 
                         // Each pass returns the one heading with that ID plus Tedad, the count of
                         // rows whose CODE equals that ID; for example, ID 3 with two rows having
                         // CODE 3 gives Tedad 2. Fill appends to DT2, so rows keep the grid's
                         // order, and with a closed connection Fill opens and closes it itself.
                         da = new SqlDataAdapter("select  ID,Name,(SELECT COUNT(ID) FROM Table_Sarfasl_Hesab WHERE CODE=@ID) AS Tedad, ZIERO,Bedehi ,Bedtankar ,MandeBedehi ,MandeBestankari from Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.id=@ID and PerimeryKey='1' order by ID", connection);
-                        da.SelectCommand.Parameters.AddWithValue("@ID", HH[i]);
+                        da.SelectCommand.Parameters.AddWithValue("@ID", sarfaslIds[i]);
                         connection.Close();
                         da.Fill(DT2);
                     }
