@@ -302,14 +302,14 @@ namespace WELSATRA
         /// </summary>
         private void حذفویزیتورموردنظرToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string A = "";
+            string yesNo = "";
 
             MessageBoxWarning Okn = new MessageBoxWarning();
             Okn.MATN = "آیا از حذف ویزیتور مورد نظر اطمینان دارید ؟";
             Okn.ShowDialog();
-            A = Okn.YESNO;
+            yesNo = Okn.YESNO;
 
-            if (A == "بله")
+            if (yesNo == "بله")
             {
                 try
                 {
@@ -476,14 +476,14 @@ namespace WELSATRA
         /// </summary>
         private void حذفمسئولپخشموردنظرToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string A = "";
+            string yesNo = "";
 
             MessageBoxWarning Okn = new MessageBoxWarning();
             Okn.MATN = "آیا از حذف مسئول پخش مورد نظر اطمینان دارید ؟";
             Okn.ShowDialog();
-            A = Okn.YESNO;
+            yesNo = Okn.YESNO;
 
-            if (A == "بله")
+            if (yesNo == "بله")
             {
                 try
                 {
