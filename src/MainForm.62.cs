@@ -43,16 +43,16 @@ namespace WELSATRA
             // still runs.
             try
             {
-                AddZamen Pardakht = new AddZamen();
+                AddZamen frm = new AddZamen();
                 // Both branches copy the same cells and differ only in the connection set they
                 // pass. The two conditions are complements, so exactly one branch runs.
                 if (NoeKarbar != "1")
                 {
-                    Pardakht.SERVER = SERVER;
-                    Pardakht.USER = USER;
-                    Pardakht.PASSWORD = PASSWORD;
-                    Pardakht.BANK = BANK;
-                    Pardakht.login = "1";
+                    frm.SERVER = SERVER;
+                    frm.USER = USER;
+                    frm.PASSWORD = PASSWORD;
+                    frm.BANK = BANK;
+                    frm.login = "1";
 
 
                     // Cells are read by position, so these indexes must follow the SELECT column
@@ -60,53 +60,53 @@ namespace WELSATRA
                     // ShomareShenasname, 9 Sadere, 10 TarikhTavalod, 11 Nesbat, 12 Mobile, 13
                     // Telephon, 14 AderssHome, 15 AdressJob. Reordering the query shifts every one
                     // of these.
-                    Pardakht.CODE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[3].Value);
-                    Pardakht.NAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[4].Value);
-                    Pardakht.FAMILY = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[5].Value);
-                    Pardakht.FATHERNAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[6].Value);
-                    Pardakht.CODEMELLI = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[7].Value);
-                    Pardakht.MAHALETAVALOD = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[10].Value);
-                    Pardakht.SHOMARESHENASNAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[8].Value);
-                    Pardakht.HOMEPHONE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[13].Value);
-                    Pardakht.MOBILE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[12].Value);
-                    Pardakht.ADRESSHOME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[14].Value);
-                    Pardakht.ADRESSJOB = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[15].Value);
-                    Pardakht.SADERE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[9].Value);
-                    Pardakht.NESBAT = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[11].Value);
+                    frm.CODE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[3].Value);
+                    frm.NAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[4].Value);
+                    frm.FAMILY = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[5].Value);
+                    frm.FATHERNAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[6].Value);
+                    frm.CODEMELLI = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[7].Value);
+                    frm.MAHALETAVALOD = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[10].Value);
+                    frm.SHOMARESHENASNAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[8].Value);
+                    frm.HOMEPHONE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[13].Value);
+                    frm.MOBILE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[12].Value);
+                    frm.ADRESSHOME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[14].Value);
+                    frm.ADRESSJOB = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[15].Value);
+                    frm.SADERE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[9].Value);
+                    frm.NESBAT = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[11].Value);
 
-                    Pardakht.CodeKarbar = CodeKarbar;
-                    Pardakht.Namekarbar = Namekarbar.Text;
+                    frm.CodeKarbar = CodeKarbar;
+                    frm.Namekarbar = Namekarbar.Text;
                 }
                 if (NoeKarbar == "1")
                 {
-                    Pardakht.SERVER = MANAGESERVER;
-                    Pardakht.USER = MANAGEUSER;
-                    Pardakht.PASSWORD = MANAGEPASSWORD;
-                    Pardakht.BANK = MANAGEBANK;
-                    Pardakht.login = "1";
+                    frm.SERVER = MANAGESERVER;
+                    frm.USER = MANAGEUSER;
+                    frm.PASSWORD = MANAGEPASSWORD;
+                    frm.BANK = MANAGEBANK;
+                    frm.login = "1";
 
 
-                    Pardakht.CODE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[3].Value);
-                    Pardakht.NAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[4].Value);
-                    Pardakht.FAMILY = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[5].Value);
-                    Pardakht.FATHERNAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[6].Value);
-                    Pardakht.CODEMELLI = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[7].Value);
-                    Pardakht.MAHALETAVALOD = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[10].Value);
-                    Pardakht.SHOMARESHENASNAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[8].Value);
-                    Pardakht.HOMEPHONE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[13].Value);
-                    Pardakht.MOBILE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[12].Value);
-                    Pardakht.ADRESSHOME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[14].Value);
-                    Pardakht.ADRESSJOB = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[15].Value);
-                    Pardakht.SADERE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[9].Value);
-                    Pardakht.NESBAT = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[11].Value);
+                    frm.CODE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[3].Value);
+                    frm.NAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[4].Value);
+                    frm.FAMILY = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[5].Value);
+                    frm.FATHERNAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[6].Value);
+                    frm.CODEMELLI = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[7].Value);
+                    frm.MAHALETAVALOD = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[10].Value);
+                    frm.SHOMARESHENASNAME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[8].Value);
+                    frm.HOMEPHONE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[13].Value);
+                    frm.MOBILE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[12].Value);
+                    frm.ADRESSHOME = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[14].Value);
+                    frm.ADRESSJOB = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[15].Value);
+                    frm.SADERE = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[9].Value);
+                    frm.NESBAT = Convert.ToString(GV_Tazamin.SelectedRows[0].Cells[11].Value);
 
-                    Pardakht.CodeKarbar = CodeKarbar;
-                    Pardakht.Namekarbar = Namekarbar.Text;
+                    frm.CodeKarbar = CodeKarbar;
+                    frm.Namekarbar = Namekarbar.Text;
                 }
                 // ShowDialog blocks until the dialog closes, so the reload below reads whatever
                 // the dialog left in the database.
-                Pardakht.ShowDialog();
-                Pardakht.Dispose();
+                frm.ShowDialog();
+                frm.Dispose();
             }
             catch
             { }
