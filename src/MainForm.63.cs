@@ -29,88 +29,88 @@ namespace WELSATRA
         {
             try 
             {
-                AddZamen f = new AddZamen();
+                AddZamen frm = new AddZamen();
               // NoeKarbar equal to "1" selects the MANAGE* connection settings, and any other
               // value, null included, selects the regular ones, so exactly one of the two blocks
               // runs.
               if (NoeKarbar != "1")
                 {
-                    f.SERVER = SERVER;
-                    f.USER = USER;
-                    f.PASSWORD = PASSWORD;
-                    f.BANK = BANK;
-                    f.login = "1";
+                    frm.SERVER = SERVER;
+                    frm.USER = USER;
+                    frm.PASSWORD = PASSWORD;
+                    frm.BANK = BANK;
+                    frm.login = "1";
                     // Indices follow the pending query's column order: 3 CodeZamen, 4 NameZamen, 5
                     // Family, 6 NamePedar, 7 CodeMeli, 8 ShomareShenasname, 9 Sadere, 10
                     // TarikhTavalod, 11 Nesbat, 12 Mobile, 13 Telephon, 14 AderssHome, 15
                     // AdressJob. Columns 0 to 2 are not passed. With no selected row,
                     // SelectedRows[0] throws and the empty catch skips the dialog.
-                    f.CODE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[3].Value);
-                    f.NAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[4].Value);
-                    f.FAMILY = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[5].Value);
-                    f.FATHERNAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[6].Value);
-                    f.CODEMELLI = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[7].Value);
-                    f.MAHALETAVALOD = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[10].Value);
-                    f.SHOMARESHENASNAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[8].Value);
-                    f.HOMEPHONE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[13].Value);
-                    f.MOBILE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[12].Value);
-                    f.ADRESSHOME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[14].Value);
-                    f.ADRESSJOB = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[15].Value);
-                    f.SADERE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[9].Value);
-                    f.NESBAT = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[11].Value);
+                    frm.CODE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[3].Value);
+                    frm.NAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[4].Value);
+                    frm.FAMILY = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[5].Value);
+                    frm.FATHERNAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[6].Value);
+                    frm.CODEMELLI = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[7].Value);
+                    frm.MAHALETAVALOD = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[10].Value);
+                    frm.SHOMARESHENASNAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[8].Value);
+                    frm.HOMEPHONE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[13].Value);
+                    frm.MOBILE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[12].Value);
+                    frm.ADRESSHOME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[14].Value);
+                    frm.ADRESSJOB = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[15].Value);
+                    frm.SADERE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[9].Value);
+                    frm.NESBAT = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[11].Value);
                 }
                  // Same field mapping as the block above; only the server, user, password and
                  // database come from the MANAGE* settings.
                  if (NoeKarbar == "1")
                 {
-                    f.SERVER = MANAGESERVER;
-                    f.USER = MANAGEUSER;
-                    f.PASSWORD = MANAGEPASSWORD;
-                    f.BANK = MANAGEBANK;
-                    f.login = "1";
-                    f.CODE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[3].Value);
-                    f.NAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[4].Value);
-                    f.FAMILY = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[5].Value);
-                    f.FATHERNAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[6].Value);
-                    f.CODEMELLI = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[7].Value);
-                    f.MAHALETAVALOD = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[10].Value);
-                    f.SHOMARESHENASNAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[8].Value);
-                    f.HOMEPHONE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[13].Value);
-                    f.MOBILE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[12].Value);
-                    f.ADRESSHOME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[14].Value);
-                    f.ADRESSJOB = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[15].Value);
-                    f.SADERE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[9].Value);
-                    f.NESBAT = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[11].Value);
+                    frm.SERVER = MANAGESERVER;
+                    frm.USER = MANAGEUSER;
+                    frm.PASSWORD = MANAGEPASSWORD;
+                    frm.BANK = MANAGEBANK;
+                    frm.login = "1";
+                    frm.CODE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[3].Value);
+                    frm.NAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[4].Value);
+                    frm.FAMILY = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[5].Value);
+                    frm.FATHERNAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[6].Value);
+                    frm.CODEMELLI = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[7].Value);
+                    frm.MAHALETAVALOD = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[10].Value);
+                    frm.SHOMARESHENASNAME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[8].Value);
+                    frm.HOMEPHONE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[13].Value);
+                    frm.MOBILE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[12].Value);
+                    frm.ADRESSHOME = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[14].Value);
+                    frm.ADRESSJOB = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[15].Value);
+                    frm.SADERE = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[9].Value);
+                    frm.NESBAT = Convert.ToString(GV_Tazamin2.SelectedRows[0].Cells[11].Value);
                 }
 
                 // ShowDialog blocks until the form closes, so the reload below sees any rows it
                 // saved.
-                f.ShowDialog();
+                frm.ShowDialog();
              }    catch { }
             try
             {
-                SqlConnection c = new SqlConnection();
+                SqlConnection con = new SqlConnection();
                 // The same NoeKarbar rule as above picks which database both grids are reloaded
                 // from.
                 if (NoeKarbar != "1")
                 {
-                    c = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                    con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 }
                 if (NoeKarbar == "1")
                 {
-                    c = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
+                    con = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
-                c.Open();
+                con.Open();
                 // Joins each Tbl_Tazamin row with SabtEtelaat=1 to the Tbl_EtelaatTazmin rows
                 // sharing its CodeZamen and sums their MablaghTazmin. Because the grouping
                 // includes Tbl_Tazamin.id, each guarantee row stays separate. CONVERT style 1 on
                 // MONEY gives commas and two decimals, and LEFT drops the last three characters,
                 // so a sum of 500 plus 1500 becomes "2,000.00" and then "2,000". A row with no
                 // matching detail row is left out by the inner join.
-                SqlDataAdapter da2 = new SqlDataAdapter("Select ROW_NUMBER() over(order by Tbl_Tazamin.id) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار',LEFT(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1),LEN(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1)) - 3) as 'مبلغ تضمین' From Tbl_Tazamin,Tbl_EtelaatTazmin where Tbl_Tazamin.CodeZamen=Tbl_EtelaatTazmin.CodeZamen and Tbl_Tazamin.SabtEtelaat=1 group by CodeShakhs,NameShakhs,Tbl_Tazamin.CodeZamen,NameZamen,Family,NamePedar,CodeMeli,ShomareShenasname,TarikhTavalod,Nesbat,Mobile,Telephon,AderssHome,AdressJob,Tbl_Tazamin.id,Sadere", c);
+                SqlDataAdapter da2 = new SqlDataAdapter("Select ROW_NUMBER() over(order by Tbl_Tazamin.id) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار',LEFT(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1),LEN(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1)) - 3) as 'مبلغ تضمین' From Tbl_Tazamin,Tbl_EtelaatTazmin where Tbl_Tazamin.CodeZamen=Tbl_EtelaatTazmin.CodeZamen and Tbl_Tazamin.SabtEtelaat=1 group by CodeShakhs,NameShakhs,Tbl_Tazamin.CodeZamen,NameZamen,Family,NamePedar,CodeMeli,ShomareShenasname,TarikhTavalod,Nesbat,Mobile,Telephon,AderssHome,AdressJob,Tbl_Tazamin.id,Sadere", con);
                 // Fill opens a closed connection itself and closes it again afterwards, so the
                 // adapter still runs after this Close.
-                c.Close();
+                con.Close();
                 DataTable dt2 = new DataTable();
                 da2.Fill(dt2);
                  GV_Tazamin.DataSource = dt2;
@@ -162,13 +162,13 @@ namespace WELSATRA
                 // completed grid already loaded.
                 try
                 {
-                    c.Open();
+                    con.Open();
                     // Same columns as the completed query but without the amount, giving one row
                     // per Tbl_Tazamin row whose SabtEtelaat is 0. The double-click handler reads
                     // its cells by these positions, so reordering the select list changes which
                     // values reach AddZamen.
-                    SqlDataAdapter da = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار' From Tbl_Tazamin where SabtEtelaat=0 ", c);
-                    c.Close();
+                    SqlDataAdapter da = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار' From Tbl_Tazamin where SabtEtelaat=0 ", con);
+                    con.Close();
                     DataTable dt = new DataTable();
                     da.Fill(dt);
                     this.GV_Tazamin2.DataSource = dt;
@@ -215,7 +215,7 @@ namespace WELSATRA
                 }
                 catch { }
             }
-            catch (Exception x) { MessageBox.Show(x.ToString()); }
+            catch (Exception ex) { MessageBox.Show(ex.ToString()); }
         } 
     }
 }
