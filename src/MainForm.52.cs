@@ -69,31 +69,31 @@ namespace WELSATRA
                     SqlCommand cmd = new SqlCommand("DELETE Tbl_FaktorKharid WHERE ShomareFactor=N'" + int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString()) + "'", conn);
                     cmd.ExecuteNonQuery();
                     conn.Close();
-                    // a1 receives the item count, so the identifier array below has one slot per
-                    // item row. If the invoice has no items, a1 stays 0 and the loop over
+                    // shenasaiCount receives the item count, so the identifier array below has one slot per
+                    // item row. If the invoice has no items, shenasaiCount stays 0 and the loop over
                     // identifiers does nothing.
-                    int a1 = 0, i = 0; conn.Open();
+                    int shenasaiCount = 0, i = 0; conn.Open();
                     SqlCommand cmdcount = new SqlCommand("select COUNT(CodeShenasai) from Tbl_KharidKalaha WHERE ShomareFactor=N'" + int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString()) + "' ", conn);
                     SqlDataReader myReadercount = cmdcount.ExecuteReader();
                     while (myReadercount.Read())
-                    { a1 = int.Parse(myReadercount[0].ToString()); }; conn.Close();
+                    { shenasaiCount = int.Parse(myReadercount[0].ToString()); }; conn.Close();
                     // Identifiers must be read before cmd3 deletes the Tbl_KharidKalaha rows,
                     // because they are the only link from this invoice to its Tbl_Mojoodi_Kalaha
                     // stock entries.
-                    string[] TarikhTavalod = new string[a1]; conn.Open();
+                    string[] shenasaiCodes = new string[shenasaiCount]; conn.Open();
                     SqlCommand cmd1 = new SqlCommand("select CodeShenasai from Tbl_KharidKalaha WHERE ShomareFactor=N'" + int.Parse(GV_FACTORKHARID.SelectedRows[0].Cells[2].Value.ToString()) + "' ", conn);
                     SqlDataReader myReader1 = cmd1.ExecuteReader();
                     // i advances in reader order and fills the array sized from the count query
                     // just above.
                     while (myReader1.Read())
-                    { TarikhTavalod[i] = myReader1[0].ToString(); i++; }; conn.Close();
+                    { shenasaiCodes[i] = myReader1[0].ToString(); i++; }; conn.Close();
                     // Each item's stock entries are deleted by its CodeShenasai in a separate
                     // command, with the connection reopened for every identifier.
-                    foreach (string Tarikh in TarikhTavalod)
+                    foreach (string codeShenasai in shenasaiCodes)
                     {
                         conn.Open();
                         SqlCommand cmd2 = new SqlCommand("DELETE Tbl_Mojoodi_Kalaha WHERE CodeShenasai=@CodeShenasai", conn);
-                        cmd2.Parameters.AddWithValue("@CodeShenasai", Tarikh);
+                        cmd2.Parameters.AddWithValue("@CodeShenasai", codeShenasai);
                         cmd2.ExecuteNonQuery();
                         conn.Close();
                     }
@@ -122,9 +122,9 @@ namespace WELSATRA
                     conn.Open();
                     SqlCommand cmd7 = new SqlCommand("DELETE Table_Asnad WHERE ShomareSanad =N'" + sanad + "' ", conn);
                     cmd7.ExecuteNonQuery();
-                    conn.Close(); int a3 = 0;
-                    int i2 = 0;
-                    string Sharh1 = "";
+                    conn.Close(); int sanadCount = 0;
+                    int sanadIndex = 0;
+                    string masirSarfasl = "";
                     double Bed = 0; double Best = 0;
                     // Every account in Table_Sarfasl_Hesab is zeroed, not only those this invoice
                     // touched, and balances are then rebuilt from the remaining vouchers. The
@@ -133,50 +133,50 @@ namespace WELSATRA
                     conn.Open(); SqlCommand cmd39 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=0,Bedtankar=0,BedehiSarfasl=0,BestankariSarfasl=0,MandeBestankari=0 ,MandeBedehi=0", conn);
                     cmd39.ExecuteNonQuery();
                     conn.Close(); conn.Open();
-                    // Same count-then-fill pattern as above: a3 sizes the ID array, and the
+                    // Same count-then-fill pattern as above: sanadCount sizes the ID array, and the
                     // following query keeps only column 3 (ID), even though it also selects the
                     // amounts.
                     SqlCommand cmdcount3 = new SqlCommand("select count(ID) from Tbl_AddSanad", conn);
                     SqlDataReader myReadercount3 = cmdcount3.ExecuteReader();
                     while (myReadercount3.Read())
-                    { a3 = int.Parse(myReadercount3[0].ToString()); }; conn.Close();
-                    string[] TarikhTavalod3 = new string[a3]; conn.Open();
+                    { sanadCount = int.Parse(myReadercount3[0].ToString()); }; conn.Close();
+                    string[] sanadIds = new string[sanadCount]; conn.Open();
                     SqlCommand cmd13 = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl,ID from Tbl_AddSanad ", conn);
                     SqlDataReader myReader13 = cmd13.ExecuteReader();
                     while (myReader13.Read())
                     {
-                        TarikhTavalod3[i2] = myReader13[3].ToString();
-                        i2++;
+                        sanadIds[sanadIndex] = myReader13[3].ToString();
+                        sanadIndex++;
                     }; conn.Close();
                     // For each voucher ID, the debit, the credit and the MasirSarfasl path are
                     // fetched again by ID. The path names the accounts that receive this voucher's
                     // amounts.
-                    foreach (string Sharh in TarikhTavalod3)
+                    foreach (string sanadId in sanadIds)
                     {
                         conn.Open(); SqlCommand cmd10 = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl from Tbl_AddSanad where ID=@ID  ", conn);
-                        cmd10.Parameters.AddWithValue("@ID", Sharh);
+                        cmd10.Parameters.AddWithValue("@ID", sanadId);
                         SqlDataReader myReader10 = cmd10.ExecuteReader();
                         while (myReader10.Read())
                         {
-                            Bed = double.Parse(myReader10[0].ToString()); Best = double.Parse(myReader10[1].ToString()); Sharh1 = myReader10[2].ToString();
+                            Bed = double.Parse(myReader10[0].ToString()); Best = double.Parse(myReader10[1].ToString()); masirSarfasl = myReader10[2].ToString();
                         }; conn.Close();
                         // Splitting on runs of non-digits yields the numeric account IDs in the
                         // path. For example, "3/15/42" gives "3", "15" and "42", so the same debit
                         // and credit are added to accounts 3, 15 and 42. A leading separator
                         // produces an empty first element, which the IsNullOrEmpty test skips.
-                        string[] words = Regex.Split(Sharh1, @"\D+");
+                        string[] words = Regex.Split(masirSarfasl, @"\D+");
                         foreach (string word in words)
                         {
                             if (!string.IsNullOrEmpty(word))
                             {
-                                int mystringg = Int32.Parse(word);
+                                int sarfaslId = Int32.Parse(word);
                                 // One batch adds Bed to Bedehi and BedehiSarfasl and adds Best to
                                 // Bedtankar and BestankariSarfasl for this account, then
                                 // recomputes the balance columns across the whole table. For
                                 // example, Bedehi 500 and Bedtankar 200 set MandeBedehi to 300 and
                                 // MandeBestankari to 0. Equal sides
                                 // leave both balances at 0.
-                                conn.Open(); SqlCommand cmdsardasl = new SqlCommand(@"Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bed.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + Best.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + Bed.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + Best.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + mystringg + @" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", conn);
+                                conn.Open(); SqlCommand cmdsardasl = new SqlCommand(@"Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bed.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + Best.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + Bed.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + Best.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + sarfaslId + @" update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", conn);
                                 cmdsardasl.ExecuteNonQuery(); conn.Close();
                             }
                         }
