@@ -56,7 +56,7 @@ namespace WELSATRA
 				{
 					BSconnection = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
 				}
-				int Nrial = 0;
+				int tedadListePakhsh = 0;
 				BSconnection.Open();
 				// Counts the list-check rows for the selected invoice number whose ListePakhsh is
 				// above zero. The cell text goes through int.Parse first, so a non-numeric invoice
@@ -67,17 +67,17 @@ namespace WELSATRA
 				{
 
 
-					Nrial = int.Parse(myReader23[0].ToString());
+					tedadListePakhsh = int.Parse(myReader23[0].ToString());
 				}
 				BSconnection.Close();
 
 				// An invoice already placed on a distribution list is refused before the
 				// confirmation dialog appears, so the database is still untouched when the handler
 				// returns.
-				if (Nrial > 0)
+				if (tedadListePakhsh > 0)
 				{ System.Windows.Forms.MessageBox.Show("این فاکتور در یک لیست پخش ثبت شده و نمیتوان آن را حذف نمود"); return; }
 
-				string Result = "";
+				string yesNo = "";
 
 				// MessageBoxWarning is shown modally and its YESNO property then holds the reply
 				// text; only the exact string بله enters the deletion block, and any other reply
@@ -86,9 +86,9 @@ namespace WELSATRA
 				MessageBoxWarning frm = new MessageBoxWarning();
 				frm.MATN = "آیا از حذف فاکتور مورد نظر اطمینان دارید ؟";
 				frm.ShowDialog();
-				Result = frm.YESNO;
+				yesNo = frm.YESNO;
 
-				if (Result == "بله")
+				if (yesNo == "بله")
 				{
 					int NKala = 0, i = 0;
 					BSconnection.Open();
@@ -166,9 +166,9 @@ namespace WELSATRA
 					cmd4.ExecuteNonQuery();
 					BSconnection.Close();
 
-					long bedehi = 0, Vaziat = 0;
+					long listePakhsh = 0, mablagh = 0;
 					BSconnection.Open();
-					// Reads ListePakhsh into bedehi and Mablagh into Vaziat for the invoice's
+					// Reads ListePakhsh into listePakhsh and Mablagh into mablagh for the invoice's
 					// list-check row. If several rows match, the last one read wins, and with none
 					// both stay 0. int.Parse throws on a Mablagh that is not a whole number within
 					// int range.
@@ -180,16 +180,16 @@ namespace WELSATRA
 					{
 
 
-						bedehi = int.Parse(myReader22[0].ToString());
-						Vaziat = int.Parse(myReader22[1].ToString());
+						listePakhsh = int.Parse(myReader22[0].ToString());
+						mablagh = int.Parse(myReader22[1].ToString());
 					}
 					BSconnection.Close();
 					BSconnection.Open();
-					// Invoices with a positive ListePakhsh were turned away above, so bedehi is
+					// Invoices with a positive ListePakhsh were turned away above, so listePakhsh is
 					// zero or below here. This statement sets TedadFactor to 1 and MablaghKolList
 					// to the invoice's Mablagh on the Tbl_ListPakhsh row with that list number, if
 					// such a row exists.
-					SqlCommand cmd21 = new SqlCommand("update Tbl_ListPakhsh set TedadFactor=1,MablaghKolList=N'" + Vaziat + "' WHERE ShomareList=N'" + bedehi + "'", BSconnection);
+					SqlCommand cmd21 = new SqlCommand("update Tbl_ListPakhsh set TedadFactor=1,MablaghKolList=N'" + mablagh + "' WHERE ShomareList=N'" + listePakhsh + "'", BSconnection);
 					cmd21.ExecuteNonQuery();
 					BSconnection.Close();
 					BSconnection.Open();
@@ -222,9 +222,9 @@ namespace WELSATRA
 					cmd14.ExecuteNonQuery();
 					BSconnection.Close();
 
-					int NN = 0, jj = 0;
-					string TT = "";
-					double Bstan = 0, Bdehkar = 0;
+					int sanadCount = 0, jj = 0;
+					string masirSarfasl = "";
+					double bedehi = 0, bestankari = 0;
 
 					BSconnection.Open();
 					// Starts the balance rebuild by clearing every sum and remaining balance on
@@ -234,45 +234,45 @@ namespace WELSATRA
 					cmdr3.ExecuteNonQuery();
 					BSconnection.Close();
 					BSconnection.Open();
-					// NN sizes CodeM, which the following query fills with every Tbl_AddSanad ID;
+					// sanadCount sizes sanadIds, which the following query fills with every Tbl_AddSanad ID;
 					// of the columns that query selects, only ID is read.
 					SqlCommand cmd20 = new SqlCommand("select count(ID) from Tbl_AddSanad", BSconnection);
 					IDataReader myReader20 = cmd20.ExecuteReader();
 					while (myReader20.Read())
 					{
-						NN = int.Parse(myReader20[0].ToString());
+						sanadCount = int.Parse(myReader20[0].ToString());
 					}
 					BSconnection.Close();
-					string[] CodeM = new string[NN];
+					string[] sanadIds = new string[sanadCount];
 					BSconnection.Open();
 					SqlCommand cmd13n = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl,ID from Tbl_AddSanad ", BSconnection);
 					IDataReader myReader13n = cmd13n.ExecuteReader();
 					while (myReader13n.Read())
 					{
-						CodeM[jj] = myReader13n[3].ToString();
+						sanadIds[jj] = myReader13n[3].ToString();
 						jj++;
 					}
 					BSconnection.Close();
 
 
-					// For each ID the row is read again to get Bedehi into Bstan, Bestankari into
-					// Bdehkar and MasirSarfasl into TT. double.Parse throws if either amount reads
+					// For each ID the row is read again to get Bedehi into bedehi, Bestankari into
+					// bestankari and MasirSarfasl into masirSarfasl. double.Parse throws if either amount reads
 					// as empty text. If no row matches, the three values keep those left from the
 					// previous ID.
-					foreach (string CodeM1 in CodeM)
+					foreach (string sanadId in sanadIds)
 					{
 
 						BSconnection.Open();
 						SqlCommand cmd12 = new SqlCommand("select Bedehi,Bestankari,MasirSarfasl from Tbl_AddSanad where ID=@ID  ", BSconnection);
-						cmd12.Parameters.AddWithValue("@ID", CodeM1 ?? "");
+						cmd12.Parameters.AddWithValue("@ID", sanadId ?? "");
 						IDataReader myReader12 = cmd12.ExecuteReader();
 						while (myReader12.Read())
 						{
-							Bstan = double.Parse(myReader12[0].ToString());
-							Bdehkar = double.Parse(myReader12[1].ToString());
+							bedehi = double.Parse(myReader12[0].ToString());
+							bestankari = double.Parse(myReader12[1].ToString());
 
 
-							TT = myReader12[2].ToString();
+							masirSarfasl = myReader12[2].ToString();
 
 						}
 						BSconnection.Close();
@@ -280,7 +280,7 @@ namespace WELSATRA
 						// splitting on runs of non-digits yields them. Example: "/4/17/230" splits
 						// into "", "4", "17" and "230"; the empty piece from the leading separator
 						// is skipped, and accounts 4, 17 and 230 each receive the row's amounts.
-						string[] changeCodekol = Regex.Split(TT, @"\D+");
+						string[] changeCodekol = Regex.Split(masirSarfasl, @"\D+");
 						foreach (string value in changeCodekol)
 						{
 							if (!string.IsNullOrEmpty(value))
@@ -288,13 +288,13 @@ namespace WELSATRA
 								int IdSarfasl = int.Parse(value);
 
 								BSconnection.Open();
-								// Adds Bstan to Bedehi and BedehiSarfasl, and Bdehkar to Bedtankar
+								// Adds bedehi to Bedehi and BedehiSarfasl, and bestankari to Bedtankar
 								// and BestankariSarfasl, on account IdSarfasl only. The two
 								// statements that follow in the same batch run over every row and
 								// set MandeBestankari or MandeBedehi wherever the matching
 								// difference is positive. Example: Bedtankar 900 and Bedehi 400
 								// give MandeBestankari 500 and MandeBedehi 0.
-								SqlCommand cmd15 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + Bstan.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + Bdehkar.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + Bstan.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + Bdehkar.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + IdSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", BSconnection);
+								SqlCommand cmd15 = new SqlCommand("Update Table_Sarfasl_Hesab SET Bedehi=N'" + bedehi.ToString(CultureInfo.InvariantCulture) + "'+Bedehi,Bedtankar=N'" + bestankari.ToString(CultureInfo.InvariantCulture) + "'+Bedtankar,BedehiSarfasl=N'" + bedehi.ToString(CultureInfo.InvariantCulture) + "'+BedehiSarfasl,BestankariSarfasl=N'" + bestankari.ToString(CultureInfo.InvariantCulture) + "'+BestankariSarfasl where ID=" + IdSarfasl + " update Table_Sarfasl_Hesab set MandeBestankari=Bedtankar-Bedehi,MandeBedehi=0 where Bedtankar-Bedehi>0 update Table_Sarfasl_Hesab set MandeBedehi=Bedehi-Bedtankar,MandeBestankari=0 where Bedehi-Bedtankar>0", BSconnection);
 								cmd15.ExecuteNonQuery();
 								BSconnection.Close();
 							}
@@ -454,10 +454,10 @@ namespace WELSATRA
 
 							BSconnection.Close();
 							BSconnection.Open();
-							long Mghdl32 = 0;
+							long mablaghHavale = 0;
 							// Tbl_PishFactor.CodeAnbar is compared with the warehouse code. SUM
 							// over no rows returns NULL, which reads as an empty string; that case
-							// and a result of 0 both leave Mghdl32 at 0. Convert.ToInt64 throws on
+							// and a result of 0 both leave mablaghHavale at 0. Convert.ToInt64 throws on
 							// a fractional sum.
 							SqlCommand cmdr2 = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeAnbar=@NameAnbar ", BSconnection);
 							cmdr2.Parameters.AddWithValue("@NameAnbar", CodeAnbarr2.ToString());
@@ -467,7 +467,7 @@ namespace WELSATRA
 
 								if (myReaderr2[0].ToString() != "0" && myReaderr2[0].ToString() != "")
 								{
-									Mghdl32 = Convert.ToInt64(myReaderr2[0].ToString());
+									mablaghHavale = Convert.ToInt64(myReaderr2[0].ToString());
 								}
 
 							}
@@ -489,8 +489,8 @@ namespace WELSATRA
 							BSconnection.Close();
 
 							BSconnection.Open();
-							int TedadH = 0;
-							// TedadH is the number of distinct invoices that still have lines in
+							int tedadHavale = 0;
+							// tedadHavale is the number of distinct invoices that still have lines in
 							// this warehouse. Together with the amount above, it overwrites the
 							// sales-invoice row of Tbl_GozareshAnbar for this warehouse name.
 							SqlCommand cmdr12 = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where CodeAnbar=@NameAnbar ", BSconnection);
@@ -499,7 +499,7 @@ namespace WELSATRA
 							while (myReaderr12.Read())
 							{
 
-								TedadH = int.Parse(myReaderr12[0].ToString());
+								tedadHavale = int.Parse(myReaderr12[0].ToString());
 
 							}
 							BSconnection.Close();
@@ -507,17 +507,17 @@ namespace WELSATRA
 
 
 
-							SqlCommand cmdr13 = new SqlCommand("UPDATE Tbl_GozareshAnbar SET TedadHavale=N'" + TedadH + "',MablaghHavale=N'" + Mghdl32 + "' WHERE Noe=N'فاکتور فروش' AND NameAnbar=@NameAnbar ", BSconnection);
+							SqlCommand cmdr13 = new SqlCommand("UPDATE Tbl_GozareshAnbar SET TedadHavale=N'" + tedadHavale + "',MablaghHavale=N'" + mablaghHavale + "' WHERE Noe=N'فاکتور فروش' AND NameAnbar=@NameAnbar ", BSconnection);
 							cmdr13.Parameters.AddWithValue("@NameAnbar", AnbarrG1 ?? "");
 							cmdr13.ExecuteNonQuery();
 							BSconnection.Close();
 
 
-							int Tedadh4 = 0;
+							int tedadHavaleAnbar = 0;
 							BSconnection.Open();
 
 							// Repeats the distinct-invoice count, this time for Tbl_Anbar. With
-							// GROUP BY, a warehouse that has no lines returns no row, so Tedadh4
+							// GROUP BY, a warehouse that has no lines returns no row, so tedadHavaleAnbar
 							// stays 0.
 							SqlCommand cmdr15 = new SqlCommand("SELECT COUNT(distinct SHfactor)AS CodeAnbar FROM Tbl_PishFactor where CodeAnbar=@NameAnbar GROUP BY CodeAnbar ", BSconnection);
 							cmdr15.Parameters.AddWithValue("@NameAnbar", CodeAnbarr2.ToString());
@@ -525,14 +525,14 @@ namespace WELSATRA
 							while (myReaderr15.Read())
 							{
 
-								Tedadh4 = int.Parse(myReaderr15[0].ToString());
+								tedadHavaleAnbar = int.Parse(myReaderr15[0].ToString());
 							}
 							BSconnection.Close();
 
-							long outputo2 = 0;
+							long mablaghAnbar = 0;
 							BSconnection.Open();
-							// outputo2 sums moutput over the warehouse's stock rows, with NULL or
-							// 0 left as 0. It is written together with Tedadh4 into the
+							// mablaghAnbar sums moutput over the warehouse's stock rows, with NULL or
+							// 0 left as 0. It is written together with tedadHavaleAnbar into the
 							// warehouse's own Tbl_Anbar row.
 							SqlCommand cmdo2 = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeAnbar=N'" + CodeAnbarr2 + "'  ", BSconnection);
 							IDataReader myReadero2 = cmdo2.ExecuteReader();
@@ -540,14 +540,14 @@ namespace WELSATRA
 							{
 								if (myReadero2[0].ToString() != "" && myReadero2[0].ToString() != "0")
 								{
-									outputo2 = Convert.ToInt64(myReadero2[0].ToString());
+									mablaghAnbar = Convert.ToInt64(myReadero2[0].ToString());
 								}
 							}
 							BSconnection.Close();
 							BSconnection.Open();
 
 
-							SqlCommand cmdr132 = new SqlCommand("UPDATE Tbl_Anbar SET TedadHavale=N'" + Tedadh4 + "',MablaghHavale=N'" + outputo2 + "' WHERE  CodeAnbar=N'" + CodeAnbarr2 + "' ", BSconnection);
+							SqlCommand cmdr132 = new SqlCommand("UPDATE Tbl_Anbar SET TedadHavale=N'" + tedadHavaleAnbar + "',MablaghHavale=N'" + mablaghAnbar + "' WHERE  CodeAnbar=N'" + CodeAnbarr2 + "' ", BSconnection);
 							cmdr132.ExecuteNonQuery();
 							BSconnection.Close();
 
@@ -586,10 +586,10 @@ namespace WELSATRA
 
 							foreach (string KalaGro in KalaGrooh2)
 							{
-								long outputo22 = 0;
+								long mablaghGroup = 0;
 								BSconnection.Open();
 								// Each group code must parse as an int because it is embedded as a
-								// number. outputo22 sums moutput over the group's stock rows,
+								// number. mablaghGroup sums moutput over the group's stock rows,
 								// which Tbl_Mojoodi_Kalaha keys by the numeric code.
 								SqlCommand cmdo = new SqlCommand("SELECT sum(moutput) FROM Tbl_Mojoodi_Kalaha where CodeGrohKala=N'" + int.Parse(KalaGro) + "'  ", BSconnection);
 								IDataReader myReadero = cmdo.ExecuteReader();
@@ -597,7 +597,7 @@ namespace WELSATRA
 								{
 									if (myReadero[0].ToString() != "0" && myReadero[0].ToString() != "")
 									{
-										outputo22 = Convert.ToInt64(myReadero[0].ToString());
+										mablaghGroup = Convert.ToInt64(myReadero[0].ToString());
 									}
 								}
 								BSconnection.Close();
@@ -671,7 +671,7 @@ namespace WELSATRA
 								BSconnection.Open();
 								// Writes that count and the stock-output sum onto the group's
 								// Tbl_KalaGroup row, keyed by its numeric code.
-								SqlCommand cmdr1322 = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadHavale=N'" + CodeKala4 + "',MablaghHavale=N'" + outputo22 + "' WHERE  CodeGroup=N'" + int.Parse(KalaGro) + "' ", BSconnection);
+								SqlCommand cmdr1322 = new SqlCommand("UPDATE Tbl_KalaGroup SET TedadHavale=N'" + CodeKala4 + "',MablaghHavale=N'" + mablaghGroup + "' WHERE  CodeGroup=N'" + int.Parse(KalaGro) + "' ", BSconnection);
 								cmdr1322.ExecuteNonQuery();
 								BSconnection.Close();
 							}
@@ -724,7 +724,7 @@ namespace WELSATRA
 						string CodeGroupForoosh = Convert.ToString(cmdCodeGroupForoosh.ExecuteScalar());
 						BSconnection.Close();
 						BSconnection.Open();
-						long Mghdl32 = 0;
+						long mablaghHavale = 0;
 						SqlCommand cmdr211 = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where CodeGrohKala=@NameGroup ", BSconnection);
 						cmdr211.Parameters.AddWithValue("@NameGroup", CodeGroupForoosh);
 						IDataReader myReaderr211 = cmdr211.ExecuteReader();
@@ -733,13 +733,13 @@ namespace WELSATRA
 
 							if (myReaderr211[0].ToString() != "0" && myReaderr211[0].ToString() != "")
 							{
-								Mghdl32 = Convert.ToInt64(myReaderr211[0].ToString());
+								mablaghHavale = Convert.ToInt64(myReaderr211[0].ToString());
 							}
 
 						}
 						BSconnection.Close();
 
-						int TedadH = 0;
+						int tedadHavale = 0;
 						BSconnection.Open();
 						SqlCommand cmdr12 = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where CodeGrohKala=@NameGroup ", BSconnection);
 						cmdr12.Parameters.AddWithValue("@NameGroup", CodeGroupForoosh);
@@ -747,7 +747,7 @@ namespace WELSATRA
 						while (myReaderr12.Read())
 						{
 
-							TedadH = int.Parse(myReaderr12[0].ToString());
+							tedadHavale = int.Parse(myReaderr12[0].ToString());
 
 						}
 						BSconnection.Close();
@@ -758,7 +758,7 @@ namespace WELSATRA
 						// Overwrites only the sales-invoice row of the matching group. The amount
 						// here is the net sales sum, whereas Tbl_KalaGroup above received the
 						// moutput sum.
-						SqlCommand cmdr133 = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadHavale=N'" + TedadH + "',MablaghHavale=N'" + Mghdl32 + "' WHERE Noe=N'فاکتور فروش' AND NameGroupKala=@NameGroup ", BSconnection);
+						SqlCommand cmdr133 = new SqlCommand("UPDATE Tbl_GozareshGroupKala SET TedadHavale=N'" + tedadHavale + "',MablaghHavale=N'" + mablaghHavale + "' WHERE Noe=N'فاکتور فروش' AND NameGroupKala=@NameGroup ", BSconnection);
 						cmdr133.Parameters.AddWithValue("@NameGroup", KalaGro ?? "");
 						cmdr133.ExecuteNonQuery();
 						BSconnection.Close();
@@ -804,7 +804,7 @@ namespace WELSATRA
 					{
 
 						BSconnection.Open();
-						long Mghdl32 = 0;
+						long mablaghHavale = 0;
 						SqlCommand cmdr211 = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where NameKala=@NameKala ", BSconnection);
 						cmdr211.Parameters.AddWithValue("@NameKala", KalaGro ?? "");
 						IDataReader myReaderr211 = cmdr211.ExecuteReader();
@@ -813,13 +813,13 @@ namespace WELSATRA
 
 							if (myReaderr211[0].ToString() != "0" && myReaderr211[0].ToString() != "")
 							{
-								Mghdl32 = Convert.ToInt64(myReaderr211[0].ToString());
+								mablaghHavale = Convert.ToInt64(myReaderr211[0].ToString());
 							}
 
 						}
 						BSconnection.Close();
 
-						int TedadH = 0;
+						int tedadHavale = 0;
 						BSconnection.Open();
 						SqlCommand cmdr12 = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where NameKala=@NameKala ", BSconnection);
 						cmdr12.Parameters.AddWithValue("@NameKala", KalaGro ?? "");
@@ -827,7 +827,7 @@ namespace WELSATRA
 						while (myReaderr12.Read())
 						{
 
-							TedadH = int.Parse(myReaderr12[0].ToString());
+							tedadHavale = int.Parse(myReaderr12[0].ToString());
 
 						}
 						BSconnection.Close();
@@ -838,7 +838,7 @@ namespace WELSATRA
 						// A product name listed twice in Tbl_TarifKala is processed twice with the
 						// same result, and every row with that name gets the same count and
 						// amount.
-						SqlCommand cmdr133 = new SqlCommand("UPDATE Tbl_TarifKala SET TedadHavale=N'" + TedadH + "',MablaghHavale=N'" + Mghdl32 + "' WHERE NameKala=@NameKala ", BSconnection);
+						SqlCommand cmdr133 = new SqlCommand("UPDATE Tbl_TarifKala SET TedadHavale=N'" + tedadHavale + "',MablaghHavale=N'" + mablaghHavale + "' WHERE NameKala=@NameKala ", BSconnection);
 						cmdr133.Parameters.AddWithValue("@NameKala", KalaGro ?? "");
 						cmdr133.ExecuteNonQuery();
 						BSconnection.Close();
@@ -880,7 +880,7 @@ namespace WELSATRA
 					{
 
 						BSconnection.Open();
-						long Mghdl32 = 0;
+						long mablaghHavale = 0;
 						SqlCommand cmdr211 = new SqlCommand("select sum(MablaghKhalesForoosh) from Tbl_PishFactor where NameKala=@NameKala ", BSconnection);
 						cmdr211.Parameters.AddWithValue("@NameKala", KalaGro ?? "");
 						IDataReader myReaderr211 = cmdr211.ExecuteReader();
@@ -889,13 +889,13 @@ namespace WELSATRA
 
 							if (myReaderr211[0].ToString() != "0" && myReaderr211[0].ToString() != "")
 							{
-								Mghdl32 = Convert.ToInt64(myReaderr211[0].ToString());
+								mablaghHavale = Convert.ToInt64(myReaderr211[0].ToString());
 							}
 
 						}
 						BSconnection.Close();
 
-						int TedadH = 0;
+						int tedadHavale = 0;
 						BSconnection.Open();
 						SqlCommand cmdr12 = new SqlCommand("select count(DISTINCT SHfactor) from Tbl_PishFactor where NameKala=@NameKala ", BSconnection);
 						cmdr12.Parameters.AddWithValue("@NameKala", KalaGro ?? "");
@@ -903,7 +903,7 @@ namespace WELSATRA
 						while (myReaderr12.Read())
 						{
 
-							TedadH = int.Parse(myReaderr12[0].ToString());
+							tedadHavale = int.Parse(myReaderr12[0].ToString());
 
 						}
 						BSconnection.Close();
@@ -911,7 +911,7 @@ namespace WELSATRA
 
 
 
-						SqlCommand cmdr1333 = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadHavale=N'" + TedadH + "',MablaghHavale=N'" + Mghdl32 + "' WHERE Noe=N'فاکتور فروش' AND NameKala=@NameKala ", BSconnection);
+						SqlCommand cmdr1333 = new SqlCommand("UPDATE Tbl_GozareshKalaha SET TedadHavale=N'" + tedadHavale + "',MablaghHavale=N'" + mablaghHavale + "' WHERE Noe=N'فاکتور فروش' AND NameKala=@NameKala ", BSconnection);
 						cmdr1333.Parameters.AddWithValue("@NameKala", KalaGro ?? "");
 						cmdr1333.ExecuteNonQuery();
 						BSconnection.Close();
@@ -1086,9 +1086,9 @@ namespace WELSATRA
 					// culture's separator.
 					for (int n = 0; n < GV_Bedehkaran.RowCount; n++)
 					{
-						string Rcount = GV_Bedehkaran.Rows[n].Cells[6].Value.ToString();
-						Rcount = Rcount.Replace(",", "");
-						MablaghBedo = (long)(MablaghBedo + (string.IsNullOrWhiteSpace(Rcount) ? 0 : long.Parse(Rcount)));
+						string Mablagh = GV_Bedehkaran.Rows[n].Cells[6].Value.ToString();
+						Mablagh = Mablagh.Replace(",", "");
+						MablaghBedo = MablaghBedo + (string.IsNullOrWhiteSpace(Mablagh) ? 0 : long.Parse(Mablagh));
 
 					}
 					radLabel233.Text = MablaghBedo.ToString("N0");
@@ -1098,9 +1098,9 @@ namespace WELSATRA
 					// Computes the same sum over G_7's rows and writes it to radLabel237.
 					for (int n = 0; n < G_7.RowCount; n++)
 					{
-						string Rcount = G_7.Rows[n].Cells[6].Value.ToString();
-						Rcount = Rcount.Replace(",", "");
-						MablaghBedo2 = (long)(MablaghBedo2 + (string.IsNullOrWhiteSpace(Rcount) ? 0 : long.Parse(Rcount)));
+						string Mablagh = G_7.Rows[n].Cells[6].Value.ToString();
+						Mablagh = Mablagh.Replace(",", "");
+						MablaghBedo2 = MablaghBedo2 + (string.IsNullOrWhiteSpace(Mablagh) ? 0 : long.Parse(Mablagh));
 
 					}
 					radLabel237.Text = MablaghBedo2.ToString("N0");
