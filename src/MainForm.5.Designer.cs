@@ -1,6 +1,0 @@
-namespace WELSATRA
-{
-    partial class MainForm
-    {
-    }
-}
