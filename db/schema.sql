@@ -192,7 +192,7 @@ CREATE TABLE IF NOT EXISTS Tbl_PishFactor (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   SHfactor NVARCHAR(50), CodeShakhs NVARCHAR(50)
 );
--- The pro-forma list that MainForm.24's delete removes a pro-forma from and shows again.
+-- The pro-forma list that MainForm.PishFactorNamayeshHazf's delete removes a pro-forma from and shows again.
 CREATE TABLE IF NOT EXISTS Tbl_Pfactor (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   Data NVARCHAR(20), ShomarePishFactor NVARCHAR(50), NameMoshtari NVARCHAR(200), NameVizitor NVARCHAR(200),
@@ -212,7 +212,7 @@ CREATE TABLE IF NOT EXISTS Tbl_AkhzMojavezSefareshat (
   NiazBeAkhz NVARCHAR(50), CodeShakhsBazargani NVARCHAR(50), NameShakhsBazargani NVARCHAR(200),
   CodeShakhsMali NVARCHAR(50), NameShakhsMali NVARCHAR(200)
 );
--- Warehouse page (Form.MainPage.cs): receipt and dispatch totals per warehouse and per goods group.
+-- Warehouse page (MainForm.Anbar.cs): receipt and dispatch totals per warehouse and per goods group.
 ALTER TABLE Tbl_Anbar ADD COLUMN IF NOT EXISTS TedadResid BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghResid BIGINT DEFAULT 0,
   ADD COLUMN IF NOT EXISTS TedadHavale BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghHavale BIGINT DEFAULT 0,
   ADD COLUMN IF NOT EXISTS MandeAnbar BIGINT DEFAULT 0;
@@ -220,7 +220,7 @@ ALTER TABLE Tbl_KalaGroup ADD COLUMN IF NOT EXISTS TedadResid BIGINT DEFAULT 0, 
   ADD COLUMN IF NOT EXISTS TedadHavale BIGINT DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghHavale BIGINT DEFAULT 0,
   ADD COLUMN IF NOT EXISTS Mande BIGINT DEFAULT 0;
 
--- Packaging conversion (MainForm.59.cs, ShowKala): the goods definitions with their packaging type and
+-- Packaging conversion (MainForm.AshkhasBastebandi.cs, ShowKala): the goods definitions with their packaging type and
 -- the count of each level in the one above; a stock lot is keyed by CodeShenasai.
 CREATE TABLE IF NOT EXISTS Tbl_TarifKala (
   ID INT AUTO_INCREMENT PRIMARY KEY,
@@ -228,7 +228,7 @@ CREATE TABLE IF NOT EXISTS Tbl_TarifKala (
   karton INT DEFAULT 0, baste INT DEFAULT 0, tedad INT DEFAULT 0
 );
 ALTER TABLE Tbl_Mojoodi_Kalaha ADD COLUMN IF NOT EXISTS CodeShenasai NVARCHAR(50);
--- Automatic-posting accounts (MainForm.86): one fixed row an ID, picked by its heading and only
+-- Automatic-posting accounts (MainForm.HesabAshkhas): one fixed row an ID, picked by its heading and only
 -- ever updated; receipt, transfer (ValuCode 1, 2) and document types (ValuCode 3); internal messages.
 CREATE TABLE IF NOT EXISTS Tbl_CodeAsande_Hesabdari (
   ID INT PRIMARY KEY,
@@ -250,7 +250,7 @@ CREATE TABLE IF NOT EXISTS Table_Message (
   EndData NVARCHAR(50), EndTime NVARCHAR(50), OK NVARCHAR(50), NameFerestande NVARCHAR(200),
   CodeFerestande NVARCHAR(50), SEMAT NVARCHAR(200), Sefaresh NVARCHAR(50)
 );
--- Transfer notes found by goods name or date range (MainForm_.cs), the invoices of a distribution
+-- Transfer notes found by goods name or date range (MainForm.NoeResidHavaleHesab.cs), the invoices of a distribution
 -- list, and the bank accounts with the ledger account each is joined to (TarifeBank).
 ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS NameKala NVARCHAR(200), ADD COLUMN IF NOT EXISTS DataAdd NVARCHAR(50),
   ADD COLUMN IF NOT EXISTS ShomareHavale NVARCHAR(50), ADD COLUMN IF NOT EXISTS NoeFactor NVARCHAR(200),
@@ -268,19 +268,19 @@ CREATE TABLE IF NOT EXISTS Tbl_Bank (
 
 -- Goods definitions (AddKala: warehouse, group, packaging counts, pricing method), the tables whose
 -- rows keep a goods item from being deleted (purchases, pre-invoices, returns), its report rows,
--- and the tax settings (MainForm.9.Designer).
+-- and the tax settings (MainForm.NoeResidHavaleMaliat).
 ALTER TABLE Tbl_TarifKala ADD COLUMN IF NOT EXISTS NameAnbar NVARCHAR(200), ADD COLUMN IF NOT EXISTS NameGorohKala NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS palet INT DEFAULT 0, ADD COLUMN IF NOT EXISTS tedadkol INT DEFAULT 0,
   ADD COLUMN IF NOT EXISTS CodeAnbar NVARCHAR(50), ADD COLUMN IF NOT EXISTS CodeGrohKala NVARCHAR(50),
   ADD COLUMN IF NOT EXISTS RaveshGheimatGozari NVARCHAR(50);
--- The goods a sales restriction's code looks up (MainForm.38): the goods definitions.
+-- The goods a sales restriction's code looks up (MainForm.TahdidForoosh): the goods definitions.
 CREATE OR REPLACE VIEW Tbl_Kalaha AS SELECT CodeKala, NameKala, CodeGrohKala, CodeAnbar FROM Tbl_TarifKala;
 CREATE TABLE IF NOT EXISTS Tbl_KharidKalaha (ID INT AUTO_INCREMENT PRIMARY KEY, CodeKala NVARCHAR(50));
 CREATE TABLE IF NOT EXISTS Tbl_BargashtAzFroosh (ID INT AUTO_INCREMENT PRIMARY KEY, CodeKala NVARCHAR(50));
 CREATE TABLE IF NOT EXISTS Tbl_BargashtAzKharid (ID INT AUTO_INCREMENT PRIMARY KEY, CodeKala NVARCHAR(50));
 CREATE TABLE IF NOT EXISTS Tbl_GozareshKalaha (ID INT AUTO_INCREMENT PRIMARY KEY, CodeKala NVARCHAR(50));
 ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS CodeKala NVARCHAR(50);
--- Stock (MainForm.15-19, 29, 72, 73, Resid, AddAnbar, AddGroupKala): goods receipts are Tbl_KharidKalaha
+-- Stock (MainForm.AnbarEzafeHazf, MainForm.AnbarVirayeshGroupKala, MainForm.GroupKalaVaKala, MainForm.MojoodiFilterResid, MainForm.ResidFilterHavaleJadid, MainForm.HavaleHazf, MainForm.ResidHazf, MainForm.ResidHavaleSerch, Resid, AddAnbar, AddGroupKala): goods receipts are Tbl_KharidKalaha
 -- lines with a receipt number (ShomareResid, 0 on a purchase line), dispatch notes Tbl_PishFactor lines
 -- with a dispatch number (ShomareHavale); both keep the warehouse's and the group's names in CodeAnbar
 -- and CodeGrohKala, and move a stock lot (Tbl_Mojoodi_Kalaha, keyed by CodeShenasai; Mojoodi its
@@ -421,7 +421,7 @@ CREATE TABLE IF NOT EXISTS Tbl_Maliat (
   MaliatD NVARCHAR(50), ArzeshAfzoodeD NVARCHAR(50), AvarerzD NVARCHAR(50), HazineHamlD NVARCHAR(50)
 );
 
--- Sales restrictions (MainForm.6.Designer.cs, MainForm.38.cs): goods (GrohKala and Anbar hold the
+-- Sales restrictions (MainForm.TahdidForooshVirayeshCheck.cs, MainForm.TahdidForoosh.cs): goods (GrohKala and Anbar hold the
 -- group and warehouse codes) limited to a person and a place; a heading's accounting period (DoreSabt).
 CREATE TABLE IF NOT EXISTS Tbl_TahdidForoosh (
   ID INT AUTO_INCREMENT PRIMARY KEY,
@@ -431,10 +431,10 @@ CREATE TABLE IF NOT EXISTS Tbl_TahdidForoosh (
 );
 ALTER TABLE Table_Sarfasl_Hesab ADD COLUMN IF NOT EXISTS DoreAz NVARCHAR(20), ADD COLUMN IF NOT EXISTS DoreTa NVARCHAR(20);
 
--- Sales policies (SiasatForoosh, MainForm.55): up to five goods with their counts and amounts, the
+-- Sales policies (SiasatForoosh, MainForm.SiasatForoosh): up to five goods with their counts and amounts, the
 -- stock lot each names (VipKala1-5, a CodeShenasai), the prize goods and counts, the line and
 -- whole-invoice discount percentages (DTH, DTHKF) and the prize value and percentage; the price and
--- margin table built from them (MainForm.80-83, one row a lot) and the lots' prices it reads.
+-- margin table built from them (MainForm.CharchoobMojoodi, MainForm.CharchoobFactorKharid, MainForm.CharchoobBeroozResani and MainForm.CharchoobTahlilSood, one row a lot) and the lots' prices it reads.
 CREATE TABLE IF NOT EXISTS Tbl_SiasatForosh (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   CodeKala1 INT DEFAULT 0, NameKala1 NVARCHAR(200), Palet1 INT DEFAULT 0, Karton1 INT DEFAULT 0, Baste1 INT DEFAULT 0, Tedad1 INT DEFAULT 0, TedadKol1 INT DEFAULT 0, MablaghKol1 BIGINT DEFAULT 0,
@@ -461,7 +461,7 @@ ALTER TABLE Tbl_KalaGroup ADD COLUMN IF NOT EXISTS CodeAnbar NVARCHAR(50);
 ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS CodeGrohKala NVARCHAR(50), ADD COLUMN IF NOT EXISTS CodeShenasai NVARCHAR(50), ADD COLUMN IF NOT EXISTS CodeShenasai1 NVARCHAR(50),
   ADD COLUMN IF NOT EXISTS PALET DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS KARTON DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS BASTE DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Tedad DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS TedadKhales DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Maliat DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Avarez DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS ArzeshAfzoode DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS HazineHaml DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS NerkhPaye DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS TakhfifM DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS TakhfifD DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghKol DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS MNBETHKF DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS MablaghKhalesForoosh DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS Time NVARCHAR(20), ADD COLUMN IF NOT EXISTS NameVizitor NVARCHAR(200), ADD COLUMN IF NOT EXISTS NameShakhs NVARCHAR(200), ADD COLUMN IF NOT EXISTS Keshvar NVARCHAR(200), ADD COLUMN IF NOT EXISTS Ostan NVARCHAR(200), ADD COLUMN IF NOT EXISTS Shahr NVARCHAR(200), ADD COLUMN IF NOT EXISTS Shahrestan NVARCHAR(200), ADD COLUMN IF NOT EXISTS Mantaghe NVARCHAR(200), ADD COLUMN IF NOT EXISTS Makan NVARCHAR(200), ADD COLUMN IF NOT EXISTS NameForoshga NVARCHAR(200), ADD COLUMN IF NOT EXISTS NoeFaaliat NVARCHAR(200);
 
--- Vouchers and units (MainForm.3, 14): deleting a voucher unlinks the invoices and returns that
+-- Vouchers and units (MainForm.SanadHazfTabdil and MainForm.BastanHesabVahedha): deleting a voucher unlinks the invoices and returns that
 -- carried its number (ShomareSanad set to '0'); the goods units (واحدها).
 CREATE TABLE IF NOT EXISTS Tbl_FactorBargashForoosh (
   ID INT AUTO_INCREMENT PRIMARY KEY,
@@ -477,7 +477,7 @@ CREATE TABLE IF NOT EXISTS Tbl_Vahedha (
   CodeVahed NVARCHAR(50), NameVahed NVARCHAR(200)
 );
 
--- Accounting settings (MainForm.39-42, 48, 54, 64): report titles and footnotes (id 1 the reports,
+-- Accounting settings (MainForm.SarfaslTitr, MainForm.Tanzimat, MainForm.MarakezeShenavarExcel, MainForm.ExcelNoeOnvan, MainForm.CodeAsandeHesabdari, MainForm.FactorKharidTaeed and MainForm.CodeAsandeHesabdariNamayesh): report titles and footnotes (id 1 the reports,
 -- 2 the invoice header, 3 the collective dispatch, 4 the footnote; only ever updated), the cheque due
 -- days (row 1, only ever updated), a heading's registration limit, the floating cost centres, the
 -- account of each person category (one row a category, only ever updated), the report flags of a
@@ -539,7 +539,7 @@ ALTER TABLE Tbl_Sath_Dastresi
   ADD COLUMN IF NOT EXISTS GHKHK NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS AMVAL NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS hoghoogh NVARCHAR(10) DEFAULT '0',
   ADD COLUMN IF NOT EXISTS peygham NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS NCHMSAFR NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS NCHMPAFR NVARCHAR(10) DEFAULT '0',
   ADD COLUMN IF NOT EXISTS NFFVTAFR NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS NFKHZPAFR NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS NFFAMTAGA NVARCHAR(10) DEFAULT '0';
--- The rest of a user's access row (MainForm.56 writes it, MainForm_Dastresi reads it back): the
+-- The rest of a user's access row (MainForm.SathDastresi writes it, MainForm_Dastresi reads it back): the
 -- voucher colour, delete and edit flags, the stacking flag, and the FIFO/LIFO order FactorForoosh saves.
 ALTER TABLE Tbl_Sath_Dastresi
   ADD COLUMN IF NOT EXISTS ColorAsnad NVARCHAR(10) DEFAULT '0', ADD COLUMN IF NOT EXISTS DeleteSanad NVARCHAR(10) DEFAULT '0',
@@ -565,7 +565,7 @@ ALTER TABLE Tbl_KharidKalaha ADD COLUMN IF NOT EXISTS CodeKala NVARCHAR(50), ADD
   ADD COLUMN IF NOT EXISTS MablaghNahaee DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS PALET DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS KARTON DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS BASTE DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS Tedad DOUBLE DEFAULT 0, ADD COLUMN IF NOT EXISTS TedadKhales DOUBLE DEFAULT 0;
--- A purchase line's goods group, for the purchase statistics per group (MainForm.57).
+-- A purchase line's goods group, for the purchase statistics per group (MainForm.KarbaranGozareshKharid).
 ALTER TABLE Tbl_KharidKalaha ADD COLUMN IF NOT EXISTS NameGroupKala NVARCHAR(200);
 ALTER TABLE Tbl_PishFactor ADD COLUMN IF NOT EXISTS CodeKala NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameKala NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS DataAdd NVARCHAR(20), ADD COLUMN IF NOT EXISTS ShomareFactor NVARCHAR(50),
@@ -575,7 +575,7 @@ CREATE FUNCTION IF NOT EXISTS fn_Mah(Mah NVARCHAR(2)) RETURNS NVARCHAR(20)
     WHEN '04' THEN N'تیر' WHEN '05' THEN N'مرداد' WHEN '06' THEN N'شهریور' WHEN '07' THEN N'مهر'
     WHEN '08' THEN N'آبان' WHEN '09' THEN N'آذر' WHEN '10' THEN N'دی' WHEN '11' THEN N'بهمن'
     WHEN '12' THEN N'اسفند' END;
--- Purchases (FactorKharid, MainForm.20, 25, 27, 52, 53, 70, FBKharid): an invoice's account and line
+-- Purchases (FactorKharid, MainForm.FactorKharidJadid, MainForm.GozareshKharid, MainForm.BargashtAzKharidJadid, MainForm.FactorKharidHazf, MainForm.FactorKharidNamayesh, MainForm.BargashtAzKharidHazf, FBKharid): an invoice's account and line
 -- count; its goods lines with prices, discounts and dates; the stock lot each line adds (CodeShenasai),
 -- its value in (Minput) and out (moutput); the settlement deadline; the report counters by warehouse,
 -- group and goods; purchase returns, their lines and the partial-return rows they delete.
@@ -646,7 +646,7 @@ ALTER TABLE Tbl_BargashtAzKharid ADD COLUMN IF NOT EXISTS ShomareFactorBargasht 
   ADD COLUMN IF NOT EXISTS Tarikh NVARCHAR(20);
 CREATE TABLE IF NOT EXISTS Tbl_BargashtJozei (ID INT AUTO_INCREMENT PRIMARY KEY);
 ALTER TABLE Tbl_BargashtJozei ADD COLUMN IF NOT EXISTS ShomareFactorBargashti NVARCHAR(50);
--- Payments received (MainForm.36, FormDaryaft): the receipts (a receipt number, its cash, card, cheque,
+-- Payments received (MainForm.DaryaftSoratMali, FormDaryaft): the receipts (a receipt number, its cash, card, cheque,
 -- discount and return amounts), the card-reader payments and the cheques filed under a receipt
 -- number, the cash boxes with the account and cashier of each, the distribution managers, the
 -- distribution lists (ListPakhsh), and the sales header's manager and account.
@@ -686,7 +686,7 @@ ALTER TABLE Tbl_ForoshKalaha ADD COLUMN IF NOT EXISTS CodeMasoolPakhsh NVARCHAR(
   ADD COLUMN IF NOT EXISTS HadeMojazM NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS HadeMojazT NVARCHAR(200), ADD COLUMN IF NOT EXISTS CodeHesab NVARCHAR(50), ADD COLUMN IF NOT EXISTS NameHesab NVARCHAR(200);
 
--- Visitors and delivery staff (MainForm.60, AddVizitor, AddMasoolPakhsh): code, name, mobile.
+-- Visitors and delivery staff (MainForm.VizitorMasoolPakhsh, AddVizitor, AddMasoolPakhsh): code, name, mobile.
 CREATE TABLE IF NOT EXISTS Tbl_Vizitorha (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   CodeVizitoor NVARCHAR(50), NameVizitor NVARCHAR(200), Mobile NVARCHAR(50)
@@ -711,7 +711,7 @@ ALTER TABLE Tbl_BargashtAzFroosh ADD COLUMN IF NOT EXISTS ShomareFactorFroosh NV
   ADD COLUMN IF NOT EXISTS Keshvar NVARCHAR(200), ADD COLUMN IF NOT EXISTS Ostan NVARCHAR(200), ADD COLUMN IF NOT EXISTS Shahr NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS Shahrestan NVARCHAR(200), ADD COLUMN IF NOT EXISTS Mantaghe NVARCHAR(200), ADD COLUMN IF NOT EXISTS Makan NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS ShomareSanad NVARCHAR(50), ADD COLUMN IF NOT EXISTS CodeGrohKala NVARCHAR(50), ADD COLUMN IF NOT EXISTS CodeAnbar NVARCHAR(50);
--- Sales returns (FBFroosh, FB_Tedd, AddElat, AnbarZayeat, MainForm.26, 49, 68): a return's header
+-- Sales returns (FBFroosh, FB_Tedd, AddElat, AnbarZayeat, MainForm.BargashtAzForooshJadid, MainForm.FactorBargashti and MainForm.BargashtAzForooshHazf): a return's header
 -- (Tbl_FactorBargashForoosh, numbered ShomareFactor, of the sales invoice ShomareFactorFroosh) and
 -- its lines (Tbl_BargashtAzFroosh, the lot in VipCode); the part of a line returned through FB_Tedd
 -- (Tbl_BargashtJozei, TAEED '0' until the return is saved; its discounts and prize in set 1 or 2 by
@@ -836,7 +836,7 @@ CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Makan(IN Makan NVARCHA
   CALL sp_GozaresheAmari('Rooz', 'Makan', Makan, BeginData, EndData, MianginRozane);
 CREATE OR REPLACE PROCEDURE sp_sherch_GozaresheAmari_Rooz_Mahale(IN Mahale NVARCHAR(50), IN BeginData NVARCHAR(50), IN EndData NVARCHAR(50), IN MianginRozane INT)
   CALL sp_GozaresheAmari('Rooz', 'Mahale', Mahale, BeginData, EndData, MianginRozane);
--- Sales (FactorForoosh, MainForm.22, 23, 61, 66, Mainform.2.Designer): an invoice's goods lines (SHfactor the
+-- Sales (FactorForoosh, MainForm.PishFactorFilterJadid, MainForm.PishFactorHavaleHazf, MainForm.TabdilPishFactor, MainForm.FactorForooshHazf, MainForm.FactorForooshJadid): an invoice's goods lines (SHfactor the
 -- invoice, Jayeze N'جایزه' for a prize line, the lot in CodeShenasai1, its counts, prices, discounts, taxes,
 -- place and parties), its header (Vaziat N'پیش فاکتور' until converted), the approval rows that stop an
 -- approved invoice from being saved again, the sales policies and the scratch rows that match them to a
@@ -854,7 +854,7 @@ ALTER TABLE Tbl_ForoshKalaha ADD COLUMN IF NOT EXISTS Karbar NVARCHAR(200),
   ADD COLUMN IF NOT EXISTS THKFD NVARCHAR(200), ADD COLUMN IF NOT EXISTS THKFM DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS DSF NVARCHAR(200), ADD COLUMN IF NOT EXISTS MSD DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS ShomareHavale NVARCHAR(200),
-  -- The buyer, type, number and date that the pro-forma list (MainForm.22, 3, 4) filters on follow the
+  -- The buyer, type, number and date that the pro-forma list (MainForm.PishFactorFilterJadid, MainForm.SanadHazfTabdil and MainForm.GhoflSanadSerchUser) filters on follow the
   -- header's NameMoshtari, Vaziat, ShomareFactor and Tarikh.
   ADD COLUMN IF NOT EXISTS SHfactor NVARCHAR(200) AS (ShomareFactor) VIRTUAL,
   ADD COLUMN IF NOT EXISTS DataAdd NVARCHAR(20) AS (Tarikh) VIRTUAL,
@@ -904,10 +904,10 @@ ALTER TABLE Tbl_TarifKala ADD COLUMN IF NOT EXISTS TedadHavale DOUBLE DEFAULT 0,
 ALTER TABLE Tbl_GozareshKalaha ADD COLUMN IF NOT EXISTS TedadHavale DOUBLE DEFAULT 0,
   ADD COLUMN IF NOT EXISTS MablaghHavale DOUBLE DEFAULT 0;
 ALTER TABLE Tbl_Sath_Dastresi ADD COLUMN IF NOT EXISTS LIFOANDFIFO NVARCHAR(200);
--- Visitor routes (MainForm.31, 32, 75, 76, 13.Designer): a visitor's weekday route by region
+-- Visitor routes (MainForm.MasirVizitorSabt, MainForm.MasirVizitorHazfSefaresh, MainForm.SandooghMasirVizitor, MainForm.MasirVizitorNamayesh and MainForm.SefareshMojoodi): a visitor's weekday route by region
 -- (Masir1, Mantaghe the level) or by customer (Moshtari, CodeMoshtari); the access level of field
--- sales (one row, MainForm.79); vehicles (Add_Khodro); goods orders (MainForm.32) with their
--- commercial and financial approvals (SHOWPAYAMHA), and the net unit price of a stock lot (MainForm.78).
+-- sales (one row, MainForm.DastgahPozPayamha); vehicles (Add_Khodro); goods orders (MainForm.MasirVizitorHazfSefaresh) with their
+-- commercial and financial approvals (SHOWPAYAMHA), and the net unit price of a stock lot (MainForm.SefareshBasteTedad).
 CREATE TABLE IF NOT EXISTS Tbl_MasirVizitor (
   ID INT AUTO_INCREMENT PRIMARY KEY,
   CodeVizitor NVARCHAR(50), NameVizitor NVARCHAR(200), RozeHafte NVARCHAR(50), Masir1 NVARCHAR(200),
@@ -931,7 +931,7 @@ CREATE TABLE IF NOT EXISTS Tbl_SefareshKala (
   GroupKala NVARCHAR(200), NameKarbar NVARCHAR(200), CodeKarbar INT, TaeedModirBazargani NVARCHAR(50),
   TaeedModirMali NVARCHAR(50), Mojoodi INT DEFAULT 0, NiazBeAkhz NVARCHAR(50)
 );
--- The order-approval settings are one row that MainForm.14.Designer only updates.
+-- The order-approval settings are one row that MainForm.FactorMoshtariChap only updates.
 INSERT IGNORE INTO Tbl_AkhzMojavezSefareshat (ID, NiazBeAkhz) VALUES (1, N'ندارد');
 -- The first login: a manager, so that a new user can log in.
 INSERT IGNORE INTO Table_User_Login (ID, NameShakhs, UserName, Password, NoeKarbar)

@@ -1,5 +1,5 @@
 /*
- * Asks for the warehouse dispatch number that the chosen pro-forma invoices are added to (MainForm.23): it
+ * Asks for the warehouse dispatch number that the chosen pro-forma invoices are added to (MainForm.PishFactorHavaleHazf): it
  * proposes the next number after the largest one the invoices already carry, and on saving hands the number
  * typed back in ShomareHavale. Closed without saving, ShomareHavale stays empty.
  */

@@ -1,11 +1,11 @@
 /*
  * The purchase-return invoice (برگشت از خرید), written after the sales-return form FBFroosh and
- * from what MainForm reads back and deletes (MainForm.27, 28, 70). New (radButton48): the user
+ * from what MainForm reads back and deletes (MainForm.BargashtAzKharidJadid, MainForm.BargashtAzKharidHavaleNamayesh and MainForm.BargashtAzKharidHazf). New (radButton48): the user
  * types a purchase invoice's number and shows its lines, returns the whole invoice or a count of
  * units of the selected line, and saves. Saving posts the voucher through Jaygozine_Sanad (the
  * seller's account debited, the purchase-return account credited), writes each returned line
  * into Tbl_BargashtAzKharid with its lot (CodeShenasai), takes the units out of the lot in
- * Tbl_Mojoodi_Kalaha (as MainForm.70 puts them back when the return is deleted), writes the
+ * Tbl_Mojoodi_Kalaha (as MainForm.BargashtAzKharidHazf puts them back when the return is deleted), writes the
  * return into Tbl_FactorBargashKharid and rebuilds the return figures of the stock reports. Opened on a saved return (amalgar 1, with the purchase
  * invoice's and the return's numbers and the voucher's), it shows that return.
  */

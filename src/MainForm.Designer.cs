@@ -242,7 +242,7 @@
         private Telerik.WinControls.UI.RadGridView GV_FACTORKHARID;
         private System.Windows.Forms.ToolStripMenuItem مشاهدهحسابشخصToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip CMS_FactorForosh;
-        /// <summary>The customer's category (Tbl_USER.CODESHAKHS) of the pro-forma being converted (MainForm.61).</summary>
+        /// <summary>The customer's category (Tbl_USER.CODESHAKHS) of the pro-forma being converted (MainForm.TabdilPishFactor).</summary>
         private string MahiatShakhs;
         private System.Windows.Forms.ContextMenuStrip CMS_Bedehkaran;
         private System.Windows.Forms.ToolStripMenuItem تبدیلپیشفاکتوربهفاکتورToolStripMenuItem;
@@ -357,7 +357,7 @@
         private Telerik.WinControls.UI.RadTextBox Txt_MandeAnbarKolG;
         private Telerik.WinControls.UI.RadLabel LBL_radDropDownList15;
         private Telerik.WinControls.UI.RadDropDownList radDropDownList15;
-        // Receipt/transfer types, transfer-note search, banks, POS banks and distribution lists (MainForm_.cs).
+        // Receipt/transfer types, transfer-note search, banks, POS banks and distribution lists (MainForm.NoeResidHavaleHesab.cs).
         private Telerik.WinControls.UI.RadPageViewPage Page_NoeResidHavale;
         private Telerik.WinControls.UI.RadMenu Menu_NoeResidHavale;
         private Telerik.WinControls.UI.RadMenuItem radMenuItem15;
@@ -439,7 +439,7 @@
         private Telerik.WinControls.UI.RadButton Btn_AddMaliat;
         private Telerik.WinControls.UI.RadButton radButton88;
         private Telerik.WinControls.UI.RadButton radButton156;
-        // Cheques, paid-document filters, account periods, person lookup and sales restrictions (MainForm.6.Designer.cs, MainForm.8.cs).
+        // Cheques, paid-document filters, account periods, person lookup and sales restrictions (MainForm.TahdidForooshVirayeshCheck.cs, MainForm.AsnadPardakhtiFilter.cs).
         private Telerik.WinControls.UI.RadGroupBox radGroupBox46;
         private Telerik.WinControls.UI.RadButton radButton18;
         private Telerik.WinControls.UI.RadButton radButton86;
@@ -554,7 +554,7 @@
         private Telerik.WinControls.UI.RadGridView GV_Vahed;
         private System.Windows.Forms.Panel Pnl_Vahedha;
         private Telerik.WinControls.UI.RadButton Btn_AddVahed;
-        // Stock: warehouses, goods groups, goods, receipts and dispatch notes (MainForm.15-19, 29, 72, 73)
+        // Stock: warehouses, goods groups, goods, receipts and dispatch notes (MainForm.AnbarEzafeHazf, MainForm.AnbarVirayeshGroupKala, MainForm.GroupKalaVaKala, MainForm.MojoodiFilterResid, MainForm.ResidFilterHavaleJadid, MainForm.HavaleHazf, MainForm.ResidHazf and MainForm.ResidHavaleSerch)
         private System.Windows.Forms.Panel Pnl_Anbarha;
         private Telerik.WinControls.UI.RadButton Btn_AddAnbar;
         private Telerik.WinControls.UI.RadButton radButton35;
@@ -745,7 +745,7 @@
         private Telerik.WinControls.UI.RadPageViewPage Page_Bargashti;
         private Telerik.WinControls.UI.RadGridView Gv_Bargashti;
         private System.Windows.Forms.Panel Pnl_Khoroji_Bargashti;
-        // Sales returns (MainForm.26, 49, 68): a new return, Gv_Bargashti's menu, the purchase report's date copies
+        // Sales returns (MainForm.BargashtAzForooshJadid, MainForm.FactorBargashti and MainForm.BargashtAzForooshHazf): a new return, Gv_Bargashti's menu, the purchase report's date copies
         private Telerik.WinControls.UI.RadButton radButton46;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip9;
         private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورانتخابیToolStripMenuItem;
@@ -850,7 +850,7 @@
         private System.Windows.Forms.ToolStripMenuItem ویرایشمسئولپخشموردنظرToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem حذفمسئولپخشموردنظرToolStripMenuItem;
 
-        // MainForm.36: receipts page, financial statement builder, calculator, GV_USER columns, administrative access boxes.
+        // MainForm.DaryaftSoratMali: receipts page, financial statement builder, calculator, GV_USER columns, administrative access boxes.
         private System.Windows.Forms.Panel Pnl_Daryaft;
         private Telerik.WinControls.UI.RadButton radButton69;
         private Telerik.WinControls.UI.RadButton radButton65;
@@ -918,7 +918,7 @@
         private System.Windows.Forms.CheckBox checkBox_perserch;
         private System.Windows.Forms.CheckBox checkBox_hoghoogh;
         private System.Windows.Forms.CheckBox checkBox_peygham;
-        // Purchases (MainForm.20, 25, 27, 52, 53, 70): the new-invoice and report buttons and the
+        // Purchases (MainForm.FactorKharidJadid, MainForm.GozareshKharid, MainForm.BargashtAzKharidJadid, MainForm.FactorKharidHazf, MainForm.FactorKharidNamayesh and MainForm.BargashtAzKharidHazf): the new-invoice and report buttons and the
         // report's boxes on the purchase invoices page, the new-return button and the returns' menu.
         private System.Windows.Forms.Panel Pnl_GozareshKharid;
         private Telerik.WinControls.UI.RadButton radButton47;
@@ -942,12 +942,12 @@
         private System.Windows.Forms.ContextMenuStrip CMS_FBK;
         private System.Windows.Forms.ToolStripMenuItem حذففاکتورموردنظرToolStripMenuItem;
         private Telerik.WinControls.UI.RadGridView GV_Mojoodi;
-        // MainForm.28: a saved purchase return and a dispatch note viewed, the combined dispatch report
+        // MainForm.BargashtAzKharidHavaleNamayesh: a saved purchase return and a dispatch note viewed, the combined dispatch report
         private System.Windows.Forms.ToolStripMenuItem مشاهدهفاکتورToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem مشاهدهحوالهToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem;
 
-        // MainForm.37, 38, 56, 57 and MainForm_Dastresi: application users, the access-level editor,
+        // MainForm.DastresiBakhshha, MainForm.TahdidForoosh, MainForm.SathDastresi, MainForm.KarbaranGozareshKharid and MainForm_Dastresi: application users, the access-level editor,
         // menus gated by rights, the sales-restriction entry and the purchase statistics.
         private Telerik.WinControls.UI.RadButton radButton12;
         private Telerik.WinControls.UI.RadButton radButton84;
@@ -1044,7 +1044,7 @@
         private System.Windows.Forms.CheckBox checkBox_GLP;
         private System.Windows.Forms.CheckBox checkBox_KHAZANE;
         private System.Windows.Forms.CheckBox checkBox_TOLID;
-        // MainForm.12.Designer.cs: the stock reports, the statistics chooser, the distribution list's footer, a receipt opened again
+        // MainForm.GozareshAnbarEntekhabHesab.cs: the stock reports, the statistics chooser, the distribution list's footer, a receipt opened again
         private Telerik.WinControls.UI.RadButton radButton154;
         private Telerik.WinControls.UI.RadButton radButton155;
         private Telerik.WinControls.UI.RadButton radButton157;
@@ -1066,7 +1066,7 @@
         private Telerik.WinControls.UI.RadPageView radPageView2;
 
         // Visitor routes, goods orders, distribution lists, receipts report, vehicles, POS
-        // terminals, cash boxes, messages, the price-table item lookup and the access boxes of MainForm.71.
+        // terminals, cash boxes, messages, the price-table item lookup and the access boxes of MainForm.DastresiGroupha.
         /// <summary>The ordered item's packing sizes (Tbl_TarifKala palet, karton, baste, tedad, tedadkol), read when its code is typed.</summary>
         private int palet1, karton1, baste1, tedad1, tedadkol1;
         private Telerik.WinControls.UI.RadPageViewPage Page_MasirVizitor;
@@ -1175,7 +1175,7 @@
         private Telerik.WinControls.UI.RadTextBox Txt_NameKala_CharChoob;
         private Telerik.WinControls.UI.RadGroupBox Grp_DastresiForoosh;
 
-        // Mainform.33: delivery staff added and reloaded, a distribution list, a POS terminal added, the
+        // MainForm.MasoolPakhshDastgahPoz: delivery staff added and reloaded, a distribution list, a POS terminal added, the
         // distribution list's invoice view and a receipt's detail.
         private Telerik.WinControls.UI.RadGroupBox radGroupBox67;
         private Telerik.WinControls.UI.RadButton radButton63;
@@ -4381,7 +4381,7 @@
             this.radButton161.Size = new System.Drawing.Size(160, 30);
             this.radButton161.Text = "حذف نوع حواله";
             this.radButton161.Click += new System.EventHandler(this.radButton161_Click);
-            // ---- Accounting settings, chart-of-accounts lists and grid exports (MainForm.39-42, 48, 54, 64, 65)
+            // ---- Accounting settings, chart-of-accounts lists and grid exports (MainForm.SarfaslTitr, MainForm.Tanzimat, MainForm.MarakezeShenavarExcel, MainForm.ExcelNoeOnvan, MainForm.CodeAsandeHesabdari, MainForm.FactorKharidTaeed, MainForm.CodeAsandeHesabdariNamayesh and MainForm.FactorForooshRadif)
             this.radButton94 = new Telerik.WinControls.UI.RadButton();
             this.radButton93 = new Telerik.WinControls.UI.RadButton();
             this.radButton92 = new Telerik.WinControls.UI.RadButton();
@@ -7150,7 +7150,7 @@
             this.Btn_AddVahed.Text = "تعریف واحد جدید";
             this.Btn_AddVahed.Click += new System.EventHandler(this.Btn_AddVahed_Click);
             this.Pnl_Vahedha.Controls.Add(this.Btn_AddVahed);
-            // ---- Stock: warehouses, goods groups, goods, receipts and dispatch notes (MainForm.15-19, 29, 72, 73)
+            // ---- Stock: warehouses, goods groups, goods, receipts and dispatch notes (MainForm.AnbarEzafeHazf, MainForm.AnbarVirayeshGroupKala, MainForm.GroupKalaVaKala, MainForm.MojoodiFilterResid, MainForm.ResidFilterHavaleJadid, MainForm.HavaleHazf, MainForm.ResidHazf and MainForm.ResidHavaleSerch)
             this.Pnl_Anbarha = new System.Windows.Forms.Panel();
             this.Btn_AddAnbar = new Telerik.WinControls.UI.RadButton();
             this.radButton35 = new Telerik.WinControls.UI.RadButton();
@@ -7544,7 +7544,7 @@
             this.Gv_Siasat.Name = "Gv_Siasat";
             this.Gv_Siasat.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.Gv_Siasat_CellFormatting_1);
             // 
-            // Sales policies, pro-formas by date, the price and margin table (MainForm.55, 80-83).
+            // Sales policies, pro-formas by date, the price and margin table (MainForm.SiasatForoosh, MainForm.CharchoobMojoodi, MainForm.CharchoobFactorKharid, MainForm.CharchoobBeroozResani and MainForm.CharchoobTahlilSood).
             // 
             this.Pnl_Siasat = new System.Windows.Forms.Panel();
             this.Btn_SabtSiasat = new Telerik.WinControls.UI.RadButton();
@@ -8635,7 +8635,7 @@
             this.checkBox_peygham.Text = "پیام ها";
             this.GV_SoratMali.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.GV_SoratMali_CellFormatting);
             // 
-            // MainForm.60: the voucher kartex, the transfer-report title, the stock cards of one and
+            // MainForm.VizitorMasoolPakhsh: the voucher kartex, the transfer-report title, the stock cards of one and
             // of all items, the commercial messages, the packaging-conversion checks, and the
             // visitor and delivery-staff menus.
             // 
@@ -8988,7 +8988,7 @@
             this.GV_Mojoodi.Size = new System.Drawing.Size(1160, 130);
             this.GV_Mojoodi.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn("") { HeaderText = "ردیف", Name = "ROW" });
             this.checkBox_month.CheckedChanged += new System.EventHandler(this.checkBox_month_CheckedChanged);
-            // MainForm.37, 38, 56, 57 and MainForm_Dastresi
+            // MainForm.DastresiBakhshha, MainForm.TahdidForoosh, MainForm.SathDastresi, MainForm.KarbaranGozareshKharid and MainForm_Dastresi
             // 
             this.radButton12 = new Telerik.WinControls.UI.RadButton();
             this.radButton84 = new Telerik.WinControls.UI.RadButton();
@@ -9841,7 +9841,7 @@
             this.checkBox_ANBAR.CheckedChanged += new System.EventHandler(this.checkBox_ANBAR_CheckedChanged);
             this.checkBox_FullDastresi.CheckedChanged += new System.EventHandler(this.checkBox_FullDastresi_CheckedChanged);
             // 
-            // مشاهدهفاکتورToolStripMenuItem: the saved purchase return of GV_FBK's row (MainForm.28)
+            // مشاهدهفاکتورToolStripMenuItem: the saved purchase return of GV_FBK's row (MainForm.BargashtAzKharidHavaleNamayesh)
             // 
             this.مشاهدهفاکتورToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CMS_FBK.Items.Add(this.مشاهدهفاکتورToolStripMenuItem);
@@ -9849,7 +9849,7 @@
             this.مشاهدهفاکتورToolStripMenuItem.Text = "مشاهده فاکتور برگشت از خرید";
             this.مشاهدهفاکتورToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهفاکتورToolStripMenuItem_Click);
             // 
-            // مشاهدهحوالهToolStripMenuItem: the dispatch note of Gv_Havaleha's row (MainForm.28)
+            // مشاهدهحوالهToolStripMenuItem: the dispatch note of Gv_Havaleha's row (MainForm.BargashtAzKharidHavaleNamayesh)
             // 
             this.مشاهدهحوالهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CMS_Havaleha.Items.Add(this.مشاهدهحوالهToolStripMenuItem);
@@ -9858,7 +9858,7 @@
             this.مشاهدهحوالهToolStripMenuItem.Text = "مشاهده حواله";
             this.مشاهدهحوالهToolStripMenuItem.Click += new System.EventHandler(this.مشاهدهحوالهToolStripMenuItem_Click);
             // 
-            // گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem: the combined report of the chosen dispatch notes (MainForm.28)
+            // گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem: the combined report of the chosen dispatch notes (MainForm.BargashtAzKharidHavaleNamayesh)
             // 
             this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CMS_Havaleha.Items.Add(this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem);
@@ -9867,7 +9867,7 @@
             this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem.Text = "گزارش تجمیعی حواله‌های انتخاب شده";
             this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem.Click += new System.EventHandler(this.گزارشتجمیعیحوالههایانتخابشدهToolStripMenuItem_Click);
             // 
-            // MainForm.12.Designer.cs: radButton154, radButton155, radButton157 and radButton158 (the stock reports)
+            // MainForm.GozareshAnbarEntekhabHesab.cs: radButton154, radButton155, radButton157 and radButton158 (the stock reports)
             // 
             this.radButton154 = new Telerik.WinControls.UI.RadButton();
             this.Pnl_Anbarha.Controls.Add(this.radButton154);
@@ -10344,7 +10344,7 @@
             this.حذفویزیتورToolStripMenuItem.Click += new System.EventHandler(this.حذفویزیتورToolStripMenuItem_Click);
             this.CMS_Vizitorha.Items.Add(this.حذفویزیتورToolStripMenuItem);
             // 
-            // contextMenuStrip8: the combined-dispatch item, fourth (MainForm.38 gates it)
+            // contextMenuStrip8: the combined-dispatch item, fourth (MainForm.TahdidForoosh gates it)
             // 
             // 
             // تبدیلفاکتورهایانتخابشدهبهحوالهتجمیعیToolStripMenuItem
@@ -11261,7 +11261,7 @@
             this.radPageView2.Name = "radPageView2";
             this.radPageView2.SelectedPageChanged += new System.EventHandler(this.radPageView2_SelectedPageChanged);
             // 
-            // Sales returns (MainForm.26, 49, 68): radButton46 opens a new return, Gv_Bargashti's menu
+            // Sales returns (MainForm.BargashtAzForooshJadid, MainForm.FactorBargashti and MainForm.BargashtAzForooshHazf): radButton46 opens a new return, Gv_Bargashti's menu
             // (contextMenuStrip9) opens and deletes one; radTextBox12 and radTextBox11 keep the purchase
             // report's date range
             // 
@@ -11300,7 +11300,7 @@
             this.radTextBox11.Size = new System.Drawing.Size(120, 24);
             this.Txt_BeginDataKH.TextChanged += new System.EventHandler(this.Txt_BeginDataKH_TextChanged);
             this.Txt_EndDataKH.TextChanged += new System.EventHandler(this.Txt_EndDataKH_TextChanged);
-            // Mainform.33: radGroupBox67 (delivery staff: radButton63 adds one through AddMasoolPakhsh,
+            // MainForm.MasoolPakhshDastgahPoz: radGroupBox67 (delivery staff: radButton63 adds one through AddMasoolPakhsh,
             // Btn_BeroozresaniMasoolPakhsh reloads them with radButton62_Click), radButton70 (ListPakhsh),
             // radLabel270, GV_ListPakhsh's menu CMS_ListPakhsh (the invoice view) and row numbers,
             // radButton67 (a POS terminal through Add_DastgahPose), GV_Charchoob's cells 17 and 18 (LIST),

@@ -1,6 +1,6 @@
 /*
  * The floating cost centres' page: radDropDownList14 lists the centres that radButton31 saves in
- * Tbl_MarakezeShenavar, so that picking one loads its lines into GV_MSH (MainForm.41). The list is
+ * Tbl_MarakezeShenavar, so that picking one loads its lines into GV_MSH (MainForm.MarakezeShenavarExcel). The list is
  * read again each time the page is opened.
  */
 using System;

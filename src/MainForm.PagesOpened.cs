@@ -87,7 +87,7 @@ namespace WELSATRA
                 if (page == Page_Bedehkaran)
                 {
                     GV_Bedehkaran.DataSource = G_7.DataSource = Rows(conn, "Select ROW_NUMBER() over(order by Tbl_ForoshKalaha.ID) AS ROW,Tarikh,ShomareSanad,ShomareFactor,NameMoshtari,Tbl_ForoshKalaha.NameVizitor,MablaghNahaee,Tbl_ForoshKalaha.Keshvar,Tbl_ForoshKalaha.Ostan,Tbl_ForoshKalaha.Shahr,Tbl_ForoshKalaha.Shahrestan,Tbl_ForoshKalaha.Mantaghe,Tbl_ForoshKalaha.Makan,Tbl_ForoshKalaha.Mahale,FOROOSHGAH,NOEFAALIAT,HadeMojazM,HadeMojazT from Tbl_ForoshKalaha,Tbl_USER WHERE Tbl_ForoshKalaha.CodeMoshtari=Tbl_USER.ID AND Vaziat=N'ثبت شده جهت فروش'");
-                    // The totals of the listed amounts, cell 6, as after MainForm.50's reload.
+                    // The totals of the listed amounts, cell 6, as after MainForm.FactorForooshNamayesh's reload.
                     long sum = 0;
                     foreach (DataRow row in ((DataTable)GV_Bedehkaran.DataSource).Rows)
                     {

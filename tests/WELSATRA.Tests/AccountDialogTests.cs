@@ -37,7 +37,7 @@ namespace WELSATRA.Tests
             }
         }
 
-        /// <summary>The heading grid's reload after AddSarfasl closes (MainForm.6.cs radButton1_Click_2).</summary>
+        /// <summary>The heading grid's reload after AddSarfasl closes (MainForm.SabtSarfaslUserExcel.cs radButton1_Click_2).</summary>
         private static DataRow[] Reload()
         {
             var counted = new DataTable();

@@ -10,7 +10,7 @@ using Xunit;
 namespace WELSATRA.Tests
 {
     /// <summary>
-    /// MainForm.39-42, 48, 54, 64, 65: chart-of-accounts lists, report titles, a person category's
+    /// MainForm.SarfaslTitr, MainForm.Tanzimat, MainForm.MarakezeShenavarExcel, MainForm.ExcelNoeOnvan, MainForm.CodeAsandeHesabdari, MainForm.FactorKharidTaeed, MainForm.CodeAsandeHesabdariNamayesh and MainForm.FactorForooshRadif: chart-of-accounts lists, report titles, a person category's
     /// account, automatic-posting accounts, registration limit and cheque days, floating cost
     /// centres, report flags of an access level, purchase invoice status.
     /// </summary>

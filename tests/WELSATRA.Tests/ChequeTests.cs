@@ -9,7 +9,7 @@ using Xunit;
 namespace WELSATRA.Tests
 {
     /// <summary>
-    /// MainForm.6.Designer.cs and MainForm.8.cs: paid-document filters, cheque collection, sale,
+    /// MainForm.TahdidForooshVirayeshCheck.cs and MainForm.AsnadPardakhtiFilter.cs: paid-document filters, cheque collection, sale,
     /// return and payment, a heading's period, the person lookup boxes and sales restrictions.
     /// </summary>
     public class ChequeTests : IDisposable

@@ -8,7 +8,7 @@ using Xunit;
 namespace WELSATRA.Tests
 {
     /// <summary>
-    /// MainForm.28: a saved purchase return opened again from GV_FBK's menu (FBKharid), a dispatch
+    /// MainForm.BargashtAzKharidHavaleNamayesh: a saved purchase return opened again from GV_FBK's menu (FBKharid), a dispatch
     /// note viewed from Gv_Havaleha's menu (Resid, code 3), and the combined report of the chosen
     /// dispatch notes (GozareshTajmiee).
     /// </summary>

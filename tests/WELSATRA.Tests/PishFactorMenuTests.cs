@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.23, 24: the pro-forma list's menu (sent to a dispatch note, opened again, shown, deleted), the purchase return button (the sales reports button: SalesReportsTests).</summary>
+    /// <summary>MainForm.PishFactorHavaleHazf and MainForm.PishFactorNamayeshHazf: the pro-forma list's menu (sent to a dispatch note, opened again, shown, deleted), the purchase return button (the sales reports button: SalesReportsTests).</summary>
     public class PishFactorMenuTests : IDisposable
     {
         private const string Mark = "pishfactor-menu-test";

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.36 and the receipt form (FormDaryaft) with the vouchers it posts (Jaygozine_Sanad).</summary>
+    /// <summary>MainForm.DaryaftSoratMali and the receipt form (FormDaryaft) with the vouchers it posts (Jaygozine_Sanad).</summary>
     public class ReceiptFormTests : IDisposable
     {
         // Rows of these tests carry this mark, so that they are found and removed.

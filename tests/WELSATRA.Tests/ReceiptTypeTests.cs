@@ -8,7 +8,7 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm_.cs: receipt and transfer types, transfer-note search, distribution list lines, banks.</summary>
+    /// <summary>MainForm.NoeResidHavaleHesab.cs: receipt and transfer types, transfer-note search, distribution list lines, banks.</summary>
     public class ReceiptTypeTests : IDisposable
     {
         // Rows of these tests carry this mark, so that they are found and removed.

@@ -95,7 +95,7 @@ namespace WELSATRA.Tests
             Assert.Equal(Mark, Ui.Find<RadTextBox>(main, "Txt_NameHesab_T").Text);
 
             // A category whose account code is empty clears both boxes (emptying the code box
-            // makes its own lookup, MainForm.86, show the parse error in a box).
+            // makes its own lookup, MainForm.HesabAshkhas, show the parse error in a box).
             Ui.Answering(() => mahiat.SelectedItem = "بستانکار غیر تجاری");
             Assert.Equal("", Ui.Find<RadTextBox>(main, "Txt_CodeHesab_T").Text);
             Assert.Equal("", Ui.Find<RadTextBox>(main, "Txt_NameHesab_T").Text);

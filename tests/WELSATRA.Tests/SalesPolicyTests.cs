@@ -9,8 +9,8 @@ using Xunit;
 namespace WELSATRA.Tests
 {
     /// <summary>
-    /// Sales policies (SiasatForoosh, MainForm.55), pro-formas by date, and the price and margin
-    /// table (MainForm.80-83, ShowFK, BeroozResaniGheimat, ShowSiasatCharchoob, TahlilSood).
+    /// Sales policies (SiasatForoosh, MainForm.SiasatForoosh), pro-formas by date, and the price and margin
+    /// table (MainForm.CharchoobMojoodi, MainForm.CharchoobFactorKharid, MainForm.CharchoobBeroozResani and MainForm.CharchoobTahlilSood, ShowFK, BeroozResaniGheimat, ShowSiasatCharchoob, TahlilSood).
     /// Goods, lots and purchase invoices are prepared in the database: the receipt and purchase
     /// forms that make them are not in the build.
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>Sales returns: FBFroosh from MainForm (radButton46), FB_Tedd, Gv_Bargashti's menu (MainForm.49, 68).</summary>
+    /// <summary>Sales returns: FBFroosh from MainForm (radButton46), FB_Tedd, Gv_Bargashti's menu (MainForm.FactorBargashti and MainForm.BargashtAzForooshHazf).</summary>
     public class SalesReturnTests : IDisposable
     {
         // Rows of these tests carry this mark (or these codes), so that they are found and removed.

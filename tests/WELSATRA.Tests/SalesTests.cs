@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>Sales: pro-forma invoices and their lines (FactorForoosh), the pro-forma list (MainForm.22) and the sales rules.</summary>
+    /// <summary>Sales: pro-forma invoices and their lines (FactorForoosh), the pro-forma list (MainForm.PishFactorFilterJadid) and the sales rules.</summary>
     public class SalesTests : IDisposable
     {
         // Rows of these tests carry this mark (or these codes), so that they are found and removed.

@@ -9,7 +9,7 @@ using Xunit;
 namespace WELSATRA.Tests
 {
     /// <summary>
-    /// MainForm.12.Designer.cs: the stock reports of a warehouse, a goods group and a goods item
+    /// MainForm.GozareshAnbarEntekhabHesab.cs: the stock reports of a warehouse, a goods group and a goods item
     /// (ShowGozareshAnbar), a goods item's lots (GozaresheSathDovomKalaha), a receipt opened again
     /// from GV_Resid's menu, a receipt type's accounts picked by Space, the distribution list's footer.
     /// </summary>

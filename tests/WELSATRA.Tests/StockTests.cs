@@ -20,7 +20,7 @@ namespace WELSATRA.Tests
         {
             Ui.CloseAll();
             // A note's voucher says only the note's number: it is found by the test's headings; a header
-            // whose lines the note's delete took (MainForm.29 keeps it) by having none.
+            // whose lines the note's delete took (MainForm.HavaleHazf keeps it) by having none.
             foreach (string table in new[] { "Table_Asnsd", "Table_Asnad", "Tbl_AddSanad" })
                 Ui.Sql("delete from " + table + " where Sharh like @p0 or ShomareSanad in (select ShomareSanad from Tbl_AddSanad where Code in (select ID from Table_Sarfasl_Hesab where ZIERO=@p1))", "%" + mark + "%", mark);
             Ui.Sql("delete from Table_Asnsd where ShomareSanad not in (select ShomareSanad from Table_Asnad)");
@@ -96,7 +96,7 @@ namespace WELSATRA.Tests
     }
 
     /// <summary>
-    /// The stock pages (MainForm.15-19, 29, 72, 73): warehouses (AddAnbar), goods groups (AddGroupKala),
+    /// The stock pages (MainForm.AnbarEzafeHazf, MainForm.AnbarVirayeshGroupKala, MainForm.GroupKalaVaKala, MainForm.MojoodiFilterResid, MainForm.ResidFilterHavaleJadid, MainForm.HavaleHazf, MainForm.ResidHazf and MainForm.ResidHavaleSerch): warehouses (AddAnbar), goods groups (AddGroupKala),
     /// units, goods receipts and dispatch notes (Resid) with their vouchers, stock and totals.
     /// </summary>
     public class StockTests : IDisposable

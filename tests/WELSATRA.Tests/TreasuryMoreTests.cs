@@ -7,7 +7,7 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>Mainform.33: delivery staff, a receipt's detail, an item's lots from the price table.</summary>
+    /// <summary>MainForm.MasoolPakhshDastgahPoz: delivery staff, a receipt's detail, an item's lots from the price table.</summary>
     public class TreasuryMoreTests : IDisposable
     {
         // Rows of these tests carry this mark or these codes, so that they are found and removed.

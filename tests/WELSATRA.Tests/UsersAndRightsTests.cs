@@ -10,7 +10,7 @@ using Xunit;
 namespace WELSATRA.Tests
 {
     /// <summary>
-    /// MainForm.37, 38, 56, 57 and MainForm_Dastresi: application users (AddUser), the access-level
+    /// MainForm.DastresiBakhshha, MainForm.TahdidForoosh, MainForm.SathDastresi, MainForm.KarbaranGozareshKharid and MainForm_Dastresi: application users (AddUser), the access-level
     /// editor, the persons menu gated by the user's rights, the sales-restriction entry and the
     /// purchase statistics.
     /// </summary>

@@ -9,9 +9,9 @@ using Xunit;
 namespace WELSATRA.Tests
 {
     /// <summary>
-    /// Vouchers (MainForm.3, 12, 13, 58, 69): entry, delete with the balance rebuild, confirmation,
+    /// Vouchers (MainForm.SanadHazfTabdil, MainForm.AsnadNaghdSerch, MainForm.BastanHesabEntekhab, MainForm.TarikhSanadFilter and MainForm.AllSanad): entry, delete with the balance rebuild, confirmation,
     /// swap and renumber, cash-voucher search, date filters; closing an account and its undo
-    /// (MainForm.13, 14); goods units (MainForm.14).
+    /// (MainForm.BastanHesabEntekhab and MainForm.BastanHesabVahedha); goods units (MainForm.BastanHesabVahedha).
     /// </summary>
     public class VoucherTests : IDisposable
     {

@@ -10,9 +10,9 @@ namespace WELSATRA.Tests
 {
     public class ZamenTests : IDisposable
     {
-        // MainForm's GV_Tazamin query (MainForm.10.designer.cs, after AddZamen closes).
+        // MainForm's GV_Tazamin query (MainForm.TazaminEzafe.cs, after AddZamen closes).
         const string GV_Tazamin = "Select ROW_NUMBER() over(order by Tbl_Tazamin.id) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار',LEFT(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1),LEN(CONVERT(VARCHAR, CAST(sum(MablaghTazmin) AS MONEY), 1)) - 3) as 'مبلغ تضمین' From Tbl_Tazamin,Tbl_EtelaatTazmin where Tbl_Tazamin.CodeZamen=Tbl_EtelaatTazmin.CodeZamen and Tbl_Tazamin.SabtEtelaat=1   group by CodeShakhs,NameShakhs,Tbl_Tazamin.CodeZamen,NameZamen,Family,NamePedar,CodeMeli,ShomareShenasname,TarikhTavalod,Nesbat,Mobile,Telephon,AderssHome,AdressJob,Tbl_Tazamin.id,Sadere ";
-        // GV_Tazamin2 and GV_ODAT (MainForm.11.Designer.cs, after ShowZamen closes).
+        // GV_Tazamin2 and GV_ODAT (MainForm.TazaminMoshahede.cs, after ShowZamen closes).
         const string GV_Tazamin2 = "Select ROW_NUMBER() over(order by ID) AS 'ردیف',CodeShakhs as 'کد شخص ضمانت شونده',NameShakhs  as 'نام شخص ضمانت شونده',Tbl_Tazamin.CodeZamen as 'کد ضامن',NameZamen as 'نام ضامن',Family as 'نشان ضامن',NamePedar as 'نام پدر',CodeMeli as 'کد ملی',ShomareShenasname as 'شماره شناسنامه',Sadere as 'صادره از',TarikhTavalod as 'تاریخ تولد',Nesbat as 'نسبت',Mobile as 'موبایل',Telephon  as 'تلفن',AderssHome as 'آدرس',AdressJob as 'آدرس محل کار' From Tbl_Tazamin where SabtEtelaat=0 ";
         const string GV_ODAT = "Select ROW_NUMBER() over(order by ID) AS 'ردیف',MalekTazmin as 'مالک تضمین',NoeTazmin  as 'نوع تضمین',MablaghTazmin as 'مبلغ ضمانت',Resid as 'تاریخ سر رسید',Shomare as 'شماره',Tozihat as 'توضیحات',ShomareSanad as 'شماره سند'  From Tbl_EtelaatTazmin where Odat=1 ";
 
@@ -68,7 +68,7 @@ namespace WELSATRA.Tests
 
         static AddZamen ForPerson()
         {
-            // As MainForm.10.designer.cs fills it from the selected GV_USER row (ID 7, علی رضایی).
+            // As MainForm.TazaminEzafe.cs fills it from the selected GV_USER row (ID 7, علی رضایی).
             return new AddZamen { SERVER = Ui.Setting("SERVER"), USER = Ui.Setting("USER"), PASSWORD = Ui.Setting("PASSWORD"), BANK = Ui.Setting("BANK"),
                 Sharik = 7, SHAHRESTAN = "علی", MANTAGHE = "رضایی", Namekarbar = "مدیر سیستم", NameShakhs5 = "علی رضایی", CodeKarbar = "1" };
         }
@@ -94,7 +94,7 @@ namespace WELSATRA.Tests
             Assert.Equal(new[] { "" }, seen);
             string code = Query("select CodeZamen from Tbl_Tazamin").Rows[0][0].ToString();
 
-            // A second entry, through GV_Tazamin's double-click (MainForm.62.cs): login "1" and the row's fields.
+            // A second entry, through GV_Tazamin's double-click (MainForm.Tazamin.cs): login "1" and the row's fields.
             var edit = new AddZamen { SERVER = Ui.Setting("SERVER"), USER = Ui.Setting("USER"), PASSWORD = Ui.Setting("PASSWORD"), BANK = Ui.Setting("BANK"),
                 login = "1", CODE = code, NAME = "حسن", FAMILY = "کریمی", MOBILE = "0912", CodeKarbar = "1", Namekarbar = "مدیر سیستم" };
             Dialog(edit, () =>
@@ -114,7 +114,7 @@ namespace WELSATRA.Tests
             Assert.Equal("0935", row["موبایل"]);
             Assert.Equal("2,000,000", row["مبلغ تضمین"]);
 
-            // MainForm.11.Designer.cs opens ShowZamen for the same person: both entries, then one returned, one deleted.
+            // MainForm.TazaminMoshahede.cs opens ShowZamen for the same person: both entries, then one returned, one deleted.
             var show = new ShowZamen { SERVER = Ui.Setting("SERVER"), USER = Ui.Setting("USER"), PASSWORD = Ui.Setting("PASSWORD"), BANK = Ui.Setting("BANK"),
                 Sharik = 7, NAMESharik = "علی رضایی", Namekarbar = "مدیر سیستم", CodeKarbar = "1" };
             Dialog(show, () =>
@@ -156,7 +156,7 @@ namespace WELSATRA.Tests
             });
             Assert.Equal(new[] { "اخطار", "اخطار" }, seen);
 
-            // MainForm.59.cs opens it with login "1" and no guarantor.
+            // MainForm.AshkhasBastebandi.cs opens it with login "1" and no guarantor.
             var edit = new AddZamen { SERVER = Ui.Setting("SERVER"), USER = Ui.Setting("USER"), PASSWORD = Ui.Setting("PASSWORD"), BANK = Ui.Setting("BANK"), login = "1" };
             seen = Dialog(edit, () =>
             {

@@ -8,15 +8,15 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.9.Designer: person searches, goods edit and delete (AddKala), receipt and dispatch types, tax settings, new message (NPEYGHAMHA).</summary>
-    public class Page9Tests : IDisposable
+    /// <summary>MainForm.NoeResidHavaleMaliat: person searches, goods edit and delete (AddKala), receipt and dispatch types, tax settings, new message (NPEYGHAMHA).</summary>
+    public class GoodsTypesAndTaxTests : IDisposable
     {
         // Rows of these tests carry this mark, so that they are found and removed.
         private const string Mark = "page9-test";
         // Codes of the test's warehouse, group and seeded goods.
         private const string Anbar = "990901", Group = "990902", Kala = "990903";
 
-        public Page9Tests()
+        public GoodsTypesAndTaxTests()
         {
             Dispose();
         }
@@ -118,7 +118,7 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values (@p0,@p1)", Anbar, Mark);
             Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup) values (@p0,@p1)", Group, Mark);
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            // MainForm.17's add button is out of the build: AddKala is opened as it opens it.
+            // MainForm.GroupKalaVaKala's add button is out of the build: AddKala is opened as it opens it.
             var messages = Ui.Answering(() => new AddKala { SERVER = Ui.Setting("SERVER"), BANK = Ui.Setting("BANK"), USER = Ui.Setting("USER"), PASSWORD = Ui.Setting("PASSWORD") }.ShowDialog(),
                 DialogResult.OK, FillKala(Mark + "-1", "6", "0"));
             Assert.DoesNotContain("اخطار", messages);

@@ -6,13 +6,13 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.59: the person-type filter, the buyer picker and the packaging conversion.</summary>
-    public class Page59Tests : IDisposable
+    /// <summary>MainForm.AshkhasBastebandi: the person-type filter, the buyer picker and the packaging conversion.</summary>
+    public class PersonTypeAndPackagingTests : IDisposable
     {
         // Rows of these tests carry this mark, so that they are found and removed.
         private const string Mark = "page59-test";
 
-        public Page59Tests()
+        public PersonTypeAndPackagingTests()
         {
             Dispose();
         }

@@ -6,14 +6,14 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.60: voucher kartex, transfer-report title, visitors and delivery staff, packaging checks, stock card of one item, commercial messages.</summary>
-    public class Page60Tests : IDisposable
+    /// <summary>MainForm.VizitorMasoolPakhsh: voucher kartex, transfer-report title, visitors and delivery staff, packaging checks, stock card of one item, commercial messages.</summary>
+    public class KartexVisitorsAndMessagesTests : IDisposable
     {
         // Rows of these tests carry this mark (or these codes), so that they are found and removed.
         private const string Mark = "page60-test";
         private const string Code = "96001";
 
-        public Page60Tests()
+        public KartexVisitorsAndMessagesTests()
         {
             Dispose();
         }

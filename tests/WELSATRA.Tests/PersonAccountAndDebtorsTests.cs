@@ -6,12 +6,12 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.14: the person account menu, the debtors search and clearing a person's account link.</summary>
-    public class Page14Tests : IDisposable
+    /// <summary>MainForm.BastanHesabVahedha: the person account menu, the debtors search and clearing a person's account link.</summary>
+    public class PersonAccountAndDebtorsTests : IDisposable
     {
         private const string Mark = "page14-test";
 
-        public Page14Tests()
+        public PersonAccountAndDebtorsTests()
         {
             Dispose();
         }

@@ -9,13 +9,13 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.86: heading accounts, document types, messages, account name lookup, access boxes, debtors by weekday.</summary>
-    public class Page86Tests : IDisposable
+    /// <summary>MainForm.HesabAshkhas: heading accounts, document types, messages, account name lookup, access boxes, debtors by weekday.</summary>
+    public class HeadingAccountsAndMessagesTests : IDisposable
     {
         // Rows of these tests carry this mark, so that they are found and removed.
         private const string Mark = "page86-test";
 
-        public Page86Tests()
+        public HeadingAccountsAndMessagesTests()
         {
             Dispose();
         }
@@ -38,7 +38,7 @@ namespace WELSATRA.Tests
 
         private static List<string> SaveHeading(MainForm main, string heading, string code, string noeSanad = "")
         {
-            // Picking the heading first loads its saved accounts into the boxes (MainForm.64).
+            // Picking the heading first loads its saved accounts into the boxes (MainForm.CodeAsandeHesabdariNamayesh).
             Ui.Find<RadDropDownList>(main, "Txt_NameHesabSarfasl").Text = heading;
             Ui.Find<RadTextBox>(main, "Txt_NameHesabAsli2").Text = Mark;
             Ui.Find<RadTextBox>(main, "Txt_CodeHesabAsli2").Text = code;
