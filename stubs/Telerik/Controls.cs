@@ -42,27 +42,6 @@ namespace Telerik.WinControls.UI
         public event PositionChangingCancelEventHandler SelectedIndexChanging;
     }
 
-    /// <summary>A drop-down list's items, as the program takes them from RadDropDownList.Items.</summary>
-    public class RadListDataItemCollection
-    {
-        private readonly ComboBox.ObjectCollection items;
-
-        private RadListDataItemCollection(ComboBox.ObjectCollection items)
-        {
-            this.items = items;
-        }
-
-        public static implicit operator RadListDataItemCollection(ComboBox.ObjectCollection items)
-        {
-            return new RadListDataItemCollection(items);
-        }
-
-        public void Add(string text)
-        {
-            items.Add(text);
-        }
-    }
-
     public class RadPageView : TabControl
     {
         public TabPageCollection Pages

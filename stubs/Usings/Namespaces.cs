@@ -3,7 +3,6 @@
 // WELSATRA, so that those directives resolve. No library code stands behind them.
 namespace BehComponents { }
 namespace MRG.Controls.UI { }
-namespace TelerikDataGridView { }
 namespace Microsoft.SqlServer.Management.Common { }
 namespace Microsoft.SqlServer.Management.Smo { }
 namespace Stimulsoft.Base { }
