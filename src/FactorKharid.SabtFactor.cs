@@ -23,7 +23,7 @@ namespace WELSATRA
             {
                 SqlConnection Baankh;
                 int ShomareFactor, NerkhMLTHKF, Sarfasl1;
-                string REST;
+                string yesNo;
 
                 SqlCommand Select_Count_Anbar;
                 IDataReader WCount_Anbar;
@@ -38,7 +38,7 @@ namespace WELSATRA
                 SqlCommand SelectNerkh;
                 IDataReader WselectMNETHKF;
                 int Mojodi;
-                MessageBoxWarning ASD;
+                MessageBoxWarning messageBoxWarning;
                 SqlCommand SelectHadMojaz, InsertHadMojaz, UpdateHadMojaz;
                 IDataReader WselectzHadMojaz;
                 int ShomareFactorHadMojaz;
@@ -104,7 +104,7 @@ namespace WELSATRA
                 ShomareFactor = 0;
                 NerkhMLTHKF = 0;
                 Sarfasl1 = 0;
-                REST = "";
+                yesNo = "";
 
                 Baankh.Open();
                 // int.Parse throws on empty or non-numeric invoice text. The outer catch then
@@ -236,11 +236,11 @@ namespace WELSATRA
                 {
                     // Only the exact text "0" asks for confirmation. Answering with the "No" label
                     // stops the save at 215.
-                    ASD = new MessageBoxWarning();
-                    ASD.MATN = "تایم تسویه برای این فاکتور 0  روز در نظر گرفته شده است آیا میخواهید ادامه دهید ؟";
-                    ASD.ShowDialog();
-                    REST = ASD.YESNO;
-                    if (REST == "خیر")
+                    messageBoxWarning = new MessageBoxWarning();
+                    messageBoxWarning.MATN = "تایم تسویه برای این فاکتور 0  روز در نظر گرفته شده است آیا میخواهید ادامه دهید ؟";
+                    messageBoxWarning.ShowDialog();
+                    yesNo = messageBoxWarning.YESNO;
+                    if (yesNo == "خیر")
                     {
                         // Returning here skips the line items, the balance rebuild, the statistics
                         // and this.Close(), so the form stays open. The invoice row and voucher
