@@ -45,8 +45,8 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                 {
                     cnn = new SqlConnection("Data Source=" + MANAGESERVER + ";Initial Catalog=" + MANAGEBANK + ";User ID=" + MANAGEUSER + ";Password=" + MANAGEPASSWORD + ";");
                 }
-                string Yesno;
-                Yesno = "";
+                string yesNo;
+                yesNo = "";
                 // After the modal dialog closes, YESNO is read back, and only an exact match with
                 // the literal tested below runs the deletion. The grid refresh and the
                 // recomputation further down sit outside that if block, so they run even when the
@@ -54,8 +54,8 @@ public partial class MainForm : Telerik.WinControls.UI.RadForm
                 MessageBoxWarning MessageBoxWarning1 = new MessageBoxWarning();
                 MessageBoxWarning1.MATN = "آیا از حذف رسید مورد نظر اطمینان دارید ؟";
                 MessageBoxWarning1.ShowDialog();
-                Yesno = MessageBoxWarning1.YESNO;
-                if (Yesno == "بله")
+                yesNo = MessageBoxWarning1.YESNO;
+                if (yesNo == "بله")
                 {
                     // The receipt's line IDs are gathered in two passes: a COUNT sizes the array,
                     // then a second query fills it in order. The array length relies on the number

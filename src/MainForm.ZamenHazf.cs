@@ -37,16 +37,16 @@ namespace WELSATRA
                 Sconection = new System.Data.SqlClient.SqlConnection("Data Source=" + SERVER + ";" + "Initial Catalog=" + BANK + ";" + "User ID=" + USER + ";" + "Password=" + PASSWORD + ";");
 
                 {
-                    string Yesno = "";
+                    string yesNo = "";
                     MessageBoxWarning F = new MessageBoxWarning();
                     F.MATN = "آیا از حذف اطلاعات مورد نظر اطمینان دارید ؟";
                     F.ShowDialog();
                     // YESNO holds the text of the button pressed. Only an exact match with the yes
                     // text proceeds, so any other way of closing the dialog skips deletion but
                     // still reaches the grid reload.
-                    Yesno = F.YESNO;
+                    yesNo = F.YESNO;
 
-                    if (Yesno == "بله")
+                    if (yesNo == "بله")
                     {
 
                         Sconection.Open();
