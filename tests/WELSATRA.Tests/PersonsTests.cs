@@ -19,6 +19,7 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_Sath_Dastresi where CodeShakhs='1'");
             Ui.Reseed("Tbl_Sath_Dastresi");
             Ui.Reseed("Table_Sarfasl_Hesab");
+            Ui.Sql("drop table if exists Tbl_USER_Excel");
         }
 
         [Fact]
@@ -156,14 +157,17 @@ namespace WELSATRA.Tests
             var sheet = Ui.Find<RadGridView>(main, "radGridView1");
             Assert.Equal("حسن", sheet.Rows[0].Cells[1].Value);
 
+            // The rows go into the table the user picks, here a copy of Tbl_USER.
+            Ui.Sql("create table Tbl_USER_Excel like Tbl_USER");
             var banks = Ui.Find<RadDropDownList>(main, "Txt_BankExcel");
             banks.Items.Add(Ui.Setting("BANK"));
             Ui.Answering(() => banks.SelectedIndex = 0);
             var tables = Ui.Find<RadDropDownList>(main, "Txt_Table_Excel");
-            Assert.Contains("Tbl_USER", tables.Items.Cast<object>().Select(o => o.ToString()));
-            tables.Text = "Tbl_USER";
+            Assert.Contains("Tbl_USER_Excel", tables.Items.Cast<object>().Select(o => o.ToString()));
+            tables.Text = "Tbl_USER_Excel";
             Ui.Answering(() => Ui.Click(main, "Btn_ExcelToBank"));
-            Assert.Equal("v26", Ui.Scalar("select NoeKarbari from Tbl_USER where NAME=@p0", "حسن"));
+            Assert.Equal("v26", Ui.Scalar("select NoeKarbari from Tbl_USER_Excel where NAME=@p0", "حسن"));
+            Assert.Null(Ui.Scalar("select NoeKarbari from Tbl_USER where NAME=@p0", "حسن"));
         }
 
         /// <summary>Answers a file dialog as a person does: types the path, presses Save or Open.</summary>
