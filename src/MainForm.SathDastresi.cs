@@ -287,7 +287,7 @@ namespace WELSATRA
                 {
                     besgtgozaresh = 1;
                 }
-                if (checkBox_bestkhas.Checked == true)
+                if (checkBox_besgtkhas.Checked == true)
                 {
                     besgtkhas = 1;
                 }

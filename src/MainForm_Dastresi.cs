@@ -66,7 +66,7 @@ namespace WELSATRA
             checkBox_besgtedit.Checked = false;
             checkBox_besgtserch.Checked = false;
             checkBox_bestgtgb.Checked = false;
-            checkBox_bestkhas.Checked = false;
+            checkBox_besgtkhas.Checked = false;
             // The reset runs through the same groups, in the same order, that the flag mapping
             // uses below: the four account groups, then personnel, accounting, documents, purchase
             // and sales, warehouse, and the remaining single boxes. A checkbox added to the screen
@@ -771,7 +771,7 @@ namespace WELSATRA
                     }
                     if (BESGTKHAS == 1)
                     {
-                        checkBox_bestkhas.Checked = true;
+                        checkBox_besgtkhas.Checked = true;
 
 
                     }
@@ -1498,7 +1498,7 @@ namespace WELSATRA
                     }
                     if (BESGTKHAS == 0)
                     {
-                        checkBox_bestkhas.Checked = false;
+                        checkBox_besgtkhas.Checked = false;
 
 
                     }

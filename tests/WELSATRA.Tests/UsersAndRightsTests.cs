@@ -162,10 +162,10 @@ namespace WELSATRA.Tests
             Ui.Open(main, "Page_Dastresi");
             Ui.Find<RadTextBox>(main, "Txt_CodeShakhs_Dastresi").Text = d;
             Assert.Equal(Mark + " D", Ui.Find<RadDropDownList>(main, "Txt_NameShakhs_Dastresi").Text);
-            foreach (var box in new[] { "personel", "ANBAR", "modiriat", "btedit", "bgtedit", "bestedit", "besgtedit", "btadd", "Deletsanad" })
+            foreach (var box in new[] { "personel", "ANBAR", "modiriat", "btedit", "bgtedit", "bestedit", "besgtedit", "besgtkhas", "btadd", "Deletsanad" })
                 Ui.Find<CheckBox>(main, "checkBox_" + box).Checked = true;
             string[] ticked = Ticked(main);
-            Assert.Equal(9 + 6 + 10, ticked.Length);
+            Assert.Equal(10 + 6 + 10, ticked.Length);
             Ui.Answering(() => Ui.Click(main, "radButton12"));
             Assert.Equal(1L, Ui.Scalar("select count(*) from Tbl_Sath_Dastresi where CodeShakhs=@p0", d));
 
