@@ -61,6 +61,9 @@ namespace WELSATRA.Tests
             // From row 25 on the code is stored as a number.
             SaveHeading(main, "حساب فرم دریافت", "0042");
             Assert.Equal("42", Row(25, "Code"));
+            // A code that is not a number is not saved, and the failure is shown.
+            Assert.Equal(new[] { "" }, SaveHeading(main, "حساب فرم دریافت", "12A"));
+            Assert.Equal("42", Row(25, "Code"));
         }
 
         [Fact]
