@@ -65,7 +65,7 @@ namespace WELSATRA
                 // an empty Dt2.
                 for (int i = 0; i < this.GV_Sarfasl.Rows.Count; i++)
                 {
-                    // Index 1 is the second column in the first query's order, which is Name. A
+                    // Index 1 is ID, since the grid's own ROW column comes first. A
                     // null cell throws here, and the catch ends the whole load.
                     codeHesabha[i] = this.GV_Sarfasl.Rows[i].Cells[1].Value.ToString();
                     // Tedad counts the rows whose CODE equals the parameter. The outer filter
