@@ -304,6 +304,25 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Sales_of_a_customer_over_a_date_range()
+        {
+            Line("991", "Customer-test", "F1", "1391/02/01", 1000);
+            Line("992", "Customer-test", "F1", "1391/02/05", 3000);
+            Line("993", "Customer-test", "F1", "1391/05/01", 9000);
+            Ui.Sql("update Tbl_PishFactor set NoeFactor=@p0 where CodeShakhs=@p1", "تبدیل شده به فاکتور فروش", Mark);
+            Permit();
+            Reports(LogIn(), form =>
+            {
+                Choose(form, "Txt_BeginData", "1391/02/01");
+                Choose(form, "Txt_EndData", "1391/02/10");
+                Choose(form, "Txt_NameMoshtari", "Customer-test");
+                Ui.Click(form, "Btn_Serch_2");
+                // Only the ten days asked for count, in the total and in the daily average.
+                Assert.Equal(new[] { "Customer-test|4000|400" }, Rows(Ui.Find<RadGridView>(form, "GV_Serch_2"), "NameShakhs", "foroosh", "MianginForoosh"));
+            });
+        }
+
+        [Fact]
         public void Sales_by_customer_over_a_month_range_count_thirty_days_a_month()
         {
             Line("991", "Customer-test", "F1", "1391/02/01", 1800, keshvar: "K-test");
