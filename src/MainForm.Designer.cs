@@ -9119,7 +9119,7 @@
             this.Txt_CodeKala_Tahdid.TextChanged += new System.EventHandler(this.Txt_CodeKala_Tahdid_TextChanged);
             this.Txt_NameShakhs_Tahdid.TextChanged += new System.EventHandler(this.Txt_NameShakhs_Tahdid_TextChanged);
             this.Txt_CodeShakhs_Tahdid.TextChanged += new System.EventHandler(this.Txt_CodeShakhs_Tahdid_TextChanged);
-            this.GV_TahdidForoosh.SelectionChanging += new Telerik.WinControls.UI.GridViewSelectionCancelEventHandler(this.GV_TahdidForoosh_SelectionChanging);
+            this.GV_TahdidForoosh.SelectionChanged += new System.EventHandler(this.GV_TahdidForoosh_SelectionChanged);
             // 
             // Page_Karbaran: the application users
             // 

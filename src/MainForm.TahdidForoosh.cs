@@ -287,7 +287,7 @@ namespace WELSATRA
 
                 SqlConnection1.Open();
                 // This select order fixes the column indexes that the width lines below and
-                // GV_TahdidForoosh_SelectionChanging rely on. Column 0 is ID, 1 the product code,
+                // GV_TahdidForoosh_SelectionChanged rely on. Column 0 is ID, 1 the product code,
                 // 2 the product name, 3 the group, 4 the warehouse, 5 to 11 the location fields,
                 // and 12 and 13 the person code and name.
                 System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("Select ID AS 'کد',CodeKala as 'کد کالا',NameKala as 'نام کالا',dbo.fn_GroupKala(GrohKala) as 'نام گروه کالایی',dbo.fn_Anbar(Anbar) as 'نام انبار',Keshvar as 'کشور',Ostan as 'استان',Shahr as 'شهر',Shahrestan as 'شهرستان',Mantaghe as 'منطقه',Makan as 'مکان',Mahale as 'محله',CodeShakhs as 'کد شخص',NameShakhs as 'نام شخص'  from Tbl_TahdidForoosh  ", SqlConnection1);
@@ -449,7 +449,7 @@ namespace WELSATRA
         /// radButton84_Click. With no selected row or a null cell, the indexing or ToString throws,
         /// and every field after that point keeps its old text.
         /// </summary>
-        private void GV_TahdidForoosh_SelectionChanging(object sender, GridViewSelectionCancelEventArgs e)
+        private void GV_TahdidForoosh_SelectionChanged(object sender, EventArgs e)
         {
             try
             {

@@ -228,8 +228,8 @@ namespace WELSATRA.Tests
             // A restriction picked in the list fills the form with its group and warehouse names, and is saved again for another city.
             var grid = Ui.Find<RadGridView>(main, "GV_TahdidForoosh");
             grid.ClearSelection();
-            foreach (string city in new[] { "تبریز", "تهران" })
-                grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == Mark && Convert.ToString(r.Cells[7].Value) == city).Selected = true;
+            grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[2].Value) == Mark && Convert.ToString(r.Cells[7].Value) == "تبریز").Selected = true;
+            Assert.Equal("تبریز", Ui.Find<RadTextBox>(main, "Txt_Shahr_Tahdid").Text);
             Ui.Find<RadTextBox>(main, "Txt_Shahr_Tahdid").Text = "شیراز";
             Ui.Answering(() => Ui.Click(main, "radButton84"));
             Assert.Equal("67|78", Ui.Scalar("select concat_ws('|',GrohKala,Anbar) from Tbl_TahdidForoosh where NameKala=@p0 and Shahr=@p1", Mark, "شیراز"));
