@@ -243,7 +243,7 @@ namespace WELSATRA.Tests
         public void Receipts_are_found_by_cheque_number_and_summed_by_month()
         {
             Ui.Sql("insert into Tbl_Daryaft (Tarikh,ShomareResid,NameShakhs,MablaghNaghdi,MablaghKartKhan,MablaghCheck,MablaghTakhfif,MablaghBargasht,NoeBargasht) values "
-                + "('1300/01/05','987001',@p0,123457,2000,3000,100,400,@p1)", Mark, "برگشت جزئی");
+                + "('1300/01/05','987001',@p0,123457,2000,3000,100,400,@p1), ('1300/01/20','987002',@p0,1000,0,0,0,0,'-')", Mark, "برگشت جزئی");
             Ui.Sql("insert into Tbl_Check (CodeCheck,SeriCheck,ShomareResid) values ('987001',@p0,'987001')", Mark);
             var main = Ui.LogIn("admin", "admin").Item2;
             var grid = Ui.Find<RadGridView>(main, "GV_GozareshListPakhsh");
@@ -253,8 +253,10 @@ namespace WELSATRA.Tests
             Assert.Equal(new[] { "123457", "2000", "3000", "400", "1", "0" },
                 new[] { "Txt_MablaghNaghdi", "Txt_MablaghKartKhan", "Txt_MabalghCheck", "Txt_MabalghBargasht", "Txt_BargashtJoz", "Txt_BarghashtKamel" }.Select(b => Ui.Find<Control>(main, b).Text));
 
+            // One row for the month, with the receipts of all its days summed.
             Ui.Click(main, "radButton65");
-            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[0].Value) == "فروردین" && Convert.ToString(r.Cells[2].Value) == "123457");
+            Assert.Equal(Convert.ToString(Ui.Scalar("select sum(MablaghNaghdi) from Tbl_Daryaft where substring(Tarikh,6,2)='01'")),
+                Convert.ToString(grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "فروردین").Cells[2].Value));
         }
 
         [Fact]
