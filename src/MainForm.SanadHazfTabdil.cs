@@ -432,10 +432,10 @@ namespace WELSATRA
         {
             //ابتدا آی دی سند وحساب در سندهای فعلی محاسبه میشود
             #region[Tabdil1]
-            int ID1 = 0;
-            // Each ID stays 0 when its number is not found or its lookup throws; the updates then
-            // match only a row whose ID is 0.
-            int ID2 = 0;
+            var ID1 = new System.Collections.Generic.List<int>();
+            // Each list holds the ID of every row carrying the number; it stays empty when the
+            // number is not found or its lookup throws, and the updates then rename none of them.
+            var ID2 = new System.Collections.Generic.List<int>();
             try
             {
                 SqlConnection CON = new SqlConnection();
@@ -453,9 +453,8 @@ namespace WELSATRA
                 SqlDataReader RD1 = CMD.ExecuteReader();
                 while (RD1.Read())
                 {
-                    // If several rows share the number, the last one read wins, and only that row
-                    // takes part in the swap.
-                    ID1 = Convert.ToInt32(RD1[0]);
+                    // Every row sharing the number is kept, so all of them take part in the swap.
+                    ID1.Add(Convert.ToInt32(RD1[0]));
                 }
                 CON.Close();
                 CON.Open();
@@ -464,7 +463,7 @@ namespace WELSATRA
                 SqlDataReader RD2 = CMD2.ExecuteReader();
                 while (RD2.Read())
                 {
-                    ID2 = Convert.ToInt32(RD2[0]);
+                    ID2.Add(Convert.ToInt32(RD2[0]));
                 }
                 CON.Close();
             }
@@ -472,8 +471,8 @@ namespace WELSATRA
             {
 
             }
-            int ID3 = 0;
-            int ID4 = 0;
+            var ID3 = new System.Collections.Generic.List<int>();
+            var ID4 = new System.Collections.Generic.List<int>();
             // Same lookup for Txt_SanadChang2, filling ID3 for Table_Asnsd and ID4 for
             // Table_Sarfasl_Hesab.
             try
@@ -493,7 +492,7 @@ namespace WELSATRA
                 SqlDataReader RD1 = CMD.ExecuteReader();
                 while (RD1.Read())
                 {
-                    ID3 = Convert.ToInt32(RD1[0]);
+                    ID3.Add(Convert.ToInt32(RD1[0]));
                 }
                 CON.Close();
                 CON.Open();
@@ -502,7 +501,7 @@ namespace WELSATRA
                 SqlDataReader RD2 = CMD2.ExecuteReader();
                 while (RD2.Read())
                 {
-                    ID4 = Convert.ToInt32(RD2[0]);
+                    ID4.Add(Convert.ToInt32(RD2[0]));
                 }
                 CON.Close();
             }
@@ -529,15 +528,23 @@ namespace WELSATRA
                 SqlCommand CMD = new SqlCommand("UPDATE Table_Sarfasl_Hesab SET CodeSanad=@NewSanad WHERE Table_Sarfasl_Hesab.CodeSanad=@OldSanad AND Table_Sarfasl_Hesab.ID=@ID", CON);
                 CMD.Parameters.AddWithValue("@NewSanad", Txt_SanadChang2.Text);
                 CMD.Parameters.AddWithValue("@OldSanad", Txt_SanadChang1.Text);
-                CMD.Parameters.AddWithValue("@ID", ID2);
-                CMD.ExecuteNonQuery();
+                SqlParameter CMDID = CMD.Parameters.AddWithValue("@ID", 0);
+                foreach (int id in ID2)
+                {
+                    CMDID.Value = id;
+                    CMD.ExecuteNonQuery();
+                }
                 CON.Close();
                 CON.Open();
                 SqlCommand CMD3 = new SqlCommand("UPDATE Table_Asnsd SET ShomareSanad=@NewSanad WHERE Table_Asnsd.ShomareSanad=@OldSanad AND Table_Asnsd.ID=@ID", CON);
                 CMD3.Parameters.AddWithValue("@NewSanad", Txt_SanadChang2.Text);
                 CMD3.Parameters.AddWithValue("@OldSanad", Txt_SanadChang1.Text);
-                CMD3.Parameters.AddWithValue("@ID", ID1);
-                CMD3.ExecuteNonQuery();
+                SqlParameter CMD3ID = CMD3.Parameters.AddWithValue("@ID", 0);
+                foreach (int id in ID1)
+                {
+                    CMD3ID.Value = id;
+                    CMD3.ExecuteNonQuery();
+                }
                 CON.Close();
             }
             catch (Exception ER)
@@ -564,15 +571,23 @@ namespace WELSATRA
                 SqlCommand CMD = new SqlCommand("UPDATE Table_Sarfasl_Hesab SET CodeSanad=@NewSanad WHERE Table_Sarfasl_Hesab.CodeSanad=@OldSanad AND Table_Sarfasl_Hesab.ID=@ID", CON);
                 CMD.Parameters.AddWithValue("@NewSanad", Txt_SanadChang1.Text);
                 CMD.Parameters.AddWithValue("@OldSanad", Txt_SanadChang2.Text);
-                CMD.Parameters.AddWithValue("@ID", ID4);
-                CMD.ExecuteNonQuery();
+                SqlParameter CMDID = CMD.Parameters.AddWithValue("@ID", 0);
+                foreach (int id in ID4)
+                {
+                    CMDID.Value = id;
+                    CMD.ExecuteNonQuery();
+                }
                 CON.Close();
                 CON.Open();
                 SqlCommand CMD3 = new SqlCommand("UPDATE Table_Asnsd SET ShomareSanad=@NewSanad WHERE Table_Asnsd.ShomareSanad=@OldSanad AND Table_Asnsd.ID=@ID", CON);
                 CMD3.Parameters.AddWithValue("@NewSanad", Txt_SanadChang1.Text);
                 CMD3.Parameters.AddWithValue("@OldSanad", Txt_SanadChang2.Text);
-                CMD3.Parameters.AddWithValue("@ID", ID3);
-                CMD3.ExecuteNonQuery();
+                SqlParameter CMD3ID = CMD3.Parameters.AddWithValue("@ID", 0);
+                foreach (int id in ID3)
+                {
+                    CMD3ID.Value = id;
+                    CMD3.ExecuteNonQuery();
+                }
                 CON.Close();
             }
             catch (Exception ER)

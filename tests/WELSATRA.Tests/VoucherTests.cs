@@ -185,7 +185,8 @@ namespace WELSATRA.Tests
         public void Swapping_and_renumbering_change_the_numbers_in_both_tables()
         {
             Ui.Sql("insert into Table_Asnsd (ShomareSanad,Name,Sharh) values ('97001','a',@p0), ('97002','b',@p0)", Mark);
-            Ui.Sql("insert into Table_Sarfasl_Hesab (Name,CodeSanad) values ('vt-a','97001'), ('vt-b','97002')");
+            // Each voucher has two lines in Table_Sarfasl_Hesab; the swap takes both.
+            Ui.Sql("insert into Table_Sarfasl_Hesab (Name,CodeSanad) values ('vt-a','97001'), ('vt-a','97001'), ('vt-b','97002'), ('vt-b','97002')");
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Find<RadTextBox>(main, "Txt_SanadChang1").Text = "97001";
             Ui.Find<RadTextBox>(main, "Txt_SanadChang2").Text = "97002";
@@ -193,8 +194,8 @@ namespace WELSATRA.Tests
 
             Assert.Equal("97002", Ui.Scalar("select ShomareSanad from Table_Asnsd where Name='a' and Sharh=@p0", Mark));
             Assert.Equal("97001", Ui.Scalar("select ShomareSanad from Table_Asnsd where Name='b' and Sharh=@p0", Mark));
-            Assert.Equal("97002", Ui.Scalar("select CodeSanad from Table_Sarfasl_Hesab where Name='vt-a' and CodeSanad like '9700%'"));
-            Assert.Equal("97001", Ui.Scalar("select CodeSanad from Table_Sarfasl_Hesab where Name='vt-b' and CodeSanad like '9700%'"));
+            Assert.Equal("97002,97002", Ui.Scalar("select group_concat(CodeSanad) from Table_Sarfasl_Hesab where Name='vt-a' and CodeSanad like '9700%'"));
+            Assert.Equal("97001,97001", Ui.Scalar("select group_concat(CodeSanad) from Table_Sarfasl_Hesab where Name='vt-b' and CodeSanad like '9700%'"));
 
             Ui.Find<RadTextBox>(main, "Txt_TaghireSanad1").Text = "97001";
             Ui.Find<RadTextBox>(main, "Txt_TaghireSanad2").Text = "97003";
