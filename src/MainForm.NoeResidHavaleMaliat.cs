@@ -52,8 +52,9 @@ namespace WELSATRA
                 bankconn.Close();
                 MessageBox.Show("رسید جدید به همراه حساب های مربوط به آن تنظیم گردیدند");
             }
-            catch
+            catch (Exception ADResid)
             {
+                MessageBox.Show(ADResid.ToString());
             }
         }
 
@@ -101,8 +102,9 @@ namespace WELSATRA
                 bankconn.Close();
                 MessageBox.Show("حواله جدید به همراه حساب های مربوط به آن تنظیم گردیدند");
             }
-            catch
+            catch (Exception ADHavale)
             {
+                MessageBox.Show(ADHavale.ToString());
             }
         }
         #endregion افزودن نوع رسید و حواله

@@ -215,6 +215,21 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Receipt_and_dispatch_types_with_a_non_numeric_account_code_show_the_error_and_save_nothing()
+        {
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            foreach (var boxes in new[] { new[] { "Txt_NoeResid1", "Txt_NameHesab_Resid", "Txt_CodeHesab_Resid", "Txt_NameHesab_Resid1", "Txt_CodeHesab_Resid1", "radButton37" },
+                new[] { "radTextBox20", "Txt_NameHesab_Havale", "Txt_CodeHesab_Havale", "Txt_NameHesab_Havale1", "Txt_CodeHesab_Havale1", "Btn_Havale" } })
+            {
+                for (int i = 0; i < 5; i++)
+                    Ui.Find<RadTextBox>(main, boxes[i]).Text = i == 2 ? "12a" : Mark;
+                var seen = Ui.Answering(() => Ui.Click(main, boxes[5]));
+                Assert.Single(seen);
+                Assert.Equal(0L, Count("select count(*) from Tbl_Noe_Resid_Havale where Residyahavale=@p0", Mark));
+            }
+        }
+
+        [Fact]
         public void Tax_settings_are_saved()
         {
             MainForm main = Ui.LogIn("admin", "admin").Item2;
