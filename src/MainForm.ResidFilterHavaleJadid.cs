@@ -111,7 +111,8 @@ namespace WELSATRA
                 conn.Open();
                 // The receipt lines hold the warehouse's name in CodeAnbar, so the chosen name is
                 // matched as it is.
-                SqlDataAdapter sqlda1 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',DataAdd AS 'تاریخ ثبت',ShomareResid as 'شماره رسید',NoeResid as 'نوع رسید',CodeAnbar AS 'نام انبار',CodeGrohKala as 'نام گروه کالایی',MablaghNahaee as 'مبلغ نهایی' From Tbl_KharidKalaha where ShomareResid!='0' AND CodeAnbar=N'" + Txt_Anbar.Text + "'", conn);
+                SqlDataAdapter sqlda1 = new SqlDataAdapter("Select ROW_NUMBER() over(order by ID) AS 'ردیف',DataAdd AS 'تاریخ ثبت',ShomareResid as 'شماره رسید',NoeResid as 'نوع رسید',CodeAnbar AS 'نام انبار',CodeGrohKala as 'نام گروه کالایی',MablaghNahaee as 'مبلغ نهایی' From Tbl_KharidKalaha where ShomareResid!='0' AND CodeAnbar=@CodeAnbar", conn);
+                sqlda1.SelectCommand.Parameters.AddWithValue("@CodeAnbar", Txt_Anbar.Text);
                 DataTable dt = new DataTable();
                 sqlda1.Fill(dt);
                 GV_Resid.DataSource = dt;

@@ -24,7 +24,7 @@ namespace WELSATRA.Tests
             foreach (string table in new[] { "Table_Asnsd", "Table_Asnad", "Tbl_AddSanad" })
                 Ui.Sql("delete from " + table + " where Sharh like @p0 or ShomareSanad in (select ShomareSanad from Tbl_AddSanad where Code in (select ID from Table_Sarfasl_Hesab where ZIERO=@p1))", "%" + mark + "%", mark);
             Ui.Sql("delete from Table_Asnsd where ShomareSanad not in (select ShomareSanad from Table_Asnad)");
-            Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar=@p0", mark);
+            Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar like @p0", mark + "%");
             Ui.Sql("delete from Tbl_PishFactor where CodeAnbar=@p0", mark);
             Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", mark + "%");
             Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", mark + "%");
@@ -346,6 +346,9 @@ namespace WELSATRA.Tests
         {
             Seed();
             Ui.Sql("insert into Tbl_KharidKalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,ShomareResid,NoeResid,DataAdd,MablaghNahaee) values (@p0,'x',@p1,@p1,990977,@p2,'1405/02/02',5)", Kala1, Mark, Mark + "-r");
+            // A warehouse whose name holds an apostrophe, with a receipt of its own.
+            Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('990978',@p0)", Mark + "'s");
+            Ui.Sql("insert into Tbl_KharidKalaha (CodeKala,NameKala,CodeAnbar,CodeGrohKala,ShomareResid,NoeResid,DataAdd,MablaghNahaee) values (@p0,'x',@p1,@p1,990978,@p2,'1405/02/02',5)", Kala1, Mark + "'s", Mark + "-q");
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Ui.Open(main, "Page_Resid");
             var grid = Ui.Find<RadGridView>(main, "GV_Resid");
@@ -356,6 +359,8 @@ namespace WELSATRA.Tests
             var anbar = Ui.Find<RadDropDownList>(main, "Txt_Anbar");
             anbar.SelectedIndex = anbar.Items.IndexOf(Mark);
             Assert.Equal(new[] { Mark }, Table(grid).Rows.Cast<DataRow>().Select(r => r[4].ToString()).Distinct().ToArray());
+            anbar.SelectedIndex = anbar.Items.IndexOf(Mark + "'s");
+            Assert.Equal(new[] { Mark + "'s" }, Table(grid).Rows.Cast<DataRow>().Select(r => r[4].ToString()).Distinct().ToArray());
         }
 
         [Fact]
