@@ -376,6 +376,21 @@ namespace WELSATRA
                             }
                         }
                     }
+                    // The lines an earlier save stored give their stock back first, since every
+                    // stored line takes its stock again below.
+                    System.Data.DataTable satrhaGhabli = new System.Data.DataTable();
+                    SqlDataAdapter daGhabli = new SqlDataAdapter("select PALET,KARTON,BASTE,Tedad,TedadKhales,MablaghKhalesForoosh,CodeShenasai1,CodeKala from Tbl_PishFactor where SHfactor=@SHfactor", conn);
+                    daGhabli.SelectCommand.Parameters.AddWithValue("@SHfactor", int.Parse(Txt_ShomareFactor.Text).ToString());
+                    daGhabli.Fill(satrhaGhabli);
+                    foreach (System.Data.DataRow satrGhabli in satrhaGhabli.Rows)
+                    {
+                        conn.Open();
+                        SqlCommand cmdGhabli = new SqlCommand("update Tbl_Mojoodi_Kalaha set Fpalet=Fpalet-@PALET,Fkarton=Fkarton-@KARTON,Fbaste=Fbaste-@BASTE,FroshRafte=FroshRafte-@Tedad,FTedadKol=FTedadKol-@TedadKhales,Mojoodi=Mojoodi+@TedadKhales,output=output-1,input=input-@MablaghKhalesForoosh where CodeShenasai=@CodeShenasai1 and CodeKala=@CodeKala", conn);
+                        foreach (System.Data.DataColumn sotoon in satrhaGhabli.Columns)
+                            cmdGhabli.Parameters.AddWithValue("@" + sotoon.ColumnName, satrGhabli[sotoon]);
+                        cmdGhabli.ExecuteNonQuery();
+                        conn.Close();
+                    }
                     for (int i = 0; i <= Gv_PishFactor.RowCount - 1; i++)
                     {
                         int codeKalaFactor = 0;
@@ -792,9 +807,9 @@ namespace WELSATRA
                     {
 
                         conn.Open();
-                        // Every save subtracts each line's net quantity from Mojoodi again, so
-                        // saving an invoice twice reduces stock twice. The output counter is
-                        // incremented by one per line.
+                        // Every save subtracts each line's net quantity from Mojoodi again, once
+                        // the lines of an earlier save have given theirs back. The output counter
+                        // is incremented by one per line.
                         SqlCommand cmd = new SqlCommand("update Tbl_Mojoodi_Kalaha set Fpalet=Fpalet+N'" + int.Parse(pallet[satrIndex]) + "',Fkarton=Fkarton+N'" + int.Parse(karton[satrIndex]) + "',Fbaste=Fbaste+N'" + int.Parse(baste[satrIndex]) + "',FroshRafte=FroshRafte+N'" + int.Parse(tedad[satrIndex]) + "',FTedadKol=FTedadKol+N'" + int.Parse(tedadkhales[satrIndex]) + "',Mojoodi=Mojoodi-N'" + int.Parse(tedadkhales[satrIndex]) + "',output=output+1,input=input+N'" + int.Parse(Mablaghkhalesforoosh[satrIndex]) + "'   where CodeShenasai=@CodeShenasai and CodeKala=N'" + int.Parse(codekala[satrIndex]) + "' ", conn);
                         cmd.Parameters.AddWithValue("@CodeShenasai", codeShenasaiSatr ?? "");
                         cmd.ExecuteNonQuery();

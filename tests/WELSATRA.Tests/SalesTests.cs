@@ -335,13 +335,25 @@ namespace WELSATRA.Tests
             Assert.Contains(Ui.Find<RadGridView>(main, "Gv_FactorForosh").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
             Assert.Contains(Ui.Find<RadGridView>(main, "GV_Bedehkaran").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[3].Value) == number);
 
+            // Opened and saved again unchanged, it leaves the lot as it was.
+            const string lot = "select concat_ws('/',Mojoodi,FTedadKol,FroshRafte,output,input) from Tbl_Mojoodi_Kalaha where CodeShenasai='L1-OLD'";
+            object before = Ui.Scalar(lot);
+            var sales = Ui.Find<RadGridView>(main, "Gv_FactorForosh");
+            Select(sales, number);
+            Ui.Answering(() => sales.ContextMenuStrip.Items["مشاهدهفاکتورانتخابیToolStripMenuItem1"].PerformClick(), DialogResult.OK, f =>
+            {
+                if (!(f is FactorForoosh)) return false;
+                Ui.Find<RadButton>(f, "radButton3").PerformClick();
+                return true;
+            });
+            Assert.Equal(before, Ui.Scalar(lot));
+
             // Its delete, after the yes of the warning, restores the lot and removes the invoice and its voucher,
             // with no error box for the warehouse's group (whose code is not a count), and off the debtors.
             Ui.Sql("update Tbl_KalaGroup set NameAnbar=@p0 where CodeGroup='972'", Mark);
             // A dispatch note of the group (its lines keep the group's name) from each of two warehouses.
             foreach (string anbar in new[] { "971", "970" })
                 Ui.Sql("insert into Tbl_PishFactor (CodeAnbar,CodeGrohKala,ShomareHavale,NameShakhs) values (@p0,@p1,@p0,@p1)", anbar, Mark);
-            var sales = Ui.Find<RadGridView>(main, "Gv_FactorForosh");
             Select(sales, number);
             var seen = Ui.Answering(() => sales.ContextMenuStrip.Items["حذففاکتورانتخابشدهToolStripMenuItem1"].PerformClick(), DialogResult.OK, f =>
             {
