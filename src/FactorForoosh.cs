@@ -25,8 +25,8 @@ namespace WELSATRA
                 Txt_PaletJ.Text = "0";
                 Txt_TedadJ.Text = "0";
                 SqlConnection sqlcon = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
-                sqlcon.Open();
                 SqlCommand com1 = new SqlCommand("select RaveshGheimatGozari from Tbl_TarifKala where CodeKala=N'" + int.Parse(this.Txt_CodeKala.Text) + "'", sqlcon);
+                sqlcon.Open();
                 SqlDataReader drRavesh = com1.ExecuteReader();
                 // Ff stays empty when the product has no row. Then neither the FIFO nor the LIFO
                 // branch runs, and the batch list keeps the items from the previous code.
@@ -138,8 +138,8 @@ namespace WELSATRA
                 SqlConnection sqlcon = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 string tarikhKharid = Txt_Kala.Text.Substring(13, 10);
                 DataAdd = tarikhKharid;
-                sqlcon.Open();
                 SqlCommand com = new SqlCommand("select Mojoodi,CodeShenasai,PayeForosh1,NameKala,dbo.fn_GroupKala(CodeGrohKala) as CodeGrohKala,dbo.fn_Anbar(CodeAnbar) as CodeAnbar from Tbl_Mojoodi_Kalaha  where CodeKala=N'" + int.Parse(this.Txt_CodeKala.Text) + "' and DataAdd=@DataAdd and MandeKol>0", sqlcon);
+                sqlcon.Open();
                 // The date is passed as a parameter, while the product code is joined into the SQL
                 // text after int.Parse.
                 com.Parameters.AddWithValue("@DataAdd", tarikhKharid);
@@ -159,11 +159,11 @@ namespace WELSATRA
             {
 
                 SqlConnection sqlcon = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
-                sqlcon.Open();
                 // Loads the packing setup for the product: how many units of each level (palet,
                 // karton, baste, tedad) and the total. These fields drive the quantity calculation
                 // in Txt_Tedad_TextChanged.
                 SqlCommand com = new SqlCommand("Select NameAnbar,NameGorohKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,NoeBasteBandi,CodeAnbar,CodeGrohKala,RaveshGheimatGozari From Tbl_TarifKala Where CodeKala=N'" + int.Parse(this.Txt_CodeKala.Text) + "'", sqlcon);
+                sqlcon.Open();
                 SqlDataReader dr = com.ExecuteReader();
                 while (dr.Read())
                 {

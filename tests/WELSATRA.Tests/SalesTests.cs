@@ -252,6 +252,25 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Code_box_emptied_or_not_a_number_leaves_no_connection_open()
+        {
+            var main = Ui.LogIn("admin", "admin").Item2;
+            const string connected = "select variable_value from information_schema.global_status where variable_name='THREADS_CONNECTED'";
+            long grown = -1;
+            Ui.Answering(() => Ui.Click(main, "radButton49"), DialogResult.OK, f =>
+            {
+                if (!(f is FactorForoosh)) return false;
+                var code = Ui.Find<RadTextBox>(f, "Txt_CodeKala");
+                long before = Convert.ToInt64(Ui.Scalar(connected));
+                foreach (string text in new[] { "x", "", "x", "", "x", "" })
+                    code.Text = text;
+                grown = Convert.ToInt64(Ui.Scalar(connected)) - before;
+                return false;
+            });
+            Assert.InRange(grown, 0, 1);
+        }
+
+        [Fact]
         public void Goods_costed_LIFO_take_the_newest_lot()
         {
             Ui.Sql("update Tbl_TarifKala set RaveshGheimatGozari='LIFO' where CodeKala=@p0", Kala1);
