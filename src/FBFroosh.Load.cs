@@ -226,8 +226,8 @@ namespace WELSATRA
                     // return leaves the total at "0".
                     for (int i = 0; i < GV_FactorBargasht.Rows.Count; i++)
                     {
-                        // Cell 23 is MablaghNahaee, counting from the "row" column at index 0 in
-                        // the select above. Reordering those columns changes what gets summed. An
+                        // Cell 23 is the grid's own MablaghNahaee column, after DTHKF (22): the select
+                        // above fills the grid's columns by name, not by its order. An
                         // empty or non-integer value throws and ends the whole edit-mode load.
                         Txt_MablaghBargasht.Text = (int.Parse(Txt_MablaghBargasht.Text) + (int.Parse(GV_FactorBargasht.Rows[i].Cells[23].Value.ToString()))).ToString();
                     }
