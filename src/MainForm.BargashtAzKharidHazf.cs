@@ -105,11 +105,16 @@ namespace WELSATRA
                     for (int i = 0; i <= number - 1; i++)
                     {
                         connect.Open();
-                        // Each quantity goes through int.Parse first, so an empty or fractional
-                        // value throws. Rows updated in earlier passes stay changed, because each
-                        // UPDATE has already committed on its own before the exception reaches the
-                        // outer catch.
-                        SqlCommand stockCommand = new SqlCommand("update Tbl_Mojoodi_Kalaha set Fpalet=Fpalet-N'" + int.Parse(palet[i]) + "',Fkarton=Fkarton-N'" + int.Parse(karton[i]) + "',Fbaste=Fbaste-N'" + int.Parse(baste[i]) + "',FroshRafte=FroshRafte-N'" + int.Parse(tedad[i]) + "',FTedadKol=FTedadKol-N'" + int.Parse(tedadKhales[i]) + "',Mojoodi=Mojoodi+N'" + int.Parse(tedadKhales[i]) + "' WHERE CodeShenasai=@CodeShenasai ", connect);
+                        // Each quantity goes through double.Parse first, so a fractional count
+                        // (2.5 units returned) is put back as it is, and an empty value throws. Rows
+                        // updated in earlier passes stay changed, because each UPDATE has already
+                        // committed on its own before the exception reaches the outer catch.
+                        SqlCommand stockCommand = new SqlCommand("update Tbl_Mojoodi_Kalaha set Fpalet=Fpalet-@PALET,Fkarton=Fkarton-@KARTON,Fbaste=Fbaste-@BASTE,FroshRafte=FroshRafte-@Tedad,FTedadKol=FTedadKol-@TedadKhales,Mojoodi=Mojoodi+@TedadKhales WHERE CodeShenasai=@CodeShenasai ", connect);
+                        stockCommand.Parameters.AddWithValue("@PALET", double.Parse(palet[i]));
+                        stockCommand.Parameters.AddWithValue("@KARTON", double.Parse(karton[i]));
+                        stockCommand.Parameters.AddWithValue("@BASTE", double.Parse(baste[i]));
+                        stockCommand.Parameters.AddWithValue("@Tedad", double.Parse(tedad[i]));
+                        stockCommand.Parameters.AddWithValue("@TedadKhales", double.Parse(tedadKhales[i]));
                         stockCommand.Parameters.AddWithValue("@CodeShenasai", codeShenasai[i]);
                         stockCommand.ExecuteNonQuery();
                         connect.Close();

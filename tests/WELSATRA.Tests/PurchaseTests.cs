@@ -466,14 +466,14 @@ namespace WELSATRA.Tests
             var main = Ui.LogIn("admin", "admin").Item2;
             TwoGoods(main);
             string factor = Factor();
-            var said = Bargasht(main, factor, "5");
-            Assert.Equal("1|5000", Ui.Scalar("select concat_ws('|',TedadHavale,MablaghHavale) from Tbl_GozareshAnbar where NameAnbar=@p0", Mark));
-            // 5 of the 24 units at 1,000; the seller's account is the debited one proposed.
-            Assert.Equal("مبلغ 5,000", said[0]);
+            var said = Bargasht(main, factor, "2.5");
+            Assert.Equal("1|2500", Ui.Scalar("select concat_ws('|',TedadHavale,MablaghHavale) from Tbl_GozareshAnbar where NameAnbar=@p0", Mark));
+            // 2.5 of the 24 units at 1,000; the seller's account is the debited one proposed.
+            Assert.Equal("مبلغ 2,500", said[0]);
             Assert.Equal("سند 9811", said[1]);
-            Assert.Equal(19, Number("select Mojoodi from Tbl_Mojoodi_Kalaha where ShomareFactor=@p0 and CodeKala='99101'", factor));
+            Assert.Equal(21.5, Number("select Mojoodi from Tbl_Mojoodi_Kalaha where ShomareFactor=@p0 and CodeKala='99101'", factor));
             Assert.Equal(12, Number("select Mojoodi from Tbl_Mojoodi_Kalaha where ShomareFactor=@p0 and CodeKala='99102'", factor));
-            Assert.Equal(48000 - 5000, Number("select Bedtankar - Bedehi from Table_Sarfasl_Hesab where ID=9811"));
+            Assert.Equal(48000 - 2500, Number("select Bedtankar - Bedehi from Table_Sarfasl_Hesab where ID=9811"));
             string bargasht = Convert.ToString(Ui.Scalar("select ShomareFactor from Tbl_FactorBargashKharid where ShomareFactorKharid=@p0", factor));
 
             // GV_FBK lists it; its delete puts the units and balances back.
