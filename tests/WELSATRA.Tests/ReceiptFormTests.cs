@@ -6,7 +6,7 @@ using Xunit;
 
 namespace WELSATRA.Tests
 {
-    /// <summary>MainForm.DaryaftSoratMali and the receipt form (FormDaryaft) with the vouchers it posts (Jaygozine_Sanad).</summary>
+    /// <summary>MainForm.DaryaftSoratMali and the receipt form (FormDaryaft) with the vouchers it posts (Jaygozine_Sanad); the goods receipt's count (Resid).</summary>
     public class ReceiptFormTests : IDisposable
     {
         // Rows of these tests carry this mark, so that they are found and removed.
@@ -34,6 +34,8 @@ namespace WELSATRA.Tests
             Ui.Sql("delete from Tbl_MasoolPakhsh where NameMasool=@p0", Mark);
             Ui.Sql("delete from Tbl_ListPakhsh where NameMasoolPakhsh=@p0", Mark);
             Ui.Sql("delete from Tbl_BaresiFactorForoosh where NameShakhs=@p0", Mark);
+            Ui.Sql("delete from Tbl_TarifKala where NameKala=@p0", Mark);
+            Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala=@p0", Mark);
             Ui.Sql("delete from Table_Sarfasl_Hesab where ZIERO=@p0", Mark);
             if (discountAccounts != null)
                 for (int i = 0; i < 2; i++)
@@ -213,6 +215,30 @@ namespace WELSATRA.Tests
             Assert.Contains("اخطار", Save(wrong, "123456789"));
             Assert.Equal("", wrong.CodeSanad);
             Assert.Equal(7L, Ui.Scalar("select count(*) from Tbl_AddSanad where Sharh like @p0", "%" + Mark));
+        }
+
+        [Fact]
+        public void A_goods_receipt_counts_the_cartons_and_packs_of_goods_in_pallets_typed_without_a_pallet()
+        {
+            // A pallet of 2 cartons of 3 packs of 4 units, with a lot in stock.
+            Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala) values ('98901',@p0,N'پالت',1,2,3,4,24,'0','0')", Mark);
+            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,Mojoodi,CodeShenasai) values ('98901',@p0,10,'98901')", Mark);
+            var main = Ui.LogIn("admin", "admin").Item2;
+            string counted = null;
+            Ui.Open(main, "Page_Resid");
+            Ui.Answering(() => Ui.Click(main, "radButton38"), DialogResult.OK, f =>
+            {
+                if (!(f is Resid)) return false;
+                Type(f, "Txt_CodeKala", "98901");
+                Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala").SelectedIndex = 0;
+                Type(f, "Txt_Karton", "2");
+                counted = Ui.Find<Control>(f, "Txt_TedadKol").Text;
+                Type(f, "Txt_Baste", "1");
+                counted += "|" + Ui.Find<Control>(f, "Txt_TedadKol").Text;
+                f.Close();
+                return true;
+            });
+            Assert.Equal("24|28", counted);
         }
 
         [Fact]
