@@ -303,7 +303,8 @@ namespace WELSATRA
                     // ShomareFactor is reused as the number of saved Tbl_KharidKalaha lines for
                     // this invoice and the row's item code. COUNT always returns exactly one row,
                     // so the value is replaced on every pass. A row whose item is not yet saved
-                    // gets nothing in this loop.
+                    // gets nothing in this loop but sets KalaJadid for the insert pass below.
+                    bool KalaJadid = false;
                     for (ShomareFactorHadMojaz = 0; ShomareFactorHadMojaz <= Gv_Anbar.Rows.Count - 1; ShomareFactorHadMojaz++)
                     {
                         {
@@ -315,6 +316,8 @@ namespace WELSATRA
                                 ShomareFactor = int.Parse(WselectFaktorKharid[0].ToString());
                             }
                             Baankh.Close();
+                            if (ShomareFactor == 0)
+                                KalaJadid = true;
                             if (ShomareFactor > 0)
                             {
                                 // update 
@@ -405,13 +408,11 @@ namespace WELSATRA
                         }
                     }
                     // Out UPDATE 
-                    if (ShomareFactor == 0)
+                    if (KalaJadid)
                     {
-                        // At this point ShomareFactor holds the count the loop at 254 left for the
-                        // last grid row. So this insert pass runs when the last row's item is not
-                        // yet saved for this invoice, or when the grid is empty and the 0 set at
-                        // 101 remains. Rows that are already saved are skipped again by the check
-                        // at 407.
+                        // The first loop above set KalaJadid when any grid row's item, wherever it
+                        // stands in the grid, is not yet saved for this invoice. Rows that are
+                        // already saved are skipped again by the row check below.
                         try
                         {
                             for (ShomareFactorHadMojaz = 0; ShomareFactorHadMojaz <= Gv_Anbar.RowCount - 1; ShomareFactorHadMojaz++)
