@@ -14,6 +14,13 @@ namespace WELSATRA.Tests
     /// <summary>Drives the program's forms as a person would, and reads the database.</summary>
     public static class Ui
     {
+        // Mono's file dialog opens in the folder it saved last in ~/.mono/mwf_config, and hangs when
+        // that folder is gone (a test run's earlier clone, say); each run starts without it.
+        static Ui()
+        {
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
+        }
+
         public static string Setting(string key)
         {
             return System.Configuration.ConfigurationManager.OpenExeConfiguration(typeof(Login).Assembly.Location).AppSettings.Settings[key].Value;
