@@ -449,7 +449,7 @@ namespace WELSATRA
                     SqlDataReader havaleAddReader = havaleAddCommand.ExecuteReader();
                     while (havaleAddReader.Read())
                     {
-                        havaleCount += int.Parse(havaleAddReader[0].ToString());
+                        havaleCount = int.Parse(havaleAddReader[0].ToString());
                     }
                     connect.Close();
                     int codeAnbar = 0;
@@ -664,12 +664,12 @@ namespace WELSATRA
                     }
                     connect.Close();
                     connect.Open();
-                    SqlCommand kalaFactorAddCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeKala=@CodeKala GROUP BY CodeAnbar ", connect);
+                    SqlCommand kalaFactorAddCommand = new SqlCommand("SELECT count(DISTINCT ShomareFactorBargasht) from Tbl_BargashtAzKharid where CodeKala=@CodeKala ", connect);
                     kalaFactorAddCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
                     SqlDataReader kalaFactorAddReader = kalaFactorAddCommand.ExecuteReader();
                     while (kalaFactorAddReader.Read())
                     {
-                        kalaFactorCount += int.Parse(kalaFactorAddReader[0].ToString());
+                        kalaFactorCount = int.Parse(kalaFactorAddReader[0].ToString());
                     }
                     connect.Close();
                     connect.Open();

@@ -486,6 +486,14 @@ namespace WELSATRA.Tests
             Assert.Equal("0|0", Ui.Scalar("select concat_ws('|',TedadHavale,MablaghHavale) from Tbl_GozareshAnbar where NameAnbar=@p0", Mark));
             Assert.Equal(48000, Number("select Bedtankar - Bedehi from Table_Sarfasl_Hesab where ID=9811"));
             Assert.DoesNotContain(Ui.Find<RadGridView>(main, "GV_FBK").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[4].Value) == bargasht);
+
+            // Two returns more, and one deleted: the warehouse and the goods count the one left.
+            Bargasht(main, factor, "1");
+            Bargasht(main, factor, "1");
+            bargasht = Convert.ToString(Ui.Scalar("select max(ShomareFactor) from Tbl_FactorBargashKharid where ShomareFactorKharid=@p0", factor));
+            Row(main, "GV_FBK", 4, bargasht);
+            Menu(main, "GV_FBK", "حذففاکتورموردنظرToolStripMenuItem");
+            Assert.Equal("1|1", Ui.Scalar("select concat_ws('|',(select TedadHavale from Tbl_Anbar where CodeAnbar='9901'),(select TedadHavale from Tbl_TarifKala where CodeKala='99101'))"));
         }
 
         [Fact]
