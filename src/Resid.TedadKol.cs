@@ -72,14 +72,14 @@ namespace WELSATRA
 
             // The "0" tests are textual comparisons, so "00" or " 0" counts as nonzero and goes to
             // int.Parse. Text that is not a plain integer throws FormatException, and a value
-            // beyond int range throws OverflowException. If no inner condition matches, for
-            // example when Txt_Palet and Txt_Karton are "0", Txt_TedadKol is left unchanged. A
+            // beyond int range throws OverflowException. Each mix of entries matches one inner
+            // condition, so a box cleared to "0" lowers the total. A
             // Txt_Palet of "0" adds nothing, so cartons still set the total. Example with palet=2,
             // karton=3, baste=4, tedad=5 and entries Palet 1, Karton 2, Baste 3: 1*2*3*4*5 + 2*4*5
             // + 3*5 = 120 + 40 + 15 = 175.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text == "0" && Txt_Baste.Text == "0")
+                if (Txt_Karton.Text == "0" && Txt_Baste.Text == "0")
                 {
                     Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad).ToString();
                 }
@@ -90,7 +90,7 @@ namespace WELSATRA
                                             int.Parse(Txt_Karton.Text) * baste * tedad).ToString();
                 }
 
-                if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                if (Txt_Baste.Text != "0")
                 {
                     Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad +
                                             int.Parse(Txt_Karton.Text) * baste * tedad +
@@ -103,12 +103,12 @@ namespace WELSATRA
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {
 
-                if (Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
+                if (Txt_Baste.Text == "0")
                 {
                     Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * karton * baste * tedad).ToString();
                 }
 
-                if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                if (Txt_Baste.Text != "0")
                 {
                     Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * karton * baste * tedad +
                                             int.Parse(Txt_Baste.Text) * tedad).ToString();
@@ -348,7 +348,7 @@ namespace WELSATRA
             // with palet=2, karton=3, baste=4, tedad=5 and Palet 1, Karton 2, Baste 3 gives 175.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                if (Txt_Palet.Text != "0" && Txt_Karton.Text == "0" && Txt_Baste.Text == "0")
+                if (Txt_Karton.Text == "0" && Txt_Baste.Text == "0")
                 {
                     Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad).ToString();
                 }
@@ -359,7 +359,7 @@ namespace WELSATRA
                                             int.Parse(Txt_Karton.Text) * baste * tedad).ToString();
                 }
 
-                if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                if (Txt_Baste.Text != "0")
                 {
                     Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad +
                                             int.Parse(Txt_Karton.Text) * baste * tedad +
@@ -369,12 +369,12 @@ namespace WELSATRA
 
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {
-                if (Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
+                if (Txt_Baste.Text == "0")
                 {
                     Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * karton * baste * tedad).ToString();
                 }
 
-                if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                if (Txt_Baste.Text != "0")
                 {
                     Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * karton * baste * tedad +
                                             int.Parse(Txt_Baste.Text) * tedad).ToString();

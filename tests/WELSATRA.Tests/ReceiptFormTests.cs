@@ -235,10 +235,32 @@ namespace WELSATRA.Tests
                 counted = Ui.Find<Control>(f, "Txt_TedadKol").Text;
                 Type(f, "Txt_Baste", "1");
                 counted += "|" + Ui.Find<Control>(f, "Txt_TedadKol").Text;
+                // Cleared boxes lower the total, and packs count without cartons.
+                foreach (string[] typed in new[] { new[] { "Txt_Karton", "0" }, new[] { "Txt_Baste", "0" }, new[] { "Txt_Baste", "2" } })
+                {
+                    Type(f, typed[0], typed[1]);
+                    counted += "|" + Ui.Find<Control>(f, "Txt_TedadKol").Text;
+                }
                 f.Close();
                 return true;
             });
-            Assert.Equal("24|28", counted);
+            Assert.Equal("24|28|4|0|8", counted);
+
+            // The same goods with no pallet: a carton cleared leaves no units.
+            Ui.Sql("update Tbl_TarifKala set palet=0 where CodeKala='98901'");
+            Ui.Answering(() => Ui.Click(main, "radButton38"), DialogResult.OK, f =>
+            {
+                if (!(f is Resid)) return false;
+                Type(f, "Txt_CodeKala", "98901");
+                Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala").SelectedIndex = 0;
+                Type(f, "Txt_Karton", "1");
+                counted = Ui.Find<Control>(f, "Txt_TedadKol").Text;
+                Type(f, "Txt_Karton", "0");
+                counted += "|" + Ui.Find<Control>(f, "Txt_TedadKol").Text;
+                f.Close();
+                return true;
+            });
+            Assert.Equal("24|0", counted);
         }
 
         [Fact]
