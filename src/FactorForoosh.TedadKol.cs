@@ -42,7 +42,7 @@ namespace WELSATRA
             else
             {
                 // The ratio pattern selects a block, and the box contents select a sub-case. If no
-                // sub-case matches, for example when pallets and packs are entered without cartons, Txt_TedadKol
+                // sub-case matches, for example when every box is "0" for goods of one level, Txt_TedadKol
                 // keeps its previous value and is not cleared.
                 if (palet != 0 && karton != 0 && baste != 0 && tedad != 0) //A + PALET + KARTON + BASTE + TEDAD
                 {
@@ -50,26 +50,25 @@ namespace WELSATRA
                     {
                         // With palet=2, karton=3, baste=4, tedad=5, one pallet gives
                         // 1*(2*3*4*5)=120 units.
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad)).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text == "0") //*2:RETURN Txt_Palet + Txt_Karton
                     {
                         // With the same ratios, 1 pallet and 2 cartons give 120 + 2*(4*5)=160
                         // units.
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad)).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text == "0")
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
-                    // This case reads the pack box but never the unit box, so loose units are not
-                    // added while pallets are entered.
-                    if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text != "0")//*3:ALL
+                    // Pallets and packs count with or without cartons, and loose units are added as typed.
+                    if (Txt_Palet.Text != "0" && Txt_Baste.Text != "0")//*3:ALL
                     {
                         // With the same ratios, 1 pallet, 2 cartons and 3 packs give 120 + 40 +
                         // 3*5=175 units. int.Parse throws on non-digit text, and a large product
                         // can exceed the int range.
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
 
@@ -78,12 +77,12 @@ namespace WELSATRA
                 // nonzero.
                 if (palet == 0 && karton != 0 && baste != 0 && tedad != 0) //B + KARTON + BASTE + TEDAD
                 {
-                    if (Txt_Karton.Text != "0" && Txt_Baste.Text == "0")//*4
+                    if (Txt_Baste.Text == "0")//*4
                     {
                         // With karton=3, baste=4, tedad=5, two cartons give 2*60=120 units.
                         Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad)).ToString();
                     }
-                    if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")//*5
+                    if (Txt_Baste.Text != "0")//*5
                     {
                         Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
 
@@ -241,28 +240,28 @@ namespace WELSATRA
                 {
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text == "0" && Txt_Baste.Text == "0") //*25
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad)).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text == "0") //*26
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad)).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text == "0")
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
-                    if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text != "0")//*27
+                    if (Txt_Palet.Text != "0" && Txt_Baste.Text != "0")//*27
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * baste * tedad) + int.Parse(Txt_Karton.Text) * (baste * tedad) + int.Parse(Txt_Baste.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
                 if (palet == 0 && karton != 0 && baste != 0 && tedad != 0) //B + KARTON + BASTE + TEDAD
                 {
-                    if (Txt_Karton.Text != "0" && Txt_Baste.Text == "0")//*28
+                    if (Txt_Baste.Text == "0")//*28
                     {
                         Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad)).ToString();
                     }
-                    if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")//*29
+                    if (Txt_Baste.Text != "0")//*29
                     {
                         Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
 

@@ -228,34 +228,34 @@ namespace WELSATRA
                 // pallet and 1 carton entered, gives 1*2*3*4*5 + 1*4*5 = 140.
                 if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
                 {
-                    // With the pallet box at "0", the total comes from cartons and packs alone.
+                    // With the pallet box at "0", the total comes from cartons, packs and units.
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text == "0" && Txt_Baste.Text == "0")
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
                     {
-                        Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad)).ToString();
+                        Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text == "0")
                     {
-                        Txt_TedadKol.Text = ((int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad)).ToString();
+                        Txt_TedadKol.Text = ((int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
-                    if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                    if (Txt_Palet.Text != "0" && Txt_Baste.Text != "0")
                     {
-                        Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad)).ToString();
+                        Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
                 // No pallet level. Example: karton=3, baste=4, tedad=5, with 2 cartons entered,
                 // gives 2*3*4*5 = 120.
                 if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
                 {
-                    if (Txt_Karton.Text != "0" && Txt_Baste.Text == "0")
+                    if (Txt_Baste.Text == "0")
                     {
                         Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * karton * baste * tedad).ToString();
                     }
 
-                    if (Txt_Karton.Text != "0" && Txt_Baste.Text != "0")
+                    if (Txt_Baste.Text != "0")
                     {
                         Txt_TedadKol.Text = ((int.Parse(Txt_Karton.Text) * karton * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad)).ToString();
                     }

@@ -240,13 +240,20 @@ namespace WELSATRA.Tests
                 Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text = Kala1;
                 Ui.Find<RadTextBox>(f, "Txt_Karton").Text = "1";
                 count = Ui.Find<RadTextBox>(f, "Txt_TedadKol").Text;
+                // Loose units count too, and pallets with packs but no cartons; then back to the one carton.
+                foreach (string[] typed in new[] { new[] { "Txt_Tedad", "3" }, new[] { "Txt_Palet", "1" }, new[] { "Txt_Baste", "2" }, new[] { "Txt_Karton", "0" },
+                    new[] { "Txt_Palet", "0" }, new[] { "Txt_Tedad", "0" }, new[] { "Txt_Baste", "0" }, new[] { "Txt_Karton", "1" } })
+                {
+                    Ui.Find<RadTextBox>(f, typed[0]).Text = typed[1];
+                    count += "|" + Ui.Find<RadTextBox>(f, "Txt_TedadKol").Text;
+                }
                 Ui.Find<RadTextBox>(f, "Txt_MablaghJayeze").Text = "33";
                 Ui.Find<RadButton>(f, "radButton1").PerformClick();
                 Ui.Find<RadTextBox>(f, "Txt_Darsad").Text = "10";
                 Ui.Find<RadButton>(f, "radButton6").PerformClick();
                 return true;
             });
-            Assert.Equal("20", count);
+            Assert.Equal("20|23|23|153|133|133|10|0|20", count);
             // 20 x 1000 less the 33 prize is 19967; its 10% of 1996.7 is rounded off.
             Assert.Equal(17970.0, Convert.ToDouble(Ui.Scalar("select MNBETHKF from Tbl_PishFactor where SHfactor=@p0", number)));
         }
