@@ -236,7 +236,7 @@ namespace WELSATRA
                     string mablaghTakhfif = "0";
                     // Only a discount percentage other than "0" is applied. The value is the last
                     // THKFD row read for the original invoice, so Txt_DTHKF must already be filled
-                    // at this point. Non-numeric text throws, and the empty catch swallows it.
+                    // at this point. Non-numeric text throws, and the catch shows it.
                     if (Txt_DTHKF.Text != "0")
                     {
 
@@ -267,8 +267,9 @@ namespace WELSATRA
 
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.ToString());
                 }
 
 
