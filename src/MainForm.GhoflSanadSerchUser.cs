@@ -122,9 +122,10 @@ namespace WELSATRA
                 // discarded.
                 MessageBox.Show("قفل سند مورد نظز باز شد");
             }
-            catch
+            catch (Exception ex)
             {
                 con1.Dispose();
+                MessageBox.Show(ex.Message);
             }
         }
 
