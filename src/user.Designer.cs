@@ -721,8 +721,8 @@ namespace WELSATRA
                     MessageBox.Show("اطلاعاتی ثبت نگردید");
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); }
 
         }
 
@@ -794,8 +794,8 @@ namespace WELSATRA
                     MessageBox.Show("اطلاعاتی ویرایش نگردید");
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); }
         }
 
         protected override void Dispose(bool disposing)
