@@ -25,7 +25,7 @@ namespace WELSATRA
                     // Produces one row per month code for the rep, so several dates in the same
                     // month are added into one row. SUBSTRING is 1-based and
                     // takes characters 6 and 7, the two-digit month code that fn_Mah receives.
-                    SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) AS MAH,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where NameVizitor=@NameVizitor GROUP BY SUBSTRING(DataAdd,6,2) ", SC1);
+                    SqlDataAdapter SD1 = new SqlDataAdapter("select dbo.fn_Mah(SUBSTRING(DataAdd,6,2)) AS MAH,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/nullif(sum(MablaghNahaee),0)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/nullif(sum(MablaghNahaee),0)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/nullif(sum(MablaghNahaee),0)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where NameVizitor=@NameVizitor GROUP BY SUBSTRING(DataAdd,6,2) ", SC1);
                     SD1.SelectCommand.Parameters.AddWithValue("@NameVizitor", Txt_NameVizitor.Text);
                     DataTable dt = new DataTable();
                     try { SD1.Fill(dt); } catch { SC1.Close(); throw; }
@@ -40,9 +40,9 @@ namespace WELSATRA
                     // MablaghNahaeeM and FroshKhalesM divide the totals by a fixed 30. For
                     // example, 900,000 gives 30,000 per day. The percentage columns are converted
                     // to float before dividing, so fractions survive: a reward of 50,000 on sales
-                    // of 2,000,000 gives jayezed = 2.5. A rep whose MablaghNahaee sums to 0 makes
-                    // SQL Server raise a divide-by-zero error.
-                    SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor  GROUP BY NameVizitor ", SC1);
+                    // of 2,000,000 gives jayezed = 2.5. A rep whose MablaghNahaee sums to 0 gets
+                    // empty percentages, as NULLIF divides by NULL.
+                    SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/nullif(sum(MablaghNahaee),0)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/nullif(sum(MablaghNahaee),0)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/nullif(sum(MablaghNahaee),0)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor  GROUP BY NameVizitor ", SC1);
                     DataTable dt = new DataTable();
                     try { SD1.Fill(dt); } catch { SC1.Close(); throw; }
                     this.GV_Serch_7.DataSource = dt;
@@ -51,7 +51,7 @@ namespace WELSATRA
             }
             catch (Exception mess)
             {
-                // Any failure in either query, including a divide-by-zero from the database, ends
+                // Any failure in either query ends
                 // up here. A failure in the first query skips the second.
                 MessageBox.Show(mess.ToString());
             }
@@ -92,7 +92,7 @@ namespace WELSATRA
                 SC1.Open();
                 // Both bounds are inclusive. Unlike radButton11_Click, this handler has no
                 // try/catch, so a failed query surfaces as an unhandled exception.
-                SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where DataAdd>=@BeginData AND DataAdd<=@EndData GROUP BY NameVizitor ", SC1);
+                SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/nullif(sum(MablaghNahaee),0)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/nullif(sum(MablaghNahaee),0)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/nullif(sum(MablaghNahaee),0)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where DataAdd>=@BeginData AND DataAdd<=@EndData GROUP BY NameVizitor ", SC1);
                 SD1.SelectCommand.Parameters.AddWithValue("@BeginData", Txt_BeginData.Text);
                 SD1.SelectCommand.Parameters.AddWithValue("@EndData", Txt_EndData.Text);
                 DataTable dt = new DataTable();
@@ -136,7 +136,7 @@ namespace WELSATRA
                 // because both sides are zero-padded. The range does not wrap: a Begin later than
                 // End, such as بهمن to تیر, matches no rows. The same months of every year are
                 // added together.
-                SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/sum(MablaghNahaee)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/sum(MablaghNahaee)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/sum(MablaghNahaee)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where SUBSTRING(DataAdd,6,2)>=N'" + Begin + "' AND SUBSTRING(DataAdd,6,2)<=N'" + End + "' GROUP BY NameVizitor ", SC);
+                SqlDataAdapter SD1 = new SqlDataAdapter("select NameVizitor,SUM(MablaghNahaee) AS MablaghNahaee,(SUM(MablaghNahaee)/30) AS MablaghNahaeeM,SUM(JayezeM) as JayezeM,round((convert(float,(sum(JayezeM)*100))/nullif(sum(MablaghNahaee),0)),2) AS jayezed,SUM(TakhfifM) as TakhfifM,round((convert(float,(sum(TakhfifM)*100))/nullif(sum(MablaghNahaee),0)),2) AS TakhfifD,sum(FroshKhales) as FroshKhales,(sum(FroshKhales)/30) as FroshKhalesM,sum(MablaghNahaeeB) as MablaghNahaeeB,round((convert(float,(sum(MablaghNahaeeB)*100))/nullif(sum(MablaghNahaee),0)),2) AS Darsadb,sum(case when NoeFactor=N'برگشت از فروش' then TedadKhales else 0 end) as TedadKhalesB from Tbl_PishFactor where SUBSTRING(DataAdd,6,2)>=N'" + Begin + "' AND SUBSTRING(DataAdd,6,2)<=N'" + End + "' GROUP BY NameVizitor ", SC);
                 DataTable dt = new DataTable();
                 try { SD1.Fill(dt); } catch { SC.Close(); throw; }
                 this.GV_Serch_8.DataSource = dt;
