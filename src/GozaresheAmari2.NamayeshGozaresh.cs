@@ -938,11 +938,12 @@ namespace WELSATRA
 
 
 
-                    string LastDiff = ((int.Parse(MahEnd) - int.Parse(MahBegin)) * 30).ToString();
-                    // LastDiff above is the month gap times 30, held as text. Months 03 to 04 give
-                    // (4 - 3) * 30 = 30, 01 to 04 give 90, the same month gives 0 and an earlier
-                    // end month gives a negative value such as -60. Only a gap of exactly one
-                    // month takes this block, and no year is involved at all.
+                    string LastDiff = ((int.Parse(MahEnd) - int.Parse(MahBegin) + 1) * 30).ToString();
+                    // LastDiff above is the count of months in the range, both ends included, times
+                    // 30, held as text. Months 03 to 04 give (4 - 3 + 1) * 30 = 60, 01 to 04 give
+                    // 120, the same month gives 30 and an earlier end month gives 0 or a negative
+                    // value such as -30. Only a single month takes this block, and no year is
+                    // involved at all.
                     if (LastDiff == "30")
                     {
 
@@ -1086,7 +1087,7 @@ namespace WELSATRA
                         }
                     }
 
-                    // Every gap other than one month, including 0 and negative gaps, runs the same
+                    // Every range other than one month, including 0 and negative counts, runs the same
                     // procedures with LastDiff as the day count. This block and the one above are
                     // exclusive because they test == and != on the same string.
                     if (LastDiff != "30")

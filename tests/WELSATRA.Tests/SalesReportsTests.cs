@@ -181,13 +181,17 @@ namespace WELSATRA.Tests
                 Ui.Click(form, "radButton45");
                 var grid = Ui.Find<RadGridView>(form, "GV_FACTORKHARID");
                 Assert.Equal("براساس ماه", grid.Columns[1].HeaderText);
-                // A one-month gap: thirty days.
-                Assert.Equal(new[] { "1|فروردین|3000|0|3000|100", "2|اردیبهشت|600|900|-300|-10" }, Rows(grid, Statistic));
+                // Two months, both counted: sixty days.
+                Assert.Equal(new[] { "1|فروردین|3000|0|3000|50", "2|اردیبهشت|600|900|-300|-5" }, Rows(grid, Statistic));
+                // A single month: thirty days.
+                Choose(form, "Txt_EndMonth", "فروردین");
+                Ui.Click(form, "radButton45");
+                Assert.Equal(new[] { "1|فروردین|3000|0|3000|100" }, Rows(Ui.Find<RadGridView>(form, "GV_FACTORKHARID"), Statistic));
             });
         }
 
         [Fact]
-        public void By_month_of_a_country_over_several_months_counts_thirty_days_a_month_gap()
+        public void By_month_of_a_country_over_several_months_counts_thirty_days_a_month()
         {
             Line("991", "Ali", "F1", "1391/01/10", 900, keshvar: "K-test");
             Line("992", "Ali", "F1", "1391/04/10", 1800, keshvar: "K-test");
@@ -198,8 +202,8 @@ namespace WELSATRA.Tests
                 Choose(form, "Txt_BeginMonth", "فروردین");
                 Choose(form, "Txt_EndMonth", "تیر");
                 Ui.Click(form, "radButton45");
-                // From month 1 to month 4: (4 - 1) * 30 days.
-                Assert.Equal(new[] { "1|فروردین|900|0|900|10", "2|تیر|1800|0|1800|20" }, Rows(Ui.Find<RadGridView>(form, "GV_FACTORKHARID"), Statistic));
+                // Months 1 to 4, both counted: (4 - 1 + 1) * 30 days.
+                Assert.Equal(new[] { "1|فروردین|900|0|900|7.5", "2|تیر|1800|0|1800|15" }, Rows(Ui.Find<RadGridView>(form, "GV_FACTORKHARID"), Statistic));
             });
         }
 
