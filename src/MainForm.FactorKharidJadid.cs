@@ -177,9 +177,9 @@ namespace WELSATRA
 
 
                 // Each total box is set to "0" first and then adds every row: rows of 5 and 7
-                // end at "12". Int32.Parse rejects decimals and values beyond about 2.1 billion.
-                // The empty catch then stops the loop, leaving the totals from the rows already
-                // added.
+                // end at "12". The cells are Tbl_Anbar's whole-number columns, each 0 by default,
+                // and long.Parse reads them. Should one throw, the empty catch stops the loop,
+                // leaving the totals from the rows already added.
                 try
                 {
                     Majmooe_Gv_Anbar();
