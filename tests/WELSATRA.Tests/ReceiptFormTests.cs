@@ -224,43 +224,32 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol,CodeAnbar,CodeGrohKala) values ('98901',@p0,N'پالت',1,2,3,4,24,'0','0')", Mark);
             Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,Mojoodi,CodeShenasai) values ('98901',@p0,10,'98901')", Mark);
             var main = Ui.LogIn("admin", "admin").Item2;
-            string counted = null;
             Ui.Open(main, "Page_Resid");
-            Ui.Answering(() => Ui.Click(main, "radButton38"), DialogResult.OK, f =>
+            // A goods receipt of the goods: each box typed in turn, and the total after each.
+            Func<string[], string> counted = typed =>
             {
-                if (!(f is Resid)) return false;
-                Type(f, "Txt_CodeKala", "98901");
-                Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala").SelectedIndex = 0;
-                Type(f, "Txt_Karton", "2");
-                counted = Ui.Find<Control>(f, "Txt_TedadKol").Text;
-                Type(f, "Txt_Baste", "1");
-                counted += "|" + Ui.Find<Control>(f, "Txt_TedadKol").Text;
-                // Cleared boxes lower the total, and packs count without cartons.
-                foreach (string[] typed in new[] { new[] { "Txt_Karton", "0" }, new[] { "Txt_Baste", "0" }, new[] { "Txt_Baste", "2" } })
+                string seen = null;
+                Ui.Answering(() => Ui.Click(main, "radButton38"), DialogResult.OK, f =>
                 {
-                    Type(f, typed[0], typed[1]);
-                    counted += "|" + Ui.Find<Control>(f, "Txt_TedadKol").Text;
-                }
-                f.Close();
-                return true;
-            });
-            Assert.Equal("24|28|4|0|8", counted);
+                    if (!(f is Resid)) return false;
+                    Type(f, "Txt_CodeKala", "98901");
+                    Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala").SelectedIndex = 0;
+                    for (int i = 0; i < typed.Length; i += 2)
+                    {
+                        Type(f, typed[i], typed[i + 1]);
+                        seen += (i == 0 ? "" : "|") + Ui.Find<Control>(f, "Txt_TedadKol").Text;
+                    }
+                    f.Close();
+                    return true;
+                });
+                return seen;
+            };
+            // Cleared boxes lower the total, and packs count without cartons.
+            Assert.Equal("24|28|4|0|8", counted(new[] { "Txt_Karton", "2", "Txt_Baste", "1", "Txt_Karton", "0", "Txt_Baste", "0", "Txt_Baste", "2" }));
 
             // The same goods with no pallet: a carton cleared leaves no units.
             Ui.Sql("update Tbl_TarifKala set palet=0 where CodeKala='98901'");
-            Ui.Answering(() => Ui.Click(main, "radButton38"), DialogResult.OK, f =>
-            {
-                if (!(f is Resid)) return false;
-                Type(f, "Txt_CodeKala", "98901");
-                Ui.Find<RadDropDownList>(f, "Txt_EtelaatKala").SelectedIndex = 0;
-                Type(f, "Txt_Karton", "1");
-                counted = Ui.Find<Control>(f, "Txt_TedadKol").Text;
-                Type(f, "Txt_Karton", "0");
-                counted += "|" + Ui.Find<Control>(f, "Txt_TedadKol").Text;
-                f.Close();
-                return true;
-            });
-            Assert.Equal("24|0", counted);
+            Assert.Equal("24|0", counted(new[] { "Txt_Karton", "1", "Txt_Karton", "0" }));
         }
 
         [Fact]
