@@ -206,8 +206,9 @@ namespace WELSATRA
             
             }
 
-            catch
+            catch (Exception f)
             { 
+                MessageBox.Show(f.ToString());
             }
         }
 
@@ -218,7 +219,7 @@ namespace WELSATRA
         /// Runs the same read, target update and three inserts as Btn_Poshtibani_Click, but asks
         /// for no confirmation and leaves the source's Bedehi and Bedtankar untouched. Each click
         /// therefore combines the source amounts into the target again and adds three more rows
-        /// under the voucher number in Txt_ShomareSanad_P. Errors end the handler with no message.
+        /// under the voucher number in Txt_ShomareSanad_P. Errors end the handler with the error shown.
         /// </summary>
         void radButton34_Click(object sender, EventArgs e)
         {
@@ -346,7 +347,8 @@ namespace WELSATRA
 
 
             }
-            catch {
+            catch (Exception f) {
+                MessageBox.Show(f.ToString());
             }
         }
 

@@ -273,6 +273,21 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void A_closing_or_move_that_fails_shows_its_error_and_moves_nothing()
+        {
+            // An amount that is not whole fails before anything is written.
+            Ui.Sql("update Table_Sarfasl_Hesab set Bedehi=800,BedehiSarfasl='800.5' where ID=9204");
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            Ui.Find<RadTextBox>(main, "Txt_CodeHesab_P").Text = "9204";
+            Ui.Find<RadTextBox>(main, "Txt_CodeHesab_Maghsad").Text = "9205";
+            Ui.Find<RadTextBox>(main, "Txt_ShomareSanad_P").Text = "97010";
+            Assert.Equal(new[] { "هشدار", "" }, Ui.Answering(() => Ui.Click(main, "Btn_Poshtibani"), DialogResult.Yes));
+            Assert.Single(Ui.Answering(() => Ui.Click(main, "radButton34")));
+            Assert.Equal(800, Number("Bedehi", 9204));
+            Assert.Equal(0L, Ui.Scalar("select count(*) from Table_Sarfasl_Hesab where CodeSanad='97010'"));
+        }
+
+        [Fact]
         public void Moving_a_credit_accounts_balance_without_closing_keeps_the_source()
         {
             Ui.Sql("update Table_Sarfasl_Hesab set Mahiat='2',Bedtankar=500,BestankariSarfasl=500 where ID=9204");
