@@ -453,9 +453,11 @@ namespace WELSATRA
                 SqlConnection con = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
                 con.Open();
 
-                // Every row with TAEED equal to '0' is removed, whichever invoice it belongs to.
-                // Confirmed rows stay. Failures are ignored so closing the form is never blocked.
-                SqlCommand delet = new SqlCommand("delete Tbl_BargashtJozei where TAEED=N'0'", con);
+                // This screen's rows with TAEED equal to '0' are removed, so another open return
+                // screen keeps its own. Confirmed rows stay. Failures are ignored so closing the
+                // form is never blocked.
+                SqlCommand delet = new SqlCommand("delete Tbl_BargashtJozei where TAEED=N'0' and ShomareFactorBargashti=@ShomareFactorBargashti", con);
+                delet.Parameters.AddWithValue("@ShomareFactorBargashti", Txt_ShomareFactorBargasht.Text);
                 delet.ExecuteNonQuery();
                 con.Close();
             }

@@ -227,7 +227,12 @@ namespace WELSATRA.Tests
         {
             var main = Ui.LogIn("admin", "admin").Item2;
             string factor = Sale(main);
+            // The unsaved part of a return open on another screen.
+            Ui.Sql("insert into Tbl_BargashtJozei (NameKala,TAEED,ShomareFactorBargashti) values ('other','0','99999')");
             Bargasht(main, factor, "برگشت جزئی", Part, f => Tedd(f, "3"));
+            // Closing this screen leaves the other screen's part.
+            Assert.Equal(1L, Ui.Scalar("select count(*) from Tbl_BargashtJozei where ShomareFactorBargashti='99999'"));
+            Ui.Sql("delete from Tbl_BargashtJozei where ShomareFactorBargashti='99999'");
             Assert.Equal(9.0, Lot("Mojoodi"));
             Assert.Equal(1.0, Lot("FTedadKol"));
             Assert.Equal("1", Convert.ToString(Ui.Scalar("select TAEED from Tbl_BargashtJozei where NameKala like @p0", Mark + "%")));
