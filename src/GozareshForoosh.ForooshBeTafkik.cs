@@ -1019,6 +1019,28 @@ namespace WELSATRA
                         GV_Serch_2.DataSource = dt;
                         Connection.Close();
                     }
+                    if (Convert.ToString(Txt_GorohKala.Text) != "")
+                    {
+                        SqlConnection Connection;
+                        Connection = new SqlConnection("Data Source=" + SERVER + ";Initial Catalog=" + BANK + ";User ID=" + USER + ";Password=" + PASSWORD + ";");
+                        Connection.Open();
+                        // As in the date block, the group name is looked up for its code first.
+                        SqlCommand command1 = new SqlCommand("Select CodeGroup From Tbl_KalaGroup Where Tbl_KalaGroup.NameGroup=@NameGroup", Connection);
+                        command1.Parameters.AddWithValue("@NameGroup", Txt_GorohKala.Text);
+                        SqlDataReader Data = command1.ExecuteReader();
+                        int CodeGorohKala = 0;
+                        while (Data.Read())
+                        {
+                            CodeGorohKala = int.Parse(Data[0].ToString());
+                        }
+                        Connection.Close();
+                        Connection.Open();
+                        SqlDataAdapter Sql = new SqlDataAdapter("select DISTINCT NameShakhs,(select SUM(MablaghNahaee) from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "') as foroosh,(SELECT (SUM(MablaghNahaee)/'" + TedadRooz + "') from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "') as MianginForoosh,(select sum(JayezeM) from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' AND NoeFactor=N'تبدیل شده به فاکتور فروش' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "') as jayeze,((select round((convert(float,(sum(JayezeM)*100))/nullif(convert(float,sum(MablaghNahaee)),0)),2) from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "'))  as JayezeD,((select round((convert(float,(sum(TakhfifM)*100))/nullif(convert(float,sum(MablaghNahaee)),0)),2) from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "')) as TakhfifD,(select sum(TakhfifM) from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' AND NoeFactor=N'تبدیل شده به فاکتور فروش' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "') as TakhfifM,(select sum(TedadKhales) from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' And NoeFactor=N'برگشت از فروش' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "') AS Tedad,(select sum(MablaghNahaeeB) from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "') as BargashtFroosh ,(select round((convert(float,(sum(MablaghNahaeeB)*100))/nullif(convert(float,sum(MablaghNahaee)),0)),2) from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "') as BargashtFrooshD,(SELECT sum(FroshKhales) from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "') as ForooshKhales,(SELECT (sum(FroshKhales)/'" + TedadRooz + "') from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "') AS mForooshKhales  from Tbl_PishFactor where CodeGrohKala=N'" + CodeGorohKala + "' AND NoeFactor=N'تبدیل شده به فاکتور فروش' and SUBSTRING(DataAdd,6,2)>=N'" + BeginMonth + "' and SUBSTRING(DataAdd,6,2) <=N'" + EndMonth + "' ", Connection);
+                        DataTable dt = new DataTable();
+                        Sql.Fill(dt);
+                        GV_Serch_2.DataSource = dt;
+                        Connection.Close();
+                    }
                     if (Convert.ToString(Txt_Anbar.Text) != "")
                     {
                         SqlConnection Connection;

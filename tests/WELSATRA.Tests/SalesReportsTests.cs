@@ -346,6 +346,25 @@ namespace WELSATRA.Tests
         }
 
         [Fact]
+        public void Sales_of_a_goods_group_over_a_month_range()
+        {
+            Ui.Sql("insert into Tbl_KalaGroup (CodeGroup,NameGroup,NameAnbar) values ('9901','G-test',@p0)", Mark);
+            Line("991", "Customer-test", "F1", "1391/02/01", 1800, group: "9901");
+            Line("992", "Customer-test", "F1", "1391/03/20", 4200, group: "9901");
+            Line("993", "Customer-test", "F1", "1391/03/21", 9000);
+            Ui.Sql("update Tbl_PishFactor set NoeFactor=@p0 where CodeShakhs=@p1", "تبدیل شده به فاکتور فروش", Mark);
+            Permit();
+            Reports(LogIn(), form =>
+            {
+                Choose(form, "Txt_GorohKala", "G-test");
+                Choose(form, "Txt_BeginMonth", "اردیبهشت");
+                Choose(form, "Txt_EndMonth", "خرداد");
+                Ui.Click(form, "Btn_Serch_2");
+                Assert.Equal(new[] { "Customer-test|6000|100" }, Rows(Ui.Find<RadGridView>(form, "GV_Serch_2"), "NameShakhs", "foroosh", "MianginForoosh"));
+            });
+        }
+
+        [Fact]
         public void Sales_by_warehouse_and_city()
         {
             Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('9901',@p0)", Mark);
