@@ -3107,14 +3107,14 @@
             this.GV_Sefaresh.Name = "GV_Sefaresh";
             this.GV_Sefaresh.Size = new System.Drawing.Size(1160, 480);
             this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Radif_Sefaresh", HeaderText = "ردیف" });
-            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_CodeKala_Sefaresh", HeaderText = "کد کالا" });
-            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_NameKala_Sefaresh", HeaderText = "نام کالا" });
-            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Palet_Sefaresh", HeaderText = "پالت" });
-            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Karton_Sefaresh", HeaderText = "کارتن" });
-            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Baste_Sefaresh", HeaderText = "بسته" });
-            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Tedad_Sefaresh", HeaderText = "تعداد" });
-            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_TedadKol_Sefaresh", HeaderText = "تعداد کل" });
-            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Mablagh_Sefaresh", HeaderText = "مبلغ" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_CodeKala_Sefaresh", FieldName = "CodeKala", HeaderText = "کد کالا" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_NameKala_Sefaresh", FieldName = "NameKala", HeaderText = "نام کالا" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Palet_Sefaresh", FieldName = "PALET", HeaderText = "پالت" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Karton_Sefaresh", FieldName = "KARTON", HeaderText = "کارتن" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Baste_Sefaresh", FieldName = "BASTE", HeaderText = "بسته" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Tedad_Sefaresh", FieldName = "Tedad", HeaderText = "تعداد" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_TedadKol_Sefaresh", FieldName = "TedadKhales", HeaderText = "تعداد کل" });
+            this.GV_Sefaresh.Columns.Add(new Telerik.WinControls.UI.GridViewTextBoxColumn { Name = "Col_Mablagh_Sefaresh", FieldName = "Mablagh", HeaderText = "مبلغ" });
             this.GV_Sefaresh.MouseClick += new System.Windows.Forms.MouseEventHandler(this.GV_Sefaresh_MouseClick);
             this.GV_Sefaresh.SelectionChanged += new System.EventHandler(this.GV_Sefaresh_SelectionChanged);
             // 

@@ -354,10 +354,10 @@ namespace WELSATRA
                 }
                 catch (Exception ex)
                 {
-                    // An error inside the row loop is shown here, after which execution continues
-                    // to the success message and refresh below. Only a duplicate product returns
-                    // before them.
+                    // An error inside the row loop is shown here and ends the save, as a duplicate
+                    // product does, before the success message and refresh below.
                     MessageBox.Show(ex.ToString());
+                    return;
                 }
 
                 MessageBox.Show("کالای مورد نظر با موفقیت در لیست سفارش ثبت شد");

@@ -125,6 +125,17 @@ namespace WELSATRA.Tests
             Ui.Answering(() => grid.ContextMenuStrip.Items["حذفمسیرToolStripMenuItem"].PerformClick(), DialogResult.OK, Yes);
             Assert.Equal(1L, Ui.Scalar("select count(*) from Tbl_MasirVizitor where CodeVizitor=@p0", Code));
             Assert.Equal("Dist-C1 " + Mark, Ui.Scalar("select Moshtari from Tbl_MasirVizitor where CodeVizitor=@p0", Code));
+
+            // A Saturday customer changed through radButton167 leaves the Monday route as it was; a day with no route is not told saved.
+            Ui.Sql("insert into Tbl_MasirVizitor (CodeVizitor,NameVizitor,RozeHafte,Moshtari) values (@p0,'Dist-Vizitor',N'دوشنبه','Dist-C2')", Code);
+            Ui.Find<RadDropDownList>(main, "Txt_RoozHafte").SelectedItem = "شنبه";
+            Ui.Find<RadCheckBox>(main, "radCheckBox17").Checked = true;
+            Ui.Find<RadTextBox>(main, "Txt_CodeShakhs_Masir").Text = second.ToString();
+            Ui.Find<RadTextBox>(main, "Txt_Moshtari_Masir").Text = "Dist-C3";
+            Assert.Single(Ui.Answering(() => Ui.Click(main, "radButton167")));
+            Assert.Equal("دوشنبه:Dist-C2,شنبه:Dist-C3", Ui.Scalar("select group_concat(concat(RozeHafte,':',Moshtari) order by Moshtari) from Tbl_MasirVizitor where CodeVizitor=@p0", Code));
+            Ui.Find<RadDropDownList>(main, "Txt_RoozHafte").SelectedItem = "جمعه";
+            Assert.Empty(Ui.Answering(() => Ui.Click(main, "radButton167")));
         }
 
         /// <summary>Picks the item of code from the stock list, types its counts and adds the line.</summary>
@@ -146,6 +157,9 @@ namespace WELSATRA.Tests
                 Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol) values (@p0,@p1,N'کارتن',0,2,3,4,24)", code, Mark);
                 Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,Mojoodi,MablaghKhales) values (@p0,@p1,'94009',100,10)", code, Mark);
             }
+            // An item whose net price is not whole gets no price on its line.
+            Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala,NoeBasteBandi,palet,karton,baste,tedad,tedadkol) values ('94103',@p0,N'کارتن',0,2,3,4,24)", Mark);
+            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala,CodeAnbar,Mojoodi,MablaghKhales) values ('94103',@p0,'94009',100,10.5)", Mark);
             Ui.Sql("insert into Tbl_Anbar (CodeAnbar,NameAnbar) values ('94009',@p0)", Mark);
             Ui.Sql("update Tbl_AkhzMojavezSefareshat set CodeShakhsBazargani='1'");
             MainForm main = LogIn();
@@ -164,6 +178,10 @@ namespace WELSATRA.Tests
             Assert.Equal(new[] { "240", "480" }, Column(lines, 8));
             Assert.Single(Ui.Answering(() => Ui.Click(main, "radButton61")));
             Assert.Equal(2L, Ui.Scalar("select count(*) from Tbl_SefareshKala where NameKala=@p0 and DataAdd=@p1 and TaeedModirBazargani=N'ندارد'", Mark, Day));
+            // The grid now holds the orders' totals in the lines' columns; pressed again, they are refused as ordered that day.
+            Assert.Equal(new[] { "94101", "94102" }, Column(lines, 1).Where(c => c.StartsWith("941")).OrderBy(c => c).ToArray());
+            Assert.Single(Ui.Answering(() => Ui.Click(main, "radButton61")));
+            Assert.Equal(2L, Ui.Scalar("select count(*) from Tbl_SefareshKala where NameKala=@p0", Mark));
             // Shown for approval; the commercial approver approves it.
             Ui.Answering(() => Ui.Click(main, "radButton170"), DialogResult.OK, f =>
             {
@@ -180,6 +198,12 @@ namespace WELSATRA.Tests
             lines.DataSource = null;
             lines.Rows.Clear();
             AddLine(main, "94101", "1");
+            Assert.Single(Ui.Answering(() => Ui.Click(main, "radButton61")));
+            Assert.Equal(2L, Ui.Scalar("select count(*) from Tbl_SefareshKala where NameKala=@p0", Mark));
+            // A line that fails to save shows the error alone, with no word of success.
+            lines.DataSource = null;
+            lines.Rows.Clear();
+            AddLine(main, "94103", "1");
             Assert.Single(Ui.Answering(() => Ui.Click(main, "radButton61")));
             Assert.Equal(2L, Ui.Scalar("select count(*) from Tbl_SefareshKala where NameKala=@p0", Mark));
             // The day's orders.
