@@ -521,8 +521,8 @@ namespace WELSATRA
         /// <summary>
         /// Fills Txt_Bedehkari_msh and Txt_BestankariMsh with document names from Table_Asnad for
         /// the account code in Txt_CodeHesab_msh. Names from rows with a positive Bedehi go to the
-        /// first list, and names from rows with a positive Bestankari go to the second. New names
-        /// are appended after the existing items, since neither list is cleared here.
+        /// first list, and names from rows with a positive Bestankari go to the second. Both lists
+        /// are cleared first, so they hold the names of the code typed last.
         /// </summary>
         private void radTextBox1_TextChanged(object sender, EventArgs e)
         {
@@ -559,6 +559,8 @@ namespace WELSATRA
 						";"
 					}));
                 }
+                this.Txt_Bedehkari_msh.Items.Clear();
+                this.Txt_BestankariMsh.Items.Clear();
                 sqlConnection.Open();
                 // The code is parsed with int.Parse, so an empty or non-numeric Txt_CodeHesab_msh
                 // throws here and nothing is added. Example: "1101" gives WHERE

@@ -320,7 +320,11 @@ namespace WELSATRA.Tests
             Ui.Sql("insert into Tbl_AddSanad (Code,Name,Bedehi,Bestankari,Sharh) values ('1','acc-settings-bed',0,2500,@p0),('1','acc-settings-bed',700,0,@p0)", Mark);
 
             Ui.Find<RadTextBox>(main, "Txt_NameHesab_msh").Text = Mark;
-            Ui.Find<RadTextBox>(main, "Txt_CodeHesab_msh").Text = account.ToString();
+            // Typed digit by digit, with a slip taken back: the lists hold the last code's names once.
+            var code = Ui.Find<RadTextBox>(main, "Txt_CodeHesab_msh");
+            foreach (char digit in account + "9")
+                code.Text += digit;
+            code.Text = account.ToString();
             var bedehkar = Ui.Find<RadDropDownList>(main, "Txt_Bedehkari_msh");
             var bestankar = Ui.Find<RadDropDownList>(main, "Txt_BestankariMsh");
             Assert.Equal(new[] { "acc-settings-bed" }, bedehkar.Items.Cast<object>().Select(Convert.ToString));
