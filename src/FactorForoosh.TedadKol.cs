@@ -79,12 +79,13 @@ namespace WELSATRA
                 {
                     if (Txt_Baste.Text == "0")//*4
                     {
-                        // With karton=3, baste=4, tedad=5, two cartons give 2*60=120 units.
-                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad)).ToString();
+                        // With karton=3, baste=4, tedad=5, two cartons give 2*60=120 units, and loose
+                        // units are added as typed.
+                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Baste.Text != "0")//*5
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
 
                     }
                 }
@@ -164,11 +165,11 @@ namespace WELSATRA
                 {
                     if (Txt_Palet.Text != "0" && Txt_Baste.Text == "0")//*16
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * baste * tedad)).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * baste * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Baste.Text != "0")//*17
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
                 if (palet != 0 && karton != 0 && baste == 0 && tedad == 0) //P + PALET + KARTON
@@ -186,11 +187,11 @@ namespace WELSATRA
                 {
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text == "0")//*20
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * tedad)).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0")//*21
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * tedad) + int.Parse(Txt_Karton.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * tedad) + int.Parse(Txt_Karton.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
                 // When tedad is zero, the last level is counted in packs: palet=2, karton=3,
@@ -259,11 +260,11 @@ namespace WELSATRA
                 {
                     if (Txt_Baste.Text == "0")//*28
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad)).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Baste.Text != "0")//*29
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * (karton * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
 
                     }
                 }
@@ -335,11 +336,11 @@ namespace WELSATRA
                 {
                     if (Txt_Palet.Text != "0" && Txt_Baste.Text == "0")//*40
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * baste * tedad)).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * baste * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Baste.Text != "0")//*41
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * baste * tedad) + int.Parse(Txt_Baste.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
                 if (palet != 0 && karton != 0 && baste == 0 && tedad == 0) //P + PALET + KARTON
@@ -357,11 +358,11 @@ namespace WELSATRA
                 {
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text == "0")//*44
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * tedad)).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0")//*45
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * tedad) + int.Parse(Txt_Karton.Text) * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * (palet * karton * tedad) + int.Parse(Txt_Karton.Text) * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
                 if (palet != 0 && karton != 0 && baste != 0 && tedad == 0) //R + ALL WITHOUT TEDAD

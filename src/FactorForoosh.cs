@@ -246,18 +246,18 @@ namespace WELSATRA
                         Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * baste * tedad) + (int.Parse(Txt_Karton.Text) * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
-                // No pallet level. Example: karton=3, baste=4, tedad=5, with 2 cartons entered,
-                // gives 2*3*4*5 = 120.
+                // No pallet level. Example: karton=3, baste=4, tedad=5, with 2 cartons and 1 unit
+                // entered, gives 2*3*4*5 + 1 = 121.
                 if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
                 {
                     if (Txt_Baste.Text == "0")
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * karton * baste * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Karton.Text) * karton * baste * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
 
                     if (Txt_Baste.Text != "0")
                     {
-                        Txt_TedadKol.Text = ((int.Parse(Txt_Karton.Text) * karton * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad)).ToString();
+                        Txt_TedadKol.Text = ((int.Parse(Txt_Karton.Text) * karton * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
                 if (palet == 0 && karton == 0 && baste != 0 && tedad != 0)
@@ -334,11 +334,11 @@ namespace WELSATRA
                 {
                     if (Txt_Palet.Text != "0" && Txt_Baste.Text == "0")
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * baste * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * baste * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Baste.Text != "0")
                     {
-                        Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad)).ToString();
+                        Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * baste * tedad) + (int.Parse(Txt_Baste.Text) * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
                 // Example: palet=10, karton=6 (no pack or unit level), with 2 pallets and 3
@@ -358,11 +358,11 @@ namespace WELSATRA
                 {
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text == "0")
                     {
-                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * karton * tedad).ToString();
+                        Txt_TedadKol.Text = (int.Parse(Txt_Palet.Text) * palet * karton * tedad + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                     if (Txt_Palet.Text != "0" && Txt_Karton.Text != "0")
                     {
-                        Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * tedad) + (int.Parse(Txt_Karton.Text) * tedad)).ToString();
+                        Txt_TedadKol.Text = ((int.Parse(Txt_Palet.Text) * palet * karton * tedad) + (int.Parse(Txt_Karton.Text) * tedad) + int.Parse(Txt_Tedad.Text)).ToString();
                     }
                 }
                 if (palet != 0 && karton != 0 && baste != 0 && tedad == 0)
