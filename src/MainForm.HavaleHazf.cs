@@ -502,15 +502,14 @@ namespace WELSATRA
 							int tedadGroup = 0;
 							sqlConnection.Open();
 							// These counts match CodeGrohKala against the group's name, not its
-							// code. GROUP BY CodeAnbar gives one row per warehouse. This loop
-							// keeps only the last row's count, while the two loops after it add up
-							// all their rows.
+							// code. GROUP BY CodeAnbar gives one row per warehouse, and each of
+							// the three loops adds up all its rows.
 							SqlCommand groupHavaleCountCommand = new SqlCommand("SELECT COUNT(distinct ShomareHavale)AS CodeAnbar FROM Tbl_PishFactor where CodeGrohKala=@NameGroup and ShomareHavale!=0 GROUP BY CodeAnbar ", sqlConnection);
 							groupHavaleCountCommand.Parameters.AddWithValue("@NameGroup", nameGroup);
 							IDataReader groupHavaleCountReader = groupHavaleCountCommand.ExecuteReader();
 							while (groupHavaleCountReader.Read())
 							{
-								tedadGroup = int.Parse(groupHavaleCountReader[0].ToString());
+								tedadGroup += int.Parse(groupHavaleCountReader[0].ToString());
 							}
 							sqlConnection.Close();
 							sqlConnection.Open();

@@ -25,7 +25,7 @@ namespace WELSATRA.Tests
                 Ui.Sql("delete from " + table + " where Sharh like @p0 or ShomareSanad in (select ShomareSanad from Tbl_AddSanad where Code in (select ID from Table_Sarfasl_Hesab where ZIERO=@p1))", "%" + mark + "%", mark);
             Ui.Sql("delete from Table_Asnsd where ShomareSanad not in (select ShomareSanad from Table_Asnad)");
             Ui.Sql("delete from Tbl_KharidKalaha where CodeAnbar like @p0", mark + "%");
-            Ui.Sql("delete from Tbl_PishFactor where CodeAnbar=@p0", mark);
+            Ui.Sql("delete from Tbl_PishFactor where CodeAnbar like @p0", mark + "%");
             Ui.Sql("delete from Tbl_Mojoodi_Kalaha where NameKala like @p0", mark + "%");
             Ui.Sql("delete from Tbl_TarifKala where NameKala like @p0", mark + "%");
             Ui.Sql("delete from Tbl_GozareshAnbar where NameAnbar like @p0", mark + "%");
@@ -313,10 +313,13 @@ namespace WELSATRA.Tests
             Assert.Contains(Table(grid).Rows.Cast<DataRow>(), r => r[2].ToString() == havale);
             Assert.NotEqual("0", Cell("select ShomareSanad from Tbl_PishFactor where ShomareHavale=@p0", havale));
 
+            // The group's notes in two other warehouses.
+            Ui.Sql("insert into Tbl_PishFactor (CodeAnbar,CodeGrohKala,ShomareHavale) values (@p0,@p2,'990901'),(@p1,@p2,'990902')", Mark + "-a", Mark + "-b", Mark);
             Select(grid, "شماره حواله", havale);
             Ui.Answering(() => Menu(grid, "حذفحوالهانتخابشدهToolStripMenuItem").PerformClick(), DialogResult.OK, Yes);
             Assert.Equal(10.0, Stock(Kala1));
             Assert.Equal(10.0, Stock(Kala2));
+            Assert.Equal("2", Cell("select TedadHavale from Tbl_KalaGroup where NameGroup=@p0", Mark));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_PishFactor where CodeAnbar=@p0", Mark)));
         }
 
