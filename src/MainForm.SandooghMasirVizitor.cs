@@ -320,10 +320,9 @@ namespace WELSATRA
                 if (radCheckBox17.Checked == true)
                 {
                     SqlCommand insert;
-                    // The UPDATE matches on CodeVizitor alone, so every existing row of that
-                    // visitor gets the same weekday and customer; it changes existing rows and
-                    // never adds one.
-                    insert = new SqlCommand("UPDATE Tbl_MasirVizitor SET RozeHafte=@RozeHafte,Moshtari=@Moshtari,CodeMoshtari=@CodeMoshtari WHERE CodeVizitor=@CodeVizitor ", cona);
+                    // The UPDATE matches the visitor's rows of the weekday shown, so only that day's
+                    // route gets the customer; it changes existing rows and never adds one.
+                    insert = new SqlCommand("UPDATE Tbl_MasirVizitor SET RozeHafte=@RozeHafte,Moshtari=@Moshtari,CodeMoshtari=@CodeMoshtari WHERE CodeVizitor=@CodeVizitor AND RozeHafte=@RozeHafte ", cona);
                     insert.Parameters.AddWithValue("@RozeHafte", Txt_RoozHafte.Text);
                     insert.Parameters.AddWithValue("@Moshtari", Txt_Moshtari_Masir.Text);
                     // int.Parse followed by ToString normalises the code, so " 0042" becomes "42".
@@ -332,9 +331,11 @@ namespace WELSATRA
                     insert.Parameters.AddWithValue("@CodeMoshtari", int.Parse(Txt_CodeShakhs_Masir.Text).ToString());
                     insert.Parameters.AddWithValue("@CodeVizitor", int.Parse(Txt_CodeVizito_Masir.Text).ToString());
                     cona.Open();
-                    insert.ExecuteNonQuery();
+                    int changed = insert.ExecuteNonQuery();
                     cona.Close();
-                    MessageBox.Show("مسیر ویزیتور با موفقیت ثبت گردید");
+                    // Success is told only when a route was changed.
+                    if (changed > 0)
+                        MessageBox.Show("مسیر ویزیتور با موفقیت ثبت گردید");
                 }
                 cona.Open();
                 SqlDataAdapter da;
