@@ -295,8 +295,8 @@ namespace WELSATRA
         }
 
         /// <summary>
-        /// Saves the customer and weekday for the visitor whose code is in Txt_CodeVizito_Masir
-        /// when radCheckBox17 is checked. It then lists the routes of the visitor named in
+        /// Saves the customer on the route of the weekday in Txt_RoozHafte for the visitor whose
+        /// code is in Txt_CodeVizito_Masir when radCheckBox17 is checked. It then lists the routes of the visitor named in
         /// Txt_NameVizitor into GV_Shanbe. Any exception, such as a failed parse, ends the handler
         /// before the listing.
         /// </summary>
