@@ -257,36 +257,33 @@ namespace WELSATRA.Tests
             // 20 x 1000 less the 33 prize is 19967; its 10% of 1996.7 is rounded off.
             Assert.Equal(17970.0, Convert.ToDouble(Ui.Scalar("select MNBETHKF from Tbl_PishFactor where SHfactor=@p0", number)));
 
+            // A new pro-forma of the goods: each box typed in turn, and the total after each.
+            Func<string[], string> counted = typed =>
+            {
+                string seen = null;
+                Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
+                {
+                    if (!(f is FactorForoosh)) return false;
+                    Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text = Kala1;
+                    for (int i = 0; i < typed.Length; i += 2)
+                    {
+                        Ui.Find<RadTextBox>(f, typed[i]).Text = typed[i + 1];
+                        seen += (i == 0 ? "" : "|") + Ui.Find<RadTextBox>(f, "Txt_TedadKol").Text;
+                    }
+                    f.Close();
+                    return true;
+                });
+                return seen;
+            };
+
             // The same goods with no pallet: loose units count, and a carton cleared leaves them alone.
             Ui.Sql("update Tbl_TarifKala set palet=0 where CodeKala=@p0", Kala1);
-            Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
-            {
-                if (!(f is FactorForoosh)) return false;
-                Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text = Kala1;
-                Ui.Find<RadTextBox>(f, "Txt_Karton").Text = "1";
-                count = Ui.Find<RadTextBox>(f, "Txt_TedadKol").Text;
-                Ui.Find<RadTextBox>(f, "Txt_Tedad").Text = "2";
-                count += "|" + Ui.Find<RadTextBox>(f, "Txt_TedadKol").Text;
-                Ui.Find<RadTextBox>(f, "Txt_Karton").Text = "0";
-                count += "|" + Ui.Find<RadTextBox>(f, "Txt_TedadKol").Text;
-                f.Close();
-                return true;
-            });
-            Assert.Equal("60|62|2", count);
+            Assert.Equal("60|62|2", counted(new[] { "Txt_Karton", "1", "Txt_Tedad", "2", "Txt_Karton", "0" }));
 
-            // Pallets of packs with no cartons: loose units count beside the pallets.
+            // Pallets of packs with no cartons: the pallet box has no handler of its own, and loose
+            // units count beside the pallets.
             Ui.Sql("update Tbl_TarifKala set palet=2,karton=0 where CodeKala=@p0", Kala1);
-            Ui.Answering(() => Ui.Click(main, "radButton51"), DialogResult.OK, f =>
-            {
-                if (!(f is FactorForoosh)) return false;
-                Ui.Find<RadTextBox>(f, "Txt_CodeKala").Text = Kala1;
-                Ui.Find<RadTextBox>(f, "Txt_Palet").Text = "1";
-                Ui.Find<RadTextBox>(f, "Txt_Tedad").Text = "3";
-                count = Ui.Find<RadTextBox>(f, "Txt_TedadKol").Text;
-                f.Close();
-                return true;
-            });
-            Assert.Equal("43", count);
+            Assert.Equal("0|43", counted(new[] { "Txt_Palet", "1", "Txt_Tedad", "3" }));
         }
 
         [Fact]
