@@ -1087,9 +1087,9 @@ namespace WELSATRA
                         }
                     }
 
-                    // Every range other than one month, including 0 and negative counts, runs the same
-                    // procedures with LastDiff as the day count. This block and the one above are
-                    // exclusive because they test == and != on the same string.
+                    // Every range other than one month, including 0 and negative counts, runs the
+                    // same procedures with LastDiff as the day count. This block and the one above
+                    // are exclusive because they test == and != on the same string.
                     if (LastDiff != "30")
                     {
                         if (Txt_Keshvar.Text != "-")
