@@ -298,7 +298,10 @@ namespace WELSATRA
                     MessageBox.Show("سند مورد حذف نشد");
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString());
+            }
         }
 
         private void radButton15_Click(object sender, EventArgs e)
