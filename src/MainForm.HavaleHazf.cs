@@ -26,8 +26,8 @@ namespace WELSATRA
 	{
 		/// <summary>
 		/// There are two levels of try. Failures up to the grid reload reach the outer catch and
-		/// are shown to the user, while failures while recomputing the counters are swallowed by
-		/// the inner catch. Because each statement commits on its own, a failure part way leaves
+		/// are shown to the user, and failures while recomputing the counters are shown by the
+		/// inner catch. Because each statement commits on its own, a failure part way leaves
 		/// every earlier change in place.
 		/// </summary>
 		private void حذفحوالهانتخابشدهToolStripMenuItem_Click(object sender, EventArgs e)
@@ -282,9 +282,8 @@ namespace WELSATRA
 				{
 					MessageBox.Show("حواله مورد نظر با موفقیت حذف گردید");
 				}
-				// The counter refresh runs even when nothing was deleted. Its empty catch swallows
-				// every error, so a failure silently stops the remaining refresh and never reaches
-				// the outer catch.
+				// The counter refresh runs even when nothing was deleted. Its own catch shows an
+				// error, which stops the remaining refresh and never reaches the outer catch.
 				try
 				{
 					int anbarCount = 0;
@@ -658,14 +657,14 @@ namespace WELSATRA
 						sqlConnection.Close();
 						sqlConnection.Open();
 						// Uses the same three-part count as for warehouses, with the same GROUP BY
-						// CodeAnbar behaviour as the group counts. The first loop keeps the last
-						// warehouse's count, and the next two add every warehouse.
+						// CodeAnbar behaviour as the group counts. Each loop adds every
+						// warehouse's count.
 						SqlCommand kalaHavaleCountCommand = new SqlCommand("SELECT COUNT(distinct ShomareHavale)AS CodeAnbar FROM Tbl_PishFactor where CodeKala=@CodeKala and ShomareHavale!=0 GROUP BY CodeAnbar ", sqlConnection);
 						kalaHavaleCountCommand.Parameters.AddWithValue("@CodeKala", kalaCode);
 						IDataReader kalaHavaleCountReader = kalaHavaleCountCommand.ExecuteReader();
 						while (kalaHavaleCountReader.Read())
 						{
-							tedadKala = int.Parse(kalaHavaleCountReader[0].ToString());
+							tedadKala += int.Parse(kalaHavaleCountReader[0].ToString());
 						}
 						sqlConnection.Close();
 						sqlConnection.Open();
@@ -766,8 +765,9 @@ namespace WELSATRA
 						sqlConnection.Close();
 					}
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.ToString());
 				}
 			}
 			catch (Exception ex)

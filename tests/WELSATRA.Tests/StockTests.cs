@@ -314,13 +314,21 @@ namespace WELSATRA.Tests
             Assert.NotEqual("0", Cell("select ShomareSanad from Tbl_PishFactor where ShomareHavale=@p0", havale));
 
             // The group's notes in two other warehouses.
-            Ui.Sql("insert into Tbl_PishFactor (CodeAnbar,CodeGrohKala,ShomareHavale) values (@p0,@p2,'990901'),(@p1,@p2,'990902')", Mark + "-a", Mark + "-b", Mark);
+            Ui.Sql("insert into Tbl_PishFactor (CodeAnbar,CodeGrohKala,CodeKala,ShomareHavale) values (@p0,@p2,@p3,'990901'),(@p1,@p2,@p3,'990902')", Mark + "-a", Mark + "-b", Mark, Kala1);
+            // The goods' counts are refreshed for the goods purchased.
+            Ui.Sql("insert into Tbl_KharidKalaha (CodeKala,CodeAnbar) values (@p0,@p1)", Kala1, Mark);
             Select(grid, "شماره حواله", havale);
             Ui.Answering(() => Menu(grid, "حذفحوالهانتخابشدهToolStripMenuItem").PerformClick(), DialogResult.OK, Yes);
             Assert.Equal(10.0, Stock(Kala1));
             Assert.Equal(10.0, Stock(Kala2));
             Assert.Equal("2", Cell("select TedadHavale from Tbl_KalaGroup where NameGroup=@p0", Mark));
+            // The goods' note count adds its notes of both warehouses.
+            Assert.Equal("2", Cell("select TedadHavale from Tbl_TarifKala where CodeKala=@p0", Kala1));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("select count(*) from Tbl_PishFactor where CodeAnbar=@p0", Mark)));
+
+            // A net amount with a fraction stops the counter refresh that follows a No, and says so.
+            Ui.Sql("update Tbl_PishFactor set MablaghKhalesForoosh=0.5 where ShomareHavale='990901'");
+            Assert.Equal(2, Ui.Answering(() => Menu(grid, "حذفحوالهانتخابشدهToolStripMenuItem").PerformClick()).Count);
         }
 
         [Fact]
