@@ -100,11 +100,11 @@ public partial class MainForm : RadForm
             GV_Serch_AsnadNaghd.Columns[6].FormatString = "{0:#,###} ";
             GV_Serch_AsnadNaghd.Columns[6].TextAlignment = global::System.Drawing.ContentAlignment.MiddleCenter;
 
-            GV_Serch_AsnadNaghd.Columns[7].HeaderText = "تاریخ ثبت";
+            GV_Serch_AsnadNaghd.Columns[7].HeaderText = "نوع سند";
             GV_Serch_AsnadNaghd.Columns[7].Width = 100;
             GV_Serch_AsnadNaghd.Columns[7].TextAlignment = global::System.Drawing.ContentAlignment.MiddleCenter;
 
-            GV_Serch_AsnadNaghd.Columns[8].HeaderText = "نوع سند";
+            GV_Serch_AsnadNaghd.Columns[8].HeaderText = "تاریخ ثبت";
             GV_Serch_AsnadNaghd.Columns[8].Width = 120;
             GV_Serch_AsnadNaghd.Columns[8].TextAlignment = global::System.Drawing.ContentAlignment.MiddleCenter;
 
@@ -229,11 +229,11 @@ public partial class MainForm : RadForm
             GV_Serch_AsnadNaghd.Columns[6].FormatString = "{0:#,###} ";
             GV_Serch_AsnadNaghd.Columns[6].TextAlignment = global::System.Drawing.ContentAlignment.MiddleCenter;
 
-            GV_Serch_AsnadNaghd.Columns[7].HeaderText = "تاریخ ثبت";
+            GV_Serch_AsnadNaghd.Columns[7].HeaderText = "نوع سند";
             GV_Serch_AsnadNaghd.Columns[7].Width = 100;
             GV_Serch_AsnadNaghd.Columns[7].TextAlignment = global::System.Drawing.ContentAlignment.MiddleCenter;
 
-            GV_Serch_AsnadNaghd.Columns[8].HeaderText = "نوع سند";
+            GV_Serch_AsnadNaghd.Columns[8].HeaderText = "تاریخ ثبت";
             GV_Serch_AsnadNaghd.Columns[8].Width = 120;
             GV_Serch_AsnadNaghd.Columns[8].TextAlignment = global::System.Drawing.ContentAlignment.MiddleCenter;
 

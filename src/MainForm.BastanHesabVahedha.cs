@@ -1,7 +1,7 @@
 /*
  * Moves an account's recorded debit and credit amounts onto a target account in
- * Table_Sarfasl_Hesab, writes three closing rows under one voucher number, and can later reset the
- * target and delete every row carrying that voucher number. It also opens the AddVahed dialog and
+ * Table_Sarfasl_Hesab, writes three closing rows under one voucher number, and can later move the
+ * amounts back and delete every row carrying that voucher number. It also opens the AddVahed dialog and
  * deletes units from Tbl_Vahedha, refreshing the GV_Vahed grid after each. Every handler builds
  * its own SqlConnection from the main or the MANAGE settings according to NoeKarbar, and opens and
  * closes it around each statement it runs. Closing and undo are linked only by the voucher number
@@ -25,8 +25,9 @@ namespace WELSATRA
         /// Txt_CodeHesab_Maghsad after a Yes/No confirmation. It reads the source's BedehiSarfasl,
         /// BestankariSarfasl and Mahiat, combines the two amounts into the target's Bedehi and
         /// Bedtankar, and zeroes the source's Bedehi and Bedtankar. It then inserts three rows
-        /// chosen by Mahiat. Any failure drops into the empty catch, so no message is shown. No
-        /// transaction wraps the statements, so steps that already ran stay applied.
+        /// chosen by Mahiat. A source that is not found, or whose Mahiat is neither "1" nor "2", is
+        /// refused before anything is written. Any failure shows its error. No transaction wraps
+        /// the statements, so steps that already ran stay applied.
         /// </summary>
         void Btn_Poshtibani_Click(object sender, EventArgs e)
         {
@@ -68,8 +69,8 @@ namespace WELSATRA
                        string mahiat = "";
 
                        // If several rows share the ID, the last one read wins. If none match, the
-                       // amounts stay 0 and Mahiat stays empty, so the updates below still run
-                       // with zeros and neither insert branch is taken. int.Parse throws on any
+                       // amounts stay 0 and Mahiat stays empty, and the check below ends the
+                       // handler. int.Parse throws on any
                        // value that is not a whole number, which ends the handler before anything
                        // is written.
                        while (reader.Read())
@@ -79,6 +80,14 @@ namespace WELSATRA
                            mahiat = reader[2].ToString();
                        }
                        con.Close();
+
+                       // With no source row, or a Mahiat that is neither "1" nor "2", no closing
+                       // rows could be written, so nothing is moved and the user is told.
+                       if (mahiat != "1" && mahiat != "2")
+                       {
+                           MessageBox.Show("حساب مبدا یافت نشد یا ماهیت آن بدهکار یا بستانکار نیست و حساب بسته نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                           return;
+                       }
 
                        con.Open();
                        // Each of the target's Bedehi and Bedtankar is rewritten as the read amount
@@ -149,9 +158,7 @@ namespace WELSATRA
 
                        // Mahiat "2" mirrors branch "1" with the credit amount and the columns
                        // swapped. For example, with BestankariSarfasl 200 both target rows get
-                       // Bedehi 200 and the source row gets Bedtankar 200. Any other Mahiat value
-                       // inserts nothing, although the balances have already been moved and
-                       // zeroed.
+                       // Bedehi 200 and the source row gets Bedtankar 200.
                        if (mahiat == "2")
                        {
 
@@ -258,6 +265,12 @@ namespace WELSATRA
                 }
                 con.Close();
 
+                if (mahiat != "1" && mahiat != "2")
+                {
+                    MessageBox.Show("حساب مبدا یافت نشد یا ماهیت آن بدهکار یا بستانکار نیست و حساب بسته نشد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
                 con.Open();
                 SqlCommand com1 = new SqlCommand("Update Table_Sarfasl_Hesab Set Bedehi=N'" + bedehiSarfasl + "'+Bedehi,Bedtankar=N'" + bestankariSarfasl + "'+Bedtankar  Where Table_Sarfasl_Hesab.ID=@ID", con);
                 com1.Parameters.AddWithValue("@ID", Txt_CodeHesab_Maghsad.Text);
@@ -354,10 +367,9 @@ namespace WELSATRA
 
         /// <summary>
         /// Undoes a closing after a Yes/No confirmation that the target and voucher fields are
-        /// filled. It sets the target's Bedehi and Bedtankar to '0' and deletes every
-        /// Table_Sarfasl_Hesab row whose CodeSanad equals Txt_ShomareSanad_M. The target is set to
-        /// zero outright rather than reduced by the moved amounts, so any balance it held before
-        /// the closing is cleared too. The source's zeroed columns are left as they are.
+        /// filled. The target's Bedehi and Bedtankar are reduced by the amounts the closing moved,
+        /// the source gets its Bedehi and Bedtankar back, and every Table_Sarfasl_Hesab row whose
+        /// CodeSanad equals Txt_ShomareSanad_M is deleted. A failure shows its error.
         /// </summary>
         void radButton24_Click_1(object sender, EventArgs e)
         {
@@ -385,18 +397,43 @@ namespace WELSATRA
                     }
 
                     con.Open();
-                    SqlCommand com1 = new SqlCommand("Update Table_Sarfasl_Hesab Set Bedehi=N'0',Bedtankar=N'0'  Where Table_Sarfasl_Hesab.ID=@ID", con);
+                    // The closing's source is the account of its voucher row whose Code is not the
+                    // target's. Its BedehiSarfasl and BestankariSarfasl still hold the amounts the
+                    // closing moved, as the closing left them untouched.
+                    SqlCommand comMabda = new SqlCommand("Select ID,BedehiSarfasl,BestankariSarfasl From Table_Sarfasl_Hesab Where ID=(Select Max(Code) From Table_Sarfasl_Hesab Where CodeSanad=@CodeSanad And Code<>@ID)", con);
+                    comMabda.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_M.Text);
+                    comMabda.Parameters.AddWithValue("@ID", Txt_CodeHesab_Maghsad_M.Text);
+                    System.Data.IDataReader readerMabda = comMabda.ExecuteReader();
+                    string idMabda = "0";
+                    double bedehiMabda = 0, bestankariMabda = 0;
+                    while (readerMabda.Read())
+                    {
+                        idMabda = readerMabda[0].ToString();
+                        bedehiMabda = Convert.ToDouble(readerMabda[1]);
+                        bestankariMabda = Convert.ToDouble(readerMabda[2]);
+                    }
+                    con.Close();
+
+                    con.Open();
+                    SqlCommand com1 = new SqlCommand("Update Table_Sarfasl_Hesab Set Bedehi=Bedehi-@Bedehi,Bedtankar=Bedtankar-@Bedtankar  Where Table_Sarfasl_Hesab.ID=@ID", con);
                     // The target ID comes from Txt_CodeHesab_Maghsad_M, a different box from the
                     // Txt_CodeHesab_Maghsad used when closing. Both must name the same account for
                     // the undo to reach it.
                     com1.Parameters.AddWithValue("@ID", Txt_CodeHesab_Maghsad_M.Text);
+                    com1.Parameters.AddWithValue("@Bedehi", bedehiMabda);
+                    com1.Parameters.AddWithValue("@Bedtankar", bestankariMabda);
                     com1.ExecuteReader();
                     con.Close();
 
                     con.Open();
+                    SqlCommand comMabda1 = new SqlCommand("Update Table_Sarfasl_Hesab Set Bedehi=BedehiSarfasl,Bedtankar=BestankariSarfasl  Where Table_Sarfasl_Hesab.ID=@ID", con);
+                    comMabda1.Parameters.AddWithValue("@ID", idMabda);
+                    comMabda1.ExecuteNonQuery();
+                    con.Close();
+
+                    con.Open();
                     // Deletes by voucher number alone, so rows from any other entry sharing that
-                    // number are removed as well. A number with no rows deletes nothing, and the
-                    // target reset above still stays applied.
+                    // number are removed as well. A number with no rows deletes nothing.
                     SqlCommand com = new SqlCommand("Delete Table_Sarfasl_Hesab where Table_Sarfasl_Hesab.CodeSanad=@CodeSanad", con);
                     com.Parameters.AddWithValue("@CodeSanad", Txt_ShomareSanad_M.Text);
                     com.ExecuteNonQuery();
@@ -412,8 +449,9 @@ namespace WELSATRA
 
             }
 
-            catch
+            catch (Exception f)
             {
+                MessageBox.Show(f.ToString());
             }
         }
 

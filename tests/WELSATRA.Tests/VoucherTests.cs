@@ -217,9 +217,12 @@ namespace WELSATRA.Tests
             Ui.Find<RadTextBox>(main, "Txt_BeginMablagh").Text = "987650";
             Ui.Find<RadTextBox>(main, "Txt_EndMablagh").Text = "987655";
             Assert.Equal(new[] { "97001", "97002" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[13].Value)).OrderBy(s => s));
+            // Column 7 holds the voucher type and column 8 the date, each under its own header.
+            Assert.Equal("نوع سند|تاریخ ثبت", grid.Columns[7].HeaderText + "|" + grid.Columns[8].HeaderText);
 
             Ui.Find<RadTextBox>(main, "Txt_Sharh").Text = "test اجاره";
             Assert.Equal(new[] { "97001" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[13].Value)));
+            Assert.Equal("نوع سند|تاریخ ثبت", grid.Columns[7].HeaderText + "|" + grid.Columns[8].HeaderText);
 
             Ui.Find<RadTextBox>(main, "Txt_Fish").Text = "F97003";
             Assert.Equal(new[] { "97003" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[13].Value)));
@@ -249,6 +252,8 @@ namespace WELSATRA.Tests
         public void Closing_an_account_moves_its_balance_to_the_target_and_the_undo_takes_it_back()
         {
             Ui.Sql("update Table_Sarfasl_Hesab set Bedehi=800,BedehiSarfasl=800 where ID=9204");
+            // The target's own balance before the closing.
+            Ui.Sql("update Table_Sarfasl_Hesab set Bedehi=100,BedehiSarfasl=100 where ID=9205");
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             Pick(main, "Txt_CodeHesab_P", "9204");
             Pick(main, "Txt_CodeHesab_Maghsad", "9205");
@@ -256,7 +261,7 @@ namespace WELSATRA.Tests
             Ui.Find<RadTextBox>(main, "Txt_ShomareSanad_P").Text = "97010";
             Ui.Answering(() => Ui.Click(main, "Btn_Poshtibani"), DialogResult.Yes);
 
-            Assert.Equal(800, Number("Bedehi", 9205));
+            Assert.Equal(900, Number("Bedehi", 9205));
             Assert.Equal(0, Number("Bedehi", 9204));
             // The closing rows carry today's date.
             Assert.Equal(3L, Ui.Scalar("select count(*) from Table_Sarfasl_Hesab where CodeSanad='97010' and DataSanasd=@p0", Emrooz()));
@@ -268,7 +273,9 @@ namespace WELSATRA.Tests
             Ui.Find<RadTextBox>(main, "Txt_ShomareSanad_M").Text = "97010";
             Ui.Answering(() => Ui.Click(main, "radButton24"), DialogResult.Yes);
 
-            Assert.Equal(0, Number("Bedehi", 9205));
+            // Both accounts are back as they were.
+            Assert.Equal(100, Number("Bedehi", 9205));
+            Assert.Equal(800, Number("Bedehi", 9204));
             Assert.Equal(0L, Ui.Scalar("select count(*) from Table_Sarfasl_Hesab where CodeSanad='97010'"));
         }
 
@@ -285,6 +292,13 @@ namespace WELSATRA.Tests
             Assert.Single(Ui.Answering(() => Ui.Click(main, "radButton34")));
             Assert.Equal(800, Number("Bedehi", 9204));
             Assert.Equal(0L, Ui.Scalar("select count(*) from Table_Sarfasl_Hesab where CodeSanad='97010'"));
+
+            // A source of no known nature, as a heading added in the program is, is refused with a warning.
+            Ui.Sql("update Table_Sarfasl_Hesab set Mahiat=null,BedehiSarfasl=800 where ID=9204");
+            Assert.Equal(new[] { "هشدار", "اخطار" }, Ui.Answering(() => Ui.Click(main, "Btn_Poshtibani"), DialogResult.Yes));
+            Assert.Equal(new[] { "اخطار" }, Ui.Answering(() => Ui.Click(main, "radButton34")));
+            Assert.Equal(800, Number("Bedehi", 9204));
+            Assert.Equal(0, Number("Bedehi", 9205));
         }
 
         [Fact]
