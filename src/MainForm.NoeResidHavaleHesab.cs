@@ -242,7 +242,7 @@ namespace WELSATRA
         /// Writes the four receipt account boxes onto every Tbl_Noe_Resid_Havale row whose
         /// Residyahavale equals the text of Txt_NoeResid1. The success dialog follows
         /// ExecuteNonQuery whatever it returns, so it also appears when zero rows changed. If
-        /// opening or executing throws, the empty catch skips the dialog and nothing is reported.
+        /// opening or executing throws, the error is shown instead of the dialog.
         /// </summary>
         private void radButton159_Click(object sender, EventArgs e)
         {
@@ -272,8 +272,9 @@ namespace WELSATRA
                 MessageBoxInfo1.MATN = "رسید موردنظر با موفقیت بروزرسانی گردید";
                 MessageBoxInfo1.ShowDialog();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
         /// <summary>
@@ -306,8 +307,9 @@ namespace WELSATRA
                 MessageBoxInfo1.MATN = "حواله موردنظر با موفقیت بروزرسانی گردید";
                 MessageBoxInfo1.ShowDialog();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
         }
         /// <summary>
