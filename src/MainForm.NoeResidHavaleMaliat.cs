@@ -353,7 +353,8 @@ namespace WELSATRA
                             MessageBoxInfo MBox = new MessageBoxInfo();
                             MBox.MATN = "به دلیل گردش کالا در کارتکس کالا امکان حذف کالا وجود ندارد";
                             MBox.ShowDialog();
-                            return;
+                            // A goods with a turnover stays, and the other selected goods go on.
+                            continue;
                         }
                     }
                     bankconn.Open();
@@ -363,7 +364,8 @@ namespace WELSATRA
                     GV_Kala.DataSource = dt;
                     bankconn.Close();
                     GV_Kala.Columns[21].FormatString = "{0:#,###} ";
-                    MessageBox.Show("کالای مورد نظر با موفقیت حذف گردید");
+                    if (Array.Exists(CodeKalaArray, code => code != null))
+                        MessageBox.Show("کالای مورد نظر با موفقیت حذف گردید");
                 }
             }
             catch (Exception dc)

@@ -174,12 +174,20 @@ namespace WELSATRA.Tests
         {
             SeedKala();
             Ui.Sql("insert into Tbl_KharidKalaha (CodeKala) values (@p0)", Kala);
+            // Goods of no turnover under the same name, listed before it and deleted with it.
+            Ui.Sql("insert into Tbl_TarifKala (CodeKala,NameKala) values ('990900',@p0)", Mark + "-del");
+            Ui.Sql("insert into Tbl_Mojoodi_Kalaha (CodeKala,NameKala) values ('990900',@p0)", Mark + "-del");
             MainForm main = Ui.LogIn("admin", "admin").Item2;
             ShowKala(main, Mark + "-del");
+            var grid = Ui.Find<RadGridView>(main, "GV_Kala");
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Selected = true;
             var seen = Delete(main);
             Assert.Contains(seen, m => m == "پیام");
             Assert.Equal(1L, Count("select count(*) from Tbl_TarifKala where CodeKala=@p0", Kala));
             Assert.Equal(1L, Count("select count(*) from Tbl_Mojoodi_Kalaha where CodeKala=@p0", Kala));
+            Assert.Equal(0L, Count("select count(*) from Tbl_TarifKala where CodeKala='990900'"));
+            Assert.DoesNotContain(Table(grid).Rows.Cast<DataRow>(), r => r["CodeKala"].ToString() == "990900");
         }
 
         [Fact]
