@@ -692,9 +692,9 @@ namespace WELSATRA
                 cnn.Close();
 
 
-                // A new row is inserted only when both the code and the name differ from the kept
-                // row. For example, kept row 7/A and input 8/B gives an insert.
-                if (codeShakhs != int.Parse(this.Txt_CodePER.Text) && nameShakhs != this.Txt_NamePER.Text)
+                // A new row is inserted when no row has the person's code. For example, kept row
+                // 7/A and input 8/A or 8/B gives an insert.
+                if (codeShakhs != int.Parse(this.Txt_CodePER.Text))
                 {
                     cnn.Open();
                     // Every permission column except the five flags is written as '0'. The
@@ -715,15 +715,14 @@ namespace WELSATRA
                     MessageBox.Show("سطح دسترسی برای کاربر مورد نظر ثبت گردید");
                 }
 
-                // The update runs only when both the code and the name match the kept row. For a
-                // mixed case, such as kept row 7/A and input 7/B, neither branch runs, and nothing
-                // is saved or shown.
-                if (codeShakhs == int.Parse(this.Txt_CodePER.Text) && nameShakhs == this.Txt_NamePER.Text)
+                // The update runs when a row has the person's code, whatever its name. For
+                // example, kept row 7/A and input 7/B updates row 7.
+                if (codeShakhs == int.Parse(this.Txt_CodePER.Text))
                 {
                     cnn.Open();
-                    // The WHERE clause uses both the code and the name. Only the five flags
-                    // change, and all other permission columns keep their stored values.
-                    SqlCommand dd = new SqlCommand("update Tbl_Sath_Dastresi set NCHMSAFR=@NCHMSAFR,NCHMPAFR=@NCHMPAFR,NFFVTAFR=@NFFVTAFR,NFKHZPAFR=@NFKHZPAFR,NFFAMTAGA=@NFFAMTAGA where CodeShakhs=@CodeShakhs AND NameShakhs=@NameShakhs ", cnn);
+                    // The WHERE clause uses the code. Only the five flags change, and all other
+                    // permission columns keep their stored values.
+                    SqlCommand dd = new SqlCommand("update Tbl_Sath_Dastresi set NCHMSAFR=@NCHMSAFR,NCHMPAFR=@NCHMPAFR,NFFVTAFR=@NFFVTAFR,NFKHZPAFR=@NFKHZPAFR,NFFAMTAGA=@NFFAMTAGA where CodeShakhs=@CodeShakhs ", cnn);
                     dd.Parameters.AddWithValue("@NCHMSAFR", NCHMSAFR.ToString());
                     dd.Parameters.AddWithValue("@NCHMPAFR", NCHMPAFR.ToString());
                     dd.Parameters.AddWithValue("@NFFVTAFR", NFFVTAFR.ToString());

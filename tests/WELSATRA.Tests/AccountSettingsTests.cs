@@ -378,6 +378,12 @@ namespace WELSATRA.Tests
             Ui.Find<RadCheckBox>(main, "CheckBox_NCHMSAFR").Checked = true;
             Ui.Answering(() => Ui.Click(main, "radButton89"));
             Assert.Equal("1|1|0", Ui.Scalar("select concat_ws('|',count(*),max(NCHMSAFR),max(NFFVTAFR)) from Tbl_Sath_Dastresi where NameShakhs=@p0", Mark));
+
+            // The same code under another name updates the person's row, and adds none.
+            Ui.Find<RadDropDownList>(main, "Txt_NamePER").Text = Mark + "-renamed";
+            Ui.Find<RadCheckBox>(main, "CheckBox_NCHMSAFR").Checked = false;
+            Assert.Single(Ui.Answering(() => Ui.Click(main, "radButton89")));
+            Assert.Equal("1|0", Ui.Scalar("select concat_ws('|',count(*),max(NCHMSAFR)) from Tbl_Sath_Dastresi where CodeShakhs='987654'"));
         }
 
         [Fact]
