@@ -107,7 +107,7 @@ namespace WELSATRA
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 // Every box is counted, and ParseCount reads an empty box as 0.
-                Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text).ToString();
+                Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text, palet, karton, baste, tedad).ToString();
             }
  // With no pallet size, only the carton, pack and unit inputs count here. Txt_Palets1 is ignored.
  if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
@@ -321,9 +321,8 @@ namespace WELSATRA
                 while (dr190.Read())
                 {
 
-                    // These fields are shared with the bonus handler, so whichever product's code
-                    // changed last sets the sizes used by Txt_Palets1_TextChanged. A NULL column
-                    // throws here.
+                    // These are the main goods' sizes; the prize goods' sizes have their own
+                    // fields. A NULL column throws here.
                     palet = int.Parse(dr190[4].ToString());
                     karton = int.Parse(dr190[5].ToString());
                     baste = int.Parse(dr190[6].ToString());
@@ -344,8 +343,9 @@ namespace WELSATRA
 
 
         /// <summary>
-        /// This overwrites the same palet, karton, baste, tedad and tedadkol fields as the main
-        /// product. Unlike the main handler, it loads no batch list and hides errors.
+        /// This loads the prize goods' sizes into paletj, kartonj, bastej, tedadj and tedadkolj,
+        /// apart from the main goods' sizes. Unlike the main handler, it loads no batch list and
+        /// hides errors.
         /// </summary>
         private void Txt_CodeKalaSJayeze_TextChanged(object sender, EventArgs e)
         {
@@ -360,11 +360,11 @@ namespace WELSATRA
                 while (dr190.Read())
                 {
 
-                    palet = int.Parse(dr190[4].ToString());
-                    karton = int.Parse(dr190[5].ToString());
-                    baste = int.Parse(dr190[6].ToString());
-                    tedad = int.Parse(dr190[7].ToString());
-                    tedadkol = int.Parse(dr190[8].ToString());
+                    paletj = int.Parse(dr190[4].ToString());
+                    kartonj = int.Parse(dr190[5].ToString());
+                    bastej = int.Parse(dr190[6].ToString());
+                    tedadj = int.Parse(dr190[7].ToString());
+                    tedadkolj = int.Parse(dr190[8].ToString());
                     Txt_NameKalasJayeze.Text = dr190[2].ToString();
 
 

@@ -44,7 +44,7 @@ namespace WELSATRA
 
                     // Packs contribute tedad items each, and loose units from Txt_TedadS are
                     // added as single items without scaling.
-                    Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text).ToString();
+                    Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text, palet, karton, baste, tedad).ToString();
                 }
 
             }
@@ -265,7 +265,7 @@ namespace WELSATRA
                 if (Txt_BasteS.Text != "0")
                 {
 
-                    Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text).ToString();
+                    Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text, palet, karton, baste, tedad).ToString();
                 }
 
             }
@@ -433,9 +433,10 @@ namespace WELSATRA
 
         /// <summary>
         /// The total in units of one group's boxes: each box is weighted by the sizes below its
-        /// level, the unit box counts as is, and ParseCount reads an empty box as 0.
+        /// level, the unit box counts as is, and ParseCount reads an empty box as 0. The sizes are
+        /// the main goods' or the prize goods', as the caller passes them.
         /// </summary>
-        private int JameKol(string palets, string kartons, string bastes, string tedads)
+        private int JameKol(string palets, string kartons, string bastes, string tedads, int palet, int karton, int baste, int tedad)
         {
             return ParseCount(palets) * palet * karton * baste * tedad + ParseCount(kartons) * baste * tedad + ParseCount(bastes) * tedad + ParseCount(tedads);
         }

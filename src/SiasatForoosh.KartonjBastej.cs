@@ -7,13 +7,15 @@ namespace WELSATRA
     {
         /// <summary>
         /// Handles edits to the carton box and recomputes the total units in Txt_Tedakolj from the
-        /// pallet, carton and bundle boxes and the per-level factors palet, karton, baste and
-        /// tedad. Each outer block matches one exact zero/non-zero pattern of those four factors,
+        /// pallet, carton and bundle boxes and the prize goods' per-level factors palet, karton,
+        /// baste and tedad. Each outer block matches one exact zero/non-zero pattern of those four factors,
         /// so at most one block runs. When every factor is zero, or the matching block's text
         /// conditions all fail, Txt_Tedakolj keeps whatever value it already had.
         /// </summary>
         private void Txt_Kartonj_TextChanged(object sender, EventArgs e)
         {
+            // The prize goods' own sizes, loaded by Txt_CodeKalaSJayeze_TextChanged.
+            int palet = paletj, karton = kartonj, baste = bastej, tedad = tedadj;
 
             // All four factors are non-zero. Each box is weighted by the product of the factors
             // below its level. For example, with palet=2, karton=3, baste=4, tedad=5 and boxes 1,
@@ -22,7 +24,7 @@ namespace WELSATRA
             {
                 // Every box is counted, the Tedadj box as single units. ParseCount reads an empty
                 // or non-numeric box as 0.
-                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text).ToString();
+                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text, palet, karton, baste, tedad).ToString();
             }
 
             // With no pallet factor, the carton box becomes the top level and is multiplied by
@@ -201,10 +203,12 @@ namespace WELSATRA
         /// </summary>
         private void Txt_Bastej_TextChanged(object sender, EventArgs e)
         {
+            // The prize goods' own sizes, loaded by Txt_CodeKalaSJayeze_TextChanged.
+            int palet = paletj, karton = kartonj, baste = bastej, tedad = tedadj;
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 // The same full sum as in Txt_Kartonj_TextChanged.
-                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text).ToString();
+                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text, palet, karton, baste, tedad).ToString();
             }
 
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)

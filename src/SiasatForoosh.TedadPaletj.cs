@@ -31,7 +31,7 @@ namespace WELSATRA
                 // reads an empty or non-numeric box as 0. With the sizes 2, 3, 4, 5 and the
                 // entries 1, 2, 3, 4, the total is 1*120 + 2*(4*5) + 3*5 + 4 = 179. The products
                 // are int arithmetic, unchecked, so a very large count wraps past int.MaxValue.
-                Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text).ToString();
+                Txt_TedadkolS.Text = JameKol(Txt_Palets1.Text, Txt_KartonS.Text, Txt_BasteS.Text, Txt_TedadS.Text, palet, karton, baste, tedad).ToString();
             }
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {
@@ -211,18 +211,20 @@ namespace WELSATRA
         }
         /// <summary>
         /// Same calculation as Txt_TedadS_TextChanged, applied to the second group. It reads
-        /// Txt_Paletj, Txt_Kartonj, Txt_Bastej and Txt_Tedadj and writes Txt_Tedakolj. Both
-        /// handlers share the packing sizes. A change to one formula needs the matching change in
+        /// Txt_Paletj, Txt_Kartonj, Txt_Bastej and Txt_Tedadj and writes Txt_Tedakolj, with the
+        /// prize goods' packing sizes. A change to one formula needs the matching change in
         /// the other handler to keep the two groups consistent.
         /// </summary>
         private void Txt_Paletj_TextChanged(object sender, EventArgs e)
         {
+            // The prize goods' own sizes, loaded by Txt_CodeKalaSJayeze_TextChanged.
+            int palet = paletj, karton = kartonj, baste = bastej, tedad = tedadj;
             // Worked example with sizes 2, 3, 4, 5: one pallet gives 120. Adding 2 cartons and 3
             // packs gives 175, as in the first group.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
             {
                 // The same full sum as in the first group, with the units of Txt_Tedadj.
-                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text).ToString();
+                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text, palet, karton, baste, tedad).ToString();
             }
             if (palet == 0 && karton != 0 && baste != 0 && tedad != 0)
             {

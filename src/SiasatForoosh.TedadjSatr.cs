@@ -10,12 +10,14 @@ namespace WELSATRA
     {
         /// <summary>
         /// Recomputes Txt_Tedakolj from the free-item entries whenever Txt_Tedadj changes, using
-        /// the current product's sizes in palet, karton, baste and tedad. The outer blocks test
+        /// the prize goods' sizes in palet, karton, baste and tedad. The outer blocks test
         /// distinct zero/non-zero patterns of those four sizes, so at most one of them runs. If no
         /// branch matches, Txt_Tedakolj keeps its previous value.
         /// </summary>
         private void Txt_Tedadj_TextChanged(object sender, EventArgs e)
         {
+            // The prize goods' own sizes, loaded by Txt_CodeKalaSJayeze_TextChanged.
+            int palet = paletj, karton = kartonj, baste = bastej, tedad = tedadj;
             // Entries are compared to "0" as text, so "00" or an empty box does not count as zero.
             // ParseCount reads empty or non-numeric text as 0.
             if (palet != 0 && karton != 0 && baste != 0 && tedad != 0)
@@ -23,7 +25,7 @@ namespace WELSATRA
                 // Every box is counted, Txt_Tedadj's units included. For example, 2 pallets, 3
                 // cartons, 4 packs and 5 units with the sizes 5, 6, 7 and 8 give
                 // 3360 + 168 + 32 + 5 = 3565.
-                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text).ToString();
+                Txt_Tedakolj.Text = JameKol(Txt_Paletj.Text, Txt_Kartonj.Text, Txt_Bastej.Text, Txt_Tedadj.Text, palet, karton, baste, tedad).ToString();
             }
             // From here on, a zero size drops its factor from the product instead of zeroing the
             // total.

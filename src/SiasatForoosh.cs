@@ -39,6 +39,12 @@ namespace WELSATRA
 		public int baste = 0;
 		public int tedad = 0;
 		public int tedadkol = 0;
+		// The prize goods' sizes, kept apart so that choosing it leaves the main goods' sizes.
+		public int paletj = 0;
+		public int kartonj = 0;
+		public int bastej = 0;
+		public int tedadj = 0;
+		public int tedadkolj = 0;
 		public string NoeSiasat;
 		public string CodeSiasat;
 		public long MablaghJayeze = 0;
@@ -446,8 +452,8 @@ namespace WELSATRA
 					Txt_DTHKF.Text = "0";
 					Txt_Kala.Items.Clear();
 				}
-				// Any failure while pricing is swallowed by the empty catch, so TXT_MJ and TXT_DJ
-				// keep their previous text while the grid keeps the row just added.
+				// A failure while pricing is shown, and TXT_MJ and TXT_DJ keep their previous text
+				// while the grid keeps the row just added.
 				try
 				{
 					//JAYZE * KALA
@@ -497,8 +503,9 @@ namespace WELSATRA
 					TXT_MJ.Text = MablaghJayeze.ToString();
 					TXT_DJ.Text = DarsadJayeze;
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.ToString());
 				}
 			}
 

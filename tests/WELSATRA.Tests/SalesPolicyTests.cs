@@ -173,9 +173,10 @@ namespace WELSATRA.Tests
         public void A_packed_goods_total_counts_the_units_typed_and_an_emptied_box_as_zero()
         {
             Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
+            Good("97002", "کالای ۹۷۰۰۲", 800, 1500, 1000);
             Ui.Sql("update Tbl_TarifKala set palet=2,karton=3,baste=4,tedad=5 where CodeKala='97001'");
             MainForm main = Ui.LogIn("admin", "admin").Item2;
-            var totals = new string[3];
+            var totals = new string[4];
             Ui.Answering(() => Ui.Click(main, "Btn_SabtSiasat"), DialogResult.OK, f =>
             {
                 if (!(f is SiasatForoosh)) return false;
@@ -185,17 +186,22 @@ namespace WELSATRA.Tests
                     Type(f, "Txt_Palets1", "1");
                     Type(f, "Txt_TedadS", "4");
                     totals[0] = Ui.Find<Control>(f, "Txt_TedadkolS").Text;
+                    Type(f, "Txt_CodeKalaSJayeze", "97001");
                     Type(f, "Txt_Paletj", "1");
                     Type(f, "Txt_Tedadj", "3");
                     totals[1] = Ui.Find<Control>(f, "Txt_Tedakolj").Text;
                     Type(f, "Txt_Paletj", "");
                     totals[2] = Ui.Find<Control>(f, "Txt_Tedakolj").Text;
+                    // A prize of loose units chosen leaves the good's own sizes to its boxes.
+                    Type(f, "Txt_CodeKalaSJayeze", "97002");
+                    Type(f, "Txt_TedadS", "5");
+                    totals[3] = Ui.Find<Control>(f, "Txt_TedadkolS").Text;
                 }
                 finally { f.Close(); }
                 return true;
             });
             // A pallet holds 2*3*4*5 = 120 units.
-            Assert.Equal(new[] { "124", "123", "3" }, totals);
+            Assert.Equal(new[] { "124", "123", "3", "125" }, totals);
         }
 
         [Fact]
@@ -258,6 +264,22 @@ namespace WELSATRA.Tests
             });
             Assert.Equal(new[] { 1, 1 }, rows);
             Assert.Contains("کالای ۹۷۰۰۲", Assert.Single(warnings));
+        }
+
+        [Fact]
+        public void A_policy_row_whose_prize_code_is_erased_shows_why_its_prize_totals_stay()
+        {
+            Good("97001", "کالای ۹۷۰۰۱", 800, 1500, 1000);
+            MainForm main = Ui.LogIn("admin", "admin").Item2;
+            var seen = Ui.Answering(() => Ui.Click(main, "Btn_SabtSiasat"), DialogResult.OK, f =>
+            {
+                if (!(f is SiasatForoosh)) return false;
+                try { AddRow(f, "97001", "9", "9000", "", "0", "3"); }
+                finally { f.Close(); }
+                return true;
+            });
+            // The form, then the pricing error.
+            Assert.Equal(2, seen.Count);
         }
 
         [Fact]
