@@ -1,8 +1,8 @@
 /*
  * Moves an account's recorded debit and credit amounts onto a target account in
  * Table_Sarfasl_Hesab, writes three closing rows under one voucher number, and can later move the
- * amounts back and delete every row carrying that voucher number. It also opens the AddVahed dialog and
- * deletes units from Tbl_Vahedha, refreshing the GV_Vahed grid after each. Every handler builds
+ * amounts back and delete every row carrying that voucher number. It also opens the AddVahed
+ * dialog and deletes units from Tbl_Vahedha, refreshing the GV_Vahed grid after each. Every handler builds
  * its own SqlConnection from the main or the MANAGE settings according to NoeKarbar, and opens and
  * closes it around each statement it runs. Closing and undo are linked only by the voucher number
  * typed into Txt_ShomareSanad_P and later into Txt_ShomareSanad_M.
